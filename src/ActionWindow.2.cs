@@ -1,0 +1,385 @@
+/*
+ * Each method changes one numeric attribute of a player or staff member in place. It fetches an
+ * attribute group from the person through a delegate and reads one sbyte value from it through a
+ * second delegate. It passes that value, with the stored amount and mode, to the owning window's
+ * CalculateAttributeValue, then hands the result to a paired writer delegate. The two nested
+ * classes hold their amount, mode and window as state that must be set before any method runs: the
+ * player methods read AttributeIndex, Kind and Owner, and the staff methods read Amount, Focus and
+ * Owner. Every method keeps the same order of read, compute, write, and differs only in which
+ * reader and writer delegates it pairs.
+ */
+using FMRTE_GUI;
+using FMRTE_Framework;
+using System;
+using System.Windows.Controls;
+using System.Windows;
+using System.Windows.Media.Animation;
+using FMRTE_Framework.GameObjects;
+using System.Timers;
+
+namespace App2 {
+    internal sealed partial class ActionWindow : PopupWindow, System.Windows.Markup.IComponentConnector {
+        private sealed partial class AttributeClickHandlers {
+            /// <summary>
+            /// Updates one physical attribute of the player. The reader ReaderHolder01 and the
+            /// writer Registry103 must address the same field, or the new value is computed from
+            /// one attribute and stored into another.
+            /// </summary>
+            internal void ApplyPhysicalEffectOne(Player player) {
+                // The group object kept here is the one the writer receives at the end. The reader
+                // below fetches the group again through a second BrushHolder2 call.
+                PhysicalAttributes attributes = BrushHolder2.Invoke(player);
+                ActionWindow window = Owner;
+                // The current value is read before anything is computed, so the calculation always
+                // starts from the stored value rather than from any earlier result.
+                sbyte current = ReaderHolder01.Invoke(BrushHolder2.Invoke(player));
+                // The cast is unchecked in the default context, so an AttributeIndex outside
+                // -128..127 wraps. For example, 130 becomes -126 and 200 becomes -56 before it
+                // reaches the calculation.
+                sbyte amount = (sbyte)AttributeIndex;
+                PlayMode mode = Kind;
+                // The limit starts as an empty nullable, and ResetToDefault receives it by ref.
+                // Whatever that helper leaves in it is the limit the calculation sees.
+                System.Nullable<int> limit = default(System.Nullable<int>);
+                NullableIntResetter.ResetToDefault(ref limit);
+                // The write happens last and only once, so the attribute is changed with a single
+                // call to the writer delegate. If CalculateAttributeValue throws, nothing is
+                // written.
+                Registry103.Invoke(attributes, window.CalculateAttributeValue(current, amount, mode, limit));
+            }
+            /// <summary>
+            /// The steps match ApplyPhysicalEffectOne but pair JettyHolder for reading with
+            /// SingletonHolderAm for writing.
+            /// </summary>
+            internal void ApplyPhysicalEffectTwo(Player player) {
+                PhysicalAttributes attributes = BrushHolder2.Invoke(player);
+                ActionWindow window = Owner;
+                sbyte current = JettyHolder.Invoke(BrushHolder2.Invoke(player));
+                sbyte amount = (sbyte)AttributeIndex;
+                PlayMode mode = Kind;
+                System.Nullable<int> limit = default(System.Nullable<int>);
+                NullableIntResetter.ResetToDefault(ref limit);
+                // If Owner is null, this line throws before the writer runs, so no attribute is
+                // touched.
+                SingletonHolderAm.Invoke(attributes, window.CalculateAttributeValue(current, amount, mode, limit));
+            }
+            /// <summary>
+            /// Reads through Sentinel090 and writes through InstanceHolder107. The amount, mode and
+            /// limit follow the same rules as the first physical method.
+            /// </summary>
+            internal void ApplyPhysicalEffectThree(Player player) {
+                PhysicalAttributes attributes = BrushHolder2.Invoke(player);
+                ActionWindow window = Owner;
+                sbyte current = Sentinel090.Invoke(BrushHolder2.Invoke(player));
+                sbyte amount = (sbyte)AttributeIndex;
+                PlayMode mode = Kind;
+                System.Nullable<int> limit = default(System.Nullable<int>);
+                NullableIntResetter.ResetToDefault(ref limit);
+                InstanceHolder107.Invoke(attributes, window.CalculateAttributeValue(current, amount, mode, limit));
+            }
+            /// <summary>
+            /// Reads through SingletonHolder70 and writes through ProgressHolder12 on the same
+            /// physical group.
+            /// </summary>
+            internal void ApplyPhysicalEffectFour(Player player) {
+                PhysicalAttributes attributes = BrushHolder2.Invoke(player);
+                ActionWindow window = Owner;
+                sbyte current = SingletonHolder70.Invoke(BrushHolder2.Invoke(player));
+                sbyte amount = (sbyte)AttributeIndex;
+                PlayMode mode = Kind;
+                System.Nullable<int> limit = default(System.Nullable<int>);
+                NullableIntResetter.ResetToDefault(ref limit);
+                ProgressHolder12.Invoke(attributes, window.CalculateAttributeValue(current, amount, mode, limit));
+            }
+            /// <summary>
+            /// Reads through InstanceHolder75 and writes through StateHolderEight. Adding a new
+            /// attribute means copying this shape and changing only these two delegates.
+            /// </summary>
+            internal void ApplyPhysicalEffectFive(Player player) {
+                PhysicalAttributes attributes = BrushHolder2.Invoke(player);
+                ActionWindow window = Owner;
+                sbyte current = InstanceHolder75.Invoke(BrushHolder2.Invoke(player));
+                sbyte amount = (sbyte)AttributeIndex;
+                PlayMode mode = Kind;
+                System.Nullable<int> limit = default(System.Nullable<int>);
+                NullableIntResetter.ResetToDefault(ref limit);
+                StateHolderEight.Invoke(attributes, window.CalculateAttributeValue(current, amount, mode, limit));
+            }
+            /// <summary>
+            /// Reads through DialogTag and writes through ServiceHolder58 on the physical group
+            /// from BrushHolder2.
+            /// </summary>
+            internal void ApplyPhysicalEffectSix(Player player) {
+                PhysicalAttributes attributes = BrushHolder2.Invoke(player);
+                ActionWindow window = Owner;
+                sbyte current = DialogTag.Invoke(BrushHolder2.Invoke(player));
+                sbyte amount = (sbyte)AttributeIndex;
+                PlayMode mode = Kind;
+                System.Nullable<int> limit = default(System.Nullable<int>);
+                NullableIntResetter.ResetToDefault(ref limit);
+                ServiceHolder58.Invoke(attributes, window.CalculateAttributeValue(current, amount, mode, limit));
+            }
+            /// <summary>
+            /// Reads through InstanceHolder43 and writes through ImageHolder.
+            /// </summary>
+            internal void ApplyPhysicalEffectSeven(Player player) {
+                PhysicalAttributes attributes = BrushHolder2.Invoke(player);
+                ActionWindow window = Owner;
+                sbyte current = InstanceHolder43.Invoke(BrushHolder2.Invoke(player));
+                sbyte amount = (sbyte)AttributeIndex;
+                PlayMode mode = Kind;
+                System.Nullable<int> limit = default(System.Nullable<int>);
+                NullableIntResetter.ResetToDefault(ref limit);
+                ImageHolder.Invoke(attributes, window.CalculateAttributeValue(current, amount, mode, limit));
+            }
+            /// <summary>
+            /// This is the last physical variant: it reads through InstanceHolder19 and writes
+            /// through DeltaSlot.
+            /// </summary>
+            internal void ApplyPhysicalEffectEight(Player player) {
+                PhysicalAttributes attributes = BrushHolder2.Invoke(player);
+                ActionWindow window = Owner;
+                sbyte current = InstanceHolder19.Invoke(BrushHolder2.Invoke(player));
+                sbyte amount = (sbyte)AttributeIndex;
+                PlayMode mode = Kind;
+                System.Nullable<int> limit = default(System.Nullable<int>);
+                NullableIntResetter.ResetToDefault(ref limit);
+                DeltaSlot.Invoke(attributes, window.CalculateAttributeValue(current, amount, mode, limit));
+            }
+            /// <summary>
+            /// Hidden attributes follow the physical pattern, but the group comes from
+            /// PlayerCityList. This method pairs AgateHolder for reading with SingletonHolder49 for
+            /// writing.
+            /// </summary>
+            internal void ApplyHiddenEffectOne(Player player) {
+                // The writer gets this first fetched group, while the value below is read from a
+                // second PlayerCityList call.
+                HiddenAttributes attributes = PlayerCityList.Invoke(player);
+                ActionWindow window = Owner;
+                sbyte current = AgateHolder.Invoke(PlayerCityList.Invoke(player));
+                sbyte amount = (sbyte)AttributeIndex;
+                PlayMode mode = Kind;
+                System.Nullable<int> limit = default(System.Nullable<int>);
+                NullableIntResetter.ResetToDefault(ref limit);
+                SingletonHolder49.Invoke(attributes, window.CalculateAttributeValue(current, amount, mode, limit));
+            }
+            /// <summary>
+            /// Reads through ProgressHolder07 and writes through SharedInstanceHolder13 on the
+            /// hidden group.
+            /// </summary>
+            internal void ApplyHiddenEffectTwo(Player player) {
+                HiddenAttributes attributes = PlayerCityList.Invoke(player);
+                ActionWindow window = Owner;
+                sbyte current = ProgressHolder07.Invoke(PlayerCityList.Invoke(player));
+                sbyte amount = (sbyte)AttributeIndex;
+                PlayMode mode = Kind;
+                System.Nullable<int> limit = default(System.Nullable<int>);
+                NullableIntResetter.ResetToDefault(ref limit);
+                SharedInstanceHolder13.Invoke(attributes, window.CalculateAttributeValue(current, amount, mode, limit));
+            }
+            /// <summary>
+            /// Reads through Sentinel084 and writes through Marker119.
+            /// </summary>
+            internal void ApplyHiddenEffectThree(Player player) {
+                HiddenAttributes attributes = PlayerCityList.Invoke(player);
+                ActionWindow window = Owner;
+                sbyte current = Sentinel084.Invoke(PlayerCityList.Invoke(player));
+                sbyte amount = (sbyte)AttributeIndex;
+                PlayMode mode = Kind;
+                System.Nullable<int> limit = default(System.Nullable<int>);
+                NullableIntResetter.ResetToDefault(ref limit);
+                Marker119.Invoke(attributes, window.CalculateAttributeValue(current, amount, mode, limit));
+            }
+            /// <summary>
+            /// Reads through ReaderHolder02 and writes through VesperHolder.
+            /// </summary>
+            internal void ApplyHiddenEffectFour(Player player) {
+                HiddenAttributes attributes = PlayerCityList.Invoke(player);
+                ActionWindow window = Owner;
+                sbyte current = ReaderHolder02.Invoke(PlayerCityList.Invoke(player));
+                sbyte amount = (sbyte)AttributeIndex;
+                PlayMode mode = Kind;
+                System.Nullable<int> limit = default(System.Nullable<int>);
+                NullableIntResetter.ResetToDefault(ref limit);
+                VesperHolder.Invoke(attributes, window.CalculateAttributeValue(current, amount, mode, limit));
+            }
+            /// <summary>
+            /// This is the last hidden variant: it reads through ServiceHolder99 and writes through
+            /// Registry140.
+            /// </summary>
+            internal void ApplyHiddenEffectFive(Player player) {
+                HiddenAttributes attributes = PlayerCityList.Invoke(player);
+                ActionWindow window = Owner;
+                sbyte current = ServiceHolder99.Invoke(PlayerCityList.Invoke(player));
+                sbyte amount = (sbyte)AttributeIndex;
+                PlayMode mode = Kind;
+                System.Nullable<int> limit = default(System.Nullable<int>);
+                NullableIntResetter.ResetToDefault(ref limit);
+                Registry140.Invoke(attributes, window.CalculateAttributeValue(current, amount, mode, limit));
+            }
+        }
+
+        private sealed partial class AttributeUpdateContext {
+            /// <summary>
+            /// This is the amount given to every staff method. It is stored as an int but cast to
+            /// sbyte before use, so only -128..127 passes through unchanged.
+            /// </summary>
+            public int Amount;
+            /// <summary>
+            /// This is the mode passed as the PlayMode argument to CalculateAttributeValue for
+            /// every staff update.
+            /// </summary>
+            public PlayMode Focus;
+            /// <summary>
+            /// This is the window whose CalculateAttributeValue computes the new value. It must be
+            /// assigned before any method runs, or the call fails before anything is written.
+            /// </summary>
+            public ActionWindow Owner;
+
+            /// <summary>
+            /// The constructor sets nothing, so Amount starts at 0, Focus at its default and Owner
+            /// at null until a caller fills them in.
+            /// </summary>
+            public AttributeUpdateContext() {
+            }
+
+            /// <summary>
+            /// Updates one chairman attribute of the staff member. The group comes from
+            /// PairHolder03; the value is read through ServiceHolder136 and written through
+            /// ConstantHolder136.
+            /// </summary>
+            internal void ApplyChairmanEffectOne(Staff staff) {
+                ChairmanAttributes attributes = PairHolder03.Invoke(staff);
+                ActionWindow window = Owner;
+                sbyte current = ServiceHolder136.Invoke(PairHolder03.Invoke(staff));
+                // The cast is unchecked, the same as in the player methods: an Amount of 300 wraps
+                // to 44.
+                sbyte amount = (sbyte)Amount;
+                PlayMode mode = Focus;
+                System.Nullable<int> limit = default(System.Nullable<int>);
+                // The limit is prepared exactly as in the player methods, so staff and player
+                // updates reach the calculation with limits handled the same way.
+                NullableIntResetter.ResetToDefault(ref limit);
+                // The result is written back to the group fetched first, not to the second
+                // PairHolder03 result used for reading.
+                ConstantHolder136.Invoke(attributes, window.CalculateAttributeValue(current, amount, mode, limit));
+            }
+
+            /// <summary>
+            /// Reads through InstanceHolder612 and writes through SharedHolder36 on the chairman
+            /// group.
+            /// </summary>
+            internal void ApplyChairmanEffectTwo(Staff staff) {
+                ChairmanAttributes attributes = PairHolder03.Invoke(staff);
+                ActionWindow window = Owner;
+                sbyte current = InstanceHolder612.Invoke(PairHolder03.Invoke(staff));
+                sbyte amount = (sbyte)Amount;
+                PlayMode mode = Focus;
+                System.Nullable<int> limit = default(System.Nullable<int>);
+                NullableIntResetter.ResetToDefault(ref limit);
+                SharedHolder36.Invoke(attributes, window.CalculateAttributeValue(current, amount, mode, limit));
+            }
+
+            /// <summary>
+            /// Reads through AnchorHolder and writes through ProgressHolder23.
+            /// </summary>
+            internal void ApplyChairmanEffectThree(Staff staff) {
+                ChairmanAttributes attributes = PairHolder03.Invoke(staff);
+                ActionWindow window = Owner;
+                sbyte current = AnchorHolder.Invoke(PairHolder03.Invoke(staff));
+                sbyte amount = (sbyte)Amount;
+                PlayMode mode = Focus;
+                System.Nullable<int> limit = default(System.Nullable<int>);
+                NullableIntResetter.ResetToDefault(ref limit);
+                ProgressHolder23.Invoke(attributes, window.CalculateAttributeValue(current, amount, mode, limit));
+            }
+
+            /// <summary>
+            /// This is the last chairman variant: it reads through Marker102 and writes through
+            /// SharedInstanceHolder124.
+            /// </summary>
+            internal void ApplyChairmanEffectFour(Staff staff) {
+                ChairmanAttributes attributes = PairHolder03.Invoke(staff);
+                ActionWindow window = Owner;
+                sbyte current = Marker102.Invoke(PairHolder03.Invoke(staff));
+                sbyte amount = (sbyte)Amount;
+                PlayMode mode = Focus;
+                System.Nullable<int> limit = default(System.Nullable<int>);
+                NullableIntResetter.ResetToDefault(ref limit);
+                SharedInstanceHolder124.Invoke(attributes, window.CalculateAttributeValue(current, amount, mode, limit));
+            }
+
+            /// <summary>
+            /// Updates one role attribute. The group comes from SingletonSeventyFour; this variant
+            /// reads through FooterHolder and writes through Registry19.
+            /// </summary>
+            internal void ApplyRoleEffectOne(Staff staff) {
+                RolesAttributes attributes = SingletonSeventyFour.Invoke(staff);
+                ActionWindow window = Owner;
+                sbyte current = FooterHolder.Invoke(SingletonSeventyFour.Invoke(staff));
+                sbyte amount = (sbyte)Amount;
+                PlayMode mode = Focus;
+                System.Nullable<int> limit = default(System.Nullable<int>);
+                NullableIntResetter.ResetToDefault(ref limit);
+                Registry19.Invoke(attributes, window.CalculateAttributeValue(current, amount, mode, limit));
+            }
+
+            /// <summary>
+            /// Reads through InstanceHolder40 and writes through CultureTag on the role group.
+            /// </summary>
+            internal void ApplyRoleEffectTwo(Staff staff) {
+                RolesAttributes attributes = SingletonSeventyFour.Invoke(staff);
+                ActionWindow window = Owner;
+                sbyte current = InstanceHolder40.Invoke(SingletonSeventyFour.Invoke(staff));
+                sbyte amount = (sbyte)Amount;
+                PlayMode mode = Focus;
+                System.Nullable<int> limit = default(System.Nullable<int>);
+                NullableIntResetter.ResetToDefault(ref limit);
+                CultureTag.Invoke(attributes, window.CalculateAttributeValue(current, amount, mode, limit));
+            }
+
+            /// <summary>
+            /// Reads through Marker84 and writes through RavineHolder.
+            /// </summary>
+            internal void ApplyRoleEffectThree(Staff staff) {
+                RolesAttributes attributes = SingletonSeventyFour.Invoke(staff);
+                ActionWindow window = Owner;
+                sbyte current = Marker84.Invoke(SingletonSeventyFour.Invoke(staff));
+                sbyte amount = (sbyte)Amount;
+                PlayMode mode = Focus;
+                System.Nullable<int> limit = default(System.Nullable<int>);
+                NullableIntResetter.ResetToDefault(ref limit);
+                RavineHolder.Invoke(attributes, window.CalculateAttributeValue(current, amount, mode, limit));
+            }
+
+            /// <summary>
+            /// Reads through DeltaHolder and writes through StaticHolder04.
+            /// </summary>
+            internal void ApplyRoleEffectFour(Staff staff) {
+                RolesAttributes attributes = SingletonSeventyFour.Invoke(staff);
+                ActionWindow window = Owner;
+                sbyte current = DeltaHolder.Invoke(SingletonSeventyFour.Invoke(staff));
+                sbyte amount = (sbyte)Amount;
+                PlayMode mode = Focus;
+                System.Nullable<int> limit = default(System.Nullable<int>);
+                NullableIntResetter.ResetToDefault(ref limit);
+                StaticHolder04.Invoke(attributes, window.CalculateAttributeValue(current, amount, mode, limit));
+            }
+
+            /// <summary>
+            /// This is the last role variant: it reads through SharedHolder002 and writes through
+            /// ContourCatalog, with the same amount, mode and limit handling as every other method.
+            /// </summary>
+            internal void ApplyRoleEffectFive(Staff staff) {
+                RolesAttributes attributes = SingletonSeventyFour.Invoke(staff);
+                ActionWindow window = Owner;
+                sbyte current = SharedHolder002.Invoke(SingletonSeventyFour.Invoke(staff));
+                sbyte amount = (sbyte)Amount;
+                PlayMode mode = Focus;
+                System.Nullable<int> limit = default(System.Nullable<int>);
+                NullableIntResetter.ResetToDefault(ref limit);
+                ContourCatalog.Invoke(attributes, window.CalculateAttributeValue(current, amount, mode, limit));
+            }
+        }
+    }
+}

@@ -1,0 +1,405 @@
+/*
+ * Raises or lowers one staff attribute at a time, in place. Each Apply method takes a Staff and
+ * fetches one of three attribute groups: mental through SharedHolder074, coaching through
+ * DraftCatalog, or personality through ItemSource. It reads one sbyte value through a reader's
+ * Invoke call, then writes back whatever the owning ActionWindow's AdjustAttribute returns. All
+ * methods share the context's Owner, Amount and Focus, so these must be set before any Apply call,
+ * and each call uses the values held at that moment. Before each adjustment, a limit argument
+ * starts as null and passes through NullableIntResetter.ResetToDefault.
+ */
+using System.Windows.Markup;
+using FMRTE_Framework.GameObjects;
+using FMRTE_GUI;
+
+namespace App2
+{
+    internal sealed partial class ActionWindow : PopupWindow, IComponentConnector
+    {
+        private sealed partial class AttributeUpdateContext
+        {
+            #region mental attributes
+
+            /// <summary>
+            /// Adjusts one mental attribute: HeathHolder reads it and SharedHolder032 writes it,
+            /// both on the StaffMentalAttributes object that SharedHolder074 returns for the given
+            /// staff.
+            /// </summary>
+            internal void ApplyMentalOne(Staff staff)
+            {
+                // This object is kept as the write target; the read below calls SharedHolder074 a
+                // second time instead of reusing it.
+                StaffMentalAttributes mental = SharedHolder074.Invoke(staff);
+                // Only Owner's AdjustAttribute is used, so the owning window alone decides the new
+                // value from the four arguments.
+                ActionWindow owner = Owner;
+                // The current value is read before any write, so the adjustment is always worked
+                // out from the value held when the method started.
+                sbyte currentValue = HeathHolder.Invoke(SharedHolder074.Invoke(staff));
+                // Explicit narrowing to sbyte, the same type as the attribute value passed beside
+                // it; the step keeps its value only within -128..127.
+                sbyte step = (sbyte)Amount;
+                // Focus is read on every call, so changing it on the context between calls changes
+                // how later adjustments are made.
+                PlayMode mode = Focus;
+                // The limit starts as null and goes by ref to ResetToDefault, so whatever that
+                // call leaves in it is exactly what AdjustAttribute receives as its fourth
+                // argument.
+                int? limit = default(int?);
+                NullableIntResetter.ResetToDefault(ref limit);
+                // The write replaces the attribute with AdjustAttribute's result; nothing else on
+                // the staff is touched.
+                SharedHolder032.Invoke(mental, owner.AdjustAttribute(currentValue, step, mode, limit));
+            }
+
+            /// <summary>
+            /// Same read, adjust and write sequence as ApplyMentalOne, reading through InletHolder
+            /// and writing through Registry90 on the mental group.
+            /// </summary>
+            internal void ApplyMentalTwo(Staff staff)
+            {
+                StaffMentalAttributes mental = SharedHolder074.Invoke(staff);
+                ActionWindow owner = Owner;
+                // The reader and writer are separate Invoke targets, and only their pairing ties
+                // this method to one attribute; changing either one alone would adjust one
+                // attribute from another attribute's value.
+                sbyte currentValue = InletHolder.Invoke(SharedHolder074.Invoke(staff));
+                sbyte step = (sbyte)Amount;
+                PlayMode mode = Focus;
+                int? limit = default(int?);
+                NullableIntResetter.ResetToDefault(ref limit);
+                Registry90.Invoke(mental, owner.AdjustAttribute(currentValue, step, mode, limit));
+            }
+
+            /// <summary>
+            /// Reads through SharedHolder17 and writes through StaticHolder114 on the mental group;
+            /// Amount, Focus and the limit are taken as in the other mental methods.
+            /// </summary>
+            internal void ApplyMentalThree(Staff staff)
+            {
+                StaffMentalAttributes mental = SharedHolder074.Invoke(staff);
+                ActionWindow owner = Owner;
+                sbyte currentValue = SharedHolder17.Invoke(SharedHolder074.Invoke(staff));
+                sbyte step = (sbyte)Amount;
+                PlayMode mode = Focus;
+                int? limit = default(int?);
+                NullableIntResetter.ResetToDefault(ref limit);
+                StaticHolder114.Invoke(mental, owner.AdjustAttribute(currentValue, step, mode, limit));
+            }
+
+            /// <summary>
+            /// Mental attribute read through ConstantHolder032 and written through
+            /// SingletonFortySix, with the shared step, mode and reset limit.
+            /// </summary>
+            internal void ApplyMentalFour(Staff staff)
+            {
+                StaffMentalAttributes mental = SharedHolder074.Invoke(staff);
+                ActionWindow owner = Owner;
+                sbyte currentValue = ConstantHolder032.Invoke(SharedHolder074.Invoke(staff));
+                sbyte step = (sbyte)Amount;
+                PlayMode mode = Focus;
+                int? limit = default(int?);
+                NullableIntResetter.ResetToDefault(ref limit);
+                SingletonFortySix.Invoke(mental, owner.AdjustAttribute(currentValue, step, mode, limit));
+            }
+
+            /// <summary>
+            /// Last mental method: StateHolderEightyOne reads the value and StateHolderTwo stores
+            /// the adjusted one on the same mental group.
+            /// </summary>
+            internal void ApplyMentalFive(Staff staff)
+            {
+                StaffMentalAttributes mental = SharedHolder074.Invoke(staff);
+                ActionWindow owner = Owner;
+                sbyte currentValue = StateHolderEightyOne.Invoke(SharedHolder074.Invoke(staff));
+                sbyte step = (sbyte)Amount;
+                PlayMode mode = Focus;
+                int? limit = default(int?);
+                NullableIntResetter.ResetToDefault(ref limit);
+                StateHolderTwo.Invoke(mental, owner.AdjustAttribute(currentValue, step, mode, limit));
+            }
+
+            #endregion
+
+            #region coaching attributes
+
+            /// <summary>
+            /// Coaching attributes come from DraftCatalog.Invoke(staff) rather than the mental
+            /// group; here InstanceHolder392 reads the value and VistaHolder2 writes the adjusted
+            /// one.
+            /// </summary>
+            internal void ApplyCoachingOne(Staff staff)
+            {
+                // DraftCatalog is called twice per coaching method: once here for the write target
+                // and once inside the read.
+                CoachingAttributes coach = DraftCatalog.Invoke(staff);
+                ActionWindow owner = Owner;
+                sbyte currentValue = InstanceHolder392.Invoke(DraftCatalog.Invoke(staff));
+                sbyte step = (sbyte)Amount;
+                PlayMode mode = Focus;
+                int? limit = default(int?);
+                NullableIntResetter.ResetToDefault(ref limit);
+                VistaHolder2.Invoke(coach, owner.AdjustAttribute(currentValue, step, mode, limit));
+            }
+
+            /// <summary>
+            /// Coaching attribute read through StaffAccessPath41 and written through
+            /// SharedHolder39.
+            /// </summary>
+            internal void ApplyCoachingTwo(Staff staff)
+            {
+                CoachingAttributes coach = DraftCatalog.Invoke(staff);
+                ActionWindow owner = Owner;
+                sbyte currentValue = StaffAccessPath41.Invoke(DraftCatalog.Invoke(staff));
+                sbyte step = (sbyte)Amount;
+                PlayMode mode = Focus;
+                int? limit = default(int?);
+                NullableIntResetter.ResetToDefault(ref limit);
+                SharedHolder39.Invoke(coach, owner.AdjustAttribute(currentValue, step, mode, limit));
+            }
+
+            /// <summary>
+            /// Coaching attribute read through Sentinel138 and written through SingletonHolder59,
+            /// with the same step cast and limit handling.
+            /// </summary>
+            internal void ApplyCoachingThree(Staff staff)
+            {
+                CoachingAttributes coach = DraftCatalog.Invoke(staff);
+                ActionWindow owner = Owner;
+                sbyte currentValue = Sentinel138.Invoke(DraftCatalog.Invoke(staff));
+                sbyte step = (sbyte)Amount;
+                PlayMode mode = Focus;
+                int? limit = default(int?);
+                NullableIntResetter.ResetToDefault(ref limit);
+                SingletonHolder59.Invoke(coach, owner.AdjustAttribute(currentValue, step, mode, limit));
+            }
+
+            /// <summary>
+            /// Coaching attribute read through ConstantHolder122 and written through
+            /// CoachingFourWriter.
+            /// </summary>
+            internal void ApplyCoachingFour(Staff staff)
+            {
+                CoachingAttributes coach = DraftCatalog.Invoke(staff);
+                ActionWindow owner = Owner;
+                sbyte currentValue = ConstantHolder122.Invoke(DraftCatalog.Invoke(staff));
+                sbyte step = (sbyte)Amount;
+                PlayMode mode = Focus;
+                int? limit = default(int?);
+                NullableIntResetter.ResetToDefault(ref limit);
+                CoachingFourWriter.Invoke(coach, owner.AdjustAttribute(currentValue, step, mode, limit));
+            }
+
+            /// <summary>
+            /// Coaching attribute read through ServiceHolder27 and written through AgateSlot.
+            /// </summary>
+            internal void ApplyCoachingFive(Staff staff)
+            {
+                CoachingAttributes coach = DraftCatalog.Invoke(staff);
+                ActionWindow owner = Owner;
+                sbyte currentValue = ServiceHolder27.Invoke(DraftCatalog.Invoke(staff));
+                sbyte step = (sbyte)Amount;
+                PlayMode mode = Focus;
+                int? limit = default(int?);
+                NullableIntResetter.ResetToDefault(ref limit);
+                AgateSlot.Invoke(coach, owner.AdjustAttribute(currentValue, step, mode, limit));
+            }
+
+            /// <summary>
+            /// Coaching attribute read through SharedInstanceHolder140 and written through
+            /// CoachingSixWriter.
+            /// </summary>
+            internal void ApplyCoachingSix(Staff staff)
+            {
+                CoachingAttributes coach = DraftCatalog.Invoke(staff);
+                ActionWindow owner = Owner;
+                sbyte currentValue = SharedInstanceHolder140.Invoke(DraftCatalog.Invoke(staff));
+                sbyte step = (sbyte)Amount;
+                PlayMode mode = Focus;
+                int? limit = default(int?);
+                NullableIntResetter.ResetToDefault(ref limit);
+                CoachingSixWriter.Invoke(coach, owner.AdjustAttribute(currentValue, step, mode, limit));
+            }
+
+            /// <summary>
+            /// Coaching attribute read through SingletonHolder12 and written through
+            /// EscarpmentHolder.
+            /// </summary>
+            internal void ApplyCoachingSeven(Staff staff)
+            {
+                CoachingAttributes coach = DraftCatalog.Invoke(staff);
+                ActionWindow owner = Owner;
+                sbyte currentValue = SingletonHolder12.Invoke(DraftCatalog.Invoke(staff));
+                sbyte step = (sbyte)Amount;
+                PlayMode mode = Focus;
+                int? limit = default(int?);
+                NullableIntResetter.ResetToDefault(ref limit);
+                EscarpmentHolder.Invoke(coach, owner.AdjustAttribute(currentValue, step, mode, limit));
+            }
+
+            /// <summary>
+            /// Coaching attribute read through QuartzAnchor and written through ProgressHolder50.
+            /// </summary>
+            internal void ApplyCoachingEight(Staff staff)
+            {
+                CoachingAttributes coach = DraftCatalog.Invoke(staff);
+                ActionWindow owner = Owner;
+                sbyte currentValue = QuartzAnchor.Invoke(DraftCatalog.Invoke(staff));
+                sbyte step = (sbyte)Amount;
+                PlayMode mode = Focus;
+                int? limit = default(int?);
+                NullableIntResetter.ResetToDefault(ref limit);
+                ProgressHolder50.Invoke(coach, owner.AdjustAttribute(currentValue, step, mode, limit));
+            }
+
+            /// <summary>
+            /// Coaching attribute read through XenonCache and written through StaticHolder112.
+            /// </summary>
+            internal void ApplyCoachingNine(Staff staff)
+            {
+                CoachingAttributes coach = DraftCatalog.Invoke(staff);
+                ActionWindow owner = Owner;
+                sbyte currentValue = XenonCache.Invoke(DraftCatalog.Invoke(staff));
+                sbyte step = (sbyte)Amount;
+                PlayMode mode = Focus;
+                int? limit = default(int?);
+                NullableIntResetter.ResetToDefault(ref limit);
+                StaticHolder112.Invoke(coach, owner.AdjustAttribute(currentValue, step, mode, limit));
+            }
+
+            /// <summary>
+            /// Last coaching method: SingletonHolder312 reads the value and ColorHolder stores the
+            /// result of AdjustAttribute.
+            /// </summary>
+            internal void ApplyCoachingTen(Staff staff)
+            {
+                CoachingAttributes coach = DraftCatalog.Invoke(staff);
+                ActionWindow owner = Owner;
+                sbyte currentValue = SingletonHolder312.Invoke(DraftCatalog.Invoke(staff));
+                sbyte step = (sbyte)Amount;
+                PlayMode mode = Focus;
+                int? limit = default(int?);
+                NullableIntResetter.ResetToDefault(ref limit);
+                ColorHolder.Invoke(coach, owner.AdjustAttribute(currentValue, step, mode, limit));
+            }
+
+            #endregion
+
+            #region personality attributes
+
+            /// <summary>
+            /// Personality attributes come from ItemSource.Invoke(staff); StaticHolder72 reads the
+            /// value and Marker128 writes the adjusted one back to that personality object.
+            /// </summary>
+            internal void ApplyPersonalityOne(Staff staff)
+            {
+                // As with the other groups, the personality object is fetched again for the read
+                // rather than reused.
+                PersonalityAttributes personality = ItemSource.Invoke(staff);
+                ActionWindow owner = Owner;
+                sbyte currentValue = StaticHolder72.Invoke(ItemSource.Invoke(staff));
+                sbyte step = (sbyte)Amount;
+                PlayMode mode = Focus;
+                int? limit = default(int?);
+                NullableIntResetter.ResetToDefault(ref limit);
+                Marker128.Invoke(personality, owner.AdjustAttribute(currentValue, step, mode, limit));
+            }
+
+            /// <summary>
+            /// Personality attribute read through Registry5 and written through CellTag.
+            /// </summary>
+            internal void ApplyPersonalityTwo(Staff staff)
+            {
+                PersonalityAttributes personality = ItemSource.Invoke(staff);
+                ActionWindow owner = Owner;
+                sbyte currentValue = Registry5.Invoke(ItemSource.Invoke(staff));
+                sbyte step = (sbyte)Amount;
+                PlayMode mode = Focus;
+                int? limit = default(int?);
+                NullableIntResetter.ResetToDefault(ref limit);
+                CellTag.Invoke(personality, owner.AdjustAttribute(currentValue, step, mode, limit));
+            }
+
+            /// <summary>
+            /// Personality attribute read through SharedInstanceHolder0050 and written through
+            /// ControlCatalog.
+            /// </summary>
+            internal void ApplyPersonalityThree(Staff staff)
+            {
+                PersonalityAttributes personality = ItemSource.Invoke(staff);
+                ActionWindow owner = Owner;
+                sbyte currentValue = SharedInstanceHolder0050.Invoke(ItemSource.Invoke(staff));
+                sbyte step = (sbyte)Amount;
+                PlayMode mode = Focus;
+                int? limit = default(int?);
+                NullableIntResetter.ResetToDefault(ref limit);
+                ControlCatalog.Invoke(personality, owner.AdjustAttribute(currentValue, step, mode, limit));
+            }
+
+            /// <summary>
+            /// Personality attribute read through IslandHolder2 and written through
+            /// SingletonHolder78.
+            /// </summary>
+            internal void ApplyPersonalityFour(Staff staff)
+            {
+                PersonalityAttributes personality = ItemSource.Invoke(staff);
+                ActionWindow owner = Owner;
+                sbyte currentValue = IslandHolder2.Invoke(ItemSource.Invoke(staff));
+                sbyte step = (sbyte)Amount;
+                PlayMode mode = Focus;
+                int? limit = default(int?);
+                NullableIntResetter.ResetToDefault(ref limit);
+                SingletonHolder78.Invoke(personality, owner.AdjustAttribute(currentValue, step, mode, limit));
+            }
+
+            /// <summary>
+            /// Personality attribute read through InstanceHolder072 and written through Registry10.
+            /// </summary>
+            internal void ApplyPersonalityFive(Staff staff)
+            {
+                PersonalityAttributes personality = ItemSource.Invoke(staff);
+                ActionWindow owner = Owner;
+                sbyte currentValue = InstanceHolder072.Invoke(ItemSource.Invoke(staff));
+                sbyte step = (sbyte)Amount;
+                PlayMode mode = Focus;
+                int? limit = default(int?);
+                NullableIntResetter.ResetToDefault(ref limit);
+                Registry10.Invoke(personality, owner.AdjustAttribute(currentValue, step, mode, limit));
+            }
+
+            /// <summary>
+            /// Personality attribute read through QuayHolder2 and written through
+            /// SingletonHolderAs.
+            /// </summary>
+            internal void ApplyPersonalitySix(Staff staff)
+            {
+                PersonalityAttributes personality = ItemSource.Invoke(staff);
+                ActionWindow owner = Owner;
+                sbyte currentValue = QuayHolder2.Invoke(ItemSource.Invoke(staff));
+                sbyte step = (sbyte)Amount;
+                PlayMode mode = Focus;
+                int? limit = default(int?);
+                NullableIntResetter.ResetToDefault(ref limit);
+                SingletonHolderAs.Invoke(personality, owner.AdjustAttribute(currentValue, step, mode, limit));
+            }
+
+            /// <summary>
+            /// Last personality method: LagoonHolder2 reads the value and ExpanderArrowHolder
+            /// writes the result, using the same Amount, Focus and reset limit as every other
+            /// method here.
+            /// </summary>
+            internal void ApplyPersonalitySeven(Staff staff)
+            {
+                PersonalityAttributes personality = ItemSource.Invoke(staff);
+                ActionWindow owner = Owner;
+                sbyte currentValue = LagoonHolder2.Invoke(ItemSource.Invoke(staff));
+                sbyte step = (sbyte)Amount;
+                PlayMode mode = Focus;
+                int? limit = default(int?);
+                NullableIntResetter.ResetToDefault(ref limit);
+                ExpanderArrowHolder.Invoke(personality, owner.AdjustAttribute(currentValue, step, mode, limit));
+            }
+
+            #endregion
+        }
+    }
+}

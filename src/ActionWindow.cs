@@ -1,0 +1,403 @@
+/*
+ * Applies one edit to a single player rating, with one handler per rating. Each handler fetches
+ * the player's technical, goalkeeping or mental rating group and reads the current sbyte value
+ * through a getter holder. It passes that value, with the handler's AttributeIndex, its Kind and a
+ * nullable limit, to the owning ActionWindow's cf611d9734a22a7dc7914cdb657b5cefd, then writes the
+ * result back through a paired setter holder. The handlers keep no state of their own and rely on
+ * the Owner, AttributeIndex and Kind members of AttributeClickHandlers. Which rating a handler
+ * edits depends only on its getter and setter pair. Warning 1591 (missing XML comments) is turned
+ * off for the file and restored at its end.
+ */
+#pragma warning disable 1591
+
+namespace App2 {
+    
+    
+    internal sealed partial class ActionWindow : FMRTE_GUI.PopupWindow, System.Windows.Markup.IComponentConnector {
+        
+        private sealed partial class AttributeClickHandlers {
+
+            /// <summary>
+            /// Reads through SharedInstanceHolder28 and writes through SharedInstanceHolder08.
+            /// Every handler below has the same steps in the same order, so this one serves as the
+            /// template. C# evaluates arguments left to right, so the setter call fetches the
+            /// group, then runs the computation, then writes. The current value is therefore always
+            /// read before anything is written.
+            /// </summary>
+            internal void ApplyTechnicalRatingFirst(FMRTE_Framework.GameObjects.Player player) {
+                // This group is the write target. The read on the next line calls the same
+                // accessor again on the same player, so the accessor runs twice per handler.
+                FMRTE_Framework.GameObjects.TechnicalAttributes attributes = PlayerSkillList.cefe06c18297b69e4778931c3a18900a9(player);
+                // The computation is an instance method of the owning window. If Owner is null,
+                // the computation call below throws NullReferenceException and the setter is never
+                // reached.
+                ActionWindow window = this.Owner;
+                // No cast is needed here, so the getter returns sbyte or a type with an implicit
+                // conversion to it; the computation receives a value in -128..127.
+                sbyte currentValue = SharedInstanceHolder28.cefe06c18297b69e4778931c3a18900a9(PlayerSkillList.cefe06c18297b69e4778931c3a18900a9(player));
+                // An explicit narrowing cast. In an unchecked context, an AttributeIndex outside
+                // -128..127 wraps instead of failing: 200 arrives as -56, while 5 stays 5.
+                sbyte index = ((sbyte)(this.AttributeIndex));
+                // Kind is copied at call time, so changing it between clicks changes how the next
+                // edit is computed.
+                PlayMode mode = this.Kind;
+                // The limit starts as null, with no value.
+                System.Nullable<int> limit = default(System.Nullable<int>);
+                // Passed by ref, so the helper can replace the null before the limit reaches the
+                // computation. Every handler builds its limit this same way, so no handler passes
+                // a bound of its own.
+                NullableIntResetter.ResetToDefault(ref limit);
+                // The computed value goes straight to the setter with no comparison or clamping in
+                // this method. The setter runs even when the result equals the old rating.
+                SharedInstanceHolder08.cefe06c18297b69e4778931c3a18900a9(attributes, window.cf611d9734a22a7dc7914cdb657b5cefd(currentValue, index, mode, limit));
+            }
+
+            /// <summary>
+            /// Reads through TreeHolder and writes through FjordSlot. The getter and setter names
+            /// share nothing, so this pairing is the only place that ties the two to the same
+            /// rating slot.
+            /// </summary>
+            internal void ApplyTechnicalRatingSecond(FMRTE_Framework.GameObjects.Player player) {
+                FMRTE_Framework.GameObjects.TechnicalAttributes attributes = PlayerSkillList.cefe06c18297b69e4778931c3a18900a9(player);
+                ActionWindow window = this.Owner;
+                sbyte currentValue = TreeHolder.cefe06c18297b69e4778931c3a18900a9(PlayerSkillList.cefe06c18297b69e4778931c3a18900a9(player));
+                sbyte index = ((sbyte)(this.AttributeIndex));
+                PlayMode mode = this.Kind;
+                System.Nullable<int> limit = default(System.Nullable<int>);
+                NullableIntResetter.ResetToDefault(ref limit);
+                FjordSlot.cefe06c18297b69e4778931c3a18900a9(attributes, window.cf611d9734a22a7dc7914cdb657b5cefd(currentValue, index, mode, limit));
+            }
+            
+            /// <summary>
+            /// Reads through StaticHolder31 and writes through SingletonHolder141. AttributeIndex
+            /// and Kind are read fresh on every call, so later changes to them take effect without
+            /// rebuilding the handler.
+            /// </summary>
+            internal void ApplyTechnicalRatingThird(FMRTE_Framework.GameObjects.Player player) {
+                FMRTE_Framework.GameObjects.TechnicalAttributes attributes = PlayerSkillList.cefe06c18297b69e4778931c3a18900a9(player);
+                ActionWindow window = this.Owner;
+                sbyte currentValue = StaticHolder31.cefe06c18297b69e4778931c3a18900a9(PlayerSkillList.cefe06c18297b69e4778931c3a18900a9(player));
+                sbyte index = ((sbyte)(this.AttributeIndex));
+                PlayMode mode = this.Kind;
+                System.Nullable<int> limit = default(System.Nullable<int>);
+                NullableIntResetter.ResetToDefault(ref limit);
+                SingletonHolder141.cefe06c18297b69e4778931c3a18900a9(attributes, window.cf611d9734a22a7dc7914cdb657b5cefd(currentValue, index, mode, limit));
+            }
+            
+            /// <summary>
+            /// Reads through SingletonThirtySix and writes through SharedHolder46. The handler
+            /// returns nothing, so a caller can't tell from it what value was written.
+            /// </summary>
+            internal void ApplyTechnicalRatingFourth(FMRTE_Framework.GameObjects.Player player) {
+                FMRTE_Framework.GameObjects.TechnicalAttributes attributes = PlayerSkillList.cefe06c18297b69e4778931c3a18900a9(player);
+                ActionWindow window = this.Owner;
+                sbyte currentValue = SingletonThirtySix.cefe06c18297b69e4778931c3a18900a9(PlayerSkillList.cefe06c18297b69e4778931c3a18900a9(player));
+                sbyte index = ((sbyte)(this.AttributeIndex));
+                PlayMode mode = this.Kind;
+                System.Nullable<int> limit = default(System.Nullable<int>);
+                NullableIntResetter.ResetToDefault(ref limit);
+                SharedHolder46.cefe06c18297b69e4778931c3a18900a9(attributes, window.cf611d9734a22a7dc7914cdb657b5cefd(currentValue, index, mode, limit));
+            }
+            
+            /// <summary>
+            /// Reads through FilterHolder and writes through StateHolderSix. Nothing here catches
+            /// exceptions, so a failure in the accessor, getter, computation or setter propagates
+            /// to whoever invoked the handler.
+            /// </summary>
+            internal void ApplyTechnicalRatingFifth(FMRTE_Framework.GameObjects.Player player) {
+                FMRTE_Framework.GameObjects.TechnicalAttributes attributes = PlayerSkillList.cefe06c18297b69e4778931c3a18900a9(player);
+                ActionWindow window = this.Owner;
+                sbyte currentValue = FilterHolder.cefe06c18297b69e4778931c3a18900a9(PlayerSkillList.cefe06c18297b69e4778931c3a18900a9(player));
+                sbyte index = ((sbyte)(this.AttributeIndex));
+                PlayMode mode = this.Kind;
+                System.Nullable<int> limit = default(System.Nullable<int>);
+                NullableIntResetter.ResetToDefault(ref limit);
+                StateHolderSix.cefe06c18297b69e4778931c3a18900a9(attributes, window.cf611d9734a22a7dc7914cdb657b5cefd(currentValue, index, mode, limit));
+            }
+            
+            /// <summary>
+            /// Reads through EstuaryHolder2 and writes through SingletonTwentyEight. The player
+            /// argument isn't checked here and goes as is to the group accessor.
+            /// </summary>
+            internal void ApplyTechnicalRatingSixth(FMRTE_Framework.GameObjects.Player player) {
+                FMRTE_Framework.GameObjects.TechnicalAttributes attributes = PlayerSkillList.cefe06c18297b69e4778931c3a18900a9(player);
+                ActionWindow window = this.Owner;
+                sbyte currentValue = EstuaryHolder2.cefe06c18297b69e4778931c3a18900a9(PlayerSkillList.cefe06c18297b69e4778931c3a18900a9(player));
+                sbyte index = ((sbyte)(this.AttributeIndex));
+                PlayMode mode = this.Kind;
+                System.Nullable<int> limit = default(System.Nullable<int>);
+                NullableIntResetter.ResetToDefault(ref limit);
+                SingletonTwentyEight.cefe06c18297b69e4778931c3a18900a9(attributes, window.cf611d9734a22a7dc7914cdb657b5cefd(currentValue, index, mode, limit));
+            }
+            
+            /// <summary>
+            /// Reads through StateHolderFiftySeven and writes through SingletonHolderO. No range
+            /// check happens in this method, so any limit on legal ratings must come from the
+            /// computation, the limit or the setter.
+            /// </summary>
+            internal void ApplyTechnicalRatingSeventh(FMRTE_Framework.GameObjects.Player player) {
+                FMRTE_Framework.GameObjects.TechnicalAttributes attributes = PlayerSkillList.cefe06c18297b69e4778931c3a18900a9(player);
+                ActionWindow window = this.Owner;
+                sbyte currentValue = StateHolderFiftySeven.cefe06c18297b69e4778931c3a18900a9(PlayerSkillList.cefe06c18297b69e4778931c3a18900a9(player));
+                sbyte index = ((sbyte)(this.AttributeIndex));
+                PlayMode mode = this.Kind;
+                System.Nullable<int> limit = default(System.Nullable<int>);
+                NullableIntResetter.ResetToDefault(ref limit);
+                SingletonHolderO.cefe06c18297b69e4778931c3a18900a9(attributes, window.cf611d9734a22a7dc7914cdb657b5cefd(currentValue, index, mode, limit));
+            }
+            
+            /// <summary>
+            /// Reads through Marker75 and writes through SingletonHolder116. Each call handles
+            /// exactly one player, so editing several players takes one call per player, each
+            /// starting from that player's own current value.
+            /// </summary>
+            internal void ApplyTechnicalRatingEighth(FMRTE_Framework.GameObjects.Player player) {
+                FMRTE_Framework.GameObjects.TechnicalAttributes attributes = PlayerSkillList.cefe06c18297b69e4778931c3a18900a9(player);
+                ActionWindow window = this.Owner;
+                sbyte currentValue = Marker75.cefe06c18297b69e4778931c3a18900a9(PlayerSkillList.cefe06c18297b69e4778931c3a18900a9(player));
+                sbyte index = ((sbyte)(this.AttributeIndex));
+                PlayMode mode = this.Kind;
+                System.Nullable<int> limit = default(System.Nullable<int>);
+                NullableIntResetter.ResetToDefault(ref limit);
+                SingletonHolder116.cefe06c18297b69e4778931c3a18900a9(attributes, window.cf611d9734a22a7dc7914cdb657b5cefd(currentValue, index, mode, limit));
+            }
+            
+            /// <summary>
+            /// Reads through c78a1b83999c14f6b4653309a9377457d and writes through
+            /// SharedInstanceHolder0248. Both take the rating group rather than the player, which
+            /// is why the read wraps its argument in the group accessor.
+            /// </summary>
+            internal void ApplyTechnicalRatingNinth(FMRTE_Framework.GameObjects.Player player) {
+                FMRTE_Framework.GameObjects.TechnicalAttributes attributes = PlayerSkillList.cefe06c18297b69e4778931c3a18900a9(player);
+                ActionWindow window = this.Owner;
+                sbyte currentValue = c78a1b83999c14f6b4653309a9377457d.cefe06c18297b69e4778931c3a18900a9(PlayerSkillList.cefe06c18297b69e4778931c3a18900a9(player));
+                sbyte index = ((sbyte)(this.AttributeIndex));
+                PlayMode mode = this.Kind;
+                System.Nullable<int> limit = default(System.Nullable<int>);
+                NullableIntResetter.ResetToDefault(ref limit);
+                SharedInstanceHolder0248.cefe06c18297b69e4778931c3a18900a9(attributes, window.cf611d9734a22a7dc7914cdb657b5cefd(currentValue, index, mode, limit));
+            }
+            
+            /// <summary>
+            /// Reads through SharedInstanceHolder46 and writes through SharedHolder054. This is the
+            /// last of the ten technical handlers.
+            /// </summary>
+            internal void ApplyTechnicalRatingTenth(FMRTE_Framework.GameObjects.Player player) {
+                FMRTE_Framework.GameObjects.TechnicalAttributes attributes = PlayerSkillList.cefe06c18297b69e4778931c3a18900a9(player);
+                ActionWindow window = this.Owner;
+                sbyte currentValue = SharedInstanceHolder46.cefe06c18297b69e4778931c3a18900a9(PlayerSkillList.cefe06c18297b69e4778931c3a18900a9(player));
+                sbyte index = ((sbyte)(this.AttributeIndex));
+                PlayMode mode = this.Kind;
+                System.Nullable<int> limit = default(System.Nullable<int>);
+                NullableIntResetter.ResetToDefault(ref limit);
+                SharedHolder054.cefe06c18297b69e4778931c3a18900a9(attributes, window.cf611d9734a22a7dc7914cdb657b5cefd(currentValue, index, mode, limit));
+            }
+            
+            /// <summary>
+            /// Goalkeeping handlers get their group from KnollHolder2, which yields
+            /// GoalKeeperAttributes. GorgeHolder reads and SharedInstanceHolder0307 writes, both
+            /// receiving that group rather than a technical one.
+            /// </summary>
+            internal void ApplyGoalKeeperRatingFirst(FMRTE_Framework.GameObjects.Player player) {
+                FMRTE_Framework.GameObjects.GoalKeeperAttributes attributes = KnollHolder2.cefe06c18297b69e4778931c3a18900a9(player);
+                ActionWindow window = this.Owner;
+                sbyte currentValue = GorgeHolder.cefe06c18297b69e4778931c3a18900a9(KnollHolder2.cefe06c18297b69e4778931c3a18900a9(player));
+                sbyte index = ((sbyte)(this.AttributeIndex));
+                PlayMode mode = this.Kind;
+                System.Nullable<int> limit = default(System.Nullable<int>);
+                NullableIntResetter.ResetToDefault(ref limit);
+                SharedInstanceHolder0307.cefe06c18297b69e4778931c3a18900a9(attributes, window.cf611d9734a22a7dc7914cdb657b5cefd(currentValue, index, mode, limit));
+            }
+            
+            /// <summary>
+            /// Reads through SharedInstanceHolder038C and writes through
+            /// StateHolderHundredThirteen. The one computation method serves every group and sees
+            /// only the value, index, mode and limit, never which rating the value came from.
+            /// </summary>
+            internal void ApplyGoalKeeperRatingSecond(FMRTE_Framework.GameObjects.Player player) {
+                FMRTE_Framework.GameObjects.GoalKeeperAttributes attributes = KnollHolder2.cefe06c18297b69e4778931c3a18900a9(player);
+                ActionWindow window = this.Owner;
+                sbyte currentValue = SharedInstanceHolder038C.cefe06c18297b69e4778931c3a18900a9(KnollHolder2.cefe06c18297b69e4778931c3a18900a9(player));
+                sbyte index = ((sbyte)(this.AttributeIndex));
+                PlayMode mode = this.Kind;
+                System.Nullable<int> limit = default(System.Nullable<int>);
+                NullableIntResetter.ResetToDefault(ref limit);
+                StateHolderHundredThirteen.cefe06c18297b69e4778931c3a18900a9(attributes, window.cf611d9734a22a7dc7914cdb657b5cefd(currentValue, index, mode, limit));
+            }
+            
+            /// <summary>
+            /// Reads through Marker12 and writes through StaticHolder61. Nothing is cached between
+            /// clicks, so an edit made elsewhere since the last click is the starting point for
+            /// this one.
+            /// </summary>
+            internal void ApplyGoalKeeperRatingThird(FMRTE_Framework.GameObjects.Player player) {
+                FMRTE_Framework.GameObjects.GoalKeeperAttributes attributes = KnollHolder2.cefe06c18297b69e4778931c3a18900a9(player);
+                ActionWindow window = this.Owner;
+                sbyte currentValue = Marker12.cefe06c18297b69e4778931c3a18900a9(KnollHolder2.cefe06c18297b69e4778931c3a18900a9(player));
+                sbyte index = ((sbyte)(this.AttributeIndex));
+                PlayMode mode = this.Kind;
+                System.Nullable<int> limit = default(System.Nullable<int>);
+                NullableIntResetter.ResetToDefault(ref limit);
+                StaticHolder61.cefe06c18297b69e4778931c3a18900a9(attributes, window.cf611d9734a22a7dc7914cdb657b5cefd(currentValue, index, mode, limit));
+            }
+            
+            /// <summary>
+            /// Reads through SocketCatalog and writes through SharedHolder72. Swapping this getter
+            /// or setter for another would make the handler read one rating and overwrite a
+            /// different one.
+            /// </summary>
+            internal void ApplyGoalKeeperRatingFourth(FMRTE_Framework.GameObjects.Player player) {
+                FMRTE_Framework.GameObjects.GoalKeeperAttributes attributes = KnollHolder2.cefe06c18297b69e4778931c3a18900a9(player);
+                ActionWindow window = this.Owner;
+                sbyte currentValue = SocketCatalog.cefe06c18297b69e4778931c3a18900a9(KnollHolder2.cefe06c18297b69e4778931c3a18900a9(player));
+                sbyte index = ((sbyte)(this.AttributeIndex));
+                PlayMode mode = this.Kind;
+                System.Nullable<int> limit = default(System.Nullable<int>);
+                NullableIntResetter.ResetToDefault(ref limit);
+                SharedHolder72.cefe06c18297b69e4778931c3a18900a9(attributes, window.cf611d9734a22a7dc7914cdb657b5cefd(currentValue, index, mode, limit));
+            }
+            
+            /// <summary>
+            /// Reads through SingletonHolderAd and writes through Registry50. The handler needs an
+            /// AttributeClickHandlers instance whose Owner, AttributeIndex and Kind are already set
+            /// when it is called.
+            /// </summary>
+            internal void ApplyGoalKeeperRatingFifth(FMRTE_Framework.GameObjects.Player player) {
+                FMRTE_Framework.GameObjects.GoalKeeperAttributes attributes = KnollHolder2.cefe06c18297b69e4778931c3a18900a9(player);
+                ActionWindow window = this.Owner;
+                sbyte currentValue = SingletonHolderAd.cefe06c18297b69e4778931c3a18900a9(KnollHolder2.cefe06c18297b69e4778931c3a18900a9(player));
+                sbyte index = ((sbyte)(this.AttributeIndex));
+                PlayMode mode = this.Kind;
+                System.Nullable<int> limit = default(System.Nullable<int>);
+                NullableIntResetter.ResetToDefault(ref limit);
+                Registry50.cefe06c18297b69e4778931c3a18900a9(attributes, window.cf611d9734a22a7dc7914cdb657b5cefd(currentValue, index, mode, limit));
+            }
+            
+            /// <summary>
+            /// Reads through InstanceHolder17 and writes through SingletonFiftyEight. A handler for
+            /// a new rating would copy this shape and change only the getter, the setter and, where
+            /// needed, the group accessor.
+            /// </summary>
+            internal void ApplyGoalKeeperRatingSixth(FMRTE_Framework.GameObjects.Player player) {
+                FMRTE_Framework.GameObjects.GoalKeeperAttributes attributes = KnollHolder2.cefe06c18297b69e4778931c3a18900a9(player);
+                ActionWindow window = this.Owner;
+                sbyte currentValue = InstanceHolder17.cefe06c18297b69e4778931c3a18900a9(KnollHolder2.cefe06c18297b69e4778931c3a18900a9(player));
+                sbyte index = ((sbyte)(this.AttributeIndex));
+                PlayMode mode = this.Kind;
+                System.Nullable<int> limit = default(System.Nullable<int>);
+                NullableIntResetter.ResetToDefault(ref limit);
+                SingletonFiftyEight.cefe06c18297b69e4778931c3a18900a9(attributes, window.cf611d9734a22a7dc7914cdb657b5cefd(currentValue, index, mode, limit));
+            }
+            
+            /// <summary>
+            /// Reads through SingletonSixtySix and writes through SingletonHolder38. One instance
+            /// uses the same mode and index for all its handlers, so the same edit applies to
+            /// whichever rating is clicked.
+            /// </summary>
+            internal void ApplyGoalKeeperRatingSeventh(FMRTE_Framework.GameObjects.Player player) {
+                FMRTE_Framework.GameObjects.GoalKeeperAttributes attributes = KnollHolder2.cefe06c18297b69e4778931c3a18900a9(player);
+                ActionWindow window = this.Owner;
+                sbyte currentValue = SingletonSixtySix.cefe06c18297b69e4778931c3a18900a9(KnollHolder2.cefe06c18297b69e4778931c3a18900a9(player));
+                sbyte index = ((sbyte)(this.AttributeIndex));
+                PlayMode mode = this.Kind;
+                System.Nullable<int> limit = default(System.Nullable<int>);
+                NullableIntResetter.ResetToDefault(ref limit);
+                SingletonHolder38.cefe06c18297b69e4778931c3a18900a9(attributes, window.cf611d9734a22a7dc7914cdb657b5cefd(currentValue, index, mode, limit));
+            }
+            
+            /// <summary>
+            /// Reads through SingletonHolder17 and writes through SingletonHolder503. The computed
+            /// value isn't kept in a local, so inspecting it here would need a variable between the
+            /// computation and the write.
+            /// </summary>
+            internal void ApplyGoalKeeperRatingEighth(FMRTE_Framework.GameObjects.Player player) {
+                FMRTE_Framework.GameObjects.GoalKeeperAttributes attributes = KnollHolder2.cefe06c18297b69e4778931c3a18900a9(player);
+                ActionWindow window = this.Owner;
+                sbyte currentValue = SingletonHolder17.cefe06c18297b69e4778931c3a18900a9(KnollHolder2.cefe06c18297b69e4778931c3a18900a9(player));
+                sbyte index = ((sbyte)(this.AttributeIndex));
+                PlayMode mode = this.Kind;
+                System.Nullable<int> limit = default(System.Nullable<int>);
+                NullableIntResetter.ResetToDefault(ref limit);
+                SingletonHolder503.cefe06c18297b69e4778931c3a18900a9(attributes, window.cf611d9734a22a7dc7914cdb657b5cefd(currentValue, index, mode, limit));
+            }
+            
+            /// <summary>
+            /// Reads through TrunkTag and writes through ServiceHolder76. The read and the write
+            /// both go through KnollHolder2 on the same player.
+            /// </summary>
+            internal void ApplyGoalKeeperRatingNinth(FMRTE_Framework.GameObjects.Player player) {
+                FMRTE_Framework.GameObjects.GoalKeeperAttributes attributes = KnollHolder2.cefe06c18297b69e4778931c3a18900a9(player);
+                ActionWindow window = this.Owner;
+                sbyte currentValue = TrunkTag.cefe06c18297b69e4778931c3a18900a9(KnollHolder2.cefe06c18297b69e4778931c3a18900a9(player));
+                sbyte index = ((sbyte)(this.AttributeIndex));
+                PlayMode mode = this.Kind;
+                System.Nullable<int> limit = default(System.Nullable<int>);
+                NullableIntResetter.ResetToDefault(ref limit);
+                ServiceHolder76.cefe06c18297b69e4778931c3a18900a9(attributes, window.cf611d9734a22a7dc7914cdb657b5cefd(currentValue, index, mode, limit));
+            }
+            
+            /// <summary>
+            /// Reads through cfd509ed90f83e0c49d5f15e165a31b9d and writes through Sentinel114,
+            /// following the same read, compute and write order.
+            /// </summary>
+            internal void ApplyGoalKeeperRatingTenth(FMRTE_Framework.GameObjects.Player player) {
+                FMRTE_Framework.GameObjects.GoalKeeperAttributes attributes = KnollHolder2.cefe06c18297b69e4778931c3a18900a9(player);
+                ActionWindow window = this.Owner;
+                sbyte currentValue = cfd509ed90f83e0c49d5f15e165a31b9d.cefe06c18297b69e4778931c3a18900a9(KnollHolder2.cefe06c18297b69e4778931c3a18900a9(player));
+                sbyte index = ((sbyte)(this.AttributeIndex));
+                PlayMode mode = this.Kind;
+                System.Nullable<int> limit = default(System.Nullable<int>);
+                NullableIntResetter.ResetToDefault(ref limit);
+                Sentinel114.cefe06c18297b69e4778931c3a18900a9(attributes, window.cf611d9734a22a7dc7914cdb657b5cefd(currentValue, index, mode, limit));
+            }
+            
+            /// <summary>
+            /// Reads through ServiceHolder53 and writes through SharedHolder088. This is the
+            /// eleventh goalkeeping handler, one more than the technical set.
+            /// </summary>
+            internal void ApplyGoalKeeperRatingEleventh(FMRTE_Framework.GameObjects.Player player) {
+                FMRTE_Framework.GameObjects.GoalKeeperAttributes attributes = KnollHolder2.cefe06c18297b69e4778931c3a18900a9(player);
+                ActionWindow window = this.Owner;
+                sbyte currentValue = ServiceHolder53.cefe06c18297b69e4778931c3a18900a9(KnollHolder2.cefe06c18297b69e4778931c3a18900a9(player));
+                sbyte index = ((sbyte)(this.AttributeIndex));
+                PlayMode mode = this.Kind;
+                System.Nullable<int> limit = default(System.Nullable<int>);
+                NullableIntResetter.ResetToDefault(ref limit);
+                SharedHolder088.cefe06c18297b69e4778931c3a18900a9(attributes, window.cf611d9734a22a7dc7914cdb657b5cefd(currentValue, index, mode, limit));
+            }
+            
+            /// <summary>
+            /// Mental handlers get a MentalAttributes group from SingletonHolder292.
+            /// SharedInstanceHolder0297 reads and LanternHolder2 writes.
+            /// </summary>
+            internal void ApplyMentalRatingFirst(FMRTE_Framework.GameObjects.Player player) {
+                FMRTE_Framework.GameObjects.MentalAttributes attributes = SingletonHolder292.cefe06c18297b69e4778931c3a18900a9(player);
+                ActionWindow window = this.Owner;
+                sbyte currentValue = SharedInstanceHolder0297.cefe06c18297b69e4778931c3a18900a9(SingletonHolder292.cefe06c18297b69e4778931c3a18900a9(player));
+                sbyte index = ((sbyte)(this.AttributeIndex));
+                PlayMode mode = this.Kind;
+                System.Nullable<int> limit = default(System.Nullable<int>);
+                NullableIntResetter.ResetToDefault(ref limit);
+                LanternHolder2.cefe06c18297b69e4778931c3a18900a9(attributes, window.cf611d9734a22a7dc7914cdb657b5cefd(currentValue, index, mode, limit));
+            }
+            
+            /// <summary>
+            /// Reads through SharedHolder092 and writes through SharedHolder070. This is the second
+            /// and last mental handler, and it shares the same Owner, index, mode and limit
+            /// handling as all the others.
+            /// </summary>
+            internal void ApplyMentalRatingSecond(FMRTE_Framework.GameObjects.Player player) {
+                FMRTE_Framework.GameObjects.MentalAttributes attributes = SingletonHolder292.cefe06c18297b69e4778931c3a18900a9(player);
+                ActionWindow window = this.Owner;
+                sbyte currentValue = SharedHolder092.cefe06c18297b69e4778931c3a18900a9(SingletonHolder292.cefe06c18297b69e4778931c3a18900a9(player));
+                sbyte index = ((sbyte)(this.AttributeIndex));
+                PlayMode mode = this.Kind;
+                System.Nullable<int> limit = default(System.Nullable<int>);
+                NullableIntResetter.ResetToDefault(ref limit);
+                SharedHolder070.cefe06c18297b69e4778931c3a18900a9(attributes, window.cf611d9734a22a7dc7914cdb657b5cefd(currentValue, index, mode, limit));
+            }
+        }
+    }
+}
+
+#pragma warning restore 1591

@@ -1,0 +1,317 @@
+/*
+ * Applies edits from an editor popup to game objects: each method reads or builds a value for a
+ * player, club or staff member and hands it to a per-field invoker that writes it back. The player
+ * methods pair the object SingletonHolder62 yields for the player with a fixed ActionCodes
+ * formation index. The club methods read a value through SharedHolder056 from one of nine slot
+ * fields. DateClosure and StaffActionContext carry values set by whoever creates them, so those
+ * fields must be filled before any of their methods runs. The staff methods pass each current
+ * value through Owner.AdjustValue with Level and Strategy before writing the result.
+ */
+using System;
+using FMRTE_Framework.GameObjects;
+
+namespace App2
+{
+    internal sealed partial class ActionWindow : FMRTE_GUI.PopupWindow
+    {
+        /// <summary>
+        /// Every player method has one shape: SingletonHolder62 is called on the player, and its
+        /// result goes to a method-specific invoker with a constant ActionCodes index. Only the
+        /// invoker and the index differ, so a new action means choosing both.
+        /// </summary>
+        private void ApplyPlayerRecovery(Player player)
+        {
+            KeystoneHolder.Invoke(SingletonHolder62.Invoke(player), ActionCodes.ForwardCentreIndex);
+        }
+
+        private void ApplyPlayerFatigue(Player player)
+        {
+            SliderCatalog.Invoke(SingletonHolder62.Invoke(player), ActionCodes.AttackingMidIndex);
+        }
+
+        private void ApplyPlayerBonus(Player player)
+        {
+            BonusSetter.Invoke(SingletonHolder62.Invoke(player), ActionCodes.AttackingLeftIndex);
+        }
+
+        private void ApplyPlayerPenalty(Player player)
+        {
+            SharedHolder14.Invoke(SingletonHolder62.Invoke(player), ActionCodes.AttackingRightIndex);
+        }
+
+        private void ApplyPlayerSpeedBoost(Player player)
+        {
+            SpeedBoostSetter.Invoke(SingletonHolder62.Invoke(player), ActionCodes.CentralMidIndex);
+        }
+
+        private void ApplyPlayerStaminaDrain(Player player)
+        {
+            InstanceHolder138.Invoke(SingletonHolder62.Invoke(player), ActionCodes.MidLeftIndex);
+        }
+
+        private void ApplyPlayerMoodLift(Player player)
+        {
+            MoodLiftSetter.Invoke(SingletonHolder62.Invoke(player), ActionCodes.MidRightIndex);
+        }
+
+        private void ApplyPlayerFocus(Player player)
+        {
+            SingletonHolder562.Invoke(SingletonHolder62.Invoke(player), ActionCodes.DefensiveMidIndex);
+        }
+
+        private void ApplyPlayerInjuryRisk(Player player)
+        {
+            SharedHolder100.Invoke(SingletonHolder62.Invoke(player), ActionCodes.LeftWingBackIndex);
+        }
+
+        private void ApplyPlayerSkillGain(Player player)
+        {
+            ProgressHolder127.Invoke(SingletonHolder62.Invoke(player), ActionCodes.RightWingBackIndex);
+        }
+
+        private void ApplyPlayerConfidence(Player player)
+        {
+            ConfidenceSetter.Invoke(SingletonHolder62.Invoke(player), ActionCodes.CentreBackIndex);
+        }
+
+        private void ApplyPlayerEndurance(Player player)
+        {
+            XenonSlot.Invoke(SingletonHolder62.Invoke(player), ActionCodes.LeftDefenderIndex);
+        }
+
+        private void ApplyPlayerTacticalSense(Player player)
+        {
+            Sentinel064.Invoke(SingletonHolder62.Invoke(player), ActionCodes.RightDefenderIndex);
+        }
+
+        private void ApplyPlayerDiscipline(Player player)
+        {
+            ConstantHolder103.Invoke(SingletonHolder62.Invoke(player), ActionCodes.SweeperIndex);
+        }
+
+        private void ApplyPlayerTeamwork(Player player)
+        {
+            // Each of the fifteen player methods names a different ActionCodes index, ending here
+            // with KeeperIndex.
+            SharedInstanceHolder037B.Invoke(SingletonHolder62.Invoke(player), ActionCodes.KeeperIndex);
+        }
+
+        private void ApplyClubRating(Club club)
+        {
+            // Unlike the other club writers, this one receives SumacStore's result for the club
+            // rather than the club itself. The FirstClubSlot value is cast to byte, so in an
+            // unchecked context 260 arrives as 4.
+            ClubRatingSetter.Invoke(SumacStore.Invoke(club), (byte)SharedHolder056.Invoke(FirstClubSlot));
+        }
+
+        private void ApplyClubLevel(Club club)
+        {
+            // SharedHolder056 is invoked when the method runs, so the slot's current content is
+            // what gets written, not a value captured earlier.
+            SharedHolder034.Invoke(club, (byte)SharedHolder056.Invoke(SecondClubSlot));
+        }
+
+        private void ApplyClubReputation(Club club)
+        {
+            ConstantHolder110.Invoke(club, (byte)SharedHolder056.Invoke(ThirdClubSlot));
+        }
+
+        private void ApplyClubFunds(Club club)
+        {
+            Registry102.Invoke(club, (byte)SharedHolder056.Invoke(FourthClubSlot));
+        }
+
+        private void ApplyClubFacilities(Club club)
+        {
+            ClubFacilitiesSetter.Invoke(club, (byte)SharedHolder056.Invoke(FifthClubSlot));
+        }
+
+        private void ApplyClubYouth(Club club)
+        {
+            SaverCatalog.Invoke(club, (byte)SharedHolder056.Invoke(SixthClubSlot));
+        }
+
+        private void ApplyClubScouting(Club club)
+        {
+            // From here on the SharedHolder056 result is passed without a byte cast, so these
+            // three writers receive it at its own type and range.
+            ClubScoutingSetter.Invoke(club, SharedHolder056.Invoke(SeventhClubSlot));
+        }
+
+        private void ApplyClubMedical(Club club)
+        {
+            ClubMedicalSetter.Invoke(club, SharedHolder056.Invoke(EighthClubSlot));
+        }
+
+        private void ApplyClubFanBase(Club club)
+        {
+            SingletonHolderAa.Invoke(club, SharedHolder056.Invoke(NinthClubSlot));
+        }
+
+        /// <summary>
+        /// Holds a year, month and day set by its creator, so ApplyStaffBirthDate can be run per
+        /// staff member and writes the same date to each one.
+        /// </summary>
+        private sealed class DateClosure
+        {
+            public int Year;
+            public int Month;
+            public int Day;
+
+            internal void ApplyStaffBirthDate(Staff staff)
+            {
+                // The DateTime constructor throws ArgumentOutOfRangeException for an impossible
+                // date, such as Month 13 or Day 31 with Month 4, so bad fields fail here before
+                // ProgressHolder35 is called.
+                ProgressHolder35.Invoke(staff, new DateTime(Year, Month, Day));
+            }
+        }
+
+        private sealed partial class StaffActionContext
+        {
+            /// <summary>
+            /// The apply methods cast Level to the field's own type, so its usable range depends on
+            /// the method: sbyte, byte or short.
+            /// </summary>
+            public int Level;
+            public PlayMode Strategy;
+            public string Label;
+            /// <summary>
+            /// Every apply method calls AdjustValue on Owner, so it must be set first or the call
+            /// throws NullReferenceException.
+            /// </summary>
+            public ActionWindow Owner;
+
+            internal void ApplyStaffRating(Staff staff)
+            {
+                // Both the current value and Level are cast to sbyte, which selects the sbyte
+                // overload of AdjustValue; in an unchecked context Level 200 becomes -56. This is
+                // the only staff method whose fourth argument is non-null, built from
+                // IntConstants.
+                StaffRatingSetter.Invoke(staff, Owner.AdjustValue((sbyte)InstanceHolder152.Invoke(staff), (sbyte)Level, Strategy, new int?(IntConstants.Get(119447))));
+            }
+
+            internal void LogStaffName(Staff staff)
+            {
+                // The name is taken through StateHolderSixtyThree and then DualHolder06 before
+                // IsRegexMatch tests it against Label.
+                ListViewHelpers.IsRegexMatch(DualHolder06.Invoke(StateHolderSixtyThree.Invoke(staff)), Label);
+            }
+
+            internal void ApplyStaffByte(Staff staff)
+            {
+                byte current = HollowHolder2.Invoke(staff);
+                int? adjustment = null;
+                // adjustment starts as null and is passed by reference to ResetToDefault, so
+                // AdjustValue gets whatever that call leaves in it; every later staff method
+                // repeats this step.
+                NullableIntResetter.ResetToDefault(ref adjustment);
+                // Level is narrowed to byte to match current, which selects the byte overload of
+                // AdjustValue; in an unchecked context Level 300 arrives as 44.
+                LumenCache.Invoke(staff, Owner.AdjustValue(current, (byte)Level, Strategy, adjustment));
+            }
+
+            internal void ApplyStaffByteAlt(Staff staff)
+            {
+                byte current = SingletonHolderBi.Invoke(staff);
+                int? adjustment = null;
+                NullableIntResetter.ResetToDefault(ref adjustment);
+                NectarBox.Invoke(staff, Owner.AdjustValue(current, (byte)Level, Strategy, adjustment));
+            }
+
+            internal void ApplyStaffShort(Staff staff)
+            {
+                // Short fields use the short overload, and (short)Level keeps any Level from
+                // -32768 to 32767 unchanged.
+                short current = SingletonHolder134.Invoke(staff);
+                int? adjustment = null;
+                NullableIntResetter.ResetToDefault(ref adjustment);
+                InstanceHolder34.Invoke(staff, Owner.AdjustValue(current, (short)Level, Strategy, adjustment));
+            }
+
+            internal void ApplyStaffShortAlt(Staff staff)
+            {
+                short current = StateHolderFiftyTwo.Invoke(staff);
+                int? adjustment = null;
+                NullableIntResetter.ResetToDefault(ref adjustment);
+                SingletonHolder653.Invoke(staff, Owner.AdjustValue(current, (short)Level, Strategy, adjustment));
+            }
+
+            internal void ApplyStaffShortThird(Staff staff)
+            {
+                short current = ProgressHolder66.Invoke(staff);
+                int? adjustment = null;
+                NullableIntResetter.ResetToDefault(ref adjustment);
+                ConstantHolder017.Invoke(staff, Owner.AdjustValue(current, (short)Level, Strategy, adjustment));
+            }
+
+            internal void ApplyStaffByteThird(Staff staff)
+            {
+                // RibbonHolder's result is cast to byte before the adjustment, so only its low
+                // eight bits take part.
+                byte current = (byte)RibbonHolder.Invoke(staff);
+                int? adjustment = null;
+                NullableIntResetter.ResetToDefault(ref adjustment);
+                ProgressHolder76.Invoke(staff, Owner.AdjustValue(current, (byte)Level, Strategy, adjustment));
+            }
+
+            internal void ApplyStaffPair(Staff staff)
+            {
+                // As with RibbonHolder, SharedHolder81's result is narrowed to byte before it
+                // reaches AdjustValue.
+                byte current = (byte)SharedHolder81.Invoke(staff);
+                int? adjustment = null;
+                NullableIntResetter.ResetToDefault(ref adjustment);
+                MarshHolder2.Invoke(staff, Owner.AdjustValue(current, (byte)Level, Strategy, adjustment));
+            }
+
+            internal void ApplyStaffByteFourth(Staff staff)
+            {
+                byte current = StaticHolder60.Invoke(staff);
+                int? adjustment = null;
+                NullableIntResetter.ResetToDefault(ref adjustment);
+                StaticHolder10.Invoke(staff, Owner.AdjustValue(current, (byte)Level, Strategy, adjustment));
+            }
+
+            internal void ApplyStaffByteFifth(Staff staff)
+            {
+                byte current = StaticHolder60.Invoke(staff);
+                int? adjustment = null;
+                NullableIntResetter.ResetToDefault(ref adjustment);
+                StaticHolder10.Invoke(staff, Owner.AdjustValue(current, (byte)Level, Strategy, adjustment));
+            }
+
+            /// <summary>
+            /// The same read, adjust and write sequence, with SingletonHolder82 as the reader and
+            /// SharedHolder009 as the writer.
+            /// </summary>
+            internal void ApplyStaffByteSixth(Staff staff)
+            {
+                byte current = SingletonHolder82.Invoke(staff);
+                int? adjustment = null;
+                NullableIntResetter.ResetToDefault(ref adjustment);
+                SharedHolder009.Invoke(staff, Owner.AdjustValue(current, (byte)Level, Strategy, adjustment));
+            }
+
+            internal void ApplyStaffByteSeventh(Staff staff)
+            {
+                byte current = ServiceHolder111.Invoke(staff);
+                int? adjustment = null;
+                NullableIntResetter.ResetToDefault(ref adjustment);
+                SingletonHolder07.Invoke(staff, Owner.AdjustValue(current, (byte)Level, Strategy, adjustment));
+            }
+
+            /// <summary>
+            /// The value from Marker108 is adjusted with Level and Strategy, and the result goes to
+            /// ServiceHolder110.
+            /// </summary>
+            internal void ApplyStaffByteEighth(Staff staff)
+            {
+                byte current = Marker108.Invoke(staff);
+                int? adjustment = null;
+                NullableIntResetter.ResetToDefault(ref adjustment);
+                ServiceHolder110.Invoke(staff, Owner.AdjustValue(current, (byte)Level, Strategy, adjustment));
+            }
+        }
+    }
+}

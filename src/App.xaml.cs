@@ -1,0 +1,18 @@
+/*
+ * Application class; App.xaml opens the miniNORVATEC window on startup, and the startup handler is
+ * empty.
+ */
+using System.Windows;
+
+namespace App2
+{
+    /// <summary>
+    /// Interaction logic for App.xaml
+    /// </summary>
+    internal sealed partial class App3 : Application
+    {
+        void Application_Startup(object sender, StartupEventArgs e)
+        {
+        }
+    }
+}

@@ -1,0 +1,96 @@
+/*
+ * Fills an award editor page from a game record and writes selected fields back. load first fills
+ * the nation and continent lists. It then wraps the record at the given pointer and copies year,
+ * date and score into text boxes once. It binds id, title, description and notes to the record so
+ * edits reach it directly. save writes the chosen nation and continent, and a competition under a
+ * condition on _awardId, then returns a normalized message string.
+ */
+using System;
+using System.Linq;
+using System.Windows.Data;
+using FMRTE_Framework.GameObjects;
+
+namespace App2 {
+    sealed internal partial class AwardEditor : PageBase {
+		/// <summary>
+		/// Set by load and read by save, so save relies on load having run first.
+		/// </summary>
+		Award _awardInfo;
+		/// <summary>
+		/// Replaced in load, so this initial value only applies if save runs before load.
+		/// </summary>
+		uint _awardId = (uint)IntConstants.Get(86460);
+
+		public AwardEditor() {
+            InitializeComponent();
+        }
+        internal override int TrackId {
+			get {return IntConstants.Get(86384);}
+		}
+
+		public override void load(uint ptr) {
+			// Runs first so the combo boxes hold their items before the SelectedValue assignments
+			// below try to match against them.
+			loadCompetitions();
+			_awardId = (uint)IntConstants.Get(86388);
+
+			_awardInfo = Sentinel042.Create(ptr);
+			try {
+				yearTextBox.Text = DefaultHolder342.Get(_awardInfo);
+				dateTextBox.Text = SharedInstanceHolder36.Get(_awardInfo);
+				// Concat turns the score value into its string form.
+				scoreTextBox.Text = string.Concat(Marker27.Get(_awardInfo));
+				idTextBox.DataContext = _awardInfo;
+				idTextBox.SetBinding(System.Windows.Controls.TextBox.TextProperty, new Binding(StringTable.Get(3757)) { UpdateSourceTrigger = (UpdateSourceTrigger)IntConstants.Get(86392) });
+				descriptionTextBox.DataContext = _awardInfo;
+				descriptionTextBox.SetBinding(System.Windows.Controls.TextBox.TextProperty, new Binding(StringTable.Get(116842)) { UpdateSourceTrigger = (UpdateSourceTrigger)IntConstants.Get(86396) });
+				titleTextBox.DataContext = _awardInfo;
+				titleTextBox.SetBinding(System.Windows.Controls.TextBox.TextProperty, new Binding(StringTable.Get(116879)) { UpdateSourceTrigger = (UpdateSourceTrigger)IntConstants.Get(86400) });
+				notesTextBox.DataContext = _awardInfo;
+				notesTextBox.SetBinding(System.Windows.Controls.TextBox.TextProperty, new Binding(StringTable.Get(116920)) { UpdateSourceTrigger = (UpdateSourceTrigger)IntConstants.Get(86404) });
+				descriptionTextBox.DataContext = _awardInfo;
+				descriptionTextBox.SetBinding(System.Windows.Controls.TextBox.TextProperty, new Binding(StringTable.Get(116842)) { UpdateSourceTrigger = (UpdateSourceTrigger)IntConstants.Get(86408) });
+
+				// SelectedValue is matched against each listed nation's SelectedValuePath
+				// property, so this value and that path must refer to the same field.
+				if (BaseObjectEqualityComparer.AreSameBaseObject(NationAccessor.Get(_awardInfo), BaseObjectHolder.Value)) nationComboBox.SelectedValue = ConstantHolder029.Get(NationAccessor.Get(_awardInfo));
+				if (BaseObjectEqualityComparer.AreSameBaseObject(SingletonSix.Get(_awardInfo), BaseObjectHolder.Value)) continentComboBox.SelectedValue = ConstantHolder029.Get(SingletonSix.Get(_awardInfo));
+				if (BaseObjectEqualityComparer.AreSameBaseObject(TimerTag.Get(_awardInfo), BaseObjectHolder.Value)) competitionButton.Content = DefaultSingletonHolder08.Get(TimerTag.Get(_awardInfo));
+
+				// Stored whether or not the check above passed.
+				competitionButton.Tag = TimerTag.Get(_awardInfo);
+				
+			} catch (Exception) {
+			}
+		}
+
+		public override string save() {
+			// Nothing is written back unless this check passes, but the message is still returned.
+			if (BaseObjectEqualityComparer.AreSameBaseObject(_awardInfo, BaseObjectHolder.Value)) {
+				ListViewHelpers.Write(IntConstants.Get(86412), this);
+				StateHolderSixtyFive.Set(_awardInfo, NationCast.ToNation(nationComboBox.SelectedItem));
+				MarkerCatalog.Set(_awardInfo, ContinentCaster.CastToContinent(continentComboBox.SelectedItem));
+				// The competition is written only when _awardId exceeds this constant.
+				if (_awardId > (uint)IntConstants.Get(86416)) PointsSetter.Set(_awardInfo, DefaultHolder37.Create(_awardId));
+			}
+			return TextFormatter.Normalize(StringTable.Get(116963));
+		}
+		private void loadCompetitions() {
+			nationComboBox.ItemsSource = EnumerableHolder.Items;
+			nationComboBox.Items.Clear();
+			// The ToList snapshot is taken once per load, so the order is fixed until the next
+			// load.
+			nationComboBox.ItemsSource = GameDatabase.Nations.OrderBy(nation => DualHolder06.Get(nation)).ToList();
+			nationComboBox.DisplayMemberPath = StringTable.Get(15230);
+			nationComboBox.SelectedValuePath = StringTable.Get(6631);
+
+			continentComboBox.ItemsSource = EnumerableHolder.Items;
+			continentComboBox.Items.Clear();
+			continentComboBox.ItemsSource = GameDatabase.Continents.OrderBy(continent => StaticHolder39.Get(continent)).ToList();
+			// Both lists share the display and value paths, which lets load select entries the
+			// same way for each.
+			continentComboBox.DisplayMemberPath = StringTable.Get(15230);
+			continentComboBox.SelectedValuePath = StringTable.Get(6631);
+		}
+    }
+}

@@ -1,0 +1,13 @@
+/*
+ * Static list of awards shared app-wide; starts null until something assigns it.
+ */
+using System.Collections.Generic;
+using NORVATEC_Framework.GameObjects;
+
+namespace App2
+{
+	internal sealed class AwardList
+	{
+		internal static List<Award> Value;
+	}
+}

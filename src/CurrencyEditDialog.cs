@@ -1,0 +1,129 @@
+/*
+ * Edits the currency list in AppPaths.Configuration through the shared currentCurrency. New
+ * replaces it with a blank currency, and Save copies the three text boxes into it. Save then
+ * either appends it or updates the stored currency of the same name, passes the configuration to
+ * StateHolderHundredSeven and reloads the list. Reload and Save log errors instead of throwing
+ * them.
+ */
+using FMRTE_Core.Managers;
+using FMRTE_GUI;
+using System;
+using System.Windows;
+using System.Windows.Input;
+using System.Windows.Threading;
+
+namespace App2
+{
+	internal sealed partial class CurrencyEditDialog : PopupWindow
+	{
+		/// <summary>
+		/// Starts as CurrencyHolder.Value and is replaced by New; Save writes into whichever object
+		/// it holds.
+		/// </summary>
+		private Currency currentCurrency = CurrencyHolder.Value;
+
+		public CurrencyEditDialog()
+		{
+			DeckCatalog.Create(this);
+		}
+
+		protected override void OnMouseLeftButtonDown(MouseButtonEventArgs e)
+		{
+			base.OnMouseLeftButtonDown(e);
+			// Lets the window be dragged by pressing the left button anywhere on it.
+			DragMove();
+		}
+
+		private void btnOk_Click(object sender, RoutedEventArgs e)
+		{
+			DialogResult = IntConstants.Get(112839) != 0;
+		}
+
+		private void btnCancel_Click(object sender, RoutedEventArgs e)
+		{
+			DialogResult = IntConstants.Get(112843) != 0;
+		}
+
+		public void Reload()
+		{
+			try
+			{
+				LoadCurrencies();
+			}
+			catch (Exception ex)
+			{
+				MainWindow4.LogError(ex);
+			}
+		}
+
+		private void btnNew_Click(object sender, RoutedEventArgs e)
+		{
+			currentCurrency = ConstantHolder088.Create();
+			NameTextBox.Text = "";
+			SymbolTextBox.Text = "";
+			RateTextBox.Text = StringTable.Get(179800);
+		}
+
+		private void btnSave_Click(object sender, RoutedEventArgs e)
+		{
+			try
+			{
+				SharedInstanceHolder102.Invoke(currentCurrency, NameTextBox.Text);
+				ModeTag.Invoke(currentCurrency, SymbolTextBox.Text);
+
+				double rate = IntConstants.GetDouble(112879);
+				// Text that fails to parse in the current culture, such as "abc" or an empty box,
+				// stores the IntConstants fallback instead of throwing.
+				if (double.TryParse(RateTextBox.Text, out rate))
+				{
+					SingletonHolder136.Invoke(currentCurrency, rate);
+				}
+				else
+				{
+					SingletonHolder136.Invoke(currentCurrency, IntConstants.GetDouble(112887));
+				}
+
+				Currency existing = CurrencyHolder.Value;
+				// HasSameName matches on the name just typed. A save under an existing name
+				// therefore updates that entry's rate and symbol, and only a new name appends
+				// currentCurrency.
+				existing = CurrencyListAccessor.Invoke(AppPaths.Configuration).Find(HasSameName);
+				if (existing == null)
+				{
+					CurrencyListAccessor.Invoke(AppPaths.Configuration).Add(currentCurrency);
+				}
+				else
+				{
+					SingletonHolder136.Invoke(existing, ServiceHolder139.Invoke(currentCurrency));
+					ModeTag.Invoke(existing, RegionTag.Invoke(currentCurrency));
+				}
+
+				StateHolderHundredSeven.Invoke(AppPaths.Configuration);
+				LoadCurrencies();
+			}
+			catch (Exception ex)
+			{
+				// The message box is queued on the dispatcher, so it shows after this handler has
+				// logged the error and returned.
+				Application.Current.Dispatcher.BeginInvoke((DispatcherPriority)IntConstants.Get(112895), new DispatcherOperationCallback(delegate(object arg)
+				{
+					MessageBox.Show(StringTable.Get(106716), StringTable.Get(182906), (MessageBoxButton)IntConstants.Get(119439), (MessageBoxImage)IntConstants.Get(119443));
+					return ObjectHolder.Value;
+				}), ObjectHolder.Value);
+				MainWindow4.LogError(ex);
+			}
+		}
+
+		private void ShowCurrency()
+		{
+			NameTextBox.Text = SharedSingletonHolderH.Invoke(currentCurrency);
+			SymbolTextBox.Text = RegionTag.Invoke(currentCurrency);
+			RateTextBox.Text = string.Concat(ServiceHolder139.Invoke(currentCurrency));
+		}
+
+		private bool HasSameName(Currency currency)
+		{
+			return StringEqualityComparer.AreStringsEqual(SharedSingletonHolderH.Invoke(currency), NameTextBox.Text);
+		}
+	}
+}

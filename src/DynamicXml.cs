@@ -1,0 +1,38 @@
+/*
+ * Parses XML from a string or a stream into an XDocument, converts its root with ConvertElement
+ * and returns what StaticHolder48.InvokeStub makes of it.
+ */
+using System.Dynamic;
+using System.IO;
+using System.Xml.Linq;
+using App2;
+
+namespace App2
+{
+    public sealed partial class DynamicXml
+    {
+        // Methods
+
+        public DynamicXml()
+        {
+
+        }
+
+        public static object GetDynamicJsonObject(string xmlString)
+        {
+            // Malformed or empty XML makes XDocument.Load throw.
+            var document = XDocument.Load(new StringReader(xmlString));
+
+            return
+                StaticHolder48.InvokeStub(ConvertElement(document.Root));
+        }
+
+        public static object GetDynamicJsonObject(Stream xmlStream)
+        {
+            var document = XDocument.Load(xmlStream);
+
+            return
+                StaticHolder48.InvokeStub(ConvertElement(document.Root));
+        }
+    }
+}

@@ -1,0 +1,190 @@
+/*
+ * Builds a record of one player in a single constructor pass. It first creates seven empty
+ * attribute containers, then reads age, potential ability and current ability straight from the
+ * player, and finally fills the containers through seven runs of copy calls. In each run, one
+ * helper gets a source object from the player and a second helper takes one value from that
+ * source. A third helper stores the value into a target that an Access call returns for the new
+ * instance. The class keeps no reference to the player, so nothing is read from it after
+ * construction.
+ */
+using App2;
+
+namespace FMRTE_Framework.GameObjects
+{
+	/// <summary>
+	/// The class is sealed and internal, so it cannot be subclassed and is visible only inside this
+	/// assembly. All of its state lives in the auto-properties below.
+	/// </summary>
+	internal sealed class PlayerStatic
+	{
+		/// <summary>
+		/// PlayerIN is never stored or checked here. Every read goes through static helpers that
+		/// take it or an object derived from it, so the result for a null player depends entirely
+		/// on those helpers.
+		/// </summary>
+		public PlayerStatic(Player PlayerIN)
+		{
+			// The seven containers are created before any copy step runs, so every group property
+			// is non-null by the time the Access(this) calls below execute. Their count matches
+			// the seven runs that follow.
+			this.Positions = new PlayerPositions();
+			this.GoalKeeperAttributes = new GoalkeeperAttributes();
+			this.HiddenAttributes = new HiddenAttributes2();
+			this.MentalAttributes = new MentalAttributes2();
+			this.PersonalityAttributes = new PersonalityAttributes2();
+			this.PhysicalAttributes = new PhysicalAttributes2();
+			this.TechnicalAttributes = new TechnicalRatings();
+			// Each of these three scalars comes from one helper applied directly to the player,
+			// with no source object in between as the runs below use. Age is an int, while both
+			// ability values are short.
+			this.Age = YewHolder2.Invoke(PlayerIN);
+			this.PotentialAbility = Registry94.Invoke(PlayerIN);
+			this.CurrentAbility = InstanceHolder152.Invoke(PlayerIN);
+			// This is the first run, with fifteen steps. Each step calls
+			// SingletonHolder62.Invoke(PlayerIN) again rather than reusing a cached result,
+			// extracts one value, and passes it to a store helper together with
+			// SharedHolder077.Access(this).
+			SharedHolder098.Invoke(SharedHolder077.Access(this), Accessor01.Invoke(SingletonHolder62.Invoke(PlayerIN)));
+			SingletonThirtyNine.Invoke(SharedHolder077.Access(this), SingletonHolder662.Invoke(SingletonHolder62.Invoke(PlayerIN)));
+			ProgressHolder41.Invoke(SharedHolder077.Access(this), Accessor02.Invoke(SingletonHolder62.Invoke(PlayerIN)));
+			InstanceHolder732.Invoke(SharedHolder077.Access(this), BannerHolder.Invoke(SingletonHolder62.Invoke(PlayerIN)));
+			Registry39.Invoke(SharedHolder077.Access(this), MyrtleStore.Invoke(SingletonHolder62.Invoke(PlayerIN)));
+			Accessor03.Invoke(SharedHolder077.Access(this), Accessor04.Invoke(SingletonHolder62.Invoke(PlayerIN)));
+			FontCatalog.Invoke(SharedHolder077.Access(this), AlderCache.Invoke(SingletonHolder62.Invoke(PlayerIN)));
+			SingletonHolder64.Invoke(SharedHolder077.Access(this), StateHolderForty.Invoke(SingletonHolder62.Invoke(PlayerIN)));
+			Marker129.Invoke(SharedHolder077.Access(this), StaticHolder66.Invoke(SingletonHolder62.Invoke(PlayerIN)));
+			ProgressHolder16.Invoke(SharedHolder077.Access(this), SharedInstanceHolder07.Invoke(SingletonHolder62.Invoke(PlayerIN)));
+			JadeBox.Invoke(SharedHolder077.Access(this), Accessor05.Invoke(SingletonHolder62.Invoke(PlayerIN)));
+			SingletonHolder202.Invoke(SharedHolder077.Access(this), PairHolder01.Invoke(SingletonHolder62.Invoke(PlayerIN)));
+			Accessor06.Invoke(SharedHolder077.Access(this), SharedInstanceHolder42.Invoke(SingletonHolder62.Invoke(PlayerIN)));
+			Accessor07.Invoke(SharedHolder077.Access(this), SingletonHolder139.Invoke(SingletonHolder62.Invoke(PlayerIN)));
+			LoaderCatalog.Invoke(SharedHolder077.Access(this), Accessor08.Invoke(SingletonHolder62.Invoke(PlayerIN)));
+			// This is the second run, with eleven steps in the same pattern. The source comes from
+			// KnollHolder2.Invoke(PlayerIN) and the target from Accessor09.Access(this), again
+			// fetched anew on every step.
+			InstanceHolder042.Invoke(Accessor09.Access(this), GorgeHolder.Invoke(KnollHolder2.Invoke(PlayerIN)));
+			InstanceHolder139.Invoke(Accessor09.Access(this), SharedInstanceHolder038C.Invoke(KnollHolder2.Invoke(PlayerIN)));
+			ServiceHolder34.Invoke(Accessor09.Access(this), Marker12.Invoke(KnollHolder2.Invoke(PlayerIN)));
+			ProgressHolder111.Invoke(Accessor09.Access(this), SocketCatalog.Invoke(KnollHolder2.Invoke(PlayerIN)));
+			SharedInstanceHolder09.Invoke(Accessor09.Access(this), SingletonHolderAd.Invoke(KnollHolder2.Invoke(PlayerIN)));
+			SingletonSixtyFive.Invoke(Accessor09.Access(this), InstanceHolder17.Invoke(KnollHolder2.Invoke(PlayerIN)));
+			StateHolderThirtySix.Invoke(Accessor09.Access(this), SingletonSixtySix.Invoke(KnollHolder2.Invoke(PlayerIN)));
+			WidgetCatalog.Invoke(Accessor09.Access(this), SingletonHolder17.Invoke(KnollHolder2.Invoke(PlayerIN)));
+			HarborHolder3.Invoke(Accessor09.Access(this), TrunkTag.Invoke(KnollHolder2.Invoke(PlayerIN)));
+			Registry116.Invoke(Accessor09.Access(this), Accessor10.Invoke(KnollHolder2.Invoke(PlayerIN)));
+			ConstantHolder094.Invoke(Accessor09.Access(this), ServiceHolder53.Invoke(KnollHolder2.Invoke(PlayerIN)));
+			// This is the third run, with fourteen steps. It reads from
+			// PlayerSkillList.Invoke(PlayerIN) and writes through Sentinel111.Access(this).
+			ServiceHolder29.Invoke(Sentinel111.Access(this), SharedHolder57.Invoke(PlayerSkillList.Invoke(PlayerIN)));
+			TableHolder.Invoke(Sentinel111.Access(this), StateHolderThirtyEight.Invoke(PlayerSkillList.Invoke(PlayerIN)));
+			SingletonHolder83.Invoke(Sentinel111.Access(this), Accessor11.Invoke(PlayerSkillList.Invoke(PlayerIN)));
+			BufferCatalog.Invoke(Sentinel111.Access(this), SingletonHolder21.Invoke(PlayerSkillList.Invoke(PlayerIN)));
+			Sentinel105.Invoke(Sentinel111.Access(this), SharedInstanceHolder28.Invoke(PlayerSkillList.Invoke(PlayerIN)));
+			StaticHolder12.Invoke(Sentinel111.Access(this), TreeHolder.Invoke(PlayerSkillList.Invoke(PlayerIN)));
+			Accessor12.Invoke(Sentinel111.Access(this), StaticHolder31.Invoke(PlayerSkillList.Invoke(PlayerIN)));
+			SharedHolder097.Invoke(Sentinel111.Access(this), SingletonThirtySix.Invoke(PlayerSkillList.Invoke(PlayerIN)));
+			SharedInstanceHolder0393.Invoke(Sentinel111.Access(this), FilterHolder.Invoke(PlayerSkillList.Invoke(PlayerIN)));
+			OutlineTag.Invoke(Sentinel111.Access(this), EstuaryHolder2.Invoke(PlayerSkillList.Invoke(PlayerIN)));
+			SharedInstanceHolder103.Invoke(Sentinel111.Access(this), StateHolderFiftySeven.Invoke(PlayerSkillList.Invoke(PlayerIN)));
+			InstanceHolder54.Invoke(Sentinel111.Access(this), Marker75.Invoke(PlayerSkillList.Invoke(PlayerIN)));
+			ConstantHolder105.Invoke(Sentinel111.Access(this), Accessor13.Invoke(PlayerSkillList.Invoke(PlayerIN)));
+			SingletonHolder109.Invoke(Sentinel111.Access(this), SharedInstanceHolder46.Invoke(PlayerSkillList.Invoke(PlayerIN)));
+			// This is the fourth and shortest run, with five steps. It reads from
+			// PlayerCityList.Invoke(PlayerIN) and writes through InstanceHolder109.Access(this).
+			Marker80.Invoke(InstanceHolder109.Access(this), AgateHolder.Invoke(PlayerCityList.Invoke(PlayerIN)));
+			OrbitHolder.Invoke(InstanceHolder109.Access(this), ProgressHolder07.Invoke(PlayerCityList.Invoke(PlayerIN)));
+			SharedHolder44.Invoke(InstanceHolder109.Access(this), Sentinel084.Invoke(PlayerCityList.Invoke(PlayerIN)));
+			TundraSlot.Invoke(InstanceHolder109.Access(this), Accessor14.Invoke(PlayerCityList.Invoke(PlayerIN)));
+			SingletonHolder50.Invoke(InstanceHolder109.Access(this), ServiceHolder99.Invoke(PlayerCityList.Invoke(PlayerIN)));
+			// This is the fifth run, with fourteen steps. It reads from
+			// SingletonHolder292.Invoke(PlayerIN) and writes through ToastHolder.Access(this).
+			SingletonHolder57.Invoke(ToastHolder.Access(this), SharedInstanceHolder0297.Invoke(SingletonHolder292.Invoke(PlayerIN)));
+			Accessor15.Invoke(ToastHolder.Access(this), SharedHolder092.Invoke(SingletonHolder292.Invoke(PlayerIN)));
+			Registry70.Invoke(ToastHolder.Access(this), CobbleHolder.Invoke(SingletonHolder292.Invoke(PlayerIN)));
+			SharedInstanceHolder01C2.Invoke(ToastHolder.Access(this), Accessor16.Invoke(SingletonHolder292.Invoke(PlayerIN)));
+			SharedHolder06.Invoke(ToastHolder.Access(this), InstanceHolder114.Invoke(SingletonHolder292.Invoke(PlayerIN)));
+			StateHolderHundredEighteen.Invoke(ToastHolder.Access(this), VistaHolder.Invoke(SingletonHolder292.Invoke(PlayerIN)));
+			SharedHolder033.Invoke(ToastHolder.Access(this), StaticHolder92.Invoke(SingletonHolder292.Invoke(PlayerIN)));
+			WealdHolder.Invoke(ToastHolder.Access(this), SingletonHolder062.Invoke(SingletonHolder292.Invoke(PlayerIN)));
+			Accessor17.Invoke(ToastHolder.Access(this), InstanceHolder58.Invoke(SingletonHolder292.Invoke(PlayerIN)));
+			StaticHolder63.Invoke(ToastHolder.Access(this), SharedHolder32.Invoke(SingletonHolder292.Invoke(PlayerIN)));
+			InstanceHolder85.Invoke(ToastHolder.Access(this), TextFieldHolder.Invoke(SingletonHolder292.Invoke(PlayerIN)));
+			TimberHolder.Invoke(ToastHolder.Access(this), WaypointHolder.Invoke(SingletonHolder292.Invoke(PlayerIN)));
+			SingletonHolderE.Invoke(ToastHolder.Access(this), SharedInstanceHolder028E.Invoke(SingletonHolder292.Invoke(PlayerIN)));
+			IvoryHolder.Invoke(ToastHolder.Access(this), SingletonTwentyTwo.Invoke(SingletonHolder292.Invoke(PlayerIN)));
+			// This is the sixth run, with ten steps. It reads from BrushHolder2.Invoke(PlayerIN)
+			// and writes through TriggerHolder.Access(this).
+			SharedHolder079.Invoke(TriggerHolder.Access(this), LocaleTag.Invoke(BrushHolder2.Invoke(PlayerIN)));
+			EmberBox.Invoke(TriggerHolder.Access(this), SharedHolder23.Invoke(BrushHolder2.Invoke(PlayerIN)));
+			SingletonHolder623.Invoke(TriggerHolder.Access(this), Accessor18.Invoke(BrushHolder2.Invoke(PlayerIN)));
+			SingletonHolderAf.Invoke(TriggerHolder.Access(this), JettyHolder.Invoke(BrushHolder2.Invoke(PlayerIN)));
+			SingletonHolder263.Invoke(TriggerHolder.Access(this), Sentinel090.Invoke(BrushHolder2.Invoke(PlayerIN)));
+			BoulderHolder.Invoke(TriggerHolder.Access(this), InstanceHolder75.Invoke(BrushHolder2.Invoke(PlayerIN)));
+			SingletonHolder643.Invoke(TriggerHolder.Access(this), DialogTag.Invoke(BrushHolder2.Invoke(PlayerIN)));
+			KestrelAnchor.Invoke(TriggerHolder.Access(this), SingletonHolder70.Invoke(BrushHolder2.Invoke(PlayerIN)));
+			SingletonHolder533.Invoke(TriggerHolder.Access(this), InstanceHolder43.Invoke(BrushHolder2.Invoke(PlayerIN)));
+			Marker33.Invoke(TriggerHolder.Access(this), InstanceHolder19.Invoke(BrushHolder2.Invoke(PlayerIN)));
+			// This is the seventh and last run, with eight steps, reading from
+			// GlowTag.Invoke(PlayerIN) and writing through SharedHolderEight.Access(this). The
+			// seven runs copy 15+11+14+5+14+10+8 = 77 values, which together with the three
+			// scalars makes 80 values per snapshot.
+			SingletonHolder543.Invoke(SharedHolderEight.Access(this), StaticHolder72.Invoke(GlowTag.Invoke(PlayerIN)));
+			InstanceHolder79.Invoke(SharedHolderEight.Access(this), Registry5.Invoke(GlowTag.Invoke(PlayerIN)));
+			StateHolderEightyFour.Invoke(SharedHolderEight.Access(this), SharedInstanceHolder0050.Invoke(GlowTag.Invoke(PlayerIN)));
+			SharedInstanceHolder037D.Invoke(SharedHolderEight.Access(this), IslandHolder2.Invoke(GlowTag.Invoke(PlayerIN)));
+			Sentinel022.Invoke(SharedHolderEight.Access(this), InstanceHolder072.Invoke(GlowTag.Invoke(PlayerIN)));
+			SharedHolder014.Invoke(SharedHolderEight.Access(this), QuayHolder2.Invoke(GlowTag.Invoke(PlayerIN)));
+			SharedInstanceHolder38.Invoke(SharedHolderEight.Access(this), LagoonHolder2.Invoke(GlowTag.Invoke(PlayerIN)));
+			SharedHolder73.Invoke(SharedHolderEight.Access(this), PersonalityScorer.Invoke(GlowTag.Invoke(PlayerIN)));
+		}
+
+		/// <summary>
+		/// Stored as a short, so it holds values from -32768 to 32767. The public setter means a
+		/// caller can change it after construction without touching the player.
+		/// </summary>
+		public short CurrentAbility { get; set; }
+
+		/// <summary>
+		/// This is also a short with the same range as CurrentAbility. The constructor reads it
+		/// before CurrentAbility, but neither value is used to compute the other here.
+		/// </summary>
+		public short PotentialAbility { get; set; }
+
+		/// <summary>
+		/// Age is the only scalar held as an int. It is set once in the constructor, and only
+		/// outside code can change it later.
+		/// </summary>
+		public int Age { get; set; }
+
+		/// <summary>
+		/// Like every container property here, its public setter lets a caller replace the whole
+		/// object, including with null. The constructor is the only place in this class that
+		/// assigns it.
+		/// </summary>
+		public GoalkeeperAttributes GoalKeeperAttributes { get; set; }
+
+		/// <summary>
+		/// This property is filled in the constructor alongside the other containers. The code does
+		/// not show which of the seven runs writes into it.
+		/// </summary>
+		public MentalAttributes2 MentalAttributes { get; set; }
+
+		public PhysicalAttributes2 PhysicalAttributes { get; set; }
+
+		/// <summary>
+		/// This container is allocated together with the others before any copy step runs.
+		/// Replacing it afterwards discards whatever the constructor stored in the previous object.
+		/// </summary>
+		public HiddenAttributes2 HiddenAttributes { get; set; }
+
+		public TechnicalRatings TechnicalAttributes { get; set; }
+
+		public PersonalityAttributes2 PersonalityAttributes { get; set; }
+
+		/// <summary>
+		/// The Positions property is the first container the constructor creates, but creation
+		/// order carries no meaning beyond all of them existing before the copy runs start.
+		/// </summary>
+		public PlayerPositions Positions { get; set; }
+	}
+}

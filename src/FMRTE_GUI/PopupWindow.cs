@@ -1,0 +1,75 @@
+/*
+ * Base class for pop-up windows. Each pop-up is owned by the main window from construction. While
+ * a flag read in the constructor is set, it changes the visibility of the main window's grdOverlay
+ * when it activates and again in HideOverlay. ShowWindow and HideOverlay reattach it to that owner
+ * and detach it again. Closing or hiding removes it from ConstantHolder073.
+ */
+using System;
+using System.Collections.Generic;
+using System.Windows;
+using System.Windows.Controls;
+using App2;
+
+namespace FMRTE_GUI
+{
+    public class PopupWindow : Window
+    {
+        /// <summary>
+        /// Assigned last in the constructor; every change to grdOverlay is skipped while it is
+        /// false.
+        /// </summary>
+        private bool _SetOverlayVisibility;
+        private Window _PreviousOwner = null;
+
+        public PopupWindow() : base()
+        {
+            _SetOverlayVisibility = IntConstants.Get(74044) != 0;
+            _PreviousOwner = null;
+
+            Window mw = MainWindow4.GetInstance();
+            Owner = mw;
+            // Kept so that ShowWindow can restore the owner after HideOverlay has set Owner to
+            // null.
+            _PreviousOwner = Owner;
+            _SetOverlayVisibility = IntConstants.Get(74048) != 0;
+        }
+
+        protected override void OnActivated(EventArgs e)
+        {
+            base.OnActivated(e);
+            if (_SetOverlayVisibility)
+            {
+                MainWindow4.GetInstance().grdOverlay.Visibility = (System.Windows.Visibility)IntConstants.Get(74036);
+            }
+        }
+
+        protected override void OnClosed(EventArgs e)
+        {
+            ConstantHolder073.Remove(this);
+        }
+
+        protected void HideOverlay()
+        {
+            // Detaches the window from the main window; only ShowWindow reattaches it, from
+            // _PreviousOwner.
+            Owner = null;
+		    if (_SetOverlayVisibility)
+            {
+                MainWindow4.GetInstance().grdOverlay.Visibility = (System.Windows.Visibility)IntConstants.Get(74040);
+            }
+        }
+
+        protected void ShowWindow()
+        {
+            Owner = _PreviousOwner;
+            Show();
+        }
+
+        protected void HideWindow()
+        {
+            // Removes the window from ConstantHolder073 before hiding, as OnClosed does on close.
+            ConstantHolder073.Remove(this);
+            Hide();
+        }
+    }
+}

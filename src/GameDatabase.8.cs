@@ -1,0 +1,195 @@
+/*
+ * Supplies the small predicates, key readers and projections that the editor's lookups pass to
+ * list filters and LINQ queries. Each DelegateCache method reads a value from a game object
+ * through a stored accessor delegate. It then either compares that value with a constant fetched
+ * from ConstantTable by index, or returns it for sorting and grouping. ConstructorParameterFilter
+ * checks constructor signatures by reflection and caches its parameter predicate in a static field
+ * on first use. EntityReferences holds one reference entity of each kind, and its methods match
+ * entities whose key sits a looked-up offset away from the reference's key.
+ */
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using FMRTE_Framework.GameObjects;
+
+namespace App2
+{
+	internal sealed partial class GameDatabase
+	{
+		[Serializable]
+		internal sealed partial class DelegateCache
+		{
+			/// <summary>
+			/// When Sentinel121's result is a different base object from BaseObjectHolder.Value,
+			/// the outcome is simply whether table entry 117559 is nonzero. Only when they are the
+			/// same object is CedarHolder2 consulted: its bool becomes 0 or 1 and is compared with
+			/// entry 117555.
+			/// </summary>
+			internal bool IsStaffNotInActiveState(Staff staff) => (!BaseObjectEqualityComparer.AreSameBaseObject(Sentinel121.Invoke(staff), BaseObjectHolder.Value) ? ConstantTable.Lookup(117559) : (CedarHolder2.Invoke(Sentinel121.Invoke(staff)) ? 1 : 0) == ConstantTable.Lookup(117555) ? 1 : 0) != 0;
+			internal bool IsNationNameMissing(Nation nation) => string.IsNullOrEmpty(DualHolder06.Invoke(nation));
+			internal bool IsStaffActive(Staff staff) => staff.IsValid();
+			internal bool IsPlayerRankAboveLimit(Player player) => IntervalTag.Invoke(player) > (uint)ConstantTable.Lookup(117563);
+			/// <summary>
+			/// Turns IsValid into 0 or 1 so it can be compared with an integer table entry; the
+			/// result is true only when the two agree.
+			/// </summary>
+			internal bool IsStaffFlagSet(Staff staff) => (staff.IsValid() ? 1 : 0) == ConstantTable.Lookup(117567);
+			internal bool IsPlayerValueAboveLimit(Player player) => InstanceHolder352.Invoke(player) > (uint)ConstantTable.Lookup(117571);
+			internal bool IsPlayerScoreAboveLimit(Player player) => InstanceHolder352.Invoke(player) > (uint)ConstantTable.Lookup(117575);
+			internal bool IsClubLevelAboveLimit(Club club) => ClubLevelReader.Invoke(club) > ConstantTable.Lookup(117579);
+			internal bool IsContinentNameMissing(Continent continent) => string.IsNullOrEmpty(StaticHolder39.Invoke(continent));
+			/// <summary>
+			/// Compares the length of the array that SharedInstanceHolder0262 returns for the club,
+			/// not a stored size field.
+			/// </summary>
+			internal bool IsClubSizeAboveLimit(Club club) => TeamArrayLengthHelper.GetLength(SharedInstanceHolder0262.Invoke(club)) > ConstantTable.Lookup(117583);
+			internal IEnumerable<Player> GetTeamPlayers(Team team) => TeamPlayerReader.Invoke(team);
+			internal TeamPlayerPair<Team, Player> PairTeamWithPlayer(Team team, Player player) => new TeamPlayerPair<Team, Player>(team, player);
+			internal bool IsPairPlayerIdValid(TeamPlayerPair<Team, Player> pair) => BaseObjectEqualityComparer.AreSameBaseObject(InstanceHolder87.Invoke(pair), BaseObjectHolder.Value);
+			/// <summary>
+			/// Derives the int from the pair's player ID by passing it through FlagSetFactory and
+			/// then Encoder.ToUInt322.
+			/// </summary>
+			internal int GetPairPlayerCount(TeamPlayerPair<Team, Player> pair) => Encoder.ToUInt322(FlagSetFactory.CreateFlagSetFromUInt(InstanceHolder87.Invoke(pair).ID));
+			internal Player GetPairPlayer(TeamPlayerPair<Team, Player> pair) => InstanceHolder87.Invoke(pair);
+			/// <summary>
+			/// Keeps the key, the element count and the group itself; group.Count() walks the group
+			/// once when the summary is built.
+			/// </summary>
+			internal PlayerGroupSummary<int, int, IGrouping<int, Player>> SummarizePlayerGroup(IGrouping<int, Player> group) => new PlayerGroupSummary<int, int, IGrouping<int, Player>>(group.Key, group.Count(), group);
+			/// <summary>
+			/// A null array never reaches GetLength; the result then depends only on whether entry
+			/// 117591 is nonzero. Otherwise the array length must exceed entry 117587.
+			/// </summary>
+			internal bool IsClubLevelWithinRange(Club club) => (SharedInstanceHolder0262.Invoke(club) == null ? ConstantTable.Lookup(117591) : TeamArrayLengthHelper.GetLength(SharedInstanceHolder0262.Invoke(club)) > ConstantTable.Lookup(117587) ? 1 : 0) != 0;
+			internal bool IsPlayerFlagged(Player player) => Registry24.Invoke(player);
+			internal bool IsPlayerRatingAboveLimit(Player player) => IntervalTag.Invoke(player) > (uint)ConstantTable.Lookup(117595);
+			internal bool IsPlayerFlaggedAlternate(Player player) => Registry24.Invoke(player);
+			/// <summary>
+			/// If SharedHolder108 gives a value at or below entry 117599, the answer is whether
+			/// entry 117607 is nonzero. Only above it is RulerHolder's Level checked against entry
+			/// 117603.
+			/// </summary>
+			internal bool IsTransferWithinWindow(TransferInfo transfer) => (SharedHolder108.Invoke(transfer) <= ConstantTable.Lookup(117599) ? ConstantTable.Lookup(117607) : RulerHolder.Invoke(transfer).Level > (uint)ConstantTable.Lookup(117603) ? 1 : 0) != 0;
+			/// <summary>
+			/// A zero from StateHolderNine is decided by entry 117615 alone; any other value must
+			/// equal entry 117611.
+			/// </summary>
+			internal bool IsLeagueTypeValid(League league) => ((int)StateHolderNine.Invoke(league) == 0 ? ConstantTable.Lookup(117615) : (int)StateHolderNine.Invoke(league) == ConstantTable.Lookup(117611) ? 1 : 0) != 0;
+			internal bool IsLeagueNameMissing(League league) => string.IsNullOrEmpty(DefaultSingletonHolder08.Invoke(league));
+			internal int GetLeagueLevel(League league) => SingletonHolder592.Invoke(league);
+			internal bool IsAgreementNameMissing(Agreement agreement) => string.IsNullOrEmpty(PairHolder11.Invoke(agreement));
+			internal uint GetPlayerId(Player player) => player.ID;
+			internal bool IsPlayerCountAboveLimit(Player player) => InstanceHolder152.Invoke(player) > ConstantTable.Lookup(117623);
+			internal uint GetStaffId(Staff staff) => staff.ID;
+			internal bool IsStaffCountAboveLimit(Staff staff) => InstanceHolder152.Invoke(staff) > ConstantTable.Lookup(117627);
+			internal uint GetClubLevel(Club club) => club.Level;
+			internal bool IsPlayerTypeMatch(Player player) => ConstantHolder029.Invoke(player) == ConstantTable.Lookup(117631);
+			/// <summary>
+			/// The team is first mapped through TextTag, and ConstantHolder029 is applied to that
+			/// result rather than to the team.
+			/// </summary>
+			internal bool IsTeamTypeMatch(Team team) => ConstantHolder029.Invoke(TextTag.Invoke(team)) == ConstantTable.Lookup(117635);
+			internal bool IsClubTypeMatch(Club club) => ConstantHolder029.Invoke(club) == ConstantTable.Lookup(117639);
+			internal bool IsNationTypeMatch(Nation nation) => ConstantHolder029.Invoke(nation) == ConstantTable.Lookup(117643);
+			internal int GetContinentId(Continent continent) => SharedSingletonHolderJ.Invoke(continent);
+			internal bool IsStadiumTypeMatch(Stadium stadium) => StadiumKeyBuilder.Invoke(stadium) == ConstantTable.Lookup(117647);
+			internal int GetWeatherId(Weather weather) => DefaultHolder013.Invoke(weather);
+			internal int GetMediaSourceId(MediaSource mediaSource) => SingletonHolder138.Invoke(mediaSource);
+			internal bool IsInjuryTypeMatch(Injury injury) => ServiceHolder90.Invoke(injury) == ConstantTable.Lookup(117651);
+			internal int GetAwardId(Award award) => Marker82.Invoke(award);
+			internal int GetLocalRegionId(LocalRegion region) => Sentinel098.Invoke(region);
+			internal bool IsCurrencyTypeMatch(GameCurrency currency) => SharedHolder126.Invoke(currency) == ConstantTable.Lookup(117655);
+			internal bool IsLanguageTypeMatch(Language language) => Registry98.Invoke(language) == ConstantTable.Lookup(117659);
+			internal bool IsCityTypeMatch(City city) => SingletonThirtyFive.Invoke(city) == ConstantTable.Lookup(117663);
+			internal bool IsLeagueCodeMatch(League league) => FontHolder.Invoke(league) == ConstantTable.Lookup(117667);
+		}
+		/// <summary>
+		/// Methods of the shared Instance are wrapped as delegates, and the static fields hold
+		/// those delegates so later calls reuse them.
+		/// </summary>
+		[Serializable]
+		private sealed class ConstructorParameterFilter<T>
+		{
+			public static readonly ConstructorParameterFilter<T> Instance = new ConstructorParameterFilter<T>();
+			public static Predicate<ParameterInfo> ParameterPredicateCache;
+			public static Predicate<ConstructorInfo> ConstructorPredicateCache;
+			internal bool HasParameterOfType(ConstructorInfo constructor)
+			{
+				// Copies the parameters into a List so List.Find can take the cached Predicate.
+				List<ParameterInfo> parameters = constructor.GetParameters().ToList();
+				Predicate<ParameterInfo> predicate = ParameterPredicateCache;
+				if (predicate == null)
+				{
+					predicate = new Predicate<ParameterInfo>(Instance.MatchesParameterType);
+					ParameterPredicateCache = predicate;
+				}
+				// Find returns null when nothing matches, so this is true when at least one
+				// parameter passes; a parameterless constructor gives false.
+				return parameters.Find(predicate) != null;
+			}
+			/// <summary>
+			/// True for a parameter whose type TypeComparer.IsDifferentType reports as differing
+			/// from the type resolved through UIntTypeHandle.
+			/// </summary>
+			internal bool MatchesParameterType(ParameterInfo parameter) => TypeComparer.IsDifferentType(parameter.ParameterType, Type.GetTypeFromHandle(UIntTypeHandle.GetUIntTypeHandle()));
+		}
+		private sealed partial class EntityReferences
+		{
+			/// <summary>
+			/// Each predicate below reads its reference field directly, so the field must be set
+			/// before the predicate is handed to a filter.
+			/// </summary>
+			public Player ReferencePlayer;
+			public Team ReferenceTeam;
+			public Club ReferenceClub;
+			public Nation ReferenceNation;
+			public Continent ReferenceContinent;
+			public Stadium ReferenceStadium;
+			public Weather ReferenceWeather;
+			public MediaSource Media;
+			public Injury ReferenceInjury;
+			public Award Prize;
+			public LocalRegion Area;
+			public GameCurrency Money;
+			public Language ReferenceLanguage;
+			public City ReferenceCity;
+			public Agreement Contract;
+			public League Association;
+			/// <summary>
+			/// Matches by Marker57 value plus an offset from entry 117671. For example, if the
+			/// reference gives 40 and the offset is 2, only a player giving 42 passes.
+			/// </summary>
+			internal bool IsSameAsReferencePlayer(Player player) => Marker57.Invoke(player) == Marker57.Invoke(ReferencePlayer) + ConstantTable.Lookup(117671);
+			/// <summary>
+			/// Uses ThemeTag on both sides, so a team matches when its value is the reference
+			/// team's value plus entry 117675.
+			/// </summary>
+			internal bool IsTeamNextToReference(Team team) => ThemeTag.Invoke(team) == ThemeTag.Invoke(ReferenceTeam) + ConstantTable.Lookup(117675);
+			/// <summary>
+			/// Club and nation lookups share the CinderHolder accessor but add different table
+			/// offsets.
+			/// </summary>
+			internal bool IsClubNextToReference(Club club) => CinderHolder.Invoke(club) == CinderHolder.Invoke(ReferenceClub) + ConstantTable.Lookup(117679);
+			internal bool IsNationNextToReference(Nation nation) => CinderHolder.Invoke(nation) == CinderHolder.Invoke(ReferenceNation) + ConstantTable.Lookup(117683);
+			/// <summary>
+			/// Paired with the next method to find continents on either side of the reference. The
+			/// next one matches key plus entry 117687, the previous one key minus entry 117691.
+			/// </summary>
+			internal bool IsContinentNextToReference(Continent continent) => SharedSingletonHolderJ.Invoke(continent) == SharedSingletonHolderJ.Invoke(ReferenceContinent) + ConstantTable.Lookup(117687);
+			internal bool IsContinentPreviousToReference(Continent continent) => SharedSingletonHolderJ.Invoke(continent) == SharedSingletonHolderJ.Invoke(ReferenceContinent) - ConstantTable.Lookup(117691);
+			/// <summary>
+			/// The stadium key from StadiumKeyBuilder is compared as an offset from the reference
+			/// stadium's key, not against a fixed constant as IsStadiumTypeMatch does.
+			/// </summary>
+			internal bool IsStadiumNextToReference(Stadium stadium) => StadiumKeyBuilder.Invoke(stadium) == StadiumKeyBuilder.Invoke(ReferenceStadium) + ConstantTable.Lookup(117695);
+			/// <summary>
+			/// Like the continent pair, the weather methods add or subtract their own table offsets
+			/// from the reference weather's DefaultHolder013 value.
+			/// </summary>
+			internal bool IsWeatherNextToReference(Weather weather) => DefaultHolder013.Invoke(weather) == DefaultHolder013.Invoke(ReferenceWeather) + ConstantTable.Lookup(117699);
+			internal bool IsWeatherPreviousToReference(Weather weather) => DefaultHolder013.Invoke(weather) == DefaultHolder013.Invoke(ReferenceWeather) - ConstantTable.Lookup(117703);
+		}
+	}
+}

@@ -1,0 +1,36 @@
+/*
+ * Nested reference helpers that test whether a game item corresponds to a stored reference item.
+ * Each Matches method reads the candidate's id and the stored reference's id through a per-type
+ * accessor. It then compares the candidate's id with the reference id shifted by a value from
+ * ConstantTable. The methods share no state beyond the reference properties and need no call
+ * order.
+ */
+namespace App2 {
+	internal sealed partial class GameDatabase : IProgressReporter {
+		private sealed partial class EntityReferences {
+			/// <summary>
+			/// True only when the item's id equals Media's id plus the looked-up offset; if the
+			/// lookup yields k and Media's id is r, only an item with id r + k matches.
+			/// </summary>
+			internal bool MatchesMedia(FMRTE_Framework.GameObjects.MediaSource item) => SingletonHolder138.GetId(item) == SingletonHolder138.GetId(Media) + ConstantTable.Lookup(117707);
+			/// <summary>
+			/// Same comparison for injuries, with both ids read through ServiceHolder90.
+			/// </summary>
+			internal bool MatchesWound(FMRTE_Framework.GameObjects.Injury item) => ServiceHolder90.GetId(item) == ServiceHolder90.GetId(ReferenceInjury) + ConstantTable.Lookup(117711);
+			internal bool MatchesPrize(FMRTE_Framework.GameObjects.Award item) => Marker82.GetId(item) == Marker82.GetId(Prize) + ConstantTable.Lookup(117715);
+			internal bool MatchesArea(FMRTE_Framework.GameObjects.LocalRegion item) => Sentinel098.GetId(item) == Sentinel098.GetId(Area) + ConstantTable.Lookup(117719);
+			/// <summary>
+			/// Each method passes its own lookup key, so every item type gets its own offset.
+			/// </summary>
+			internal bool MatchesMoney(FMRTE_Framework.GameObjects.GameCurrency item) => SharedHolder126.GetId(item) == SharedHolder126.GetId(Money) + ConstantTable.Lookup(117723);
+			internal bool MatchesTongue(FMRTE_Framework.GameObjects.Language item) => Registry98.GetId(item) == Registry98.GetId(ReferenceLanguage) + ConstantTable.Lookup(117727);
+			internal bool MatchesTown(FMRTE_Framework.GameObjects.City item) => SingletonThirtyFive.GetId(item) == SingletonThirtyFive.GetId(ReferenceCity) + ConstantTable.Lookup(117731);
+			internal bool MatchesContract(FMRTE_Framework.GameObjects.Agreement item) => SingletonHolderAb.GetId(item) == SingletonHolderAb.GetId(Contract) + ConstantTable.Lookup(117735);
+			/// <summary>
+			/// If the reference property is null, the result depends on what the accessor does with
+			/// null.
+			/// </summary>
+			internal bool MatchesAssociation(FMRTE_Framework.GameObjects.League item) => FontHolder.GetId(item) == FontHolder.GetId(Association) + ConstantTable.Lookup(117739);
+		}
+	}
+}

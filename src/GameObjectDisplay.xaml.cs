@@ -1,0 +1,22 @@
+/*
+ * Reusable status panel: a rectangle behind a title label and a value label, with all layout in
+ * its XAML.
+ */
+using System.Windows;
+using System.Windows.Controls;
+using NORVATEC_Framework.GameObjects;
+using NORVATEC_Framework;
+
+namespace App2
+{
+    /// <summary>
+    /// Interaction logic for GameObjectDisplay.xaml
+    /// </summary>
+    internal sealed partial class StatusPanel : UserControl
+    {
+        public StatusPanel()
+        {
+            this.InitializeComponent();
+        }
+    }
+}

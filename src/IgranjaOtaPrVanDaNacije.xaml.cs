@@ -1,0 +1,153 @@
+using FMRTE_Framework.GameObjects;
+using System;
+using System.CodeDom.Compiler;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Linq;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Data;
+using System.Windows.Markup;
+
+namespace App2
+{
+  internal sealed partial class LanguagePage3 : PageBase, IComponentConnector
+  {
+    private LocalRegion currentLocalRegion;
+    internal GroupBox regionGroupBox;
+    internal Label regionLabel;
+    internal TextBox codeTextBox;
+    internal TextBox populationTextBox;
+    internal TextBox areaTextBox;
+    internal TextBox descriptionTextBox;
+    internal ComboBox nationComboBox;
+    internal TextBox valueTextBox;
+    internal Button languageButton;
+    internal Button changeLanguageButton;
+    internal TextBox nameTextBox;
+    private bool isInitialized;
+    private uint storedSelectedRowCellsValue = (uint) IntConstants.Get(94564);
+
+    public LanguagePage3()
+    {
+      this.InitializeComponent();
+    }
+
+    internal override int TrackId
+    {
+      get
+      {
+        return IntConstants.Get(94504);
+      }
+    }
+
+    public override void Load(uint ptr)
+    {
+      this.loadNations();
+      this.currentLocalRegion = DefaultHolder142.Invoke(ptr);
+      try
+      {
+        this.storedSelectedRowCellsValue = (uint) IntConstants.Get(94508);
+        this.valueTextBox.Text = string.Concat((object) ConstantHolder029.Get(this.currentLocalRegion));
+        this.nameTextBox.Text = ConstantHolder126.Get(this.currentLocalRegion);
+        if (BaseObjectEqualityComparer.AreSameBaseObject(TooltipCatalog.Get(this.currentLocalRegion), BaseObjectHolder.Value))
+        {
+          this.languageButton.Content = (object) ThymeStore.Get(TooltipCatalog.Get(this.currentLocalRegion));
+          this.languageButton.Tag = (object) TooltipCatalog.Get(this.currentLocalRegion);
+        }
+        this.descriptionTextBox.DataContext = (object) this.currentLocalRegion;
+        this.descriptionTextBox.SetBinding(TextBox.TextProperty, (BindingBase) new Binding("RegionName")
+        {
+          UpdateSourceTrigger = UpdateSourceTrigger.Explicit
+        });
+        if (BaseObjectEqualityComparer.AreSameBaseObject(ConstantHolder074.Get(this.currentLocalRegion), BaseObjectHolder.Value))
+        {
+          this.nationComboBox.SelectedValue = (object) ConstantHolder029.Get(ConstantHolder074.Get(this.currentLocalRegion));
+        }
+        else
+        {
+          this.nationComboBox.SelectedValue = ObjectHolder.Value;
+        }
+      }
+      catch (Exception ex)
+      {
+      }
+    }
+
+    private void loadNations()
+    {
+      this.nationComboBox.ItemsSource = EnumerableHolder.Items;
+      this.nationComboBox.Items.Clear();
+      this.nationComboBox.ItemsSource = (IEnumerable) GameDatabase.Nations.OrderBy<Nation, string>(x => DualHolder06.Get(x)).ToList<Nation>();
+      this.nationComboBox.DisplayMemberPath = "Name";
+      this.nationComboBox.SelectedValuePath = "ID";
+    }
+
+    [GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
+    [DebuggerNonUserCode]
+    public void InitializeComponent()
+    {
+      if (this.isInitialized)
+        return;
+      this.isInitialized = true;
+      Application.LoadComponent((object) this, new Uri("/FMRTE;component/interface/overviews/overview.xaml", UriKind.Relative));
+    }
+
+    [GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
+    [DebuggerNonUserCode]
+    internal Delegate CreateEventHandler(Type delegateType, string handler)
+    {
+      return Delegate.CreateDelegate(delegateType, (object) this, handler);
+    }
+
+    [EditorBrowsable(EditorBrowsableState.Never)]
+    [DebuggerNonUserCode]
+    [GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
+    void IComponentConnector.Connect(int connectionId, object target)
+    {
+      switch (connectionId)
+      {
+        case 1:
+          this.regionGroupBox = (GroupBox) target;
+          break;
+        case 2:
+          this.regionLabel = (Label) target;
+          break;
+        case 3:
+          this.codeTextBox = (TextBox) target;
+          break;
+        case 4:
+          this.populationTextBox = (TextBox) target;
+          break;
+        case 5:
+          this.areaTextBox = (TextBox) target;
+          break;
+        case 6:
+          this.descriptionTextBox = (TextBox) target;
+          break;
+        case 7:
+          this.nationComboBox = (ComboBox) target;
+          break;
+        case 8:
+          this.valueTextBox = (TextBox) target;
+          break;
+        case 9:
+          this.languageButton = (Button) target;
+          this.languageButton.Click += new RoutedEventHandler(this.clkLbl_Language_Click);
+          break;
+        case 10:
+          this.changeLanguageButton = (Button) target;
+          this.changeLanguageButton.Click += new RoutedEventHandler(this.btnChange_Language_Click);
+          break;
+        case 11:
+          this.nameTextBox = (TextBox) target;
+          break;
+        default:
+          this.isInitialized = true;
+          break;
+      }
+    }
+  }
+}

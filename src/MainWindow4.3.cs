@@ -1,0 +1,286 @@
+using System;
+using System.ComponentModel;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Threading;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Threading;
+using FMRTE_Core.Managers;
+using FMRTE_Core;
+using FMRTE_Framework.GameObjects;
+
+namespace App2
+{
+    internal sealed partial class MainWindow4 : Window, IEntityDetailView, IFavoriteItemUpdated
+    {
+        public static void WriteDiagnosticReport(System.Text.StringBuilder details)
+        {
+            try
+            {
+                string path = StringConcatenation.Concatenate(System.AppDomain.CurrentDomain.BaseDirectory, StringTable.Get(70765));
+                var report = new System.Text.StringBuilder();
+                var versionLine = report.AppendLine(
+                                StringConcatenation.Concatenate(StringTable.Get(24545), buildV));
+                var cacheLine = report.AppendLine(
+                                StringConcatenation.Concatenate(StringTable.Get(24576), VelvetCache.Get()));
+                var osLine =
+                                    report.AppendLine(StringConcatenation.Concatenate(StringTable.Get(24603), System.Environment.OSVersion.VersionString));
+                var servicePackLine = report.AppendLine(
+                                StringConcatenation.Concatenate(StringTable.Get(24622), System.Environment.OSVersion.ServicePack));
+                if (InstanceHolder312.Invoke(MemoryAccess.Instance) == (IntConstants.Get(75532) != 0))
+                    report.AppendLine(
+                                    StringJoiner.JoinThreeStrings(StringTable.Get(70798),
+                                        Sentinel099.Invoke(MemoryAccess.Instance),
+                                        StringTable.Get(70861)));
+                else
+                    report.AppendLine(
+                                    StringJoiner.JoinThreeStrings(StringTable.Get(70866),
+                                        Sentinel099.Invoke(MemoryAccess.Instance),
+                                        StringTable.Get(70861)));
+
+                using (System.IO.FileStream stream = new System.IO.FileStream(path, System.IO.FileMode.Append))
+                {
+                    using (StreamWriter writter = new StreamWriter(stream))
+                    {
+                        writter.WriteLine(StringTable.Get(70903));
+                        writter.WriteLine(StringTable.Get(71043));
+                        writter.WriteLine(StringTable.Get(70903));
+                        writter.WriteLine("");
+                        writter.WriteLine(
+                            StringJoiner2.JoinFour(StringTable.Get(20084),
+                                System.DateTime.Now.ToShortTimeString(), StringTable.Get(44775), System.DateTime.Now.ToShortDateString()));
+                        writter.WriteLine("");
+                        writter.WriteLine(report.ToString());
+                        writter.WriteLine(StringTable.Get(71183));
+                        writter.WriteLine(details.ToString());
+                        writter.Close();
+                        stream.Close();
+                    }
+                }
+            }
+            catch (Exception e)
+            {
+                MessageBoxResult result = MessageBox.Show(StringConcatenation.Concatenate(StringTable.Get(71218), e.Message));
+            }
+        }
+        public static void ReportException(Exception error, string message, string caption)
+        {
+            ErrorDialogContext context = new ErrorDialogContext();
+            context.Caption = "";
+            context.Message = "";
+            if (message.Equals("") == (IntConstants.Get(75540) != 0))
+                context.Message = message;
+            else
+                context.Message = error.Message;
+
+            if (caption.Equals("") == (IntConstants.Get(75544) != 0))
+                context.Caption = caption;
+            else
+                context.Caption = StringTable.Get(4003);
+
+            System.Windows.Application.Current.Dispatcher.BeginInvoke((DispatcherPriority)IntConstants.Get(75548),
+                new DispatcherOperationCallback(context.ShowMessage), ObjectHolder.Value);
+            LogError(error);
+        }
+        private static void Application_ThreadException(object sender, System.Threading.ThreadExceptionEventArgs e)
+        {
+            Exception ex = e.Exception;
+            HandleUnhandledException(ex);
+        }
+        private static void CurrentDispatcher_UnhandledException(object sender, System.Windows.Threading.DispatcherUnhandledExceptionEventArgs e)
+        {
+            e.Handled = true;
+            Exception ex = e.Exception;
+            HandleUnhandledException(ex);
+
+        }
+        private static void HandleUnhandledException(Exception error)
+        {
+            var state = new ErrorState();
+            state.Error = error;
+            DispatcherOperation dispatcherMethod = System.Windows.Application.Current.Dispatcher.BeginInvoke((DispatcherPriority)IntConstants.Get(75648), new DispatcherOperationCallback(state.ShowError), ObjectHolder.Value);
+            LogError(state.Error);
+        }
+        private void App_DispatcherUnhandledException(object sender, DispatcherUnhandledExceptionEventArgs e)
+        {
+            e.Handled = true;
+            HandleUnhandledException(e.Exception);
+        }
+        private void Window_Initialized(object sender, EventArgs e)
+        {
+            try
+            {
+                string[] args = Environment.GetCommandLineArgs();
+                foreach (string arg in args)
+                {
+                    if (arg.Contains(StringTable.Get(72345)))
+                        transparencyRequested = true;
+                }
+                if (transparencyRequested == (IntConstants.Get(75668) != 0))
+                    AllowsTransparency = IntConstants.Get(75672) != 0;
+                Sentinel136.Invoke(AppPaths.Configuration);
+                ApplyTheme(IntConstants.Get(75676) != 0);
+                LoadSearchOptions();
+                GeneratorConfig.Initialize();
+                RegisterActions();
+                RefreshOverlay();
+                LoadBackupManager();
+            }
+            catch (Exception ex)
+            {
+                LogError(ex);
+                MessageBoxResult dialogResult = MessageBox.Show(ex.Message, StringTable.Get(72376), MessageBoxButton.OK, MessageBoxImage.Error);
+            }
+        }
+        private void Window_Loaded(object sender, RoutedEventArgs e)
+        {
+            try
+            {
+                Sentinel136.Invoke(AppPaths.Configuration);
+
+                SharedHolderTwentyFour.Get(this, LicenseManager.GetInstance());
+                StaticHolder06.Get(this).SetLicenseStore(new WorkData());
+                volumeSlider.Value = SharedHolder093.Invoke(AppPaths.Configuration);
+                SecondaryLabel.Content = "";
+                StatusLabel2.Content = "";
+                TertiaryLabel.Content = "";
+                versionLabel.Content = StringConcatenation.Concatenate(StringTable.Get(38650), System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString());
+
+                buildV = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString() ?? "";
+                UpdateVersionInfo();
+                int major = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.Major;
+                int minor = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.Minor;
+                int build = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.Build;
+                int revision = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.Revision;
+                Title = string.Concat(new object[] { StringTable.Get(38650), major, StringTable.Get(5236), minor, StringTable.Get(5236), build, StringTable.Get(72429), revision, StringTable.Get(19486) });
+                versionLabel.Content = StringConcatenator2.ConcatThree(versionLabel.Content, TextFormatter.Normalize(StringTable.Get(72446)), VelvetCache.Get());
+                ResetState();
+
+                startupNoticesWorker = new BackgroundWorker();
+                startupNoticesWorker.DoWork += new DoWorkEventHandler(worker_StartupNotices_DoWork);
+                startupNoticesWorker.RunWorkerAsync();
+
+                fmrteUpdateWorker = new BackgroundWorker();
+                fmrteUpdateWorker.DoWork += new DoWorkEventHandler(worker_FMRTEUpdate_DoWork);
+                fmrteUpdateWorker.RunWorkerAsync();
+
+                favoritesManager = EncoderCatalog.Get();
+                Sentinel046.Invoke(favoritesManager, this);
+            }
+            catch (Exception ex)
+            {
+                LogError(ex);
+                MessageBoxResult dialogResult = MessageBox.Show(
+                    StringConcatenator2.ConcatThree(ex.Message, StringTable.Get(72511), ex.InnerException));
+            }
+        }
+
+        private void Window_Unloaded(object sender, RoutedEventArgs e)
+        {
+            SaveSearchOptions();
+            StateHolderHundredSeven.Invoke(AppPaths.Configuration);
+            System.Windows.Application.Current.Shutdown();
+        }
+
+        private void Window_Closing(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            
+            if (this.WindowState == WindowState.Maximized)
+            {
+                WindowTopSetting.Invoke(AppPaths.Configuration, this.RestoreBounds.Top);
+                PrismHolder.Invoke(AppPaths.Configuration, this.RestoreBounds.Left);
+                InstanceHolder21.Invoke(AppPaths.Configuration, this.RestoreBounds.Height);
+                Marker37.Invoke(AppPaths.Configuration, this.RestoreBounds.Width);
+                ProgressHolder27.Invoke(AppPaths.Configuration, true);
+            }
+            else
+            {
+                WindowTopSetting.Invoke(AppPaths.Configuration, this.Top);
+                PrismHolder.Invoke(AppPaths.Configuration, this.Left);
+                InstanceHolder21.Invoke(AppPaths.Configuration, this.Height);
+                Marker37.Invoke(AppPaths.Configuration, this.Width);
+                ProgressHolder27.Invoke(AppPaths.Configuration, false);
+            }
+            Marker66.Invoke(AppPaths.Configuration, volumeSlider.Value);
+            SaveSearchOptions();
+            StateHolderHundredSeven.Invoke(AppPaths.Configuration);
+            ReleaseResources();
+        }
+
+
+        private bool ShowDialogWithFlags(bool firstFlag = true, bool secondFlag = true)
+        {
+
+            return LookupHolder.Lookup.Invoke(this, firstFlag, secondFlag);
+        }
+
+        private bool ConfirmClose()
+        {
+            if (LicenseManager.GetInstance().ShowDialogWithFlags(true, false))
+            {
+                return true;
+            }
+            return false;
+        }
+
+
+
+
+        private void worker_FMRTEUpdate_DoWork(object sender, DoWorkEventArgs e)
+        {
+            DateTime lastUpdateCheck = LastUpdateCheck.Invoke(AppPaths.Configuration);
+            DateTime now = DateTime.Now;
+            if ((now.Subtract(lastUpdateCheck).Days < IntConstants.Get(75788)) == (IntConstants.Get(75792) != 0))
+            {
+                ShellLauncher.Run(IntConstants.Get(75796) != 0, PayloadHolder.Value);
+            }
+        }
+
+        private void NoOp()
+        {
+        }
+
+
+        private void CustomFavoriteClicked_Player(object sender, RoutedEventArgs e)
+        {
+            FrameworkElement element = MenuItemCaster.ToMenuItem(e.Source);
+            int id = (int)element.Tag;
+            Player player = GameDatabase.Players.Find(player1 => player1.GetId() == id);
+            if (BaseObjectEqualityComparer.AreSameBaseObject(player, BaseObjectHolder.Value))
+                OpenEntity(player, false, "");
+        }
+
+        private void CustomFavoriteClicked_Staff(object sender, RoutedEventArgs e)
+        {
+            FrameworkElement element = MenuItemCaster.ToMenuItem(e.Source);
+            int id = (int)element.Tag;
+            Staff staff = GameDatabase.Staff.Find(staff1 => staff1.GetId() == id);
+            if (BaseObjectComparer.IsDifferentObject(staff, BaseObjectHolder.Value))
+                staff = GameDatabase.ReserveStaff.Find(
+                    (Staff reserve) => reserve.GetId() == id);
+
+            if (BaseObjectEqualityComparer.AreSameBaseObject(staff, BaseObjectHolder.Value))
+                OpenEntity(staff, false, "");
+        }
+
+        private void CustomFavoriteClicked_Club(object sender, RoutedEventArgs e)
+        {
+            FrameworkElement element = MenuItemCaster.ToMenuItem(e.Source);
+            int id = (int)element.Tag;
+            Club club = GameDatabase.Clubs.Find(club1 => club1.GetId() == id);
+            if (BaseObjectEqualityComparer.AreSameBaseObject(club, BaseObjectHolder.Value))
+                OpenEntity(club, false, "");
+        }
+
+        private void CustomFavoriteClicked_Nation(object sender, RoutedEventArgs e)
+        {
+            FrameworkElement element = MenuItemCaster.ToMenuItem(e.Source);
+            int id = (int)element.Tag;
+            Nation nationality = GameDatabase.Nations.Find(nationality1 => nationality1.GetId() == id);
+            if (BaseObjectEqualityComparer.AreSameBaseObject(nationality, BaseObjectHolder.Value))
+                OpenEntity(nationality, false, "");
+        }
+    }
+}

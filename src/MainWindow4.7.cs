@@ -1,0 +1,293 @@
+/*
+ * Fills the detail panel of the main window from the tab that was selected, with one method each
+ * for a player-staff entry, a player and a staff member, and with LoadPhoto shared by all three.
+ * Each method casts the tab's Tag and builds the header line in StatusLabel. It then picks what
+ * ManageButton shows and which of ShowClubInfo or ShowNationInfo runs, points SelectButton at the
+ * value from StateHolderSixtyThree, loads the picture and shows DetailsGrid. All of them swallow
+ * every exception, so a failure partway through leaves the panel showing a mix of the new
+ * selection and the one before it.
+ */
+using System;
+using System.Drawing;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
+using System.Windows.Media.Animation;
+using System.Windows.Media.Effects;
+using System.Windows.Media.Imaging;
+using System.Windows.Threading;
+namespace App2
+{
+	internal sealed partial class MainWindow4 : Window, IEntityDetailView, FMRTE_Core.Managers.IFavoriteItemUpdated, System.Windows.Markup.IComponentConnector
+	{
+		/// <summary>
+		/// Ids at or below the limit from IntConstants.Get(77532) get the cached placeholder image
+		/// and a hidden image control. Any larger id is loaded as a packed resource whose path uses
+		/// the folder segment from VelvetCache.Resolve(); for example, id 123 ends in
+		/// "/imgs_teams_profile/123.png".
+		/// </summary>
+		private void LoadPhoto(int imageId)
+		{
+			try
+			{
+				bool flag = imageId <= IntConstants.Get(77532);
+				if (flag)
+				{
+					this.PhotoImage.Source = App2.ImageCache.Image;
+					this.PhotoImage.Visibility = Visibility.Hidden;
+				}
+				else
+				{
+					BitmapImage bitmap = new BitmapImage();
+					bitmap.BeginInit();
+					bitmap.UriSource = new Uri(string.Concat(new object[]
+					{
+						"pack://application:,,,/FMRTE-GUI;component/images/team/",
+						VelvetCache.Resolve(),
+						"/imgs_teams_profile/",
+						imageId,
+						".png"
+					}), UriKind.RelativeOrAbsolute);
+					bitmap.EndInit();
+					// The placeholder is assigned just before the bitmap, so if building the
+					// bitmap had thrown, the control would still not show the previous entity's
+					// picture.
+					this.PhotoImage.Source = App2.ImageCache.Image;
+					this.PhotoImage.Source = bitmap;
+					this.PhotoImage.Visibility = Visibility.Visible;
+				}
+			}
+			catch (Exception)
+			{
+			}
+		}
+
+		/// <summary>
+		/// The header starts with the numeric id only when it is above the limit from
+		/// IntConstants.Get(77572); at or below it, the line starts with the value from
+		/// ServiceHolder94.
+		/// </summary>
+		private void ShowPlayerStaffDetails(TabItem tab)
+		{
+			try
+			{
+				FMRTE_Framework.GameObjects.PlayerStaff playerStaff = PlayerStaffCaster.ToPlayerStaff(tab.Tag);
+				int id = SingletonHolderBa.Invoke(playerStaff);
+				bool flag = id > IntConstants.Get(77572);
+				if (flag)
+				{
+					this.StatusLabel.Content = string.Concat(new object[]
+					{
+						id,
+						StringTable.GetString(81862),
+						ServiceHolder94.Invoke(playerStaff),
+						StringTable.GetString(20084),
+						InstanceHolder152.Invoke(playerStaff),
+						StringTable.GetString(16705),
+						TextFormatter.Normalize(StringTable.GetString(81867)),
+						StringTable.GetString(19486)
+					});
+				}
+				else
+				{
+					this.StatusLabel.Content = string.Concat(new object[]
+					{
+						ServiceHolder94.Invoke(playerStaff),
+						StringTable.GetString(20084),
+						InstanceHolder152.Invoke(playerStaff),
+						StringTable.GetString(16705),
+						TextFormatter.Normalize(StringTable.GetString(81867)),
+						StringTable.GetString(19486)
+					});
+				}
+				// The employer is chosen from two sources in order: ManagerCheck first, then
+				// Registry24. If neither holds, the button gets fixed text and ObjectHolder.Value
+				// as its Tag, and the panel shows nation info in place of club info.
+				bool hasOwner = ManagerCheck.Invoke(playerStaff);
+				if (hasOwner)
+				{
+					this.ManageButton.Content = ServiceHolder12.Invoke(ProgressHolder118.Invoke(OwnerResolver.Invoke(playerStaff)));
+					// The Tag holds the same object that ShowClubInfo receives; the chain of calls
+					// is evaluated again each time rather than stored once.
+					this.ManageButton.Tag = ProgressHolder118.Invoke(OwnerResolver.Invoke(playerStaff));
+					this.ShowClubInfo(ProgressHolder118.Invoke(OwnerResolver.Invoke(playerStaff)));
+				}
+				else
+				{
+					bool isRegistered = Registry24.Invoke(playerStaff);
+					if (isRegistered)
+					{
+						this.ManageButton.Content = ServiceHolder12.Invoke(ProgressHolder118.Invoke(Sentinel121.Invoke(playerStaff)));
+						this.ManageButton.Tag = ProgressHolder118.Invoke(Sentinel121.Invoke(playerStaff));
+						this.ShowClubInfo(ProgressHolder118.Invoke(Sentinel121.Invoke(playerStaff)));
+					}
+					else
+					{
+						this.ManageButton.Content = TextFormatter.Normalize(StringTable.GetString(81928));
+						this.ManageButton.Tag = ObjectHolder.Value;
+						this.ShowNationInfo(StateHolderSixtyThree.Invoke(playerStaff));
+					}
+				}
+				// SelectButton always refers to the object from StateHolderSixtyThree, the same
+				// one that ShowNationInfo receives in the fallback branch.
+				this.SelectButton.Content = DualHolder06.Invoke(StateHolderSixtyThree.Invoke(playerStaff));
+				this.SelectButton.Tag = StateHolderSixtyThree.Invoke(playerStaff);
+				this.PhotoImage.Source = App2.ImageCache.Image;
+				this.LoadPhoto(ConstantHolder029.Invoke(StateHolderSixtyThree.Invoke(playerStaff)));
+				// This runs after LoadPhoto, so the image ends up visible even when LoadPhoto hid
+				// it for a low id.
+				this.PhotoImage.Visibility = Visibility.Visible;
+				this.DetailsGrid.Visibility = Visibility.Visible;
+			}
+			catch (Exception)
+			{
+			}
+		}
+
+		/// <summary>
+		/// Follows the same steps as ShowPlayerStaffDetails but casts with PlayerCaster, compares
+		/// the id with the limit from IntConstants.Get(77648) and puts a different separator from
+		/// the string table after the first value.
+		/// </summary>
+		private void ShowPlayerDetails(TabItem tab)
+		{
+			try
+			{
+				FMRTE_Framework.GameObjects.Player player = PlayerCaster.CastToPlayer(tab.Tag);
+				int id = SingletonHolderBa.Invoke(player);
+				bool flag = id > IntConstants.Get(77648);
+				if (flag)
+				{
+					this.StatusLabel.Content = string.Concat(new object[]
+					{
+						id,
+						StringTable.GetString(81862),
+						ServiceHolder94.Invoke(player),
+						StringTable.GetString(19561),
+						InstanceHolder152.Invoke(player),
+						StringTable.GetString(16705),
+						TextFormatter.Normalize(StringTable.GetString(81867)),
+						StringTable.GetString(19486)
+					});
+				}
+				else
+				{
+					this.StatusLabel.Content = string.Concat(new object[]
+					{
+						ServiceHolder94.Invoke(player),
+						StringTable.GetString(19561),
+						InstanceHolder152.Invoke(player),
+						StringTable.GetString(16705),
+						TextFormatter.Normalize(StringTable.GetString(81867)),
+						StringTable.GetString(19486)
+					});
+				}
+				// Changes made to the employer choice here must be kept in step with
+				// ShowPlayerStaffDetails, because the two methods repeat the same branch logic.
+				bool hasOwner = ManagerCheck.Invoke(player);
+				if (hasOwner)
+				{
+					this.ManageButton.Content = ServiceHolder12.Invoke(ProgressHolder118.Invoke(OwnerResolver.Invoke(player)));
+					this.ManageButton.Tag = ProgressHolder118.Invoke(OwnerResolver.Invoke(player));
+					this.ShowClubInfo(ProgressHolder118.Invoke(OwnerResolver.Invoke(player)));
+				}
+				else
+				{
+					bool isRegistered = Registry24.Invoke(player);
+					if (isRegistered)
+					{
+						this.ManageButton.Content = ServiceHolder12.Invoke(ProgressHolder118.Invoke(Sentinel121.Invoke(player)));
+						this.ManageButton.Tag = ProgressHolder118.Invoke(Sentinel121.Invoke(player));
+						this.ShowClubInfo(ProgressHolder118.Invoke(Sentinel121.Invoke(player)));
+					}
+					else
+					{
+						this.ManageButton.Content = TextFormatter.Normalize(StringTable.GetString(81928));
+						this.ManageButton.Tag = ObjectHolder.Value;
+						this.ShowNationInfo(StateHolderSixtyThree.Invoke(player));
+					}
+				}
+				this.SelectButton.Content = DualHolder06.Invoke(StateHolderSixtyThree.Invoke(player));
+				this.SelectButton.Tag = StateHolderSixtyThree.Invoke(player);
+				this.PhotoImage.Source = App2.ImageCache.Image;
+				this.LoadPhoto(ConstantHolder029.Invoke(StateHolderSixtyThree.Invoke(player)));
+				this.PhotoImage.Visibility = Visibility.Visible;
+				this.DetailsGrid.Visibility = Visibility.Visible;
+			}
+			catch (Exception)
+			{
+			}
+		}
+
+		/// <summary>
+		/// Staff headers never include the numeric id, and the employer test is Sentinel080 alone
+		/// rather than the two checks the player methods use.
+		/// </summary>
+		private void ShowStaffDetails(TabItem tab)
+		{
+			try
+			{
+				FMRTE_Framework.GameObjects.Staff staff = StaffCaster.ToStaff(tab.Tag);
+				this.StatusLabel.Content = string.Concat(new object[]
+				{
+					ServiceHolder94.Invoke(staff),
+					StringTable.GetString(20084),
+					InstanceHolder152.Invoke(staff),
+					StringTable.GetString(16705),
+					TextFormatter.Normalize(StringTable.GetString(81867)),
+					StringTable.GetString(19486)
+				});
+				bool hasEmployer = Sentinel080.Invoke(staff);
+				if (hasEmployer)
+				{
+					this.ManageButton.Content = ServiceHolder12.Invoke(ProgressHolder118.Invoke(Sentinel121.Invoke(staff)));
+					this.ManageButton.Tag = ProgressHolder118.Invoke(Sentinel121.Invoke(staff));
+					this.ShowClubInfo(ProgressHolder118.Invoke(Sentinel121.Invoke(staff)));
+				}
+				else
+				{
+					// For staff without an employer, nation info is shown before the button text
+					// is chosen, so it appears whichever of the three sub-branches below is taken.
+					this.ShowNationInfo(StateHolderSixtyThree.Invoke(staff));
+					// Two fallback sources are tried in order, each kept only when
+					// AreSameBaseObject matches it with BaseObjectHolder.Value. The first makes
+					// its Tag through NationLoader.Resolve and the second through
+					// SharedHolderEighteen.Resolve.
+					bool matchesPrimary = BaseObjectEqualityComparer.AreSameBaseObject(SingletonHolder513.Invoke(staff), BaseObjectHolder.Value);
+					if (matchesPrimary)
+					{
+						this.ManageButton.Content = StringConcatenator2.ConcatThree(SingletonHolder513.Invoke(staff), StringTable.GetString(16705), ServiceHolder73.Invoke(staff));
+						this.ManageButton.Tag = NationLoader.Resolve(StrokeTag.Invoke(SingletonHolder513.Invoke(staff)));
+					}
+					else
+					{
+						bool matchesSecondary = BaseObjectEqualityComparer.AreSameBaseObject(JadeSlot.Invoke(staff), BaseObjectHolder.Value);
+						if (matchesSecondary)
+						{
+							this.ManageButton.Content = StringJoiner.JoinThreeStrings(ServiceHolder12.Invoke(TextTag.Invoke(JadeSlot.Invoke(staff))), StringTable.GetString(16705), PrairieHolder.Invoke(staff));
+							this.ManageButton.Tag = SharedHolderEighteen.Resolve(StrokeTag.Invoke(JadeSlot.Invoke(staff)));
+						}
+						else
+						{
+							// When neither source matches, the button shows fixed text and its Tag
+							// is ObjectHolder.Value, as in the player fallback.
+							this.ManageButton.Content = TextFormatter.Normalize(StringTable.GetString(82011));
+							this.ManageButton.Tag = ObjectHolder.Value;
+						}
+					}
+				}
+				this.SelectButton.Content = DualHolder06.Invoke(StateHolderSixtyThree.Invoke(staff));
+				this.SelectButton.Tag = StateHolderSixtyThree.Invoke(staff);
+				this.PhotoImage.Source = App2.ImageCache.Image;
+				// LoadPhoto is given the id from ConstantHolder029 for the same object that
+				// SelectButton holds, so the picture follows that object and not the employer.
+				this.LoadPhoto(ConstantHolder029.Invoke(StateHolderSixtyThree.Invoke(staff)));
+				this.PhotoImage.Visibility = Visibility.Visible;
+				this.DetailsGrid.Visibility = Visibility.Visible;
+			}
+			catch (Exception)
+			{
+			}
+		}
+	}
+}

@@ -1,0 +1,397 @@
+/*
+ * Each handler changes one attribute of the given player. It fetches the player's mental,
+ * personality or physical attribute group and reads one value from it as an sbyte. It hands that
+ * value, AttributeIndex, Kind and a priority to the owning window's ComputeAttributeValue, then
+ * passes the result to a writer paired with the reader. The handlers keep no state of their own:
+ * Owner, AttributeIndex and Kind are read again on every call, so changing them between clicks
+ * changes the next result. Each handler's reader and writer form a fixed pair, and swapping either
+ * one changes which attribute receives the computed value.
+ */
+#pragma warning disable 169, 1591
+
+#region using directives
+
+using System.Windows.Markup;
+using System.Windows.Media.Animation;
+
+using FMRTE_Framework;
+using FMRTE_Framework.GameObjects;
+using FMRTE_GUI;
+
+#endregion
+
+namespace App2
+{
+    internal sealed partial class ActionWindow : PopupWindow, System.Windows.Markup.IComponentConnector
+    {
+        private sealed partial class AttributeClickHandlers
+        {
+            /// <summary>
+            /// First mental handler. CobbleHolder supplies the current value and
+            /// MentalValueWriter01 stores the new one, so these two names decide which attribute
+            /// this click changes.
+            /// </summary>
+            internal void AdjustMentalAttribute01(Player player)
+            {
+                // This local is kept for the final write. The reader below gets its own result
+                // from the same SingletonHolder292 call rather than this local, so the read and
+                // the write land on one object only if that call returns the same instance each
+                // time.
+                MentalAttributes attributes = SingletonHolder292.Invoke(player);
+                // If Owner is null, the compute call throws NullReferenceException after the
+                // attribute has already been read, and nothing is written.
+                var @this = Owner;
+                // The current value goes unchanged into ComputeAttributeValue as its first
+                // argument; this handler does no arithmetic on it.
+                sbyte percentage = CobbleHolder.Invoke(SingletonHolder292.Invoke(player));
+                // If AttributeIndex is a wider integer type, the explicit cast keeps only its low
+                // 8 bits in an unchecked context, so 200 arrives as -56. Values from -128 to 127
+                // pass through unchanged.
+                sbyte qualityDelta = (sbyte)AttributeIndex;
+                // Kind is read at click time, so the mode in force when the user clicks is the one
+                // applied.
+                PlayMode mode = Kind;
+                int? priority = null;
+                // priority starts as null and is passed by reference, so ResetToDefault may
+                // replace it. Whatever it holds afterwards becomes ComputeAttributeValue's fourth
+                // argument.
+                NullableIntResetter.ResetToDefault(ref priority);
+                // Arguments are evaluated left to right, attribute group first and computed value
+                // second. If ComputeAttributeValue throws, the writer never runs and the stored
+                // attribute keeps its old value.
+                MentalValueWriter01.Invoke(attributes, @this.ComputeAttributeValue(percentage, qualityDelta, mode, priority));
+            }
+
+            /// <summary>
+            /// Same read-compute-write sequence, with MentalValueReader02 reading and
+            /// SingletonFiftyTwo writing.
+            /// </summary>
+            internal void AdjustMentalAttribute02(Player player)
+            {
+                MentalAttributes attributes = SingletonHolder292.Invoke(player);
+                var @this = Owner;
+                // As in every handler, the reader receives a fresh SingletonHolder292 result, not
+                // the attributes local.
+                sbyte percentage = MentalValueReader02.Invoke(SingletonHolder292.Invoke(player));
+                sbyte qualityDelta = (sbyte)AttributeIndex;
+                PlayMode mode = Kind;
+                int? priority = null;
+                NullableIntResetter.ResetToDefault(ref priority);
+                SingletonFiftyTwo.Invoke(attributes, @this.ComputeAttributeValue(percentage, qualityDelta, mode, priority));
+            }
+
+            /// <summary>
+            /// Pairs InstanceHolder114 as reader with SingletonHolder90 as writer.
+            /// </summary>
+            internal void AdjustMentalAttribute03(Player player)
+            {
+                MentalAttributes attributes = SingletonHolder292.Invoke(player);
+                var @this = Owner;
+                sbyte percentage = InstanceHolder114.Invoke(SingletonHolder292.Invoke(player));
+                sbyte qualityDelta = (sbyte)AttributeIndex;
+                PlayMode mode = Kind;
+                int? priority = null;
+                NullableIntResetter.ResetToDefault(ref priority);
+                SingletonHolder90.Invoke(attributes, @this.ComputeAttributeValue(percentage, qualityDelta, mode, priority));
+            }
+
+            /// <summary>
+            /// Pairs VistaHolder as reader with MentalValueWriter04 as writer.
+            /// </summary>
+            internal void AdjustMentalAttribute04(Player player)
+            {
+                MentalAttributes attributes = SingletonHolder292.Invoke(player);
+                var @this = Owner;
+                sbyte percentage = VistaHolder.Invoke(SingletonHolder292.Invoke(player));
+                sbyte qualityDelta = (sbyte)AttributeIndex;
+                PlayMode mode = Kind;
+                int? priority = null;
+                NullableIntResetter.ResetToDefault(ref priority);
+                MentalValueWriter04.Invoke(attributes, @this.ComputeAttributeValue(percentage, qualityDelta, mode, priority));
+            }
+
+            /// <summary>
+            /// Pairs StaticHolder92 as reader with RulerCatalog as writer.
+            /// </summary>
+            internal void AdjustMentalAttribute05(Player player)
+            {
+                MentalAttributes attributes = SingletonHolder292.Invoke(player);
+                var @this = Owner;
+                sbyte percentage = StaticHolder92.Invoke(SingletonHolder292.Invoke(player));
+                sbyte qualityDelta = (sbyte)AttributeIndex;
+                PlayMode mode = Kind;
+                int? priority = null;
+                NullableIntResetter.ResetToDefault(ref priority);
+                RulerCatalog.Invoke(attributes, @this.ComputeAttributeValue(percentage, qualityDelta, mode, priority));
+            }
+
+            /// <summary>
+            /// Pairs SingletonHolder062 as reader with ValveCatalog as writer.
+            /// </summary>
+            internal void AdjustMentalAttribute06(Player player)
+            {
+                MentalAttributes attributes = SingletonHolder292.Invoke(player);
+                var @this = Owner;
+                sbyte percentage = SingletonHolder062.Invoke(SingletonHolder292.Invoke(player));
+                sbyte qualityDelta = (sbyte)AttributeIndex;
+                PlayMode mode = Kind;
+                int? priority = null;
+                NullableIntResetter.ResetToDefault(ref priority);
+                ValveCatalog.Invoke(attributes, @this.ComputeAttributeValue(percentage, qualityDelta, mode, priority));
+            }
+
+            /// <summary>
+            /// Pairs InstanceHolder58 as reader with ConstantHolder092 as writer.
+            /// </summary>
+            internal void AdjustMentalAttribute07(Player player)
+            {
+                MentalAttributes attributes = SingletonHolder292.Invoke(player);
+                var @this = Owner;
+                sbyte percentage = InstanceHolder58.Invoke(SingletonHolder292.Invoke(player));
+                sbyte qualityDelta = (sbyte)AttributeIndex;
+                PlayMode mode = Kind;
+                int? priority = null;
+                NullableIntResetter.ResetToDefault(ref priority);
+                ConstantHolder092.Invoke(attributes, @this.ComputeAttributeValue(percentage, qualityDelta, mode, priority));
+            }
+
+            /// <summary>
+            /// Pairs SharedHolder32 as reader with SingletonHolderA as writer.
+            /// </summary>
+            internal void AdjustMentalAttribute08(Player player)
+            {
+                MentalAttributes attributes = SingletonHolder292.Invoke(player);
+                var @this = Owner;
+                sbyte percentage = SharedHolder32.Invoke(SingletonHolder292.Invoke(player));
+                sbyte qualityDelta = (sbyte)AttributeIndex;
+                PlayMode mode = Kind;
+                int? priority = null;
+                NullableIntResetter.ResetToDefault(ref priority);
+                SingletonHolderA.Invoke(attributes, @this.ComputeAttributeValue(percentage, qualityDelta, mode, priority));
+            }
+
+            /// <summary>
+            /// Pairs TextFieldHolder as reader with SingletonHolderAc as writer.
+            /// </summary>
+            internal void AdjustMentalAttribute09(Player player)
+            {
+                MentalAttributes attributes = SingletonHolder292.Invoke(player);
+                var @this = Owner;
+                sbyte percentage = TextFieldHolder.Invoke(SingletonHolder292.Invoke(player));
+                sbyte qualityDelta = (sbyte)AttributeIndex;
+                PlayMode mode = Kind;
+                int? priority = null;
+                NullableIntResetter.ResetToDefault(ref priority);
+                SingletonHolderAc.Invoke(attributes, @this.ComputeAttributeValue(percentage, qualityDelta, mode, priority));
+            }
+
+            /// <summary>
+            /// Pairs WaypointHolder as reader with SharedInstanceHolder85 as writer.
+            /// </summary>
+            internal void AdjustMentalAttribute10(Player player)
+            {
+                MentalAttributes attributes = SingletonHolder292.Invoke(player);
+                var @this = Owner;
+                sbyte percentage = WaypointHolder.Invoke(SingletonHolder292.Invoke(player));
+                sbyte qualityDelta = (sbyte)AttributeIndex;
+                PlayMode mode = Kind;
+                int? priority = null;
+                NullableIntResetter.ResetToDefault(ref priority);
+                SharedInstanceHolder85.Invoke(attributes, @this.ComputeAttributeValue(percentage, qualityDelta, mode, priority));
+            }
+
+            /// <summary>
+            /// Pairs SharedInstanceHolder028E as reader with InstanceHolder63 as writer.
+            /// </summary>
+            internal void AdjustMentalAttribute11(Player player)
+            {
+                MentalAttributes attributes = SingletonHolder292.Invoke(player);
+                var @this = Owner;
+                sbyte percentage = SharedInstanceHolder028E.Invoke(SingletonHolder292.Invoke(player));
+                sbyte qualityDelta = (sbyte)AttributeIndex;
+                PlayMode mode = Kind;
+                int? priority = null;
+                NullableIntResetter.ResetToDefault(ref priority);
+                InstanceHolder63.Invoke(attributes, @this.ComputeAttributeValue(percentage, qualityDelta, mode, priority));
+            }
+
+            /// <summary>
+            /// Last mental handler: SingletonTwentyTwo reads and PrinterCatalog writes. Like the
+            /// others, it takes its inputs from the same shared members.
+            /// </summary>
+            internal void AdjustMentalAttribute12(Player player)
+            {
+                MentalAttributes attributes = SingletonHolder292.Invoke(player);
+                var @this = Owner;
+                sbyte percentage = SingletonTwentyTwo.Invoke(SingletonHolder292.Invoke(player));
+                sbyte qualityDelta = (sbyte)AttributeIndex;
+                PlayMode mode = Kind;
+                int? priority = null;
+                NullableIntResetter.ResetToDefault(ref priority);
+                PrinterCatalog.Invoke(attributes, @this.ComputeAttributeValue(percentage, qualityDelta, mode, priority));
+            }
+
+            /// <summary>
+            /// Personality handlers follow the mental pattern, but the group comes from GlowTag and
+            /// has type PersonalityAttributes. This one reads through StaticHolder72 and writes
+            /// through Marker128.
+            /// </summary>
+            internal void AdjustPersonalityAttribute01(Player player)
+            {
+                // GlowTag is called twice per click, once here and once inside the reader call.
+                // The value read and the object written therefore match only when both calls yield
+                // the same group.
+                PersonalityAttributes attributes = GlowTag.Invoke(player);
+                var @this = Owner;
+                sbyte percentage = StaticHolder72.Invoke(GlowTag.Invoke(player));
+                sbyte qualityDelta = (sbyte)AttributeIndex;
+                PlayMode mode = Kind;
+                int? priority = null;
+                NullableIntResetter.ResetToDefault(ref priority);
+                Marker128.Invoke(attributes, @this.ComputeAttributeValue(percentage, qualityDelta, mode, priority));
+            }
+
+            /// <summary>
+            /// Pairs Registry5 as reader with CellTag as writer.
+            /// </summary>
+            internal void AdjustPersonalityAttribute02(Player player)
+            {
+                PersonalityAttributes attributes = GlowTag.Invoke(player);
+                var @this = Owner;
+                sbyte percentage = Registry5.Invoke(GlowTag.Invoke(player));
+                sbyte qualityDelta = (sbyte)AttributeIndex;
+                PlayMode mode = Kind;
+                int? priority = null;
+                NullableIntResetter.ResetToDefault(ref priority);
+                CellTag.Invoke(attributes, @this.ComputeAttributeValue(percentage, qualityDelta, mode, priority));
+            }
+
+            /// <summary>
+            /// Pairs SharedInstanceHolder0050 as reader with ControlCatalog as writer.
+            /// </summary>
+            internal void AdjustPersonalityAttribute03(Player player)
+            {
+                PersonalityAttributes attributes = GlowTag.Invoke(player);
+                var @this = Owner;
+                sbyte percentage = SharedInstanceHolder0050.Invoke(GlowTag.Invoke(player));
+                sbyte qualityDelta = (sbyte)AttributeIndex;
+                PlayMode mode = Kind;
+                int? priority = null;
+                NullableIntResetter.ResetToDefault(ref priority);
+                ControlCatalog.Invoke(attributes, @this.ComputeAttributeValue(percentage, qualityDelta, mode, priority));
+            }
+
+            /// <summary>
+            /// Pairs IslandHolder2 as reader with SingletonHolder78 as writer.
+            /// </summary>
+            internal void AdjustPersonalityAttribute04(Player player)
+            {
+                PersonalityAttributes attributes = GlowTag.Invoke(player);
+                var @this = Owner;
+                sbyte percentage = IslandHolder2.Invoke(GlowTag.Invoke(player));
+                sbyte qualityDelta = (sbyte)AttributeIndex;
+                PlayMode mode = Kind;
+                int? priority = null;
+                NullableIntResetter.ResetToDefault(ref priority);
+                SingletonHolder78.Invoke(attributes, @this.ComputeAttributeValue(percentage, qualityDelta, mode, priority));
+            }
+
+            /// <summary>
+            /// Pairs InstanceHolder072 as reader with Registry10 as writer.
+            /// </summary>
+            internal void AdjustPersonalityAttribute05(Player player)
+            {
+                PersonalityAttributes attributes = GlowTag.Invoke(player);
+                var @this = Owner;
+                sbyte percentage = InstanceHolder072.Invoke(GlowTag.Invoke(player));
+                sbyte qualityDelta = (sbyte)AttributeIndex;
+                PlayMode mode = Kind;
+                int? priority = null;
+                NullableIntResetter.ResetToDefault(ref priority);
+                Registry10.Invoke(attributes, @this.ComputeAttributeValue(percentage, qualityDelta, mode, priority));
+            }
+
+            /// <summary>
+            /// Pairs QuayHolder2 as reader with SingletonHolderAs as writer.
+            /// </summary>
+            internal void AdjustPersonalityAttribute06(Player player)
+            {
+                PersonalityAttributes attributes = GlowTag.Invoke(player);
+                var @this = Owner;
+                sbyte percentage = QuayHolder2.Invoke(GlowTag.Invoke(player));
+                sbyte qualityDelta = (sbyte)AttributeIndex;
+                PlayMode mode = Kind;
+                int? priority = null;
+                NullableIntResetter.ResetToDefault(ref priority);
+                SingletonHolderAs.Invoke(attributes, @this.ComputeAttributeValue(percentage, qualityDelta, mode, priority));
+            }
+
+            /// <summary>
+            /// Pairs LagoonHolder2 as reader with ExpanderArrowHolder as writer.
+            /// </summary>
+            internal void AdjustPersonalityAttribute07(Player player)
+            {
+                PersonalityAttributes attributes = GlowTag.Invoke(player);
+                var @this = Owner;
+                sbyte percentage = LagoonHolder2.Invoke(GlowTag.Invoke(player));
+                sbyte qualityDelta = (sbyte)AttributeIndex;
+                PlayMode mode = Kind;
+                int? priority = null;
+                NullableIntResetter.ResetToDefault(ref priority);
+                ExpanderArrowHolder.Invoke(attributes, @this.ComputeAttributeValue(percentage, qualityDelta, mode, priority));
+            }
+
+            /// <summary>
+            /// Last personality handler: PersonalityScorer reads and SharedHolder068 writes.
+            /// </summary>
+            internal void AdjustPersonalityAttribute08(Player player)
+            {
+                PersonalityAttributes attributes = GlowTag.Invoke(player);
+                var @this = Owner;
+                sbyte percentage = PersonalityScorer.Invoke(GlowTag.Invoke(player));
+                sbyte qualityDelta = (sbyte)AttributeIndex;
+                PlayMode mode = Kind;
+                int? priority = null;
+                NullableIntResetter.ResetToDefault(ref priority);
+                SharedHolder068.Invoke(attributes, @this.ComputeAttributeValue(percentage, qualityDelta, mode, priority));
+            }
+
+            /// <summary>
+            /// Physical handlers take their group from BrushHolder2 as PhysicalAttributes. This one
+            /// reads through LocaleTag and writes through ServiceHolder67.
+            /// </summary>
+            internal void AdjustPhysicalAttribute01(Player player)
+            {
+                // As with the other groups, BrushHolder2 runs again inside the reader call instead
+                // of the reader reusing this local.
+                PhysicalAttributes attributes = BrushHolder2.Invoke(player);
+                var @this = Owner;
+                sbyte percentage = LocaleTag.Invoke(BrushHolder2.Invoke(player));
+                sbyte qualityDelta = (sbyte)AttributeIndex;
+                PlayMode mode = Kind;
+                int? priority = null;
+                NullableIntResetter.ResetToDefault(ref priority);
+                ServiceHolder67.Invoke(attributes, @this.ComputeAttributeValue(percentage, qualityDelta, mode, priority));
+            }
+
+            /// <summary>
+            /// Pairs SharedHolder23 as reader with Sentinel004 as writer. The same Owner,
+            /// AttributeIndex and Kind drive the computation, so one mode setting applies across
+            /// all three attribute groups.
+            /// </summary>
+            internal void AdjustPhysicalAttribute02(Player player)
+            {
+                PhysicalAttributes attributes = BrushHolder2.Invoke(player);
+                var @this = Owner;
+                sbyte percentage = SharedHolder23.Invoke(BrushHolder2.Invoke(player));
+                sbyte qualityDelta = (sbyte)AttributeIndex;
+                PlayMode mode = Kind;
+                int? priority = null;
+                NullableIntResetter.ResetToDefault(ref priority);
+                // This is the only step that changes the player. Every earlier step only reads, so
+                // an exception before this point leaves the player as it was.
+                Sentinel004.Invoke(attributes, @this.ComputeAttributeValue(percentage, qualityDelta, mode, priority));
+            }
+        }
+    }
+}

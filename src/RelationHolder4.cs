@@ -1,0 +1,12 @@
+/*
+ * Static slot for a single UnknownTypeRelation, shared by all callers; starts null.
+ */
+using NORVATEC_Framework.GameObjects;
+
+namespace App2
+{
+	internal sealed class RelationHolder4
+	{
+		internal static UnknownTypeRelation Value;
+	}
+}

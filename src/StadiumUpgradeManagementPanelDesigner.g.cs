@@ -1,0 +1,56 @@
+#pragma warning disable 1591
+
+namespace App2 {
+    
+    
+    internal sealed partial class StadiumUpgradePage : PageBase {
+        
+        private NORVATEC_Framework.GameObjects.StadiumUpgradeSchedule _EditingObject;
+
+        public StadiumUpgradePage() {
+            InitializeComponent();
+        }
+
+        public override void Load(uint ptr) {
+            try {
+                _EditingObject = SharedInstanceHolder042F.Create(ptr);
+                TitleBox.Text = Registry139.Invoke(RatingHolder.Invoke(_EditingObject));
+                DetailsBox.Text = string.Concat(ConstantHolder029.Invoke(RatingHolder.Invoke(_EditingObject)));
+                if (BaseObjectEqualityComparer.AreSameBaseObject(ScheduleObjectHolder.Invoke(_EditingObject), BaseObjectHolder.Value)) {
+                    CostBox.Text = DualHolder06.Invoke(ScheduleObjectHolder.Invoke(_EditingObject));
+                }
+                LevelBox.Text = ServiceHolder121.Invoke(_EditingObject).ToString();
+                CapacityBox.Text = Marker131.Invoke(_EditingObject).ToString();
+                System.DateTime startDate = ServiceHolder47.Invoke(_EditingObject);
+                StartDateBox.Text = startDate.ToString(StringTable.Get(87636), System.Globalization.CultureInfo.CreateSpecificCulture(StringTable.Get(3432)));
+                System.DateTime endDate = SharedInstanceHolder0027.Invoke(_EditingObject);
+                EndDateBox.Text = endDate.ToString(StringTable.Get(87636), System.Globalization.CultureInfo.CreateSpecificCulture(StringTable.Get(3432)));
+            } catch (System.Exception ex) {
+                System.Windows.MessageBox.Show(StringTable.Get(107467), StringTable.Get(4003), (System.Windows.MessageBoxButton)IntConstants.Get(83708), (System.Windows.MessageBoxImage)IntConstants.Get(83712));
+                MainWindow4.LogError(ex);
+            }
+        }
+
+        public override string Save() {
+            try {
+                ListViewHelpers.Apply(IntConstants.Get(83716), this);
+                System.DateTime date;
+                if (System.DateTime.TryParse(StartDateBox.Text, System.Globalization.CultureInfo.CreateSpecificCulture(StringTable.Get(3432)), (System.Globalization.DateTimeStyles)IntConstants.Get(83720), out date)) {
+                    SingletonHolder563.Invoke(_EditingObject, date);
+                }
+                if (System.DateTime.TryParse(EndDateBox.Text, System.Globalization.CultureInfo.CreateSpecificCulture(StringTable.Get(3432)), (System.Globalization.DateTimeStyles)IntConstants.Get(83724), out date)) {
+                    SharedHolder51.Invoke(_EditingObject, date);
+                }
+            } catch {
+            }
+            return TextFormatter.Normalize(StringTable.Get(106946));
+        }
+
+        public override void Reset() {
+            _EditingObject = StadiumUpgradeCache.Schedule;
+            base.Reset();
+        }
+    }
+}
+
+#pragma warning restore 1591

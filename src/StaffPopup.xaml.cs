@@ -1,0 +1,460 @@
+/*
+ * Applies bulk edits to a list of staff by running one block per editor control, in a fixed order.
+ * Each block reads two values from its control into a single shared AttributeUpdateContext. It
+ * then compares the amount, as unsigned, against that block's own threshold from IntConstants.
+ * When the amount is larger, it runs the matching Apply method of the context on every staff
+ * member. Because the context is shared and overwritten block by block, each Apply call only ever
+ * sees the values read just before its own ForEach.
+ */
+namespace App2
+{
+    using FMRTE_Framework.GameObjects;
+    using FMRTE_GUI;
+    using System;
+    using System.Collections.Generic;
+
+    internal sealed partial class ActionWindow : PopupWindow
+    {
+        /// <summary>
+        /// Returns nothing and never reassigns the ref list; all work goes through the Apply
+        /// methods run on its elements. Every control is read even when the list is empty, and an
+        /// empty list makes each ForEach a no-op. A null list throws NullReferenceException at the
+        /// first block whose threshold test passes, after any earlier blocks have already run.
+        /// </summary>
+        private void CollectMatchingStaff(ref List<Staff> staffMembers)
+        {
+            // One context serves every block below. Each block's Amount and Focus overwrite the
+            // previous block's values, so a block must set both before its ForEach, or its Apply
+            // method would run with another control's values.
+            AttributeUpdateContext context = new AttributeUpdateContext();
+            // Set once, before any block, so every Apply method called later gets the same Owner
+            // without it being assigned again.
+            context.Owner = this;
+
+            // Each block reads Amount through SharedHolder056 and Focus through
+            // DefaultSingletonHolder06 from the same editor control, and only Amount takes part in
+            // the test.
+            context.Amount = SharedHolder056.GetValue(chairmanEffectOneEditor);
+            context.Focus = DefaultSingletonHolder06.GetValue(chairmanEffectOneEditor);
+            // The test is strict and unsigned on both sides: with a threshold of 5, an Amount of 5
+            // skips the block and 6 runs it. If Amount is a signed type, a negative value becomes
+            // a large unsigned number after the cast and passes.
+            if ((uint)context.Amount > (uint)IntConstants.Get(113799))
+            {
+                // ForEach calls ApplyChairmanEffectOne once per staff member, in list order,
+                // through a delegate bound to this one context instance. If any call throws, the
+                // remaining staff and every later block are skipped, and changes already made stay
+                // in place.
+                staffMembers.ForEach(new Action<Staff>(context.ApplyChairmanEffectOne));
+            }
+
+            // Runs only after the first block has gone over every staff member, so staff already
+            // changed by ApplyChairmanEffectOne reach ApplyChairmanEffectTwo in their new state.
+            // Blocks never depend on each other's test result.
+            context.Amount = SharedHolder056.GetValue(chairmanEffectTwoEditor);
+            context.Focus = DefaultSingletonHolder06.GetValue(chairmanEffectTwoEditor);
+            // Every block looks up its own threshold, and the keys step by 4 from block to block:
+            // 113799, 113803, 113807 and so on, up to 114011 in the last block.
+            if ((uint)context.Amount > (uint)IntConstants.Get(113803))
+            {
+                staffMembers.ForEach(new Action<Staff>(context.ApplyChairmanEffectTwo));
+            }
+
+            context.Amount = SharedHolder056.GetValue(chairmanEffectThreeEditor);
+            context.Focus = DefaultSingletonHolder06.GetValue(chairmanEffectThreeEditor);
+            if ((uint)context.Amount > (uint)IntConstants.Get(113807))
+            {
+                staffMembers.ForEach(new Action<Staff>(context.ApplyChairmanEffectThree));
+            }
+
+            context.Amount = SharedHolder056.GetValue(chairmanEffectFourEditor);
+            context.Focus = DefaultSingletonHolder06.GetValue(chairmanEffectFourEditor);
+            if ((uint)context.Amount > (uint)IntConstants.Get(113811))
+            {
+                staffMembers.ForEach(new Action<Staff>(context.ApplyChairmanEffectFour));
+            }
+
+            // The role blocks follow the same read, test and apply steps. They see the context
+            // Amount and Focus left by the last chairman block only until the two assignments here
+            // replace them.
+            context.Amount = SharedHolder056.GetValue(roleEffectOneEditor);
+            context.Focus = DefaultSingletonHolder06.GetValue(roleEffectOneEditor);
+            // The threshold key follows the stepping rule: 113811 in the previous block plus 4
+            // gives 113815.
+            if ((uint)context.Amount > (uint)IntConstants.Get(113815))
+            {
+                staffMembers.ForEach(new Action<Staff>(context.ApplyRoleEffectOne));
+            }
+
+            context.Amount = SharedHolder056.GetValue(roleEffectTwoEditor);
+            context.Focus = DefaultSingletonHolder06.GetValue(roleEffectTwoEditor);
+            if ((uint)context.Amount > (uint)IntConstants.Get(113819))
+            {
+                staffMembers.ForEach(new Action<Staff>(context.ApplyRoleEffectTwo));
+            }
+
+            context.Amount = SharedHolder056.GetValue(roleEffectThreeEditor);
+            context.Focus = DefaultSingletonHolder06.GetValue(roleEffectThreeEditor);
+            if ((uint)context.Amount > (uint)IntConstants.Get(113823))
+            {
+                staffMembers.ForEach(new Action<Staff>(context.ApplyRoleEffectThree));
+            }
+
+            context.Amount = SharedHolder056.GetValue(roleEffectFourEditor);
+            context.Focus = DefaultSingletonHolder06.GetValue(roleEffectFourEditor);
+            if ((uint)context.Amount > (uint)IntConstants.Get(113827))
+            {
+                staffMembers.ForEach(new Action<Staff>(context.ApplyRoleEffectFour));
+            }
+
+            context.Amount = SharedHolder056.GetValue(roleEffectFiveEditor);
+            context.Focus = DefaultSingletonHolder06.GetValue(roleEffectFiveEditor);
+            if ((uint)context.Amount > (uint)IntConstants.Get(113831))
+            {
+                staffMembers.ForEach(new Action<Staff>(context.ApplyRoleEffectFive));
+            }
+
+            // Two blocks follow the same pattern with keys 113835 and 113839, each tested against
+            // its own control's amount, not against any earlier block's.
+            context.Amount = SharedHolder056.GetValue(rolesUpdateOneEditor);
+            context.Focus = DefaultSingletonHolder06.GetValue(rolesUpdateOneEditor);
+            if ((uint)context.Amount > (uint)IntConstants.Get(113835))
+            {
+                staffMembers.ForEach(new Action<Staff>(context.ApplyRolesUpdateOne));
+            }
+
+            context.Amount = SharedHolder056.GetValue(rolesUpdateTwoEditor);
+            context.Focus = DefaultSingletonHolder06.GetValue(rolesUpdateTwoEditor);
+            if ((uint)context.Amount > (uint)IntConstants.Get(113839))
+            {
+                staffMembers.ForEach(new Action<Staff>(context.ApplyRolesUpdateTwo));
+            }
+
+            // Four blocks follow with keys 113843 through 113855. Any one of them may run or be
+            // skipped without changing whether the others run.
+            context.Amount = SharedHolder056.GetValue(nonTacticalUpdateOneEditor);
+            context.Focus = DefaultSingletonHolder06.GetValue(nonTacticalUpdateOneEditor);
+            if ((uint)context.Amount > (uint)IntConstants.Get(113843))
+            {
+                staffMembers.ForEach(new Action<Staff>(context.ApplyNonTacticalUpdateOne));
+            }
+
+            context.Amount = SharedHolder056.GetValue(nonTacticalUpdateTwoEditor);
+            context.Focus = DefaultSingletonHolder06.GetValue(nonTacticalUpdateTwoEditor);
+            if ((uint)context.Amount > (uint)IntConstants.Get(113847))
+            {
+                staffMembers.ForEach(new Action<Staff>(context.ApplyNonTacticalUpdateTwo));
+            }
+
+            context.Amount = SharedHolder056.GetValue(nonTacticalUpdateThreeEditor);
+            context.Focus = DefaultSingletonHolder06.GetValue(nonTacticalUpdateThreeEditor);
+            if ((uint)context.Amount > (uint)IntConstants.Get(113851))
+            {
+                staffMembers.ForEach(new Action<Staff>(context.ApplyNonTacticalUpdateThree));
+            }
+
+            context.Amount = SharedHolder056.GetValue(nonTacticalUpdateFourEditor);
+            context.Focus = DefaultSingletonHolder06.GetValue(nonTacticalUpdateFourEditor);
+            if ((uint)context.Amount > (uint)IntConstants.Get(113855))
+            {
+                staffMembers.ForEach(new Action<Staff>(context.ApplyNonTacticalUpdateFour));
+            }
+
+            // Fourteen consecutive blocks, with keys from 113859 to 113911, read the coachUpdate
+            // controls in their numbered order. Each applies its own Apply method, so moving a
+            // block changes only the order in which staff receive the changes.
+            context.Amount = SharedHolder056.GetValue(coachUpdateOneEditor);
+            context.Focus = DefaultSingletonHolder06.GetValue(coachUpdateOneEditor);
+            // Example: if the control's amount is exactly the value behind key 113859, the test
+            // fails and ApplyCoachUpdateOne runs on no one; one more and it runs on every staff
+            // member.
+            if ((uint)context.Amount > (uint)IntConstants.Get(113859))
+            {
+                staffMembers.ForEach(new Action<Staff>(context.ApplyCoachUpdateOne));
+            }
+
+            context.Amount = SharedHolder056.GetValue(coachUpdateTwoEditor);
+            context.Focus = DefaultSingletonHolder06.GetValue(coachUpdateTwoEditor);
+            if ((uint)context.Amount > (uint)IntConstants.Get(113863))
+            {
+                staffMembers.ForEach(new Action<Staff>(context.ApplyCoachUpdateTwo));
+            }
+
+            context.Amount = SharedHolder056.GetValue(coachUpdateThreeEditor);
+            context.Focus = DefaultSingletonHolder06.GetValue(coachUpdateThreeEditor);
+            if ((uint)context.Amount > (uint)IntConstants.Get(113867))
+            {
+                staffMembers.ForEach(new Action<Staff>(context.ApplyCoachUpdateThree));
+            }
+
+            context.Amount = SharedHolder056.GetValue(coachUpdateFourEditor);
+            context.Focus = DefaultSingletonHolder06.GetValue(coachUpdateFourEditor);
+            if ((uint)context.Amount > (uint)IntConstants.Get(113871))
+            {
+                staffMembers.ForEach(new Action<Staff>(context.ApplyCoachUpdateFour));
+            }
+
+            context.Amount = SharedHolder056.GetValue(coachUpdateFiveEditor);
+            context.Focus = DefaultSingletonHolder06.GetValue(coachUpdateFiveEditor);
+            if ((uint)context.Amount > (uint)IntConstants.Get(113875))
+            {
+                staffMembers.ForEach(new Action<Staff>(context.ApplyCoachUpdateFive));
+            }
+
+            context.Amount = SharedHolder056.GetValue(coachUpdateSixEditor);
+            context.Focus = DefaultSingletonHolder06.GetValue(coachUpdateSixEditor);
+            if ((uint)context.Amount > (uint)IntConstants.Get(113879))
+            {
+                staffMembers.ForEach(new Action<Staff>(context.ApplyCoachUpdateSix));
+            }
+
+            context.Amount = SharedHolder056.GetValue(coachUpdateSevenEditor);
+            context.Focus = DefaultSingletonHolder06.GetValue(coachUpdateSevenEditor);
+            if ((uint)context.Amount > (uint)IntConstants.Get(113883))
+            {
+                staffMembers.ForEach(new Action<Staff>(context.ApplyCoachUpdateSeven));
+            }
+
+            context.Amount = SharedHolder056.GetValue(coachUpdateEightEditor);
+            context.Focus = DefaultSingletonHolder06.GetValue(coachUpdateEightEditor);
+            if ((uint)context.Amount > (uint)IntConstants.Get(113887))
+            {
+                staffMembers.ForEach(new Action<Staff>(context.ApplyCoachUpdateEight));
+            }
+
+            context.Amount = SharedHolder056.GetValue(coachUpdateNineEditor);
+            context.Focus = DefaultSingletonHolder06.GetValue(coachUpdateNineEditor);
+            if ((uint)context.Amount > (uint)IntConstants.Get(113891))
+            {
+                staffMembers.ForEach(new Action<Staff>(context.ApplyCoachUpdateNine));
+            }
+
+            context.Amount = SharedHolder056.GetValue(coachUpdateTenEditor);
+            context.Focus = DefaultSingletonHolder06.GetValue(coachUpdateTenEditor);
+            if ((uint)context.Amount > (uint)IntConstants.Get(113895))
+            {
+                staffMembers.ForEach(new Action<Staff>(context.ApplyCoachUpdateTen));
+            }
+
+            context.Amount = SharedHolder056.GetValue(coachUpdateElevenEditor);
+            context.Focus = DefaultSingletonHolder06.GetValue(coachUpdateElevenEditor);
+            if ((uint)context.Amount > (uint)IntConstants.Get(113899))
+            {
+                staffMembers.ForEach(new Action<Staff>(context.ApplyCoachUpdateEleven));
+            }
+
+            context.Amount = SharedHolder056.GetValue(coachUpdateTwelveEditor);
+            context.Focus = DefaultSingletonHolder06.GetValue(coachUpdateTwelveEditor);
+            if ((uint)context.Amount > (uint)IntConstants.Get(113903))
+            {
+                staffMembers.ForEach(new Action<Staff>(context.ApplyCoachUpdateTwelve));
+            }
+
+            context.Amount = SharedHolder056.GetValue(coachUpdateThirteenEditor);
+            context.Focus = DefaultSingletonHolder06.GetValue(coachUpdateThirteenEditor);
+            if ((uint)context.Amount > (uint)IntConstants.Get(113907))
+            {
+                staffMembers.ForEach(new Action<Staff>(context.ApplyCoachUpdateThirteen));
+            }
+
+            context.Amount = SharedHolder056.GetValue(coachUpdateFourteenEditor);
+            context.Focus = DefaultSingletonHolder06.GetValue(coachUpdateFourteenEditor);
+            if ((uint)context.Amount > (uint)IntConstants.Get(113911))
+            {
+                staffMembers.ForEach(new Action<Staff>(context.ApplyCoachUpdateFourteen));
+            }
+
+            // Two blocks with keys 113915 and 113919 come before the five mental blocks, whose
+            // keys run from 113923 to 113939.
+            context.Amount = SharedHolder056.GetValue(mentalUpdateOneEditor);
+            context.Focus = DefaultSingletonHolder06.GetValue(mentalUpdateOneEditor);
+            if ((uint)context.Amount > (uint)IntConstants.Get(113915))
+            {
+                staffMembers.ForEach(new Action<Staff>(context.ApplyMentalUpdateOne));
+            }
+
+            context.Amount = SharedHolder056.GetValue(mentalUpdateTwoEditor);
+            context.Focus = DefaultSingletonHolder06.GetValue(mentalUpdateTwoEditor);
+            if ((uint)context.Amount > (uint)IntConstants.Get(113919))
+            {
+                staffMembers.ForEach(new Action<Staff>(context.ApplyMentalUpdateTwo));
+            }
+
+            // A new control and a new Apply method, with the same shared context: Focus from a
+            // mentalUpdate block is never carried over, because it is overwritten here before the
+            // test.
+            context.Amount = SharedHolder056.GetValue(mentalOneEditor);
+            context.Focus = DefaultSingletonHolder06.GetValue(mentalOneEditor);
+            if ((uint)context.Amount > (uint)IntConstants.Get(113923))
+            {
+                staffMembers.ForEach(new Action<Staff>(context.ApplyMentalOne));
+            }
+
+            context.Amount = SharedHolder056.GetValue(mentalTwoEditor);
+            context.Focus = DefaultSingletonHolder06.GetValue(mentalTwoEditor);
+            if ((uint)context.Amount > (uint)IntConstants.Get(113927))
+            {
+                staffMembers.ForEach(new Action<Staff>(context.ApplyMentalTwo));
+            }
+
+            context.Amount = SharedHolder056.GetValue(mentalThreeEditor);
+            context.Focus = DefaultSingletonHolder06.GetValue(mentalThreeEditor);
+            if ((uint)context.Amount > (uint)IntConstants.Get(113931))
+            {
+                staffMembers.ForEach(new Action<Staff>(context.ApplyMentalThree));
+            }
+
+            context.Amount = SharedHolder056.GetValue(mentalFourEditor);
+            context.Focus = DefaultSingletonHolder06.GetValue(mentalFourEditor);
+            if ((uint)context.Amount > (uint)IntConstants.Get(113935))
+            {
+                staffMembers.ForEach(new Action<Staff>(context.ApplyMentalFour));
+            }
+
+            context.Amount = SharedHolder056.GetValue(mentalFiveEditor);
+            context.Focus = DefaultSingletonHolder06.GetValue(mentalFiveEditor);
+            if ((uint)context.Amount > (uint)IntConstants.Get(113939))
+            {
+                staffMembers.ForEach(new Action<Staff>(context.ApplyMentalFive));
+            }
+
+            // Ten blocks with keys 113943 through 113979 read the coaching controls. Like every
+            // block, each calls ForEach on the whole list rather than on a filtered subset.
+            context.Amount = SharedHolder056.GetValue(coachingOneEditor);
+            context.Focus = DefaultSingletonHolder06.GetValue(coachingOneEditor);
+            if ((uint)context.Amount > (uint)IntConstants.Get(113943))
+            {
+                staffMembers.ForEach(new Action<Staff>(context.ApplyCoachingOne));
+            }
+
+            context.Amount = SharedHolder056.GetValue(coachingTwoEditor);
+            context.Focus = DefaultSingletonHolder06.GetValue(coachingTwoEditor);
+            if ((uint)context.Amount > (uint)IntConstants.Get(113947))
+            {
+                staffMembers.ForEach(new Action<Staff>(context.ApplyCoachingTwo));
+            }
+
+            context.Amount = SharedHolder056.GetValue(coachingThreeEditor);
+            context.Focus = DefaultSingletonHolder06.GetValue(coachingThreeEditor);
+            if ((uint)context.Amount > (uint)IntConstants.Get(113951))
+            {
+                staffMembers.ForEach(new Action<Staff>(context.ApplyCoachingThree));
+            }
+
+            context.Amount = SharedHolder056.GetValue(coachingFourEditor);
+            context.Focus = DefaultSingletonHolder06.GetValue(coachingFourEditor);
+            if ((uint)context.Amount > (uint)IntConstants.Get(113955))
+            {
+                staffMembers.ForEach(new Action<Staff>(context.ApplyCoachingFour));
+            }
+
+            context.Amount = SharedHolder056.GetValue(coachingFiveEditor);
+            context.Focus = DefaultSingletonHolder06.GetValue(coachingFiveEditor);
+            if ((uint)context.Amount > (uint)IntConstants.Get(113959))
+            {
+                staffMembers.ForEach(new Action<Staff>(context.ApplyCoachingFive));
+            }
+
+            context.Amount = SharedHolder056.GetValue(coachingSixEditor);
+            context.Focus = DefaultSingletonHolder06.GetValue(coachingSixEditor);
+            if ((uint)context.Amount > (uint)IntConstants.Get(113963))
+            {
+                staffMembers.ForEach(new Action<Staff>(context.ApplyCoachingSix));
+            }
+
+            context.Amount = SharedHolder056.GetValue(coachingSevenEditor);
+            context.Focus = DefaultSingletonHolder06.GetValue(coachingSevenEditor);
+            if ((uint)context.Amount > (uint)IntConstants.Get(113967))
+            {
+                staffMembers.ForEach(new Action<Staff>(context.ApplyCoachingSeven));
+            }
+
+            context.Amount = SharedHolder056.GetValue(coachingEightEditor);
+            context.Focus = DefaultSingletonHolder06.GetValue(coachingEightEditor);
+            if ((uint)context.Amount > (uint)IntConstants.Get(113971))
+            {
+                staffMembers.ForEach(new Action<Staff>(context.ApplyCoachingEight));
+            }
+
+            context.Amount = SharedHolder056.GetValue(coachingNineEditor);
+            context.Focus = DefaultSingletonHolder06.GetValue(coachingNineEditor);
+            if ((uint)context.Amount > (uint)IntConstants.Get(113975))
+            {
+                staffMembers.ForEach(new Action<Staff>(context.ApplyCoachingNine));
+            }
+
+            context.Amount = SharedHolder056.GetValue(coachingTenEditor);
+            context.Focus = DefaultSingletonHolder06.GetValue(coachingTenEditor);
+            if ((uint)context.Amount > (uint)IntConstants.Get(113979))
+            {
+                staffMembers.ForEach(new Action<Staff>(context.ApplyCoachingTen));
+            }
+
+            // Seven blocks with keys 113983 through 114007 read the personality controls. They are
+            // the last attribute blocks before the final one below.
+            context.Amount = SharedHolder056.GetValue(personalityOneEditor);
+            context.Focus = DefaultSingletonHolder06.GetValue(personalityOneEditor);
+            if ((uint)context.Amount > (uint)IntConstants.Get(113983))
+            {
+                staffMembers.ForEach(new Action<Staff>(context.ApplyPersonalityOne));
+            }
+
+            context.Amount = SharedHolder056.GetValue(personalityTwoEditor);
+            context.Focus = DefaultSingletonHolder06.GetValue(personalityTwoEditor);
+            if ((uint)context.Amount > (uint)IntConstants.Get(113987))
+            {
+                staffMembers.ForEach(new Action<Staff>(context.ApplyPersonalityTwo));
+            }
+
+            context.Amount = SharedHolder056.GetValue(personalityThreeEditor);
+            context.Focus = DefaultSingletonHolder06.GetValue(personalityThreeEditor);
+            // Key 113991 is 113987 plus 4, which follows the same per-block step as every other
+            // key.
+            if ((uint)context.Amount > (uint)IntConstants.Get(113991))
+            {
+                staffMembers.ForEach(new Action<Staff>(context.ApplyPersonalityThree));
+            }
+
+            context.Amount = SharedHolder056.GetValue(personalityFourEditor);
+            context.Focus = DefaultSingletonHolder06.GetValue(personalityFourEditor);
+            if ((uint)context.Amount > (uint)IntConstants.Get(113995))
+            {
+                staffMembers.ForEach(new Action<Staff>(context.ApplyPersonalityFour));
+            }
+
+            context.Amount = SharedHolder056.GetValue(personalityFiveEditor);
+            context.Focus = DefaultSingletonHolder06.GetValue(personalityFiveEditor);
+            if ((uint)context.Amount > (uint)IntConstants.Get(113999))
+            {
+                staffMembers.ForEach(new Action<Staff>(context.ApplyPersonalityFive));
+            }
+
+            context.Amount = SharedHolder056.GetValue(personalitySixEditor);
+            context.Focus = DefaultSingletonHolder06.GetValue(personalitySixEditor);
+            if ((uint)context.Amount > (uint)IntConstants.Get(114003))
+            {
+                staffMembers.ForEach(new Action<Staff>(context.ApplyPersonalitySix));
+            }
+
+            context.Amount = SharedHolder056.GetValue(personalitySevenEditor);
+            context.Focus = DefaultSingletonHolder06.GetValue(personalitySevenEditor);
+            if ((uint)context.Amount > (uint)IntConstants.Get(114007))
+            {
+                staffMembers.ForEach(new Action<Staff>(context.ApplyPersonalitySeven));
+            }
+
+            // Runs after every attribute block, so ApplyToStaff sees each staff member with all
+            // updates from the passing blocks already applied. It is still gated like the others,
+            // by its own control's amount against the value behind key 114011.
+            context.Amount = SharedHolder056.GetValue(applyToStaffEditor);
+            context.Focus = DefaultSingletonHolder06.GetValue(applyToStaffEditor);
+            if ((uint)context.Amount > (uint)IntConstants.Get(114011))
+            {
+                // The last ForEach in the method. Nothing is returned, and the context is
+                // discarded when the method ends, so its final Amount and Focus stay with this
+                // control only.
+                staffMembers.ForEach(new Action<Staff>(context.ApplyToStaff));
+            }
+        }
+    }
+}

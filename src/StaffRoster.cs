@@ -1,0 +1,13 @@
+/*
+ * One static staff list shared app-wide; null until something assigns it.
+ */
+using System.Collections.Generic;
+using NORVATEC_Framework.GameObjects;
+
+namespace App2
+{
+	internal sealed class StaffRoster
+	{
+		internal static List<Staff> Value;
+	}
+}

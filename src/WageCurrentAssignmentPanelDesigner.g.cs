@@ -1,0 +1,48 @@
+#pragma warning disable 1591
+
+namespace App2 {
+    
+    
+    internal sealed partial class ClubWageContributionsPage : PageBase {
+        
+        private System.Collections.Generic.List<NORVATEC_Framework.GameObjects.WageContribution> SelectedContribution;
+
+        private NORVATEC_Framework.GameObjects.Club _club = ClubHolder3.Item;
+
+        public ClubWageContributionsPage() {
+            InitializeComponent();
+            this.DataContext = this;
+        }
+
+        public override void Load(uint ptr) {
+            try {
+                _club = SharedHolderEighteen.Create(ptr);
+                SelectedContribution = GameDatabase.WageContributions.FindAll(new System.Predicate<NORVATEC_Framework.GameObjects.WageContribution>(IsClubContribution));
+                PopulateGrid();
+            } catch (System.Exception ex) {
+                System.Windows.MessageBox.Show(ex.Message);
+            }
+        }
+
+        public override string Save() {
+            foreach (ContributionEditor editor in ItemsGrid.Children) {
+                editor.SaveChanges();
+            }
+            PopulateGrid();
+            return TextFormatter.Normalize(StringTable.Get(107856));
+        }
+
+        private bool IsClubContribution(NORVATEC_Framework.GameObjects.WageContribution contribution) {
+            if (BaseObjectEqualityComparer.AreSameBaseObject(OxbowHolder.Invoke(contribution), BaseObjectHolder.Value)
+                && BaseObjectEqualityComparer.AreSameBaseObject(ServiceHolder70.Invoke(contribution), BaseObjectHolder.Value)) {
+                if (ConstantHolder029.Invoke(OxbowHolder.Invoke(contribution)) != ConstantHolder029.Invoke(_club)) {
+                    return ConstantHolder029.Invoke(ServiceHolder70.Invoke(contribution)) == ConstantHolder029.Invoke(_club);
+                }
+                return IntConstants.Get(83760) != 0;
+            }
+            return IntConstants.Get(83764) != 0;
+        }
+    }
+}
+
+#pragma warning restore 1591
