@@ -11,6 +11,11 @@ namespace App2
     /// </summary>
     internal sealed partial class App3 : Application
     {
+        internal void InitializeApplication()
+        {
+            InitializeComponent();
+        }
+
         void Application_Startup(object sender, StartupEventArgs e)
         {
         }

@@ -2,7 +2,7 @@
  * Static list of awards shared app-wide; starts null until something assigns it.
  */
 using System.Collections.Generic;
-using NORVATEC_Framework.GameObjects;
+using FMRTE_Framework.GameObjects;
 
 namespace App2
 {

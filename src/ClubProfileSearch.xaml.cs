@@ -12,7 +12,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Markup;
 
-using NORVATEC_GUI;
+using FMRTE_GUI;
 
 namespace App2
 {

@@ -69,6 +69,43 @@ namespace App2
             return this._value.ToString();
         }
 
+        /// <summary>
+        /// A member of a JSON object comes back as a wrapped object or array, or as a parsed leaf.
+        /// </summary>
+        public override bool TryGetMember(GetMemberBinder binder, out object result)
+        {
+            result = null;
+            JObject obj = this._value as JObject;
+            if (obj == null || !obj.TryGetValue(binder.Name, out JToken token))
+                return false;
+            result = this.Wrap(token);
+            return true;
+        }
+
+        private object Wrap(JToken token)
+        {
+            if (token is JObject || token is JArray)
+                return new DynamicJson(token);
+            return ParseValue(token);
+        }
+
+        public object Current
+        {
+            get { return this.Wrap(((JArray)this._value)[this._position]); }
+        }
+
+        public bool MoveNext()
+        {
+            JArray array = this._value as JArray;
+            this._position++;
+            return array != null && this._position < array.Count;
+        }
+
+        public void Reset()
+        {
+            this._position = IntConstants.Get(63484);
+        }
+
         public IEnumerator GetEnumerator()
         {
             // Each call resets the shared cursor and returns this same object, so two enumerations

@@ -6,7 +6,7 @@
 using System;
 using System.Diagnostics;
 using System.Xml.Serialization;
-using NORVATEC_GUI.Pages;
+using FMRTE_GUI.Pages;
 
 namespace App2
 {
@@ -31,7 +31,7 @@ namespace App2
 		private bool _subscribed;
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private NORVATEC_GUI.Pages.NotificationManager.SubscrivedEventType _eventType;
+		private FMRTE_GUI.Pages.NotificationManager.SubscrivedEventType _eventType;
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private long _eventId;
@@ -76,7 +76,7 @@ namespace App2
 		}
 
 		[XmlAttribute]
-		public NORVATEC_GUI.Pages.NotificationManager.SubscrivedEventType EventType
+		public FMRTE_GUI.Pages.NotificationManager.SubscrivedEventType EventType
 		{
 			get
 			{

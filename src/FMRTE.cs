@@ -111,6 +111,9 @@ namespace App2
         internal Dictionary<string, ConfigNode> Children { get => _RecordItems; }
         internal ConfigNode[] Items { get => _Items; }
 
+        internal bool IsRecord { get => _RecordItems != null; }
+        internal bool IsArray { get => _Items != null; }
+
         internal string Text { get => _Value; }
 
         internal Int64 AsLong { get => Convert.ToInt64(_Value); }

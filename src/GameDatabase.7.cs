@@ -6,7 +6,7 @@
  * to the public Reset and Refresh methods. The progress events are declared here for subscribers
  * to attach to.
  */
-using NORVATEC_Framework.GameObjects;
+using FMRTE_Framework.GameObjects;
 using System;
 using System.Collections.Generic;
 using System.Text;

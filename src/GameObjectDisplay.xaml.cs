@@ -4,8 +4,8 @@
  */
 using System.Windows;
 using System.Windows.Controls;
-using NORVATEC_Framework.GameObjects;
-using NORVATEC_Framework;
+using FMRTE_Framework.GameObjects;
+using FMRTE_Framework;
 
 namespace App2
 {

@@ -18,7 +18,7 @@ using System.Collections.Generic;
 
 namespace App2
 {
-    internal sealed partial class MainWindow4 : Window, IEntityDetailView, NORVATEC_Core.Managers.IFavoriteItemUpdated
+    internal sealed partial class MainWindow4 : Window, IEntityDetailView, FMRTE_Core.Managers.IFavoriteItemUpdated
     {
         /// <summary>
         /// Builds a nested tab set for a nation with these sub-tabs in order: settings, kit
@@ -28,7 +28,7 @@ namespace App2
         /// </summary>
         private void BuildNationTabs(object item)
         {
-            NORVATEC_Framework.GameObjects.Nation nation = NationCast.ToNation(item);
+            FMRTE_Framework.GameObjects.Nation nation = NationCast.ToNation(item);
             // The Id is read once here and boxed into the Tag of each page and sub-tab, so every
             // page sees the same nation Id even if the nation object changes later.
             uint nationId = nation.Id;
@@ -61,9 +61,9 @@ namespace App2
             System.Windows.Controls.TabControl teamTabs = new System.Windows.Controls.TabControl();
             teamTabs.Style = tabStyle;
             teamTabs.TabStripPlacement = (System.Windows.Controls.Dock)IntConstants.Get(74956);
-            NORVATEC_Framework.GameObjects.Team[] teams = SharedInstanceHolder0262.Invoke(nation);
+            FMRTE_Framework.GameObjects.Team[] teams = SharedInstanceHolder0262.Invoke(nation);
             int index;
-            NORVATEC_Framework.GameObjects.Team team;
+            FMRTE_Framework.GameObjects.Team team;
             System.Windows.Controls.TabItem teamTab;
             sbyte teamLevel;
             string suffix;
@@ -174,7 +174,7 @@ namespace App2
         /// </summary>
         private void BuildStadiumTab(object item)
         {
-            NORVATEC_Framework.GameObjects.Stadium stadium = StadiumCaster.CastToStadium(item);
+            FMRTE_Framework.GameObjects.Stadium stadium = StadiumCaster.CastToStadium(item);
             uint stadiumId = stadium.Id;
             System.Windows.Controls.TabControl stadiumTabs = new System.Windows.Controls.TabControl();
             stadiumTabs.Style = tabStyle;
@@ -227,7 +227,7 @@ namespace App2
         /// </summary>
         private void BuildInjuryTab(object item)
         {
-            NORVATEC_Framework.GameObjects.Injury injury = InjuryCast.ToInjury(item);
+            FMRTE_Framework.GameObjects.Injury injury = InjuryCast.ToInjury(item);
             uint injuryId = injury.Id;
             InjuryDetailsWindow detailsWindow = new InjuryDetailsWindow();
             IconTabItem injuryTab;
@@ -248,7 +248,7 @@ namespace App2
         /// </summary>
         private void BuildLocalRegionTab(object item)
         {
-            NORVATEC_Framework.GameObjects.LocalRegion region = LocalRegionCast.Cast(item);
+            FMRTE_Framework.GameObjects.LocalRegion region = LocalRegionCast.Cast(item);
             uint regionId = region.Id;
             LanguagePage3 regionPage = new LanguagePage3();
             FileTabItem regionTab;
@@ -269,7 +269,7 @@ namespace App2
         /// </summary>
         private void BuildWeatherTab(object item)
         {
-            NORVATEC_Framework.GameObjects.Weather weather = WeatherCast.Cast(item);
+            FMRTE_Framework.GameObjects.Weather weather = WeatherCast.Cast(item);
             uint weatherId = weather.Id;
             System.Windows.Controls.TabControl seasonTabs = new System.Windows.Controls.TabControl();
             seasonTabs.Style = tabStyle;
@@ -277,9 +277,9 @@ namespace App2
             IconTabItem weatherTab;
             // The using block disposes the List enumerator. Changing that list while this loop
             // runs makes MoveNext throw InvalidOperationException.
-            using (List<NORVATEC_Framework.GameObjects.Season>.Enumerator seasons = DefaultSingletonHolder05.Invoke(weather).GetEnumerator()) {
+            using (List<FMRTE_Framework.GameObjects.Season>.Enumerator seasons = DefaultSingletonHolder05.Invoke(weather).GetEnumerator()) {
                 while (seasons.MoveNext()) {
-                    NORVATEC_Framework.GameObjects.Season season = seasons.Current;
+                    FMRTE_Framework.GameObjects.Season season = seasons.Current;
                     SeasonWeatherPanel seasonPanel = new SeasonWeatherPanel();
                     // The season's AcaciaStore value is used twice: as the panel Target and inside
                     // the tab header.
@@ -347,7 +347,7 @@ namespace App2
         /// </summary>
         private void BuildAwardTab(object item)
         {
-            NORVATEC_Framework.GameObjects.Award award = AwardCaster2.Cast(item);
+            FMRTE_Framework.GameObjects.Award award = AwardCaster2.Cast(item);
             AwardEditor awardEditor = new AwardEditor();
             IconTabItem awardTab;
             IconTabItem newTab = new IconTabItem();
@@ -365,7 +365,7 @@ namespace App2
         /// </summary>
         private void BuildMediaSourcesTab(object item)
         {
-            NORVATEC_Framework.GameObjects.MediaSource mediaSource = MediaSourceCaster.ToMediaSource(item);
+            FMRTE_Framework.GameObjects.MediaSource mediaSource = MediaSourceCaster.ToMediaSource(item);
             MediaSettingsPage mediaPage = new MediaSettingsPage();
             IconTabItem mediaTab;
             IconTabItem newTab = new IconTabItem();
@@ -383,7 +383,7 @@ namespace App2
         /// </summary>
         private void BuildCityTab(object item)
         {
-            NORVATEC_Framework.GameObjects.City city = CityCaster.CastTo(item);
+            FMRTE_Framework.GameObjects.City city = CityCaster.CastTo(item);
             uint cityId = city.Id;
             CityEditorWindow cityEditor = new CityEditorWindow();
             IconTabItem cityTab;
@@ -402,7 +402,7 @@ namespace App2
         /// </summary>
         private void BuildStaffTab(object item)
         {
-            NORVATEC_Framework.GameObjects.Agent agent = AgentCast.Cast(item);
+            FMRTE_Framework.GameObjects.Agent agent = AgentCast.Cast(item);
             uint agentId = agent.Id;
             System.Windows.Controls.TabControl staffTabs = new System.Windows.Controls.TabControl();
             staffTabs.Style = tabStyle;
@@ -445,7 +445,7 @@ namespace App2
         /// </summary>
         private void BuildOfficialTab(object item)
         {
-            NORVATEC_Framework.GameObjects.Official official = OfficialCaster.ToOfficial(item);
+            FMRTE_Framework.GameObjects.Official official = OfficialCaster.ToOfficial(item);
             uint officialId = official.Id;
             PersonDetailsPage detailsPage = new PersonDetailsPage();
             FileTabItem officialTab;

@@ -15,9 +15,9 @@ namespace App2
     using System.Windows.Controls;
     using System.Windows.Input;
     using System.Windows.Markup;
-    using NORVATEC_Core.Managers;
-    using NORVATEC_Framework.ActionsCenter;
-    using NORVATEC_Framework.BackupManager;
+    using FMRTE_Core.Managers;
+    using FMRTE_Framework.ActionsCenter;
+    using FMRTE_Framework.BackupManager;
 
     internal sealed partial class MainWindow4 : Window, IEntityDetailView, IFavoriteItemUpdated, IComponentConnector
     {

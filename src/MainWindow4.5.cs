@@ -15,7 +15,7 @@ using System.Threading;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Threading;
-using NORVATEC_Core.Managers;
+using FMRTE_Core.Managers;
 
 namespace App2
 {

@@ -1,4 +1,4 @@
-using NORVATEC_Framework.GameObjects;
+using FMRTE_Framework.GameObjects;
 using System;
 using System.Diagnostics;
 using System.Windows;
@@ -21,7 +21,7 @@ namespace App2 {
     internal sealed partial class SponsorEditor : global::System.Windows.Controls.UserControl, global::System.Windows.Markup.IComponentConnector {
         
         public bool IsEnabled;
-        public NORVATEC_Framework.GameObjects.Sponsor Sponsor;
+        public FMRTE_Framework.GameObjects.Sponsor Sponsor;
         
         internal SponsorEditor RootControl;
         
@@ -68,16 +68,16 @@ namespace App2 {
         /// </summary>
         private void PopulateComboBoxes() {
             this.TypeComboBox.Items.Clear();
-            this.TypeComboBox.Items.Add(new System.Collections.Generic.KeyValuePair<NORVATEC_Framework.GameObjects.SponsorType, string>(((NORVATEC_Framework.GameObjects.SponsorType)(global::App2.IntConstants.Get(81088))), global::App2.TextFormatter.Normalize(global::App2.StringTable.GetString(96140))));
-            this.TypeComboBox.Items.Add(new System.Collections.Generic.KeyValuePair<NORVATEC_Framework.GameObjects.SponsorType, string>(((NORVATEC_Framework.GameObjects.SponsorType)(global::App2.IntConstants.Get(81092))), global::App2.TextFormatter.Normalize(global::App2.StringTable.GetString(96253), global::App2.StringTable.GetString(96366))));
-            this.TypeComboBox.Items.Add(new System.Collections.Generic.KeyValuePair<NORVATEC_Framework.GameObjects.SponsorType, string>(((NORVATEC_Framework.GameObjects.SponsorType)(global::App2.IntConstants.Get(81096))), global::App2.TextFormatter.Normalize(global::App2.StringTable.GetString(96403))));
-            this.TypeComboBox.Items.Add(new System.Collections.Generic.KeyValuePair<NORVATEC_Framework.GameObjects.SponsorType, string>(((NORVATEC_Framework.GameObjects.SponsorType)(global::App2.IntConstants.Get(81100))), global::App2.TextFormatter.Normalize(global::App2.StringTable.GetString(96528))));
-            this.TypeComboBox.Items.Add(new System.Collections.Generic.KeyValuePair<NORVATEC_Framework.GameObjects.SponsorType, string>(((NORVATEC_Framework.GameObjects.SponsorType)(global::App2.IntConstants.Get(81104))), global::App2.TextFormatter.Normalize(global::App2.StringTable.GetString(96633))));
-            this.TypeComboBox.Items.Add(new System.Collections.Generic.KeyValuePair<NORVATEC_Framework.GameObjects.SponsorType, string>(((NORVATEC_Framework.GameObjects.SponsorType)(global::App2.IntConstants.Get(81108))), global::App2.TextFormatter.Normalize(global::App2.StringTable.GetString(96746))));
-            this.TypeComboBox.Items.Add(new System.Collections.Generic.KeyValuePair<NORVATEC_Framework.GameObjects.SponsorType, string>(((NORVATEC_Framework.GameObjects.SponsorType)(global::App2.IntConstants.Get(81112))), global::App2.TextFormatter.Normalize(global::App2.StringTable.GetString(96847))));
-            this.TypeComboBox.Items.Add(new System.Collections.Generic.KeyValuePair<NORVATEC_Framework.GameObjects.SponsorType, string>(((NORVATEC_Framework.GameObjects.SponsorType)(global::App2.IntConstants.Get(81116))), global::App2.TextFormatter.Normalize(global::App2.StringTable.GetString(96956))));
-            this.TypeComboBox.Items.Add(new System.Collections.Generic.KeyValuePair<NORVATEC_Framework.GameObjects.SponsorType, string>(((NORVATEC_Framework.GameObjects.SponsorType)(global::App2.IntConstants.Get(81120))), global::App2.TextFormatter.Normalize(global::App2.StringTable.GetString(97055))));
-            this.TypeComboBox.Items.Add(new System.Collections.Generic.KeyValuePair<NORVATEC_Framework.GameObjects.SponsorType, string>(((NORVATEC_Framework.GameObjects.SponsorType)(global::App2.IntConstants.Get(81124))), global::App2.TextFormatter.Normalize(global::App2.StringTable.GetString(97160))));
+            this.TypeComboBox.Items.Add(new System.Collections.Generic.KeyValuePair<FMRTE_Framework.GameObjects.SponsorType, string>(((FMRTE_Framework.GameObjects.SponsorType)(global::App2.IntConstants.Get(81088))), global::App2.TextFormatter.Normalize(global::App2.StringTable.GetString(96140))));
+            this.TypeComboBox.Items.Add(new System.Collections.Generic.KeyValuePair<FMRTE_Framework.GameObjects.SponsorType, string>(((FMRTE_Framework.GameObjects.SponsorType)(global::App2.IntConstants.Get(81092))), global::App2.TextFormatter.Normalize(global::App2.StringTable.GetString(96253), global::App2.StringTable.GetString(96366))));
+            this.TypeComboBox.Items.Add(new System.Collections.Generic.KeyValuePair<FMRTE_Framework.GameObjects.SponsorType, string>(((FMRTE_Framework.GameObjects.SponsorType)(global::App2.IntConstants.Get(81096))), global::App2.TextFormatter.Normalize(global::App2.StringTable.GetString(96403))));
+            this.TypeComboBox.Items.Add(new System.Collections.Generic.KeyValuePair<FMRTE_Framework.GameObjects.SponsorType, string>(((FMRTE_Framework.GameObjects.SponsorType)(global::App2.IntConstants.Get(81100))), global::App2.TextFormatter.Normalize(global::App2.StringTable.GetString(96528))));
+            this.TypeComboBox.Items.Add(new System.Collections.Generic.KeyValuePair<FMRTE_Framework.GameObjects.SponsorType, string>(((FMRTE_Framework.GameObjects.SponsorType)(global::App2.IntConstants.Get(81104))), global::App2.TextFormatter.Normalize(global::App2.StringTable.GetString(96633))));
+            this.TypeComboBox.Items.Add(new System.Collections.Generic.KeyValuePair<FMRTE_Framework.GameObjects.SponsorType, string>(((FMRTE_Framework.GameObjects.SponsorType)(global::App2.IntConstants.Get(81108))), global::App2.TextFormatter.Normalize(global::App2.StringTable.GetString(96746))));
+            this.TypeComboBox.Items.Add(new System.Collections.Generic.KeyValuePair<FMRTE_Framework.GameObjects.SponsorType, string>(((FMRTE_Framework.GameObjects.SponsorType)(global::App2.IntConstants.Get(81112))), global::App2.TextFormatter.Normalize(global::App2.StringTable.GetString(96847))));
+            this.TypeComboBox.Items.Add(new System.Collections.Generic.KeyValuePair<FMRTE_Framework.GameObjects.SponsorType, string>(((FMRTE_Framework.GameObjects.SponsorType)(global::App2.IntConstants.Get(81116))), global::App2.TextFormatter.Normalize(global::App2.StringTable.GetString(96956))));
+            this.TypeComboBox.Items.Add(new System.Collections.Generic.KeyValuePair<FMRTE_Framework.GameObjects.SponsorType, string>(((FMRTE_Framework.GameObjects.SponsorType)(global::App2.IntConstants.Get(81120))), global::App2.TextFormatter.Normalize(global::App2.StringTable.GetString(97055))));
+            this.TypeComboBox.Items.Add(new System.Collections.Generic.KeyValuePair<FMRTE_Framework.GameObjects.SponsorType, string>(((FMRTE_Framework.GameObjects.SponsorType)(global::App2.IntConstants.Get(81124))), global::App2.TextFormatter.Normalize(global::App2.StringTable.GetString(97160))));
             this.TypeComboBox.SelectedValuePath = global::App2.StringTable.GetString(55887);
             this.TypeComboBox.DisplayMemberPath = global::App2.StringTable.GetString(3655);
         }

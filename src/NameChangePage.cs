@@ -16,13 +16,13 @@ namespace App2 {
         /// <summary>
         /// Player loaded from the pointer in Load; Save moves it to swapPlayer's club.
         /// </summary>
-        private NORVATEC_Framework.GameObjects.Player player;
+        private FMRTE_Framework.GameObjects.Player player;
         
         /// <summary>
         /// Second side of the swap; Save passes it straight to the team lookup and assignment, so
         /// it must hold a player whenever Save gets past its flag checks.
         /// </summary>
-        private NORVATEC_Framework.GameObjects.Player swapPlayer;
+        private FMRTE_Framework.GameObjects.Player swapPlayer;
         
         /// <summary>
         /// Pending-change flag; Load and a successful Save both reset it from IntConstants, and
@@ -128,8 +128,8 @@ namespace App2 {
                 }
                 // Both clubs are read before either Assign call, so the two lookups see the clubs
                 // each player held before the swap.
-                global::NORVATEC_Framework.GameObjects.Team originalOwnerTeam = global::App2.SharedHolder34.GetTeam(player);
-                global::NORVATEC_Framework.GameObjects.Team newOwnerTeam = global::App2.SharedHolder34.GetTeam(swapPlayer);
+                global::FMRTE_Framework.GameObjects.Team originalOwnerTeam = global::App2.SharedHolder34.GetTeam(player);
+                global::FMRTE_Framework.GameObjects.Team newOwnerTeam = global::App2.SharedHolder34.GetTeam(swapPlayer);
                 // Each player goes to the other's former club: with player at club A and
                 // swapPlayer at club B, swapPlayer is assigned to A and player to B.
                 global::App2.TeamAssigner.Assign(swapPlayer, originalOwnerTeam);

@@ -10,11 +10,11 @@ using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
-using NORVATEC_Framework.GameObjects;
-using NORVATEC_Framework.GameObjectManipulation;
-using NORVATEC_Framework.Filesystem;
-using NORVATEC_GUI.Pages.NotificationManager;
-using NORVATEC_GUI.Pages;
+using FMRTE_Framework.GameObjects;
+using FMRTE_Framework.GameObjectManipulation;
+using FMRTE_Framework.Filesystem;
+using FMRTE_GUI.Pages.NotificationManager;
+using FMRTE_GUI.Pages;
 
 namespace App2
 {

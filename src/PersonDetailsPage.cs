@@ -6,7 +6,7 @@
  * same record. The TextChanged handlers reformat money, height and weight input as the user types,
  * and the mouse handlers show each field's "..." change button while the pointer is over it.
  */
-using NORVATEC_Framework.Infrastructure;
+using FMRTE_Framework.Infrastructure;
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -24,13 +24,13 @@ namespace App2
 		/// Set only by load, and read by ShowDetails, save and the bindings, so load must run
 		/// before any of them.
 		/// </summary>
-		public NORVATEC_Framework.GameObjects.Official CurrentRecord;
+		public FMRTE_Framework.GameObjects.Official CurrentRecord;
 		private bool pendingChange;
 		/// <summary>
 		/// save copies this to CityOfBirth only when it differs from City_Empty, so the empty city
 		/// is never written back.
 		/// </summary>
-		private NORVATEC_Framework.GameObjects.City selectedCity;
+		private FMRTE_Framework.GameObjects.City selectedCity;
 
 		public PersonDetailsPage()
 		{
@@ -235,7 +235,7 @@ namespace App2
 				NationComboBox.SelectedValue = CurrentRecord.Code.Value;
 				// City_Empty marks a record with no city of birth, and the box is left blank in
 				// that case.
-				if (CurrentRecord.CityOfBirth != NORVATEC_Framework.Data.Data.City_Empty)
+				if (CurrentRecord.CityOfBirth != FMRTE_Framework.Data.Data.City_Empty)
 				{
 					CityOfBirthTextBox.Text = CurrentRecord.CityOfBirth.CityName;
 				}
@@ -289,9 +289,9 @@ namespace App2
 
 			// If no nation is selected, SelectedItem is null and the cast passes null through to
 			// Nation.
-			CurrentRecord.Nation = (NORVATEC_Framework.GameObjects.Nation)NationComboBox.SelectedItem;
+			CurrentRecord.Nation = (FMRTE_Framework.GameObjects.Nation)NationComboBox.SelectedItem;
 
-			if (selectedCity != NORVATEC_Framework.Data.Data.City_Empty)
+			if (selectedCity != FMRTE_Framework.Data.Data.City_Empty)
 				CurrentRecord.CityOfBirth = selectedCity;
 
 			// Names are compared ignoring case, so an edit that only changes letter case, such as
@@ -306,7 +306,7 @@ namespace App2
 				CurrentRecord.CommonName = CommonNameTextBox.Text;
 
 			// SUCCESS is returned on every path that completes.
-			return NORVATEC_Framework.Infrastructure.NORVATEC_Return.SUCCESS;
+			return FMRTE_Framework.Infrastructure.NORVATEC_Return.SUCCESS;
 		}
 
 		/// <summary>

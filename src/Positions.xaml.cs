@@ -21,7 +21,7 @@ namespace App2
         /// Taken from SingletonHolder126.Value in the constructor and read only there, to seed the
         /// index fields.
         /// </summary>
-        public NORVATEC_Framework.GameObjects.Positions PositionData;
+        public FMRTE_Framework.GameObjects.Positions PositionData;
         /// <summary>
         /// One rating level per position, normally 0 to 5, which DisplayPosition turns into an
         /// icon. They start as copies of PositionData and then change on their own; nothing in this
@@ -172,21 +172,21 @@ namespace App2
         {
             InitFields();
             SetToolTips();
-            DisplayPosition(NORVATEC_Framework.GameObjects.EnumPlayerPositions.FS, ForwardCentreIndex);
-            DisplayPosition(NORVATEC_Framework.GameObjects.EnumPlayerPositions.AMR, AttackingRightIndex);
-            DisplayPosition(NORVATEC_Framework.GameObjects.EnumPlayerPositions.AMC, AttackingMidIndex);
-            DisplayPosition(NORVATEC_Framework.GameObjects.EnumPlayerPositions.AML, AttackingLeftIndex);
-            DisplayPosition(NORVATEC_Framework.GameObjects.EnumPlayerPositions.ML, MidLeftIndex);
-            DisplayPosition(NORVATEC_Framework.GameObjects.EnumPlayerPositions.MC, CentralMidIndex);
-            DisplayPosition(NORVATEC_Framework.GameObjects.EnumPlayerPositions.MR, MidRightIndex);
-            DisplayPosition(NORVATEC_Framework.GameObjects.EnumPlayerPositions.DMC, DefensiveMidIndex);
-            DisplayPosition(NORVATEC_Framework.GameObjects.EnumPlayerPositions.WBR, RightWingBackIndex);
-            DisplayPosition(NORVATEC_Framework.GameObjects.EnumPlayerPositions.WBL, LeftWingBackIndex);
-            DisplayPosition(NORVATEC_Framework.GameObjects.EnumPlayerPositions.DR, RightDefenderIndex);
-            DisplayPosition(NORVATEC_Framework.GameObjects.EnumPlayerPositions.DC, CentreBackIndex);
-            DisplayPosition(NORVATEC_Framework.GameObjects.EnumPlayerPositions.DL, LeftDefenderIndex);
-            DisplayPosition(NORVATEC_Framework.GameObjects.EnumPlayerPositions.SW, SweeperIndex);
-            DisplayPosition(NORVATEC_Framework.GameObjects.EnumPlayerPositions.GK, KeeperIndex);
+            DisplayPosition(FMRTE_Framework.GameObjects.EnumPlayerPositions.FS, ForwardCentreIndex);
+            DisplayPosition(FMRTE_Framework.GameObjects.EnumPlayerPositions.AMR, AttackingRightIndex);
+            DisplayPosition(FMRTE_Framework.GameObjects.EnumPlayerPositions.AMC, AttackingMidIndex);
+            DisplayPosition(FMRTE_Framework.GameObjects.EnumPlayerPositions.AML, AttackingLeftIndex);
+            DisplayPosition(FMRTE_Framework.GameObjects.EnumPlayerPositions.ML, MidLeftIndex);
+            DisplayPosition(FMRTE_Framework.GameObjects.EnumPlayerPositions.MC, CentralMidIndex);
+            DisplayPosition(FMRTE_Framework.GameObjects.EnumPlayerPositions.MR, MidRightIndex);
+            DisplayPosition(FMRTE_Framework.GameObjects.EnumPlayerPositions.DMC, DefensiveMidIndex);
+            DisplayPosition(FMRTE_Framework.GameObjects.EnumPlayerPositions.WBR, RightWingBackIndex);
+            DisplayPosition(FMRTE_Framework.GameObjects.EnumPlayerPositions.WBL, LeftWingBackIndex);
+            DisplayPosition(FMRTE_Framework.GameObjects.EnumPlayerPositions.DR, RightDefenderIndex);
+            DisplayPosition(FMRTE_Framework.GameObjects.EnumPlayerPositions.DC, CentreBackIndex);
+            DisplayPosition(FMRTE_Framework.GameObjects.EnumPlayerPositions.DL, LeftDefenderIndex);
+            DisplayPosition(FMRTE_Framework.GameObjects.EnumPlayerPositions.SW, SweeperIndex);
+            DisplayPosition(FMRTE_Framework.GameObjects.EnumPlayerPositions.GK, KeeperIndex);
         }
         /// <summary>
         /// ResetPositions must come first so that RefreshFormation draws and labels the default
@@ -201,7 +201,7 @@ namespace App2
         /// Chooses an icon file from the rating level and assigns the new bitmap to the Image that
         /// belongs to the given position.
         /// </summary>
-        private void DisplayPosition(NORVATEC_Framework.GameObjects.EnumPlayerPositions ep, sbyte pos)
+        private void DisplayPosition(FMRTE_Framework.GameObjects.EnumPlayerPositions ep, sbyte pos)
         {
             // The file path is built by plain string concatenation onto this directory and each
             // Uri is marked relative.
@@ -229,52 +229,52 @@ namespace App2
             // it was.
             switch (ep)  
             {
-                case NORVATEC_Framework.GameObjects.EnumPlayerPositions.GK:
+                case FMRTE_Framework.GameObjects.EnumPlayerPositions.GK:
                     GoalkeeperImage.Source = src;
                     break;
-                case NORVATEC_Framework.GameObjects.EnumPlayerPositions.SW:
+                case FMRTE_Framework.GameObjects.EnumPlayerPositions.SW:
                     SweeperImage.Source = src;
                     break;
-                case NORVATEC_Framework.GameObjects.EnumPlayerPositions.DC:
+                case FMRTE_Framework.GameObjects.EnumPlayerPositions.DC:
                     CentreBackImage.Source = src;
                     break;
-                case NORVATEC_Framework.GameObjects.EnumPlayerPositions.DL:
+                case FMRTE_Framework.GameObjects.EnumPlayerPositions.DL:
                     LeftBackImage.Source = src;
                     break;
-                case NORVATEC_Framework.GameObjects.EnumPlayerPositions.DR:
+                case FMRTE_Framework.GameObjects.EnumPlayerPositions.DR:
                     RightBackImage.Source = src;
                     break;
-                case NORVATEC_Framework.GameObjects.EnumPlayerPositions.DMC:
+                case FMRTE_Framework.GameObjects.EnumPlayerPositions.DMC:
                     DefensiveMidImage.Source = src;
                     break;
-                case NORVATEC_Framework.GameObjects.EnumPlayerPositions.WBL:
+                case FMRTE_Framework.GameObjects.EnumPlayerPositions.WBL:
                     LeftWingBackImage.Source = src;
                     break;
-                case NORVATEC_Framework.GameObjects.EnumPlayerPositions.WBR:
+                case FMRTE_Framework.GameObjects.EnumPlayerPositions.WBR:
                     RightWingBackImage.Source = src;
                     break;
-                case NORVATEC_Framework.GameObjects.EnumPlayerPositions.MC:
+                case FMRTE_Framework.GameObjects.EnumPlayerPositions.MC:
                     CentralMidImage.Source = src;
                     break;
-                case NORVATEC_Framework.GameObjects.EnumPlayerPositions.ML:
+                case FMRTE_Framework.GameObjects.EnumPlayerPositions.ML:
                     LeftMidImage.Source = src;
                     break;
-                case NORVATEC_Framework.GameObjects.EnumPlayerPositions.MR:
+                case FMRTE_Framework.GameObjects.EnumPlayerPositions.MR:
                     RightMidImage.Source = src;
                     break;
-                case NORVATEC_Framework.GameObjects.EnumPlayerPositions.AMC:
+                case FMRTE_Framework.GameObjects.EnumPlayerPositions.AMC:
                     AttackingMidImage.Source = src;
                     break;
-                case NORVATEC_Framework.GameObjects.EnumPlayerPositions.AML:
+                case FMRTE_Framework.GameObjects.EnumPlayerPositions.AML:
                     AttackingLeftImage.Source = src;
                     break;
-                case NORVATEC_Framework.GameObjects.EnumPlayerPositions.AMR:
+                case FMRTE_Framework.GameObjects.EnumPlayerPositions.AMR:
                     AttackingRightImage.Source = src;
                     break;
-                case NORVATEC_Framework.GameObjects.EnumPlayerPositions.FS:
+                case FMRTE_Framework.GameObjects.EnumPlayerPositions.FS:
                     ForwardImage.Source = src;
                     break;
-                case NORVATEC_Framework.GameObjects.EnumPlayerPositions.TS:
+                case FMRTE_Framework.GameObjects.EnumPlayerPositions.TS:
                     ForwardImage.Source = src;
                     break;
                 default:

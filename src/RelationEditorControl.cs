@@ -9,7 +9,7 @@
  */
 using System;
 using System.Collections.Generic;
-using NORVATEC_Framework.GameObjects;
+using FMRTE_Framework.GameObjects;
 using System.Windows;
 using System.Windows.Controls;
 

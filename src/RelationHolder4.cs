@@ -1,7 +1,7 @@
 /*
  * Static slot for a single UnknownTypeRelation, shared by all callers; starts null.
  */
-using NORVATEC_Framework.GameObjects;
+using FMRTE_Framework.GameObjects;
 
 namespace App2
 {

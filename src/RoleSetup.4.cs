@@ -8,7 +8,7 @@
  * the list only after all its duties are attached.
  */
 using System.Collections.Generic;
-using NORVATEC_Framework.GameObjects;
+using FMRTE_Framework.GameObjects;
 
 namespace App2
 {

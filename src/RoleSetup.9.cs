@@ -10,8 +10,8 @@ using System.Collections.Generic;
 using System.Text;
 using System.Xml.Serialization;
 
-using NORVATEC_Framework;
-using NORVATEC_Framework.GameObjects;
+using FMRTE_Framework;
+using FMRTE_Framework.GameObjects;
 
 namespace App2 {
   internal sealed partial class RoleSetup {

@@ -12,7 +12,7 @@ namespace App2
     using System.Collections.Generic;
     using System.Diagnostics;
     using System.Linq;
-    using NORVATEC_Framework.GameObjects;
+    using FMRTE_Framework.GameObjects;
 
     internal sealed partial class RosterLoader : IStatusSink
     {

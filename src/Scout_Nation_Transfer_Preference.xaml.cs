@@ -8,7 +8,7 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
-using NORVATEC_Framework.GameObjects;
+using FMRTE_Framework.GameObjects;
 
 namespace App2
 {

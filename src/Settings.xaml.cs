@@ -15,8 +15,8 @@ using System.IO;
 using System.Windows;
 using System.Windows.Threading;
 using System.Xml.Serialization;
-using NORVATEC_GUI.Pages;
-using NORVATEC_Framework.Settings;
+using FMRTE_GUI.Pages;
+using FMRTE_Framework.Settings;
 
 namespace App2
 {

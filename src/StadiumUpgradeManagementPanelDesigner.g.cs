@@ -5,7 +5,7 @@ namespace App2 {
     
     internal sealed partial class StadiumUpgradePage : PageBase {
         
-        private NORVATEC_Framework.GameObjects.StadiumUpgradeSchedule _EditingObject;
+        private FMRTE_Framework.GameObjects.StadiumUpgradeSchedule _EditingObject;
 
         public StadiumUpgradePage() {
             InitializeComponent();

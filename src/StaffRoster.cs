@@ -2,7 +2,7 @@
  * One static staff list shared app-wide; null until something assigns it.
  */
 using System.Collections.Generic;
-using NORVATEC_Framework.GameObjects;
+using FMRTE_Framework.GameObjects;
 
 namespace App2
 {

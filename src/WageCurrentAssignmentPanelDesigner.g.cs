@@ -5,9 +5,9 @@ namespace App2 {
     
     internal sealed partial class ClubWageContributionsPage : PageBase {
         
-        private System.Collections.Generic.List<NORVATEC_Framework.GameObjects.WageContribution> SelectedContribution;
+        private System.Collections.Generic.List<FMRTE_Framework.GameObjects.WageContribution> SelectedContribution;
 
-        private NORVATEC_Framework.GameObjects.Club _club = ClubHolder3.Item;
+        private FMRTE_Framework.GameObjects.Club _club = ClubHolder3.Item;
 
         public ClubWageContributionsPage() {
             InitializeComponent();
@@ -17,7 +17,7 @@ namespace App2 {
         public override void Load(uint ptr) {
             try {
                 _club = SharedHolderEighteen.Create(ptr);
-                SelectedContribution = GameDatabase.WageContributions.FindAll(new System.Predicate<NORVATEC_Framework.GameObjects.WageContribution>(IsClubContribution));
+                SelectedContribution = GameDatabase.WageContributions.FindAll(new System.Predicate<FMRTE_Framework.GameObjects.WageContribution>(IsClubContribution));
                 PopulateGrid();
             } catch (System.Exception ex) {
                 System.Windows.MessageBox.Show(ex.Message);
@@ -32,7 +32,7 @@ namespace App2 {
             return TextFormatter.Normalize(StringTable.Get(107856));
         }
 
-        private bool IsClubContribution(NORVATEC_Framework.GameObjects.WageContribution contribution) {
+        private bool IsClubContribution(FMRTE_Framework.GameObjects.WageContribution contribution) {
             if (BaseObjectEqualityComparer.AreSameBaseObject(OxbowHolder.Invoke(contribution), BaseObjectHolder.Value)
                 && BaseObjectEqualityComparer.AreSameBaseObject(ServiceHolder70.Invoke(contribution), BaseObjectHolder.Value)) {
                 if (ConstantHolder029.Invoke(OxbowHolder.Invoke(contribution)) != ConstantHolder029.Invoke(_club)) {

@@ -14,9 +14,9 @@ using System.Windows.Controls;
 using System.Windows.Data;
 using System.Windows.Input;
 using System.Data;
-using NORVATEC_Framework;
-using NORVATEC_Framework.GameObjects;
-using NORVATEC_Framework.Scouting;
+using FMRTE_Framework;
+using FMRTE_Framework.GameObjects;
+using FMRTE_Framework.Scouting;
 using System.Data.OleDb;
 using Microsoft.Win32;
 
@@ -48,7 +48,7 @@ namespace App2
         /// through one of the Get calls, as the DataContext of every field. save stores it back at
         /// positionIndex.
         /// </summary>
-        public NORVATEC_Framework.Scouting.GeneralPosition SelectedPosition;
+        public FMRTE_Framework.Scouting.GeneralPosition SelectedPosition;
         /// <summary>
         /// Must be set before load runs; load compares it with ServiceHolder137.Get of each list
         /// entry to choose which one to edit.
@@ -609,11 +609,11 @@ namespace App2
             // Locks on the list object itself. The slot write, the DefaultHolder25 call and the
             // window refresh therefore run as one step for any other code that locks the same
             // list, and in that order.
-            lock (NORVATEC_Framework.Scouting.Scout.GeneralPositions)
+            lock (FMRTE_Framework.Scouting.Scout.GeneralPositions)
             {
                 // Replaces the slot load read from, so the edited position keeps its place in the
                 // list.
-                NORVATEC_Framework.Scouting.Scout.GeneralPositions[positionIndex] = SelectedPosition;
+                FMRTE_Framework.Scouting.Scout.GeneralPositions[positionIndex] = SelectedPosition;
                 bool saved = DefaultHolder25
                     .Invoke();
                 // The refresh runs while the lock is still held, after the list slot and the

@@ -34,11 +34,11 @@ namespace App2
 	}
 	internal sealed class BackupHolder
 	{
-		internal static NORVATEC_Framework.BackupManager.BackupManager Current;
+		internal static FMRTE_Framework.BackupManager.BackupManager Current;
 	}
 	internal sealed class TransferPreferenceHolder3
 	{
-		internal static System.Collections.Generic.List<NORVATEC_Framework.GameObjects.NationTransferPreference> Current;
+		internal static System.Collections.Generic.List<FMRTE_Framework.GameObjects.NationTransferPreference> Current;
 	}
 	internal sealed class PresetListHolder
 	{
@@ -46,7 +46,7 @@ namespace App2
 	}
 	internal sealed class BonusListHolder
 	{
-		internal static System.Collections.Generic.List<NORVATEC_Framework.GameObjects.Bonus> Current;
+		internal static System.Collections.Generic.List<FMRTE_Framework.GameObjects.Bonus> Current;
 	}
 	internal sealed class ProfileHolder3
 	{
@@ -62,7 +62,7 @@ namespace App2
 	}
 	internal sealed class WindowActionsHolder
 	{
-		internal static NORVATEC_GUI.wndActionsManager Current;
+		internal static FMRTE_GUI.wndActionsManager Current;
 	}
 	internal sealed class ProcessModuleHolder
 	{
@@ -70,6 +70,6 @@ namespace App2
 	}
 	internal sealed class ClubRelationHolder
 	{
-		internal static NORVATEC_Framework.GameObjects.FormedAtClubRelation Current;
+		internal static FMRTE_Framework.GameObjects.FormedAtClubRelation Current;
 	}
 }

@@ -19,8 +19,8 @@ using System.Windows.Documents;
 using System.Xml;
 using System.Xml.Serialization;
 using Microsoft.Win32;
-using NORVATEC_Framework;
-using NORVATEC_Framework.GameObjects;
+using FMRTE_Framework;
+using FMRTE_Framework.GameObjects;
 
 namespace App2
 {

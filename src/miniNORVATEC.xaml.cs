@@ -5,8 +5,8 @@
  * ShowMinimap collapses that grid again. playerBO must hold a Player before UpdatePlayerPanel
  * runs.
  */
-using NORVATEC_Framework;
-using NORVATEC_Framework.GameObjects;
+using FMRTE_Framework;
+using FMRTE_Framework.GameObjects;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;

@@ -1,0 +1,37 @@
+/*
+ * The program's settings, kept as XML in the settings file that AppPaths.SettingsFilePath names.
+ * LoadConfig reads the file when it exists and otherwise starts from new settings; Save writes
+ * them back.
+ */
+using System.IO;
+using System.Xml.Serialization;
+using App2;
+
+namespace FMRTE_Framework.Settings
+{
+	public sealed class Config
+	{
+		internal void Save()
+		{
+			string path = AppPaths.SettingsFilePath;
+			Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(path)));
+			using (FileStream stream = File.Create(path))
+				new XmlSerializer(typeof(Config)).Serialize(stream, this);
+		}
+	}
+}
+
+namespace App2
+{
+	internal sealed class StateHolderHundredThree
+	{
+		internal static FMRTE_Framework.Settings.Config LoadConfig()
+		{
+			string path = AppPaths.SettingsFilePath;
+			if (!File.Exists(path))
+				return new FMRTE_Framework.Settings.Config();
+			using (FileStream stream = File.OpenRead(path))
+				return (FMRTE_Framework.Settings.Config)new XmlSerializer(typeof(FMRTE_Framework.Settings.Config)).Deserialize(stream);
+		}
+	}
+}

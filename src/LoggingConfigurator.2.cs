@@ -1,0 +1,25 @@
+/*
+ * The rest of LoggingConfigurator: the file-version line of the log header, and the text that
+ * ExpiringValue renders once its interval has passed, which also restarts the interval.
+ */
+using System;
+using System.Diagnostics;
+using System.Globalization;
+using System.Reflection;
+
+namespace App2
+{
+	internal sealed partial class LoggingConfigurator
+	{
+		private static string c8469e04cc784a2d2f8365adbd48c7a5d => FileVersionInfo.GetVersionInfo(Assembly.GetExecutingAssembly().Location).FileVersion;
+
+		public sealed partial class ExpiringValue
+		{
+			private string cac6c86ecd1748bacdf2a963569e40b08()
+			{
+				timestamp = DateTime.Now;
+				return timestamp.ToString(CultureInfo.InvariantCulture);
+			}
+		}
+	}
+}
