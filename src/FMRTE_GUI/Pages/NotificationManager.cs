@@ -1,0 +1,45 @@
+/*
+ * The kinds that a notification subscription is made of: what is watched (a player, staff member,
+ * club, tournaments or wonderkids), how a watched value must change to fire, and the trigger kind
+ * that the attribute-trigger page lists. Subscriptions store these by name in their XML.
+ */
+namespace FMRTE_GUI.Pages
+{
+	/// <summary>
+	/// Callers name these kinds both as NotificationManager.X and, through a static using, as X.
+	/// </summary>
+	public static class NotificationManager
+	{
+		public enum SubscrivedEventType
+		{
+			None,
+			Unknow,
+			Player,
+			Staff,
+			Club,
+			PlayerChanges,
+			StaffChanges,
+			ClubChanges,
+			Tournaments,
+			Wonderkids
+		}
+
+		public enum ValueChangeType
+		{
+			Equal,
+			GreaterThan,
+			LesserThan,
+			Increment,
+			HasChanged,
+			HasIncreased,
+			HasDecreased
+		}
+
+		/// <summary>
+		/// No caller names a member; the attribute-trigger page lists whatever values it holds.
+		/// </summary>
+		public enum AttributeTriggerKind
+		{
+		}
+	}
+}
