@@ -1,0 +1,110 @@
+/*
+ * Keeps the action lists: named groups of actions, each action aimed at one kind of record
+ * (DestinationType). LoadActions reads every group file from the actions folder into the presets,
+ * keyed by the group's command. AddActionsToMenu adds a group that is not there yet and writes it
+ * to its own file in that folder, through ActionManagerExporter's XML form. buildMenu and
+ * buildMenuGroup make the actions and groups that the main window adds on start.
+ */
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Xml.Serialization;
+using FMRTE_Framework.ActionsCenter.XML;
+
+namespace FMRTE_Framework.ActionsCenter
+{
+	/// <summary>
+	/// The kind of record an action is aimed at; PLAYER is the other name some pages use for
+	/// Player.
+	/// </summary>
+	public enum DestinationType
+	{
+		Player,
+		Staff,
+		Club,
+		City,
+		Nation,
+		FMRedit,
+		PLAYER = Player
+	}
+
+	/// <summary>
+	/// One action: the record kind, the member it works on and the two texts that go with it.
+	/// </summary>
+	public class ActionItem
+	{
+		public DestinationType Destination { get; set; }
+
+		public string Property { get; set; }
+
+		public string Value { get; set; }
+
+		public string Argument { get; set; }
+	}
+
+	public class ActionList : List<ActionItem>
+	{
+	}
+
+	internal static class ActionManager
+	{
+		private static Dictionary<string, ActionManagerExporter> presets = new Dictionary<string, ActionManagerExporter>();
+
+		private static string actionsFolder = "";
+
+		public static Dictionary<string, ActionManagerExporter> AvailablePresets
+		{
+			get { return presets; }
+		}
+
+		/// <summary>
+		/// Replaces the presets with the groups found in the folder; a missing folder leaves none.
+		/// </summary>
+		public static void LoadActions(string folder)
+		{
+			actionsFolder = folder;
+			presets.Clear();
+			if (!Directory.Exists(folder))
+				return;
+			XmlSerializer serializer = new XmlSerializer(typeof(ActionManagerExporter));
+			foreach (string file in Directory.GetFiles(folder, "*.xml"))
+			{
+				using (StreamReader reader = new StreamReader(file))
+				{
+					ActionManagerExporter group = (ActionManagerExporter)serializer.Deserialize(reader);
+					presets[group.Command] = group;
+				}
+			}
+		}
+
+		public static bool ContainsKey(string command)
+		{
+			return presets.ContainsKey(command);
+		}
+
+		public static ActionItem buildMenu(DestinationType destination, string property, string value, string argument)
+		{
+			return new ActionItem { Destination = destination, Property = property, Value = value, Argument = argument };
+		}
+
+		public static ActionManagerExporter buildMenuGroup(string command, string category, bool registered, ActionList actions)
+		{
+			return new ActionManagerExporter(command, category, registered, actions);
+		}
+
+		/// <summary>
+		/// Gives false, and writes nothing, when a group with the same command is already there.
+		/// The menu is the caption the group is shown under; the group file does not keep it.
+		/// </summary>
+		public static bool AddActionsToMenu(string menu, ActionManagerExporter group)
+		{
+			if (presets.ContainsKey(group.Command))
+				return false;
+			presets.Add(group.Command, group);
+			Directory.CreateDirectory(actionsFolder);
+			using (StreamWriter writer = new StreamWriter(Path.Combine(actionsFolder, group.Command + ".xml")))
+				new XmlSerializer(typeof(ActionManagerExporter)).Serialize(writer, group);
+			return true;
+		}
+	}
+}
