@@ -2,6 +2,9 @@ using System;
 using System.IO;
 using FMRTE_Framework.ActionsCenter;
 using FMRTE_Framework.BackupManager;
+using FMRTE_GUI.Pages;
+using App2;
+using System.Collections.Generic;
 using Xunit;
 
 namespace FMRTE.Tests
@@ -54,6 +57,24 @@ namespace FMRTE.Tests
 			manager.CreateBackup(Path.Combine(folder, "missing.fm"), 7);
 			Assert.Empty(manager.Files);
 			Directory.Delete(folder, true);
+		}
+
+		[Fact]
+		public void HotKeysAreWrittenAndReadBackAndAMissingFileKeepsTheList()
+		{
+			string path = TempFolder() + ".xml";
+			List<HotKey> saved = new List<HotKey> { new HotKey { KeyModifiers = KeyModifier.Control | KeyModifier.Shift, Command = "swap" } };
+			HotKeyFileWriter.Serialize(saved, path);
+
+			List<HotKey> loaded = new List<HotKey> { new HotKey() };
+			HotKeyFileWriter.Deserialize(loaded, path);
+			Assert.Single(loaded);
+			Assert.Equal(KeyModifier.Control | KeyModifier.Shift, loaded[0].KeyModifiers);
+			Assert.Equal("swap", loaded[0].Command);
+
+			HotKeyFileWriter.Deserialize(loaded, path + ".missing");
+			Assert.Single(loaded);
+			File.Delete(path);
 		}
 	}
 }
