@@ -4,8 +4,8 @@
  */
 namespace FMRTE_Core.Managers
 {
-	internal interface IFavoriteItemUpdated
-	{
-		void CustomFavoritesUpdated();
-	}
+    internal interface IFavoriteItemUpdated
+    {
+        void CustomFavoritesUpdated();
+    }
 }

@@ -5,41 +5,41 @@
  */
 namespace FMRTE_GUI.Pages
 {
-	/// <summary>
-	/// Callers name these kinds both as NotificationManager.X and, through a static using, as X.
-	/// </summary>
-	public static class NotificationManager
-	{
-		public enum SubscrivedEventType
-		{
-			None,
-			Unknow,
-			Player,
-			Staff,
-			Club,
-			PlayerChanges,
-			StaffChanges,
-			ClubChanges,
-			Tournaments,
-			Wonderkids
-		}
+    /// <summary>
+    /// Callers name these kinds both as NotificationManager.X and, through a static using, as X.
+    /// </summary>
+    public static class NotificationManager
+    {
+        public enum SubscrivedEventType
+        {
+            None,
+            Unknow,
+            Player,
+            Staff,
+            Club,
+            PlayerChanges,
+            StaffChanges,
+            ClubChanges,
+            Tournaments,
+            Wonderkids
+        }
 
-		public enum ValueChangeType
-		{
-			Equal,
-			GreaterThan,
-			LesserThan,
-			Increment,
-			HasChanged,
-			HasIncreased,
-			HasDecreased
-		}
+        public enum ValueChangeType
+        {
+            Equal,
+            GreaterThan,
+            LesserThan,
+            Increment,
+            HasChanged,
+            HasIncreased,
+            HasDecreased
+        }
 
-		/// <summary>
-		/// No caller names a member; the attribute-trigger page lists whatever values it holds.
-		/// </summary>
-		public enum AttributeTriggerKind
-		{
-		}
-	}
+        /// <summary>
+        /// No caller names a member; the attribute-trigger page lists whatever values it holds.
+        /// </summary>
+        public enum AttributeTriggerKind
+        {
+        }
+    }
 }
