@@ -1,0 +1,56 @@
+/*
+ * Small members that the game-memory code calls by name: the conversions between plain numbers,
+ * pointer paths and the PackedCode addresses MemoryAccess takes, the setter of a date path's day
+ * order, and FM2015, the game readers that AddressRange and PointerPath walk memory with. Each
+ * passes straight through to the member its name implies and keeps no state.
+ */
+using System;
+
+namespace App2
+{
+    // FlagSetFactory and FlagSetReader repeat the two in MultimediaTimer_cs.cs, which is not yet
+    // in the build; one copy goes when that file comes in.
+    internal sealed class FlagSetFactory
+    {
+        internal static PackedCode CreateFlagSetFromUInt(uint value) => PackedCode.FromUInt32(value);
+    }
+    internal sealed class FlagSetReader
+    {
+        internal static uint ReadFlagSetValue(PackedCode value) => PackedCode.ToUInt32(value);
+    }
+    internal sealed class IdRecordFactory
+    {
+        internal static PackedCode CreateRecordFromId(int value) => PackedCode.FromInt32(value);
+    }
+    internal sealed class IntToNativeIntConverter
+    {
+        internal static IntPtr ToNativeInt(int value) => new IntPtr(value);
+    }
+    internal sealed class LongToNumericConverter
+    {
+        /// <summary>
+        /// Keeps the low 32 bits of an address computed in long arithmetic.
+        /// </summary>
+        internal static PackedCode ToAddress(long value) => PackedCode.FromInt64(value);
+        internal static PackedCode FromLong(long value) => PackedCode.FromInt64(value);
+    }
+    internal sealed class NumericWrapperConverter
+    {
+        /// <summary>
+        /// Follows the path: the address it ends at.
+        /// </summary>
+        internal static PackedCode Convert(PointerPath path) => path;
+    }
+    internal sealed class InstanceHolder108
+    {
+        internal static void c7b3d4b8209eb30b9e9eaccddd3480ffd(DayFirstDate date, bool daysFirst)
+        {
+            date.DaysFirst = daysFirst;
+        }
+    }
+    internal static class FM2015
+    {
+        internal static uint ReadUInt(long address) => FMRTE_Framework.FMRTE.GetGame().ReadUInt(address);
+        internal static int ReadInt(long address) => FMRTE_Framework.FMRTE.GetGame().ReadInt(address);
+    }
+}
