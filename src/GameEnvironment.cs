@@ -1,30 +1,74 @@
 /*
- * The attached game's environment: its version level (the major part of its file version), the
- * build date of its executable and the folder of its settings. Attach records these for the game
- * that MemoryAccess now reads.
+ * The game the editor works on. GetInstance gives the current environment and ResetInstance a
+ * fresh one for each load attempt. AttachGame finds the game's process by its executable's name,
+ * opens it for reading and writing, records its module details (base address, end, version text,
+ * file name) in a ModuleInfo and attaches it through Attach, the one place where a game is handed
+ * to MemoryAccess. Level and ConfigPath hold the loaded save game's number and file, set by the
+ * load; BuildDate reads the game's current date from memory, at DatePath, each time it is asked.
  */
 using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
 
 namespace App2
 {
     internal sealed class GameEnvironment
     {
-        internal static int Level { get; private set; }
+        /// <summary>
+        /// The game's executable, as FmMemoryScanner names it.
+        /// </summary>
+        private const string GameFile = "fm.exe";
 
-        internal static DateTime BuildDate { get; private set; }
+        private static GameEnvironment instance;
 
-        internal static string ConfigPath { get; private set; }
+        internal static GameEnvironment GetInstance() => instance ?? (instance = new GameEnvironment());
+
+        internal static GameEnvironment ResetInstance() => instance = new GameEnvironment();
+
+        internal static int Level { get; set; }
+
+        internal static string ConfigPath { get; set; }
 
         /// <summary>
-        /// Makes the game the one MemoryAccess reads and records its level, build date and
-        /// settings folder.
+        /// Where the game keeps its current date; the date is read at the path's ChainAddress.
         /// </summary>
-        internal static void Attach(GameTarget game, int level, DateTime buildDate, string configPath)
+        internal static DayFirstDate DatePath { get; set; }
+
+        /// <summary>
+        /// The game's current date, read anew on each use; DateTime.MinValue until a date path is
+        /// known.
+        /// </summary>
+        internal static DateTime BuildDate => DatePath == null ? DateTime.MinValue : MemoryAccess.ReadDateTime(FlagSetFactory.CreateFlagSetFromUInt(DatePath.ChainAddress), DatePath.DaysFirst);
+
+        /// <summary>
+        /// Finds the running game and attaches it; false when it is not running or cannot be
+        /// opened.
+        /// </summary>
+        internal bool AttachGame()
         {
-            MemoryAccess.Attach(game);
-            Level = level;
-            BuildDate = buildDate;
-            ConfigPath = configPath;
+            Process game = Process.GetProcessesByName(Path.GetFileNameWithoutExtension(GameFile)).FirstOrDefault();
+            if (game == null) return false;
+            IntPtr handle = NativeMethods.OpenProcess(NativeMethods.ProcessAccess, false, game.Id);
+            if (handle == IntPtr.Zero) return false;
+            ProcessModule main = game.MainModule;
+            ModuleInfo module = new ModuleInfo();
+            module.Process = game;
+            module.Pointer = handle;
+            module.Identifier = main.BaseAddress.ToInt32();
+            module.EndPoint = module.Identifier + main.ModuleMemorySize;
+            module.VersionDescription = main.FileVersionInfo.FileVersion;
+            module.FileName = main.FileName;
+            Attach(module, new ProcessImage(handle, main.ModuleMemorySize));
+            return true;
+        }
+
+        /// <summary>
+        /// Every read and write after this goes to the given game's image.
+        /// </summary>
+        internal static void Attach(ModuleInfo module, IMemoryImage image)
+        {
+            MemoryAccess.Attach(new GameTarget(module, image));
         }
     }
 }

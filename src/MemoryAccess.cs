@@ -1,11 +1,12 @@
 /*
- * Reads and writes the attached game's memory. Attach hands MemoryAccess a GameTarget: the game
- * process, its handle and base address, and the image every read and write goes through. For the
- * running game that image is ProcessImage, which calls ReadProcessMemory and WriteProcessMemory on
- * the process handle. Addresses arrive as PackedCode. A read that fails, or with no game attached,
- * reads as zero bytes: the typed readers give 0 and the string reader gives null. Each read adds one
- * to the target's ReadCount, which the database load logs. Dates are the game's packed 32-bit
- * dates, decoded by FMUtils and written through the game's own date format.
+ * Reads and writes the attached game's memory. Attach hands MemoryAccess a GameTarget: the game's
+ * module details (ModuleInfo: process, handle, base address, version) and the image every read and
+ * write goes through. For the running game that image is ProcessImage, which calls
+ * ReadProcessMemory and WriteProcessMemory on the process handle. Addresses arrive as PackedCode.
+ * A read that fails, or with no game attached, reads as zero bytes: the typed readers give 0 and
+ * the string reader gives null. Each read adds one to the target's ReadCount, which the database
+ * load logs. Dates are the game's packed 32-bit dates, decoded by FMUtils and written through the
+ * game's own date format.
  */
 using System;
 using System.Diagnostics;
@@ -62,23 +63,26 @@ namespace App2
     }
 
     /// <summary>
-    /// The attached game: its process (null for an image with no process), the image reads go
-    /// through, the base address of its main module and the count of reads made since attaching.
+    /// The attached game: its module details (process, handle, base address, version), the image
+    /// reads go through and the count of reads made since attaching.
     /// </summary>
     internal sealed class GameTarget
     {
-        internal GameTarget(Process process, IMemoryImage image, int baseAddress)
+        internal GameTarget(ModuleInfo module, IMemoryImage image)
         {
-            Process = process;
+            Module = module;
             Image = image;
-            BaseAddress = baseAddress;
         }
 
-        internal Process Process { get; }
+        internal ModuleInfo Module { get; }
 
         internal IMemoryImage Image { get; }
 
-        internal int BaseAddress { get; }
+        internal Process Process => Module.Process;
+
+        internal IntPtr Handle => Module.Pointer;
+
+        internal int BaseAddress => Module.Identifier;
 
         internal int ReadCount { get; set; }
     }
@@ -104,6 +108,13 @@ namespace App2
         internal static GameTarget Current => target;
 
         internal static GameTarget Session => target;
+
+        /// <summary>
+        /// The attached game's module details; its Identifier is the module's base address.
+        /// </summary>
+        internal static ModuleInfo CurrentModule => target?.Module;
+
+        internal static ModuleInfo Instance => target?.Module;
 
         internal static uint ToUInt32(PackedCode address) => PackedCode.ToUInt32(address);
 

@@ -1,10 +1,10 @@
 /*
  * The game as the game objects see it: FMRTE.GetGame() gives the attached game, whose readers and
  * writers take a record's address plus a field offset and go through MemoryAccess. GetVersion
- * names the game's version from GameEnvironment.Level. FMUtils converts the game's packed dates:
- * 32 bits holding the day of the year (0 for 1 January) in one half and the year in the other.
- * Which half holds the day depends on the version, and the game's date writer picks it the way
- * the readers do.
+ * names the game's version from the major part of its version text. FMUtils converts the game's
+ * packed dates: 32 bits holding the day of the year (0 for 1 January) in one half and the year in
+ * the other. Which half holds the day depends on the version, and the game's date writer picks it
+ * the way the readers do.
  */
 using System;
 using App2;
@@ -43,7 +43,15 @@ namespace FMRTE_Framework.Memory
 
         internal void WriteUInt(uint value, long address) => MemoryAccess.WriteUInt32(value, At(address));
 
-        internal FM_Version GetVersion() => (FM_Version)GameEnvironment.Level;
+        /// <summary>
+        /// The major part of the attached game's version text; 0 when none is attached.
+        /// </summary>
+        internal FM_Version GetVersion()
+        {
+            ModuleInfo module = MemoryAccess.CurrentModule;
+            Version version;
+            return module != null && Version.TryParse(module.VersionDescription, out version) ? (FM_Version)version.Major : 0;
+        }
 
         /// <summary>
         /// Stores the date in this version's order, the order its readers decode with.
