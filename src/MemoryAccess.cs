@@ -80,8 +80,6 @@ namespace App2
 
         internal Process Process => Module.Process;
 
-        internal IntPtr Handle => Module.Pointer;
-
         internal int BaseAddress => Module.Identifier;
 
         internal int ReadCount { get; set; }

@@ -1,8 +1,9 @@
 /*
  * Small members that the game-memory code calls by name: the conversions between plain numbers,
- * pointer paths and the PackedCode addresses MemoryAccess takes, the setter of a date path's day
- * order, and FM2015, the game readers that AddressRange and PointerPath walk memory with. Each
- * passes straight through to the member its name implies and keeps no state.
+ * pointer paths and the PackedCode addresses MemoryAccess takes, a date path's day order, the
+ * attached game's process, WSM flag and version text, and FM2015, the game readers that
+ * AddressRange and PointerPath walk memory with. Each passes straight through to the member its
+ * name implies and keeps no state.
  */
 using System;
 
@@ -54,6 +55,39 @@ namespace App2
         {
             date.DaysFirst = daysFirst;
         }
+    }
+    internal sealed class ResultCodeFactory
+    {
+        /// <summary>
+        /// A path at the address with no offsets yet.
+        /// </summary>
+        internal static PointerPath FromCode(int address) => new PointerPath(address);
+    }
+    internal sealed class IntToValueConverter
+    {
+        internal static DayFirstDate ToValue(int address) => DayFirstDate.FromAddress(address);
+    }
+    internal sealed class KestrelHolder
+    {
+        internal static bool Get(DayFirstDate date) => date.DaysFirst;
+    }
+    internal sealed class Registry37
+    {
+        /// <summary>
+        /// The attached game's process, whose handle the memory scanner queries regions with.
+        /// </summary>
+        internal static System.Diagnostics.Process Resolve(GameTarget target) => target.Process;
+    }
+    internal sealed class InstanceHolder312
+    {
+        internal static bool Invoke(ModuleInfo module) => module.isWSM;
+    }
+    internal sealed class Sentinel099
+    {
+        /// <summary>
+        /// The module's version text, which data sources match against the versions they support.
+        /// </summary>
+        internal static string Invoke(ModuleInfo module) => module.VersionDescription;
     }
     internal static class FM2015
     {
