@@ -117,7 +117,7 @@ namespace App2
             ParameterExpression parameterExpression2 = Expression.Parameter(itemType, "y");
             Expression expression = null;
             Expression left = DynamicSorter<T>.BuildMemberChain(propertyNames, 0, parameterExpression);
-            Expression right = DynamicSorter<T>.BuildMemberChain(propertyNames, 1, parameterExpression2);
+            Expression right = DynamicSorter<T>.BuildMemberChain(propertyNames, 0, parameterExpression2);
             // Both chains walk the same names, so the left type decides the strategy for both
             // sides.
             Type type = left.Type;

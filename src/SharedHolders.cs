@@ -1,0 +1,118 @@
+/*
+ * Small shared members that the utilities, results, register state and sorting helpers call:
+ * casts, array allocations, type handles, the register word readers and writers, and static
+ * slots that stay null until code assigns them.
+ */
+using System;
+using System.Collections.Generic;
+using System.Linq.Expressions;
+using System.Reflection;
+
+namespace App2
+{
+	internal sealed class StringCaster
+	{
+		internal static string ToString(object value) => (string)value;
+	}
+
+	internal sealed class ComparableCaster
+	{
+		internal static IComparable CastToComparable(object value) => (IComparable)value;
+	}
+
+	internal sealed class ByteArrayFactory
+	{
+		internal static byte[] CreateByteArray(int length) => new byte[length];
+	}
+
+	internal sealed class NullableTypeHandleProvider
+	{
+		internal static RuntimeTypeHandle GetTypeHandle() => typeof(Nullable).TypeHandle;
+	}
+
+	internal sealed class ComparableHandles
+	{
+		internal static RuntimeTypeHandle GetComparableHandle() => typeof(IComparable).TypeHandle;
+	}
+
+	internal sealed class MethodInfoHolder
+	{
+		internal static MethodInfo Method;
+	}
+
+	internal sealed class ProgressHolder54
+	{
+		internal static List<string> Value;
+	}
+
+	internal sealed class ExpressionHolder
+	{
+		internal static Expression Value;
+	}
+
+	internal sealed class LumenBox
+	{
+		internal static string Value;
+	}
+
+	/// <summary>
+	/// The narrow register views: the low byte and low word live in EAX, the high word of a
+	/// DX:AX pair in EDX.
+	/// </summary>
+	internal sealed class ChipTag
+	{
+		internal static uint Read(ref RegisterState state) => state.EAX;
+	}
+
+	internal sealed class ConnectorCatalog
+	{
+		internal static void Write(ref RegisterState state, uint value) => state.EAX = value;
+	}
+
+	internal sealed class DefaultHolder19
+	{
+		internal static uint Read(ref RegisterState state) => state.EAX;
+	}
+
+	internal sealed class OasisHolder
+	{
+		internal static void Write(ref RegisterState state, uint value) => state.EAX = value;
+	}
+
+	internal sealed class Sentinel109
+	{
+		internal static uint Read(ref RegisterState state) => state.EDX;
+	}
+
+	internal sealed class SingletonHolder88
+	{
+		internal static void Write(ref RegisterState state, uint value) => state.EDX = value;
+	}
+
+	internal sealed class StaticHolder48
+	{
+		internal static object InvokeStub(string json) => DynamicJson.GetDynamicJsonObject(json);
+	}
+
+	/// <summary>
+	/// A stage kept in operation and validation results; no member is named by the code.
+	/// </summary>
+	internal enum StageLevel
+	{
+	}
+
+	/// <summary>
+	/// The kind of a manager error; no member is named by the code.
+	/// </summary>
+	internal enum Mode
+	{
+	}
+}
+
+namespace FMRTE.Common
+{
+}
+
+namespace FMRTE.CommunicationProtocol.ProtocolData
+{
+}
