@@ -109,10 +109,27 @@ namespace App2
 	}
 }
 
+// Namespaces that using lines name and whose types no file here uses.
 namespace FMRTE.Common
 {
 }
 
 namespace FMRTE.CommunicationProtocol.ProtocolData
+{
+}
+
+namespace FMRTE_Framework.Utility
+{
+}
+
+namespace FMRTE_Framework.Parameters
+{
+}
+
+namespace FMRTE_Framework.GameObjects.Helpers
+{
+}
+
+namespace FMRTE_Framework.SaveState
 {
 }
