@@ -92,12 +92,12 @@ namespace App2
 		}
 
 		/// <summary>
-		/// Nulls sort before values; two values use their own CompareTo.
+		/// Nulls sort before values; two values use the type's default comparer.
 		/// </summary>
-		private static int CompareWithNullable<TValue>(TValue? left, TValue? right) where TValue : struct, IComparable<TValue>
+		private static int CompareWithNullable<TValue>(TValue? left, TValue? right) where TValue : struct
 		{
 			if (left.HasValue)
-				return right.HasValue ? left.Value.CompareTo(right.Value) : 1;
+				return right.HasValue ? Comparer<TValue>.Default.Compare(left.Value, right.Value) : 1;
 			return right.HasValue ? -1 : 0;
 		}
 

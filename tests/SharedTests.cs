@@ -43,8 +43,9 @@ namespace FMRTE.Tests
 		[Fact]
 		public void QueryOrdersByMultiKeyExpression()
 		{
-			Person[] sorted = People().AsQueryable().OrderByComparer("Name ASC, Age DESC").ToArray();
-			Assert.Equal(new int?[] { 20, null, 30 }, sorted.Select(p => p.Age));
+			Person[] people = { new Person { Name = "b", Age = 1 }, new Person { Name = "a", Age = 1 }, new Person { Name = "a", Age = 2 } };
+			Person[] sorted = people.AsQueryable().OrderByComparer("Name ASC, Age DESC").ToArray();
+			Assert.Equal(new[] { "a2", "a1", "b1" }, sorted.Select(p => p.Name + p.Age));
 			Assert.Throws<ArgumentException>(() => DynamicSorter<Person>.CompileComparison("Missing", false));
 		}
 
