@@ -11,6 +11,16 @@ namespace FMRTE_Framework.Settings
 {
 	public sealed class Config
 	{
+		/// <summary>
+		/// The unit that distances are shown in; the settings page lists the units to choose from.
+		/// </summary>
+		public int DistanceUnit { get; set; }
+
+		/// <summary>
+		/// What a stored attribute value is divided by for display, and multiplied by on the way back.
+		/// </summary>
+		public int AttributeFactor { get; set; }
+
 		internal void Save()
 		{
 			string path = AppPaths.SettingsFilePath;

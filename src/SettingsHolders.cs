@@ -1,0 +1,33 @@
+/*
+ * Small members that the settings and text helpers call by name: the readers of the distance unit
+ * and attribute factor that the configuration keeps, the allocation of a string array and the
+ * joining of its parts into one string. Each passes straight through to the member its name
+ * implies and keeps no state.
+ */
+namespace App2
+{
+	internal sealed class ConstantHolder024
+	{
+		internal static int Get(FMRTE_Framework.Settings.Config config) => config.DistanceUnit;
+	}
+
+	internal sealed class InstanceHolder77
+	{
+		internal static int Get(FMRTE_Framework.Settings.Config config) => config.AttributeFactor;
+	}
+
+	// StringArrayFactory repeats the one in MultimediaTimer_cs.cs, which is not yet in the build;
+	// this copy goes when that file comes in.
+	internal sealed class StringArrayFactory
+	{
+		internal static string[] CreateStringArray(int value) => new string[value];
+	}
+
+	internal sealed class StringConcatenator
+	{
+		/// <summary>
+		/// Joins the parts in index order; a null slot adds nothing.
+		/// </summary>
+		internal static string ConcatenateStrings(string[] parts) => string.Concat(parts);
+	}
+}
