@@ -1,0 +1,88 @@
+/*
+ * The root of every game object: the address of its record in the running game's memory and the
+ * record's ID, read at a field offset from BaseObject_SF. Two objects are the same when they sit at
+ * the same address. IsValid tells a loaded record from an empty one; kinds with more to check
+ * override it. FindProperty walks a dotted property path from this object for the value watches.
+ */
+using System.Reflection;
+using App2;
+
+namespace FMRTE_Framework.GameObjects
+{
+    internal static class BaseObject_SF
+    {
+        internal const uint ID = 0x4;
+    }
+
+    internal class BaseObject
+    {
+        protected uint address;
+
+        public BaseObject(uint address)
+        {
+            this.address = address;
+        }
+
+        public uint Address
+        {
+            get { return address; }
+            set { address = value; }
+        }
+
+        /// <summary>
+        /// The record's address as the name and nation links of a record use it.
+        /// </summary>
+        public uint Pointer
+        {
+            get { return address; }
+        }
+
+        public virtual int ID
+        {
+            get { return MemoryAccess.ReadInt32(FlagSetFactory.CreateFlagSetFromUInt(address + BaseObject_SF.ID)); }
+        }
+
+        /// <summary>
+        /// A record is loaded when it has an address and a non-negative ID.
+        /// </summary>
+        internal virtual bool IsValid() => address != 0 && ID > -1;
+
+        /// <summary>
+        /// Resolves a dotted path such as "Name.Value" from this object; owner is the object that
+        /// holds the last property. Gives null when a segment is not found.
+        /// </summary>
+        internal PropertyInfo FindProperty(string path, out object owner)
+        {
+            owner = this;
+            PropertyInfo property = null;
+            string[] names = path.Split('.');
+            for (int i = 0; i < names.Length; i++)
+            {
+                if (owner == null) return null;
+                property = owner.GetType().GetProperty(names[i]);
+                if (property == null) return null;
+                if (i < names.Length - 1) owner = property.GetValue(owner, null);
+            }
+            return property;
+        }
+
+        public static bool operator ==(BaseObject left, BaseObject right)
+        {
+            if (ReferenceEquals(left, null)) return ReferenceEquals(right, null);
+            return !ReferenceEquals(right, null) && left.address == right.address;
+        }
+
+        public static bool operator !=(BaseObject left, BaseObject right) => !(left == right);
+
+        /// <summary>
+        /// The inequality test under the name its callers use: BaseObjectEqualityComparer's
+        /// AreSameBaseObject(x, BaseObjectHolder.Value) passes when x is there.
+        /// </summary>
+        [System.Runtime.CompilerServices.SpecialName]
+        public static bool IsSameValue(BaseObject left, BaseObject right) => left != right;
+
+        public override bool Equals(object obj) => obj is BaseObject other && other.address == address;
+
+        public override int GetHashCode() => address.GetHashCode();
+    }
+}
