@@ -12,7 +12,7 @@ namespace FMRTE_Framework.GameObjects
 	/// <summary>
 	/// Object containing information about an in-game currency.
 	/// </summary>
-	sealed class GameCurrency : BaseObject
+	sealed partial class GameCurrency : BaseObject
 	{
 		public GameCurrency(uint address) : base(address) { }
 		/// <summary>

@@ -1,0 +1,218 @@
+/*
+ * A club in the running game's memory and the records that hang off it: its teams, kits, debts,
+ * wage contributions and affiliations. Each member reads or writes at the record's address plus a
+ * field offset from the kind's _SF class; links to other records are pointers, and lists are a
+ * pointer to an array of record pointers with a count beside it.
+ */
+using System;
+using System.Collections.Generic;
+using App2;
+using FMRTE_Framework.Memory;
+
+namespace FMRTE_Framework.GameObjects
+{
+    internal static class Club_SF
+    {
+        internal const uint Name = 0x08;
+        internal const uint ShortName = 0x0C;
+        internal const uint LongName = 0x10;
+        internal const uint Nation = 0x14;
+        internal const uint Teams = 0x18;
+        internal const uint TeamCount = 0x1C;
+        internal const uint Level = 0x20;
+        internal const uint UIDAffiliationType = 0x24;
+        internal const uint Kits = 0x28;
+        internal const uint KitCount = 0x2C;
+    }
+
+    internal static class Team_SF
+    {
+        internal const uint Club = 0x08;
+        internal const uint Stadium = 0x0C;
+        internal const uint Leagues = 0x10;
+        internal const uint LeagueCount = 0x14;
+    }
+
+    internal static class KitAndColours_SF
+    {
+        internal const uint KitType = 0x08;
+        internal const uint Number = 0x09;
+    }
+
+    internal static class ClubDebt_SF
+    {
+        internal const uint DebtAmount = 0x08;
+        internal const uint LoanType = 0x0C;
+        internal const uint DebtDueDate = 0x10;
+    }
+
+    internal static class WageContribution_SF
+    {
+        internal const uint Club = 0x08;
+        internal const uint FooClub = 0x0C;
+        internal const uint Percentage = 0x10;
+        internal const uint TillDateOrEntry = 0x14;
+    }
+
+    /// <summary>
+    /// Reads a record's list: a pointer to an array of record pointers, and the count beside it.
+    /// </summary>
+    internal static class RecordArray
+    {
+        internal static T[] Read<T>(uint arrayField, uint countField, Func<uint, T> make)
+        {
+            uint array = FMRTE.GetGame().ReadUInt(arrayField);
+            T[] items = new T[Math.Max(FMRTE.GetGame().ReadInt(countField), 0)];
+            for (int i = 0; i < items.Length; i++)
+                items[i] = make(FMRTE.GetGame().ReadUInt(array + 4 * (uint)i));
+            return items;
+        }
+    }
+
+    internal sealed class Club : BaseObject
+    {
+        public Club(uint address) : base(address) { }
+
+        private string Text(uint field) => MemoryAccess.ReadString(FlagSetFactory.CreateFlagSetFromUInt(address + field), true) ?? "";
+
+        public string Name => Text(Club_SF.Name);
+
+        public string ShortName => Text(Club_SF.ShortName);
+
+        public string LongName => Text(Club_SF.LongName);
+
+        /// <summary>
+        /// The name that tells clubs apart in searches: the long name where the club has one.
+        /// </summary>
+        public string IdName => LongName.Length > 0 ? LongName : Name;
+
+        /// <summary>
+        /// The ID under the name the player lists match staff and players by.
+        /// </summary>
+        public int ClubId => ID;
+
+        public Nation Nation
+        {
+            get
+            {
+                uint nation = FMRTE.GetGame().ReadUInt(address + Club_SF.Nation);
+                return nation == 0 ? null : new Nation(nation);
+            }
+        }
+
+        public Team[] Teams => RecordArray.Read(address + Club_SF.Teams, address + Club_SF.TeamCount, t => new Team(t));
+
+        public uint Level
+        {
+            get { return FMRTE.GetGame().ReadUInt(address + Club_SF.Level); }
+            set { FMRTE.GetGame().WriteUInt(value, address + Club_SF.Level); }
+        }
+
+        public int UIDAffiliationType => FMRTE.GetGame().ReadInt(address + Club_SF.UIDAffiliationType);
+
+        public List<KitAndColours> KitsAndColours => new List<KitAndColours>(RecordArray.Read(address + Club_SF.Kits, address + Club_SF.KitCount, k => new KitAndColours(k)));
+    }
+
+    internal sealed class Team : BaseObject
+    {
+        public Team(uint address) : base(address) { }
+
+        public Club Club => new Club(FMRTE.GetGame().ReadUInt(address + Team_SF.Club));
+
+        public Stadium Stadium
+        {
+            get
+            {
+                uint stadium = FMRTE.GetGame().ReadUInt(address + Team_SF.Stadium);
+                return stadium == 0 ? null : new Stadium(stadium);
+            }
+        }
+
+        public League[] Leagues => RecordArray.Read(address + Team_SF.Leagues, address + Team_SF.LeagueCount, l => new League(l));
+    }
+
+    internal enum KitTypes : byte
+    {
+        HomeKit,
+        AwayKit,
+        ThirdKit,
+        GKHome,
+        GKAway
+    }
+
+    internal sealed class KitAndColours : BaseObject
+    {
+        public KitAndColours(uint address) : base(address) { }
+
+        public KitTypes KitType => (KitTypes)MemoryAccess.ReadMemoryByte(FlagSetFactory.CreateFlagSetFromUInt(address + KitAndColours_SF.KitType));
+
+        public byte Number => MemoryAccess.ReadMemoryByte(FlagSetFactory.CreateFlagSetFromUInt(address + KitAndColours_SF.Number));
+    }
+
+    internal enum MoneyLoanedFrom : byte
+    {
+        Unknown,
+        Bank,
+        FinancialInstitute,
+        PrivateInvestor,
+        Bond,
+        BondInvestor,
+        Owner,
+        Other
+    }
+
+    internal sealed class ClubDebt : BaseObject
+    {
+        public ClubDebt(uint address) : base(address) { }
+
+        public int DebtAmount
+        {
+            get { return FMRTE.GetGame().ReadInt(address + ClubDebt_SF.DebtAmount); }
+            set { MemoryAccess.WriteInt32(value, FlagSetFactory.CreateFlagSetFromUInt(address + ClubDebt_SF.DebtAmount)); }
+        }
+
+        public MoneyLoanedFrom LoanType => (MoneyLoanedFrom)MemoryAccess.ReadMemoryByte(FlagSetFactory.CreateFlagSetFromUInt(address + ClubDebt_SF.LoanType));
+
+        public DateTime DebtDueDate => FMUtils.ToDateFromFM(FMRTE.GetGame().ReadInt(address + ClubDebt_SF.DebtDueDate), FMRTE.GetGame().GetVersion() != FM_Version.FM2015);
+    }
+
+    internal sealed class WageContribution : BaseObject
+    {
+        public WageContribution(uint address) : base(address) { }
+
+        public Club getClub() => new Club(FMRTE.GetGame().ReadUInt(address + WageContribution_SF.Club));
+
+        public void setClub(Club club) => FMRTE.GetGame().WriteUInt(club.Address, address + WageContribution_SF.Club);
+
+        /// <summary>
+        /// The other club of the contribution, the one that is not paying.
+        /// </summary>
+        public Club getFooClub() => new Club(FMRTE.GetGame().ReadUInt(address + WageContribution_SF.FooClub));
+
+        public int getPercentage() => FMRTE.GetGame().ReadInt(address + WageContribution_SF.Percentage);
+
+        public void setPercentage(int percentage) => MemoryAccess.WriteInt32(percentage, FlagSetFactory.CreateFlagSetFromUInt(address + WageContribution_SF.Percentage));
+
+        public DateTime getTillDateOrEntry() => FMUtils.ToDateFromFM(FMRTE.GetGame().ReadInt(address + WageContribution_SF.TillDateOrEntry), FMRTE.GetGame().GetVersion() != FM_Version.FM2015);
+
+        public void setTillDateOrEntry(DateTime date) => FMRTE.GetGame().WriteDateFromFM(date, address + WageContribution_SF.TillDateOrEntry);
+    }
+
+    internal sealed class Affiliation : BaseObject
+    {
+        public Affiliation(uint address) : base(address) { }
+    }
+}
+
+namespace FMRTE_GUI.Pages
+{
+    /// <summary>
+    /// How a club in the affiliation list is linked to the club on the page.
+    /// </summary>
+    internal enum AffType
+    {
+        MainParent,
+        BaseParent,
+        Affiliate
+    }
+}

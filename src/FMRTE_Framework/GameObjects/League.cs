@@ -1,0 +1,137 @@
+/*
+ * Competitions, awards and media sources as records in the running game's memory, and the
+ * fields of a currency record that its validity check reads. Each member reads or writes at the
+ * record's address plus a field offset from the kind's _SF class. Colours are four bytes, red,
+ * green, blue and alpha; dates are in the game's packed format.
+ */
+using System;
+using System.Windows.Media;
+using App2;
+using FMRTE_Framework.Memory;
+
+namespace FMRTE_Framework.GameObjects
+{
+    internal static class League_SF
+    {
+        internal const uint Name = 0x08;
+        internal const uint Begin = 0x0C;
+        internal const uint End = 0x10;
+        internal const uint Stage = 0x14;
+        internal const uint PrizeFirstPlace = 0x18;
+        internal const uint WinterBallColor = 0x1C;
+        internal const uint BackgroundColor = 0x20;
+        internal const uint ForegroundColor = 0x24;
+        internal const uint TrimColor = 0x28;
+    }
+
+    internal static class Award_SF
+    {
+        internal const uint Name = 0x08;
+    }
+
+    internal static class MediaSource_SF
+    {
+        internal const uint Name = 0x08;
+    }
+
+    internal static class GameCurrency_SF
+    {
+        internal const uint IDX = 0x1C;
+        internal const uint Count = 0x20;
+    }
+
+    internal static class RecordColour
+    {
+        internal static Color Read(uint field)
+        {
+            uint rgba = FMRTE.GetGame().ReadUInt(field);
+            return Color.FromArgb((byte)(rgba >> 24), (byte)rgba, (byte)(rgba >> 8), (byte)(rgba >> 16));
+        }
+
+        internal static void Write(Color colour, uint field) => FMRTE.GetGame().WriteUInt((uint)(colour.R | colour.G << 8 | colour.B << 16 | colour.A << 24), field);
+    }
+
+    internal sealed class League : BaseObject
+    {
+        public League(uint address) : base(address) { }
+
+        private bool DaysFirst => FMRTE.GetGame().GetVersion() != FM_Version.FM2015;
+
+        public string Name => RecordLink.Name(address + League_SF.Name);
+
+        public DateTime Begin
+        {
+            get { return FMUtils.ToDateFromFM(FMRTE.GetGame().ReadInt(address + League_SF.Begin), DaysFirst); }
+            set { FMRTE.GetGame().WriteDateFromFM(value, address + League_SF.Begin); }
+        }
+
+        public DateTime End
+        {
+            get { return FMUtils.ToDateFromFM(FMRTE.GetGame().ReadInt(address + League_SF.End), DaysFirst); }
+            set { FMRTE.GetGame().WriteDateFromFM(value, address + League_SF.End); }
+        }
+
+        public byte Stage => MemoryAccess.ReadMemoryByte(FlagSetFactory.CreateFlagSetFromUInt(address + League_SF.Stage));
+
+        /// <summary>
+        /// Bound to the page's text box, which writes each edit straight through.
+        /// </summary>
+        public int PrizeFirstPlace
+        {
+            get { return FMRTE.GetGame().ReadInt(address + League_SF.PrizeFirstPlace); }
+            set { MemoryAccess.WriteInt32(value, FlagSetFactory.CreateFlagSetFromUInt(address + League_SF.PrizeFirstPlace)); }
+        }
+
+        public Color WinterBallColor
+        {
+            get { return RecordColour.Read(address + League_SF.WinterBallColor); }
+            set { RecordColour.Write(value, address + League_SF.WinterBallColor); }
+        }
+
+        public Color BackgroundColor
+        {
+            get { return RecordColour.Read(address + League_SF.BackgroundColor); }
+            set { RecordColour.Write(value, address + League_SF.BackgroundColor); }
+        }
+
+        public Color ForegroundColor
+        {
+            get { return RecordColour.Read(address + League_SF.ForegroundColor); }
+            set { RecordColour.Write(value, address + League_SF.ForegroundColor); }
+        }
+
+        public Color TrimColor
+        {
+            get { return RecordColour.Read(address + League_SF.TrimColor); }
+            set { RecordColour.Write(value, address + League_SF.TrimColor); }
+        }
+    }
+
+    internal sealed class Award : BaseObject
+    {
+        public Award(uint address) : base(address) { }
+
+        public string Name => RecordLink.Name(address + Award_SF.Name);
+    }
+
+    internal sealed class MediaSource : BaseObject
+    {
+        public MediaSource(uint address) : base(address) { }
+
+        public string Name => RecordLink.Name(address + MediaSource_SF.Name);
+    }
+
+    sealed partial class GameCurrency
+    {
+        /// <summary>
+        /// The record's place in the game's currency table, which a loaded record also holds as
+        /// its ID.
+        /// </summary>
+        public int IDX => FMRTE.GetGame().ReadInt(address + GameCurrency_SF.IDX);
+
+        /// <summary>
+        /// How many nations use the currency; an unused slot holds none.
+        /// </summary>
+        public int Count => FMRTE.GetGame().ReadInt(address + GameCurrency_SF.Count);
+    }
+}

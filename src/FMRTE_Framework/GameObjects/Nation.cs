@@ -1,0 +1,153 @@
+/*
+ * Nations, continents and the places inside them as records in the running game's memory: the
+ * nation's continent and agreements, a city's local region and weather, and the scouting
+ * preferences and agreement entries that point at a nation or continent. Each member reads or
+ * writes at the record's address plus a field offset from the kind's _SF class; links to other
+ * records are pointers, read as null where the pointer is zero.
+ */
+using App2;
+
+namespace FMRTE_Framework.GameObjects
+{
+    internal static class Nation_SF
+    {
+        internal const uint Name = 0x08;
+        internal const uint Continent = 0x0C;
+        internal const uint Agreements = 0x10;
+        internal const uint AgreementCount = 0x14;
+    }
+
+    internal static class Continent_SF
+    {
+        internal const uint Name = 0x08;
+    }
+
+    internal static class Agreement_SF
+    {
+        internal const uint Name = 0x08;
+    }
+
+    internal static class City_SF
+    {
+        internal const uint Name = 0x08;
+        internal const uint LocalRegion = 0x0C;
+        internal const uint Weather = 0x10;
+    }
+
+    internal static class LocalRegion_SF
+    {
+        internal const uint Name = 0x08;
+    }
+
+    internal static class TreatedAsUEInfo_SF
+    {
+        internal const uint Nation = 0x08;
+        internal const uint Agreement = 0x0C;
+    }
+
+    internal static class NationTransferPreference_SF
+    {
+        internal const uint Nation = 0x08;
+    }
+
+    internal static class ContinentTransferPreference_SF
+    {
+        internal const uint Continent = 0x08;
+    }
+
+    /// <summary>
+    /// Reads a record's name, and the record a pointer field links to.
+    /// </summary>
+    internal static class RecordLink
+    {
+        internal static string Name(uint field) => MemoryAccess.ReadString(FlagSetFactory.CreateFlagSetFromUInt(field), true) ?? "";
+
+        internal static T Read<T>(uint field, System.Func<uint, T> make) where T : class
+        {
+            uint target = FMRTE.GetGame().ReadUInt(field);
+            return target == 0 ? null : make(target);
+        }
+    }
+
+    internal sealed class Nation : BaseObject
+    {
+        public Nation(uint address) : base(address) { }
+
+        public string Name => RecordLink.Name(address + Nation_SF.Name);
+
+        public Continent Continent => RecordLink.Read(address + Nation_SF.Continent, c => new Continent(c));
+
+        public Agreement[] Agreements => RecordArray.Read(address + Nation_SF.Agreements, address + Nation_SF.AgreementCount, a => new Agreement(a));
+    }
+
+    internal sealed class Continent : BaseObject
+    {
+        public Continent(uint address) : base(address) { }
+
+        public string Name => RecordLink.Name(address + Continent_SF.Name);
+    }
+
+    internal sealed class Agreement : BaseObject
+    {
+        public Agreement(uint address) : base(address) { }
+
+        public string Name => RecordLink.Name(address + Agreement_SF.Name);
+    }
+
+    internal sealed class City : BaseObject
+    {
+        public City(uint address) : base(address) { }
+
+        public string Name => RecordLink.Name(address + City_SF.Name);
+
+        public LocalRegion LocalRegion => RecordLink.Read(address + City_SF.LocalRegion, r => new LocalRegion(r));
+
+        public Weather Weather => RecordLink.Read(address + City_SF.Weather, w => new Weather(w));
+    }
+
+    internal sealed class LocalRegion : BaseObject
+    {
+        public LocalRegion(uint address) : base(address) { }
+
+        public string Name => RecordLink.Name(address + LocalRegion_SF.Name);
+    }
+
+    internal sealed class Weather : BaseObject
+    {
+        public Weather(uint address) : base(address) { }
+    }
+
+    /// <summary>
+    /// A nation treated as from the union, and the agreement that makes it so.
+    /// </summary>
+    internal sealed class TreatedAsUEInfo : BaseObject
+    {
+        public TreatedAsUEInfo(uint address) : base(address) { }
+
+        public Nation Nation => RecordLink.Read(address + TreatedAsUEInfo_SF.Nation, n => new Nation(n));
+
+        public Agreement Agreement => RecordLink.Read(address + TreatedAsUEInfo_SF.Agreement, a => new Agreement(a));
+    }
+
+    internal sealed class NationTransferPreference : BaseObject
+    {
+        public NationTransferPreference(uint address) : base(address) { }
+
+        public Nation Nation
+        {
+            get { return RecordLink.Read(address + NationTransferPreference_SF.Nation, n => new Nation(n)); }
+            set { FMRTE.GetGame().WriteUInt(value.Address, address + NationTransferPreference_SF.Nation); }
+        }
+    }
+
+    internal sealed class ContinentTransferPreference : BaseObject
+    {
+        public ContinentTransferPreference(uint address) : base(address) { }
+
+        public Continent Continent
+        {
+            get { return RecordLink.Read(address + ContinentTransferPreference_SF.Continent, c => new Continent(c)); }
+            set { FMRTE.GetGame().WriteUInt(value.Address, address + ContinentTransferPreference_SF.Continent); }
+        }
+    }
+}
