@@ -202,6 +202,27 @@ namespace FMRTE_Framework.GameObjects
     {
         public Affiliation(uint address) : base(address) { }
     }
+
+    internal sealed class Finances : BaseObject
+    {
+        public Finances(uint address) : base(address) { }
+    }
+
+    /// <summary>
+    /// A club's row in a competition's table.
+    /// </summary>
+    internal sealed class Standing : BaseObject
+    {
+        public Standing(uint address) : base(address) { }
+    }
+
+    /// <summary>
+    /// A staff member's coaching job at a club.
+    /// </summary>
+    internal sealed class CoachesAssignment : BaseObject
+    {
+        public CoachesAssignment(uint address) : base(address) { }
+    }
 }
 
 namespace FMRTE_GUI.Pages
