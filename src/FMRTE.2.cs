@@ -137,7 +137,7 @@ namespace App2 {
     internal sealed class ServiceHolder28 {
         protected internal static readonly ServiceHolder28 Instance;
     }
-    internal sealed class ServiceHolder29 {
+    internal sealed partial class ServiceHolder29 {
         protected internal static readonly ServiceHolder29 Instance;
     }
     internal sealed class ServiceHolder30 {
@@ -152,7 +152,7 @@ namespace App2 {
     internal sealed class ServiceHolder33 {
         protected internal static readonly ServiceHolder33 Instance;
     }
-    internal sealed class ServiceHolder34 {
+    internal sealed partial class ServiceHolder34 {
         protected internal static readonly ServiceHolder34 Instance;
     }
     internal sealed class ServiceHolder35 {
@@ -216,7 +216,7 @@ namespace App2 {
     internal sealed class ServiceHolder52 {
         protected internal static readonly ServiceHolder52 Instance;
     }
-    internal sealed class ServiceHolder53 {
+    internal sealed partial class ServiceHolder53 {
         protected internal static readonly ServiceHolder53 Instance;
     }
     internal sealed class ServiceHolder54 {
@@ -376,7 +376,7 @@ namespace App2 {
     internal sealed class ServiceHolder98 {
         protected internal static readonly ServiceHolder98 Instance;
     }
-    internal sealed class ServiceHolder99 {
+    internal sealed partial class ServiceHolder99 {
         protected internal static readonly ServiceHolder99 Instance;
     }
     internal sealed class ServiceHolder100 {

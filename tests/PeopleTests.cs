@@ -1,4 +1,6 @@
+using System;
 using App2;
+using FMRTE.GameClasses;
 using FMRTE.Stubs;
 using FMRTE_Framework.GameObjects;
 using Xunit;
@@ -8,17 +10,64 @@ namespace FMRTE.Tests
 	[Collection("GameImage")]
 	public class PeopleTests
 	{
+		private const uint PersonAt = 0x00410000, PlayerAt = 0x00410200;
+
 		[Fact]
 		public void APersonIsReadAndMatchedByAddress()
 		{
 			GameImage.Load();
-			var person = new Person(0x00410000);
+			var person = new Person(PersonAt);
 			Assert.Equal(101, person.ID);
+			Assert.Equal("Ana Ruiz", person.ToString());
+			Assert.Equal(new DateTime(1980, 2, 29), person.DateOfBirth);
+			Assert.Equal(35, person.Age);
 			Assert.True(person.IsValid());
 			Assert.False(new Person(0).IsValid());
 			Assert.True(BaseObjectComparer.IsDifferentObject(null, BaseObjectHolder.Value));
 			Assert.True(BaseObject.IsSameValue(person, BaseObjectHolder.Value));
-			Assert.False(BaseObject.IsSameValue(person, new Person(0x00410000)));
+			Assert.False(BaseObject.IsSameValue(person, new Person(PersonAt)));
+		}
+
+		[Fact]
+		public void APlayerIsReadAndAnEditLandsInMemory()
+		{
+			GameImage.Load();
+			var player = new Player(PlayerAt);
+			Assert.Equal("Tomi", player.Fullname);
+			Assert.Equal(19, player.Age);
+			Assert.Equal(140, player.CurrentAbility);
+			Assert.Equal(17, player.TechnicalAttributes.Finishing);
+			Assert.Equal(-2, player.PersonalityAttributes.Controversy);
+			player.MentalAttributes.Workrate = 18;
+			player.CurrentAbility = 150;
+			Assert.Equal((sbyte)18, MemoryAccess.ReadSByte(FlagSetFactory.CreateFlagSetFromUInt(PlayerAt + MentalAttributes_SF.Workrate)));
+			Assert.Equal(150, new Player(PlayerAt).CurrentAbility);
+		}
+
+		[Fact]
+		public void PlayerStaticCopiesEveryGroup()
+		{
+			GameImage.Load();
+			var copy = new PlayerStatic(new Player(PlayerAt));
+			Assert.Equal(19, copy.Age);
+			Assert.Equal(175, copy.PotentialAbility);
+			Assert.Equal(20, copy.Positions.ST);
+			Assert.Equal(15, copy.Positions.AMC);
+			Assert.Equal(14, copy.TechnicalAttributes.Technique);
+			Assert.Equal(12, copy.MentalAttributes.Workrate);
+			Assert.Equal(20, copy.PhysicalAttributes.RightFoot);
+			Assert.Equal(13, copy.HiddenAttributes.Consistency);
+			Assert.Equal(3, copy.GoalKeeperAttributes.Throwing);
+			Assert.Equal(-2, copy.PersonalityAttributes.Controversy);
+		}
+
+		[Fact]
+		public void ScoutPersonalityTotalsWeighPositiveAndNegativeTraits()
+		{
+			var scout = new ScoutPersonalityAttributes { Weight = 2, Trait1 = 3, Trait2 = 4, Trait3 = -5 };
+			Assert.Equal(0, scout.PositiveScore);
+			Assert.Equal(14, scout.ComputePositiveScore());
+			Assert.Equal(10, scout.ComputeNegativeScore());
 		}
 	}
 }

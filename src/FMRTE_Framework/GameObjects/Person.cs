@@ -1,15 +1,22 @@
 /*
  * One person in the running game's memory: the part that players, staff and the other people
  * share. Each property reads or writes its value at the record's address plus a field offset
- * from Person_SF.
+ * from Person_SF; the names are pointers to text, the birth date is in the game's date format,
+ * and the personality ratings lie in the record itself.
  */
+using System;
 using App2;
+using FMRTE_Framework.Memory;
 
 namespace FMRTE_Framework.GameObjects
 {
     internal static class Person_SF
     {
         internal const uint ID = BaseObject_SF.ID;
+        internal const uint FirstName = 0x8;
+        internal const uint SecondName = 0xC;
+        internal const uint CommonName = 0x10;
+        internal const uint DateOfBirth = 0x14;
     }
 
     internal class Person : BaseObject
@@ -17,5 +24,55 @@ namespace FMRTE_Framework.GameObjects
         public Person(uint address) : base(address)
         {
         }
+
+        public string FirstName
+        {
+            get { return MemoryAccess.ReadString(FlagSetFactory.CreateFlagSetFromUInt(address + Person_SF.FirstName), true); }
+        }
+
+        public string SecondName
+        {
+            get { return MemoryAccess.ReadString(FlagSetFactory.CreateFlagSetFromUInt(address + Person_SF.SecondName), true); }
+        }
+
+        public string CommonName
+        {
+            get { return MemoryAccess.ReadString(FlagSetFactory.CreateFlagSetFromUInt(address + Person_SF.CommonName), true); }
+        }
+
+        /// <summary>
+        /// The common name when the person has one, else first and second name.
+        /// </summary>
+        public string Fullname
+        {
+            get { return string.IsNullOrEmpty(CommonName) ? FirstName + " " + SecondName : CommonName; }
+        }
+
+        public DateTime DateOfBirth
+        {
+            get { return FMUtils.ToDateFromFM(FMRTE.GetGame().ReadInt(address + Person_SF.DateOfBirth), FMRTE.GetGame().GetVersion() != FM_Version.FM2015); }
+            set { FMRTE.GetGame().WriteDateFromFM(value, address + Person_SF.DateOfBirth); }
+        }
+
+        /// <summary>
+        /// Whole years from the birth date to the game's current date.
+        /// </summary>
+        public int Age
+        {
+            get
+            {
+                DateTime now = GameEnvironment.BuildDate, born = DateOfBirth;
+                int age = now.Year - born.Year;
+                if (now.Month < born.Month || (now.Month == born.Month && now.Day < born.Day)) age--;
+                return age;
+            }
+        }
+
+        public PersonalityAttributes PersonalityAttributes
+        {
+            get { return new PersonalityAttributes(address); }
+        }
+
+        public override string ToString() => Fullname;
     }
 }

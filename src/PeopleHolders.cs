@@ -1,0 +1,696 @@
+/*
+ * Small members that the people code calls by name: for PlayerStatic, the getters that give a
+ * player's rating group and one rating of a group, the accessors that give a copy's container,
+ * and the setters that store one rating in it; for TransferRow, the readers of a player's
+ * transfer and the setters of the row's columns. Each passes straight through to the member its
+ * name implies and keeps no state.
+ */
+using FMRTE_Framework.GameObjects;
+
+namespace App2
+{
+    internal sealed class YewHolder2
+    {
+        internal static int Invoke(Player player) => player.Age;
+    }
+    internal sealed class Registry94
+    {
+        internal static short Invoke(Player player) => player.PotentialAbility;
+    }
+    internal sealed class InstanceHolder152
+    {
+        internal static short Invoke(Player player) => player.CurrentAbility;
+    }
+    internal sealed class SingletonHolder62
+    {
+        internal static Positions Invoke(Player player) => player.Positions;
+    }
+    internal sealed class SharedHolder077
+    {
+        internal static PlayerPositions Access(PlayerStatic copy) => copy.Positions;
+    }
+    internal sealed class Accessor01
+    {
+        internal static sbyte Invoke(Positions group) => group.GK;
+    }
+    internal sealed class SharedHolder098
+    {
+        internal static void Invoke(PlayerPositions copy, sbyte value) => copy.GK = value;
+    }
+    internal sealed class SingletonHolder662
+    {
+        internal static sbyte Invoke(Positions group) => group.SW;
+    }
+    internal sealed class SingletonThirtyNine
+    {
+        internal static void Invoke(PlayerPositions copy, sbyte value) => copy.SW = value;
+    }
+    internal sealed class Accessor02
+    {
+        internal static sbyte Invoke(Positions group) => group.DL;
+    }
+    internal sealed class ProgressHolder41
+    {
+        internal static void Invoke(PlayerPositions copy, sbyte value) => copy.DL = value;
+    }
+    internal sealed class BannerHolder
+    {
+        internal static sbyte Invoke(Positions group) => group.DC;
+    }
+    internal sealed class InstanceHolder732
+    {
+        internal static void Invoke(PlayerPositions copy, sbyte value) => copy.DC = value;
+    }
+    internal sealed class MyrtleStore
+    {
+        internal static sbyte Invoke(Positions group) => group.DR;
+    }
+    internal sealed class Registry39
+    {
+        internal static void Invoke(PlayerPositions copy, sbyte value) => copy.DR = value;
+    }
+    internal sealed class Accessor04
+    {
+        internal static sbyte Invoke(Positions group) => group.DMC;
+    }
+    internal sealed class Accessor03
+    {
+        internal static void Invoke(PlayerPositions copy, sbyte value) => copy.DMC = value;
+    }
+    internal sealed class AlderCache
+    {
+        internal static sbyte Invoke(Positions group) => group.WBL;
+    }
+    internal sealed class FontCatalog
+    {
+        internal static void Invoke(PlayerPositions copy, sbyte value) => copy.WBL = value;
+    }
+    internal sealed class StateHolderForty
+    {
+        internal static sbyte Invoke(Positions group) => group.WBR;
+    }
+    internal sealed class SingletonHolder64
+    {
+        internal static void Invoke(PlayerPositions copy, sbyte value) => copy.WBR = value;
+    }
+    internal sealed class StaticHolder66
+    {
+        internal static sbyte Invoke(Positions group) => group.ML;
+    }
+    internal sealed class Marker129
+    {
+        internal static void Invoke(PlayerPositions copy, sbyte value) => copy.ML = value;
+    }
+    internal sealed class SharedInstanceHolder07
+    {
+        internal static sbyte Invoke(Positions group) => group.MC;
+    }
+    internal sealed class ProgressHolder16
+    {
+        internal static void Invoke(PlayerPositions copy, sbyte value) => copy.MC = value;
+    }
+    internal sealed class Accessor05
+    {
+        internal static sbyte Invoke(Positions group) => group.MR;
+    }
+    internal sealed class JadeBox
+    {
+        internal static void Invoke(PlayerPositions copy, sbyte value) => copy.MR = value;
+    }
+    internal sealed class PairHolder01
+    {
+        internal static sbyte Invoke(Positions group) => group.AML;
+    }
+    internal sealed class SingletonHolder202
+    {
+        internal static void Invoke(PlayerPositions copy, sbyte value) => copy.AML = value;
+    }
+    internal sealed class SharedInstanceHolder42
+    {
+        internal static sbyte Invoke(Positions group) => group.AMC;
+    }
+    internal sealed class Accessor06
+    {
+        internal static void Invoke(PlayerPositions copy, sbyte value) => copy.AMC = value;
+    }
+    internal sealed class SingletonHolder139
+    {
+        internal static sbyte Invoke(Positions group) => group.AMR;
+    }
+    internal sealed class Accessor07
+    {
+        internal static void Invoke(PlayerPositions copy, sbyte value) => copy.AMR = value;
+    }
+    internal sealed class Accessor08
+    {
+        internal static sbyte Invoke(Positions group) => group.ST;
+    }
+    internal sealed class LoaderCatalog
+    {
+        internal static void Invoke(PlayerPositions copy, sbyte value) => copy.ST = value;
+    }
+    internal sealed class KnollHolder2
+    {
+        internal static GoalKeeperAttributes Invoke(Player player) => player.GoalKeeperAttributes;
+    }
+    internal sealed class Accessor09
+    {
+        internal static GoalkeeperAttributes Access(PlayerStatic copy) => copy.GoalKeeperAttributes;
+    }
+    internal sealed class GorgeHolder
+    {
+        internal static sbyte Invoke(GoalKeeperAttributes group) => group.AerialAbility;
+    }
+    internal sealed class InstanceHolder042
+    {
+        internal static void Invoke(GoalkeeperAttributes copy, sbyte value) => copy.AerialAbility = value;
+    }
+    internal sealed class SharedInstanceHolder038C
+    {
+        internal static sbyte Invoke(GoalKeeperAttributes group) => group.CommandOfArea;
+    }
+    internal sealed class InstanceHolder139
+    {
+        internal static void Invoke(GoalkeeperAttributes copy, sbyte value) => copy.CommandOfArea = value;
+    }
+    internal sealed class Marker12
+    {
+        internal static sbyte Invoke(GoalKeeperAttributes group) => group.Communication;
+    }
+    internal sealed partial class ServiceHolder34
+    {
+        internal static void Invoke(GoalkeeperAttributes copy, sbyte value) => copy.Communication = value;
+    }
+    internal sealed class SocketCatalog
+    {
+        internal static sbyte Invoke(GoalKeeperAttributes group) => group.Eccentricity;
+    }
+    internal sealed class ProgressHolder111
+    {
+        internal static void Invoke(GoalkeeperAttributes copy, sbyte value) => copy.Eccentricity = value;
+    }
+    internal sealed class SingletonHolderAd
+    {
+        internal static sbyte Invoke(GoalKeeperAttributes group) => group.Handling;
+    }
+    internal sealed class SharedInstanceHolder09
+    {
+        internal static void Invoke(GoalkeeperAttributes copy, sbyte value) => copy.Handling = value;
+    }
+    internal sealed class InstanceHolder17
+    {
+        internal static sbyte Invoke(GoalKeeperAttributes group) => group.Kicking;
+    }
+    internal sealed class SingletonSixtyFive
+    {
+        internal static void Invoke(GoalkeeperAttributes copy, sbyte value) => copy.Kicking = value;
+    }
+    internal sealed class SingletonSixtySix
+    {
+        internal static sbyte Invoke(GoalKeeperAttributes group) => group.OneOnOnes;
+    }
+    internal sealed class StateHolderThirtySix
+    {
+        internal static void Invoke(GoalkeeperAttributes copy, sbyte value) => copy.OneOnOnes = value;
+    }
+    internal sealed class SingletonHolder17
+    {
+        internal static sbyte Invoke(GoalKeeperAttributes group) => group.Reflexes;
+    }
+    internal sealed class WidgetCatalog
+    {
+        internal static void Invoke(GoalkeeperAttributes copy, sbyte value) => copy.Reflexes = value;
+    }
+    internal sealed class TrunkTag
+    {
+        internal static sbyte Invoke(GoalKeeperAttributes group) => group.RushingOut;
+    }
+    internal sealed class HarborHolder3
+    {
+        internal static void Invoke(GoalkeeperAttributes copy, sbyte value) => copy.RushingOut = value;
+    }
+    internal sealed class Accessor10
+    {
+        internal static sbyte Invoke(GoalKeeperAttributes group) => group.TendencyToPunch;
+    }
+    internal sealed class Registry116
+    {
+        internal static void Invoke(GoalkeeperAttributes copy, sbyte value) => copy.TendencyToPunch = value;
+    }
+    internal sealed partial class ServiceHolder53
+    {
+        internal static sbyte Invoke(GoalKeeperAttributes group) => group.Throwing;
+    }
+    internal sealed class ConstantHolder094
+    {
+        internal static void Invoke(GoalkeeperAttributes copy, sbyte value) => copy.Throwing = value;
+    }
+    internal sealed class PlayerSkillList
+    {
+        internal static TechnicalAttributes Invoke(Player player) => player.TechnicalAttributes;
+    }
+    internal sealed class Sentinel111
+    {
+        internal static TechnicalRatings Access(PlayerStatic copy) => copy.TechnicalAttributes;
+    }
+    internal sealed class SharedHolder57
+    {
+        internal static sbyte Invoke(TechnicalAttributes group) => group.Corners;
+    }
+    internal sealed partial class ServiceHolder29
+    {
+        internal static void Invoke(TechnicalRatings copy, sbyte value) => copy.Corners = value;
+    }
+    internal sealed class StateHolderThirtyEight
+    {
+        internal static sbyte Invoke(TechnicalAttributes group) => group.Crossing;
+    }
+    internal sealed class TableHolder
+    {
+        internal static void Invoke(TechnicalRatings copy, sbyte value) => copy.Crossing = value;
+    }
+    internal sealed class Accessor11
+    {
+        internal static sbyte Invoke(TechnicalAttributes group) => group.Dribbling;
+    }
+    internal sealed class SingletonHolder83
+    {
+        internal static void Invoke(TechnicalRatings copy, sbyte value) => copy.Dribbling = value;
+    }
+    internal sealed class SingletonHolder21
+    {
+        internal static sbyte Invoke(TechnicalAttributes group) => group.Finishing;
+    }
+    internal sealed class BufferCatalog
+    {
+        internal static void Invoke(TechnicalRatings copy, sbyte value) => copy.Finishing = value;
+    }
+    internal sealed class SharedInstanceHolder28
+    {
+        internal static sbyte Invoke(TechnicalAttributes group) => group.FirstTouch;
+    }
+    internal sealed class Sentinel105
+    {
+        internal static void Invoke(TechnicalRatings copy, sbyte value) => copy.FirstTouch = value;
+    }
+    internal sealed class TreeHolder
+    {
+        internal static sbyte Invoke(TechnicalAttributes group) => group.Freekicks;
+    }
+    internal sealed class StaticHolder12
+    {
+        internal static void Invoke(TechnicalRatings copy, sbyte value) => copy.Freekicks = value;
+    }
+    internal sealed class StaticHolder31
+    {
+        internal static sbyte Invoke(TechnicalAttributes group) => group.Heading;
+    }
+    internal sealed class Accessor12
+    {
+        internal static void Invoke(TechnicalRatings copy, sbyte value) => copy.Heading = value;
+    }
+    internal sealed class SingletonThirtySix
+    {
+        internal static sbyte Invoke(TechnicalAttributes group) => group.LongShots;
+    }
+    internal sealed class SharedHolder097
+    {
+        internal static void Invoke(TechnicalRatings copy, sbyte value) => copy.LongShots = value;
+    }
+    internal sealed class FilterHolder
+    {
+        internal static sbyte Invoke(TechnicalAttributes group) => group.LongThrows;
+    }
+    internal sealed class SharedInstanceHolder0393
+    {
+        internal static void Invoke(TechnicalRatings copy, sbyte value) => copy.LongThrows = value;
+    }
+    internal sealed class EstuaryHolder2
+    {
+        internal static sbyte Invoke(TechnicalAttributes group) => group.Marking;
+    }
+    internal sealed class OutlineTag
+    {
+        internal static void Invoke(TechnicalRatings copy, sbyte value) => copy.Marking = value;
+    }
+    internal sealed class StateHolderFiftySeven
+    {
+        internal static sbyte Invoke(TechnicalAttributes group) => group.Passing;
+    }
+    internal sealed class SharedInstanceHolder103
+    {
+        internal static void Invoke(TechnicalRatings copy, sbyte value) => copy.Passing = value;
+    }
+    internal sealed class Marker75
+    {
+        internal static sbyte Invoke(TechnicalAttributes group) => group.PenaltyTaking;
+    }
+    internal sealed class InstanceHolder54
+    {
+        internal static void Invoke(TechnicalRatings copy, sbyte value) => copy.PenaltyTaking = value;
+    }
+    internal sealed class Accessor13
+    {
+        internal static sbyte Invoke(TechnicalAttributes group) => group.Tackling;
+    }
+    internal sealed class ConstantHolder105
+    {
+        internal static void Invoke(TechnicalRatings copy, sbyte value) => copy.Tackling = value;
+    }
+    internal sealed class SharedInstanceHolder46
+    {
+        internal static sbyte Invoke(TechnicalAttributes group) => group.Technique;
+    }
+    internal sealed class SingletonHolder109
+    {
+        internal static void Invoke(TechnicalRatings copy, sbyte value) => copy.Technique = value;
+    }
+    internal sealed class PlayerCityList
+    {
+        internal static HiddenAttributes Invoke(Player player) => player.HiddenAttributes;
+    }
+    internal sealed class InstanceHolder109
+    {
+        internal static HiddenAttributes2 Access(PlayerStatic copy) => copy.HiddenAttributes;
+    }
+    internal sealed class AgateHolder
+    {
+        internal static sbyte Invoke(HiddenAttributes group) => group.Consistency;
+    }
+    internal sealed class Marker80
+    {
+        internal static void Invoke(HiddenAttributes2 copy, sbyte value) => copy.Consistency = value;
+    }
+    internal sealed class ProgressHolder07
+    {
+        internal static sbyte Invoke(HiddenAttributes group) => group.Dirtiness;
+    }
+    internal sealed class OrbitHolder
+    {
+        internal static void Invoke(HiddenAttributes2 copy, sbyte value) => copy.Dirtiness = value;
+    }
+    internal sealed class Sentinel084
+    {
+        internal static sbyte Invoke(HiddenAttributes group) => group.ImportantMatches;
+    }
+    internal sealed class SharedHolder44
+    {
+        internal static void Invoke(HiddenAttributes2 copy, sbyte value) => copy.ImportantMatches = value;
+    }
+    internal sealed class Accessor14
+    {
+        internal static sbyte Invoke(HiddenAttributes group) => group.InjuryProness;
+    }
+    internal sealed class TundraSlot
+    {
+        internal static void Invoke(HiddenAttributes2 copy, sbyte value) => copy.InjuryProness = value;
+    }
+    internal sealed partial class ServiceHolder99
+    {
+        internal static sbyte Invoke(HiddenAttributes group) => group.Versatility;
+    }
+    internal sealed class SingletonHolder50
+    {
+        internal static void Invoke(HiddenAttributes2 copy, sbyte value) => copy.Versatility = value;
+    }
+    internal sealed class SingletonHolder292
+    {
+        internal static MentalAttributes Invoke(Player player) => player.MentalAttributes;
+    }
+    internal sealed class ToastHolder
+    {
+        internal static MentalAttributes2 Access(PlayerStatic copy) => copy.MentalAttributes;
+    }
+    internal sealed class SharedInstanceHolder0297
+    {
+        internal static sbyte Invoke(MentalAttributes group) => group.Aggression;
+    }
+    internal sealed class SingletonHolder57
+    {
+        internal static void Invoke(MentalAttributes2 copy, sbyte value) => copy.Aggression = value;
+    }
+    internal sealed class SharedHolder092
+    {
+        internal static sbyte Invoke(MentalAttributes group) => group.Anticipation;
+    }
+    internal sealed class Accessor15
+    {
+        internal static void Invoke(MentalAttributes2 copy, sbyte value) => copy.Anticipation = value;
+    }
+    internal sealed class CobbleHolder
+    {
+        internal static sbyte Invoke(MentalAttributes group) => group.Bravery;
+    }
+    internal sealed class Registry70
+    {
+        internal static void Invoke(MentalAttributes2 copy, sbyte value) => copy.Bravery = value;
+    }
+    internal sealed class Accessor16
+    {
+        internal static sbyte Invoke(MentalAttributes group) => group.Composure;
+    }
+    internal sealed class SharedInstanceHolder01C2
+    {
+        internal static void Invoke(MentalAttributes2 copy, sbyte value) => copy.Composure = value;
+    }
+    internal sealed class InstanceHolder114
+    {
+        internal static sbyte Invoke(MentalAttributes group) => group.Concentration;
+    }
+    internal sealed class SharedHolder06
+    {
+        internal static void Invoke(MentalAttributes2 copy, sbyte value) => copy.Concentration = value;
+    }
+    internal sealed class VistaHolder
+    {
+        internal static sbyte Invoke(MentalAttributes group) => group.Vision;
+    }
+    internal sealed class StateHolderHundredEighteen
+    {
+        internal static void Invoke(MentalAttributes2 copy, sbyte value) => copy.Vision = value;
+    }
+    internal sealed class StaticHolder92
+    {
+        internal static sbyte Invoke(MentalAttributes group) => group.Decisions;
+    }
+    internal sealed class SharedHolder033
+    {
+        internal static void Invoke(MentalAttributes2 copy, sbyte value) => copy.Decisions = value;
+    }
+    internal sealed class SingletonHolder062
+    {
+        internal static sbyte Invoke(MentalAttributes group) => group.Determination;
+    }
+    internal sealed class WealdHolder
+    {
+        internal static void Invoke(MentalAttributes2 copy, sbyte value) => copy.Determination = value;
+    }
+    internal sealed class InstanceHolder58
+    {
+        internal static sbyte Invoke(MentalAttributes group) => group.Flair;
+    }
+    internal sealed class Accessor17
+    {
+        internal static void Invoke(MentalAttributes2 copy, sbyte value) => copy.Flair = value;
+    }
+    internal sealed class SharedHolder32
+    {
+        internal static sbyte Invoke(MentalAttributes group) => group.Leadership;
+    }
+    internal sealed class StaticHolder63
+    {
+        internal static void Invoke(MentalAttributes2 copy, sbyte value) => copy.Leadership = value;
+    }
+    internal sealed class TextFieldHolder
+    {
+        internal static sbyte Invoke(MentalAttributes group) => group.OffTheBall;
+    }
+    internal sealed class InstanceHolder85
+    {
+        internal static void Invoke(MentalAttributes2 copy, sbyte value) => copy.OffTheBall = value;
+    }
+    internal sealed class WaypointHolder
+    {
+        internal static sbyte Invoke(MentalAttributes group) => group.Positioning;
+    }
+    internal sealed class TimberHolder
+    {
+        internal static void Invoke(MentalAttributes2 copy, sbyte value) => copy.Positioning = value;
+    }
+    internal sealed class SharedInstanceHolder028E
+    {
+        internal static sbyte Invoke(MentalAttributes group) => group.Teamwork;
+    }
+    internal sealed class SingletonHolderE
+    {
+        internal static void Invoke(MentalAttributes2 copy, sbyte value) => copy.Teamwork = value;
+    }
+    internal sealed class SingletonTwentyTwo
+    {
+        internal static sbyte Invoke(MentalAttributes group) => group.Workrate;
+    }
+    internal sealed class IvoryHolder
+    {
+        internal static void Invoke(MentalAttributes2 copy, sbyte value) => copy.Workrate = value;
+    }
+    internal sealed class BrushHolder2
+    {
+        internal static PhysicalAttributes Invoke(Player player) => player.PhysicalAttributes;
+    }
+    internal sealed class TriggerHolder
+    {
+        internal static PhysicalAttributes2 Access(PlayerStatic copy) => copy.PhysicalAttributes;
+    }
+    internal sealed class LocaleTag
+    {
+        internal static sbyte Invoke(PhysicalAttributes group) => group.Acceleration;
+    }
+    internal sealed class SharedHolder079
+    {
+        internal static void Invoke(PhysicalAttributes2 copy, sbyte value) => copy.Acceleration = value;
+    }
+    internal sealed class SharedHolder23
+    {
+        internal static sbyte Invoke(PhysicalAttributes group) => group.Agility;
+    }
+    internal sealed class EmberBox
+    {
+        internal static void Invoke(PhysicalAttributes2 copy, sbyte value) => copy.Agility = value;
+    }
+    internal sealed class Accessor18
+    {
+        internal static sbyte Invoke(PhysicalAttributes group) => group.Balance;
+    }
+    internal sealed class SingletonHolder623
+    {
+        internal static void Invoke(PhysicalAttributes2 copy, sbyte value) => copy.Balance = value;
+    }
+    internal sealed class JettyHolder
+    {
+        internal static sbyte Invoke(PhysicalAttributes group) => group.Jumping;
+    }
+    internal sealed class SingletonHolderAf
+    {
+        internal static void Invoke(PhysicalAttributes2 copy, sbyte value) => copy.Jumping = value;
+    }
+    internal sealed class Sentinel090
+    {
+        internal static sbyte Invoke(PhysicalAttributes group) => group.LeftFoot;
+    }
+    internal sealed class SingletonHolder263
+    {
+        internal static void Invoke(PhysicalAttributes2 copy, sbyte value) => copy.LeftFoot = value;
+    }
+    internal sealed class InstanceHolder75
+    {
+        internal static sbyte Invoke(PhysicalAttributes group) => group.NaturalFitness;
+    }
+    internal sealed class BoulderHolder
+    {
+        internal static void Invoke(PhysicalAttributes2 copy, sbyte value) => copy.NaturalFitness = value;
+    }
+    internal sealed class DialogTag
+    {
+        internal static sbyte Invoke(PhysicalAttributes group) => group.Pace;
+    }
+    internal sealed class SingletonHolder643
+    {
+        internal static void Invoke(PhysicalAttributes2 copy, sbyte value) => copy.Pace = value;
+    }
+    internal sealed class SingletonHolder70
+    {
+        internal static sbyte Invoke(PhysicalAttributes group) => group.RightFoot;
+    }
+    internal sealed class KestrelAnchor
+    {
+        internal static void Invoke(PhysicalAttributes2 copy, sbyte value) => copy.RightFoot = value;
+    }
+    internal sealed class InstanceHolder43
+    {
+        internal static sbyte Invoke(PhysicalAttributes group) => group.Stamina;
+    }
+    internal sealed class SingletonHolder533
+    {
+        internal static void Invoke(PhysicalAttributes2 copy, sbyte value) => copy.Stamina = value;
+    }
+    internal sealed class InstanceHolder19
+    {
+        internal static sbyte Invoke(PhysicalAttributes group) => group.Strength;
+    }
+    internal sealed class Marker33
+    {
+        internal static void Invoke(PhysicalAttributes2 copy, sbyte value) => copy.Strength = value;
+    }
+    internal sealed class GlowTag
+    {
+        internal static PersonalityAttributes Invoke(Player player) => player.PersonalityAttributes;
+    }
+    internal sealed class SharedHolderEight
+    {
+        internal static PersonalityAttributes2 Access(PlayerStatic copy) => copy.PersonalityAttributes;
+    }
+    internal sealed class StaticHolder72
+    {
+        internal static sbyte Invoke(PersonalityAttributes group) => group.Adaptability;
+    }
+    internal sealed class SingletonHolder543
+    {
+        internal static void Invoke(PersonalityAttributes2 copy, sbyte value) => copy.Adaptability = value;
+    }
+    internal sealed class Registry5
+    {
+        internal static sbyte Invoke(PersonalityAttributes group) => group.Ambition;
+    }
+    internal sealed class InstanceHolder79
+    {
+        internal static void Invoke(PersonalityAttributes2 copy, sbyte value) => copy.Ambition = value;
+    }
+    internal sealed class SharedInstanceHolder0050
+    {
+        internal static sbyte Invoke(PersonalityAttributes group) => group.Loyalty;
+    }
+    internal sealed class StateHolderEightyFour
+    {
+        internal static void Invoke(PersonalityAttributes2 copy, sbyte value) => copy.Loyalty = value;
+    }
+    internal sealed class IslandHolder2
+    {
+        internal static sbyte Invoke(PersonalityAttributes group) => group.Pressure;
+    }
+    internal sealed class SharedInstanceHolder037D
+    {
+        internal static void Invoke(PersonalityAttributes2 copy, sbyte value) => copy.Pressure = value;
+    }
+    internal sealed class InstanceHolder072
+    {
+        internal static sbyte Invoke(PersonalityAttributes group) => group.Professional;
+    }
+    internal sealed class Sentinel022
+    {
+        internal static void Invoke(PersonalityAttributes2 copy, sbyte value) => copy.Professional = value;
+    }
+    internal sealed class QuayHolder2
+    {
+        internal static sbyte Invoke(PersonalityAttributes group) => group.Sportsmanship;
+    }
+    internal sealed class SharedHolder014
+    {
+        internal static void Invoke(PersonalityAttributes2 copy, sbyte value) => copy.Sportsmanship = value;
+    }
+    internal sealed class LagoonHolder2
+    {
+        internal static sbyte Invoke(PersonalityAttributes group) => group.Temperament;
+    }
+    internal sealed class SharedInstanceHolder38
+    {
+        internal static void Invoke(PersonalityAttributes2 copy, sbyte value) => copy.Temperament = value;
+    }
+    internal sealed class PersonalityScorer
+    {
+        internal static sbyte Invoke(PersonalityAttributes group) => group.Controversy;
+    }
+    internal sealed class SharedHolder73
+    {
+        internal static void Invoke(PersonalityAttributes2 copy, sbyte value) => copy.Controversy = value;
+    }
+}
