@@ -23,6 +23,8 @@ namespace FMRTE.Tests
 			Assert.Null(teams[1].Stadium);
 			Assert.Equal("Arcadia", club.Nation.Name);
 			Assert.Equal("Europa", club.Nation.Continent.Name);
+			Assert.Equal("Free Movement", club.Nation.Agreements[0].Name);
+			Assert.Equal(new DateTime(2016, 5, 15), teams[0].Leagues[0].End);
 
 			club.Level = 5;
 			Assert.Equal(5u, new Club(0x00412000).Level);

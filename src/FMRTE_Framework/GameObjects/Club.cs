@@ -77,6 +77,14 @@ namespace FMRTE_Framework.GameObjects
 
         public string Name => Text(Club_SF.Name);
 
+        /// <summary>
+        /// The name, and the record's address as the link that two club references are compared
+        /// by, in the form the stadium and contribution pages call them.
+        /// </summary>
+        public string getName() => Name;
+
+        public uint getLink() => address;
+
         public string ShortName => Text(Club_SF.ShortName);
 
         public string LongName => Text(Club_SF.LongName);
@@ -188,6 +196,8 @@ namespace FMRTE_Framework.GameObjects
         /// The other club of the contribution, the one that is not paying.
         /// </summary>
         public Club getFooClub() => new Club(FMRTE.GetGame().ReadUInt(address + WageContribution_SF.FooClub));
+
+        public void setFooClub(Club club) => FMRTE.GetGame().WriteUInt(club.Address, address + WageContribution_SF.FooClub);
 
         public int getPercentage() => FMRTE.GetGame().ReadInt(address + WageContribution_SF.Percentage);
 

@@ -100,6 +100,8 @@ namespace FMRTE_Framework.GameObjects
 
         public string Name => RecordLink.Name(address + City_SF.Name);
 
+        public string getName() => Name;
+
         public LocalRegion LocalRegion => RecordLink.Read(address + City_SF.LocalRegion, r => new LocalRegion(r));
 
         public Weather Weather => RecordLink.Read(address + City_SF.Weather, w => new Weather(w));
