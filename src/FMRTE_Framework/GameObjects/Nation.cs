@@ -15,6 +15,8 @@ namespace FMRTE_Framework.GameObjects
         internal const uint Continent = 0x0C;
         internal const uint Agreements = 0x10;
         internal const uint AgreementCount = 0x14;
+        internal const uint Teams = 0x18;
+        internal const uint TeamCount = 0x1C;
     }
 
     internal static class Continent_SF
@@ -78,6 +80,11 @@ namespace FMRTE_Framework.GameObjects
         public Continent Continent => RecordLink.Read(address + Nation_SF.Continent, c => new Continent(c));
 
         public Agreement[] Agreements => RecordArray.Read(address + Nation_SF.Agreements, address + Nation_SF.AgreementCount, a => new Agreement(a));
+
+        /// <summary>
+        /// The nation's own teams (the national sides), listed the way a club's teams are.
+        /// </summary>
+        public Team[] Teams => RecordArray.Read(address + Nation_SF.Teams, address + Nation_SF.TeamCount, t => new Team(t));
     }
 
     internal sealed class Continent : BaseObject
