@@ -42,6 +42,7 @@ namespace FMRTE.Tests
 			Assert.Equal("Coast", stadium.getCity().LocalRegion.Name);
 			Assert.Equal(5, stadium.getCity().Weather.ID);
 			Assert.Equal("Rovers", stadium.getOwnerClub().Name);
+			Assert.Null(stadium.getNearbyStadium());
 
 			var schedule = new StadiumUpgradeSchedule(0x00412900);
 			Assert.Equal(new DateTime(2015, 8, 1), schedule.StartDate);

@@ -99,14 +99,7 @@ namespace FMRTE_Framework.GameObjects
         /// </summary>
         public int ClubId => ID;
 
-        public Nation Nation
-        {
-            get
-            {
-                uint nation = FMRTE.GetGame().ReadUInt(address + Club_SF.Nation);
-                return nation == 0 ? null : new Nation(nation);
-            }
-        }
+        public Nation Nation => RecordLink.Read(address + Club_SF.Nation, n => new Nation(n));
 
         public Team[] Teams => RecordArray.Read(address + Club_SF.Teams, address + Club_SF.TeamCount, t => new Team(t));
 
@@ -127,14 +120,7 @@ namespace FMRTE_Framework.GameObjects
 
         public Club Club => new Club(FMRTE.GetGame().ReadUInt(address + Team_SF.Club));
 
-        public Stadium Stadium
-        {
-            get
-            {
-                uint stadium = FMRTE.GetGame().ReadUInt(address + Team_SF.Stadium);
-                return stadium == 0 ? null : new Stadium(stadium);
-            }
-        }
+        public Stadium Stadium => RecordLink.Read(address + Team_SF.Stadium, s => new Stadium(s));
 
         public League[] Leagues => RecordArray.Read(address + Team_SF.Leagues, address + Team_SF.LeagueCount, l => new League(l));
     }

@@ -2,7 +2,8 @@
  * A stadium in the running game's memory, with its stands and the kinds the stadium page offers
  * for its pitch, state and matches. Each member reads or writes at the record's address plus a
  * field offset from Stadium_SF or StadiumStand_SF; links to the city, the owning club and a nearby
- * stadium are pointers to those records. StadiumUpgradeSchedule_SF lays out a scheduled rebuild.
+ * stadium are pointers to those records, read as null where the pointer is zero, which leaves the
+ * page's link buttons blank. StadiumUpgradeSchedule_SF lays out a scheduled rebuild.
  */
 using System;
 using System.Windows.Media;
@@ -71,15 +72,15 @@ namespace FMRTE_Framework.GameObjects
         /// </summary>
         public void setName(string name) => MemoryAccess.WriteString(At(MemoryAccess.ReadUInt32(At(address + Stadium_SF.Name))), name, getName().Length + 1);
 
-        public City getCity() => new City(FMRTE.GetGame().ReadUInt(address + Stadium_SF.City));
+        public City getCity() => RecordLink.Read(address + Stadium_SF.City, c => new City(c));
 
         public void setCity(City city) => FMRTE.GetGame().WriteUInt(city.Address, address + Stadium_SF.City);
 
-        public Club getOwnerClub() => new Club(FMRTE.GetGame().ReadUInt(address + Stadium_SF.OwnerClub));
+        public Club getOwnerClub() => RecordLink.Read(address + Stadium_SF.OwnerClub, c => new Club(c));
 
         public void setOwnerClub(Club club) => FMRTE.GetGame().WriteUInt(club.Address, address + Stadium_SF.OwnerClub);
 
-        public Stadium getNearbyStadium() => new Stadium(FMRTE.GetGame().ReadUInt(address + Stadium_SF.NearbyStadium));
+        public Stadium getNearbyStadium() => RecordLink.Read(address + Stadium_SF.NearbyStadium, n => new Stadium(n));
 
         public void setNearbyStadium(Stadium stadium) => FMRTE.GetGame().WriteUInt(stadium.Address, address + Stadium_SF.NearbyStadium);
 
