@@ -27,11 +27,18 @@ namespace FMRTE_Framework.GameObjects
     internal static class Award_SF
     {
         internal const uint Name = 0x08;
+        internal const uint Nation = 0x0C;
+        internal const uint Continent = 0x10;
+        internal const uint Competition = 0x14;
     }
 
     internal static class MediaSource_SF
     {
         internal const uint Name = 0x08;
+        internal const uint Path = 0x0C;
+        internal const uint Style = 0x10;
+        internal const uint Scope = 0x11;
+        internal const uint Period = 0x12;
     }
 
     internal static class GameCurrency_SF
@@ -112,6 +119,15 @@ namespace FMRTE_Framework.GameObjects
         public Award(uint address) : base(address) { }
 
         public string Name => RecordLink.Name(address + Award_SF.Name);
+
+        /// <summary>
+        /// The nation, continent and competition the award belongs to; null where it has none.
+        /// </summary>
+        public Nation Nation => RecordLink.Read(address + Award_SF.Nation, n => new Nation(n));
+
+        public Continent Continent => RecordLink.Read(address + Award_SF.Continent, c => new Continent(c));
+
+        public League Competition => RecordLink.Read(address + Award_SF.Competition, l => new League(l));
     }
 
     internal sealed class MediaSource : BaseObject
@@ -119,6 +135,56 @@ namespace FMRTE_Framework.GameObjects
         public MediaSource(uint address) : base(address) { }
 
         public string Name => RecordLink.Name(address + MediaSource_SF.Name);
+
+        public string Path => RecordLink.Name(address + MediaSource_SF.Path);
+
+        /// <summary>
+        /// The three kinds the media page offers in its dropdowns and writes back on save.
+        /// </summary>
+        public MediaStyle Style
+        {
+            get { return (MediaStyle)MemoryAccess.ReadMemoryByte(FlagSetFactory.CreateFlagSetFromUInt(address + MediaSource_SF.Style)); }
+            set { MemoryAccess.WriteMemoryValue((byte)value, FlagSetFactory.CreateFlagSetFromUInt(address + MediaSource_SF.Style)); }
+        }
+
+        public MediaScope Scope
+        {
+            get { return (MediaScope)MemoryAccess.ReadMemoryByte(FlagSetFactory.CreateFlagSetFromUInt(address + MediaSource_SF.Scope)); }
+            set { MemoryAccess.WriteMemoryValue((byte)value, FlagSetFactory.CreateFlagSetFromUInt(address + MediaSource_SF.Scope)); }
+        }
+
+        public MediaPeriod Period
+        {
+            get { return (MediaPeriod)MemoryAccess.ReadMemoryByte(FlagSetFactory.CreateFlagSetFromUInt(address + MediaSource_SF.Period)); }
+            set { MemoryAccess.WriteMemoryValue((byte)value, FlagSetFactory.CreateFlagSetFromUInt(address + MediaSource_SF.Period)); }
+        }
+    }
+
+    /// <summary>
+    /// A media source's style, scope and period, one byte each in the record; the media page
+    /// fills its dropdowns with every value of each.
+    /// </summary>
+    internal enum MediaStyle : byte
+    {
+        Tabloid,
+        Broadsheet,
+        Specialist
+    }
+
+    internal enum MediaScope : byte
+    {
+        Local,
+        Regional,
+        National,
+        Continental,
+        Worldwide
+    }
+
+    internal enum MediaPeriod : byte
+    {
+        Daily,
+        Weekly,
+        Monthly
     }
 
     sealed partial class GameCurrency
