@@ -41,6 +41,7 @@ namespace FMRTE.Tests
 			Assert.Equal(new DateTime(1990, 8, 1), stadium.getConstructed());
 			Assert.Equal("Coast", stadium.getCity().LocalRegion.Name);
 			Assert.Equal(5, stadium.getCity().Weather.ID);
+			Assert.Equal("Summer", stadium.getCity().Weather.Seasons[0].Name);
 			Assert.Equal("Rovers", stadium.getOwnerClub().Name);
 			Assert.Null(stadium.getNearbyStadium());
 

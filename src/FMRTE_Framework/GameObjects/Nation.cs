@@ -1,7 +1,7 @@
 /*
  * Nations, continents and the places inside them as records in the running game's memory: the
- * nation's continent and agreements, a city's local region and weather, and the scouting
- * preferences and agreement entries that point at a nation or continent. Each member reads or
+ * nation's continent and agreements, a city's local region and weather, a weather's seasons, and
+ * the scouting preferences and agreement entries that point at a nation or continent. Each member reads or
  * writes at the record's address plus a field offset from the kind's _SF class; links to other
  * records are pointers, read as null where the pointer is zero.
  */
@@ -34,6 +34,18 @@ namespace FMRTE_Framework.GameObjects
         internal const uint Name = 0x08;
         internal const uint LocalRegion = 0x0C;
         internal const uint Weather = 0x10;
+    }
+
+    internal static class Weather_SF
+    {
+        internal const uint Name = 0x08;
+        internal const uint Seasons = 0x0C;
+        internal const uint SeasonCount = 0x10;
+    }
+
+    internal static class Season_SF
+    {
+        internal const uint Name = 0x08;
     }
 
     internal static class LocalRegion_SF
@@ -124,6 +136,20 @@ namespace FMRTE_Framework.GameObjects
     internal sealed class Weather : BaseObject
     {
         public Weather(uint address) : base(address) { }
+
+        public string Name => RecordLink.Name(address + Weather_SF.Name);
+
+        /// <summary>
+        /// The weather's seasons, each with its own page on the weather tab.
+        /// </summary>
+        public System.Collections.Generic.List<Season> Seasons => new System.Collections.Generic.List<Season>(RecordArray.Read(address + Weather_SF.Seasons, address + Weather_SF.SeasonCount, s => new Season(s)));
+    }
+
+    internal sealed class Season : BaseObject
+    {
+        public Season(uint address) : base(address) { }
+
+        public string Name => RecordLink.Name(address + Season_SF.Name);
     }
 
     /// <summary>
