@@ -16,6 +16,7 @@ namespace FMRTE.Tests
 			var club = new Club(0x00412000);
 			Assert.Equal(7, club.ClubId);
 			Assert.Equal("Rovers Athletic", club.IdName);
+			Assert.Equal("Rovers", club.ToString());
 			Team[] teams = club.Teams;
 			Assert.Equal(new[] { 71, 72 }, Array.ConvertAll(teams, t => t.ID));
 			Assert.Equal(club, teams[1].Club);

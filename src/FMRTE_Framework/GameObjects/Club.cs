@@ -111,6 +111,11 @@ namespace FMRTE_Framework.GameObjects
 
         public int UIDAffiliationType => FMRTE.GetGame().ReadInt(address + Club_SF.UIDAffiliationType);
 
+        /// <summary>
+        /// The name, as the notification descriptions show a watched club.
+        /// </summary>
+        public override string ToString() => Name;
+
         public List<KitAndColours> KitsAndColours => new List<KitAndColours>(RecordArray.Read(address + Club_SF.Kits, address + Club_SF.KitCount, k => new KitAndColours(k)));
     }
 

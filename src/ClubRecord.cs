@@ -1,0 +1,11 @@
+/*
+ * One notification: what a subscription reports when a watched club or person changes. The
+ * notification centre keeps these in its list, saves that list as XML and shows each in the tray
+ * balloon; a subscription's GetTarget makes one. The notification code reads and fills it.
+ */
+namespace App2
+{
+    public class ClubRecord
+    {
+    }
+}
