@@ -49,7 +49,7 @@ namespace App2 {
     internal sealed class ServiceHolder11 {
         protected internal static readonly ServiceHolder11 Instance;
     }
-    internal sealed class ServiceHolder12 {
+    internal sealed partial class ServiceHolder12 {
         /// <summary>
         /// Instance and Shared are two independent fields of the same type. Setting one never sets
         /// the other, so code that reads through different names can see different values.
@@ -360,7 +360,7 @@ namespace App2 {
     internal sealed class ServiceHolder93 {
         protected internal static readonly ServiceHolder93 Instance;
     }
-    internal sealed class ServiceHolder94 {
+    internal sealed partial class ServiceHolder94 {
         protected internal static readonly ServiceHolder94 Instance;
         internal static readonly ServiceHolder94 Shared;
     }

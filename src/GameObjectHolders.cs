@@ -1,7 +1,8 @@
 /*
- * Small members that the game-object code calls by name: the "no object" value that lists and
- * links are compared with, and the comparer that tells when a lookup found nothing. Each passes
- * straight through to BaseObject's own equality.
+ * Small members that the game-object code calls by name: the "no object" values that lists and
+ * links are compared with, the comparers that tell when a lookup found nothing or something (each
+ * passes straight through to BaseObject's own equality), and the lookups that make a region or a
+ * nation of the address a record links to.
  */
 using FMRTE_Framework.GameObjects;
 
@@ -11,6 +12,39 @@ namespace App2
     {
         // The value a search gives when it finds no record; never set, so it stays empty.
         internal static BaseObject Value;
+    }
+    // BaseObjectEqualityComparer repeats the one in MultimediaTimer_cs.cs, which is not yet in
+    // the build; one copy goes when that file comes in.
+    internal sealed class BaseObjectEqualityComparer
+    {
+        /// <summary>
+        /// Sameness, including how null arguments are treated, is decided entirely by
+        /// BaseObject.IsSameValue.
+        /// </summary>
+        internal static bool AreSameBaseObject(FMRTE_Framework.GameObjects.BaseObject value, FMRTE_Framework.GameObjects.BaseObject other) => FMRTE_Framework.GameObjects.BaseObject.IsSameValue(value, other);
+    }
+    internal sealed class ObjectHolder
+    {
+        // The "nothing" value that converters give back and watches start from; never set.
+        internal static object Value;
+    }
+    internal sealed class LocalRegionHolder
+    {
+        // The region a name record gives when its link is flagged as empty; never set.
+        internal static LocalRegion Region;
+    }
+    internal sealed class NationHolder
+    {
+        // The nation a name record gives when its link is flagged as empty; never set.
+        internal static Nation Value;
+    }
+    internal sealed class DefaultHolder142
+    {
+        internal static LocalRegion Lookup(uint address) => new LocalRegion(address);
+    }
+    internal sealed class NationLookup
+    {
+        internal static Nation Lookup(uint address) => new Nation(address);
     }
     internal sealed class BaseObjectComparer
     {

@@ -2,13 +2,36 @@
  * Small members that the people code calls by name: for PlayerStatic, the getters that give a
  * player's rating group and one rating of a group, the accessors that give a copy's container,
  * and the setters that store one rating in it; for TransferRow, the readers of a player's
- * transfer and the setters of the row's columns. Each passes straight through to the member its
- * name implies and keeps no state.
+ * transfer, its teams' clubs and their names, the setters of the row's columns, and the row's
+ * OnPropertyChanged. Each passes straight through to the member its
+ * name implies and keeps no state. ByteTable2 and ConfigValues3 are the field offsets of an
+ * unhappiness record and of a tactic familiarity slot, literal constants as in the X_SF classes.
  */
 using FMRTE_Framework.GameObjects;
 
 namespace App2
 {
+    internal static class ByteTable2
+    {
+        internal const byte ByteValue1 = 0x8;
+        internal const byte ByteValue2 = 0xC;
+        internal const byte ByteValue3 = 0x10;
+        internal const byte ByteValue4 = 0x12;
+    }
+    internal static class ConfigValues3
+    {
+        internal const byte ConfigByte01 = 0x0;
+        internal const byte ConfigByte02 = 0x1;
+        internal const byte ConfigByte03 = 0x2;
+        internal const byte ConfigByte04 = 0x3;
+        internal const byte ConfigByte05 = 0x4;
+        internal const byte ConfigByte06 = 0x5;
+        internal const byte ConfigByte07 = 0x6;
+        internal const byte ConfigByte08 = 0x7;
+        internal const byte ConfigInt01 = 0x8;
+        internal const byte ConfigInt02 = 0xC;
+        internal const byte ConfigShort01 = 0x10;
+    }
     internal sealed class YewHolder2
     {
         internal static int Invoke(Player player) => player.Age;
@@ -692,5 +715,84 @@ namespace App2
     internal sealed class SharedHolder73
     {
         internal static void Invoke(PersonalityAttributes2 copy, sbyte value) => copy.Controversy = value;
+    }
+    internal sealed class ProgressHolder119
+    {
+        internal static Transfer cefe06c18297b69e4778931c3a18900a9(Player player) => player.Transfer;
+    }
+    internal sealed partial class ServiceHolder94
+    {
+        internal static string cefe06c18297b69e4778931c3a18900a9(Player player) => player.Fullname;
+    }
+    internal sealed class ProgressHolder13
+    {
+        internal static TransferInfo cefe06c18297b69e4778931c3a18900a9(Transfer transfer) => transfer.Info;
+    }
+    internal sealed class ConstantHolder082
+    {
+        internal static TransferDate cefe06c18297b69e4778931c3a18900a9(Transfer transfer) => transfer.Date;
+    }
+    internal sealed class SharedInstanceHolder03ED
+    {
+        internal static Team cefe06c18297b69e4778931c3a18900a9(TransferInfo info) => info.From;
+    }
+    internal sealed class RulerHolder
+    {
+        internal static Team cefe06c18297b69e4778931c3a18900a9(TransferInfo info) => info.To;
+    }
+    internal sealed class YarrowCache
+    {
+        internal static int cefe06c18297b69e4778931c3a18900a9(TransferInfo info) => info.Fee;
+    }
+    internal sealed class InstanceHolder462
+    {
+        internal static TransferType cefe06c18297b69e4778931c3a18900a9(TransferInfo info) => info.Type;
+    }
+    internal sealed class ProgressHolder109
+    {
+        internal static System.DateTime cefe06c18297b69e4778931c3a18900a9(TransferDate date) => date.Date;
+    }
+    internal sealed class TextTag
+    {
+        internal static Club cefe06c18297b69e4778931c3a18900a9(Team team) => team.Club;
+    }
+    internal sealed partial class ServiceHolder12
+    {
+        internal static string cefe06c18297b69e4778931c3a18900a9(Club club) => club.ShortName;
+    }
+    internal sealed class DefaultHolder164
+    {
+        internal static void c7b3d4b8209eb30b9e9eaccddd3480ffd(TransferRow row, string value) => row.DisplayedName = value;
+    }
+    internal sealed class OnyxAnchor
+    {
+        internal static void c7b3d4b8209eb30b9e9eaccddd3480ffd(TransferRow row, uint value) => row.PlayerAdd = value;
+    }
+    internal sealed class CairnHolder
+    {
+        internal static void c7b3d4b8209eb30b9e9eaccddd3480ffd(TransferRow row, string value) => row.SellerTeam = value;
+    }
+    internal sealed class SharedHolderAb
+    {
+        internal static void c7b3d4b8209eb30b9e9eaccddd3480ffd(TransferRow row, string value) => row.BuyerTeam = value;
+    }
+    internal sealed class DumperCatalog
+    {
+        internal static void c7b3d4b8209eb30b9e9eaccddd3480ffd(TransferRow row, System.DateTime value) => row.Date = value;
+    }
+    internal sealed class DefaultHolder05
+    {
+        internal static void c7b3d4b8209eb30b9e9eaccddd3480ffd(TransferRow row, int value) => row.Value = value;
+    }
+    internal sealed class DefaultHolder12
+    {
+        internal static void c7b3d4b8209eb30b9e9eaccddd3480ffd(TransferRow row, string value) => row.TransferType = value;
+    }
+    internal sealed partial class TransferRow
+    {
+        /// <summary>
+        /// Raises PropertyChanged for the named column, as each display setter asks.
+        /// </summary>
+        private void OnPropertyChanged(string name) => this.propertyChanged?.Invoke(this, new System.ComponentModel.PropertyChangedEventArgs(name));
     }
 }

@@ -62,6 +62,21 @@ namespace FMRTE.Tests
 		}
 
 		[Fact]
+		public void ATransferRowShowsThePlayersDeal()
+		{
+			GameImage.Load();
+			var row = new TransferRow(new Player(PlayerAt));
+			Assert.Equal("Tomi", row.DisplayedName);
+			Assert.Equal(PlayerAt, row.PlayerAdd);
+			Assert.Equal("ROV", row.SellerTeam);
+			Assert.Equal("ROV", row.BuyerTeam);
+			Assert.Equal(new DateTime(2015, 8, 15), row.Date);
+			Assert.Equal(2500000, row.Value);
+			Assert.Equal("1", row.TransferType);
+			Assert.Equal(0x00410200u, row.Transfer.Info.Player.Address);
+		}
+
+		[Fact]
 		public void ScoutPersonalityTotalsWeighPositiveAndNegativeTraits()
 		{
 			var scout = new ScoutPersonalityAttributes { Weight = 2, Trait1 = 3, Trait2 = 4, Trait3 = -5 };

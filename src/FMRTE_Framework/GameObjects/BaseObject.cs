@@ -30,9 +30,21 @@ namespace FMRTE_Framework.GameObjects
         }
 
         /// <summary>
-        /// The record's address as the name and nation links of a record use it.
+        /// The record's address under the other names its readers use: the name and nation links
+        /// (Pointer), the database trace and tactic familiarity (BaseAddress), and unhappiness
+        /// (CurrentAddress).
         /// </summary>
         public uint Pointer
+        {
+            get { return address; }
+        }
+
+        public uint BaseAddress
+        {
+            get { return address; }
+        }
+
+        public uint CurrentAddress
         {
             get { return address; }
         }

@@ -15,6 +15,7 @@ namespace FMRTE_Framework.GameObjects
         internal const uint DateOfBirth = Person_SF.DateOfBirth;
         internal const uint CurrentAbility = 0x20;
         internal const uint PotentialAbility = 0x22;
+        internal const uint Transfer = 0x24;
     }
 
     internal class Player : Person
@@ -34,6 +35,13 @@ namespace FMRTE_Framework.GameObjects
             get { return MemoryAccess.ReadShort(FlagSetFactory.CreateFlagSetFromUInt(address + Player_SF.PotentialAbility)); }
             set { MemoryAccess.WriteShort(value, FlagSetFactory.CreateFlagSetFromUInt(address + Player_SF.PotentialAbility)); }
         }
+
+        /// <summary>
+        /// The player's address, under the name TransferRow reads it by.
+        /// </summary>
+        internal uint c48db5a7083b781b2026a905364de377b => address;
+
+        public Transfer Transfer => new Transfer(FMRTE.GetGame().ReadUInt(address + Player_SF.Transfer));
 
         public Positions Positions => new Positions(address);
 
