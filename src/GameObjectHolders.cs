@@ -2,7 +2,8 @@
  * Small members that the game-object code calls by name: the "no object" values that lists and
  * links are compared with, the comparers that tell when a lookup found nothing or something (each
  * passes straight through to BaseObject's own equality), and the lookups that make a region or a
- * nation of the address a record links to.
+ * nation of the address a record links to. CappedList is the list type that a record's
+ * sub-lists (injuries, unhappiness, debts) and the database's capped lists are kept in.
  */
 using FMRTE_Framework.GameObjects;
 
@@ -53,5 +54,27 @@ namespace App2
         /// search found nothing, and the caller then looks elsewhere.
         /// </summary>
         internal static bool IsDifferentObject(BaseObject value, BaseObject other) => value == other;
+    }
+    internal class CappedList<T> : System.Collections.Generic.List<T>
+    {
+        internal CappedList()
+        {
+        }
+
+        /// <summary>
+        /// The cap is the list's starting capacity.
+        /// </summary>
+        internal CappedList(int cap) : base(cap)
+        {
+        }
+
+        /// <summary>
+        /// Leaves item as the only entry, as the language page does when it cuts a list to one.
+        /// </summary>
+        internal void SetSingle(T item)
+        {
+            Clear();
+            Add(item);
+        }
     }
 }

@@ -45,6 +45,28 @@ namespace FMRTE.Tests
 		}
 
 		[Fact]
+		public void AStaffMemberAndThePlayersListsAreRead()
+		{
+			GameImage.Load();
+			var staff = new Staff(0x00410600);
+			Assert.Equal("Lars Holm", staff.Fullname);
+			Assert.Equal(44, staff.Age);
+			Assert.Equal(9003u, staff.UniqueId);
+			Assert.Equal(4, (int)staff.Job);
+			Assert.Equal("Rovers", staff.Team.Club.Name);
+			Assert.Equal(18, staff.PersonalityAttributes.Ambition);
+			Assert.Equal(new[] { "English" }, Array.ConvertAll(staff.Languages, l => l.Name));
+
+			var player = new Player(PlayerAt);
+			Assert.Equal(new[] { "Norwegian", "English" }, Array.ConvertAll(player.Languages, l => l.Name));
+			var injury = Assert.Single(player.GetPlayerInjuries());
+			Assert.Equal("Broken ankle", injury.Injury.Name);
+			Assert.Equal(31, injury.Injury.Id);
+			Assert.Equal(new DateTime(2015, 8, 1), injury.EndDate);
+			Assert.Equal("Ana Ruiz", player.PlayerAgent.Fullname);
+		}
+
+		[Fact]
 		public void PlayerStaticCopiesEveryGroup()
 		{
 			GameImage.Load();

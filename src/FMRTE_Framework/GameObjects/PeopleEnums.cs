@@ -1,6 +1,7 @@
 /*
  * The kinds that people's records store as small numbers: a deal's kind, a contract clause's
- * kind, a squad number's kind and an unhappiness record's kind. Only the names that the code uses
+ * kind, a squad number's kind, an unhappiness record's kind, a staff member's job, a player's
+ * positions and general positions, and a tactic role and its duty. Only the names that the code uses
  * are given; the rest of the stored values show as their numbers.
  */
 namespace FMRTE_Framework.GameObjects
@@ -30,5 +31,31 @@ namespace FMRTE_Framework.GameObjects
         MissionPenalized,
         MissionDelayed,
         MissionDifficultyIncreased
+    }
+
+    internal enum JobType : byte
+    {
+    }
+
+    internal enum EnumPlayerPositions
+    {
+        GK, SW, DL, DC, DR, WBL, WBR, DM, DMC, ML, MC, MR, AML, AMC, AMR, AMCL, AMCR, FS, TS, ST, Center
+    }
+
+    internal enum EnumPlayerGeneralPositions
+    {
+        NOPOSITION, Unknown, Goalkeeper, CentreBack, WingBack, DefensiveWingBack, CentreDefensiveMidfield,
+        CentreMidfield, SupportingForward, CentreForward, Striker,
+        goalkeeper, centre_backs, left_fullback, right_fullback, wing_backs, defensive_midfielders,
+        central_midfielders, left_midfielders, right_midfielders, attacking_midfielders,
+        centre_attacking_midfielders, strikers
+    }
+
+    internal enum PositionRole
+    {
+    }
+
+    internal enum RoleDuty
+    {
     }
 }

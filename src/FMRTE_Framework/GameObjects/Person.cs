@@ -2,7 +2,7 @@
  * One person in the running game's memory: the part that players, staff and the other people
  * share. Each property reads or writes its value at the record's address plus a field offset
  * from Person_SF; the names are pointers to text, the birth date is in the game's date format,
- * and the personality ratings lie in the record itself.
+ * the personality ratings lie in the record itself, and the languages are a list of records.
  */
 using System;
 using App2;
@@ -17,6 +17,9 @@ namespace FMRTE_Framework.GameObjects
         internal const uint SecondName = 0xC;
         internal const uint CommonName = 0x10;
         internal const uint DateOfBirth = 0x14;
+        internal const uint UniqueId = 0x18;
+        internal const uint Languages = 0x1C;
+        internal const uint LanguageCount = 0xA0;
     }
 
     internal class Person : BaseObject
@@ -24,6 +27,17 @@ namespace FMRTE_Framework.GameObjects
         public Person(uint address) : base(address)
         {
         }
+
+        /// <summary>
+        /// The ID under the name the player list's copy command reads.
+        /// </summary>
+        public int id => ID;
+
+        public uint UniqueId => FMRTE.GetGame().ReadUInt(address + Person_SF.UniqueId);
+
+        public Language[] Languages => RecordArray.Read(address + Person_SF.Languages, address + Person_SF.LanguageCount, l => new Language(l));
+
+        public int LanguageCount => FMRTE.GetGame().ReadInt(address + Person_SF.LanguageCount);
 
         public string FirstName
         {

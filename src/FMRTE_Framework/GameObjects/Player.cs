@@ -1,6 +1,6 @@
 /*
- * One player in the running game's memory: a person with abilities and the rating groups the
- * player pages edit. Each group is a view on the player's own record at the group's offsets.
+ * One player in the running game's memory: a person with abilities, an agent, a transfer and
+ * injuries, and the rating groups the player pages edit. Each group is a view on the player's own record at the group's offsets.
  */
 using App2;
 
@@ -16,6 +16,11 @@ namespace FMRTE_Framework.GameObjects
         internal const uint CurrentAbility = 0x20;
         internal const uint PotentialAbility = 0x22;
         internal const uint Transfer = 0x24;
+        internal const uint Agent = 0x28;
+        internal const uint Injuries = 0x2C;
+        internal const uint InjuryCount = 0x30;
+        internal const uint Languages = Person_SF.Languages;
+        internal const uint LanguageCount = Person_SF.LanguageCount;
     }
 
     internal class Player : Person
@@ -40,6 +45,21 @@ namespace FMRTE_Framework.GameObjects
         /// The player's address, under the name TransferRow reads it by.
         /// </summary>
         internal uint c48db5a7083b781b2026a905364de377b => address;
+
+        public static Player GetPlayer(uint address) => new Player(address);
+
+        public Agent PlayerAgent => new Agent(FMRTE.GetGame().ReadUInt(address + Player_SF.Agent));
+
+        /// <summary>
+        /// The player's injuries, read from the game's list each time.
+        /// </summary>
+        public CappedList<PlayerInjury> GetPlayerInjuries()
+        {
+            PlayerInjury[] injuries = RecordArray.Read(address + Player_SF.Injuries, address + Player_SF.InjuryCount, i => new PlayerInjury(i));
+            CappedList<PlayerInjury> list = new CappedList<PlayerInjury>(injuries.Length);
+            list.AddRange(injuries);
+            return list;
+        }
 
         public Transfer Transfer => new Transfer(FMRTE.GetGame().ReadUInt(address + Player_SF.Transfer));
 
