@@ -99,6 +99,22 @@ namespace FMRTE.Tests
 		}
 
 		[Fact]
+		public void ANameAndAnUnhappinessAreEditedInPlace()
+		{
+			GameImage.Load();
+			MemoryAccess.WriteString(FlagSetFactory.CreateFlagSetFromUInt(0x00410A00), "Smith", 6);
+			var name = new PersonName(0x00410A00);
+			name.PaddedName = "Li";
+			Assert.Equal("Li   ", name.PaddedName);
+
+			var unhappiness = new PlayerUnhappiness(0x00410A40);
+			unhappiness.EndDate = new DateTime(2016, 1, 31);
+			unhappiness.Type = UnhappinessType.MissionDelayed;
+			Assert.Equal(new DateTime(2016, 1, 31), new PlayerUnhappiness(0x00410A40).EndDate);
+			Assert.Equal(UnhappinessType.MissionDelayed, new PlayerUnhappiness(0x00410A40).Type);
+		}
+
+		[Fact]
 		public void ScoutPersonalityTotalsWeighPositiveAndNegativeTraits()
 		{
 			var scout = new ScoutPersonalityAttributes { Weight = 2, Trait1 = 3, Trait2 = 4, Trait3 = -5 };
