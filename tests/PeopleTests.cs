@@ -45,6 +45,28 @@ namespace FMRTE.Tests
 		}
 
 		[Fact]
+		public void AStaffMemberAndThePlayersListsAreRead()
+		{
+			GameImage.Load();
+			var staff = new Staff(0x00410600);
+			Assert.Equal("Lars Holm", staff.Fullname);
+			Assert.Equal(44, staff.Age);
+			Assert.Equal(9003u, staff.UniqueId);
+			Assert.Equal(4, (int)staff.Job);
+			Assert.Equal("Rovers", staff.Team.Club.Name);
+			Assert.Equal(18, staff.PersonalityAttributes.Ambition);
+			Assert.Equal(new[] { "English" }, Array.ConvertAll(staff.Languages, l => l.Name));
+
+			var player = new Player(PlayerAt);
+			Assert.Equal(new[] { "Norwegian", "English" }, Array.ConvertAll(player.Languages, l => l.Name));
+			var injury = Assert.Single(player.GetPlayerInjuries());
+			Assert.Equal("Broken ankle", injury.Injury.Name);
+			Assert.Equal(31, injury.Injury.Id);
+			Assert.Equal(new DateTime(2015, 8, 1), injury.EndDate);
+			Assert.Equal("Ana Ruiz", player.PlayerAgent.Fullname);
+		}
+
+		[Fact]
 		public void PlayerStaticCopiesEveryGroup()
 		{
 			GameImage.Load();
@@ -59,6 +81,37 @@ namespace FMRTE.Tests
 			Assert.Equal(13, copy.HiddenAttributes.Consistency);
 			Assert.Equal(3, copy.GoalKeeperAttributes.Throwing);
 			Assert.Equal(-2, copy.PersonalityAttributes.Controversy);
+		}
+
+		[Fact]
+		public void ATransferRowShowsThePlayersDeal()
+		{
+			GameImage.Load();
+			var row = new TransferRow(new Player(PlayerAt));
+			Assert.Equal("Tomi", row.DisplayedName);
+			Assert.Equal(PlayerAt, row.PlayerAdd);
+			Assert.Equal("ROV", row.SellerTeam);
+			Assert.Equal("ROV", row.BuyerTeam);
+			Assert.Equal(new DateTime(2015, 8, 15), row.Date);
+			Assert.Equal(2500000, row.Value);
+			Assert.Equal("1", row.TransferType);
+			Assert.Equal(0x00410200u, row.Transfer.Info.Player.Address);
+		}
+
+		[Fact]
+		public void ANameAndAnUnhappinessAreEditedInPlace()
+		{
+			GameImage.Load();
+			MemoryAccess.WriteString(FlagSetFactory.CreateFlagSetFromUInt(0x00410A00), "Smith", 6);
+			var name = new PersonName(0x00410A00);
+			name.PaddedName = "Li";
+			Assert.Equal("Li   ", name.PaddedName);
+
+			var unhappiness = new PlayerUnhappiness(0x00410A40);
+			unhappiness.EndDate = new DateTime(2016, 1, 31);
+			unhappiness.Type = UnhappinessType.MissionDelayed;
+			Assert.Equal(new DateTime(2016, 1, 31), new PlayerUnhappiness(0x00410A40).EndDate);
+			Assert.Equal(UnhappinessType.MissionDelayed, new PlayerUnhappiness(0x00410A40).Type);
 		}
 
 		[Fact]
