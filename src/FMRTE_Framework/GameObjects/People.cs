@@ -106,8 +106,6 @@ namespace FMRTE_Framework.GameObjects
         {
         }
 
-        public uint PlayerId => address;
-
         public uint PlayerPtr => address;
 
         public uint PlayerPointer => address;

@@ -33,6 +33,13 @@ namespace FMRTE_Framework.GameObjects
         /// </summary>
         public int id => ID;
 
+        /// <summary>
+        /// The record's address under the names the database load and the staff editor read.
+        /// </summary>
+        public uint PersonAddress => address;
+
+        public uint pointer => address;
+
         public uint UniqueId => FMRTE.GetGame().ReadUInt(address + Person_SF.UniqueId);
 
         public Language[] Languages => RecordArray.Read(address + Person_SF.Languages, address + Person_SF.LanguageCount, l => new Language(l));

@@ -46,6 +46,11 @@ namespace FMRTE_Framework.GameObjects
         /// </summary>
         internal uint c48db5a7083b781b2026a905364de377b => address;
 
+        /// <summary>
+        /// The record's address, which the pages look players up by.
+        /// </summary>
+        public uint PlayerId => address;
+
         public static Player GetPlayer(uint address) => new Player(address);
 
         public Agent PlayerAgent => new Agent(FMRTE.GetGame().ReadUInt(address + Player_SF.Agent));
