@@ -99,7 +99,7 @@ namespace FMRTE.Tests
 		}
 
 		[Fact]
-		public void ANameAndAnUnhappinessAreEditedInPlace()
+		public void ANameAnUnhappinessAndATacticFamiliarityAreEditedInPlace()
 		{
 			GameImage.Load();
 			MemoryAccess.WriteString(FlagSetFactory.CreateFlagSetFromUInt(0x00410A00), "Smith", 6);
@@ -112,6 +112,10 @@ namespace FMRTE.Tests
 			unhappiness.Type = UnhappinessType.MissionDelayed;
 			Assert.Equal(new DateTime(2016, 1, 31), new PlayerUnhappiness(0x00410A40).EndDate);
 			Assert.Equal(UnhappinessType.MissionDelayed, new PlayerUnhappiness(0x00410A40).Type);
+
+			new TacticFamiliarity(0x00410A80, 0x20).Mentality = 15;
+			Assert.Equal(15, MemoryAccess.ReadMemoryByte(FlagSetFactory.CreateFlagSetFromUInt(0x00410AA0 + ConfigValues3.ConfigByte02)));
+			Assert.Equal(0, new TacticFamiliarity(0x00410A80, 0).Mentality);
 		}
 
 		[Fact]
