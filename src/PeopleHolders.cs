@@ -4,8 +4,9 @@
  * and the setters that store one rating in it; for TransferRow, the readers of a player's
  * transfer, its teams' clubs and their names, the setters of the row's columns, and the row's
  * OnPropertyChanged. Each passes straight through to the member its
- * name implies and keeps no state. ByteTable2 and ConfigValues3 are the field offsets of an
- * unhappiness record and of a tactic familiarity slot, literal constants as in the X_SF classes.
+ * name implies and keeps no state. ByteTable2 and ConfigValues3 are value tables holding the field
+ * offsets of an unhappiness record and of a tactic familiarity slot; like the other value tables
+ * their values come from the hidden tables, so they stay 0 here.
  */
 using FMRTE_Framework.GameObjects;
 
@@ -13,24 +14,24 @@ namespace App2
 {
     internal static class ByteTable2
     {
-        internal const byte ByteValue1 = 0x8;
-        internal const byte ByteValue2 = 0xC;
-        internal const byte ByteValue3 = 0x10;
-        internal const byte ByteValue4 = 0x12;
+        internal static byte ByteValue1;
+        internal static byte ByteValue2;
+        internal static byte ByteValue3;
+        internal static byte ByteValue4;
     }
     internal static class ConfigValues3
     {
-        internal const byte ConfigByte01 = 0x0;
-        internal const byte ConfigByte02 = 0x1;
-        internal const byte ConfigByte03 = 0x2;
-        internal const byte ConfigByte04 = 0x3;
-        internal const byte ConfigByte05 = 0x4;
-        internal const byte ConfigByte06 = 0x5;
-        internal const byte ConfigByte07 = 0x6;
-        internal const byte ConfigByte08 = 0x7;
-        internal const byte ConfigInt01 = 0x8;
-        internal const byte ConfigInt02 = 0xC;
-        internal const byte ConfigShort01 = 0x10;
+        internal static byte ConfigByte01;
+        internal static byte ConfigByte02;
+        internal static byte ConfigByte03;
+        internal static byte ConfigByte04;
+        internal static byte ConfigByte05;
+        internal static byte ConfigByte06;
+        internal static byte ConfigByte07;
+        internal static byte ConfigByte08;
+        internal static byte ConfigInt01;
+        internal static byte ConfigInt02;
+        internal static byte ConfigShort01;
     }
     internal sealed class YewHolder2
     {

@@ -109,12 +109,12 @@ namespace FMRTE.Tests
 
 			var unhappiness = new PlayerUnhappiness(0x00410A40);
 			unhappiness.EndDate = new DateTime(2016, 1, 31);
-			unhappiness.Type = UnhappinessType.MissionDelayed;
 			Assert.Equal(new DateTime(2016, 1, 31), new PlayerUnhappiness(0x00410A40).EndDate);
+			unhappiness.Type = UnhappinessType.MissionDelayed;
 			Assert.Equal(UnhappinessType.MissionDelayed, new PlayerUnhappiness(0x00410A40).Type);
 
 			new TacticFamiliarity(0x00410A80, 0x20).Mentality = 15;
-			Assert.Equal(15, MemoryAccess.ReadMemoryByte(FlagSetFactory.CreateFlagSetFromUInt(0x00410AA0 + ConfigValues3.ConfigByte02)));
+			Assert.Equal(15, MemoryAccess.ReadMemoryByte(FlagSetFactory.CreateFlagSetFromUInt((uint)(0x00410AA0 + ConfigValues3.ConfigByte02))));
 			Assert.Equal(0, new TacticFamiliarity(0x00410A80, 0).Mentality);
 		}
 
