@@ -1,0 +1,92 @@
+/*
+ * The shell's small types. PageBase is the base of every editor page: the main window puts a
+ * record's Id in the page's Tag, and when the page is shown load(ptr) fills it from that record;
+ * save() writes the edits back and returns the text to show; trkId names the page. IconTabItem
+ * and FileTabItem are the main window's tabs, each carrying the kind of icon set on it.
+ * IEntityDetailView is the main window's view of the records it shows.
+ */
+using System.Windows;
+using System.Windows.Controls;
+
+namespace App2
+{
+    internal class PageBase : UserControl
+    {
+        public PageBase()
+        {
+            Loaded += OnPageLoaded;
+        }
+
+        /// <summary>
+        /// A page without an Id in its Tag (the settings pages) loads with 0.
+        /// </summary>
+        private void OnPageLoaded(object sender, RoutedEventArgs e)
+        {
+            load(Tag is uint ptr ? ptr : 0);
+        }
+
+        public virtual void load(uint ptr)
+        {
+        }
+
+        public virtual string save()
+        {
+            return "";
+        }
+
+        internal virtual int trkId
+        {
+            get { return 0; }
+        }
+    }
+
+    internal interface IEntityDetailView
+    {
+        void Refresh();
+
+        void Initialize();
+    }
+
+    internal class FileTabItem : TabItem
+    {
+        internal enum IconKind
+        {
+            None,
+            Shortlist,
+            Search,
+            Player,
+            Staff,
+            Country,
+            Stadium,
+            Injury,
+            Weather,
+            Calendar,
+            Transfer,
+            Award,
+            MediaSources,
+            City,
+            Settings,
+            Envelope
+        }
+
+        internal IconKind Kind { get; set; }
+    }
+
+    internal sealed class IconTabItem : FileTabItem
+    {
+        internal const IconKind IconSearch = IconKind.Search;
+        internal const IconKind IconPlayer = IconKind.Player;
+        internal const IconKind IconStaff = IconKind.Staff;
+        internal const IconKind IconCountry = IconKind.Country;
+        internal const IconKind IconStadium = IconKind.Stadium;
+        internal const IconKind IconInjury = IconKind.Injury;
+        internal const IconKind IconWeather = IconKind.Weather;
+        internal const IconKind IconCalendar = IconKind.Calendar;
+        internal const IconKind IconTransfer = IconKind.Transfer;
+        internal const IconKind IconAward = IconKind.Award;
+        internal const IconKind IconMediaSources = IconKind.MediaSources;
+        internal const IconKind IconCity = IconKind.City;
+        internal const IconKind IconSettings = IconKind.Settings;
+        internal const IconKind IconEnvelope = IconKind.Envelope;
+    }
+}
