@@ -1,11 +1,11 @@
 /*
  * Runs a settings page with two matching sections, languages and staff entries, each made of a
- * tree of candidates and an ordered list box of hidden entries. LoadSettings fills both trees,
+ * tree of candidates and an ordered list box of hidden entries. load fills both trees,
  * sets the on/off check box from the configuration, then restores the saved lists. AddToIgnoreList
  * moves a tree node into a list by collapsing the node and adding a ListBoxItem that carries the
  * node's Header and Tag, so the tree and the list share those Tag objects. The up/down handlers
  * reorder a list in place, and the remove buttons and the Delete key call RemoveFromIgnoreList.
- * SaveSettings writes both lists in their current order, plus the flag, back to the configuration,
+ * save writes both lists in their current order, plus the flag, back to the configuration,
  * and ReadLanguageInfo separately parses a language XML file into a LanguageInfo.
  */
 using System;
@@ -128,7 +128,7 @@ namespace App2
 
         }
 
-        internal override int TrackingId
+        internal override int trkId
         {
             get { return IntConstants.Get(88044); }
         }
@@ -137,7 +137,7 @@ namespace App2
         /// The trees are filled before LoadSelections because RestoreIgnoreList receives them; an
         /// exception at any step skips the remaining steps and shows its message.
         /// </summary>
-        public override void LoadSettings(uint ptr)
+        public override void load(uint ptr)
         {
             try
             {
@@ -184,7 +184,7 @@ namespace App2
         /// a definite value (a null three-state value is skipped), then calls
         /// StateHolderHundredSeven on the configuration.
         /// </summary>
-        public override string SaveSettings()
+        public override string save()
         {
             BorderCatalog.Invoke(AppPaths.Configuration, BuildIgnoreList(SelectedList));
             ServiceHolder52.Invoke(AppPaths.Configuration, BuildIgnoreList(StaffSelectedList));

@@ -1,6 +1,6 @@
 /*
  * Lets the user pick languages from a tree of available ones and arrange them in an ordered list.
- * LoadAll fills both sides through LoadAvailableLanguages and LoadSelectedLanguages, while
+ * load fills both sides through LoadAvailableLanguages and LoadSelectedLanguages, while
  * ReadLanguageInfo turns one XML file into a LanguageInfo holding its details. Adding a language
  * hides its tree item and appends a ListBoxItem that carries the same Tag. Together, the tree's
  * visibility and the list's contents track which languages are chosen, and ContainsLanguage
@@ -122,7 +122,7 @@ namespace App2 {
             }
         }
 
-        internal override int ResourceKey {
+        internal override int trkId {
             get {
                 return IntConstants.Get(104743);
             }
@@ -132,7 +132,7 @@ namespace App2 {
         /// Available languages load first; if that throws, the selected list is not loaded, and any
         /// error is shown in a message box instead of propagating.
         /// </summary>
-        public override void LoadAll(uint ptr) {
+        public override void load(uint ptr) {
             try {
                 LoadAvailableLanguages();
 

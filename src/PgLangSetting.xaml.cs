@@ -1,9 +1,9 @@
 /*
- * Builds the language settings page: once the markup has loaded, BindControls points three groups
+ * Builds the language settings page: once the markup has loaded, load points three groups
  * of text boxes at three configuration objects (GeneratorConfig.BackupProbabilities,
  * MainProbabilities and ReserveProbabilities), reading each value through that object's LangInfo
  * path so typed edits flow straight back to it. ReadLangData separately scans a language XML file
- * into a LanguageInfo record, showing any error in a message box and returning null. SaveLanguage
+ * into a LanguageInfo record, showing any error in a message box and returning null. save
  * hands this page to SetLangFile, then calls GeneratorConfig.SaveLangList, and returns text
  * obtained from TextFormatter.
  */
@@ -27,7 +27,7 @@ namespace App2
         public LanguagePage()
         {
             // Loading the markup is what assigns the named text boxes and group boxes, and
-            // BindControls reads those fields, so it can only run after this constructor has
+            // load reads those fields, so it can only run after this constructor has
             // finished.
             InitializeComponent();
         }
@@ -121,7 +121,7 @@ namespace App2
         #region 当前语言包相关
 
         /// 当前语言包控件的值
-        internal override int TrackId => IntConstants.Get(107679);
+        internal override int trkId => IntConstants.Get(107679);
 
         /// <summary>
         /// Each text box gets its own DataContext and a binding whose path walks through LangInfo
@@ -129,7 +129,7 @@ namespace App2
         /// writes every keystroke back to the source instead of waiting for focus to leave the box.
         /// A path that does not resolve does not throw in WPF; the box just stays empty.
         /// </summary>
-        public override void BindControls(uint ptr)
+        public override void load(uint ptr)
         {
             try
             {
@@ -262,7 +262,7 @@ namespace App2
         /// from TextFormatter.Normalize is returned. There is no exception handling here, so a
         /// failure in either call reaches the caller before any text is returned.
         /// </summary>
-        public override string SaveLanguage()
+        public override string save()
         {
             SetLangFile(IntConstants.Get(107755), this);
             GeneratorConfig.SaveLangList();

@@ -39,4 +39,12 @@ namespace App2
             Invoke(tab, kind);
         }
     }
+
+    internal sealed class ResetHelper
+    {
+        internal static void Reset(ref Point2 point)
+        {
+            point = new Point2();
+        }
+    }
 }

@@ -47,6 +47,23 @@ namespace App2
         void Initialize();
     }
 
+    /// <summary>
+    /// A page told of a refresh of the update status and of whether the program is activated.
+    /// </summary>
+    internal interface IToggleable
+    {
+        void SetFlags(bool refresh, bool isActivated);
+    }
+
+    /// <summary>
+    /// A screen point in whole pixels, the corner the taskbar anchor gives.
+    /// </summary>
+    internal struct Point2
+    {
+        public int X;
+        public int Y;
+    }
+
     internal class FileTabItem : TabItem
     {
         internal enum IconKind
