@@ -113,11 +113,11 @@ namespace App2
 
             if (num > 0)
             {
-                this.ResultList.Visibility = Visibility.Visible;
+                this.ResultList.Visibility = System.Windows.Visibility.Visible;
                 return;
             }
 
-            this.ResultList.Visibility = Visibility.Hidden;
+            this.ResultList.Visibility = System.Windows.Visibility.Hidden;
         }
 
         /// <summary>
@@ -186,10 +186,10 @@ namespace App2
         {
             if (string.Equals(this.SearchBox.Text, ""))
             {
-                this.Placeholder.Visibility = Visibility.Visible;
+                this.Placeholder.Visibility = System.Windows.Visibility.Visible;
                 return;
             }
-            this.Placeholder.Visibility = Visibility.Hidden;
+            this.Placeholder.Visibility = System.Windows.Visibility.Hidden;
         }
 
         /// <summary>
@@ -198,7 +198,7 @@ namespace App2
         /// </summary>
         private void txtSearch_PreviewGotKeyboardFocus(object sender, KeyboardFocusChangedEventArgs e)
         {
-            this.Placeholder.Visibility = Visibility.Hidden;
+            this.Placeholder.Visibility = System.Windows.Visibility.Hidden;
         }
 
         /// <summary>

@@ -89,6 +89,11 @@ namespace FMRTE_Framework.GameObjects
 
         public string Name => RecordLink.Name(address + Nation_SF.Name);
 
+        /// <summary>
+        /// The name that tells nations apart in searches.
+        /// </summary>
+        public string IdName => Name;
+
         public Continent Continent => RecordLink.Read(address + Nation_SF.Continent, c => new Continent(c));
 
         public Agreement[] Agreements => RecordArray.Read(address + Nation_SF.Agreements, address + Nation_SF.AgreementCount, a => new Agreement(a));

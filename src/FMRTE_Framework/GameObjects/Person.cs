@@ -20,6 +20,7 @@ namespace FMRTE_Framework.GameObjects
         internal const uint UniqueId = 0x18;
         internal const uint Languages = 0x1C;
         internal const uint LanguageCount = 0xA0;
+        internal const uint Nation = 0xA4;
     }
 
     internal class Person : BaseObject
@@ -55,6 +56,24 @@ namespace FMRTE_Framework.GameObjects
         {
             get { return MemoryAccess.ReadString(FlagSetFactory.CreateFlagSetFromUInt(address + Person_SF.SecondName), true); }
         }
+
+        /// <summary>
+        /// The second name under the name the searches match people by.
+        /// </summary>
+        public string LastName => SecondName;
+
+        /// <summary>
+        /// The person's nation (a link to its record, null where there is none) and its name, as
+        /// the searches match people by it.
+        /// </summary>
+        public Nation Nation => RecordLink.Read(address + Person_SF.Nation, n => new Nation(n));
+
+        public string NationName => Nation?.Name ?? "";
+
+        /// <summary>
+        /// The ID as the unsigned number the search lists keep for their rows.
+        /// </summary>
+        public uint Id => (uint)ID;
 
         public string CommonName
         {
