@@ -1,6 +1,8 @@
 /*
- * Holders the main window calls to set the icon kind of a tab it builds. Each sets the kind on the
- * tab itself, so the tab carries it from then on.
+ * Holders of the main window. The icon holders set the icon kind of a tab it builds on the tab
+ * itself, so the tab carries it from then on. The casters turn the objects its Connect is given
+ * (and the sources of its menu clicks) into the element types; a wrong type throws
+ * InvalidCastException.
  */
 namespace App2
 {
@@ -46,5 +48,75 @@ namespace App2
         {
             point = new Point2();
         }
+    }
+
+    internal sealed class GridCaster
+    {
+        internal static System.Windows.Controls.Grid CastTo(object value) => (System.Windows.Controls.Grid)value;
+    }
+
+    internal sealed class BorderCaster
+    {
+        internal static System.Windows.Controls.Border ToBorder(object value) => (System.Windows.Controls.Border)value;
+    }
+
+    internal sealed class StackPanelCaster
+    {
+        internal static System.Windows.Controls.StackPanel CastTo(object value) => (System.Windows.Controls.StackPanel)value;
+    }
+
+    internal sealed class ImageCastStrict
+    {
+        internal static System.Windows.Controls.Image ToImage(object value) => (System.Windows.Controls.Image)value;
+    }
+
+    internal sealed class CanvasCaster
+    {
+        internal static System.Windows.Controls.Canvas Cast(object value) => (System.Windows.Controls.Canvas)value;
+    }
+
+    internal sealed class LabelCaster
+    {
+        internal static System.Windows.Controls.Label ToLabel(object value) => (System.Windows.Controls.Label)value;
+    }
+
+    internal sealed class CastHelperI
+    {
+        internal static System.Windows.Controls.StackPanel Cast(object value) => (System.Windows.Controls.StackPanel)value;
+    }
+
+    internal sealed class ScoreboardViewCaster
+    {
+        internal static ScoreboardView CastToScoreboardView(object value) => (ScoreboardView)value;
+    }
+
+    internal sealed class MenuItemCaster
+    {
+        internal static System.Windows.Controls.MenuItem ToMenuItem(object value) => (System.Windows.Controls.MenuItem)value;
+    }
+
+    internal sealed class PopupCaster
+    {
+        internal static System.Windows.Controls.Primitives.Popup ToPopup(object value) => (System.Windows.Controls.Primitives.Popup)value;
+    }
+
+    internal sealed class TextBoxCast
+    {
+        internal static System.Windows.Controls.TextBox Cast(object value) => (System.Windows.Controls.TextBox)value;
+    }
+
+    internal sealed class TabControlCast
+    {
+        internal static System.Windows.Controls.TabControl ToTabControl(object value) => (System.Windows.Controls.TabControl)value;
+    }
+
+    internal sealed class SliderCaster
+    {
+        internal static System.Windows.Controls.Slider CastToSlider(object value) => (System.Windows.Controls.Slider)value;
+    }
+
+    internal sealed class CastToCb0d3003Caster
+    {
+        internal static MainWindow4 Cast(object value) => (MainWindow4)value;
     }
 }

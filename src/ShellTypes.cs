@@ -64,6 +64,13 @@ namespace App2
         public int Y;
     }
 
+    /// <summary>
+    /// The main window's extra panel, shown or hidden with the record it tells of.
+    /// </summary>
+    internal sealed class ScoreboardView : UserControl
+    {
+    }
+
     internal class FileTabItem : TabItem
     {
         internal enum IconKind

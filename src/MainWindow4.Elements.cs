@@ -1,0 +1,83 @@
+/*
+ * The main window's named elements, which its hand-written Connect (MainWindow.2.xaml.cs) fills
+ * from MainWindow.xaml in the order of their connection ids, and the flag its hand-written
+ * InitializeComponent (MainWindow4.9.cs) sets once the markup is loaded.
+ */
+namespace App2
+{
+    internal sealed partial class MainWindow4 : System.Windows.Window
+    {
+        internal MainWindow4 Self;
+        internal System.Windows.Controls.Grid headerGrid;
+        internal System.Windows.Controls.Border headerBorder;
+        internal System.Windows.Controls.StackPanel headerStackPanel;
+        internal System.Windows.Controls.Grid contentGrid;
+        internal System.Windows.Controls.Image headerImage1;
+        internal System.Windows.Controls.Image headerImage2;
+        internal System.Windows.Controls.Image headerImage3;
+        internal System.Windows.Controls.Canvas backgroundCanvas;
+        internal System.Windows.Controls.Canvas overlayCanvas;
+        internal System.Windows.Controls.Label StatusLabel;
+        internal System.Windows.Controls.Grid DetailsGrid;
+        internal System.Windows.Controls.Grid playerInfoGrid;
+        internal System.Windows.Controls.Button SelectButton;
+        internal System.Windows.Controls.Image PhotoImage;
+        internal System.Windows.Controls.Button ManageButton;
+        internal System.Windows.Controls.Label footerLabel;
+        internal System.Windows.Controls.StackPanel statusPanel;
+        internal ScoreboardView extraPanel;
+        internal System.Windows.Controls.StackPanel toolbarPanel;
+        internal System.Windows.Controls.Grid toolbarGrid;
+        internal System.Windows.Controls.StackPanel toolbarButtonsPanel;
+        internal System.Windows.Controls.Button btnHomePage;
+        internal System.Windows.Controls.Button btnSave;
+        internal System.Windows.Controls.Button btnCurrentScreen;
+        internal System.Windows.Controls.Button btnRefresh;
+        internal System.Windows.Controls.Button editorToolBarButton;
+        internal System.Windows.Controls.Button btnOnlineHelp;
+        internal System.Windows.Controls.Grid toolsGrid;
+        internal System.Windows.Controls.StackPanel toolsPanel;
+        internal System.Windows.Controls.Button editToolbarimage;
+        internal System.Windows.Controls.Button btnFilter;
+        internal System.Windows.Controls.Button btnMassEdit;
+        internal System.Windows.Controls.Button btnShowRetirements;
+        internal System.Windows.Controls.Button btmPresetManager;
+        internal System.Windows.Controls.Button btnFreezer;
+        internal System.Windows.Controls.Button CountButton;
+        internal System.Windows.Controls.MenuItem favoritesMenu;
+        internal System.Windows.Controls.MenuItem settingsMenu;
+        internal System.Windows.Controls.MenuItem helpMenu;
+        internal System.Windows.Controls.Grid popupGrid;
+        internal System.Windows.Controls.Primitives.Popup DropDownPopup;
+        internal System.Windows.Controls.StackPanel DropDownPanel;
+        internal System.Windows.Controls.CheckBox OptionCheckBox1;
+        internal System.Windows.Controls.CheckBox OptionCheckBox2;
+        internal System.Windows.Controls.CheckBox OptionCheckBox3;
+        internal System.Windows.Controls.CheckBox OptionCheckBox4;
+        internal System.Windows.Controls.CheckBox OptionCheckBox5;
+        internal System.Windows.Controls.CheckBox OptionCheckBox6;
+        internal System.Windows.Controls.CheckBox OptionCheckBox7;
+        internal System.Windows.Controls.CheckBox OptionCheckBox8;
+        internal System.Windows.Controls.CheckBox OptionCheckBox9;
+        internal System.Windows.Controls.CheckBox OptionCheckBox10;
+        internal System.Windows.Controls.CheckBox chk_Filter_RetainSearchText;
+        internal System.Windows.Controls.Button btnSearchOptions_SelectAll;
+        internal System.Windows.Controls.Button btnSearchOptions_Clear;
+        internal System.Windows.Controls.Image searchBoxIcon;
+        internal System.Windows.Controls.Image searchBoxHighlightIcon;
+        internal System.Windows.Controls.Image searchBoxGreyIcon;
+        internal System.Windows.Controls.TextBox SearchTextBox;
+        internal System.Windows.Controls.Button SearchButton;
+        internal System.Windows.Controls.Button btnSearchOptions;
+        internal System.Windows.Controls.Button btnLoadGame;
+        internal System.Windows.Controls.TabControl MainTabs;
+        internal System.Windows.Controls.Grid footerGrid;
+        internal System.Windows.Controls.Label versionLabel;
+        internal System.Windows.Controls.Label TertiaryLabel;
+        internal System.Windows.Controls.Label StatusLabel2;
+        internal System.Windows.Controls.Label SecondaryLabel;
+        internal System.Windows.Controls.Slider volumeSlider;
+
+        private bool componentLoaded;
+    }
+}
