@@ -1,6 +1,6 @@
 /*
- * Application class; App.xaml opens the miniNORVATEC window on startup, and the startup handler is
- * empty.
+ * Application class; App.xaml opens the miniNORVATEC window on startup, and the startup handler
+ * shows the main window.
  */
 using System.Windows;
 
@@ -18,6 +18,7 @@ namespace App2
 
         void Application_Startup(object sender, StartupEventArgs e)
         {
+            MainWindow4.GetInstance().Show();
         }
     }
 }

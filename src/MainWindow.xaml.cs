@@ -360,6 +360,11 @@ namespace App2
         #endregion
         #endregion
 
+        public MainWindow4()
+        {
+            InitializeComponent();
+        }
+
         #region Utility Functions
 
         /// <summary>

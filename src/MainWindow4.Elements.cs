@@ -1,7 +1,8 @@
 /*
  * The main window's named elements, which its hand-written Connect (MainWindow.2.xaml.cs) fills
  * from MainWindow.xaml in the order of their connection ids, and the flag its hand-written
- * InitializeComponent (MainWindow4.9.cs) sets once the markup is loaded.
+ * InitializeComponent (MainWindow4.9.cs) sets once the markup is loaded. GetInstance gives the one
+ * main window, made on first use; the application shows it on start.
  */
 namespace App2
 {
@@ -79,5 +80,16 @@ namespace App2
         internal System.Windows.Controls.Slider volumeSlider;
 
         private bool componentLoaded;
+
+        private static MainWindow4 instance;
+
+        internal static MainWindow4 GetInstance()
+        {
+            if (instance == null)
+            {
+                instance = new MainWindow4();
+            }
+            return instance;
+        }
     }
 }
