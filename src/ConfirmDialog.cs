@@ -74,9 +74,9 @@ namespace App2
 				// Toggles Visibility between two values from IntConstants; IsEnabled is left
 				// unchanged.
 				if (value)
-					OkButton.Visibility = (Visibility)IntConstants.Get(112923);
+					OkButton.Visibility = (System.Windows.Visibility)IntConstants.Get(112923);
 				else
-					OkButton.Visibility = (Visibility)IntConstants.Get(112927);
+					OkButton.Visibility = (System.Windows.Visibility)IntConstants.Get(112927);
 			}
 		}
 
@@ -86,9 +86,9 @@ namespace App2
 			{
 				// Same pattern as the OK button, applied to Cancel with its own pair of values.
 				if (value)
-					CancelButton.Visibility = (Visibility)IntConstants.Get(112931);
+					CancelButton.Visibility = (System.Windows.Visibility)IntConstants.Get(112931);
 				else
-					CancelButton.Visibility = (Visibility)IntConstants.Get(112935);
+					CancelButton.Visibility = (System.Windows.Visibility)IntConstants.Get(112935);
 			}
 		}
 
@@ -97,9 +97,9 @@ namespace App2
 			set
 			{
 				if (value)
-					DontShowCheckBox.Visibility = (Visibility)IntConstants.Get(112939);
+					DontShowCheckBox.Visibility = (System.Windows.Visibility)IntConstants.Get(112939);
 				else
-					DontShowCheckBox.Visibility = (Visibility)IntConstants.Get(112943);
+					DontShowCheckBox.Visibility = (System.Windows.Visibility)IntConstants.Get(112943);
 			}
 		}
 	}

@@ -119,4 +119,28 @@ namespace App2
     {
         internal static MainWindow4 Cast(object value) => (MainWindow4)value;
     }
+
+    /// <summary>
+    /// The pop-up windows held open; a pop-up leaves it when it closes or hides.
+    /// </summary>
+    internal sealed class ConstantHolder073
+    {
+        internal static readonly System.Collections.Generic.List<System.Windows.Window> Value = new System.Collections.Generic.List<System.Windows.Window>();
+
+        internal static void Remove(System.Windows.Window window)
+        {
+            Value.Remove(window);
+        }
+    }
+
+    internal sealed class CabinetHolder
+    {
+        /// <summary>
+        /// Builds the dialog from its markup.
+        /// </summary>
+        internal static void Create(ConfirmDialog dialog)
+        {
+            dialog.InitializeComponent();
+        }
+    }
 }
