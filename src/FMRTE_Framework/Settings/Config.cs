@@ -11,6 +11,12 @@ namespace FMRTE_Framework.Settings
 {
 	public sealed class Config
 	{
+		/// <summary>
+		/// The online service's base address; it points at this machine, where the service's
+		/// stand-in listens.
+		/// </summary>
+		public string ServiceAddress { get; set; } = "http://127.0.0.1:8731/";
+
 		internal void Save()
 		{
 			string path = AppPaths.SettingsFilePath;
