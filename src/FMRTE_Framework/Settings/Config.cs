@@ -17,6 +17,17 @@ namespace FMRTE_Framework.Settings
 		/// </summary>
 		public string ServiceAddress { get; set; } = "http://127.0.0.1:8731/";
 
+		/// <summary>
+		/// When set, the licence code and the loaders write extra lines to the log.
+		/// </summary>
+		public bool DebugMode { get; set; }
+
+		/// <summary>
+		/// When the licence was last loaded or checked with the server; ScheduleCheck measures the
+		/// next check from it.
+		/// </summary>
+		public System.DateTime LastLicenseCheck { get; set; }
+
 		internal void Save()
 		{
 			string path = AppPaths.SettingsFilePath;
