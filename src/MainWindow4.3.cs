@@ -141,7 +141,7 @@ namespace App2
                 Sentinel136.Invoke(AppPaths.Configuration);
 
                 SharedHolderTwentyFour.Get(this, LicenseManager.GetInstance());
-                StaticHolder06.Get(this).SetLicenseStore(new WorkData());
+                StaticHolder06.Get(this).SetLicenseStore(new WelcomeWindow());
                 volumeSlider.Value = SharedHolder093.Invoke(AppPaths.Configuration);
                 SecondaryLabel.Content = "";
                 StatusLabel2.Content = "";
