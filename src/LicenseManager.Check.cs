@@ -5,9 +5,9 @@
  * LicenseDate must not have run out; a licence that passes is stored. The stored licence is
  * checked the same way by ExecuteCheck and ValidateLicense. The workers that StartReporting,
  * StartSync and ScheduleCheck start post to the licence servers or the given address and tell
- * their callback what came back. ShowDialogWithFlags is the gate the main window's tools ask, and
- * Activate loads a licence file the user picks. Followed by the small members that this class,
- * the welcome window and the error dialog call by name.
+ * their callback what came back. ShowDialogWithFlags is the gate the main window's tools (and,
+ * under other names, the pages) ask, and Activate loads a licence file the user picks. Followed
+ * by the small members that this class, the welcome window and the error dialog call by name.
  */
 using System;
 using System.Collections.Generic;
@@ -204,6 +204,25 @@ namespace App2
             if (bAskStore && iwCommon != null)
                 GetStoreResult();
             return (object)ExecuteCheck(true) != (object)SessionHolder2.Current;
+        }
+
+        /// <summary>
+        /// The pages ask the same gate under these names: a page that edits or freezes values is
+        /// restricted unless the gate lets it through.
+        /// </summary>
+        internal bool IsLicensed(bool bAskStore, bool bRefresh)
+        {
+            return ShowDialogWithFlags(bAskStore, bRefresh);
+        }
+
+        internal bool CheckLicense(bool bAskStore, bool bRefresh)
+        {
+            return ShowDialogWithFlags(bAskStore, bRefresh);
+        }
+
+        internal bool IsRestricted(bool bAskStore, bool bRefresh)
+        {
+            return !ShowDialogWithFlags(bAskStore, bRefresh);
         }
 
         /// <summary>
