@@ -1,10 +1,9 @@
 /*
  * Small members that the machine key, the licence code and the online-service client call by
  * name: the generator's empty-slot marker, the WMI object cast, the request kinds, the service's
- * base address (read from the settings), the string joins the key and its messages are built
- * with, the request texts the client writes, the settings' debug flag and licence-check time, the
- * parts of a licence server's entry and of a check's result. Each passes straight through to the
- * member its name implies and keeps no state.
+ * base address (read from the settings), the request texts the client writes, the settings' debug
+ * flag and licence-check time, the parts of a licence server's entry and of a check's result. Each
+ * passes straight through to the member its name implies and keeps no state.
  */
 using System;
 using System.Management;
@@ -25,26 +24,6 @@ namespace App2
     internal sealed class ManagementObjectCaster
     {
         internal static ManagementObject CastTo(object value) => (ManagementObject)value;
-    }
-
-    internal static class StringJoiner
-    {
-        internal static string JoinThreeStrings(string first, string second, string third) => string.Concat(first, second, third);
-    }
-
-    // StringArrayFactory repeats the one in MultimediaTimer_cs.cs, which is not yet in the build;
-    // this copy goes when that file comes in.
-    internal sealed class StringArrayFactory
-    {
-        internal static string[] CreateStringArray(int value) => new string[value];
-    }
-
-    internal sealed class StringConcatenator
-    {
-        /// <summary>
-        /// Joins the parts in index order; a null slot adds nothing.
-        /// </summary>
-        internal static string ConcatenateStrings(string[] parts) => string.Concat(parts);
     }
 
     /// <summary>
