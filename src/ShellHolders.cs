@@ -2,7 +2,7 @@
  * Holders of the main window. The icon holders set the icon kind of a tab it builds on the tab
  * itself, so the tab carries it from then on. The casters turn the objects its Connect is given
  * (and the sources of its menu clicks) into the element types; a wrong type throws
- * InvalidCastException.
+ * InvalidCastException. The save holder has the page the main window shows write its edits back.
  */
 namespace App2
 {
@@ -141,6 +141,27 @@ namespace App2
         internal static void Create(ConfirmDialog dialog)
         {
             dialog.InitializeComponent();
+        }
+    }
+
+    internal sealed class SharedInstanceHolder0440
+    {
+        /// <summary>
+        /// The save button: the page shown in the main window, found through the selected tab at
+        /// each level of nested tabs, writes its edits back, and the text it gives goes to the
+        /// window's status label.
+        /// </summary>
+        internal static void Marker(MainWindow4 window, object sender, System.Windows.RoutedEventArgs e)
+        {
+            object content = window.MainTabs;
+            while (content is System.Windows.Controls.TabControl tabs)
+            {
+                content = (tabs.SelectedItem as System.Windows.Controls.TabItem)?.Content;
+            }
+            if (content is PageBase page)
+            {
+                window.TertiaryLabel.Content = page.save();
+            }
         }
     }
 }
