@@ -14,13 +14,14 @@ namespace App2
     {
         public PageBase()
         {
-            Loaded += OnPageLoaded;
+            Loaded += (sender, e) => OnLoaded();
         }
 
         /// <summary>
-        /// A page without an Id in its Tag (the settings pages) loads with 0.
+        /// The base loading, which a page may run after its own. A page without an Id in its Tag
+        /// (the settings pages) loads with 0.
         /// </summary>
-        private void OnPageLoaded(object sender, RoutedEventArgs e)
+        public virtual void OnLoaded()
         {
             load(Tag is uint ptr ? ptr : 0);
         }
