@@ -1,7 +1,8 @@
 /*
  * The shell's small types. PageBase is the base of every editor page: the main window puts a
  * record's Id in the page's Tag, and when the page is shown load(ptr) fills it from that record;
- * save() writes the edits back and returns the text to show; trkId names the page. IconTabItem
+ * when it is taken off, ReleaseResources runs. save() writes the edits back and returns the text
+ * to show; trkId names the page. IconTabItem
  * and FileTabItem are the main window's tabs, each carrying the kind of icon set on it.
  * IEntityDetailView is the main window's view of the records it shows.
  */
@@ -15,6 +16,7 @@ namespace App2
         public PageBase()
         {
             Loaded += (sender, e) => OnLoaded();
+            Unloaded += (sender, e) => ReleaseResources();
         }
 
         /// <summary>
@@ -27,6 +29,14 @@ namespace App2
         }
 
         public virtual void load(uint ptr)
+        {
+        }
+
+        /// <summary>
+        /// Run when the page is taken off the screen, after the page has let go of its record; the
+        /// base holds nothing of its own.
+        /// </summary>
+        public virtual void ReleaseResources()
         {
         }
 
