@@ -2,9 +2,9 @@
  * The shell's small types. PageBase is the base of every editor page: the main window puts a
  * record's Id in the page's Tag, and when the page is shown load(ptr) fills it from that record;
  * when it is taken off, ReleaseResources runs. save() writes the edits back and returns the text
- * to show; trkId names the page. IconTabItem
- * and FileTabItem are the main window's tabs, each carrying the kind of icon set on it.
- * IEntityDetailView is the main window's view of the records it shows.
+ * to show; trkId names the page. IconTabItem and FileTabItem are the main window's tabs, each
+ * carrying the kind of icon set on it. IEntityDetailView is the main window's view of the records
+ * it shows.
  */
 using System.Windows;
 using System.Windows.Controls;
