@@ -16,6 +16,7 @@ namespace FMRTE.Tests
 			var club = new Club(0x00412000);
 			Assert.Equal(7, club.ClubId);
 			Assert.Equal("Rovers Athletic", club.IdName);
+			Assert.Equal("Rovers", club.ToString());
 			Team[] teams = club.Teams;
 			Assert.Equal(new[] { 71, 72 }, Array.ConvertAll(teams, t => t.ID));
 			Assert.Equal(club, teams[1].Club);
@@ -23,6 +24,8 @@ namespace FMRTE.Tests
 			Assert.Null(teams[1].Stadium);
 			Assert.Equal("Arcadia", club.Nation.Name);
 			Assert.Equal("Europa", club.Nation.Continent.Name);
+			Assert.Equal("Free Movement", club.Nation.Agreements[0].Name);
+			Assert.Equal(new DateTime(2016, 5, 15), teams[0].Leagues[0].End);
 
 			club.Level = 5;
 			Assert.Equal(5u, new Club(0x00412000).Level);
@@ -39,7 +42,9 @@ namespace FMRTE.Tests
 			Assert.Equal(new DateTime(1990, 8, 1), stadium.getConstructed());
 			Assert.Equal("Coast", stadium.getCity().LocalRegion.Name);
 			Assert.Equal(5, stadium.getCity().Weather.ID);
+			Assert.Equal("Summer", stadium.getCity().Weather.Seasons[0].Name);
 			Assert.Equal("Rovers", stadium.getOwnerClub().Name);
+			Assert.Null(stadium.getNearbyStadium());
 
 			var schedule = new StadiumUpgradeSchedule(0x00412900);
 			Assert.Equal(new DateTime(2015, 8, 1), schedule.StartDate);

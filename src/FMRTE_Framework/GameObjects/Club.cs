@@ -77,6 +77,14 @@ namespace FMRTE_Framework.GameObjects
 
         public string Name => Text(Club_SF.Name);
 
+        /// <summary>
+        /// The name, and the record's address as the link that two club references are compared
+        /// by, in the form the stadium and contribution pages call them.
+        /// </summary>
+        public string getName() => Name;
+
+        public uint getLink() => address;
+
         public string ShortName => Text(Club_SF.ShortName);
 
         public string LongName => Text(Club_SF.LongName);
@@ -91,14 +99,7 @@ namespace FMRTE_Framework.GameObjects
         /// </summary>
         public int ClubId => ID;
 
-        public Nation Nation
-        {
-            get
-            {
-                uint nation = FMRTE.GetGame().ReadUInt(address + Club_SF.Nation);
-                return nation == 0 ? null : new Nation(nation);
-            }
-        }
+        public Nation Nation => RecordLink.Read(address + Club_SF.Nation, n => new Nation(n));
 
         public Team[] Teams => RecordArray.Read(address + Club_SF.Teams, address + Club_SF.TeamCount, t => new Team(t));
 
@@ -110,6 +111,11 @@ namespace FMRTE_Framework.GameObjects
 
         public int UIDAffiliationType => FMRTE.GetGame().ReadInt(address + Club_SF.UIDAffiliationType);
 
+        /// <summary>
+        /// The name, as the notification descriptions show a watched club.
+        /// </summary>
+        public override string ToString() => Name;
+
         public List<KitAndColours> KitsAndColours => new List<KitAndColours>(RecordArray.Read(address + Club_SF.Kits, address + Club_SF.KitCount, k => new KitAndColours(k)));
     }
 
@@ -119,14 +125,7 @@ namespace FMRTE_Framework.GameObjects
 
         public Club Club => new Club(FMRTE.GetGame().ReadUInt(address + Team_SF.Club));
 
-        public Stadium Stadium
-        {
-            get
-            {
-                uint stadium = FMRTE.GetGame().ReadUInt(address + Team_SF.Stadium);
-                return stadium == 0 ? null : new Stadium(stadium);
-            }
-        }
+        public Stadium Stadium => RecordLink.Read(address + Team_SF.Stadium, s => new Stadium(s));
 
         public League[] Leagues => RecordArray.Read(address + Team_SF.Leagues, address + Team_SF.LeagueCount, l => new League(l));
     }
@@ -188,6 +187,8 @@ namespace FMRTE_Framework.GameObjects
         /// The other club of the contribution, the one that is not paying.
         /// </summary>
         public Club getFooClub() => new Club(FMRTE.GetGame().ReadUInt(address + WageContribution_SF.FooClub));
+
+        public void setFooClub(Club club) => FMRTE.GetGame().WriteUInt(club.Address, address + WageContribution_SF.FooClub);
 
         public int getPercentage() => FMRTE.GetGame().ReadInt(address + WageContribution_SF.Percentage);
 
