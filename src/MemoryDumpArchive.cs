@@ -95,7 +95,7 @@ namespace App2
             var address = -round;
             for (var index = IntConstants.Get(60224); index < buffer.Length; index += IntConstants.Get(60232))
             {
-                dumps.Add(new ByteDump { Address = address, Content = buffer[index] });
+                dumps.Add(new ByteDump { Offset = address, Value = buffer[index] });
                 address += IntConstants.Get(60228);
             }
             // The raw bytes and the JSON record list are written separately; Delete later reads
@@ -179,7 +179,7 @@ namespace App2
                 // the loop may stop early once the flag reaches the break constant.
                 for (var index = IntConstants.Get(60304); index < otherCount; index += IntConstants.Get(60316))
                 {
-                    otherStable = (!otherStable ? IntConstants.Get(60308) : (otherByte.Content == otherDumps[index][position].Content ? 1 : 0)) != 0;
+                    otherStable = (!otherStable ? IntConstants.Get(60308) : (otherByte.Value == otherDumps[index][position].Value ? 1 : 0)) != 0;
                     if ((otherStable ? 1 : 0) == IntConstants.Get(60312))
                     {
                         break;
@@ -188,7 +188,7 @@ namespace App2
 
                 for (var index = IntConstants.Get(60320); index < editorCount; index += IntConstants.Get(60332))
                 {
-                    editorStable = (!editorStable ? IntConstants.Get(60324) : (editorByte.Content == editorDumps[index][position].Content ? 1 : 0)) != 0;
+                    editorStable = (!editorStable ? IntConstants.Get(60324) : (editorByte.Value == editorDumps[index][position].Value ? 1 : 0)) != 0;
                     if ((editorStable ? 1 : 0) == IntConstants.Get(60328))
                     {
                         break;
@@ -199,7 +199,7 @@ namespace App2
                 // skip the position.
                 for (var index = IntConstants.Get(60336); index < playerCount; index += IntConstants.Get(60348))
                 {
-                    playerStable = (!playerStable ? IntConstants.Get(60340) : (playerByte.Content == playerDumps[index][position].Content ? 1 : 0)) != 0;
+                    playerStable = (!playerStable ? IntConstants.Get(60340) : (playerByte.Value == playerDumps[index][position].Value ? 1 : 0)) != 0;
                     if ((playerStable ? 1 : 0) == IntConstants.Get(60344))
                     {
                         break;
@@ -209,17 +209,17 @@ namespace App2
                 // When both the other and editor groups are consistent, whether their reference
                 // bytes are equal, compared with a constant, decides whether the position is
                 // recorded.
-                if ((!(otherStable & editorStable) ? IntConstants.Get(60356) : ((otherByte.Content == editorByte.Content ? 1 : 0) == IntConstants.Get(60352) ? 1 : 0)) != 0)
+                if ((!(otherStable & editorStable) ? IntConstants.Get(60356) : ((otherByte.Value == editorByte.Value ? 1 : 0) == IntConstants.Get(60352) ? 1 : 0)) != 0)
                 {
                     // The address is taken from the editor record, so the report depends on all
                     // groups using the same address layout.
-                    matches.Add(new { Address = editorByte.Address, Value1 = editorByte.Content, Value2 = otherByte.Content });
+                    matches.Add(new { Address = editorByte.Offset, Value1 = editorByte.Value, Value2 = otherByte.Value });
                     int playerDiffers;
                     // A player candidate needs a consistent player group whose byte differs from
                     // the other group's byte.
-                    if (playerStable && playerByte != null && playerByte.Content != otherByte.Content)
+                    if (playerStable && playerByte != null && playerByte.Value != otherByte.Value)
                     {
-                        playerDiffers = (playerByte.Content == editorByte.Content ? 1 : 0) == IntConstants.Get(60360) ? 1 : 0;
+                        playerDiffers = (playerByte.Value == editorByte.Value ? 1 : 0) == IntConstants.Get(60360) ? 1 : 0;
                     }
                     else
                     {
@@ -227,7 +227,7 @@ namespace App2
                     }
                     if (playerDiffers != 0)
                     {
-                        playerMatches.Add(new { Address = editorByte.Address, Value1 = editorByte.Content, Value2 = otherByte.Content, ValueP = playerByte.Content });
+                        playerMatches.Add(new { Address = editorByte.Offset, Value1 = editorByte.Value, Value2 = otherByte.Value, ValueP = playerByte.Value });
                     }
                 }
             }

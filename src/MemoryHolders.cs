@@ -19,13 +19,6 @@ namespace App2
     {
         internal static uint ReadFlagSetValue(PackedCode value) => PackedCode.ToUInt32(value);
     }
-    // SwitchState repeats the one in global.cs, which is not yet in the build (it names the
-    // database load's types); ModuleInfo needs it. One copy goes when global.cs comes in.
-    internal enum SwitchState : int
-    {
-        Off = 0,
-        On = 1
-    }
     internal sealed class IdRecordFactory
     {
         internal static PackedCode CreateRecordFromId(int value) => PackedCode.FromInt32(value);

@@ -21,6 +21,11 @@ namespace FMRTE_Framework.Settings
 		/// </summary>
 		public int AttributeFactor { get; set; }
 
+		/// <summary>
+		/// Whether the memory tools and the database load write their trace and timing lines.
+		/// </summary>
+		public bool DebugMode { get; set; }
+
 		internal void Save()
 		{
 			string path = AppPaths.SettingsFilePath;
