@@ -239,6 +239,10 @@ namespace App2 {
         <param name="property"> WMI property </param>
         <returns>Property value if accessible</returns>
         */
+        internal static string Format(string category, string property)
+        {
+            return GetInstance().QueryWmiProperty(category, property);
+        }
         private string QueryWmiProperty(string category, string property)
         {
             try

@@ -190,4 +190,152 @@ namespace App2
 	{
 		internal static string Format(IndexEntry entry) => entry.Index + " " + entry.Description;
 	}
+
+	internal partial class MemoryScanner
+	{
+		/// <summary>
+		/// The regions a scan walks: those of the target's image from lowerBound on, limited to
+		/// UPPER_LIMIT when asked.
+		/// </summary>
+		internal List<MemoryRegion> CollectRegions(bool limitRegions, long lowerBound)
+		{
+			return limitRegions ? QueryRegions((int)lowerBound, (int)UPPER_LIMIT) : QueryRegions((int)lowerBound);
+		}
+
+		/// <summary>
+		/// The addresses the pointer index holds for a key, as CountSpecifiedObject_MappingOptimized
+		/// counts them.
+		/// </summary>
+		internal List<uint> GetAddresses(int memoryLocationOfInterest, byte bitSizeMaximumBitsToSearch = 2)
+		{
+			LinkedList<uint> addresses;
+			if (AddressesByKey.TryGetValue(memoryLocationOfInterest, out addresses))
+				return new List<uint>(addresses);
+
+			return new List<uint>();
+		}
+
+		/// <summary>
+		/// Reads the buffer one value at a time and records the address of each value that is one
+		/// of those searched for.
+		/// </summary>
+		private void ParseChains<T>(uint startDiv_index, int bytesRead, byte[] buffer, IDictionary<T, List<uint>> ansDictionary, WorkQueue<T> byteMapAlgo, List<T> values, ref int maxBytesRead)
+		{
+			maxBytesRead = Math.Max(maxBytesRead, bytesRead);
+			for (int i = 0; i + DEFAULT_PAGE_SIZE <= bytesRead; i += DEFAULT_PAGE_SIZE)
+			{
+				object raw = typeof(T) == typeof(uint) ? (object)BitConverter.ToUInt32(buffer, i) : BitConverter.ToInt32(buffer, i);
+				ValueMatcher<T> matcher = new ValueMatcher<T> { Value = (T)Convert.ChangeType(raw, typeof(T)) };
+				if (values.Exists(matcher.Matches))
+					AddAddress(matcher.Value, (uint)(startDiv_index + i), byteMapAlgo, ansDictionary);
+			}
+		}
+
+		private sealed partial class ChunkWorker<T>
+		{
+			/// <summary>
+			/// Scans this worker's regions and merges each region's finds into the shared results.
+			/// </summary>
+			internal void Run()
+			{
+				ScanContext<T> context = State.Context;
+				List<T> values = context.Algorithm.Items == null ? new List<T>() : new List<T>(context.Algorithm.Items);
+				foreach (MemoryRegion region in Regions)
+				{
+					IDictionary<T, List<uint>> found = context.Scanner.ScanRegion(region, context.Algorithm, values);
+					if (found == null)
+						continue;
+					foreach (KeyValuePair<T, List<uint>> pair in found)
+					{
+						AddressMerger<T> merger = new AddressMerger<T> { Pair = pair, Worker = this };
+						State.Results.AddOrUpdate(pair.Key, pair.Value, merger.Merge);
+					}
+				}
+			}
+		}
+	}
+
+	internal static class IndexLinkCache
+	{
+		internal static IDictionary<int, LinkedList<uint>> IndexLinks;
+	}
+
+	internal static class PendingByPlayerStore
+	{
+		internal static IDictionary<int, LinkedList<ValuePair>> PendingByPlayer;
+	}
+
+	internal static class RecordListHolder2
+	{
+		internal static List<MemoryRegion> Value;
+	}
+
+	internal static class YardstickHolder
+	{
+		internal static IEnumerable<uint> Value;
+	}
+
+	internal static class AgateBox
+	{
+		internal static string Value;
+	}
+
+	internal sealed class CatalogHolder
+	{
+		internal static global::App2.TableHeader Value;
+	}
+
+	internal static class SpinLockResetter
+	{
+		internal static void ResetSpinLock(ref System.Threading.SpinLock spinlock) => spinlock = new System.Threading.SpinLock();
+	}
+
+	/// <summary>
+	/// Whether the configuration asks for trace and timing lines.
+	/// </summary>
+	internal static class SingletonHolder183
+	{
+		internal static bool Resolve(FMRTE_Framework.Settings.Config config) => config.DebugMode;
+		internal static bool Get(FMRTE_Framework.Settings.Config config) => config.DebugMode;
+		internal static bool Invoke(FMRTE_Framework.Settings.Config config) => config.DebugMode;
+		internal static bool IsEnabled(FMRTE_Framework.Settings.Config config) => config.DebugMode;
+	}
+
+	/// <summary>
+	/// Puts the configuration's debug switch on a scanner.
+	/// </summary>
+	internal static class Hooks
+	{
+		internal static void Apply(MemoryScanner scanner, bool value) => scanner.DebugMode = value;
+		internal static void Resolve(MemoryScanner scanner, bool value) => scanner.DebugMode = value;
+		internal static void Get(MemoryScanner scanner, bool value) => scanner.DebugMode = value;
+	}
+
+	internal static class DualHolder04
+	{
+		internal static bool Resolve(MemoryScanner scanner) => scanner.DebugMode;
+		internal static bool Get(MemoryScanner scanner) => scanner.DebugMode;
+	}
+
+	internal static class StateHolderNinetyFour
+	{
+		internal static void Apply(MemoryScanner scanner, bool value) => scanner.LogErrors = value;
+	}
+
+	internal static class SharedHolderTen
+	{
+		internal static bool Apply(MemoryScanner scanner) => scanner.LogErrors;
+	}
+
+	// ClauseCache and ManagementObjectCaster repeat the two in issue 8's LicenseHolders.cs, which
+	// brings MachineKeyGenerator in too (the scanner's diagnostics need it); one copy goes at merge.
+	internal sealed class ClauseCache
+	{
+		internal static readonly MachineKeyGenerator Clause;
+	}
+
+	internal sealed class ManagementObjectCaster
+	{
+		internal static System.Management.ManagementObject CastTo(object value) => (System.Management.ManagementObject)value;
+	}
 }

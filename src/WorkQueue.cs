@@ -25,5 +25,22 @@ namespace App2
 		{
 			Items = new BlockingCollection<T>();
 		}
+
+		/// <summary>
+		/// A search for several values at once, which the scanner runs as one chain pass.
+		/// </summary>
+		internal WorkQueue(IEnumerable<T> values)
+		{
+			Items = values;
+			Owner = Choice.Third;
+		}
+
+		/// <summary>
+		/// The bytes of Current as they lie in memory, the pattern an address search compares.
+		/// </summary>
+		internal byte[] BytePattern
+		{
+			get { return System.BitConverter.GetBytes(System.Convert.ToInt64(Current)); }
+		}
 	}
 }
