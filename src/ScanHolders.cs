@@ -338,4 +338,43 @@ namespace App2
 	{
 		internal static System.Management.ManagementObject CastTo(object value) => (System.Management.ManagementObject)value;
 	}
+
+	// SlotKind repeats the one in FMRTE.2.cs, which is not yet in the build; one copy goes when
+	// that file comes in.
+	internal enum SlotKind {
+		Alpha = 0,
+		Beta = 1,
+		Gamma = 2,
+		Delta = 3,
+		Epsilon = 4,
+		Zeta = 5,
+		Eta = 6,
+		Theta = 7,
+	}
+
+	internal static class StatusSourceListHolder
+	{
+		internal static List<IStatusSource> Value;
+	}
+
+	/// <summary>
+	/// The status source a script acts on.
+	/// </summary>
+	internal static class ClubSeasonHolder
+	{
+		internal static IStatusSource Value;
+	}
+
+	internal static class SharedHolderV
+	{
+		internal static ScriptHost.AssignabilityCache Create() => new ScriptHost.AssignabilityCache();
+	}
+
+	/// <summary>
+	/// The base type a script host's cache tests types against: the versioned data source.
+	/// </summary>
+	internal static class TypeAccessCe5b6
+	{
+		internal static RuntimeTypeHandle GetTypeHandle() => typeof(VersionedDataSource).TypeHandle;
+	}
 }
