@@ -34,8 +34,6 @@ namespace App2
 	internal interface IStatusSink
 	{
 		void OnStarted();
-
-		void OnStopped();
 	}
 
 	/// <summary>
@@ -376,5 +374,21 @@ namespace App2
 	internal static class TypeAccessCe5b6
 	{
 		internal static RuntimeTypeHandle GetTypeHandle() => typeof(VersionedDataSource).TypeHandle;
+	}
+
+	/// <summary>
+	/// The table layout record of a data source, which the dump tools read the base offset from.
+	/// </summary>
+	internal static class SingletonHolderAu
+	{
+		internal static EntityBase GetMemoryInfo(IDataSource source) => source.MemoryAddresses;
+	}
+
+	/// <summary>
+	/// A pointer path's base, the offset from the module that it starts at.
+	/// </summary>
+	internal static class UIntConverter
+	{
+		internal static uint ToUInt(PointerPath path) => path.BaseAddress;
 	}
 }
