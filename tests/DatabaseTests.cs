@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using App2;
 using Xunit;
@@ -29,6 +30,45 @@ namespace FMRTE.Tests
 			Assert.Equal(new byte[] { 0x1A, 0x2B }, MemoryScanner.HexToBytes("1A2B"));
 			Assert.Equal(new byte[] { 0x2B, 0x1A }, MemoryScanner.HexToBytes("1A2B", true));
 			Assert.Null(MemoryScanner.HexToBytes("1A2"));
+		}
+
+		internal sealed class Source : VersionedDataSource, IStatusSource
+		{
+			public List<string> Keys = new List<string> { "a" };
+			public bool? Applied;
+			public override bool TryApply(ModuleInfo module, SwitchState state) => false;
+			public bool IsReady2() => true;
+			public bool IsActive() => true;
+			public bool Apply(bool value = false) { Applied = value; return true; }
+			public bool HasKey(string key) => Keys.Contains(key);
+			public bool IsValid() => true;
+			public bool Remove(string key) => Keys.Remove(key);
+			public string Title { get; set; }
+			public bool IsExpired(DateTime date) => false;
+			public bool CanUseSlot(int slot) => false;
+			public bool Release(int slot) => false;
+			public string Describe() => "";
+		}
+
+		[Fact]
+		public void ScriptRemovesAnEntryAppliesOnlyAfterARemovalAndReportsByTitle()
+		{
+			Source source = new Source();
+			ClubSeasonHolder.Value = source;
+			ScriptHost host = new ScriptHost();
+
+			Assert.Equal("39978", host.RunAndReport("a"));
+			Assert.Empty(source.Keys);
+			Assert.False(source.Applied.Value);
+
+			source.Title = "T";
+			source.Applied = null;
+			Assert.Equal("", host.RunAndReport("b"));
+			Assert.Equal("40053", host.RunAndReport("b", "U"));
+			Assert.Null(source.Applied);
+
+			ClubSeasonHolder.Value = null;
+			Assert.NotEqual("", host.RunAndReport("a"));
 		}
 	}
 }
