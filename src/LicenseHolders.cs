@@ -53,11 +53,6 @@ namespace App2
         private const string STRAMPERSAND = "&";
     }
 
-    internal sealed class SingletonHolder183
-    {
-        internal static bool Invoke(Config config) => config.DebugMode;
-    }
-
     internal sealed class SharedInstanceHolder39
     {
         internal static DateTime Invoke(Config config) => config.LastLicenseCheck;
