@@ -90,14 +90,14 @@ namespace App2 {
             global::App2.BluffHolder.Initialize(this);
         }
         
-        internal override int TrackId {
+        internal override int trkId {
             get {
                 // The id is read from IntConstants on every access rather than cached.
                 return global::App2.IntConstants.Get(83908);
             }
         }
         
-        public override void Load(uint ptr) {
+        public override void load(uint ptr) {
             // Looks up the staff link whose Pointer equals ptr and compares it with
             // BaseObjectHolder.Value; the result decides which holder wraps the pointer, and
             // either branch leaves player set to a fresh object for ptr.
@@ -119,7 +119,7 @@ namespace App2 {
             }
         }
         
-        public override string Save() {
+        public override string save() {
             // The flag is turned into 0 or 1 and compared with a constant; on a mismatch Save
             // skips the swap and falls to the final empty-string return.
             if(((hasChanges ? 1 : 0) == global::App2.IntConstants.Get(83916))) {

@@ -45,7 +45,7 @@ namespace App2
             }
         }
 
-        internal override int TrackingId
+        internal override int trkId
         {
             // The id comes from IntConstants.Get with a fixed key on every read; nothing is cached
             // here.

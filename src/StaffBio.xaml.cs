@@ -35,7 +35,7 @@ namespace App2
         /// Any exception anywhere in the body is caught below, so a failure part-way leaves the
         /// later boxes without a binding and skips the colour steps.
         /// </summary>
-        public override void Load(uint ptr)
+        public override void load(uint ptr)
         {
             try
             {

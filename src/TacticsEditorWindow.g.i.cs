@@ -72,7 +72,7 @@ namespace App2 {
             Registry14.Invoke(this);
         }
         
-        internal override int TrackingId {
+        internal override int trkId {
             get {
                 return IntConstants.Get(87864);
             }

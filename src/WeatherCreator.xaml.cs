@@ -48,12 +48,12 @@ namespace App2
 
         #region Public Methods
 
-        public override void Load(uint ptr)
+        public override void load(uint ptr)
         {
             SharedHolder003.LoadPanel(this, ptr, this.Target);
         }
 
-        public override string Save()
+        public override string save()
         {
             try
             {
