@@ -1,5 +1,5 @@
 /*
- * Backs the stadium details page. LoadDetails takes the stadium being edited from Runtime before
+ * Backs the stadium details page. OnLoaded takes the stadium being edited from Runtime before
  * running the base load. UpdateTable highlights one stand editor by its index. The building-type
  * helpers map between the eight layout toggles and PackedCode values, with _finalBuildingType as
  * the shared state.
@@ -39,12 +39,12 @@ namespace App2
 		#endregion
 		
 		#region Events
-		public override void LoadDetails()
+		public override void OnLoaded()
 		{
 			// Assigned before the base load so the stadium is in place when that load runs.
 			_stadiumDetails = Runtime.CurrentEdit;
 
-			base.LoadDetails();
+			base.OnLoaded();
 		}
 
 		private void Page_Unloaded(object sender, RoutedEventArgs e)

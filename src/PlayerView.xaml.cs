@@ -74,7 +74,7 @@ namespace App2
             }
         }
 
-        internal override int ViewId
+        internal override int trkId
         {
             get { return IntConstants.Get(87588); }
         }

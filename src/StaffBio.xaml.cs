@@ -26,7 +26,7 @@ namespace App2
             InitializeComponent();
         }
 
-        internal override int PageId
+        internal override int trkId
         {
             get { return IntConstants.Get(105427); }
         }

@@ -1,6 +1,6 @@
 /*
  * Fills two combo boxes and handles the page's events for the club in SelectedClub, which
- * InitializeData takes from ClubHolder3.Item. FillTeamCmb lists that club's teams as Team/label
+ * OnLoaded takes from ClubHolder3.Item. FillTeamCmb lists that club's teams as Team/label
  * pairs and selects the first one, and that selection runs FillPage through
  * cmbSelectedTeam_SelectionChanged. FillClubTypes offers three ClubStatus values in the same way,
  * and the favourites toggle adds or removes the club by its id.
@@ -116,10 +116,10 @@ namespace App2
 
         }
 
-        public override void InitializeData()
+        public override void OnLoaded()
         {
             SelectedClub = ClubHolder3.Item;
-            base.InitializeData();
+            base.OnLoaded();
         }
 
         private void Page_Unloaded(object sender, RoutedEventArgs e)

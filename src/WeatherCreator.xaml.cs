@@ -42,7 +42,7 @@ namespace App2
 
         #region Internal Properties
 
-        internal override int ComponentId => IntConstants.Get(95356);
+        internal override int trkId => IntConstants.Get(95356);
 
         #endregion Internal Properties
 
