@@ -78,11 +78,11 @@ namespace App2
                 // repeated rebuilds never register this window twice for change alerts.
                 if (favoritesManager == null)
                 {
-                    favoritesManager = FavoritesManager.CreateInstance();
+                    favoritesManager = FavoritesManager.getInstance();
                     //when the custom favorites are updated on disk, this window gets notified
-                    favoritesManager.AddSubscriberToChangeFavoritesAlert(this);
+                    favoritesManager.Callback = this;
                 }
-                FavoritesSaveGame saveGame = favoritesManager.GetSaveGame();
+                FavoritesSaveGame saveGame = favoritesManager.GetCurrentSaveFavorites();
                 // On the first call each submenu is created and appended to favoritesMenu in the
                 // order player, staff, club, nation. Later calls only clear the children, so no
                 // duplicate submenus or stale entries build up.
@@ -192,7 +192,8 @@ namespace App2
         {
             RebuildFavoritesMenus();
             //loads the updated custom favorites into memory
-            favoritesManager.LoadFavoritesFromFileOnMemory();
+            favoritesManager = FavoritesManager.Load();
+            favoritesManager.Callback = this;
         }
 
         /// <summary>
