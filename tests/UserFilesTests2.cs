@@ -3,6 +3,9 @@ using System.IO;
 using System.Xml.Serialization;
 using App2;
 using FMRTE_Core.Managers;
+using FMRTE.Stubs;
+using FMRTE_Framework.FileIO;
+using FMRTE_Framework.GameObjects;
 using Xunit;
 
 namespace FMRTE.Tests
@@ -35,6 +38,29 @@ namespace FMRTE.Tests
 			Assert.Equal("A", Assert.Single(loaded.GetCurrentSaveFavorites().Items).Name);
 			loaded.RemoveItem(5, "player");
 			Assert.False(loaded.HasItem(5, "player"));
+		}
+
+		[Fact]
+		public void APlayerFileIsWrittenAndReadBackIntoThePlayer()
+		{
+			GameImage.Load();
+			string path = Path.GetTempFileName();
+			var player = new Player(0x00410200);
+			Assert.True(serialize.WritePlayerFile(path, player));
+			player.Rat = 1;
+			player.TeamID = 2;
+			player.Date = new DateTime(2016, 1, 1);
+
+			Assert.Same(player, serialize.ReadPlayerFile(path, player));
+			Assert.Equal(71, player.Rat);
+			Assert.Equal(9, player.TeamID);
+			Assert.Equal(12, player.LocID);
+			Assert.Equal(4, player.RecLevel);
+			Assert.Equal(new DateTime(2015, 3, 10), player.Date);
+
+			File.WriteAllBytes(path, new byte[10]);
+			Assert.Null(serialize.ReadPlayerFile(path, player));
+			File.Delete(path);
 		}
 	}
 }

@@ -2,7 +2,9 @@
  * One player in the running game's memory: a person with abilities, an agent, a transfer and
  * injuries, and the rating groups the player pages edit. Each group is a view on the player's own record at the group's offsets.
  */
+using System;
 using App2;
+using FMRTE_Framework.Memory;
 
 namespace FMRTE_Framework.GameObjects
 {
@@ -21,6 +23,14 @@ namespace FMRTE_Framework.GameObjects
         internal const uint InjuryCount = 0x30;
         internal const uint Languages = Person_SF.Languages;
         internal const uint LanguageCount = Person_SF.LanguageCount;
+        internal const uint Date = 0xA4;
+        internal const uint Rat = 0xA8;
+        internal const uint Form = 0xAA;
+        internal const uint ActiveLength = 0xAC;
+        internal const uint RecLevel = 0xAE;
+        internal const uint forType = 0xB0;
+        internal const uint TeamID = 0xB2;
+        internal const uint LocID = 0xB3;
     }
 
     internal class Player : Person
@@ -79,5 +89,55 @@ namespace FMRTE_Framework.GameObjects
         public HiddenAttributes HiddenAttributes => new HiddenAttributes(address);
 
         public GoalKeeperAttributes GoalKeeperAttributes => new GoalKeeperAttributes(address);
+        /// <summary>
+        /// The date and scalar fields that the player files (serialize, PlayerIO) carry.
+        /// </summary>
+        public DateTime Date
+        {
+            get { return FMUtils.ToDateFromFM(FMRTE.GetGame().ReadInt(address + Player_SF.Date), FMRTE.GetGame().GetVersion() != FM_Version.FM2015); }
+            set { FMRTE.GetGame().WriteDateFromFM(value, address + Player_SF.Date); }
+        }
+
+        public short Rat
+        {
+            get { return MemoryAccess.ReadShort(FlagSetFactory.CreateFlagSetFromUInt(address + Player_SF.Rat)); }
+            set { MemoryAccess.WriteShort(value, FlagSetFactory.CreateFlagSetFromUInt(address + Player_SF.Rat)); }
+        }
+
+        public short Form
+        {
+            get { return MemoryAccess.ReadShort(FlagSetFactory.CreateFlagSetFromUInt(address + Player_SF.Form)); }
+            set { MemoryAccess.WriteShort(value, FlagSetFactory.CreateFlagSetFromUInt(address + Player_SF.Form)); }
+        }
+
+        public short ActiveLength
+        {
+            get { return MemoryAccess.ReadShort(FlagSetFactory.CreateFlagSetFromUInt(address + Player_SF.ActiveLength)); }
+            set { MemoryAccess.WriteShort(value, FlagSetFactory.CreateFlagSetFromUInt(address + Player_SF.ActiveLength)); }
+        }
+
+        public short RecLevel
+        {
+            get { return MemoryAccess.ReadShort(FlagSetFactory.CreateFlagSetFromUInt(address + Player_SF.RecLevel)); }
+            set { MemoryAccess.WriteShort(value, FlagSetFactory.CreateFlagSetFromUInt(address + Player_SF.RecLevel)); }
+        }
+
+        public short forType
+        {
+            get { return MemoryAccess.ReadShort(FlagSetFactory.CreateFlagSetFromUInt(address + Player_SF.forType)); }
+            set { MemoryAccess.WriteShort(value, FlagSetFactory.CreateFlagSetFromUInt(address + Player_SF.forType)); }
+        }
+
+        public byte TeamID
+        {
+            get { return MemoryAccess.ReadByte(FlagSetFactory.CreateFlagSetFromUInt(address + Player_SF.TeamID)); }
+            set { MemoryAccess.WriteMemoryValue(value, FlagSetFactory.CreateFlagSetFromUInt(address + Player_SF.TeamID)); }
+        }
+
+        public byte LocID
+        {
+            get { return MemoryAccess.ReadByte(FlagSetFactory.CreateFlagSetFromUInt(address + Player_SF.LocID)); }
+            set { MemoryAccess.WriteMemoryValue(value, FlagSetFactory.CreateFlagSetFromUInt(address + Player_SF.LocID)); }
+        }
     }
 }
