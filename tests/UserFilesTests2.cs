@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Xml.Serialization;
 using App2;
@@ -6,6 +7,7 @@ using FMRTE_Core.Managers;
 using FMRTE.Stubs;
 using FMRTE_Framework.FileIO;
 using FMRTE_Framework.GameObjects;
+using FMRTE_Framework.Scouting;
 using Xunit;
 
 namespace FMRTE.Tests
@@ -61,6 +63,31 @@ namespace FMRTE.Tests
 			File.WriteAllBytes(path, new byte[10]);
 			Assert.Null(serialize.ReadPlayerFile(path, player));
 			File.Delete(path);
+		}
+
+		[Fact]
+		public void AFormationIsKeptAsXmlAndScoresItsBestTeam()
+		{
+			GameImage.Load();
+			var formation = new Formation { TaticName = "4-4-2" };
+			formation.FormationPositions[0] = EnumPlayerPositions.ST;
+			formation.FormationPositions[1] = EnumPlayerPositions.AMC;
+			var serializer = new XmlSerializer(typeof(Formation));
+			var file = new StringWriter();
+			serializer.Serialize(file, formation);
+			Assert.Contains("<Tatic", file.ToString());
+			formation = (Formation)serializer.Deserialize(new StringReader(file.ToString()));
+			Assert.Equal("4-4-2", formation.ToString());
+			Assert.Equal(EnumPlayerPositions.AMC, formation.GetPosition(1));
+
+			var player = new Player(0x00410200);
+			formation.BestTeam.Add(new KeyValuePair<uint, short>(player.PlayerId, 0));
+			formation.BestTeam.Add(new KeyValuePair<uint, short>(player.PlayerId, 1));
+			Assert.Equal(15, formation.GetPlayerRating(1));
+			Assert.Equal(0, formation.GetPlayerRating(5));
+			var ratings = new Dictionary<uint, List<PlayerPositionalRating>>();
+			ratings[player.PlayerId] = new List<PlayerPositionalRating> { player.GetPositionalRating(EnumPlayerPositions.AMC), player.GetPositionalRating(EnumPlayerPositions.ST) };
+			Assert.Equal(35.0 / 11, formation.calculateTotal(ratings));
 		}
 	}
 }

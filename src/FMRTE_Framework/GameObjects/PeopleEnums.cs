@@ -37,7 +37,7 @@ namespace FMRTE_Framework.GameObjects
     {
     }
 
-    internal enum EnumPlayerPositions
+    public enum EnumPlayerPositions
     {
         GK, SW, DL, DC, DR, WBL, WBR, DM, DMC, ML, MC, MR, AML, AMC, AMR, AMCL, AMCR, FS, TS, ST, Center
     }

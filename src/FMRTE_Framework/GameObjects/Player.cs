@@ -139,5 +139,24 @@ namespace FMRTE_Framework.GameObjects
             get { return MemoryAccess.ReadByte(FlagSetFactory.CreateFlagSetFromUInt(address + Player_SF.LocID)); }
             set { MemoryAccess.WriteMemoryValue(value, FlagSetFactory.CreateFlagSetFromUInt(address + Player_SF.LocID)); }
         }
+        /// <summary>
+        /// Positions keeps one rating per position under the position's own name; a position it
+        /// keeps none for rates 0.
+        /// </summary>
+        public PlayerPositionalRating GetPositionalRating(EnumPlayerPositions position)
+        {
+            System.Reflection.PropertyInfo rating = typeof(Positions).GetProperty(position.ToString());
+            return new PlayerPositionalRating { EnumPlayerPositions = position, Rating = rating == null ? 0 : (sbyte)rating.GetValue(Positions, null) };
+        }
+    }
+
+    /// <summary>
+    /// How well a player plays one position, as a formation scores it.
+    /// </summary>
+    public sealed class PlayerPositionalRating
+    {
+        public EnumPlayerPositions EnumPlayerPositions { get; set; }
+
+        public double Rating { get; set; }
     }
 }
