@@ -321,7 +321,7 @@ namespace App2 {
     internal sealed class ServiceHolder80 {
         internal static readonly ServiceHolder80 Shared;
     }
-    internal sealed class ServiceHolder81 {
+    internal sealed partial class ServiceHolder81 {
         protected internal static readonly ServiceHolder81 Instance;
     }
     internal sealed class ServiceHolder82 {

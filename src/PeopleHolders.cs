@@ -36,18 +36,22 @@ namespace App2
     internal sealed class YewHolder2
     {
         internal static int Invoke(Player player) => player.Age;
+        internal static int Get(Player player) => player.Age;
     }
     internal sealed class Registry94
     {
         internal static short Invoke(Player player) => player.PotentialAbility;
+        internal static short Get(Player player) => player.PotentialAbility;
     }
     internal sealed class InstanceHolder152
     {
         internal static short Invoke(Player player) => player.CurrentAbility;
+        internal static short Get(Player player) => player.CurrentAbility;
     }
     internal sealed class SingletonHolder62
     {
         internal static Positions Invoke(Player player) => player.Positions;
+        internal static Positions Get(Player player) => player.Positions;
     }
     internal sealed class SharedHolder077
     {
@@ -176,6 +180,7 @@ namespace App2
     internal sealed class KnollHolder2
     {
         internal static GoalKeeperAttributes Invoke(Player player) => player.GoalKeeperAttributes;
+        internal static GoalKeeperAttributes Get(Player player) => player.GoalKeeperAttributes;
     }
     internal sealed class Accessor09
     {
@@ -272,6 +277,7 @@ namespace App2
     internal sealed class PlayerSkillList
     {
         internal static TechnicalAttributes Invoke(Player player) => player.TechnicalAttributes;
+        internal static TechnicalAttributes Get(Player player) => player.TechnicalAttributes;
     }
     internal sealed class Sentinel111
     {
@@ -392,6 +398,7 @@ namespace App2
     internal sealed class PlayerCityList
     {
         internal static HiddenAttributes Invoke(Player player) => player.HiddenAttributes;
+        internal static HiddenAttributes Get(Player player) => player.HiddenAttributes;
     }
     internal sealed class InstanceHolder109
     {
@@ -440,6 +447,7 @@ namespace App2
     internal sealed class SingletonHolder292
     {
         internal static MentalAttributes Invoke(Player player) => player.MentalAttributes;
+        internal static MentalAttributes Get(Player player) => player.MentalAttributes;
     }
     internal sealed class ToastHolder
     {
@@ -560,6 +568,7 @@ namespace App2
     internal sealed class BrushHolder2
     {
         internal static PhysicalAttributes Invoke(Player player) => player.PhysicalAttributes;
+        internal static PhysicalAttributes Get(Player player) => player.PhysicalAttributes;
     }
     internal sealed class TriggerHolder
     {
@@ -648,6 +657,7 @@ namespace App2
     internal sealed class GlowTag
     {
         internal static PersonalityAttributes Invoke(Player player) => player.PersonalityAttributes;
+        internal static PersonalityAttributes Get(Player player) => player.PersonalityAttributes;
     }
     internal sealed class SharedHolderEight
     {
@@ -724,6 +734,7 @@ namespace App2
     internal sealed partial class ServiceHolder94
     {
         internal static string cefe06c18297b69e4778931c3a18900a9(Player player) => player.Fullname;
+        internal static string Get(Player player) => player.Fullname;
     }
     internal sealed class ProgressHolder13
     {

@@ -1,11 +1,14 @@
 /*
  * Small shared members that the user's files call: the backup list, its records and settings,
- * the hot-key store and the action lists. Getters and setters reach the real members of the
- * object they are given; static slots hold a value until code assigns another.
+ * the hot-key store, the action lists and the player report. Getters and setters reach the real
+ * members of the object they are given; static slots hold a value until code assigns another.
  */
 using System;
 using System.Collections.Generic;
+using System.Reflection;
+using System.Xml;
 using FMRTE_Framework.BackupManager;
+using FMRTE_Framework.GameObjects;
 using Manager = FMRTE_Framework.BackupManager.BackupManager;
 
 namespace App2
@@ -120,5 +123,138 @@ namespace App2
 	{
 		internal static void Invoke(SaveGameBackup backup, List<string> changes) => backup.ChangesList = changes;
 		internal static void Call(SaveGameBackup backup, List<string> changes) => backup.ChangesList = changes;
+	}
+
+	// The player report (SaveExporter): the values it prints and reads back.
+	internal sealed partial class ConstantHolder029
+	{
+		internal static int Get(BaseObject record) => record.ID;
+	}
+	internal sealed partial class StateHolderSixtyThree
+	{
+		internal static Nation Get(Person person) => person.Nation;
+	}
+	internal sealed partial class DualHolder06
+	{
+		internal static string Get(Nation nation) => nation.Name;
+	}
+	internal sealed partial class StaticHolder113
+	{
+		internal static DateTime Get(Person person) => person.DateOfBirth;
+	}
+	internal sealed partial class LineHolder
+	{
+		internal static string Get(Person person) => person.FirstName;
+	}
+	internal sealed partial class ArcHolder
+	{
+		internal static string Get(Person person) => person.SecondName;
+	}
+	internal sealed partial class ServiceHolder81
+	{
+		internal static string Get(Person person) => person.CommonName;
+	}
+	internal sealed partial class SingletonHolder033
+	{
+		internal static int Get(Person person) => person.LanguageCount;
+	}
+	internal sealed partial class SingletonHolder104
+	{
+		internal static byte Get(Player player) => player.TeamID;
+	}
+	internal sealed partial class StaticHolder02
+	{
+		internal static byte Get(Player player) => player.LocID;
+	}
+	// The player filter reads these four as the rating, score, level and tenure bands.
+	internal sealed partial class HollowHolder2
+	{
+		internal static short Get(Player player) => player.Rat;
+	}
+	internal sealed partial class SingletonHolderBi
+	{
+		internal static short Get(Player player) => player.Form;
+	}
+	internal sealed partial class HavenHolder
+	{
+		internal static short Get(Player player) => player.RecLevel;
+	}
+	internal sealed partial class InstanceHolder37
+	{
+		internal static short Get(Player player) => player.ActiveLength;
+	}
+	internal sealed partial class MeadowHolder2
+	{
+		internal static short Get(Player player) => player.forType;
+	}
+	internal sealed partial class MaskBuilder
+	{
+		internal static long Get(Player player) => player.UniqueId;
+	}
+	internal sealed partial class ProgressHolder106
+	{
+		/// <summary>
+		/// The name of the position the player is rated highest at; the first of equal ratings wins.
+		/// </summary>
+		internal static string Get(Positions positions)
+		{
+			PropertyInfo best = null;
+			foreach (PropertyInfo position in typeof(Positions).GetProperties(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly))
+				if (best == null || (sbyte)position.GetValue(positions, null) > (sbyte)best.GetValue(positions, null))
+					best = position;
+			return best?.Name;
+		}
+	}
+	internal sealed class XmlNodeCaster
+	{
+		internal static XmlNode CastToXmlNode(object value) => (XmlNode)value;
+	}
+	// Also in MultimediaTimer_cs.cs, which stays out of the build for now; keep one copy.
+	internal sealed class DisposableAs
+	{
+		internal static IDisposable AsDisposable(object value) => value as IDisposable;
+	}
+
+	internal static partial class SaveExporter
+	{
+		/// <summary>
+		/// Reads one node of an exported report back into the player: each group under Rulers
+		/// into the attribute object of the player whose type it is named after, and Behaviour
+		/// into the positions. Records and History describe the player and are not read back;
+		/// nodes that are not elements are skipped.
+		/// </summary>
+		private static void ImportNode(Player player, XmlNode node)
+		{
+			if (node.NodeType != XmlNodeType.Element)
+				return;
+			object[] groups = { KnollHolder2.Get(player), PlayerSkillList.Get(player), SingletonHolder292.Get(player), BrushHolder2.Get(player), PlayerCityList.Get(player), GlowTag.Get(player) };
+			foreach (XmlNode section in node.ChildNodes)
+			{
+				if (section.Name == "Rulers")
+				{
+					foreach (XmlNode group in section.ChildNodes)
+						ImportValues(Array.Find(groups, g => g.GetType().Name == group.Name), group);
+				}
+				else if (section.Name == "Behaviour")
+					ImportValues(SingletonHolder62.Get(player), section);
+			}
+		}
+
+		/// <summary>
+		/// Only the values the group's own type declares are set, so the record's address is
+		/// never taken from the file.
+		/// </summary>
+		private static void ImportValues(object target, XmlNode group)
+		{
+			if (target == null)
+				return;
+			foreach (XmlNode element in group.ChildNodes)
+			{
+				PropertyInfo property = target.GetType().GetProperty(element.Name, BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
+				XmlAttribute value = element.Attributes?["value"];
+				if (property != null && property.CanWrite && value != null)
+					property.SetValue(target, Convert.ChangeType(value.Value, property.PropertyType), null);
+			}
+		}
 	}
 }

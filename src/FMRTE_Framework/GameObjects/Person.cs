@@ -20,6 +20,7 @@ namespace FMRTE_Framework.GameObjects
         internal const uint UniqueId = 0x18;
         internal const uint Languages = 0x1C;
         internal const uint LanguageCount = 0xA0;
+        internal const uint Nation = 0xA4;
     }
 
     internal class Person : BaseObject
@@ -45,6 +46,11 @@ namespace FMRTE_Framework.GameObjects
         public Language[] Languages => RecordArray.Read(address + Person_SF.Languages, address + Person_SF.LanguageCount, l => new Language(l));
 
         public int LanguageCount => FMRTE.GetGame().ReadInt(address + Person_SF.LanguageCount);
+
+        /// <summary>
+        /// The person's nation (a link to its record, null where there is none).
+        /// </summary>
+        public Nation Nation => RecordLink.Read(address + Person_SF.Nation, n => new Nation(n));
 
         public string FirstName
         {

@@ -23,14 +23,14 @@ namespace FMRTE_Framework.GameObjects
         internal const uint InjuryCount = 0x30;
         internal const uint Languages = Person_SF.Languages;
         internal const uint LanguageCount = Person_SF.LanguageCount;
-        internal const uint Date = 0xA4;
-        internal const uint Rat = 0xA8;
-        internal const uint Form = 0xAA;
-        internal const uint ActiveLength = 0xAC;
-        internal const uint RecLevel = 0xAE;
-        internal const uint forType = 0xB0;
-        internal const uint TeamID = 0xB2;
-        internal const uint LocID = 0xB3;
+        internal const uint Date = 0xB0;
+        internal const uint Rat = 0xB4;
+        internal const uint Form = 0xB6;
+        internal const uint ActiveLength = 0xB8;
+        internal const uint RecLevel = 0xBA;
+        internal const uint forType = 0xBC;
+        internal const uint TeamID = 0xBE;
+        internal const uint LocID = 0xBF;
     }
 
     internal class Player : Person
