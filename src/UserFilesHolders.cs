@@ -215,6 +215,26 @@ namespace App2
 		internal static IDisposable AsDisposable(object value) => value as IDisposable;
 	}
 
+	// TextFormatter's other part and the helpers it calls, which the subscriptions and the
+	// player report's currency label go through.
+	internal sealed partial class TextFormatter
+	{
+		/// <summary>
+		/// The form Normalize and NormalizeInput pass to: with lastPart, only the text after the
+		/// last separator goes through the format (FormatLastPart); else the whole text does
+		/// (ApplyFormat).
+		/// </summary>
+		public static string Normalize(string input, bool lastPart) => lastPart ? FormatLastPart(input) : ApplyFormat(input);
+	}
+	internal sealed class CharArrayFactory
+	{
+		internal static char[] CreateCharArray(int length) => new char[length];
+	}
+	internal sealed class StringArrayLengthHelper
+	{
+		internal static int GetLength(string[] values) => values.Length;
+	}
+
 	internal static partial class SaveExporter
 	{
 		/// <summary>
