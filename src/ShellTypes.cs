@@ -1,9 +1,10 @@
 /*
  * The shell's small types. PageBase is the base of every editor page: the main window puts a
  * record's Id in the page's Tag, and when the page is shown load(ptr) fills it from that record;
- * save() writes the edits back and returns the text to show; trkId names the page. IconTabItem
- * and FileTabItem are the main window's tabs, each carrying the kind of icon set on it.
- * IEntityDetailView is the main window's view of the records it shows.
+ * when it is taken off, ReleaseResources runs. save() writes the edits back and returns the text
+ * to show; trkId names the page. IconTabItem and FileTabItem are the main window's tabs, each
+ * carrying the kind of icon set on it. IEntityDetailView is the main window's view of the records
+ * it shows.
  */
 using System.Windows;
 using System.Windows.Controls;
@@ -14,18 +15,28 @@ namespace App2
     {
         public PageBase()
         {
-            Loaded += OnPageLoaded;
+            Loaded += (sender, e) => OnLoaded();
+            Unloaded += (sender, e) => ReleaseResources();
         }
 
         /// <summary>
-        /// A page without an Id in its Tag (the settings pages) loads with 0.
+        /// The base loading, which a page may run after its own. A page without an Id in its Tag
+        /// (the settings pages) loads with 0.
         /// </summary>
-        private void OnPageLoaded(object sender, RoutedEventArgs e)
+        public virtual void OnLoaded()
         {
             load(Tag is uint ptr ? ptr : 0);
         }
 
         public virtual void load(uint ptr)
+        {
+        }
+
+        /// <summary>
+        /// Run when the page is taken off the screen, after the page has let go of its record; the
+        /// base holds nothing of its own.
+        /// </summary>
+        public virtual void ReleaseResources()
         {
         }
 
@@ -62,6 +73,13 @@ namespace App2
     {
         public int X;
         public int Y;
+    }
+
+    /// <summary>
+    /// The main window's extra panel, shown or hidden with the record it tells of.
+    /// </summary>
+    internal sealed class ScoreboardView : UserControl
+    {
     }
 
     internal class FileTabItem : TabItem

@@ -47,6 +47,11 @@ namespace FMRTE_Framework.GameObjects
 
         public int LanguageCount => FMRTE.GetGame().ReadInt(address + Person_SF.LanguageCount);
 
+        /// <summary>
+        /// The person's nation (a link to its record, null where there is none).
+        /// </summary>
+        public Nation Nation => RecordLink.Read(address + Person_SF.Nation, n => new Nation(n));
+
         public string FirstName
         {
             get { return MemoryAccess.ReadString(FlagSetFactory.CreateFlagSetFromUInt(address + Person_SF.FirstName), true); }
