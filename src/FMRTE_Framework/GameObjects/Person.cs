@@ -68,11 +68,8 @@ namespace FMRTE_Framework.GameObjects
         public string LastName => SecondName;
 
         /// <summary>
-        /// The person's nation (a link to its record, null where there is none) and its name, as
-        /// the searches match people by it.
+        /// The name of the person's nation, as the searches match people by it.
         /// </summary>
-        public Nation Nation => RecordLink.Read(address + Person_SF.Nation, n => new Nation(n));
-
         public string NationName => Nation?.Name ?? "";
 
         /// <summary>
