@@ -152,6 +152,43 @@ namespace App2
         }
 
         /// <summary>
+        /// Runs the kind's filter over its list in GameDatabase, lists the hits in ResultList with
+        /// their ids at the same rows in resultIds, and returns how many there are; the kinds
+        /// without a filter find nothing.
+        /// </summary>
+        private int SearchByText(string text)
+        {
+            List<BaseObject> found = new List<BaseObject>();
+
+            switch (this.resultKind)
+            {
+                case ResultKind.Player:
+                    found.AddRange(GameDatabase.Players.FindAll(new PlayerFilter { Pattern = text, Window = this }.MatchesPlayer));
+                    break;
+                case ResultKind.Staff:
+                    found.AddRange(GameDatabase.Staff.FindAll(new StaffFilter { Pattern = text, Window = this }.MatchesStaff));
+                    break;
+                case ResultKind.Club:
+                    found.AddRange(GameDatabase.Clubs.FindAll(new ClubFilter { Pattern = text, Window = this }.MatchesClub));
+                    break;
+                case ResultKind.Nation:
+                    found.AddRange(GameDatabase.Nations.FindAll(new NationFilter { Pattern = text, Window = this }.MatchesNation));
+                    break;
+                case ResultKind.Team:
+                    found.AddRange(GameDatabase.Teams.FindAll(new TeamFilter { Pattern = text, Window = this }.MatchesTeam));
+                    break;
+            }
+
+            this.resultIds = found.ConvertAll(item => (uint)item.ID);
+            this.ResultList.Items.Clear();
+            foreach (BaseObject item in found)
+            {
+                this.ResultList.Items.Add(item.ToString());
+            }
+            return found.Count;
+        }
+
+        /// <summary>
         /// The pattern is a regular expression matched case-insensitively anywhere in the text, so
         /// "smi" matches "Smith"; Regex.IsMatch throws ArgumentException on an invalid pattern.
         /// </summary>
@@ -162,6 +199,14 @@ namespace App2
                 return true;
             }
             return false;
+        }
+
+        /// <summary>
+        /// Closes the dialog; the caller reads the picked row's id from selectedItem.
+        /// </summary>
+        private void btnOk_Click(object sender, RoutedEventArgs e)
+        {
+            this.DialogResult = true;
         }
 
         /// <summary>

@@ -23,6 +23,7 @@ namespace FMRTE_Framework.GameObjects
         internal const uint UIDAffiliationType = 0x24;
         internal const uint Kits = 0x28;
         internal const uint KitCount = 0x2C;
+        internal const uint Tactics = 0x30;
     }
 
     internal static class Team_SF
@@ -100,6 +101,8 @@ namespace FMRTE_Framework.GameObjects
         public int ClubId => ID;
 
         public Nation Nation => RecordLink.Read(address + Club_SF.Nation, n => new Nation(n));
+
+        public TacticalAttributes Tactics => RecordLink.Read(address + Club_SF.Tactics, t => new TacticalAttributes(t));
 
         public Team[] Teams => RecordArray.Read(address + Club_SF.Teams, address + Club_SF.TeamCount, t => new Team(t));
 

@@ -17,6 +17,7 @@ namespace FMRTE_Framework.GameObjects
         internal const uint AgreementCount = 0x14;
         internal const uint Teams = 0x18;
         internal const uint TeamCount = 0x1C;
+        internal const uint Tactics = 0x20;
     }
 
     internal static class Continent_SF
@@ -102,6 +103,8 @@ namespace FMRTE_Framework.GameObjects
         /// The nation's own teams (the national sides), listed the way a club's teams are.
         /// </summary>
         public Team[] Teams => RecordArray.Read(address + Nation_SF.Teams, address + Nation_SF.TeamCount, t => new Team(t));
+
+        public TacticalAttributes Tactics => RecordLink.Read(address + Nation_SF.Tactics, t => new TacticalAttributes(t));
     }
 
     internal sealed class Continent : BaseObject
