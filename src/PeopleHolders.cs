@@ -48,6 +48,7 @@ namespace App2
     internal sealed class SingletonHolder62
     {
         internal static Positions Invoke(Player player) => player.Positions;
+        internal static Positions Call(Player player) => player.Positions;
     }
     internal sealed class SharedHolder077
     {

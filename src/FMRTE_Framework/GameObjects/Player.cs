@@ -19,6 +19,7 @@ namespace FMRTE_Framework.GameObjects
         internal const uint Agent = 0x28;
         internal const uint Injuries = 0x2C;
         internal const uint InjuryCount = 0x30;
+        internal const uint Team = 0x34;
         internal const uint Languages = Person_SF.Languages;
         internal const uint LanguageCount = Person_SF.LanguageCount;
     }
@@ -64,6 +65,15 @@ namespace FMRTE_Framework.GameObjects
             CappedList<PlayerInjury> list = new CappedList<PlayerInjury>(injuries.Length);
             list.AddRange(injuries);
             return list;
+        }
+
+        /// <summary>
+        /// The team the player plays for; setting it points the player's record at another team.
+        /// </summary>
+        public Team Team
+        {
+            get { return new Team(FMRTE.GetGame().ReadUInt(address + Player_SF.Team)); }
+            set { FMRTE.GetGame().WriteUInt(value.Address, address + Player_SF.Team); }
         }
 
         public Transfer Transfer => new Transfer(FMRTE.GetGame().ReadUInt(address + Player_SF.Transfer));

@@ -1,0 +1,51 @@
+/*
+ * Small members that the player pages call by name: for PlayerSortComparer, the comparer's column
+ * order and the two numbers it sorts players by (the best of a player's position ratings, and his
+ * age); for the name and swap pages, the reader and the setter of a player's team. Each passes
+ * straight through to the member its name implies and keeps no state.
+ */
+using System.Collections.Generic;
+using FMRTE_Framework.GameObjects;
+
+namespace App2
+{
+    // StringEqualityComparer and PlayerCaster repeat the ones in MultimediaTimer_cs.cs, which is
+    // not in the build.
+    internal sealed class StringEqualityComparer
+    {
+        internal static bool AreStringsEqual(string value, string other) => value == other;
+    }
+    internal sealed class PlayerCaster
+    {
+        internal static Player CastToPlayer(object value) => (Player)value;
+    }
+    internal sealed class StateHolderSixty
+    {
+        internal static List<string> Invoke(FMRTE_GUI.Core.WPFListView.ListViewCustomComparer comparer) => comparer.SortOrder;
+    }
+    internal sealed class ConstantHolder135
+    {
+        internal static int Call(Positions group)
+        {
+            sbyte[] ratings = { group.GK, group.SW, group.DL, group.DC, group.DR, group.DMC, group.WBL, group.WBR, group.ML, group.MC, group.MR, group.AML, group.AMC, group.AMR, group.ST };
+            int best = 0;
+            foreach (sbyte rating in ratings)
+            {
+                if (rating > best) best = rating;
+            }
+            return best;
+        }
+    }
+    internal sealed class RotationTag
+    {
+        internal static int Call(Player player) => player.Age;
+    }
+    internal sealed class SharedHolder34
+    {
+        internal static Team GetTeam(Player player) => player.Team;
+    }
+    internal sealed class TeamAssigner
+    {
+        internal static void Assign(Player player, Team team) => player.Team = team;
+    }
+}

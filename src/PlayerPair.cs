@@ -1,0 +1,33 @@
+/*
+ * Swaps two players between their clubs: each player is given the team the other played for.
+ * The fields and constructor repeat the PlayerPair at the end of StaffJobAssigner.cs, which is not
+ * in the build; Apply is the part the name editor's save calls.
+ */
+using System;
+
+namespace App2 {
+  sealed internal class PlayerPair {
+    private FMRTE_Framework.GameObjects.Player firstPlayer;
+    private FMRTE_Framework.GameObjects.Player secondPlayer;
+
+    internal PlayerPair(FMRTE_Framework.GameObjects.Player first, FMRTE_Framework.GameObjects.Player second) {
+      firstPlayer = first;
+      secondPlayer = second;
+    }
+
+    /// <summary>
+    /// Both teams are read before either is written. Reports whether anything changed: two
+    /// players of the same team are left as they are.
+    /// </summary>
+    internal bool Apply() {
+      FMRTE_Framework.GameObjects.Team firstTeam = SharedHolder34.GetTeam(firstPlayer);
+      FMRTE_Framework.GameObjects.Team secondTeam = SharedHolder34.GetTeam(secondPlayer);
+      if (firstTeam.Equals(secondTeam)) {
+        return false;
+      }
+      TeamAssigner.Assign(firstPlayer, secondTeam);
+      TeamAssigner.Assign(secondPlayer, firstTeam);
+      return true;
+    }
+  }
+}
