@@ -14,7 +14,7 @@ namespace App2 {
         public PlayerNameEditor() {
             RecordTag.Invoke(this);
         }
-        internal override int TrackingId {
+        internal override int trkId {
             get {
                 return IntConstants.Get(102267);
             }
@@ -61,6 +61,27 @@ namespace App2 {
                 }
                 return TextFormatter.Normalize(StringTable.Get(159610));
             } else return TextFormatter.Normalize(StringTable.Get(159679));
+        }
+        /// <summary>
+        /// Only digits may be typed into the number box, which takes the other player's Id.
+        /// </summary>
+        private void NumberTextBox_PreviewTextInput(object sender, System.Windows.Input.TextCompositionEventArgs e) {
+            e.Handled = !uint.TryParse(e.Text, out uint digit);
+        }
+        /// <summary>
+        /// Picks the player whose Id is in the number box as the other side of the swap, and marks
+        /// the page changed; save then exchanges the two players' clubs.
+        /// </summary>
+        private void btnChangeFirstName_Click(object sender, System.Windows.RoutedEventArgs e) {
+            int id;
+            FMRTE_Framework.GameObjects.Player found = int.TryParse(NumberTextBox.Text, out id) ? GameDatabase.Players.Find(p => p.ID == id) : null;
+            if (found == null) {
+                MessageLabel.Content = "";
+                return;
+            }
+            otherPlayer = found;
+            isChanged = true;
+            MessageLabel.Content = ServiceHolder94.Invoke(otherPlayer);
         }
         private void FirstName_MouseEnter(object sender, System.Windows.Input.MouseEventArgs e) {
         }

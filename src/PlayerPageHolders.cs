@@ -1,8 +1,11 @@
 /*
  * Small members that the player pages call by name: for PlayerSortComparer, the comparer's column
  * order and the two numbers it sorts players by (the best of a player's position ratings, and his
- * age); for the name and swap pages, the reader and the setter of a player's team. Each passes
- * straight through to the member its name implies and keeps no state.
+ * age); for the name and swap pages, the reader and the setter of a player's team; for the
+ * player pages' load, the builders of the player from the record's pointer (as a player who is
+ * also staff when a staff link names it), the check that the record is a loaded one, the names of
+ * a player, his team's club and a nation, and the call that builds a page from its markup. Each
+ * passes straight through to the member its name implies and keeps no state.
  */
 using System.Collections.Generic;
 using FMRTE_Framework.GameObjects;
@@ -47,5 +50,43 @@ namespace App2
     internal sealed class TeamAssigner
     {
         internal static void Assign(Player player, Team team) => player.Team = team;
+    }
+    internal sealed class RecordTag
+    {
+        internal static void Invoke(System.Windows.Markup.IComponentConnector page) => page.InitializeComponent();
+    }
+    internal sealed partial class ResourceHolder
+    {
+        internal static Player Invoke(uint ptr) => new PlayerStaff(ptr);
+        internal static Player CreatePlayer(uint ptr) => new PlayerStaff(ptr);
+        internal static Player Create(uint ptr) => new PlayerStaff(ptr);
+    }
+    internal sealed partial class SharedHolderTwentyNine
+    {
+        internal static Player Invoke(uint ptr) => new Player(ptr);
+        internal static Player CreatePlayer(uint ptr) => new Player(ptr);
+        internal static Player Create(uint ptr) => new Player(ptr);
+    }
+    internal sealed class Registry24
+    {
+        internal static bool Invoke(Player player) => player.IsValid();
+    }
+    internal sealed partial class ServiceHolder94
+    {
+        internal static string Invoke(Player player) => player.Fullname;
+    }
+    internal sealed class Sentinel121
+    {
+        internal static Team Invoke(Player player) => player.Team;
+        internal static Team Invoke(Staff staff) => staff.Team;
+    }
+    internal sealed class ProgressHolder118
+    {
+        internal static Club Invoke(Team team) => team.Club;
+    }
+    internal sealed class DualHolder06
+    {
+        internal static string Invoke(Club club) => club.Name;
+        internal static string Invoke(Nation nation) => nation.Name;
     }
 }
