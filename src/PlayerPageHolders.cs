@@ -4,7 +4,8 @@
  * age); for the name and swap pages, the reader and the setter of a player's team; for the
  * player pages' load, the builders of the player from the record's pointer (as a player who is
  * also staff when a staff link names it), the check that the record is a loaded one, the names of
- * a player, his team's club and a nation, and the call that builds a page from its markup. Each
+ * a player, his team's club and a nation, the call that builds a page from its markup, and the
+ * rating sheet's two ratings of a position (from current and from potential ability). Each
  * passes straight through to the member its name implies and keeps no state.
  */
 using System.Collections.Generic;
@@ -88,5 +89,13 @@ namespace App2
     {
         internal static string Invoke(Club club) => club.Name;
         internal static string Invoke(Nation nation) => nation.Name;
+    }
+    internal sealed class SharedInstanceHolder48
+    {
+        internal static int GetRating(FMRTE_Framework.Scouting.PlayerRating rating) => rating.CurrentRating;
+    }
+    internal sealed class SharedHolder066
+    {
+        internal static int GetRating(FMRTE_Framework.Scouting.PlayerRating rating) => rating.PotentialRating;
     }
 }

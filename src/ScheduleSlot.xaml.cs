@@ -8,6 +8,7 @@
  */
 using System;
 using System.Windows;
+using System.Windows.Controls;
 using System.Windows.Threading;
 using FMRTE_Framework.GameObjects;
 using FMRTE_Framework.Scouting;
@@ -45,7 +46,7 @@ namespace App2
             }
         }
 
-        internal override int TrackingId
+        internal override int trkId
         {
             // The id comes from IntConstants.Get with a fixed key on every read; nothing is cached
             // here.
@@ -179,6 +180,14 @@ namespace App2
                     return null;
                 }), null);
             }
+        }
+
+        /// <summary>
+        /// Lays the grid out again once every box and display in it has been written.
+        /// </summary>
+        private void RefreshGrid(Grid grid)
+        {
+            grid.UpdateLayout();
         }
     }
 }

@@ -1,0 +1,32 @@
+/*
+ * The rating view the player pages put beside their rating boxes: it keeps one rating per
+ * position and shows them one to a line, in the order the positions were first rated.
+ */
+using System.Collections.Generic;
+using System.Text;
+using System.Windows.Controls;
+using FMRTE_Framework.GameObjects;
+
+namespace App2
+{
+    internal sealed class PlayerViewModel : UserControl
+    {
+        private readonly Dictionary<string, int> ratings = new Dictionary<string, int>();
+
+        public void setGeneralRating(EnumPlayerGeneralPositions position, int rating)
+        {
+            Show(position.ToString(), rating);
+        }
+
+        private void Show(string position, int rating)
+        {
+            ratings[position] = rating;
+            StringBuilder lines = new StringBuilder();
+            foreach (KeyValuePair<string, int> entry in ratings)
+            {
+                lines.AppendLine(entry.Key + " " + entry.Value);
+            }
+            Content = new TextBlock { Text = lines.ToString() };
+        }
+    }
+}
