@@ -90,14 +90,14 @@ namespace App2 {
             global::App2.BluffHolder.Initialize(this);
         }
         
-        internal override int TrackId {
+        internal override int trkId {
             get {
                 // The id is read from IntConstants on every access rather than cached.
                 return global::App2.IntConstants.Get(83908);
             }
         }
         
-        public override void Load(uint ptr) {
+        public override void load(uint ptr) {
             // Looks up the staff link whose Pointer equals ptr and compares it with
             // BaseObjectHolder.Value; the result decides which holder wraps the pointer, and
             // either branch leaves player set to a fresh object for ptr.
@@ -119,7 +119,7 @@ namespace App2 {
             }
         }
         
-        public override string Save() {
+        public override string save() {
             // The flag is turned into 0 or 1 and compared with a constant; on a mismatch Save
             // skips the swap and falls to the final empty-string return.
             if(((hasChanges ? 1 : 0) == global::App2.IntConstants.Get(83916))) {
@@ -151,6 +151,41 @@ namespace App2 {
                 return global::App2.TextFormatter.Normalize(global::App2.StringTable.Get(108798));
             }
             return "";
+        }
+        
+        /// <summary>
+        /// Shows the loaded player's names, age and ability, and the club he plays for.
+        /// </summary>
+        private void RefreshFields() {
+            firstNameLabel.Content = player.FirstName;
+            lastNameLabel.Content = player.SecondName;
+            ageLabel.Content = player.Age;
+            ratingLabel.Content = player.CurrentAbility;
+            statusLabel.Content = global::App2.DualHolder06.Invoke(global::App2.ProgressHolder118.Invoke(global::App2.SharedHolder34.GetTeam(player)));
+        }
+        
+        /// <summary>
+        /// Only digits may be typed into the number box, which takes the other player's Id.
+        /// </summary>
+        private void NumberTextBox_PreviewTextInput(object sender, global::System.Windows.Input.TextCompositionEventArgs e) {
+            e.Handled = !uint.TryParse(e.Text, out uint digit);
+        }
+        
+        /// <summary>
+        /// Picks the player whose Id is in the number box as the other side of the swap and marks
+        /// the page changed; an Id that names no player shows the summary in the alert colour.
+        /// </summary>
+        private void btnChangeFirstName_Click(object sender, global::System.Windows.RoutedEventArgs e) {
+            int id;
+            global::FMRTE_Framework.GameObjects.Player found = int.TryParse(numberBox.Text, out id) ? global::App2.GameDatabase.Players.Find(p => p.ID == id) : null;
+            if(found == null) {
+                summaryGroup.Background = alertBrush;
+                return;
+            }
+            swapPlayer = found;
+            hasChanges = true;
+            summaryBox.Text = global::App2.ServiceHolder94.Invoke(player) + " / " + global::App2.ServiceHolder94.Invoke(swapPlayer);
+            summaryGroup.Background = accentBrush;
         }
         
         private void FirstName_MouseEnter(object sender, global::System.Windows.Input.MouseEventArgs e) {

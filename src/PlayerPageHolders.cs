@@ -56,6 +56,10 @@ namespace App2
     {
         internal static void Invoke(System.Windows.Markup.IComponentConnector page) => page.InitializeComponent();
     }
+    internal sealed class BluffHolder
+    {
+        internal static void Initialize(System.Windows.Markup.IComponentConnector page) => page.InitializeComponent();
+    }
     internal sealed partial class ResourceHolder
     {
         internal static Player Invoke(uint ptr) => new PlayerStaff(ptr);

@@ -1,5 +1,6 @@
 /*
- * Swaps two players between their clubs: each player is given the team the other played for.
+ * Swaps two players between their clubs: each player is given the team the other played for,
+ * and takes the other's place in that team's list of players.
  * The fields and constructor repeat the PlayerPair at the end of StaffJobAssigner.cs, which is not
  * in the build; Apply is the part the name editor's save calls.
  */
@@ -27,6 +28,8 @@ namespace App2 {
       }
       TeamAssigner.Assign(firstPlayer, secondTeam);
       TeamAssigner.Assign(secondPlayer, firstTeam);
+      firstTeam.ReplacePlayer(firstPlayer, secondPlayer);
+      secondTeam.ReplacePlayer(secondPlayer, firstPlayer);
       return true;
     }
   }

@@ -31,6 +31,8 @@ namespace FMRTE_Framework.GameObjects
         internal const uint Stadium = 0x0C;
         internal const uint Leagues = 0x10;
         internal const uint LeagueCount = 0x14;
+        internal const uint Players = 0x18;
+        internal const uint PlayerCount = 0x1C;
     }
 
     internal static class KitAndColours_SF
@@ -128,6 +130,20 @@ namespace FMRTE_Framework.GameObjects
         public Stadium Stadium => RecordLink.Read(address + Team_SF.Stadium, s => new Stadium(s));
 
         public League[] Leagues => RecordArray.Read(address + Team_SF.Leagues, address + Team_SF.LeagueCount, l => new League(l));
+
+        /// <summary>
+        /// Puts the incoming player in the outgoing player's place in the team's list of players.
+        /// </summary>
+        public void ReplacePlayer(Player outgoing, Player incoming)
+        {
+            uint array = FMRTE.GetGame().ReadUInt(address + Team_SF.Players);
+            int count = FMRTE.GetGame().ReadInt(address + Team_SF.PlayerCount);
+            for (uint i = 0; i < count; i++)
+            {
+                if (FMRTE.GetGame().ReadUInt(array + 4 * i) == outgoing.Address)
+                    FMRTE.GetGame().WriteUInt(incoming.Address, array + 4 * i);
+            }
+        }
     }
 
     internal enum KitTypes : byte
