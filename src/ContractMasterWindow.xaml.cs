@@ -39,12 +39,12 @@ namespace App2
             this.clubInfoGroupBox.Visibility = Visibility.Hidden;
         }
 
-        internal override int TrackId
+        internal override int trkId
         {
             get { return IntConstants.Get(86464); }
         }
 
-        public override void Load(uint ptr)
+        public override void load(uint ptr)
         {
             club = ClubDB.GetObjectByRefType(ptr);
             loadAfilliateClubs();

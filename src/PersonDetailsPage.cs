@@ -196,7 +196,7 @@ namespace App2
 			NationComboBox.SelectedValuePath = "Code";
 		}
 
-		internal override int TrackId
+		internal override int trkId
 		{
 			get
 			{

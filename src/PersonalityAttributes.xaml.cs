@@ -14,12 +14,12 @@ namespace App2
     /// </summary>
     internal sealed partial class AttributesWindow : PageBase
     {
-        internal override int TrackingId { get { return IntConstants.Get(100760); } }
+        internal override int trkId { get { return IntConstants.Get(100760); } }
 
 
         #region CMultieditable stuff
 
-        public override string Save()
+        public override string save()
         {
             // Every child of the grid must be a RelationEditorControl, or the foreach cast throws.
             foreach (RelationEditorControl editor in attributeGrid.Children)

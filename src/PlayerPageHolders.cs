@@ -47,6 +47,7 @@ namespace App2
     internal sealed class SharedHolder34
     {
         internal static Team GetTeam(Player player) => player.Team;
+        internal static Team Invoke(Player player) => player.Team;
     }
     internal sealed class TeamAssigner
     {

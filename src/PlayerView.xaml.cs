@@ -74,7 +74,7 @@ namespace App2
             }
         }
 
-        internal override int ViewId
+        internal override int trkId
         {
             get { return IntConstants.Get(87588); }
         }
@@ -83,7 +83,7 @@ namespace App2
         /// Responsible for initial data load into the Player UserControl
         /// </summary>
         /// <param name="ptr"></param>
-        public override void Load(uint ptr)
+        public override void load(uint ptr)
         {
             // The grid starts hidden and is shown again only on the success path below.
             this.mainGrid.Visibility = Visibility.Hidden;

@@ -91,7 +91,7 @@ namespace App2 {
         /// <summary>
         /// The tracking id about this class
         /// </summary>
-        internal override int TrackId {
+        internal override int trkId {
             get {
                 return IntConstants.Get(97788);
             }
@@ -101,7 +101,7 @@ namespace App2 {
         /// Loads the given person (by pointer)
         /// </summary>
         /// <param name="ptr">The person</param>
-        public override void Load(uint ptr) {
+        public override void load(uint ptr) {
             person = DefaultHolder30.FromPointer(ptr);
             try {
                 if (BaseObjectComparer.IsDifferentObject(OpacityHolder.GetRetire(person), BaseObjectHolder.Value)) {
@@ -120,7 +120,7 @@ namespace App2 {
         /// <summary>
         /// Saves the changes of the current person.
         /// </summary>
-        public override string Save() {
+        public override string save() {
             ListViewHelpers.Log(IntConstants.Get(97800), this);
             System.DateTime dt;
             if (System.DateTime.TryParse(this.RetireDateTextBox.Text, System.Globalization.CultureInfo.CreateSpecificCulture(StringTable.Get(3432)), (System.Globalization.DateTimeStyles)IntConstants.Get(97804), out dt)) {

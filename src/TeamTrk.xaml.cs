@@ -19,7 +19,7 @@ namespace App2
             SingletonHolder103.Invoke(this);
         }
 
-        internal override int TrackingId
+        internal override int trkId
         {
             get
             {
@@ -27,7 +27,7 @@ namespace App2
             }
         }
 
-        public override void Load(uint ptr)
+        public override void load(uint ptr)
         {
             player = ResourceHolder.Invoke(ptr);
 
@@ -37,7 +37,7 @@ namespace App2
         /// <summary>
         /// Save never writes to the player and always returns the same string.
         /// </summary>
-        public override string Save()
+        public override string save()
         {
             ListViewHelpers.Notify(IntConstants.Get(92608), this);
 

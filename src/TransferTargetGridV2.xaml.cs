@@ -32,12 +32,12 @@ namespace App2
             InitializeComponent();
         }
 
-        internal override int TrackingId
+        internal override int trkId
         {
             get { return IntConstants.Get(99456); }
         }
 
-        public override void LoadScoutData(uint ptr)
+        public override void load(uint ptr)
         {
             try
             {

@@ -49,7 +49,7 @@ namespace App2
         }
         #endregion
 
-        internal override int TrackId { get => 29; }
+        internal override int trkId { get => 29; }
 
         #region Save player
         // This happens as navigation is happening to a new page
