@@ -57,6 +57,11 @@ namespace App2
     {
         internal static void Invoke(System.Windows.Markup.IComponentConnector page) => page.InitializeComponent();
     }
+    internal sealed class PlayerUnhappinessHolder
+    {
+        // The "nothing" record an unhappiness editor starts from until it is given one; never set.
+        internal static PlayerUnhappiness Value;
+    }
     internal sealed class BluffHolder
     {
         internal static void Initialize(System.Windows.Markup.IComponentConnector page) => page.InitializeComponent();

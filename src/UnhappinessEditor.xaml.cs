@@ -74,5 +74,9 @@ namespace App2
             UnhappinessTypeComboBox.DisplayMemberPath = "Value";
             UnhappinessTypeComboBox.SelectedValuePath = "Key";
         }
+
+        private void cmbType_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+        }
     }
 }

@@ -1,7 +1,8 @@
 /*
  * The kinds that people's records store as small numbers: a deal's kind, a contract clause's
  * kind, a squad number's kind, an unhappiness record's kind, a staff member's job, a player's
- * positions and general positions, and a tactic role and its duty. Only the names that the code uses
+ * positions and general positions, a tactic role and its duty, and a tendency (two ranges of
+ * values, the team modes up to the most defensive and the levels of independence). Only the names that the code uses
  * are given; the rest of the stored values show as their numbers.
  */
 namespace FMRTE_Framework.GameObjects
@@ -57,5 +58,13 @@ namespace FMRTE_Framework.GameObjects
 
     internal enum RoleDuty
     {
+    }
+
+    internal enum Tendency : byte
+    {
+        None,
+        All_Out_Defence,
+        VerySpecificModeL3,
+        CompleteIndependence
     }
 }
