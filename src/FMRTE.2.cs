@@ -192,7 +192,7 @@ namespace App2 {
     internal sealed class CallbackHolder {
         internal static global::System.Action<object> Value;
     }
-    internal sealed class ServiceHolder45 {
+    internal sealed partial class ServiceHolder45 {
         protected internal static readonly ServiceHolder45 Instance;
     }
     internal sealed class ServiceHolder46 {

@@ -11,7 +11,7 @@ using FMRTE_Framework.Memory;
 
 namespace FMRTE_Framework.GameObjects
 {
-    internal static class Club_SF
+    internal static partial class Club_SF
     {
         internal const uint Name = 0x08;
         internal const uint ShortName = 0x0C;
@@ -69,7 +69,7 @@ namespace FMRTE_Framework.GameObjects
         }
     }
 
-    internal sealed class Club : BaseObject
+    internal sealed partial class Club : BaseObject
     {
         public Club(uint address) : base(address) { }
 
@@ -220,7 +220,7 @@ namespace FMRTE_Framework.GameObjects
     /// <summary>
     /// A staff member's coaching job at a club.
     /// </summary>
-    internal sealed class CoachesAssignment : BaseObject
+    internal sealed partial class CoachesAssignment : BaseObject
     {
         public CoachesAssignment(uint address) : base(address) { }
     }

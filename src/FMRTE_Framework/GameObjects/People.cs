@@ -12,7 +12,7 @@ using FMRTE_Framework.Memory;
 
 namespace FMRTE_Framework.GameObjects
 {
-    internal static class Staff_SF
+    internal static partial class Staff_SF
     {
         internal const uint ID = BaseObject_SF.ID;
         internal const uint FirstName = Person_SF.FirstName;
@@ -71,7 +71,7 @@ namespace FMRTE_Framework.GameObjects
         internal const uint EndDate = 0x10;
     }
 
-    internal class Staff : Person
+    internal partial class Staff : Person
     {
         public Staff(uint address) : base(address)
         {

@@ -1,0 +1,97 @@
+/*
+ * A staff member's two jobs as the job assigner handles them: the first job (Job, held at Team)
+ * and the second (Role, held at OtherTeam), and the exchange of one job of one staff member with
+ * one job of another, written straight into the two records in the game's memory. The two flags
+ * (App2.Priority2) say which job of each side takes part. A club lists its coaching
+ * assignments, each naming the staff member who holds it. Offsets are X_SF constants.
+ */
+using System.Collections.Generic;
+using App2;
+using FMRTE_Framework.Memory;
+
+namespace FMRTE_Framework.GameObjects
+{
+    internal static partial class Staff_SF
+    {
+        internal const uint Role = 0x31;
+        internal const uint OtherTeam = 0x38;
+    }
+
+    internal static partial class Club_SF
+    {
+        internal const uint CoachesAssignments = 0x30;
+        internal const uint CoachesAssignmentCount = 0x34;
+    }
+
+    internal static class CoachesAssignment_SF
+    {
+        internal const uint Staff = 0x08;
+    }
+
+    internal sealed partial class Club
+    {
+        public List<CoachesAssignment> CoachesAssignments => new List<CoachesAssignment>(RecordArray.Read(address + Club_SF.CoachesAssignments, address + Club_SF.CoachesAssignmentCount, a => new CoachesAssignment(a)));
+    }
+
+    internal sealed partial class CoachesAssignment
+    {
+        public Staff Staff
+        {
+            get { return new Staff(FMRTE.GetGame().ReadUInt(address + CoachesAssignment_SF.Staff)); }
+            set { FMRTE.GetGame().WriteUInt(value.Address, address + CoachesAssignment_SF.Staff); }
+        }
+    }
+
+    internal partial class Staff
+    {
+        // Set by the job assigner once an assignment is done; nothing else reads them here.
+        internal bool ca9a3cfcc21dd0ac0dd3644e4ec96fae0;
+        internal bool cc847fae9e74ed2d686d86fb8331a957d;
+        internal bool cd4ec2e25c3afc82a66aab85a72ff9d29;
+
+        internal uint c48db5a7083b781b2026a905364de377b => address;
+
+        public JobType Role
+        {
+            get { return (JobType)MemoryAccess.ReadMemoryByte(FlagSetFactory.CreateFlagSetFromUInt(address + Staff_SF.Role)); }
+            set { MemoryAccess.WriteMemoryValue((byte)value, FlagSetFactory.CreateFlagSetFromUInt(address + Staff_SF.Role)); }
+        }
+
+        public Team OtherTeam => RecordLink.Read(address + Staff_SF.OtherTeam, t => new Team(t));
+
+        // The team field and job field that a flag names: Job the first job, Role the second.
+        private static void JobFields(Priority2 which, out uint team, out uint job)
+        {
+            team = which == Priority2.Role ? Staff_SF.OtherTeam : Staff_SF.Team;
+            job = which == Priority2.Role ? Staff_SF.Role : Staff_SF.Job;
+        }
+
+        /// <summary>
+        /// Exchanges this staff member's job named by mine with the other's job named by theirs:
+        /// the team pointers and job bytes change places. Gives false when either flag names no job.
+        /// </summary>
+        internal bool cb6b5b508df98ee969cfc4bc7bd75182a(Staff other, Priority2 mine, Priority2 theirs)
+        {
+            if (mine == Priority2.None || theirs == Priority2.None) return false;
+            JobFields(mine, out uint myTeam, out uint myJob);
+            JobFields(theirs, out uint otherTeam, out uint otherJob);
+            uint teamA = FMRTE.GetGame().ReadUInt(address + myTeam);
+            uint teamB = FMRTE.GetGame().ReadUInt(other.address + otherTeam);
+            byte jobA = MemoryAccess.ReadMemoryByte(FlagSetFactory.CreateFlagSetFromUInt(address + myJob));
+            byte jobB = MemoryAccess.ReadMemoryByte(FlagSetFactory.CreateFlagSetFromUInt(other.address + otherJob));
+            FMRTE.GetGame().WriteUInt(teamB, address + myTeam);
+            FMRTE.GetGame().WriteUInt(teamA, other.address + otherTeam);
+            MemoryAccess.WriteMemoryValue(jobB, FlagSetFactory.CreateFlagSetFromUInt(address + myJob));
+            MemoryAccess.WriteMemoryValue(jobA, FlagSetFactory.CreateFlagSetFromUInt(other.address + otherJob));
+            return true;
+        }
+
+        /// <summary>
+        /// Called after an exchange. The record keeps no copy of its fields (every property reads
+        /// the game's memory), so there is nothing held over to reload.
+        /// </summary>
+        internal void c1629e244c0136e35acc866137620b49a()
+        {
+        }
+    }
+}

@@ -1,0 +1,99 @@
+/*
+ * Small members that the staff pages, the staff filters and the job assigner call by name: the
+ * "no staff"/"no team" slots, the readers of a staff member's teams, jobs and gamer half, the
+ * setters of the two jobs, the reader of a coaching assignment's staff member, the flags that say
+ * which job of each side an assignment exchanges (Priority2), and the assigner's step that hands
+ * the clubs' coaching assignments over before the exchange. Each passes straight through to the
+ * member its name implies; the slots are never set and stay empty.
+ */
+using System.Collections.Generic;
+using FMRTE_Framework.GameObjects;
+
+namespace App2
+{
+    /// <summary>
+    /// Which of a staff member's two jobs an assignment moves: none, the first (Job at Team) or
+    /// the second (Role at OtherTeam).
+    /// </summary>
+    internal enum Priority2
+    {
+        None,
+        Job,
+        Role
+    }
+    internal sealed class SingletonHolder81
+    {
+        // The staff member an assigner starts from before one is chosen; never set.
+        internal static Staff Value;
+    }
+    internal sealed class TeamSlot
+    {
+        // The team an assigner starts from before one is read; never set.
+        internal static Team CurrentTeam;
+    }
+    // ClubHolder3 repeats the one in XCalendar.cs, which is not yet in the build; one copy goes
+    // when that file comes in.
+    internal sealed class ClubHolder3
+    {
+        internal static Club Item;
+    }
+    internal sealed class JadeSlot
+    {
+        internal static Team cefe06c18297b69e4778931c3a18900a9(Staff staff) => staff.Team;
+        internal static Team Get(Staff staff) => staff.Team;
+    }
+    internal sealed class HarborCache
+    {
+        internal static JobType cefe06c18297b69e4778931c3a18900a9(Staff staff) => staff.Job;
+    }
+    internal sealed class SingletonHolder513
+    {
+        internal static Team cefe06c18297b69e4778931c3a18900a9(Staff staff) => staff.OtherTeam;
+        internal static Team Invoke(Staff staff) => staff.OtherTeam;
+    }
+    internal sealed class DecoderCatalog
+    {
+        internal static JobType cefe06c18297b69e4778931c3a18900a9(Staff staff) => staff.Role;
+    }
+    internal sealed class GamerTryCast
+    {
+        internal static Gamer TryCast(Staff staff) => staff as Gamer;
+    }
+    internal sealed partial class ServiceHolder45
+    {
+        internal static void cefe06c18297b69e4778931c3a18900a9(Staff staff, JobType job) => staff.Job = job;
+    }
+    internal sealed class cbed995415bbe001b86f1688f434d19fb
+    {
+        internal static void cefe06c18297b69e4778931c3a18900a9(Staff staff, JobType role) => staff.Role = role;
+    }
+    internal sealed class cb9dd3174c5b2700bf17e904e98f5d81d
+    {
+        internal static Staff cefe06c18297b69e4778931c3a18900a9(CoachesAssignment assignment) => assignment.Staff;
+    }
+    sealed internal partial class StaffJobAssigner
+    {
+        // Before the first jobs change places, the coaching assignments of the two staff members'
+        // clubs are handed over: the one naming the primary now names the secondary and back.
+        private void BeforeJobSwap() => HandOverAssignments(primaryClub, secondaryClub);
+
+        // The same for the clubs of the second jobs' teams.
+        private void BeforeRoleSwap() => HandOverAssignments(primaryOtherTeam?.Club, secondaryOtherTeam?.Club);
+
+        private void HandOverAssignments(Club first, Club second)
+        {
+            HandOverAssignments(first);
+            if (second != first) HandOverAssignments(second);
+        }
+
+        private void HandOverAssignments(Club club)
+        {
+            if (club == null) return;
+            List<CoachesAssignment> assignments = club.CoachesAssignments;
+            List<CoachesAssignment> ofPrimary = assignments.FindAll(MatchesPrimary);
+            List<CoachesAssignment> ofSecondary = assignments.FindAll(MatchesSecondary);
+            ofPrimary.ForEach(a => a.Staff = secondaryStaff);
+            ofSecondary.ForEach(a => a.Staff = primaryStaff);
+        }
+    }
+}
