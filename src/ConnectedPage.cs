@@ -26,7 +26,7 @@ namespace App2
             this.NationComboBox.SelectedValuePath = "id";
         }
 
-        internal override int TrackId
+        internal override int trkId
         {
             get
             {

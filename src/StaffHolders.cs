@@ -3,7 +3,8 @@
  * "no staff"/"no team" slots, the readers of a staff member's teams, jobs and gamer half, the
  * setters of the two jobs, the reader of a coaching assignment's staff member, the flags that say
  * which job of each side an assignment exchanges (Priority2), and the assigner's step that hands
- * the clubs' coaching assignments over before the exchange. Each passes straight through to the
+ * the clubs' coaching assignments over before the exchange; the getters of a staff member's
+ * rating groups, which the pages bind their boxes to (GetValue) and the bulk actions edit. Each passes straight through to the
  * member its name implies; the slots are never set and stay empty.
  */
 using System.Collections.Generic;
@@ -70,6 +71,43 @@ namespace App2
     internal sealed class cb9dd3174c5b2700bf17e904e98f5d81d
     {
         internal static Staff cefe06c18297b69e4778931c3a18900a9(CoachesAssignment assignment) => assignment.Staff;
+    }
+    internal sealed class SharedHolder074
+    {
+        internal static StaffMentalAttributes GetValue(Staff staff) => staff.MentalAttributes;
+        internal static StaffMentalAttributes Invoke(Staff staff) => staff.MentalAttributes;
+        internal static StaffMentalAttributes cefe06c18297b69e4778931c3a18900a9(Staff staff) => staff.MentalAttributes;
+    }
+    internal sealed class DraftCatalog
+    {
+        internal static CoachingAttributes GetValue(Staff staff) => staff.CoachingAttributes;
+        internal static CoachingAttributes Invoke(Staff staff) => staff.CoachingAttributes;
+    }
+    internal sealed class PairHolder03
+    {
+        internal static ChairmanAttributes GetValue(Staff staff) => staff.ChairmanAttributes;
+        internal static ChairmanAttributes Invoke(Staff staff) => staff.ChairmanAttributes;
+    }
+    internal sealed class SingletonSeventyFour
+    {
+        internal static RolesAttributes GetValue(Staff staff) => staff.RolesAttributes;
+        internal static RolesAttributes Invoke(Staff staff) => staff.RolesAttributes;
+        internal static RolesAttributes cefe06c18297b69e4778931c3a18900a9(Staff staff) => staff.RolesAttributes;
+    }
+    internal sealed class AshStore
+    {
+        internal static NonTacticalAttributes GetValue(Staff staff) => staff.NonTacticalAttributes;
+        internal static NonTacticalAttributes cefe06c18297b69e4778931c3a18900a9(Staff staff) => staff.NonTacticalAttributes;
+    }
+    internal sealed class DualHolder08
+    {
+        internal static CoachTacticalAttributes GetValue(Staff staff) => staff.CoachTacticalAttributes;
+        internal static CoachTacticalAttributes cefe06c18297b69e4778931c3a18900a9(Staff staff) => staff.CoachTacticalAttributes;
+    }
+    internal sealed class ItemSource
+    {
+        internal static PersonalityAttributes GetValue(Staff staff) => staff.PersonalityAttributes;
+        internal static PersonalityAttributes Invoke(Staff staff) => staff.PersonalityAttributes;
     }
     sealed internal partial class StaffJobAssigner
     {

@@ -50,7 +50,7 @@ namespace App2
         public StaffPortraitPanel() {
             this.InitializeComponent();
         }
-        internal override int TrackingId
+        internal override int trkId
         {
             // A fixed identifier taken from the shared integer table, not derived from any loaded
             // data.
