@@ -282,7 +282,7 @@ namespace App2 {
     internal sealed class ServiceHolder72 {
         protected internal static readonly ServiceHolder72 Instance;
     }
-    internal sealed class ServiceHolder73 {
+    internal sealed partial class ServiceHolder73 {
         protected internal static readonly ServiceHolder73 Instance;
     }
     /// <summary>

@@ -753,7 +753,7 @@ namespace App2
     {
         internal static System.DateTime cefe06c18297b69e4778931c3a18900a9(TransferDate date) => date.Date;
     }
-    internal sealed class TextTag
+    internal sealed partial class TextTag
     {
         internal static Club cefe06c18297b69e4778931c3a18900a9(Team team) => team.Club;
     }

@@ -145,6 +145,15 @@ namespace App2
             }
         }
         
+        // The primary's job that takes part is the one whose box is checked: the second job
+        // (ActiveCheck, in the group showing it) or else the first (RetiredCheck); the other staff
+        // member's job of the same kind faces it. The conflicts are then shown again.
+        private void RefreshAssignment() {
+            this.assigner.PrimaryFlag = this.ActiveCheck.IsChecked == true ? Priority2.Role : this.RetiredCheck.IsChecked == true ? Priority2.Job : Priority2.None;
+            this.assigner.SecondaryFlag = this.assigner.PrimaryFlag;
+            this.CheckConflicts();
+        }
+        
         private void chkItem_Changed(object sender, RoutedEventArgs e) {
             this.RefreshAssignment();
         }

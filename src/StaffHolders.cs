@@ -4,7 +4,11 @@
  * setters of the two jobs, the reader of a coaching assignment's staff member, the flags that say
  * which job of each side an assignment exchanges (Priority2), and the assigner's step that hands
  * the clubs' coaching assignments over before the exchange; the getters of a staff member's
- * rating groups, which the pages bind their boxes to (GetValue) and the bulk actions edit. Each passes straight through to the
+ * rating groups, which the pages bind their boxes to (GetValue) and the bulk actions edit; for the
+ * job assignment page, its assigner slot, the call that builds it from its markup, the tests of
+ * which jobs a staff member holds, the names of a staff member, a team's club, a club and a job,
+ * and the plain background its groups go back to. ProgressHolder118 and DualHolder06 repeat the
+ * player pages' (issue 11) word for word, and Sentinel121 is the staff half of theirs. Each passes straight through to the
  * member its name implies; the slots are never set and stay empty.
  */
 using System.Collections.Generic;
@@ -108,6 +112,66 @@ namespace App2
     {
         internal static PersonalityAttributes GetValue(Staff staff) => staff.PersonalityAttributes;
         internal static PersonalityAttributes Invoke(Staff staff) => staff.PersonalityAttributes;
+    }
+    internal sealed class ObjectHolderTwo
+    {
+        // The assigner a page starts from before its load makes one; never set.
+        internal static StaffJobAssigner Value;
+    }
+    internal sealed class SingletonHolder252
+    {
+        internal static void Invoke(System.Windows.Markup.IComponentConnector page) => page.InitializeComponent();
+    }
+    internal sealed class BrushSlot
+    {
+        // The background a group goes back to when it shows no conflict; never set, so none.
+        internal static System.Windows.Media.Brush Brush;
+    }
+    internal sealed partial class ServiceHolder94
+    {
+        internal static string Invoke(Staff staff) => staff.Fullname;
+    }
+    internal sealed class MaskTag
+    {
+        // Whether the staff member holds a second job (a team at OtherTeam).
+        internal static bool Invoke(Staff staff) => staff.OtherTeam != null;
+    }
+    internal sealed class Sentinel080
+    {
+        // Whether the staff member holds a first job (a team at Team).
+        internal static bool Invoke(Staff staff) => staff.Team.Address != 0;
+        internal static bool Get(Staff staff) => staff.Team.Address != 0;
+    }
+    internal sealed class Sentinel121
+    {
+        internal static Team Invoke(Staff staff) => staff.Team;
+    }
+    internal sealed class ProgressHolder118
+    {
+        internal static Club Invoke(Team team) => team.Club;
+    }
+    internal sealed class DualHolder06
+    {
+        internal static string Invoke(Club club) => club.Name;
+        internal static string Invoke(Nation nation) => nation.Name;
+    }
+    internal sealed partial class TextTag
+    {
+        internal static Club Invoke(Team team) => team.Club;
+    }
+    internal sealed class SingletonHolder40
+    {
+        // The first job's name.
+        internal static string Invoke(Staff staff) => staff.Job.ToString();
+    }
+    internal sealed partial class ServiceHolder73
+    {
+        // The second job's name.
+        internal static string Invoke(Staff staff) => staff.Role.ToString();
+    }
+    internal sealed class StringInequalityComparer
+    {
+        internal static bool IsNotSameString(string value, string other) => value != other;
     }
     sealed internal partial class StaffJobAssigner
     {
