@@ -6,9 +6,11 @@
  * the clubs' coaching assignments over before the exchange; the getters of a staff member's
  * rating groups, which the pages bind their boxes to (GetValue) and the bulk actions edit; for the
  * job assignment page, its assigner slot, the call that builds it from its markup, the tests of
- * which jobs a staff member holds, the names of a staff member, a team's club, a club and a job,
- * and the plain background its groups go back to. ProgressHolder118 and DualHolder06 repeat the
- * player pages' (issue 11) word for word, and Sentinel121 is the staff half of theirs. Each passes straight through to the
+ * which jobs a staff member holds, his contract, the names of a staff member, a club and a job,
+ * and for the contract page the contract's job, dates and kind of staff, read and written,
+ * and the plain background its groups go back to. DualHolder06 repeats the player pages' (issue 11)
+ * word for word; ProgressHolder118 adds a contract's club to theirs; Sentinel121 gives a staff
+ * member's contract (theirs gives his team). Each passes straight through to the
  * member its name implies; the slots are never set and stay empty.
  */
 using System.Collections.Generic;
@@ -138,17 +140,19 @@ namespace App2
     }
     internal sealed class Sentinel080
     {
-        // Whether the staff member holds a first job (a team at Team).
-        internal static bool Invoke(Staff staff) => staff.Team.Address != 0;
-        internal static bool Get(Staff staff) => staff.Team.Address != 0;
+        // Whether the staff member is under contract.
+        internal static bool Invoke(Staff staff) => staff.Contract != null;
+        internal static bool Get(Staff staff) => staff.Contract != null;
     }
     internal sealed class Sentinel121
     {
-        internal static Team Invoke(Staff staff) => staff.Team;
+        internal static Contract Invoke(Staff staff) => staff.Contract;
+        internal static Contract Get(Staff staff) => staff.Contract;
     }
     internal sealed class ProgressHolder118
     {
         internal static Club Invoke(Team team) => team.Club;
+        internal static Club Invoke(Contract contract) => contract.Club;
     }
     internal sealed class DualHolder06
     {
@@ -172,6 +176,42 @@ namespace App2
     internal sealed class StringInequalityComparer
     {
         internal static bool IsNotSameString(string value, string other) => value != other;
+    }
+    internal sealed class ItemCatalog
+    {
+        internal static JobType Invoke(Contract contract) => contract.Job;
+    }
+    internal sealed class ServiceHolder133
+    {
+        internal static void Execute(System.Windows.Markup.IComponentConnector page) => page.InitializeComponent();
+    }
+    internal sealed class SharedSingletonHolderM
+    {
+        internal static System.DateTime Invoke(Contract contract) => contract.StartDate;
+    }
+    internal sealed class SharedHolderTwentyThree
+    {
+        internal static System.DateTime Invoke(Contract contract) => contract.EndDate;
+    }
+    internal sealed class LedgerHolder
+    {
+        internal static void Invoke(Contract contract, System.DateTime date) => contract.StartDate = date;
+    }
+    internal sealed class SingletonSeventyEight
+    {
+        internal static void Invoke(Contract contract, System.DateTime date) => contract.EndDate = date;
+    }
+    internal sealed class Sentinel137
+    {
+        internal static byte Invoke(Contract contract) => contract.StaffType;
+    }
+    internal sealed class TokenCatalog
+    {
+        internal static void Invoke(Contract contract, byte staffType) => contract.StaffType = staffType;
+    }
+    internal sealed class StringJoiner2
+    {
+        internal static string JoinFour(string first, string second, string third, string fourth) => string.Concat(first, second, third, fourth);
     }
     sealed internal partial class StaffJobAssigner
     {

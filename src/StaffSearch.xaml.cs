@@ -114,6 +114,14 @@ namespace App2
         }
 
 
+        /// <summary>
+        /// Only digits may be typed into the number box.
+        /// </summary>
+        private void NumberTextBox_PreviewTextInput(object sender, System.Windows.Input.TextCompositionEventArgs e)
+        {
+            e.Handled = !uint.TryParse(e.Text, out uint digit);
+        }
+
         private void fillStaffTypes()
         {
             // Clearing first stops a repeated load from adding the entries twice.

@@ -37,7 +37,7 @@ namespace FMRTE_Framework.GameObjects
         internal const uint Date = 0xC;
     }
 
-    internal static class Contract_SF
+    internal static partial class Contract_SF
     {
         internal const uint ID = BaseObject_SF.ID;
         internal const uint Clauses = 0x8;
@@ -144,7 +144,7 @@ namespace FMRTE_Framework.GameObjects
         }
     }
 
-    internal sealed class Contract : BaseObject
+    internal sealed partial class Contract : BaseObject
     {
         public Contract(uint address) : base(address)
         {

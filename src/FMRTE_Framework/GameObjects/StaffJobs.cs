@@ -3,9 +3,12 @@
  * and the second (Role, held at OtherTeam), and the exchange of one job of one staff member with
  * one job of another, written straight into the two records in the game's memory. The two flags
  * (App2.Priority2) say which job of each side takes part. A club lists its coaching
- * assignments, each naming the staff member who holds it. Offsets are X_SF constants.
+ * assignments, each naming the staff member who holds it. A staff member's contract names the
+ * club, the job, the start and end dates, a number (OtherInfo) and the kind of staff (StaffType).
+ * Offsets are X_SF constants.
  */
 using System.Collections.Generic;
+using System;
 using App2;
 using FMRTE_Framework.Memory;
 
@@ -15,12 +18,55 @@ namespace FMRTE_Framework.GameObjects
     {
         internal const uint Role = 0x31;
         internal const uint OtherTeam = 0x38;
+        internal const uint Contract = 0x3C;
     }
 
     internal static partial class Club_SF
     {
         internal const uint CoachesAssignments = 0x30;
         internal const uint CoachesAssignmentCount = 0x34;
+    }
+
+    internal static partial class Contract_SF
+    {
+        internal const uint Club = 0x10;
+        internal const uint Job = 0x14;
+        internal const uint StaffType = 0x15;
+        internal const uint StartDate = 0x18;
+        internal const uint EndDate = 0x1C;
+        internal const uint OtherInfo = 0x20;
+    }
+
+    internal sealed partial class Contract
+    {
+        public Club Club => RecordLink.Read(address + Contract_SF.Club, c => new Club(c));
+
+        public JobType Job => (JobType)MemoryAccess.ReadMemoryByte(FlagSetFactory.CreateFlagSetFromUInt(address + Contract_SF.Job));
+
+        public byte StaffType
+        {
+            get { return MemoryAccess.ReadMemoryByte(FlagSetFactory.CreateFlagSetFromUInt(address + Contract_SF.StaffType)); }
+            set { MemoryAccess.WriteMemoryValue(value, FlagSetFactory.CreateFlagSetFromUInt(address + Contract_SF.StaffType)); }
+        }
+
+        public DateTime StartDate
+        {
+            get { return FMUtils.ToDateFromFM(FMRTE.GetGame().ReadInt(address + Contract_SF.StartDate), FMRTE.GetGame().GetVersion() != FM_Version.FM2015); }
+            set { FMRTE.GetGame().WriteDateFromFM(value, address + Contract_SF.StartDate); }
+        }
+
+        public DateTime EndDate
+        {
+            get { return FMUtils.ToDateFromFM(FMRTE.GetGame().ReadInt(address + Contract_SF.EndDate), FMRTE.GetGame().GetVersion() != FM_Version.FM2015); }
+            set { FMRTE.GetGame().WriteDateFromFM(value, address + Contract_SF.EndDate); }
+        }
+
+        // Bound two-way by the staff contract page.
+        public int OtherInfo
+        {
+            get { return FMRTE.GetGame().ReadInt(address + Contract_SF.OtherInfo); }
+            set { MemoryAccess.WriteInt32(value, FlagSetFactory.CreateFlagSetFromUInt(address + Contract_SF.OtherInfo)); }
+        }
     }
 
     internal static class CoachesAssignment_SF
@@ -51,6 +97,9 @@ namespace FMRTE_Framework.GameObjects
 
         internal uint c48db5a7083b781b2026a905364de377b => address;
 
+        // The Id the contract page is given and finds the record by.
+        internal uint recordId => (uint)ID;
+
         public JobType Role
         {
             get { return (JobType)MemoryAccess.ReadMemoryByte(FlagSetFactory.CreateFlagSetFromUInt(address + Staff_SF.Role)); }
@@ -58,6 +107,8 @@ namespace FMRTE_Framework.GameObjects
         }
 
         public Team OtherTeam => RecordLink.Read(address + Staff_SF.OtherTeam, t => new Team(t));
+
+        public Contract Contract => RecordLink.Read(address + Staff_SF.Contract, c => new Contract(c));
 
         // The team field and job field that a flag names: Job the first job, Role the second.
         private static void JobFields(Priority2 which, out uint team, out uint job)
