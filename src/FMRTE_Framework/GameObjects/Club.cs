@@ -23,6 +23,8 @@ namespace FMRTE_Framework.GameObjects
         internal const uint UIDAffiliationType = 0x24;
         internal const uint Kits = 0x28;
         internal const uint KitCount = 0x2C;
+        internal const uint Affiliations = 0x30;
+        internal const uint AffiliationCount = 0x34;
     }
 
     internal static class Team_SF
@@ -66,6 +68,48 @@ namespace FMRTE_Framework.GameObjects
             for (int i = 0; i < items.Length; i++)
                 items[i] = make(FMRTE.GetGame().ReadUInt(array + 4 * (uint)i));
             return items;
+        }
+    }
+
+    /// <summary>
+    /// A record's list as read from the game, whose additions and removals can be written back:
+    /// the pointer array is rewritten from the list and the count beside it set to the list's.
+    /// </summary>
+    internal sealed class RecordLinks<T> : List<T> where T : BaseObject
+    {
+        private readonly uint arrayField;
+        private readonly uint countField;
+
+        internal RecordLinks(uint arrayField, uint countField, Func<uint, T> make) : base(RecordArray.Read(arrayField, countField, make))
+        {
+            this.arrayField = arrayField;
+            this.countField = countField;
+        }
+
+        /// <summary>
+        /// Adds item to the list and, when toGame is set, to the record's list in the game.
+        /// </summary>
+        public void Add(T item, bool toGame)
+        {
+            Add(item);
+            if (toGame)
+                WriteBack();
+        }
+
+        public new bool Remove(T item)
+        {
+            bool removed = base.Remove(item);
+            if (removed)
+                WriteBack();
+            return removed;
+        }
+
+        private void WriteBack()
+        {
+            uint array = FMRTE.GetGame().ReadUInt(arrayField);
+            for (int i = 0; i < Count; i++)
+                FMRTE.GetGame().WriteUInt(this[i].Address, array + 4 * (uint)i);
+            MemoryAccess.WriteInt32(Count, FlagSetFactory.CreateFlagSetFromUInt(countField));
         }
     }
 
@@ -115,6 +159,8 @@ namespace FMRTE_Framework.GameObjects
         /// The name, as the notification descriptions show a watched club.
         /// </summary>
         public override string ToString() => Name;
+
+        public RecordLinks<Affiliation> Affiliations => new RecordLinks<Affiliation>(address + Club_SF.Affiliations, address + Club_SF.AffiliationCount, a => new Affiliation(a));
 
         public List<KitAndColours> KitsAndColours => new List<KitAndColours>(RecordArray.Read(address + Club_SF.Kits, address + Club_SF.KitCount, k => new KitAndColours(k)));
     }
