@@ -39,6 +39,9 @@ namespace FMRTE_Framework.GameObjects
     {
         internal const uint KitType = 0x08;
         internal const uint Number = 0x09;
+        internal const uint PrimaryColour = 0x0C;
+        internal const uint PrimaryColour2 = 0x10;
+        internal const uint GkLineColour = 0x14;
     }
 
     internal static class ClubDebt_SF
@@ -192,6 +195,15 @@ namespace FMRTE_Framework.GameObjects
         public KitTypes KitType => (KitTypes)MemoryAccess.ReadMemoryByte(FlagSetFactory.CreateFlagSetFromUInt(address + KitAndColours_SF.KitType));
 
         public byte Number => MemoryAccess.ReadMemoryByte(FlagSetFactory.CreateFlagSetFromUInt(address + KitAndColours_SF.Number));
+
+        /// <summary>
+        /// The kit's two main colours and its goalkeeper line colour, that the kit preview paints.
+        /// </summary>
+        public System.Windows.Media.Color PrimaryColour => RecordColour.Read(address + KitAndColours_SF.PrimaryColour);
+
+        public System.Windows.Media.Color PrimaryColour2 => RecordColour.Read(address + KitAndColours_SF.PrimaryColour2);
+
+        public System.Windows.Media.Color GkLineColour => RecordColour.Read(address + KitAndColours_SF.GkLineColour);
     }
 
     internal enum MoneyLoanedFrom : byte
