@@ -24,7 +24,7 @@ namespace App2 {
 		public AwardEditor() {
             InitializeComponent();
         }
-        internal override int TrackId {
+        internal override int trkId {
 			get {return IntConstants.Get(86384);}
 		}
 

@@ -109,14 +109,14 @@ namespace App2
 
         #region IScreen Member
 
-        internal override int TrackId => IntConstants.Get(88016);
+        internal override int trkId => IntConstants.Get(88016);
 
         /// <summary>
         /// Every child of NationPanel must be a NationTransferWindow and every child of
         /// ContinentPanel a ContinentTransferWindow, because each foreach casts its children and
         /// throws otherwise. Nation preferences save before continent preferences.
         /// </summary>
-        public override string Save()
+        public override string save()
         {
             foreach (NationTransferWindow control in NationPanel.Children)
                 control.SavePreference();

@@ -31,9 +31,9 @@ namespace App2
 
         #region IScreen Member
 
-        internal override int TrackId => IntConstants.Get(87964);
+        internal override int trkId => IntConstants.Get(87964);
 
-        public override void Load(uint ptr)
+        public override void load(uint ptr)
         {
             try
             {
@@ -59,7 +59,7 @@ namespace App2
             }
         }
 
-        public override string Save()
+        public override string save()
         {
             // Passes this page together with the SupportersProfile component selector, then
             // returns the normalized MemorySaveComplete text.

@@ -35,7 +35,7 @@ namespace App2
       this.InitializeComponent();
     }
 
-    internal override int TrackId
+    internal override int trkId
     {
       get
       {
@@ -43,7 +43,7 @@ namespace App2
       }
     }
 
-    public override void Load(uint ptr)
+    public override void load(uint ptr)
     {
       this.loadNations();
       this.currentLocalRegion = DefaultHolder142.Invoke(ptr);

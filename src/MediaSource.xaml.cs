@@ -50,13 +50,13 @@ namespace App2 {
             StaticHolder15.Call(this);
         }
         
-        internal override int TrackId {
+        internal override int trkId {
             get {
                 return IntConstants.Get(86676);
             }
         }
         
-        public override void Load(uint ptr) {
+        public override void load(uint ptr) {
             // Runs before the try block so the dropdowns already hold their items when the
             // SelectedValue assignments below look for a matching entry.
             FillComboBoxes();
@@ -84,7 +84,7 @@ namespace App2 {
             }
         }
         
-        public override string Save() {
+        public override string save() {
             // Nothing is written unless serverState is the same base object as
             // BaseObjectHolder.Value. In every case the method still returns the normalized table
             // string at the end.

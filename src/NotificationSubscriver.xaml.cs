@@ -57,7 +57,7 @@ namespace App2
         #endregion
         #region Propriedades
 
-        internal override int TrackId
+        internal override int trkId
         {
             get
             {
@@ -90,7 +90,7 @@ namespace App2
         /// a current object: the first listed subscription, or a new Tournaments template when the
         /// list is empty. Later calls only rebind the list.
         /// </summary>
-        public override void Load(uint ptr)
+        public override void load(uint ptr)
         {
             if (brgIsLoad)
             {
@@ -119,7 +119,7 @@ namespace App2
         /// Runs the same path as the Save button, with null sender and args, and always returns an
         /// empty string.
         /// </summary>
-        public override string Save()
+        public override string save()
         {
             btnSaveEventSubscription_Click(null, null);
             return "";

@@ -39,12 +39,12 @@ namespace App2
 		#endregion
 		
 		#region Events
-		public override void LoadDetails()
+		public override void load(uint ptr)
 		{
 			// Assigned before the base load so the stadium is in place when that load runs.
 			_stadiumDetails = Runtime.CurrentEdit;
 
-			base.LoadDetails();
+			base.load(ptr);
 		}
 
 		private void Page_Unloaded(object sender, RoutedEventArgs e)

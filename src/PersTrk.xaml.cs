@@ -40,7 +40,7 @@ namespace App2
             RowCatalog.Invoke(this);
         }
 
-        internal override int TrackingId
+        internal override int trkId
         {
             get
             {
@@ -53,7 +53,7 @@ namespace App2
         /// before SelectedValue is set, and the index box already has items before SelectedIndex is
         /// set.
         /// </summary>
-        public override void Load(uint ptr)
+        public override void load(uint ptr)
         {
             InitializeLists();
 
@@ -95,7 +95,7 @@ namespace App2
             }
         }
 
-        public override string Save()
+        public override string save()
         {
             // Writes happen only when the loaded city is the same base object as
             // BaseObjectHolder.Value; otherwise Save changes nothing and only returns the message

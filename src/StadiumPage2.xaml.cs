@@ -36,7 +36,7 @@ namespace App2
 		/// <summary>
 		/// Returns the same constant for every stadium that is loaded.
 		/// </summary>
-		internal override int TrackId
+		internal override int trkId
 		{
 			get { return 14015; }
 		}
@@ -119,7 +119,7 @@ namespace App2
 		/// remaining steps and ends in the error box, which leaves the controls set so far as they
 		/// are.
 		/// </summary>
-		public override void Load(uint ptr)
+		public override void load(uint ptr)
 		{
 			try
 			{
@@ -250,7 +250,7 @@ namespace App2
 		/// whether or not the writes succeed. The empty catch means the first exception silently
 		/// skips every write after it.
 		/// </summary>
-		public override string Save()
+		public override string save()
 		{
 			DateTime date;
 			// This value is put into the same reset state that the constructor gives colour, and

@@ -11,7 +11,7 @@ namespace App2 {
             InitializeComponent();
         }
 
-        public override void Load(uint ptr) {
+        public override void load(uint ptr) {
             try {
                 _EditingObject = SharedInstanceHolder042F.Create(ptr);
                 TitleBox.Text = Registry139.Invoke(RatingHolder.Invoke(_EditingObject));
@@ -31,7 +31,7 @@ namespace App2 {
             }
         }
 
-        public override string Save() {
+        public override string save() {
             try {
                 ListViewHelpers.Apply(IntConstants.Get(83716), this);
                 System.DateTime date;

@@ -31,7 +31,7 @@ namespace App2
             InitializeComponent();
         }
 
-        internal override int TrackingId
+        internal override int trkId
         {
             get { return IntConstants.Get(88432); }
         }

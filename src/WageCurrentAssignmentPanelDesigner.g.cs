@@ -14,7 +14,7 @@ namespace App2 {
             this.DataContext = this;
         }
 
-        public override void Load(uint ptr) {
+        public override void load(uint ptr) {
             try {
                 _club = SharedHolderEighteen.Create(ptr);
                 SelectedContribution = GameDatabase.WageContributions.FindAll(new System.Predicate<FMRTE_Framework.GameObjects.WageContribution>(IsClubContribution));
@@ -24,7 +24,7 @@ namespace App2 {
             }
         }
 
-        public override string Save() {
+        public override string save() {
             foreach (ContributionEditor editor in ItemsGrid.Children) {
                 editor.SaveChanges();
             }

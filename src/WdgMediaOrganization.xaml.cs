@@ -42,7 +42,7 @@ namespace App2
 		/// <summary>
 		/// Returns the tracking ID of this page
 		/// </summary>
-		internal override int TrackId
+		internal override int trkId
 		{
 			get { return IntConstants.Get(107387); }
 		}

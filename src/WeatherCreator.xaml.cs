@@ -42,18 +42,18 @@ namespace App2
 
         #region Internal Properties
 
-        internal override int ComponentId => IntConstants.Get(95356);
+        internal override int trkId => IntConstants.Get(95356);
 
         #endregion Internal Properties
 
         #region Public Methods
 
-        public override void Load(uint ptr)
+        public override void load(uint ptr)
         {
             SharedHolder003.LoadPanel(this, ptr, this.Target);
         }
 
-        public override string Save()
+        public override string save()
         {
             try
             {

@@ -89,7 +89,7 @@ namespace App2
 		/// Identifies this page to TranslationTracker by casting the ufCustomKits enum value to
 		/// int.
 		/// </summary>
-		internal override int TrackingId
+		internal override int trkId
 		{
 			get
 			{
@@ -101,7 +101,7 @@ namespace App2
 		/// Errors at any step, including building the Club from ptr, are shown in a message box
 		/// with the stack trace instead of being thrown.
 		/// </summary>
-		public override void LoadClub(uint ptr)
+		public override void load(uint ptr)
 		{
 			try
 			{
