@@ -57,6 +57,7 @@ namespace FMRTE_Framework.GameObjects
         internal const uint FooClub = 0x0C;
         internal const uint Percentage = 0x10;
         internal const uint TillDateOrEntry = 0x14;
+        internal const uint Participant = 0x18;
     }
 
     /// <summary>
@@ -247,6 +248,13 @@ namespace FMRTE_Framework.GameObjects
         public Club getFooClub() => new Club(FMRTE.GetGame().ReadUInt(address + WageContribution_SF.FooClub));
 
         public void setFooClub(Club club) => FMRTE.GetGame().WriteUInt(club.Address, address + WageContribution_SF.FooClub);
+
+        /// <summary>
+        /// The player whose wage the contribution pays.
+        /// </summary>
+        public Player getParticipant() => new Player(FMRTE.GetGame().ReadUInt(address + WageContribution_SF.Participant));
+
+        public void setParticipant(Player player) => FMRTE.GetGame().WriteUInt(player.Address, address + WageContribution_SF.Participant);
 
         public int getPercentage() => FMRTE.GetGame().ReadInt(address + WageContribution_SF.Percentage);
 
