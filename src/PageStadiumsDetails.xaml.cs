@@ -39,12 +39,12 @@ namespace App2
 		#endregion
 		
 		#region Events
-		public override void load(uint ptr)
+		public override void OnLoaded()
 		{
 			// Assigned before the base load so the stadium is in place when that load runs.
 			_stadiumDetails = Runtime.CurrentEdit;
 
-			base.load(ptr);
+			base.OnLoaded();
 		}
 
 		private void Page_Unloaded(object sender, RoutedEventArgs e)

@@ -46,9 +46,9 @@ namespace App2 {
             return TextFormatter.Normalize(StringTable.Get(106946));
         }
 
-        public override void Reset() {
+        public override void OnLoaded() {
             _EditingObject = StadiumUpgradeCache.Schedule;
-            base.Reset();
+            base.OnLoaded();
         }
     }
 }

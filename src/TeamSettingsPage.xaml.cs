@@ -116,10 +116,10 @@ namespace App2
 
         }
 
-        public override void InitializeData()
+        public override void OnLoaded()
         {
             SelectedClub = ClubHolder3.Item;
-            base.InitializeData();
+            base.OnLoaded();
         }
 
         private void Page_Unloaded(object sender, RoutedEventArgs e)
