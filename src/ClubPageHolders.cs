@@ -28,3 +28,79 @@ namespace App2
         YourClub
     }
 }
+
+namespace App2
+{
+    internal sealed class Sentinel042
+    {
+        internal static Award Create(uint ptr) => new Award(ptr);
+    }
+    internal sealed class DefaultHolder342
+    {
+        internal static string Get(Award award) => award.Year.ToString();
+    }
+    internal sealed class SharedInstanceHolder36
+    {
+        internal static string Get(Award award) => award.Date.ToShortDateString();
+    }
+    internal sealed class Marker27
+    {
+        internal static int Get(Award award) => award.Score;
+    }
+    internal sealed class NationAccessor
+    {
+        internal static Nation Get(Award award) => award.Nation;
+    }
+    internal sealed class SingletonSix
+    {
+        internal static Continent Get(Award award) => award.Continent;
+    }
+    internal sealed class TimerTag
+    {
+        internal static League Get(Award award) => award.Competition;
+    }
+    internal sealed class StateHolderSixtyFive
+    {
+        internal static void Set(Award award, Nation nation) => award.Nation = nation;
+    }
+    internal sealed class MarkerCatalog
+    {
+        internal static void Set(Award award, Continent continent) => award.Continent = continent;
+    }
+    internal sealed class PointsSetter
+    {
+        internal static void Set(Award award, League competition) => award.Competition = competition;
+    }
+    internal sealed class DefaultHolder37
+    {
+        internal static League Create(uint address) => new League(address);
+    }
+    internal sealed class DefaultSingletonHolder08
+    {
+        internal static string Get(League league) => league.Name;
+    }
+    internal sealed class StaticHolder39
+    {
+        internal static string Get(Continent continent) => continent.Name;
+    }
+    internal sealed class ConstantHolder029
+    {
+        /// <summary>
+        /// The record's ID, the value the pages' lists select and compare records by.
+        /// </summary>
+        internal static int Get(BaseObject record) => record.ID;
+    }
+    internal sealed class NationCast
+    {
+        internal static Nation ToNation(object item) => item as Nation;
+    }
+    internal sealed class ContinentCaster
+    {
+        internal static Continent CastToContinent(object item) => item as Continent;
+    }
+    internal sealed class EnumerableHolder
+    {
+        // The "no list" a combo's ItemsSource is set to before its items are cleared; never set.
+        internal static System.Collections.IEnumerable Items;
+    }
+}

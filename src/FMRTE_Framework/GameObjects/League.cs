@@ -30,6 +30,9 @@ namespace FMRTE_Framework.GameObjects
         internal const uint Nation = 0x0C;
         internal const uint Continent = 0x10;
         internal const uint Competition = 0x14;
+        internal const uint Year = 0x18;
+        internal const uint Date = 0x1C;
+        internal const uint Score = 0x20;
     }
 
     internal static class MediaSource_SF
@@ -123,11 +126,33 @@ namespace FMRTE_Framework.GameObjects
         /// <summary>
         /// The nation, continent and competition the award belongs to; null where it has none.
         /// </summary>
-        public Nation Nation => RecordLink.Read(address + Award_SF.Nation, n => new Nation(n));
+        public Nation Nation
+        {
+            get { return RecordLink.Read(address + Award_SF.Nation, n => new Nation(n)); }
+            set { FMRTE.GetGame().WriteUInt(value == null ? 0 : value.Address, address + Award_SF.Nation); }
+        }
 
-        public Continent Continent => RecordLink.Read(address + Award_SF.Continent, c => new Continent(c));
+        public Continent Continent
+        {
+            get { return RecordLink.Read(address + Award_SF.Continent, c => new Continent(c)); }
+            set { FMRTE.GetGame().WriteUInt(value == null ? 0 : value.Address, address + Award_SF.Continent); }
+        }
 
-        public League Competition => RecordLink.Read(address + Award_SF.Competition, l => new League(l));
+        public League Competition
+        {
+            get { return RecordLink.Read(address + Award_SF.Competition, l => new League(l)); }
+            set { FMRTE.GetGame().WriteUInt(value == null ? 0 : value.Address, address + Award_SF.Competition); }
+        }
+
+        /// <summary>
+        /// The year the award was first given, the date it is given on and its score, that the
+        /// award page shows.
+        /// </summary>
+        public short Year => MemoryAccess.ReadShort(FlagSetFactory.CreateFlagSetFromUInt(address + Award_SF.Year));
+
+        public DateTime Date => FMUtils.ToDateFromFM(FMRTE.GetGame().ReadInt(address + Award_SF.Date), FMRTE.GetGame().GetVersion() != FM_Version.FM2015);
+
+        public int Score => FMRTE.GetGame().ReadInt(address + Award_SF.Score);
     }
 
     internal sealed class MediaSource : BaseObject
