@@ -103,4 +103,44 @@ namespace App2
         // The "no list" a combo's ItemsSource is set to before its items are cleared; never set.
         internal static System.Collections.IEnumerable Items;
     }
+    internal sealed class GridTag
+    {
+        internal static MediaSource Call(uint ptr) => new MediaSource(ptr);
+    }
+    internal sealed class SyncTag
+    {
+        internal static int Invoke(MediaSource source) => source.ID;
+    }
+    internal sealed class Marker55
+    {
+        internal static string Invoke(MediaSource source) => source.Name;
+    }
+    internal sealed class SingletonHolder37
+    {
+        internal static string Invoke(MediaSource source) => source.Path;
+    }
+    internal sealed class MediaStyleReader
+    {
+        internal static MediaStyle Invoke(MediaSource source) => source.Style;
+    }
+    internal sealed class DualHolder09
+    {
+        internal static MediaPeriod Invoke(MediaSource source) => source.Period;
+    }
+    internal sealed class MediaScopeReader
+    {
+        internal static MediaScope Invoke(MediaSource source) => source.Scope;
+    }
+    internal sealed class ConstantHolder139
+    {
+        internal static void Invoke(MediaSource source, MediaStyle style) => source.Style = style;
+    }
+    internal sealed class SingletonHolder130
+    {
+        internal static void Invoke(MediaSource source, MediaScope scope) => source.Scope = scope;
+    }
+    internal sealed class StateHolderFortyNine
+    {
+        internal static void Invoke(MediaSource source, MediaPeriod period) => source.Period = period;
+    }
 }
