@@ -89,6 +89,8 @@ namespace App2
         /// The record's ID, the value the pages' lists select and compare records by.
         /// </summary>
         internal static int Get(BaseObject record) => record.ID;
+
+        internal static int Invoke(BaseObject record) => record.ID;
     }
     internal sealed class NationCast
     {
@@ -142,5 +144,42 @@ namespace App2
     internal sealed class StateHolderFortyNine
     {
         internal static void Invoke(MediaSource source, MediaPeriod period) => source.Period = period;
+    }
+    internal sealed class SharedInstanceHolder042F
+    {
+        internal static StadiumUpgradeSchedule Create(uint ptr) => new StadiumUpgradeSchedule(ptr);
+    }
+    internal sealed class RatingHolder
+    {
+        internal static Stadium Invoke(StadiumUpgradeSchedule schedule) => schedule.Stadium;
+    }
+    internal sealed class Registry139
+    {
+        internal static string Invoke(Stadium stadium) => stadium.getName();
+    }
+    internal sealed class ScheduleObjectHolder
+    {
+        internal static Club Invoke(StadiumUpgradeSchedule schedule) => schedule.Owner;
+    }
+    internal sealed class Marker131
+    {
+        internal static uint Invoke(StadiumUpgradeSchedule schedule) => schedule.Capacity;
+    }
+    internal sealed class SharedInstanceHolder0027
+    {
+        internal static System.DateTime Invoke(StadiumUpgradeSchedule schedule) => schedule.EndDate;
+    }
+    internal sealed class SingletonHolder563
+    {
+        internal static void Invoke(StadiumUpgradeSchedule schedule, System.DateTime date) => schedule.StartDate = date;
+    }
+    internal sealed class SharedHolder51
+    {
+        internal static void Invoke(StadiumUpgradeSchedule schedule, System.DateTime date) => schedule.EndDate = date;
+    }
+    internal sealed class StadiumUpgradeCache
+    {
+        // The schedule the upgrade page starts from before its load reads the one in its Tag.
+        internal static StadiumUpgradeSchedule Schedule;
     }
 }
