@@ -154,7 +154,7 @@ namespace App2
         internal static Club Invoke(Team team) => team.Club;
         internal static Club Invoke(Contract contract) => contract.Club;
     }
-    internal sealed class DualHolder06
+    internal sealed partial class DualHolder06
     {
         internal static string Invoke(Club club) => club.Name;
         internal static string Invoke(Nation nation) => nation.Name;

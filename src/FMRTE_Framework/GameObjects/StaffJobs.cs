@@ -23,8 +23,8 @@ namespace FMRTE_Framework.GameObjects
 
     internal static partial class Club_SF
     {
-        internal const uint CoachesAssignments = 0x30;
-        internal const uint CoachesAssignmentCount = 0x34;
+        internal const uint CoachesAssignments = 0x38;
+        internal const uint CoachesAssignmentCount = 0x3C;
     }
 
     internal static partial class Contract_SF

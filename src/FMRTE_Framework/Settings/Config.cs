@@ -21,6 +21,23 @@ namespace FMRTE_Framework.Settings
 		/// </summary>
 		public int AttributeFactor { get; set; }
 
+		/// <summary>
+		/// The online service's base address; it points at this machine, where the service's
+		/// stand-in listens.
+		/// </summary>
+		public string ServiceAddress { get; set; } = "http://127.0.0.1:8731/";
+
+		/// <summary>
+		/// When set, the licence code and the loaders write extra lines to the log.
+		/// </summary>
+		public bool DebugMode { get; set; }
+
+		/// <summary>
+		/// When the licence was last loaded or checked with the server; ScheduleCheck measures the
+		/// next check from it.
+		/// </summary>
+		public System.DateTime LastLicenseCheck { get; set; }
+
 		internal void Save()
 		{
 			string path = AppPaths.SettingsFilePath;
