@@ -192,7 +192,7 @@ namespace App2 {
     internal sealed class CallbackHolder {
         internal static global::System.Action<object> Value;
     }
-    internal sealed class ServiceHolder45 {
+    internal sealed partial class ServiceHolder45 {
         protected internal static readonly ServiceHolder45 Instance;
     }
     internal sealed class ServiceHolder46 {
@@ -282,7 +282,7 @@ namespace App2 {
     internal sealed class ServiceHolder72 {
         protected internal static readonly ServiceHolder72 Instance;
     }
-    internal sealed class ServiceHolder73 {
+    internal sealed partial class ServiceHolder73 {
         protected internal static readonly ServiceHolder73 Instance;
     }
     /// <summary>
@@ -321,7 +321,7 @@ namespace App2 {
     internal sealed class ServiceHolder80 {
         internal static readonly ServiceHolder80 Shared;
     }
-    internal sealed class ServiceHolder81 {
+    internal sealed partial class ServiceHolder81 {
         protected internal static readonly ServiceHolder81 Instance;
     }
     internal sealed class ServiceHolder82 {

@@ -3,8 +3,8 @@
  * order and the two numbers it sorts players by (the best of a player's position ratings, and his
  * age); for the name and swap pages, the reader and the setter of a player's team; for the
  * player pages' load, the builders of the player from the record's pointer (as a player who is
- * also staff when a staff link names it), the check that the record is a loaded one, the names of
- * a player, his team's club and a nation, the call that builds a page from its markup, and the
+ * also staff when a staff link names it), the check that the record is a loaded one, the name of a
+ * player and his contract, the call that builds a page from its markup, and the
  * rating sheet's two ratings of a position (from current and from potential ability). Each
  * passes straight through to the member its name implies and keeps no state.
  */
@@ -86,19 +86,9 @@ namespace App2
     {
         internal static string Invoke(Player player) => player.Fullname;
     }
-    internal sealed class Sentinel121
+    internal sealed partial class Sentinel121
     {
-        internal static Team Invoke(Player player) => player.Team;
-        internal static Team Invoke(Staff staff) => staff.Team;
-    }
-    internal sealed class ProgressHolder118
-    {
-        internal static Club Invoke(Team team) => team.Club;
-    }
-    internal sealed class DualHolder06
-    {
-        internal static string Invoke(Club club) => club.Name;
-        internal static string Invoke(Nation nation) => nation.Name;
+        internal static Contract Invoke(Player player) => player.Contract;
     }
     internal sealed class SharedInstanceHolder48
     {

@@ -1,21 +1,13 @@
 /*
  * Swaps two players between their clubs: each player is given the team the other played for,
  * and takes the other's place in that team's list of players.
- * The fields and constructor repeat the PlayerPair at the end of StaffJobAssigner.cs, which is not
- * in the build; Apply is the part the name editor's save calls.
+ * The rest of the class (the two players, kept by the constructor) is at the end of
+ * StaffJobAssigner.cs; Apply is the part the name editor's save calls.
  */
 using System;
 
 namespace App2 {
-  sealed internal class PlayerPair {
-    private FMRTE_Framework.GameObjects.Player firstPlayer;
-    private FMRTE_Framework.GameObjects.Player secondPlayer;
-
-    internal PlayerPair(FMRTE_Framework.GameObjects.Player first, FMRTE_Framework.GameObjects.Player second) {
-      firstPlayer = first;
-      secondPlayer = second;
-    }
-
+  sealed internal partial class PlayerPair {
     /// <summary>
     /// Both teams are read before either is written. Reports whether anything changed: two
     /// players of the same team are left as they are.
