@@ -153,6 +153,41 @@ namespace App2 {
             return "";
         }
         
+        /// <summary>
+        /// Shows the loaded player's names, age and ability, and the club he plays for.
+        /// </summary>
+        private void RefreshFields() {
+            firstNameLabel.Content = player.FirstName;
+            lastNameLabel.Content = player.SecondName;
+            ageLabel.Content = player.Age;
+            ratingLabel.Content = player.CurrentAbility;
+            statusLabel.Content = global::App2.DualHolder06.Invoke(global::App2.ProgressHolder118.Invoke(global::App2.SharedHolder34.GetTeam(player)));
+        }
+        
+        /// <summary>
+        /// Only digits may be typed into the number box, which takes the other player's Id.
+        /// </summary>
+        private void NumberTextBox_PreviewTextInput(object sender, global::System.Windows.Input.TextCompositionEventArgs e) {
+            e.Handled = !uint.TryParse(e.Text, out uint digit);
+        }
+        
+        /// <summary>
+        /// Picks the player whose Id is in the number box as the other side of the swap and marks
+        /// the page changed; an Id that names no player shows the summary in the alert colour.
+        /// </summary>
+        private void btnChangeFirstName_Click(object sender, global::System.Windows.RoutedEventArgs e) {
+            int id;
+            global::FMRTE_Framework.GameObjects.Player found = int.TryParse(numberBox.Text, out id) ? global::App2.GameDatabase.Players.Find(p => p.ID == id) : null;
+            if(found == null) {
+                summaryGroup.Background = alertBrush;
+                return;
+            }
+            swapPlayer = found;
+            hasChanges = true;
+            summaryBox.Text = global::App2.ServiceHolder94.Invoke(player) + " / " + global::App2.ServiceHolder94.Invoke(swapPlayer);
+            summaryGroup.Background = accentBrush;
+        }
+        
         private void FirstName_MouseEnter(object sender, global::System.Windows.Input.MouseEventArgs e) {
         }
         

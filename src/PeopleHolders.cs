@@ -51,6 +51,7 @@ namespace App2
     internal sealed class SingletonHolder62
     {
         internal static Positions Invoke(Player player) => player.Positions;
+        internal static Positions Call(Player player) => player.Positions;
         internal static Positions Get(Player player) => player.Positions;
     }
     internal sealed class SharedHolder077
@@ -764,7 +765,7 @@ namespace App2
     {
         internal static System.DateTime cefe06c18297b69e4778931c3a18900a9(TransferDate date) => date.Date;
     }
-    internal sealed class TextTag
+    internal sealed partial class TextTag
     {
         internal static Club cefe06c18297b69e4778931c3a18900a9(Team team) => team.Club;
     }

@@ -126,10 +126,6 @@ namespace App2
 	}
 
 	// The player report (SaveExporter): the values it prints and reads back.
-	internal sealed partial class ConstantHolder029
-	{
-		internal static int Get(BaseObject record) => record.ID;
-	}
 	internal sealed partial class StateHolderSixtyThree
 	{
 		internal static Nation Get(Person person) => person.Nation;
