@@ -62,6 +62,11 @@ namespace App2
         // The "nothing" record an unhappiness editor starts from until it is given one; never set.
         internal static PlayerUnhappiness Value;
     }
+    internal sealed class BonusHolder
+    {
+        // The bonus a bonus editor starts from until it is given one; never set.
+        internal static Bonus Reward;
+    }
     internal sealed class BluffHolder
     {
         internal static void Initialize(System.Windows.Markup.IComponentConnector page) => page.InitializeComponent();
