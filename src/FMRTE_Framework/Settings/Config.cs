@@ -38,6 +38,24 @@ namespace FMRTE_Framework.Settings
 		/// </summary>
 		public System.DateTime LastLicenseCheck { get; set; }
 
+		/// <summary>
+		/// The currencies the user keeps (the currency dialog adds and edits them) and the one that
+		/// money amounts are shown in.
+		/// </summary>
+		public System.Collections.Generic.List<FMRTE_Core.Managers.Currency> Currencies { get; set; } = new System.Collections.Generic.List<FMRTE_Core.Managers.Currency>();
+
+		public FMRTE_Core.Managers.Currency Currency { get; set; }
+
+		/// <summary>
+		/// The period that wages are shown per; the settings page lists the units to choose from.
+		/// </summary>
+		public EnumWages WageUnit { get; set; }
+
+		/// <summary>
+		/// The file name of the chosen language, in the languages folder under the program's folder.
+		/// </summary>
+		public string Language { get; set; }
+
 		internal void Save()
 		{
 			string path = AppPaths.SettingsFilePath;
@@ -45,6 +63,21 @@ namespace FMRTE_Framework.Settings
 			using (FileStream stream = File.Create(path))
 				new XmlSerializer(typeof(Config)).Serialize(stream, this);
 		}
+	}
+}
+
+namespace FMRTE_Framework.Settings
+{
+	/// <summary>
+	/// The units the settings page offers for distances and wages; their values come from the
+	/// settings page's own constants.
+	/// </summary>
+	public enum EnumDistance
+	{
+	}
+
+	public enum EnumWages
+	{
 	}
 }
 

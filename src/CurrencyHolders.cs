@@ -1,0 +1,75 @@
+/*
+ * Small members that the currency helper, the currency dialog, the settings page and the language
+ * lookup call by name: the chosen currency, its symbol, the wage unit and language the
+ * configuration keeps, the slot for a configuration that is not yet there and the step that makes
+ * the configuration's currency ready. TextFormatter's two-text Normalize is here too.
+ */
+using FMRTE_Core.Managers;
+using FMRTE_Framework.Settings;
+
+namespace App2
+{
+	internal sealed partial class TextFormatter
+	{
+		/// <summary>
+		/// The text for a key in the chosen language, else the default text. A language is an XML
+		/// file in the languages folder that the configuration's Language names (the settings page
+		/// builds that path), and the language pages read only its header (name, author, version,
+		/// contact, description); no code reads a text for a key from it, so the default text is
+		/// what comes back.
+		/// </summary>
+		public static string Normalize(string key, string defaultText) => defaultText;
+	}
+
+	internal sealed class ConfigHolder
+	{
+		internal static Config Current;
+	}
+
+	/// <summary>
+	/// Makes the configuration ready (the main windows run it as they start): with none there yet,
+	/// it is loaded; with no currency chosen, the first one kept is; with none kept, one at the
+	/// default rate is added and chosen.
+	/// </summary>
+	internal sealed class Sentinel136
+	{
+		internal static Currency Invoke(Config config)
+		{
+			if (config == null)
+				config = AppPaths.Configuration = StateHolderHundredThree.LoadConfig();
+			if (config.Currency == null)
+			{
+				if (config.Currencies.Count == 0)
+					config.Currencies.Add(new Currency { Value = CurrencyHelper.DefaultRate });
+				config.Currency = config.Currencies[0];
+			}
+			return config.Currency;
+		}
+
+		internal static Currency Get(Config config) => Invoke(config);
+	}
+
+	internal sealed class SharedHolder025
+	{
+		internal static Currency Get(Config config) => config.Currency;
+	}
+
+	internal sealed class RegionTag
+	{
+		internal static string Get(Currency currency) => currency.Symbol;
+
+		internal static string Invoke(Currency currency) => currency.Symbol;
+	}
+
+	internal sealed class SingletonHolder119
+	{
+		internal static EnumWages Get(Config config) => config.WageUnit;
+
+		internal static EnumWages Invoke(Config config) => config.WageUnit;
+	}
+
+	internal sealed class SharedInstanceHolder135
+	{
+		internal static string Invoke(Config config) => config.Language;
+	}
+}

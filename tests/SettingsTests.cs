@@ -1,0 +1,32 @@
+using System.IO;
+using App2;
+using FMRTE.Stubs;
+using FMRTE_Framework.GameObjects;
+using Xunit;
+
+namespace FMRTE.Tests
+{
+	[Collection("GameImage")]
+	public class SettingsTests
+	{
+		private const uint PlayerAt = 0x00410200;
+
+		[Fact]
+		public void APlayerIsExportedToTextAndXmlAndTheXmlImportedBack()
+		{
+			GameImage.Load();
+			Sentinel136.Invoke(AppPaths.Configuration);
+			var player = new Player(PlayerAt);
+			string text = Path.GetTempFileName(), xml = Path.GetTempFileName();
+			Assert.True(player.ExportTextReport(text, out var error), error?.ToString());
+			Assert.Contains("Dynasty Information", File.ReadAllText(text));
+			Assert.True(player.ExportXmlReport(xml, out error), error?.ToString());
+			Assert.Contains("<TechnicalAttributes>", File.ReadAllText(xml));
+			player.TechnicalAttributes.Finishing = 5;
+			Assert.True(player.ImportXmlReport(xml, out error), error?.ToString());
+			Assert.Equal(17, new Player(PlayerAt).TechnicalAttributes.Finishing);
+			File.Delete(text);
+			File.Delete(xml);
+		}
+	}
+}
