@@ -72,4 +72,10 @@ namespace App2
 	{
 		internal static string Invoke(Config config) => config.Language;
 	}
+
+	// StyleAs repeats the one in MultimediaTimer_cs.cs, which is not in the build.
+	internal sealed class StyleAs
+	{
+		internal static System.Windows.Style AsStyle(object value) => value as System.Windows.Style;
+	}
 }
