@@ -2,7 +2,9 @@
  * Small members that the currency helper, the currency dialog, the settings page and the language
  * lookup call by name: the chosen currency, its symbol, the wage unit and language the
  * configuration keeps, the slot for a configuration that is not yet there and the step that makes
- * the configuration's currency ready. TextFormatter's two-text Normalize is here too.
+ * the configuration's currency ready, the setters of a language file's details that the language
+ * selection page reads, and that page's markup loading. TextFormatter's two-text Normalize is here
+ * too.
  */
 using FMRTE_Core.Managers;
 using FMRTE_Framework.Settings;
@@ -77,5 +79,48 @@ namespace App2
 	internal sealed class StyleAs
 	{
 		internal static System.Windows.Style AsStyle(object value) => value as System.Windows.Style;
+	}
+
+	// StringEqualityComparer repeats the one in MultimediaTimer_cs.cs, which is not in the build.
+	internal sealed class StringEqualityComparer
+	{
+		internal static bool AreStringsEqual(string value, string other) => value == other;
+	}
+
+	internal sealed class WindowInitializer
+	{
+		internal static void Initialize(LanguageSelectionWindow page) => page.InitializeComponent();
+	}
+
+	// A language file's details, each from its element's attribute: the name element is the one
+	// the settings page's language box shows (the same text), the rest in the details' order.
+	internal sealed class SingletonHolder362
+	{
+		internal static void Set(LanguageSelectionWindow.LanguageInfo info, string value) => info.FileName = value;
+	}
+
+	internal sealed class SharedInstanceHolder128
+	{
+		internal static void Set(LanguageSelectionWindow.LanguageInfo info, string value) => info.LangName = value;
+	}
+
+	internal sealed class LexerCatalog
+	{
+		internal static void Set(LanguageSelectionWindow.LanguageInfo info, string value) => info.Author = value;
+	}
+
+	internal sealed class SharedHolder19
+	{
+		internal static void Set(LanguageSelectionWindow.LanguageInfo info, string value) => info.Version = value;
+	}
+
+	internal sealed class SingletonHolder123
+	{
+		internal static void Set(LanguageSelectionWindow.LanguageInfo info, string value) => info.Contact = value;
+	}
+
+	internal sealed class InstanceHolder94
+	{
+		internal static void Set(LanguageSelectionWindow.LanguageInfo info, string value) => info.Description = value;
 	}
 }

@@ -237,6 +237,59 @@ namespace App2 {
         }
 
         /// <summary>
+        /// Undoes AddSelectedLanguage: the selected list item goes and the tree item carrying the
+        /// same Tag is shown again.
+        /// </summary>
+        private void RemoveSelectedLanguage() {
+            global::System.Windows.Controls.ListBoxItem listItem = this.SelectedLanguages.SelectedItem as global::System.Windows.Controls.ListBoxItem;
+            if (listItem == null) {
+                return;
+            }
+            this.SelectedLanguages.Items.Remove(listItem);
+            foreach (global::System.Windows.Controls.TreeViewItem treeItem in this.AvailableTree.Items) {
+                if (treeItem.Tag == listItem.Tag) {
+                    treeItem.Visibility = global::System.Windows.Visibility.Visible;
+                }
+            }
+        }
+
+        /// <summary>
+        /// One tree item per language file in the languages folder (the folder the settings page
+        /// names), showing its name and carrying its details as Tag.
+        /// </summary>
+        private void LoadAvailableLanguages() {
+            this.AvailableTree.Items.Clear();
+            this.SelectedLanguages.Items.Clear();
+            this.languageCollection.Clear();
+            string folder = global::System.IO.Path.Combine(global::System.AppDomain.CurrentDomain.BaseDirectory, StringTable.Get(167467));
+            if (!global::System.IO.Directory.Exists(folder)) {
+                return;
+            }
+            foreach (string file in global::System.IO.Directory.GetFiles(folder)) {
+                global::App2.LanguageSelectionWindow.LanguageInfo info = this.ReadLanguageInfo(file);
+                if (info != null) {
+                    this.languageCollection.Add(info);
+                    global::System.Windows.Controls.TreeViewItem treeItem = new global::System.Windows.Controls.TreeViewItem();
+                    treeItem.Header = info.LangName;
+                    treeItem.Tag = info;
+                    this.AvailableTree.Items.Add(treeItem);
+                }
+            }
+        }
+
+        /// <summary>
+        /// The language the configuration names is moved into the list, as Add would move it.
+        /// </summary>
+        private void LoadSelectedLanguages() {
+            foreach (global::System.Windows.Controls.TreeViewItem treeItem in this.AvailableTree.Items) {
+                if (global::System.IO.Path.GetFileName(((global::App2.LanguageSelectionWindow.LanguageInfo)(treeItem.Tag)).FileName) == SharedInstanceHolder135.Invoke(AppPaths.Configuration)) {
+                    treeItem.IsSelected = true;
+                    this.AddSelectedLanguage();
+                }
+            }
+        }
+
+        /// <summary>
         /// As a preview event, this tunnels before the tree handles the double-click itself, and it
         /// adds whatever item is selected at that moment.
         /// </summary>
