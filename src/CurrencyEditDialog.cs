@@ -114,6 +114,37 @@ namespace App2
 			}
 		}
 
+		/// <summary>
+		/// Lists the configuration's currencies and shows the first.
+		/// </summary>
+		private void LoadCurrencies()
+		{
+			CurrencyComboBox.Items.Clear();
+			foreach (Currency currency in CurrencyListAccessor.Invoke(AppPaths.Configuration))
+				CurrencyComboBox.Items.Add(currency);
+			if (CurrencyComboBox.Items.Count > 0)
+				CurrencyComboBox.SelectedIndex = 0;
+		}
+
+		private void cmbCurrency_SelectionChanged(object sender, System.Windows.Controls.SelectionChangedEventArgs e)
+		{
+			if (CurrencyComboBox.SelectedItem is Currency currency)
+			{
+				currentCurrency = currency;
+				ShowCurrency();
+			}
+		}
+
+		/// <summary>
+		/// Takes the shown currency out of the list, saves the configuration and lists the rest.
+		/// </summary>
+		private void btnRemove_Click(object sender, RoutedEventArgs e)
+		{
+			CurrencyListAccessor.Invoke(AppPaths.Configuration).Remove(currentCurrency);
+			StateHolderHundredSeven.Invoke(AppPaths.Configuration);
+			LoadCurrencies();
+		}
+
 		private void ShowCurrency()
 		{
 			NameTextBox.Text = SharedSingletonHolderH.Invoke(currentCurrency);
@@ -125,5 +156,11 @@ namespace App2
 		{
 			return StringEqualityComparer.AreStringsEqual(SharedSingletonHolderH.Invoke(currency), NameTextBox.Text);
 		}
+	}
+
+	// The dialog's markup loading, here so that it comes into the build with the dialog.
+	internal sealed class DeckCatalog
+	{
+		internal static void Create(CurrencyEditDialog dialog) => dialog.InitializeComponent();
 	}
 }

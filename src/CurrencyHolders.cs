@@ -2,7 +2,8 @@
  * Small members that the currency helper, the currency dialog, the settings page and the language
  * lookup call by name: the chosen currency, its symbol, the wage unit and language the
  * configuration keeps, the slot for a configuration that is not yet there and the step that makes
- * the configuration's currency ready, the setters of a language file's details that the language
+ * the configuration's currency ready, a currency's parts as the currency dialog reads and sets
+ * them, the dialog's empty-currency marker, the setters of a language file's details that the language
  * selection page reads, and that page's markup loading. TextFormatter's two-text Normalize is here
  * too.
  */
@@ -122,5 +123,45 @@ namespace App2
 	internal sealed class InstanceHolder94
 	{
 		internal static void Set(LanguageSelectionWindow.LanguageInfo info, string value) => info.Description = value;
+	}
+
+	internal sealed class CurrencyHolder
+	{
+		internal static Currency Value;
+	}
+
+	internal sealed class ConstantHolder088
+	{
+		internal static Currency Create() => new Currency();
+	}
+
+	internal sealed class CurrencyListAccessor
+	{
+		internal static System.Collections.Generic.List<Currency> Invoke(Config config) => config.Currencies;
+	}
+
+	internal sealed class SharedSingletonHolderH
+	{
+		internal static string Invoke(Currency currency) => currency.Name;
+	}
+
+	internal sealed class SharedInstanceHolder102
+	{
+		internal static void Invoke(Currency currency, string value) => currency.Name = value;
+	}
+
+	internal sealed class ModeTag
+	{
+		internal static void Invoke(Currency currency, string value) => currency.Symbol = value;
+	}
+
+	internal sealed class ServiceHolder139
+	{
+		internal static double Invoke(Currency currency) => currency.Value;
+	}
+
+	internal sealed class SingletonHolder136
+	{
+		internal static void Invoke(Currency currency, double value) => currency.Value = value;
 	}
 }
