@@ -1,6 +1,7 @@
 using System.IO;
 using App2;
 using FMRTE.Stubs;
+using FMRTE_Core.Managers;
 using FMRTE_Framework.GameObjects;
 using Xunit;
 
@@ -27,6 +28,25 @@ namespace FMRTE.Tests
 			Assert.Equal(17, new Player(PlayerAt).TechnicalAttributes.Finishing);
 			File.Delete(text);
 			File.Delete(xml);
+		}
+
+		[Fact]
+		public void MoneyIsShownInTheChosenCurrencyWithItsLabel()
+		{
+			var config = AppPaths.Configuration;
+			var before = config.Currency;
+			config.Currency = new Currency { Symbol = "Q", Value = 2.5 };
+			try
+			{
+				Assert.Equal(25, CurrencyHelper.ConvertToCurrency(10));
+				Assert.Equal("Q", CurrencyHelper.FormatValue());
+				// The wage unit's suffix is the untranslated default text (hidden table: "42226").
+				Assert.Equal("Q" + StringTable.Get(16705) + StringTable.Get(42226), CurrencyHelper.FormatValue(true));
+			}
+			finally
+			{
+				config.Currency = before;
+			}
 		}
 	}
 }
