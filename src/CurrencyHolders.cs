@@ -66,9 +66,9 @@ namespace App2
 
 	internal sealed class SingletonHolder119
 	{
-		internal static EnumWages Get(Config config) => config.WageUnit;
+		internal static EnumWages Get(Config config) => (EnumWages)config.WageUnit;
 
-		internal static EnumWages Invoke(Config config) => config.WageUnit;
+		internal static EnumWages Invoke(Config config) => (EnumWages)config.WageUnit;
 	}
 
 	internal sealed class SharedInstanceHolder135

@@ -42,6 +42,12 @@ namespace FMRTE.Tests
 				Assert.Equal("Q", CurrencyHelper.FormatValue());
 				// The wage unit's suffix is the untranslated default text (hidden table: "42226").
 				Assert.Equal("Q" + StringTable.Get(16705) + StringTable.Get(42226), CurrencyHelper.FormatValue(true));
+				// The chosen currency is kept with the settings as Save writes them.
+				var serializer = new System.Xml.Serialization.XmlSerializer(typeof(FMRTE_Framework.Settings.Config));
+				var text = new StringWriter();
+				serializer.Serialize(text, config);
+				var read = (FMRTE_Framework.Settings.Config)serializer.Deserialize(new StringReader(text.ToString()));
+				Assert.Equal(2.5, read.Currency.Value);
 			}
 			finally
 			{

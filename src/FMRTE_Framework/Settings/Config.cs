@@ -47,9 +47,10 @@ namespace FMRTE_Framework.Settings
 		public FMRTE_Core.Managers.Currency Currency { get; set; }
 
 		/// <summary>
-		/// The period that wages are shown per; the settings page lists the units to choose from.
+		/// The period that wages are shown per (an EnumWages); the settings page lists the units to
+		/// choose from.
 		/// </summary>
-		public EnumWages WageUnit { get; set; }
+		public int WageUnit { get; set; }
 
 		/// <summary>
 		/// The file name of the chosen language, in the languages folder under the program's folder.
