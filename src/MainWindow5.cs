@@ -93,6 +93,7 @@ namespace App2
             loadedObject = BaseObjectHolder.Value;
             currentId = (uint)IntConstants.Get(4968);
             SharedInstanceHolder0450.Create(this);
+            Application.Current.DispatcherUnhandledException += App_DispatcherUnhandledException;
             try
             {
                 Sentinel136.Invoke(AppPaths.Configuration);
@@ -588,6 +589,135 @@ namespace App2
         }
 
         /// <summary>
+        /// Re-reads the settings from the settings file.
+        /// </summary>
+        private void LoadSettings()
+        {
+            AppPaths.Configuration = StateHolderHundredThree.LoadConfig();
+        }
+
+        /// <summary>
+        /// Each object type keeps its positions and its layout file: players, clubs, or staff for
+        /// coaches.
+        /// </summary>
+        private List<ItemPosition> PositionsOf(AttributeObjectType type) =>
+            type == AttributeObjectType.Club ? clubPositions : type == AttributeObjectType.Coach ? coachPositions : playerPositions;
+
+        private static string FileNameOf(AttributeObjectType type) =>
+            type == AttributeObjectType.Club ? Clubs_FILENAME : type == AttributeObjectType.Coach ? Staff_FILENAME : Players_FILENAME;
+
+        /// <summary>
+        /// Reads the saved positions of the type and lays its grid out from them. A failure is
+        /// shown and logged as SavePositions does.
+        /// </summary>
+        private void LoadLayout(AttributeObjectType type)
+        {
+            try
+            {
+                var positions = PositionsOf(type);
+                positions.Clear();
+                positions.AddRange(LayoutStore.Load(FileNameOf(type)));
+                PopulateGrid(type);
+            }
+            catch (Exception exp)
+            {
+                var messageBoxResult = MessageBox.Show(exp.ToString());
+                LogError(exp);
+            }
+        }
+
+        /// <summary>
+        /// Takes the positions of the type's grid items, as they now stand, and saves them.
+        /// </summary>
+        private void SaveLayout(AttributeObjectType type)
+        {
+            var grid = type == AttributeObjectType.Club ? clubGrid : type == AttributeObjectType.Coach ? coachGrid : playerGrid;
+            var positions = PositionsOf(type);
+            positions.Clear();
+            foreach (var child in grid.Children)
+            {
+                positions.Add(UserAttributeItemCaster.Cast(child).ToPosition());
+            }
+            SavePositions(FileNameOf(type), positions);
+        }
+
+        /// <summary>
+        /// Takes out the items of the row (removeRow) or column that was just removed, and saves the
+        /// layout.
+        /// </summary>
+        private void RemoveAttributeItems(bool removeRow, Grid grid, int index)
+        {
+            var items = new List<UIElement>();
+            foreach (UIElement child in grid.Children)
+            {
+                if ((removeRow ? Grid.GetRow(child) : Grid.GetColumn(child)) == index) items.Add(child);
+            }
+            foreach (var item in items)
+            {
+                grid.Children.Remove(item);
+            }
+            SaveLayout(currentType);
+        }
+
+        /// <summary>
+        /// Loads the language, captions the buttons and shows the grid of the selected type.
+        /// </summary>
+        private void InitializeView()
+        {
+            InitializeLanguageProvider();
+            TranslateButtons();
+            ShowCurrentGrid();
+        }
+
+        private void ShowCurrentGrid()
+        {
+            if (currentType == AttributeObjectType.Coach) ShowCoachGrid();
+            else ShowPlayerGrid();
+        }
+
+        /// <summary>
+        /// The chosen entry's key is the object type whose grid the editor now works on.
+        /// </summary>
+        private void comboTypes_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            if (typeComboBox.SelectedItem == null) return;
+            currentType = ((KeyValuePair<AttributeObjectType, string>)typeComboBox.SelectedItem).Key;
+            ShowCurrentGrid();
+        }
+
+        /// <summary>
+        /// Switches edit mode for every item of every grid and shows the selected grid again.
+        /// </summary>
+        private void btnEditMode_Click(object sender, RoutedEventArgs e)
+        {
+            editMode = !editMode;
+            foreach (var grid in new[] { playerGrid, clubGrid, coachGrid })
+            {
+                foreach (var child in grid.Children) SingletonThirtyThree.Invoke(UserAttributeItemCaster.Cast(child), editMode);
+            }
+            ShowCurrentGrid();
+        }
+
+        /// <summary>
+        /// The toolbar's close button.
+        /// </summary>
+        private void Button_Click_1(object sender, RoutedEventArgs e)
+        {
+            Close();
+        }
+
+        /// <summary>
+        /// Looks text up in the language document; when it is not there, the text itself is
+        /// given if keepText, else an empty string.
+        /// </summary>
+        public static string Translate(string text, bool keepText)
+        {
+            var node = xmlLang?.Document?.SelectSingleNode(text);
+            if (node != null) return node.InnerText;
+            return keepText ? text : "";
+        }
+
+        /// <summary>
         /// Saves only the layout for the currently selected type.
         /// </summary>
         private void btnSave_Click(object sender, RoutedEventArgs e)
@@ -603,7 +733,7 @@ namespace App2
         private void ShowPlayerGrid()
         {
             HideAllGrids();
-            playerGrid.Visibility = (Visibility)IntConstants.Get(4848);
+            playerGrid.Visibility = (System.Windows.Visibility)IntConstants.Get(4848);
             foreach (var child in playerGrid.Children)
             {
                 var userAttributeItem = UserAttributeItemCaster.Cast(child);
@@ -617,7 +747,7 @@ namespace App2
         private void ShowCoachGrid()
         {
             HideAllGrids();
-            coachGrid.Visibility = (Visibility)IntConstants.Get(4852);
+            coachGrid.Visibility = (System.Windows.Visibility)IntConstants.Get(4852);
             foreach (var child in coachGrid.Children)
             {
                 var userAttributeItem = UserAttributeItemCaster.Cast(child);
@@ -631,9 +761,9 @@ namespace App2
         /// </summary>
         private void HideAllGrids()
         {
-            playerGrid.Visibility = (Visibility)IntConstants.Get(4856);
-            clubGrid.Visibility = (Visibility)IntConstants.Get(4860);
-            coachGrid.Visibility = (Visibility)IntConstants.Get(4864);
+            playerGrid.Visibility = (System.Windows.Visibility)IntConstants.Get(4856);
+            clubGrid.Visibility = (System.Windows.Visibility)IntConstants.Get(4860);
+            coachGrid.Visibility = (System.Windows.Visibility)IntConstants.Get(4864);
         }
 
         /// <summary>
@@ -698,7 +828,7 @@ namespace App2
         /// </summary>
         private object UpdateLoadingLabel(object argument)
         {
-            loadingLabel.Visibility = (Visibility)IntConstants.Get(4952);
+            loadingLabel.Visibility = (System.Windows.Visibility)IntConstants.Get(4952);
             return ObjectHolder.Value;
         }
 
@@ -707,7 +837,7 @@ namespace App2
         /// </summary>
         private object ResetLoadingLabel(object argument)
         {
-            loadingLabel.Visibility = (Visibility)IntConstants.Get(4956);
+            loadingLabel.Visibility = (System.Windows.Visibility)IntConstants.Get(4956);
             return ObjectHolder.Value;
         }
 
@@ -779,5 +909,20 @@ namespace App2
         }
 
         public delegate void LoadDataHandler();
+    }
+
+    internal sealed class DispatcherCallbacksFactory
+    {
+        internal static MainWindow5.DispatcherCallbacks Create() => new MainWindow5.DispatcherCallbacks();
+    }
+    internal sealed class CursorCatalog
+    {
+        // TypedException's own Message, which hides the base one.
+        internal static string Invoke(TypedException exception) => exception.Message;
+    }
+    internal sealed class MaskCatalog
+    {
+        // Shows the item for the object the mini editor has open.
+        internal static void Invoke(userAttributeItem item) => item.Show(MainWindow5.currentObject);
     }
 }

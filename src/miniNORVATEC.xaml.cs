@@ -51,7 +51,7 @@ namespace App2
         /// </summary>
         private void ShowMinimap()
         {
-            overlayGrid.Visibility = Visibility.Collapsed;
+            overlayGrid.Visibility = System.Windows.Visibility.Collapsed;
         }
 
         private void UpdatePlayerPanel()
@@ -87,8 +87,16 @@ namespace App2
             Binding bindMana = new Binding("Mana");
             rotationBox.SetBinding(TextBox.TextProperty, bindMana);
             // The grid is shown only after all boxes are filled.
-            overlayGrid.Visibility = Visibility.Visible;
+            overlayGrid.Visibility = System.Windows.Visibility.Visible;
         }
+        /// <summary>
+        /// Closing the window ends the thread it keeps in runtime, when one was started.
+        /// </summary>
+        private void miniNORVATEC1_Closing(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            runtime?.Abort();
+        }
+
         private void btnClose_Click(object sender, RoutedEventArgs e)
         {
             this.Close();

@@ -31,6 +31,7 @@ namespace FMRTE_Framework.GameObjects
         internal const uint forType = 0xBC;
         internal const uint TeamID = 0xBE;
         internal const uint LocID = 0xBF;
+        internal const uint Health = 0xC0;
     }
 
     internal class Player : Person
@@ -139,6 +140,15 @@ namespace FMRTE_Framework.GameObjects
             get { return MemoryAccess.ReadByte(FlagSetFactory.CreateFlagSetFromUInt(address + Player_SF.LocID)); }
             set { MemoryAccess.WriteMemoryValue(value, FlagSetFactory.CreateFlagSetFromUInt(address + Player_SF.LocID)); }
         }
+        /// <summary>
+        /// The player's condition, which the small stats window shows.
+        /// </summary>
+        public short Health
+        {
+            get { return MemoryAccess.ReadShort(FlagSetFactory.CreateFlagSetFromUInt(address + Player_SF.Health)); }
+            set { MemoryAccess.WriteShort(value, FlagSetFactory.CreateFlagSetFromUInt(address + Player_SF.Health)); }
+        }
+
         /// <summary>
         /// Positions keeps one rating per position under the position's own name; a position it
         /// keeps none for rates 0.

@@ -1,0 +1,71 @@
+/*
+ * Small static members the mini editor's window calls by name: the slots it keeps, the casts and
+ * type checks of its start, and the steps that make, fill and read its attribute items and their
+ * saved positions.
+ */
+using System;
+using System.Reflection;
+using FMRTE_Framework.GameObjects;
+using Mini_FMRTE;
+
+namespace App2
+{
+    internal sealed class SharedInstanceHolder0450
+    {
+        // The mini editor's window, kept when it is made.
+        internal static System.Windows.Window Value;
+
+        internal static void Create(System.Windows.Window window) => Value = window;
+    }
+    internal sealed class Sentinel136
+    {
+        // Writes the settings out, so the settings file exists before they are read back.
+        internal static void Invoke(FMRTE_Framework.Settings.Config config) => config.Save();
+    }
+    internal sealed class ObjectArrayLength
+    {
+        internal static int GetLength(object[] values) => values.Length;
+    }
+    internal sealed class TypeComparer
+    {
+        // The check accepts a type that is the one asked for (the callers cast on a true result).
+        internal static bool IsDifferentType(Type type, Type other) => type == other;
+    }
+    internal sealed class AssemblyFileVersionAttributeCaster
+    {
+        internal static AssemblyFileVersionAttribute CastTo(object value) => (AssemblyFileVersionAttribute)value;
+    }
+    internal sealed class GameEnvironmentHolder
+    {
+        // The game environment before the first load makes one; never set.
+        internal static GameEnvironment Value;
+    }
+    internal sealed class UserAttributeItemCaster
+    {
+        internal static userAttributeItem Cast(object value) => (userAttributeItem)value;
+    }
+    internal sealed class UmberBox
+    {
+        internal static userAttributeItem Create(AttributeObjectType type) => new userAttributeItem(type);
+    }
+    internal sealed class SingletonThirtyThree
+    {
+        internal static void Invoke(userAttributeItem item, bool editMode) => item.EditMode = editMode;
+    }
+    internal sealed class ConstantHolder075
+    {
+        internal static void Invoke(userAttributeItem item, string attribute) => item.Attribute = attribute;
+    }
+    internal sealed class TintTag
+    {
+        internal static int Invoke(ItemPosition position) => position.Row;
+    }
+    internal sealed class PointerHolder
+    {
+        internal static int Invoke(ItemPosition position) => position.Column;
+    }
+    internal sealed class StateHolderHundredTwelve
+    {
+        internal static string Invoke(ItemPosition position) => position.Attribute;
+    }
+}
