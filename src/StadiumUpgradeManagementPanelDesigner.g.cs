@@ -46,9 +46,9 @@ namespace App2 {
             return TextFormatter.Normalize(StringTable.Get(106946));
         }
 
-        public override void ReleaseResources() {
+        public override void OnLoaded() {
             _EditingObject = StadiumUpgradeCache.Schedule;
-            base.ReleaseResources();
+            base.OnLoaded();
         }
     }
 }
