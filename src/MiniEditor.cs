@@ -86,7 +86,23 @@ namespace Mini_FMRTE
 
 		internal string Attribute { get; set; }
 
-		internal bool EditMode { get; set; }
+		/// <summary>
+		/// Leaving edit mode keeps the attribute name the user typed into the box.
+		/// </summary>
+		internal bool EditMode
+		{
+			get { return editMode; }
+			set
+			{
+				if (editMode && !value)
+				{
+					Attribute = valueBox.Text;
+				}
+				editMode = value;
+			}
+		}
+
+		private bool editMode;
 
 		/// <summary>
 		/// Shows the item for source: its attribute's value, or in edit mode the attribute's name.
