@@ -1,11 +1,10 @@
 /*
  * Small members that the currency helper, the currency dialog, the settings page and the language
- * lookup call by name: the chosen currency, its symbol, the wage unit and language the
- * configuration keeps, the slot for a configuration that is not yet there and the step that makes
- * the configuration's currency ready, a currency's parts as the currency dialog reads and sets
- * them, the dialog's empty-currency marker, the setters of a language file's details that the language
- * selection page reads, and that page's markup loading. TextFormatter's two-text Normalize is here
- * too.
+ * lookup call by name: the chosen currency (readied on first use), its symbol, the wage unit and
+ * language the configuration keeps, the slot for a configuration that is not yet there, a
+ * currency's parts as the currency dialog reads and sets them, the dialog's empty-currency marker,
+ * the setters of a language file's details that the language selection page reads, and that
+ * page's markup loading. TextFormatter's two-text Normalize is here too.
  */
 using FMRTE_Core.Managers;
 using FMRTE_Framework.Settings;
@@ -30,16 +29,13 @@ namespace App2
 	}
 
 	/// <summary>
-	/// Makes the configuration ready (the main windows run it as they start): with none there yet,
-	/// it is loaded; with no currency chosen, the first one kept is; with none kept, one at the
-	/// default rate is added and chosen.
+	/// The currency money is shown in: the one chosen; with none chosen, the first one kept; with
+	/// none kept, one at the default rate is added and chosen.
 	/// </summary>
-	internal sealed class Sentinel136
+	internal sealed class SharedHolder025
 	{
-		internal static Currency Invoke(Config config)
+		internal static Currency Get(Config config)
 		{
-			if (config == null)
-				config = AppPaths.Configuration = StateHolderHundredThree.LoadConfig();
 			if (config.Currency == null)
 			{
 				if (config.Currencies.Count == 0)
@@ -48,13 +44,6 @@ namespace App2
 			}
 			return config.Currency;
 		}
-
-		internal static Currency Get(Config config) => Invoke(config);
-	}
-
-	internal sealed class SharedHolder025
-	{
-		internal static Currency Get(Config config) => config.Currency;
 	}
 
 	internal sealed class RegionTag

@@ -16,7 +16,6 @@ namespace FMRTE.Tests
 		public void APlayerIsExportedToTextAndXmlAndTheXmlImportedBack()
 		{
 			GameImage.Load();
-			Sentinel136.Invoke(AppPaths.Configuration);
 			var player = new Player(PlayerAt);
 			string text = Path.GetTempFileName(), xml = Path.GetTempFileName();
 			Assert.True(player.ExportTextReport(text, out var error), error?.ToString());

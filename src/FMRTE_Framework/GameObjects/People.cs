@@ -12,7 +12,7 @@ using FMRTE_Framework.Memory;
 
 namespace FMRTE_Framework.GameObjects
 {
-    internal static class Staff_SF
+    internal static partial class Staff_SF
     {
         internal const uint ID = BaseObject_SF.ID;
         internal const uint FirstName = Person_SF.FirstName;
@@ -37,7 +37,7 @@ namespace FMRTE_Framework.GameObjects
         internal const uint Date = 0xC;
     }
 
-    internal static class Contract_SF
+    internal static partial class Contract_SF
     {
         internal const uint ID = BaseObject_SF.ID;
         internal const uint Clauses = 0x8;
@@ -71,7 +71,7 @@ namespace FMRTE_Framework.GameObjects
         internal const uint EndDate = 0x10;
     }
 
-    internal class Staff : Person
+    internal partial class Staff : Person
     {
         public Staff(uint address) : base(address)
         {
@@ -144,7 +144,7 @@ namespace FMRTE_Framework.GameObjects
         }
     }
 
-    internal sealed class Contract : BaseObject
+    internal sealed partial class Contract : BaseObject
     {
         public Contract(uint address) : base(address)
         {

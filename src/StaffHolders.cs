@@ -1,0 +1,241 @@
+/*
+ * Small members that the staff pages, the staff filters and the job assigner call by name: the
+ * "no staff"/"no team" slots, the readers of a staff member's teams, jobs and gamer half, the
+ * setters of the two jobs, the reader of a coaching assignment's staff member, the flags that say
+ * which job of each side an assignment exchanges (Priority2), and the assigner's step that hands
+ * the clubs' coaching assignments over before the exchange; the getters of a staff member's
+ * rating groups, which the pages bind their boxes to (GetValue) and the bulk actions edit; for the
+ * job assignment page, its assigner slot, the call that builds it from its markup, the tests of
+ * which jobs a staff member holds, his contract, the names of a staff member, a club and a job,
+ * and for the contract page the contract's job, dates and kind of staff, read and written,
+ * and the plain background its groups go back to. DualHolder06 repeats the player pages' (issue 11)
+ * word for word; ProgressHolder118 adds a contract's club to theirs; Sentinel121 gives a staff
+ * member's contract (theirs gives his team). Each passes straight through to the
+ * member its name implies; the slots are never set and stay empty.
+ */
+using System.Collections.Generic;
+using FMRTE_Framework.GameObjects;
+
+namespace App2
+{
+    /// <summary>
+    /// Which of a staff member's two jobs an assignment moves: none, the first (Job at Team) or
+    /// the second (Role at OtherTeam).
+    /// </summary>
+    internal enum Priority2
+    {
+        None,
+        Job,
+        Role
+    }
+    internal sealed class SingletonHolder81
+    {
+        // The staff member an assigner starts from before one is chosen; never set.
+        internal static Staff Value;
+    }
+    internal sealed class TeamSlot
+    {
+        // The team an assigner starts from before one is read; never set.
+        internal static Team CurrentTeam;
+    }
+    // ClubHolder3 repeats the one in XCalendar.cs, which is not yet in the build; one copy goes
+    // when that file comes in.
+    internal sealed class ClubHolder3
+    {
+        internal static Club Item;
+    }
+    internal sealed class JadeSlot
+    {
+        internal static Team cefe06c18297b69e4778931c3a18900a9(Staff staff) => staff.Team;
+        internal static Team Get(Staff staff) => staff.Team;
+    }
+    internal sealed class HarborCache
+    {
+        internal static JobType cefe06c18297b69e4778931c3a18900a9(Staff staff) => staff.Job;
+    }
+    internal sealed class SingletonHolder513
+    {
+        internal static Team cefe06c18297b69e4778931c3a18900a9(Staff staff) => staff.OtherTeam;
+        internal static Team Invoke(Staff staff) => staff.OtherTeam;
+    }
+    internal sealed class DecoderCatalog
+    {
+        internal static JobType cefe06c18297b69e4778931c3a18900a9(Staff staff) => staff.Role;
+    }
+    internal sealed class GamerTryCast
+    {
+        internal static Gamer TryCast(Staff staff) => staff as Gamer;
+    }
+    internal sealed partial class ServiceHolder45
+    {
+        internal static void cefe06c18297b69e4778931c3a18900a9(Staff staff, JobType job) => staff.Job = job;
+    }
+    internal sealed class cbed995415bbe001b86f1688f434d19fb
+    {
+        internal static void cefe06c18297b69e4778931c3a18900a9(Staff staff, JobType role) => staff.Role = role;
+    }
+    internal sealed class cb9dd3174c5b2700bf17e904e98f5d81d
+    {
+        internal static Staff cefe06c18297b69e4778931c3a18900a9(CoachesAssignment assignment) => assignment.Staff;
+    }
+    internal sealed class SharedHolder074
+    {
+        internal static StaffMentalAttributes GetValue(Staff staff) => staff.MentalAttributes;
+        internal static StaffMentalAttributes Invoke(Staff staff) => staff.MentalAttributes;
+        internal static StaffMentalAttributes cefe06c18297b69e4778931c3a18900a9(Staff staff) => staff.MentalAttributes;
+    }
+    internal sealed class DraftCatalog
+    {
+        internal static CoachingAttributes GetValue(Staff staff) => staff.CoachingAttributes;
+        internal static CoachingAttributes Invoke(Staff staff) => staff.CoachingAttributes;
+    }
+    internal sealed class PairHolder03
+    {
+        internal static ChairmanAttributes GetValue(Staff staff) => staff.ChairmanAttributes;
+        internal static ChairmanAttributes Invoke(Staff staff) => staff.ChairmanAttributes;
+    }
+    internal sealed class SingletonSeventyFour
+    {
+        internal static RolesAttributes GetValue(Staff staff) => staff.RolesAttributes;
+        internal static RolesAttributes Invoke(Staff staff) => staff.RolesAttributes;
+        internal static RolesAttributes cefe06c18297b69e4778931c3a18900a9(Staff staff) => staff.RolesAttributes;
+    }
+    internal sealed class AshStore
+    {
+        internal static NonTacticalAttributes GetValue(Staff staff) => staff.NonTacticalAttributes;
+        internal static NonTacticalAttributes cefe06c18297b69e4778931c3a18900a9(Staff staff) => staff.NonTacticalAttributes;
+    }
+    internal sealed class DualHolder08
+    {
+        internal static CoachTacticalAttributes GetValue(Staff staff) => staff.CoachTacticalAttributes;
+        internal static CoachTacticalAttributes cefe06c18297b69e4778931c3a18900a9(Staff staff) => staff.CoachTacticalAttributes;
+    }
+    internal sealed class ItemSource
+    {
+        internal static PersonalityAttributes GetValue(Staff staff) => staff.PersonalityAttributes;
+        internal static PersonalityAttributes Invoke(Staff staff) => staff.PersonalityAttributes;
+    }
+    internal sealed class ObjectHolderTwo
+    {
+        // The assigner a page starts from before its load makes one; never set.
+        internal static StaffJobAssigner Value;
+    }
+    internal sealed class SingletonHolder252
+    {
+        internal static void Invoke(System.Windows.Markup.IComponentConnector page) => page.InitializeComponent();
+    }
+    internal sealed class BrushSlot
+    {
+        // The background a group goes back to when it shows no conflict; never set, so none.
+        internal static System.Windows.Media.Brush Brush;
+    }
+    internal sealed partial class ServiceHolder94
+    {
+        internal static string Invoke(Staff staff) => staff.Fullname;
+    }
+    internal sealed class MaskTag
+    {
+        // Whether the staff member holds a second job (a team at OtherTeam).
+        internal static bool Invoke(Staff staff) => staff.OtherTeam != null;
+    }
+    internal sealed class Sentinel080
+    {
+        // Whether the staff member is under contract.
+        internal static bool Invoke(Staff staff) => staff.Contract != null;
+        internal static bool Get(Staff staff) => staff.Contract != null;
+    }
+    internal sealed class Sentinel121
+    {
+        internal static Contract Invoke(Staff staff) => staff.Contract;
+        internal static Contract Get(Staff staff) => staff.Contract;
+    }
+    internal sealed class ProgressHolder118
+    {
+        internal static Club Invoke(Team team) => team.Club;
+        internal static Club Invoke(Contract contract) => contract.Club;
+    }
+    internal sealed partial class DualHolder06
+    {
+        internal static string Invoke(Club club) => club.Name;
+        internal static string Invoke(Nation nation) => nation.Name;
+    }
+    internal sealed partial class TextTag
+    {
+        internal static Club Invoke(Team team) => team.Club;
+    }
+    internal sealed class SingletonHolder40
+    {
+        // The first job's name.
+        internal static string Invoke(Staff staff) => staff.Job.ToString();
+    }
+    internal sealed partial class ServiceHolder73
+    {
+        // The second job's name.
+        internal static string Invoke(Staff staff) => staff.Role.ToString();
+    }
+    internal sealed class StringInequalityComparer
+    {
+        internal static bool IsNotSameString(string value, string other) => value != other;
+    }
+    internal sealed class ItemCatalog
+    {
+        internal static JobType Invoke(Contract contract) => contract.Job;
+    }
+    internal sealed class ServiceHolder133
+    {
+        internal static void Execute(System.Windows.Markup.IComponentConnector page) => page.InitializeComponent();
+    }
+    internal sealed class SharedSingletonHolderM
+    {
+        internal static System.DateTime Invoke(Contract contract) => contract.StartDate;
+    }
+    internal sealed class SharedHolderTwentyThree
+    {
+        internal static System.DateTime Invoke(Contract contract) => contract.EndDate;
+    }
+    internal sealed class LedgerHolder
+    {
+        internal static void Invoke(Contract contract, System.DateTime date) => contract.StartDate = date;
+    }
+    internal sealed class SingletonSeventyEight
+    {
+        internal static void Invoke(Contract contract, System.DateTime date) => contract.EndDate = date;
+    }
+    internal sealed class Sentinel137
+    {
+        internal static byte Invoke(Contract contract) => contract.StaffType;
+    }
+    internal sealed class TokenCatalog
+    {
+        internal static void Invoke(Contract contract, byte staffType) => contract.StaffType = staffType;
+    }
+    internal sealed class StringJoiner2
+    {
+        internal static string JoinFour(string first, string second, string third, string fourth) => string.Concat(first, second, third, fourth);
+    }
+    sealed internal partial class StaffJobAssigner
+    {
+        // Before the first jobs change places, the coaching assignments of the two staff members'
+        // clubs are handed over: the one naming the primary now names the secondary and back.
+        private void BeforeJobSwap() => HandOverAssignments(primaryClub, secondaryClub);
+
+        // The same for the clubs of the second jobs' teams.
+        private void BeforeRoleSwap() => HandOverAssignments(primaryOtherTeam?.Club, secondaryOtherTeam?.Club);
+
+        private void HandOverAssignments(Club first, Club second)
+        {
+            HandOverAssignments(first);
+            if (second != first) HandOverAssignments(second);
+        }
+
+        private void HandOverAssignments(Club club)
+        {
+            if (club == null) return;
+            List<CoachesAssignment> assignments = club.CoachesAssignments;
+            List<CoachesAssignment> ofPrimary = assignments.FindAll(MatchesPrimary);
+            List<CoachesAssignment> ofSecondary = assignments.FindAll(MatchesSecondary);
+            ofPrimary.ForEach(a => a.Staff = secondaryStaff);
+            ofSecondary.ForEach(a => a.Staff = primaryStaff);
+        }
+    }
+}
