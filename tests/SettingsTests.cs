@@ -1,0 +1,57 @@
+using System.IO;
+using App2;
+using FMRTE.Stubs;
+using FMRTE_Core.Managers;
+using FMRTE_Framework.GameObjects;
+using Xunit;
+
+namespace FMRTE.Tests
+{
+	[Collection("GameImage")]
+	public class SettingsTests
+	{
+		private const uint PlayerAt = 0x00410200;
+
+		[Fact]
+		public void APlayerIsExportedToTextAndXmlAndTheXmlImportedBack()
+		{
+			GameImage.Load();
+			var player = new Player(PlayerAt);
+			string text = Path.GetTempFileName(), xml = Path.GetTempFileName();
+			Assert.True(player.ExportTextReport(text, out var error), error?.ToString());
+			Assert.Contains("Dynasty Information", File.ReadAllText(text));
+			Assert.True(player.ExportXmlReport(xml, out error), error?.ToString());
+			Assert.Contains("<TechnicalAttributes>", File.ReadAllText(xml));
+			player.TechnicalAttributes.Finishing = 5;
+			Assert.True(player.ImportXmlReport(xml, out error), error?.ToString());
+			Assert.Equal(17, new Player(PlayerAt).TechnicalAttributes.Finishing);
+			File.Delete(text);
+			File.Delete(xml);
+		}
+
+		[Fact]
+		public void MoneyIsShownInTheChosenCurrencyWithItsLabel()
+		{
+			var config = AppPaths.Configuration;
+			var before = config.Currency;
+			config.Currency = new Currency { Symbol = "Q", Value = 2.5 };
+			try
+			{
+				Assert.Equal(25, CurrencyHelper.ConvertToCurrency(10));
+				Assert.Equal("Q", CurrencyHelper.FormatValue());
+				// The wage unit's suffix is the untranslated default text (hidden table: "42226").
+				Assert.Equal("Q" + StringTable.Get(16705) + StringTable.Get(42226), CurrencyHelper.FormatValue(true));
+				// The chosen currency is kept with the settings as Save writes them.
+				var serializer = new System.Xml.Serialization.XmlSerializer(typeof(FMRTE_Framework.Settings.Config));
+				var text = new StringWriter();
+				serializer.Serialize(text, config);
+				var read = (FMRTE_Framework.Settings.Config)serializer.Deserialize(new StringReader(text.ToString()));
+				Assert.Equal(2.5, read.Currency.Value);
+			}
+			finally
+			{
+				config.Currency = before;
+			}
+		}
+	}
+}
