@@ -13,12 +13,7 @@ using FMRTE_Framework.GameObjects;
 
 namespace App2
 {
-    // StringEqualityComparer and PlayerCaster repeat the ones in MultimediaTimer_cs.cs, which is
-    // not in the build.
-    internal sealed class StringEqualityComparer
-    {
-        internal static bool AreStringsEqual(string value, string other) => value == other;
-    }
+    // PlayerCaster repeats the one in MultimediaTimer_cs.cs, which is not in the build.
     internal sealed class PlayerCaster
     {
         internal static Player CastToPlayer(object value) => (Player)value;
