@@ -99,3 +99,12 @@ namespace App2
         internal static int GetRating(FMRTE_Framework.Scouting.PlayerRating rating) => rating.PotentialRating;
     }
 }
+
+// Namespaces that the player pages' using lines name and whose types no file here uses.
+namespace FMRTE_Framework.DataTools
+{
+}
+
+namespace FMRTE_Framework.Utilities
+{
+}
