@@ -64,11 +64,48 @@ namespace App2
         }
 
         /// <summary>
+        /// The outcome of the last Install: whether the game was attached, and the mode asked for.
+        /// </summary>
+        internal GameSession session;
+
+        /// <summary>
+        /// Attaches the running game for the mode the caller asks for and records the outcome in
+        /// session, which the windows read to pick their next step.
+        /// </summary>
+        internal void Install(SwitchState mode, string path, CurrencyLoader loader, bool reload)
+        {
+            session = new GameSession(AttachGame() ? SwitchState.On : SwitchState.Off, mode);
+        }
+
+        /// <summary>
         /// Every read and write after this goes to the given game's image.
         /// </summary>
         internal static void Attach(ModuleInfo module, IMemoryImage image)
         {
             MemoryAccess.Attach(new GameTarget(module, image));
         }
+    }
+
+    internal sealed class GameSession
+    {
+        private readonly SwitchState state;
+        private readonly SwitchState mode;
+
+        internal GameSession(SwitchState state, SwitchState mode)
+        {
+            this.state = state;
+            this.mode = mode;
+        }
+
+        internal SwitchState GetState() => state;
+
+        internal SwitchState GetMode() => mode;
+    }
+
+    /// <summary>
+    /// The records a window hands to Install along with the game.
+    /// </summary>
+    internal sealed partial class CurrencyLoader
+    {
     }
 }
