@@ -8,7 +8,7 @@ using System.Collections.Generic;
 
 namespace App2
 {
-	internal abstract class EntityBase
+	internal abstract partial class EntityBase
 	{
 		internal ExtendedObjectLayout Config;
 

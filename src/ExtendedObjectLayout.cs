@@ -6,7 +6,7 @@ using System;
 
 namespace App2
 {
-	internal sealed class ExtendedObjectLayout : ObjectLayout
+	internal sealed partial class ExtendedObjectLayout : ObjectLayout
 	{
 		internal ExtendedObjectLayout()
 		{

@@ -25,142 +25,142 @@ namespace App2
 		private void CollectLinkedEntities()
 		{
 			// A list counts as missing when it is null or has zero entries.
-			if (this.Nations == null || this.Nations.Count == 0)
+			if (Nations == null || Nations.Count == 0)
 			{
 				LogMessage(StringTable.GetString(31187), ActivityState.Started);
 				// The first list still holds repeats: three clubs that share one nation give three
 				// entries here, which Distinct then cuts to one.
-				this.Nations = (from club in this.Clubs
+				Nations = (from club in Clubs
 				where club.Nation != null
 				select club.Nation).ToList<Nation>();
 				// Duplicates are judged by the comparer that SingletonHolder472.GetInstance()
 				// returns, and the same call serves every record type below.
-				this.Nations = this.Nations.Distinct(SingletonHolder472.GetInstance()).ToList<Nation>();
-				LogMessage(StringTable.GetString(31254) + this.Nations.Count, ActivityState.Completed);
+				Nations = Nations.Distinct(SingletonHolder472.GetInstance()).ToList<Nation>();
+				LogMessage(StringTable.GetString(31254) + Nations.Count, ActivityState.Completed);
 			}
 			// Continents and agreements are built only when Nations has entries. If no club had a
 			// nation, both lists are left unchanged.
-			if (this.Nations != null && this.Nations.Count > 0)
+			if (Nations != null && Nations.Count > 0)
 			{
-				if (this.Continents == null || this.Continents.Count == 0)
+				if (Continents == null || Continents.Count == 0)
 				{
 					LogMessage(StringTable.GetString(31309), ActivityState.Started);
-					this.Continents = (from nation in this.Nations
+					Continents = (from nation in Nations
 					where nation.Continent != null
 					select nation.Continent).ToList<Continent>();
-					this.Continents = this.Continents.Distinct(SingletonHolder472.GetInstance()).ToList<Continent>();
-					LogMessage(StringTable.GetString(31382) + this.Continents.Count, ActivityState.Completed);
+					Continents = Continents.Distinct(SingletonHolder472.GetInstance()).ToList<Continent>();
+					LogMessage(StringTable.GetString(31382) + Continents.Count, ActivityState.Completed);
 				}
-				if (this.Agreements == null || this.Agreements.Count == 0)
+				if (Agreements == null || Agreements.Count == 0)
 				{
 					LogMessage(StringTable.GetString(31443), ActivityState.Started);
 					// Nations whose Agreements is null are filtered out before SelectMany flattens
 					// the per-nation collections, because flattening a null collection would
 					// throw. An empty collection adds nothing.
-					this.Agreements = (from nation in this.Nations
+					Agreements = (from nation in Nations
 					where nation.Agreements != null
 					select nation).SelectMany((Nation source) => source.Agreements).ToList<Agreement>();
-					this.Agreements = this.Agreements.Distinct(SingletonHolder472.GetInstance()).ToList<Agreement>();
-					LogMessage(StringTable.GetString(31516) + this.Agreements.Count, ActivityState.Completed);
+					Agreements = Agreements.Distinct(SingletonHolder472.GetInstance()).ToList<Agreement>();
+					LogMessage(StringTable.GetString(31516) + Agreements.Count, ActivityState.Completed);
 				}
 			}
 			// Injuries, languages, cities and agents are drawn only from Players. A record that no
 			// player links to is not collected.
-			if (this.Injuries == null || this.Injuries.Count == 0)
+			if (Injuries == null || Injuries.Count == 0)
 			{
 				LogMessage(StringTable.GetString(31577), ActivityState.Started);
-				this.Injuries = (from player in this.Players
+				Injuries = (from player in Players
 				where player.Injury != null
 				select player.Injury).ToList<Injury>();
-				this.Injuries = this.Injuries.Distinct(SingletonHolder472.GetInstance()).ToList<Injury>();
-				LogMessage(StringTable.GetString(31646) + this.Injuries.Count, ActivityState.Completed);
+				Injuries = Injuries.Distinct(SingletonHolder472.GetInstance()).ToList<Injury>();
+				LogMessage(StringTable.GetString(31646) + Injuries.Count, ActivityState.Completed);
 			}
-			if (this.Languages == null || this.Languages.Count == 0)
+			if (Languages == null || Languages.Count == 0)
 			{
 				LogMessage(StringTable.GetString(31703), ActivityState.Started);
-				this.Languages = (from player in this.Players
+				Languages = (from player in Players
 				where player.Languages != null
 				select player).SelectMany((Player source) => source.Languages).ToList<Language>();
-				this.Languages = this.Languages.Distinct(SingletonHolder472.GetInstance()).ToList<Language>();
-				LogMessage(StringTable.GetString(31774) + this.Languages.Count, ActivityState.Completed);
+				Languages = Languages.Distinct(SingletonHolder472.GetInstance()).ToList<Language>();
+				LogMessage(StringTable.GetString(31774) + Languages.Count, ActivityState.Completed);
 			}
 			// Teams come only from clubs, so it must be built before the stadium and league step
 			// that reads it.
-			if (this.Teams == null || this.Teams.Count == 0)
+			if (Teams == null || Teams.Count == 0)
 			{
 				LogMessage(StringTable.GetString(31833), ActivityState.Started);
-				this.Teams = (from club in this.Clubs
+				Teams = (from club in Clubs
 				where club.Teams != null
 				select club).SelectMany((Club source) => source.Teams).ToList<Team>();
-				this.Teams = this.Teams.Distinct(SingletonHolder472.GetInstance()).ToList<Team>();
-				LogMessage(StringTable.GetString(31896) + this.Teams.Count, ActivityState.Completed);
+				Teams = Teams.Distinct(SingletonHolder472.GetInstance()).ToList<Team>();
+				LogMessage(StringTable.GetString(31896) + Teams.Count, ActivityState.Completed);
 			}
 			// Stadiums and leagues are derived only when there are at least two teams. With
 			// exactly one team, both lists keep whatever they held before.
-			if (this.Teams != null && this.Teams.Count >= 2)
+			if (Teams != null && Teams.Count >= 2)
 			{
-				if (this.Stadiums == null || this.Stadiums.Count == 0)
+				if (Stadiums == null || Stadiums.Count == 0)
 				{
 					LogMessage(StringTable.GetString(31947), ActivityState.Started);
-					this.Stadiums = (from team in this.Teams
+					Stadiums = (from team in Teams
 					where team.Stadium != null
 					select team.Stadium).ToList<Stadium>();
-					this.Stadiums = this.Stadiums.Distinct(SingletonHolder472.GetInstance()).ToList<Stadium>();
-					LogMessage(StringTable.GetString(32016) + this.Stadiums.Count, ActivityState.Completed);
+					Stadiums = Stadiums.Distinct(SingletonHolder472.GetInstance()).ToList<Stadium>();
+					LogMessage(StringTable.GetString(32016) + Stadiums.Count, ActivityState.Completed);
 				}
-				if (this.Leagues == null || this.Leagues.Count == 0)
+				if (Leagues == null || Leagues.Count == 0)
 				{
 					LogMessage(StringTable.GetString(32073), ActivityState.Started);
 					// One team may list several leagues, and many teams share a league, so
 					// Distinct usually shrinks this list a lot.
-					this.Leagues = (from team in this.Teams
+					Leagues = (from team in Teams
 					where team.Leagues != null
 					select team).SelectMany((Team source) => source.Leagues).ToList<League>();
-					this.Leagues = this.Leagues.Distinct(SingletonHolder472.GetInstance()).ToList<League>();
-					LogMessage(StringTable.GetString(32150) + this.Leagues.Count, ActivityState.Completed);
+					Leagues = Leagues.Distinct(SingletonHolder472.GetInstance()).ToList<League>();
+					LogMessage(StringTable.GetString(32150) + Leagues.Count, ActivityState.Completed);
 				}
 			}
-			if (this.Cities == null || this.Cities.Count == 0)
+			if (Cities == null || Cities.Count == 0)
 			{
 				LogMessage(StringTable.GetString(32215), ActivityState.Started);
-				this.Cities = (from player in this.Players
+				Cities = (from player in Players
 				where player.City != null
 				select player.City).ToList<City>();
-				this.Cities = this.Cities.Distinct(SingletonHolder472.GetInstance()).ToList<City>();
-				LogMessage(StringTable.GetString(32280) + this.Cities.Count, ActivityState.Completed);
+				Cities = Cities.Distinct(SingletonHolder472.GetInstance()).ToList<City>();
+				LogMessage(StringTable.GetString(32280) + Cities.Count, ActivityState.Completed);
 			}
 			// Regions and weather depend on Cities, so they are skipped when no player had a city.
-			if (this.Cities != null && this.Cities.Count > 0)
+			if (Cities != null && Cities.Count > 0)
 			{
-				if (this.LocalRegions == null || this.LocalRegions.Count == 0)
+				if (LocalRegions == null || LocalRegions.Count == 0)
 				{
 					LogMessage(StringTable.GetString(32333), ActivityState.Started);
-					this.LocalRegions = (from city in this.Cities
+					LocalRegions = (from city in Cities
 					where city.LocalRegion != null
 					select city.LocalRegion).ToList<LocalRegion>();
-					this.LocalRegions = this.LocalRegions.Distinct(SingletonHolder472.GetInstance()).ToList<LocalRegion>();
-					LogMessage(StringTable.GetString(32410) + this.LocalRegions.Count, ActivityState.Completed);
+					LocalRegions = LocalRegions.Distinct(SingletonHolder472.GetInstance()).ToList<LocalRegion>();
+					LogMessage(StringTable.GetString(32410) + LocalRegions.Count, ActivityState.Completed);
 				}
-				if (this.WeatherConditions == null || this.WeatherConditions.Count == 0)
+				if (WeatherConditions == null || WeatherConditions.Count == 0)
 				{
 					LogMessage(StringTable.GetString(32475), ActivityState.Started);
-					this.WeatherConditions = (from city in this.Cities
+					WeatherConditions = (from city in Cities
 					where city.Weather != null
 					select city.Weather).ToList<Weather>();
-					this.WeatherConditions = this.WeatherConditions.Distinct(SingletonHolder472.GetInstance()).ToList<Weather>();
-					LogMessage(StringTable.GetString(32544) + this.WeatherConditions.Count, ActivityState.Completed);
+					WeatherConditions = WeatherConditions.Distinct(SingletonHolder472.GetInstance()).ToList<Weather>();
+					LogMessage(StringTable.GetString(32544) + WeatherConditions.Count, ActivityState.Completed);
 				}
 			}
 			// Agents are independent of every earlier list, so this step runs whatever the earlier
 			// steps produced.
-			if (this.Agents == null || this.Agents.Count == 0)
+			if (Agents == null || Agents.Count == 0)
 			{
 				LogMessage(StringTable.GetString(32601), ActivityState.Started);
-				this.Agents = (from player in this.Players
+				Agents = (from player in Players
 				where player.PlayerAgent != null
 				select player.PlayerAgent).ToList<Agent>();
-				this.Agents = this.Agents.Distinct(SingletonHolder472.GetInstance()).ToList<Agent>();
-				LogMessage(StringTable.GetString(32666) + this.Agents.Count, ActivityState.Completed);
+				Agents = Agents.Distinct(SingletonHolder472.GetInstance()).ToList<Agent>();
+				LogMessage(StringTable.GetString(32666) + Agents.Count, ActivityState.Completed);
 			}
 		}
 	}

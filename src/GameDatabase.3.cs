@@ -65,18 +65,18 @@ namespace App2
                 // enumerate it again over Teams. Pairs with an invalid player id are dropped, the
                 // rest are grouped by GetPairPlayerCount, and each group is wrapped by
                 // SummarizePlayerGroup.
-                IEnumerable<FlaggedRoster<int, int, IGrouping<int, Player>>> groups = Teams
-                    .SelectMany<Team, Player, TeamPlayers<Team, Player>>(DelegateCache.Shared.GetTeamPlayers, DelegateCache.Shared.PairTeamWithPlayer)
+                IEnumerable<PlayerGroupSummary<int, int, IGrouping<int, Player>>> groups = Teams
+                    .SelectMany<Team, Player, TeamPlayerPair<Team, Player>>(DelegateCache.Shared.GetTeamPlayers, DelegateCache.Shared.PairTeamWithPlayer)
                     .Where(DelegateCache.Shared.IsPairPlayerIdValid)
-                    .GroupBy<TeamPlayers<Team, Player>, int, Player>(DelegateCache.Shared.GetPairPlayerCount, DelegateCache.Shared.GetPairPlayer)
-                    .Select<IGrouping<int, Player>, FlaggedRoster<int, int, IGrouping<int, Player>>>(DelegateCache.Shared.SummarizePlayerGroup);
+                    .GroupBy<TeamPlayerPair<Team, Player>, int, Player>(DelegateCache.Shared.GetPairPlayerCount, DelegateCache.Shared.GetPairPlayer)
+                    .Select<IGrouping<int, Player>, PlayerGroupSummary<int, int, IGrouping<int, Player>>>(DelegateCache.Shared.SummarizePlayerGroup);
 
                 LogMessage(StringConcatenator2.ConcatThree(StringTable.Get(33491), groups.Count(), StringTable.Get(19486)), (ActivityState)IntConstants.Get(57236));
 
                 // Holds the last position returned by scanner.Advance. Once it passes a limit, no
                 // further players are added.
                 int scanIndex = IntConstants.Get(57240);
-                foreach (FlaggedRoster<int, int, IGrouping<int, Player>> group in groups)
+                foreach (PlayerGroupSummary<int, int, IGrouping<int, Player>> group in groups)
                 {
                     // Every path through this inner loop ends in a break, so only the first player
                     // of each group is examined.
@@ -119,7 +119,7 @@ namespace App2
 
                             // Advance both updates scanIndex and decides whether this group stops
                             // here.
-                            if ((scanIndex = scanner.Advance(groupKey, (byte)IntConstants.Get(57268))) > IntConstants.Get(57272))
+                            if ((scanIndex = scanner.CountSpecifiedObject_MappingOptimized(groupKey, (byte)IntConstants.Get(57268))) > IntConstants.Get(57272))
                             {
                                 break;
                             }
@@ -198,7 +198,7 @@ namespace App2
                 LogMessage(StringTable.Get(33816), (ActivityState)IntConstants.Get(57320));
                 // Reuses the same scanner, so this load continues from the scanner state left by
                 // the loads above.
-                LoadState(SingletonHolderAu.Invoke(context).ManagerState, StringTable.Get(33853), null, IntConstants.Get(57324) != 0, scanner, IntConstants.Get(57328) != 0);
+                CountRecords(SingletonHolderAu.Invoke(context).ManagerState, StringTable.Get(33853), null, IntConstants.Get(57324) != 0, scanner, IntConstants.Get(57328) != 0);
 
                 // The detailed counts are logged only when SingletonHolder183 is true for
                 // AppPaths.Configuration.

@@ -15,51 +15,6 @@ namespace App2
 {
     internal sealed partial class GameDatabase : IProgressReporter
     {
-        #region Game Object Lists
-
-        /// <summary>
-        /// Static fields stay null until some code assigns them, and ToString checks each one for
-        /// null before reading its Count.
-        /// </summary>
-        public static List<Player> Players;
-        public static List<Club> Clubs;
-        public static List<Team> Teams;
-        public static List<Staff> Staff;
-        public static List<Staff> ReserveStaff;
-        public static List<PlayerStaff> PlayerStaffLinks;
-        public static List<TransferInfo> Transfers;
-        public static List<TransferDate> TransferDates;
-        public static List<Retire> Retirements;
-        /// <summary>
-        /// WageContributions and Affiliations are CappedList rather than List, but the summary
-        /// reads their Count the same way as the plain lists.
-        /// </summary>
-        public static CappedList<WageContribution> WageContributions;
-        public static CappedList<Affiliation> Affiliations;
-        public static List<Stadium> Stadiums;
-        public static List<Official> Officials;
-        public static List<Agent> Agents;
-        public static List<Training> Trainings;
-        public static List<Award> Awards;
-        public static List<League> Leagues;
-        public static List<Nation> Nations;
-        public static List<Continent> Continents;
-        public static List<City> Cities;
-        public static List<Language> Languages;
-        public static List<Weather> WeatherConditions;
-        public static List<MediaSource> MediaSources;
-        public static List<Injury> Injuries;
-        public static List<Agreement> Agreements;
-        public static List<LocalRegion> LocalRegions;
-
-        /// <summary>
-        /// Keyed by int with uint values; the summary reports only its entry count.
-        /// </summary>
-        public static Dictionary<int, uint> IdLookup;
-
-
-        #endregion
-
         #region Log
         /// <summary>
         /// Every message is written at log4net Debug level through TraceLogger, so whether it

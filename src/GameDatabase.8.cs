@@ -51,7 +51,7 @@ namespace App2
 			/// Derives the int from the pair's player ID by passing it through FlagSetFactory and
 			/// then Encoder.ToUInt322.
 			/// </summary>
-			internal int GetPairPlayerCount(TeamPlayerPair<Team, Player> pair) => Encoder.ToUInt322(FlagSetFactory.CreateFlagSetFromUInt(InstanceHolder87.Invoke(pair).ID));
+			internal int GetPairPlayerCount(TeamPlayerPair<Team, Player> pair) => Encoder.ToUInt322(FlagSetFactory.CreateFlagSetFromUInt((uint)InstanceHolder87.Invoke(pair).ID));
 			internal Player GetPairPlayer(TeamPlayerPair<Team, Player> pair) => InstanceHolder87.Invoke(pair);
 			/// <summary>
 			/// Keeps the key, the element count and the group itself; group.Count() walks the group
@@ -80,9 +80,9 @@ namespace App2
 			internal bool IsLeagueNameMissing(League league) => string.IsNullOrEmpty(DefaultSingletonHolder08.Invoke(league));
 			internal int GetLeagueLevel(League league) => SingletonHolder592.Invoke(league);
 			internal bool IsAgreementNameMissing(Agreement agreement) => string.IsNullOrEmpty(PairHolder11.Invoke(agreement));
-			internal uint GetPlayerId(Player player) => player.ID;
+			internal uint GetPlayerId(Player player) => (uint)player.ID;
 			internal bool IsPlayerCountAboveLimit(Player player) => InstanceHolder152.Invoke(player) > ConstantTable.Lookup(117623);
-			internal uint GetStaffId(Staff staff) => staff.ID;
+			internal uint GetStaffId(Staff staff) => (uint)staff.ID;
 			internal bool IsStaffCountAboveLimit(Staff staff) => InstanceHolder152.Invoke(staff) > ConstantTable.Lookup(117627);
 			internal uint GetClubLevel(Club club) => club.Level;
 			internal bool IsPlayerTypeMatch(Player player) => ConstantHolder029.Invoke(player) == ConstantTable.Lookup(117631);

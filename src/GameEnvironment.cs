@@ -31,6 +31,12 @@ namespace App2
         internal static string ConfigPath { get; set; }
 
         /// <summary>
+        /// The data source (layouts and loading method) chosen for the attached game's version;
+        /// the database load reads its tables through it.
+        /// </summary>
+        internal IDataSource DataSource { get; set; }
+
+        /// <summary>
         /// Where the game keeps its current date; the date is read at the path's ChainAddress.
         /// </summary>
         internal static DayFirstDate DatePath { get; set; }

@@ -76,5 +76,12 @@ namespace App2
             Clear();
             Add(item);
         }
+
+        /// <summary>
+        /// Where the game keeps the list this one was read from.
+        /// </summary>
+        internal uint Address;
+
+        internal void SetAddress(uint address) => Address = address;
     }
 }

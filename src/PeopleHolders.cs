@@ -44,6 +44,7 @@ namespace App2
     internal sealed class InstanceHolder152
     {
         internal static short Invoke(Player player) => player.CurrentAbility;
+        internal static short Invoke(Staff staff) => (short)staff.LanguageCount;
     }
     internal sealed class SingletonHolder62
     {
@@ -724,6 +725,7 @@ namespace App2
     internal sealed partial class ServiceHolder94
     {
         internal static string cefe06c18297b69e4778931c3a18900a9(Player player) => player.Fullname;
+        internal static string Get(Player player) => player.Fullname;
     }
     internal sealed class ProgressHolder13
     {
@@ -740,6 +742,8 @@ namespace App2
     internal sealed class RulerHolder
     {
         internal static Team cefe06c18297b69e4778931c3a18900a9(TransferInfo info) => info.To;
+        internal static Team Get(TransferInfo info) => info.To;
+        internal static Team Invoke(TransferInfo info) => info.To;
     }
     internal sealed class YarrowCache
     {
@@ -756,6 +760,8 @@ namespace App2
     internal sealed class TextTag
     {
         internal static Club cefe06c18297b69e4778931c3a18900a9(Team team) => team.Club;
+        internal static Club Get(Team team) => team.Club;
+        internal static Club Invoke(Team team) => team.Club;
     }
     internal sealed partial class ServiceHolder12
     {

@@ -155,6 +155,8 @@ namespace App2
 	internal static class StateHolderTwentyTwo
 	{
 		internal static void Register(ObjectLayout layout, int signature) => layout.ListVTableSignrature = signature;
+		internal static void Invoke(ObjectLayout layout, int key) => layout.ListVTableSignrature = key;
+		internal static void Set(ObjectLayout layout, uint key) => layout.ListVTableSignrature = (int)key;
 	}
 
 	/// <summary>
@@ -297,6 +299,7 @@ namespace App2
 		internal static bool Get(FMRTE_Framework.Settings.Config config) => config.DebugMode;
 		internal static bool Invoke(FMRTE_Framework.Settings.Config config) => config.DebugMode;
 		internal static bool IsEnabled(FMRTE_Framework.Settings.Config config) => config.DebugMode;
+		internal static bool Call(FMRTE_Framework.Settings.Config config) => config.DebugMode;
 	}
 
 	/// <summary>
@@ -323,6 +326,7 @@ namespace App2
 	internal static class SharedHolderTen
 	{
 		internal static bool Apply(MemoryScanner scanner) => scanner.LogErrors;
+		internal static bool Invoke(MemoryScanner scanner) => scanner.LogErrors;
 	}
 
 	// SlotKind repeats the one in FMRTE.2.cs, which is not yet in the build; one copy goes when
@@ -370,6 +374,9 @@ namespace App2
 	internal static class SingletonHolderAu
 	{
 		internal static EntityBase GetMemoryInfo(IDataSource source) => source.MemoryAddresses;
+		internal static EntityBase Call(IDataSource source) => source.MemoryAddresses;
+		internal static EntityBase Invoke(IDataSource source) => source.MemoryAddresses;
+		internal static EntityBase Get(IDataSource source) => source.MemoryAddresses;
 	}
 
 	/// <summary>

@@ -31,8 +31,8 @@ namespace FMRTE_Framework.GameObjects
 
         /// <summary>
         /// The record's address under the other names its readers use: the name and nation links
-        /// (Pointer), the database trace and tactic familiarity (BaseAddress), and unhappiness
-        /// (CurrentAddress).
+        /// (Pointer), the database trace and tactic familiarity (BaseAddress), unhappiness
+        /// (CurrentAddress) and the memory tools (MemoryAddress).
         /// </summary>
         public uint Pointer
         {
@@ -45,6 +45,11 @@ namespace FMRTE_Framework.GameObjects
         }
 
         public uint CurrentAddress
+        {
+            get { return address; }
+        }
+
+        public uint MemoryAddress
         {
             get { return address; }
         }

@@ -31,6 +31,11 @@ namespace FMRTE_Framework.GameObjects
         internal const uint Stadium = 0x0C;
         internal const uint Leagues = 0x10;
         internal const uint LeagueCount = 0x14;
+        internal const uint Manager = 0x18;
+        internal const uint Players = 0x1C;
+        internal const uint PlayerCount = 0x20;
+        internal const uint Level = 0x24;
+        internal const uint State = 0x28;
     }
 
     internal static class KitAndColours_SF
@@ -128,6 +133,17 @@ namespace FMRTE_Framework.GameObjects
         public Stadium Stadium => RecordLink.Read(address + Team_SF.Stadium, s => new Stadium(s));
 
         public League[] Leagues => RecordArray.Read(address + Team_SF.Leagues, address + Team_SF.LeagueCount, l => new League(l));
+
+        /// <summary>
+        /// The address of the person who manages the team (a staff member or a human gamer).
+        /// </summary>
+        public uint GetManagerId() => FMRTE.GetGame().ReadUInt(address + Team_SF.Manager);
+
+        public Player[] Players => RecordArray.Read(address + Team_SF.Players, address + Team_SF.PlayerCount, p => new Player(p));
+
+        public uint Level => FMRTE.GetGame().ReadUInt(address + Team_SF.Level);
+
+        public uint State => FMRTE.GetGame().ReadUInt(address + Team_SF.State);
     }
 
     internal enum KitTypes : byte

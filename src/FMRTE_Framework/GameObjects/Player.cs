@@ -19,6 +19,7 @@ namespace FMRTE_Framework.GameObjects
         internal const uint Agent = 0x28;
         internal const uint Injuries = 0x2C;
         internal const uint InjuryCount = 0x30;
+        internal const uint City = 0xA4;
         internal const uint Languages = Person_SF.Languages;
         internal const uint LanguageCount = Person_SF.LanguageCount;
     }
@@ -65,6 +66,20 @@ namespace FMRTE_Framework.GameObjects
             list.AddRange(injuries);
             return list;
         }
+
+        /// <summary>
+        /// The injury of the player's first injury record, or null when the list is empty.
+        /// </summary>
+        public Injury Injury
+        {
+            get
+            {
+                PlayerInjury[] injuries = RecordArray.Read(address + Player_SF.Injuries, address + Player_SF.InjuryCount, i => new PlayerInjury(i));
+                return injuries.Length > 0 ? injuries[0].Injury : null;
+            }
+        }
+
+        public City City => RecordLink.Read(address + Player_SF.City, c => new City(c));
 
         public Transfer Transfer => new Transfer(FMRTE.GetGame().ReadUInt(address + Player_SF.Transfer));
 

@@ -30,6 +30,7 @@ namespace FMRTE_Framework.GameObjects
     {
         internal const uint ID = BaseObject_SF.ID;
         internal const uint Date = 0x8;
+        internal const uint Transfer = 0xC;
     }
 
     internal sealed class Transfer : BaseObject
@@ -75,5 +76,10 @@ namespace FMRTE_Framework.GameObjects
             get { return FMUtils.ToDateFromFM(FMRTE.GetGame().ReadInt(address + TransferDate_SF.Date), FMRTE.GetGame().GetVersion() != FM_Version.FM2015); }
             set { FMRTE.GetGame().WriteDateFromFM(value, address + TransferDate_SF.Date); }
         }
+
+        /// <summary>
+        /// The transfer this date belongs to.
+        /// </summary>
+        public Transfer Transfer => new Transfer(FMRTE.GetGame().ReadUInt(address + TransferDate_SF.Transfer));
     }
 }
