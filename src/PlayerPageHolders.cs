@@ -68,19 +68,15 @@ namespace App2
     }
     internal sealed partial class ResourceHolder
     {
-        internal static Player Invoke(uint ptr) => new PlayerStaff(ptr);
-        internal static Player CreatePlayer(uint ptr) => new PlayerStaff(ptr);
-        internal static Player Create(uint ptr) => new PlayerStaff(ptr);
-    }
-    internal sealed partial class SharedHolderTwentyNine
-    {
         internal static Player Invoke(uint ptr) => new Player(ptr);
         internal static Player CreatePlayer(uint ptr) => new Player(ptr);
         internal static Player Create(uint ptr) => new Player(ptr);
     }
-    internal sealed class Registry24
+    internal sealed partial class SharedHolderTwentyNine
     {
-        internal static bool Invoke(Player player) => player.IsValid();
+        internal static Player Invoke(uint ptr) => new PlayerStaff(ptr);
+        internal static Player CreatePlayer(uint ptr) => new PlayerStaff(ptr);
+        internal static Player Create(uint ptr) => new PlayerStaff(ptr);
     }
     internal sealed partial class ServiceHolder94
     {
@@ -92,7 +88,7 @@ namespace App2
     }
     internal sealed class SharedInstanceHolder48
     {
-        internal static int GetRating(FMRTE_Framework.Scouting.PlayerRating rating) => rating.CurrentRating;
+        internal static int GetRating(FMRTE_Framework.Scouting.PlayerRating rating) => rating.Rating;
     }
     internal sealed class SharedHolder066
     {

@@ -20,11 +20,11 @@ namespace FMRTE.Tests
 			var player = new PlayerStatic(new Player(TomasAt));
 			PlayerRating striker = Scout.calculateRatings(ref player, EnumPlayerGeneralPositions.strikers);
 			Assert.NotNull(Scout.GeneralPositions);
-			Assert.Equal(140, striker.CurrentRating);
+			Assert.Equal(140, striker.Rating);
 			Assert.Equal(175, striker.PotentialRating);
 			// AMC 15 of 20: three quarters of his ability; the attacking midfield takes the best of AML, AMC, AMR.
-			Assert.Equal(105, Scout.calculateRatings(ref player, EnumPlayerGeneralPositions.attacking_midfielders).CurrentRating);
-			Assert.Equal(0, Scout.calculateRatings(ref player, EnumPlayerGeneralPositions.goalkeeper).CurrentRating);
+			Assert.Equal(105, Scout.calculateRatings(ref player, EnumPlayerGeneralPositions.attacking_midfielders).Rating);
+			Assert.Equal(0, Scout.calculateRatings(ref player, EnumPlayerGeneralPositions.goalkeeper).Rating);
 		}
 
 		[Fact]
