@@ -1,0 +1,81 @@
+using System.Collections.Generic;
+using System.Reflection;
+using App2;
+using FMRTE.Stubs;
+using FMRTE_Framework.GameObjects;
+using Xunit;
+
+namespace FMRTE.Tests
+{
+	[Collection("GameImage")]
+	public class DatabaseTests2
+	{
+		internal sealed class Layouts : EntityBase
+		{
+			internal Layouts() { Initialize(); }
+		}
+
+		internal sealed class Source : VersionedDataSource
+		{
+			public override bool TryApply(ModuleInfo module, SwitchState state) => false;
+		}
+
+		private static void Run(string step, params object[] args)
+		{
+			typeof(GameDatabase).GetMethod(step, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(GameDatabase.GetInstance(), args);
+		}
+
+		[Fact]
+		public void AttachLoadsThroughTheEnvironmentsSourceAndStopsWhereTheTablesSay()
+		{
+			GameImage.Load();
+			Source source = new Source { MemoryAddresses = new Layouts() };
+			GameEnvironment.GetInstance().DataSource = source;
+			GameDatabase.Players = null;
+
+			// The record pass and the transfer step both answer from the hidden tables (0), so the
+			// load gives up after the roster step with the table's message.
+			TypedException error = Assert.Throws<TypedException>(() => GameDatabase.GetInstance().Attach(MemoryScanner.GetInstance()));
+			Assert.Equal("29628", error.Message);
+			Assert.IsType<RosterLoader>(source.SelectedLoadingMethod);
+			Assert.Empty(GameDatabase.Players);
+			Assert.Empty(GameDatabase.Clubs);
+		}
+
+		[Fact]
+		public void PostLoadBuildsEachEmptyLookupListFromTheLoadedClubsAndPlayers()
+		{
+			GameImage.Load();
+			Run("InitializeLists");
+			Club club = new Club(0x00412000);
+			GameDatabase.Clubs = new List<Club> { club, new Club(0x00412000) };
+			GameDatabase.Players.Add(new Player(0x00410200));
+			GameDatabase.Languages.Add(new Language(0x00410840));
+
+			Run("PostLoad", MemoryScanner.GetInstance());
+
+			Assert.Equal("Arcadia", Assert.Single(GameDatabase.Nations).Name);
+			Assert.Equal("Europa", Assert.Single(GameDatabase.Continents).Name);
+			Assert.Equal("Free Movement", Assert.Single(GameDatabase.Agreements).Name);
+			Assert.Equal("Broken ankle", Assert.Single(GameDatabase.Injuries).Name);
+			Assert.Equal("English", Assert.Single(GameDatabase.Languages).Name);
+			Assert.Equal(2, GameDatabase.Teams.Count);
+			Assert.Equal("Riverside Park", Assert.Single(GameDatabase.Stadiums).getName());
+			Assert.Equal("First Division", Assert.Single(GameDatabase.Leagues).Name);
+			Assert.Equal("Port Town", Assert.Single(GameDatabase.Cities).Name);
+			Assert.Equal("Coast", Assert.Single(GameDatabase.LocalRegions).Name);
+			Assert.Equal("Mild Coastal", Assert.Single(GameDatabase.WeatherConditions).Name);
+			Assert.Equal(0x00410000u, Assert.Single(GameDatabase.Agents).Address);
+
+			// With a single team, stadiums and leagues keep what they held.
+			Run("InitializeLists");
+			GameDatabase.Clubs.Add(club);
+			GameDatabase.Teams.Add(club.Teams[0]);
+			GameDatabase.Stadiums = null;
+			Run("PostLoad", MemoryScanner.GetInstance());
+			Assert.Single(GameDatabase.Teams);
+			Assert.Null(GameDatabase.Stadiums);
+			Assert.Empty(GameDatabase.Leagues);
+		}
+	}
+}
