@@ -1,11 +1,11 @@
 /*
  * The steps that drive one database load. Attach hands the load the scanner and the game
- * environment's data source and runs it. ReadAll empties the lists and parses the database; the
- * record pass that ParseDatabase repeats reads the club and team tables and builds the squads;
- * PostLoad fills the lookup lists from what was loaded; FinishLoad ends an asynchronous load.
- * Also the filters ParseDatabase removes records by, the club index, the count a layout's key
- * gives in the scanner's index and the progress LoadObjects reports. RosterLoader's part finds
- * the key of each kind of record among the pointer chains the scanner recorded.
+ * environment's data source and runs it. ReadAll empties the lists, runs the table lookup and
+ * parses the database; the record pass that ParseDatabase repeats reads the club and team tables
+ * and builds the squads; PostLoad fills the lookup lists from what was loaded; FinishLoad ends an
+ * asynchronous load. Also the filters ParseDatabase removes records by, the club index, the count
+ * a layout's key gives in the scanner's index and the progress LoadObjects reports. RosterLoader's
+ * part finds the key of each kind of record among the pointer chains the scanner recorded.
  */
 using System;
 using System.Collections.Generic;
@@ -33,12 +33,20 @@ namespace App2
             Load(SharedHolderTwentyOne.Get(GameEnvironment.GetInstance()));
         }
 
+        /// <summary>
+        /// The table lookup runs first, as the source's loading method: it finds the tables whose
+        /// addresses the record pass reads clubs and teams from. ParseDatabase then hands the
+        /// source the roster loader.
+        /// </summary>
         private void ReadAll()
         {
             StartTime = DateTime.Now;
             clock = Stopwatch.StartNew();
             InitializeLists();
-            ParseDatabase(scanner ?? MemoryScanner.GetInstance());
+            MemoryScanner scanner = this.scanner ?? MemoryScanner.GetInstance();
+            DiceCatalog.Call(context, new TimedLookup(scanner, SingletonHolderAu.Call(context)));
+            CinderHolder2.Call(context).OnStarted();
+            ParseDatabase(scanner);
             clock.Stop();
         }
 

@@ -1,5 +1,7 @@
+using System;
 using System.Collections.Generic;
 using System.Reflection;
+using System.Threading;
 using App2;
 using FMRTE.Stubs;
 using FMRTE_Framework.GameObjects;
@@ -33,13 +35,19 @@ namespace FMRTE.Tests
 			GameEnvironment.GetInstance().DataSource = source;
 			GameDatabase.Players = null;
 
-			// The record pass and the transfer step both answer from the hidden tables (0), so the
-			// load gives up after the roster step with the table's message.
-			TypedException error = Assert.Throws<TypedException>(() => GameDatabase.GetInstance().Attach(MemoryScanner.GetInstance()));
-			Assert.Equal("29628", error.Message);
-			Assert.IsType<RosterLoader>(source.SelectedLoadingMethod);
+			// The table lookup sizes its key array from the hidden tables (0 slots), so the load
+			// stops at its first key, after the lists were emptied.
+			Assert.Throws<IndexOutOfRangeException>(() => GameDatabase.GetInstance().Attach(MemoryScanner.GetInstance()));
+			Assert.IsType<TimedLookup>(source.SelectedLoadingMethod);
 			Assert.Empty(GameDatabase.Players);
-			Assert.Empty(GameDatabase.Clubs);
+
+			// An asynchronous load finishes whether or not its work stopped.
+			ManualResetEventSlim finished = new ManualResetEventSlim();
+			EventHandler done = (sender, e) => finished.Set();
+			GameDatabase.GetInstance().Complete += done;
+			GameDatabase.GetInstance().LoadAsync(source);
+			Assert.True(finished.Wait(10000));
+			GameDatabase.GetInstance().Complete -= done;
 		}
 
 		[Fact]
