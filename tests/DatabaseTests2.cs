@@ -85,5 +85,30 @@ namespace FMRTE.Tests
 			Assert.Null(GameDatabase.Stadiums);
 			Assert.Empty(GameDatabase.Leagues);
 		}
+
+		[Fact]
+		public void RosterKeyIsTheMostSeenChainKeyWhoseRecordIsValid()
+		{
+			GameImage.Load();
+			MemoryScanner scanner = new MemoryScanner();
+			scanner.ChainsByKey = new Dictionary<int, LinkedList<ValuePair>>
+			{
+				{ 8, new LinkedList<ValuePair>(new[] { new ValuePair(11, 8), new ValuePair(22, 8), new ValuePair(11, 8) }) }
+			};
+			RosterLoader loader = new RosterLoader(scanner, new Layouts());
+			Dictionary<int, LinkedList<uint>> index = new Dictionary<int, LinkedList<uint>>
+			{
+				{ 11, new LinkedList<uint>(new uint[] { 0 }) },
+				{ 22, new LinkedList<uint>(new uint[] { 0x00412000 }) }
+			};
+			typeof(RosterLoader).GetField("addressIndex", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(loader, index);
+			MethodInfo load = typeof(RosterLoader).GetMethod("LoadObjects", BindingFlags.Instance | BindingFlags.NonPublic).MakeGenericMethod(typeof(Club));
+
+			Assert.Equal(22, load.Invoke(loader, new object[] { (short)8, null }));
+			Assert.Equal(0, load.Invoke(loader, new object[] { (short)8, (int?)1 }));
+			index[11].AddFirst(0x00412000);
+			Assert.Equal(11, load.Invoke(loader, new object[] { (short)8, null }));
+			Assert.Equal(0, load.Invoke(loader, new object[] { (short)9, null }));
+		}
 	}
 }
