@@ -180,13 +180,13 @@ namespace App2
 	/// <summary>
 	/// Records made at an address, the way the loads and the memory tools build them.
 	/// </summary>
-	internal static class ResourceHolder
+	internal sealed partial class ResourceHolder
 	{
 		internal static Player Get(uint address) => new Player(address);
 		internal static Player Resolve(uint address) => new Player(address);
 	}
 
-	internal static class SharedHolderTwentyNine
+	internal sealed partial class SharedHolderTwentyNine
 	{
 		internal static PlayerStaff Get(uint address) => new PlayerStaff(address);
 		internal static PlayerStaff Resolve(uint address) => new PlayerStaff(address);
@@ -335,11 +335,6 @@ namespace App2
 	/// <summary>
 	/// A record's ID, which the database trace passes along and the matches compare.
 	/// </summary>
-	internal static class ConstantHolder029
-	{
-		internal static int Get(BaseObject record) => record.ID;
-		internal static int Invoke(BaseObject record) => record.ID;
-	}
 
 	internal static class Marker57 { internal static int Invoke(Player player) => player.ID; }
 	internal static class ThemeTag { internal static int Invoke(Team team) => team.ID; }
@@ -405,10 +400,7 @@ namespace App2
 	internal static class TerrainHolder { internal static int Get(Affiliation affiliation) => affiliation.ID; }
 	internal static class DefaultHolder163 { internal static Club Get(WageContribution contribution) => contribution.getClub(); }
 
-	internal static class DualHolder06 { internal static string Invoke(Nation nation) => nation.Name; }
-	internal static class StaticHolder39 { internal static string Invoke(Continent continent) => continent.Name; }
 	internal static class PairHolder11 { internal static string Invoke(Agreement agreement) => agreement.Name; }
-	internal static class DefaultSingletonHolder08 { internal static string Invoke(League league) => league.Name; }
 	internal static class SelectorHolder { internal static Continent SelectContinent(Nation nation) => nation.Continent; }
 
 	internal static class StateHolderNine { internal static int Invoke(League league) => league.Stage; }
@@ -419,8 +411,7 @@ namespace App2
 	internal static class TeamArrayLengthHelper { internal static int GetLength(Team[] teams) => teams.Length; }
 	internal static class TeamPlayerReader { internal static IEnumerable<Player> Invoke(Team team) => team.Players; }
 
-	internal static class Sentinel121 { internal static Team Invoke(Staff staff) => staff.Team; }
-	internal static class CedarHolder2 { internal static bool Invoke(Team team) => team.IsValid(); }
+	internal static class CedarHolder2 { internal static bool Invoke(BaseObject record) => record.IsValid(); }
 
 	internal static class IntervalTag { internal static uint Invoke(Player player) => (uint)player.CurrentAbility; }
 	internal static class InstanceHolder352 { internal static uint Invoke(Player player) => (uint)player.PotentialAbility; }

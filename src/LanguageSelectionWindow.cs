@@ -1,6 +1,6 @@
 /*
  * Lets the user pick languages from a tree of available ones and arrange them in an ordered list.
- * LoadAll fills both sides through LoadAvailableLanguages and LoadSelectedLanguages, while
+ * load fills both sides through LoadAvailableLanguages and LoadSelectedLanguages, while
  * ReadLanguageInfo turns one XML file into a LanguageInfo holding its details. Adding a language
  * hides its tree item and appends a ListBoxItem that carries the same Tag. Together, the tree's
  * visibility and the list's contents track which languages are chosen, and ContainsLanguage
@@ -122,7 +122,7 @@ namespace App2 {
             }
         }
 
-        internal override int ResourceKey {
+        internal override int trkId {
             get {
                 return IntConstants.Get(104743);
             }
@@ -132,7 +132,7 @@ namespace App2 {
         /// Available languages load first; if that throws, the selected list is not loaded, and any
         /// error is shown in a message box instead of propagating.
         /// </summary>
-        public override void LoadAll(uint ptr) {
+        public override void load(uint ptr) {
             try {
                 LoadAvailableLanguages();
 
@@ -234,6 +234,59 @@ namespace App2 {
 
         private void btnRemove_Click(object sender, global::System.Windows.RoutedEventArgs e) {
             this.RemoveSelectedLanguage();
+        }
+
+        /// <summary>
+        /// Undoes AddSelectedLanguage: the selected list item goes and the tree item carrying the
+        /// same Tag is shown again.
+        /// </summary>
+        private void RemoveSelectedLanguage() {
+            global::System.Windows.Controls.ListBoxItem listItem = this.SelectedLanguages.SelectedItem as global::System.Windows.Controls.ListBoxItem;
+            if (listItem == null) {
+                return;
+            }
+            this.SelectedLanguages.Items.Remove(listItem);
+            foreach (global::System.Windows.Controls.TreeViewItem treeItem in this.AvailableTree.Items) {
+                if (treeItem.Tag == listItem.Tag) {
+                    treeItem.Visibility = global::System.Windows.Visibility.Visible;
+                }
+            }
+        }
+
+        /// <summary>
+        /// One tree item per language file in the languages folder (the folder the settings page
+        /// names), showing its name and carrying its details as Tag.
+        /// </summary>
+        private void LoadAvailableLanguages() {
+            this.AvailableTree.Items.Clear();
+            this.SelectedLanguages.Items.Clear();
+            this.languageCollection.Clear();
+            string folder = global::System.IO.Path.Combine(global::System.AppDomain.CurrentDomain.BaseDirectory, StringTable.Get(167467));
+            if (!global::System.IO.Directory.Exists(folder)) {
+                return;
+            }
+            foreach (string file in global::System.IO.Directory.GetFiles(folder)) {
+                global::App2.LanguageSelectionWindow.LanguageInfo info = this.ReadLanguageInfo(file);
+                if (info != null) {
+                    this.languageCollection.Add(info);
+                    global::System.Windows.Controls.TreeViewItem treeItem = new global::System.Windows.Controls.TreeViewItem();
+                    treeItem.Header = info.LangName;
+                    treeItem.Tag = info;
+                    this.AvailableTree.Items.Add(treeItem);
+                }
+            }
+        }
+
+        /// <summary>
+        /// The language the configuration names is moved into the list, as Add would move it.
+        /// </summary>
+        private void LoadSelectedLanguages() {
+            foreach (global::System.Windows.Controls.TreeViewItem treeItem in this.AvailableTree.Items) {
+                if (global::System.IO.Path.GetFileName(((global::App2.LanguageSelectionWindow.LanguageInfo)(treeItem.Tag)).FileName) == SharedInstanceHolder135.Invoke(AppPaths.Configuration)) {
+                    treeItem.IsSelected = true;
+                    this.AddSelectedLanguage();
+                }
+            }
         }
 
         /// <summary>

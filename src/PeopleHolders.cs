@@ -36,19 +36,24 @@ namespace App2
     internal sealed class YewHolder2
     {
         internal static int Invoke(Player player) => player.Age;
+        internal static int Get(Player player) => player.Age;
     }
     internal sealed class Registry94
     {
         internal static short Invoke(Player player) => player.PotentialAbility;
+        internal static short Get(Player player) => player.PotentialAbility;
     }
     internal sealed class InstanceHolder152
     {
         internal static short Invoke(Player player) => player.CurrentAbility;
+        internal static short Get(Player player) => player.CurrentAbility;
         internal static short Invoke(Staff staff) => (short)staff.LanguageCount;
     }
     internal sealed class SingletonHolder62
     {
         internal static Positions Invoke(Player player) => player.Positions;
+        internal static Positions Call(Player player) => player.Positions;
+        internal static Positions Get(Player player) => player.Positions;
     }
     internal sealed class SharedHolder077
     {
@@ -177,6 +182,7 @@ namespace App2
     internal sealed class KnollHolder2
     {
         internal static GoalKeeperAttributes Invoke(Player player) => player.GoalKeeperAttributes;
+        internal static GoalKeeperAttributes Get(Player player) => player.GoalKeeperAttributes;
     }
     internal sealed class Accessor09
     {
@@ -273,6 +279,7 @@ namespace App2
     internal sealed class PlayerSkillList
     {
         internal static TechnicalAttributes Invoke(Player player) => player.TechnicalAttributes;
+        internal static TechnicalAttributes Get(Player player) => player.TechnicalAttributes;
     }
     internal sealed class Sentinel111
     {
@@ -393,6 +400,7 @@ namespace App2
     internal sealed class PlayerCityList
     {
         internal static HiddenAttributes Invoke(Player player) => player.HiddenAttributes;
+        internal static HiddenAttributes Get(Player player) => player.HiddenAttributes;
     }
     internal sealed class InstanceHolder109
     {
@@ -441,6 +449,7 @@ namespace App2
     internal sealed class SingletonHolder292
     {
         internal static MentalAttributes Invoke(Player player) => player.MentalAttributes;
+        internal static MentalAttributes Get(Player player) => player.MentalAttributes;
     }
     internal sealed class ToastHolder
     {
@@ -561,6 +570,7 @@ namespace App2
     internal sealed class BrushHolder2
     {
         internal static PhysicalAttributes Invoke(Player player) => player.PhysicalAttributes;
+        internal static PhysicalAttributes Get(Player player) => player.PhysicalAttributes;
     }
     internal sealed class TriggerHolder
     {
@@ -649,6 +659,7 @@ namespace App2
     internal sealed class GlowTag
     {
         internal static PersonalityAttributes Invoke(Player player) => player.PersonalityAttributes;
+        internal static PersonalityAttributes Get(Player player) => player.PersonalityAttributes;
     }
     internal sealed class SharedHolderEight
     {
@@ -757,7 +768,7 @@ namespace App2
     {
         internal static System.DateTime cefe06c18297b69e4778931c3a18900a9(TransferDate date) => date.Date;
     }
-    internal sealed class TextTag
+    internal sealed partial class TextTag
     {
         internal static Club cefe06c18297b69e4778931c3a18900a9(Team team) => team.Club;
         internal static Club Get(Team team) => team.Club;

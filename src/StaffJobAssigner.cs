@@ -192,7 +192,7 @@ namespace App2 {
   /// <summary>
   /// Keeps the two players passed to the constructor in private fields.
   /// </summary>
-  sealed internal class PlayerPair {
+  sealed internal partial class PlayerPair {
     private FMRTE_Framework.GameObjects.Player firstPlayer;
     private FMRTE_Framework.GameObjects.Player secondPlayer;
 

@@ -41,7 +41,7 @@ namespace App2
             ServiceHolder133.Execute(this);
         }
 
-        internal override int TrackingId { get { return IntConstants.Get(102319); } }
+        internal override int trkId { get { return IntConstants.Get(102319); } }
 
         public override void load(uint ptr)
         {
@@ -113,6 +113,14 @@ namespace App2
             return TextFormatter.Normalize("Staff");
         }
 
+
+        /// <summary>
+        /// Only digits may be typed into the number box.
+        /// </summary>
+        private void NumberTextBox_PreviewTextInput(object sender, System.Windows.Input.TextCompositionEventArgs e)
+        {
+            e.Handled = !uint.TryParse(e.Text, out uint digit);
+        }
 
         private void fillStaffTypes()
         {

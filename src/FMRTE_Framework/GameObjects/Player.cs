@@ -2,7 +2,9 @@
  * One player in the running game's memory: a person with abilities, an agent, a transfer and
  * injuries, and the rating groups the player pages edit. Each group is a view on the player's own record at the group's offsets.
  */
+using System;
 using App2;
+using FMRTE_Framework.Memory;
 
 namespace FMRTE_Framework.GameObjects
 {
@@ -19,9 +21,20 @@ namespace FMRTE_Framework.GameObjects
         internal const uint Agent = 0x28;
         internal const uint Injuries = 0x2C;
         internal const uint InjuryCount = 0x30;
-        internal const uint City = 0xA4;
+        internal const uint Team = 0x34;
+        internal const uint Contract = 0x3C;
+        internal const uint City = 0xC4;
         internal const uint Languages = Person_SF.Languages;
         internal const uint LanguageCount = Person_SF.LanguageCount;
+        internal const uint Date = 0xB0;
+        internal const uint Rat = 0xB4;
+        internal const uint Form = 0xB6;
+        internal const uint ActiveLength = 0xB8;
+        internal const uint RecLevel = 0xBA;
+        internal const uint forType = 0xBC;
+        internal const uint TeamID = 0xBE;
+        internal const uint LocID = 0xBF;
+        internal const uint Health = 0xC0;
     }
 
     internal class Player : Person
@@ -68,6 +81,17 @@ namespace FMRTE_Framework.GameObjects
         }
 
         /// <summary>
+        /// The team the player plays for; setting it points the player's record at another team.
+        /// </summary>
+        public Team Team
+        {
+            get { return new Team(FMRTE.GetGame().ReadUInt(address + Player_SF.Team)); }
+            set { FMRTE.GetGame().WriteUInt(value.Address, address + Player_SF.Team); }
+        }
+
+        public Contract Contract => RecordLink.Read(address + Player_SF.Contract, c => new Contract(c));
+
+        /// <summary>
         /// The injury of the player's first injury record, or null when the list is empty.
         /// </summary>
         public Injury Injury
@@ -94,5 +118,83 @@ namespace FMRTE_Framework.GameObjects
         public HiddenAttributes HiddenAttributes => new HiddenAttributes(address);
 
         public GoalKeeperAttributes GoalKeeperAttributes => new GoalKeeperAttributes(address);
+        /// <summary>
+        /// The date and scalar fields that the player files (serialize, PlayerIO) carry.
+        /// </summary>
+        public DateTime Date
+        {
+            get { return FMUtils.ToDateFromFM(FMRTE.GetGame().ReadInt(address + Player_SF.Date), FMRTE.GetGame().GetVersion() != FM_Version.FM2015); }
+            set { FMRTE.GetGame().WriteDateFromFM(value, address + Player_SF.Date); }
+        }
+
+        public short Rat
+        {
+            get { return MemoryAccess.ReadShort(FlagSetFactory.CreateFlagSetFromUInt(address + Player_SF.Rat)); }
+            set { MemoryAccess.WriteShort(value, FlagSetFactory.CreateFlagSetFromUInt(address + Player_SF.Rat)); }
+        }
+
+        public short Form
+        {
+            get { return MemoryAccess.ReadShort(FlagSetFactory.CreateFlagSetFromUInt(address + Player_SF.Form)); }
+            set { MemoryAccess.WriteShort(value, FlagSetFactory.CreateFlagSetFromUInt(address + Player_SF.Form)); }
+        }
+
+        public short ActiveLength
+        {
+            get { return MemoryAccess.ReadShort(FlagSetFactory.CreateFlagSetFromUInt(address + Player_SF.ActiveLength)); }
+            set { MemoryAccess.WriteShort(value, FlagSetFactory.CreateFlagSetFromUInt(address + Player_SF.ActiveLength)); }
+        }
+
+        public short RecLevel
+        {
+            get { return MemoryAccess.ReadShort(FlagSetFactory.CreateFlagSetFromUInt(address + Player_SF.RecLevel)); }
+            set { MemoryAccess.WriteShort(value, FlagSetFactory.CreateFlagSetFromUInt(address + Player_SF.RecLevel)); }
+        }
+
+        public short forType
+        {
+            get { return MemoryAccess.ReadShort(FlagSetFactory.CreateFlagSetFromUInt(address + Player_SF.forType)); }
+            set { MemoryAccess.WriteShort(value, FlagSetFactory.CreateFlagSetFromUInt(address + Player_SF.forType)); }
+        }
+
+        public byte TeamID
+        {
+            get { return MemoryAccess.ReadByte(FlagSetFactory.CreateFlagSetFromUInt(address + Player_SF.TeamID)); }
+            set { MemoryAccess.WriteMemoryValue(value, FlagSetFactory.CreateFlagSetFromUInt(address + Player_SF.TeamID)); }
+        }
+
+        public byte LocID
+        {
+            get { return MemoryAccess.ReadByte(FlagSetFactory.CreateFlagSetFromUInt(address + Player_SF.LocID)); }
+            set { MemoryAccess.WriteMemoryValue(value, FlagSetFactory.CreateFlagSetFromUInt(address + Player_SF.LocID)); }
+        }
+        /// <summary>
+        /// The player's condition, which the small stats window shows.
+        /// </summary>
+        public short Health
+        {
+            get { return MemoryAccess.ReadShort(FlagSetFactory.CreateFlagSetFromUInt(address + Player_SF.Health)); }
+            set { MemoryAccess.WriteShort(value, FlagSetFactory.CreateFlagSetFromUInt(address + Player_SF.Health)); }
+        }
+
+        /// <summary>
+        /// Positions keeps one rating per position under the position's own name; a position it
+        /// keeps none for rates 0.
+        /// </summary>
+        public PlayerPositionalRating GetPositionalRating(EnumPlayerPositions position)
+        {
+            System.Reflection.PropertyInfo rating = typeof(Positions).GetProperty(position.ToString());
+            return new PlayerPositionalRating { EnumPlayerPositions = position, Rating = rating == null ? 0 : (sbyte)rating.GetValue(Positions, null) };
+        }
+    }
+
+    /// <summary>
+    /// How well a player plays one position, as a formation scores it.
+    /// </summary>
+    public sealed class PlayerPositionalRating
+    {
+        public EnumPlayerPositions EnumPlayerPositions { get; set; }
+
+        public double Rating { get; set; }
     }
 }
