@@ -12,6 +12,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows;
@@ -94,6 +95,7 @@ namespace App2
             currentId = (uint)IntConstants.Get(4968);
             SharedInstanceHolder0450.Create(this);
             Application.Current.DispatcherUnhandledException += App_DispatcherUnhandledException;
+            InitializeComponent();
             try
             {
                 Sentinel136.Invoke(AppPaths.Configuration);
@@ -669,8 +671,13 @@ namespace App2
             ShowCurrentGrid();
         }
 
+        /// <summary>
+        /// The grid shows the loaded game's object of its type: for coaches the human manager the
+        /// load found (the gamer, kept in ReserveStaff), for players the first loaded player.
+        /// </summary>
         private void ShowCurrentGrid()
         {
+            currentObject = currentType == AttributeObjectType.Coach ? (BaseObject)GameDatabase.ReserveStaff?.FirstOrDefault() : GameDatabase.Players?.FirstOrDefault();
             if (currentType == AttributeObjectType.Coach) ShowCoachGrid();
             else ShowPlayerGrid();
         }
