@@ -227,6 +227,8 @@ namespace App2
                 {
                 }
             }
+            // Loaded: the label UpdateLoadingLabel set at each attempt is reset on the UI thread.
+            Application.Current.Dispatcher.BeginInvoke(new DispatcherOperationCallback(ResetLoadingLabel), ObjectHolder.Value);
         }
 
         /// <summary>
