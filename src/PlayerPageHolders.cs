@@ -13,12 +13,7 @@ using FMRTE_Framework.GameObjects;
 
 namespace App2
 {
-    // StringEqualityComparer and PlayerCaster repeat the ones in MultimediaTimer_cs.cs, which is
-    // not in the build.
-    internal sealed class StringEqualityComparer
-    {
-        internal static bool AreStringsEqual(string value, string other) => value == other;
-    }
+    // PlayerCaster repeats the one in MultimediaTimer_cs.cs, which is not in the build.
     internal sealed class PlayerCaster
     {
         internal static Player CastToPlayer(object value) => (Player)value;
@@ -62,25 +57,26 @@ namespace App2
         // The "nothing" record an unhappiness editor starts from until it is given one; never set.
         internal static PlayerUnhappiness Value;
     }
+    internal sealed class BonusHolder
+    {
+        // The bonus a bonus editor starts from until it is given one; never set.
+        internal static Bonus Reward;
+    }
     internal sealed class BluffHolder
     {
         internal static void Initialize(System.Windows.Markup.IComponentConnector page) => page.InitializeComponent();
     }
     internal sealed partial class ResourceHolder
     {
-        internal static Player Invoke(uint ptr) => new PlayerStaff(ptr);
-        internal static Player CreatePlayer(uint ptr) => new PlayerStaff(ptr);
-        internal static Player Create(uint ptr) => new PlayerStaff(ptr);
-    }
-    internal sealed partial class SharedHolderTwentyNine
-    {
         internal static Player Invoke(uint ptr) => new Player(ptr);
         internal static Player CreatePlayer(uint ptr) => new Player(ptr);
         internal static Player Create(uint ptr) => new Player(ptr);
     }
-    internal sealed class Registry24
+    internal sealed partial class SharedHolderTwentyNine
     {
-        internal static bool Invoke(Player player) => player.IsValid();
+        internal static Player Invoke(uint ptr) => new PlayerStaff(ptr);
+        internal static Player CreatePlayer(uint ptr) => new PlayerStaff(ptr);
+        internal static Player Create(uint ptr) => new PlayerStaff(ptr);
     }
     internal sealed partial class ServiceHolder94
     {
@@ -92,10 +88,19 @@ namespace App2
     }
     internal sealed class SharedInstanceHolder48
     {
-        internal static int GetRating(FMRTE_Framework.Scouting.PlayerRating rating) => rating.CurrentRating;
+        internal static int GetRating(FMRTE_Framework.Scouting.PlayerRating rating) => rating.Rating;
     }
     internal sealed class SharedHolder066
     {
         internal static int GetRating(FMRTE_Framework.Scouting.PlayerRating rating) => rating.PotentialRating;
     }
+}
+
+// Namespaces that the player pages' using lines name and whose types no file here uses.
+namespace FMRTE_Framework.DataTools
+{
+}
+
+namespace FMRTE_Framework.Utilities
+{
 }

@@ -2,8 +2,7 @@
  * Small members that the tactics code calls by name: PositionAssigner sets the role of a position
  * being built (under both names its builders use), and DutyLookup gives the position's own map
  * from duty to attribute tags, which the builders then fill in place. For the tactical
- * preferences page: the club at a record's address, the tactics record of a club or a nation, its
- * four settings, and the joining of three parts into one text.
+ * preferences page: the tactics record of a club or a nation and its four settings.
  * Each passes straight through to the member its name implies and keeps no state.
  */
 using System.Collections.Generic;
@@ -32,11 +31,6 @@ namespace App2
         }
     }
 
-    internal static class SharedHolderEighteen
-    {
-        internal static Club Invoke(uint ptr) => new Club(ptr);
-    }
-
     internal static class SingletonHolder182
     {
         internal static TacticalAttributes Get(Club club) => club.Tactics;
@@ -62,10 +56,5 @@ namespace App2
     internal static class TallyCatalog
     {
         internal static byte Get(TacticalAttributes tactics) => tactics.Tempo;
-    }
-
-    internal static class StringConcatenator2
-    {
-        internal static string ConcatThree(object first, object second, object third) => string.Concat(first, second, third);
     }
 }

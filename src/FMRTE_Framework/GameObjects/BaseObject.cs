@@ -31,8 +31,8 @@ namespace FMRTE_Framework.GameObjects
 
         /// <summary>
         /// The record's address under the other names its readers use: the name and nation links
-        /// (Pointer), the database trace and tactic familiarity (BaseAddress), and unhappiness
-        /// (CurrentAddress), the tactical preferences page (MemoryAddress).
+        /// (Pointer), the database trace and tactic familiarity (BaseAddress), unhappiness
+        /// (CurrentAddress), the memory tools and the tactical preferences page (MemoryAddress).
         /// </summary>
         public uint Pointer
         {
