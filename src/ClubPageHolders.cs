@@ -93,6 +93,8 @@ namespace App2
         internal static int Get(BaseObject record) => record.ID;
 
         internal static int Invoke(BaseObject record) => record.ID;
+
+        internal static int GetId(BaseObject record) => record.ID;
     }
     internal sealed class NationCast
     {

@@ -20,7 +20,7 @@ using System.Text.RegularExpressions;
 
 namespace App2
 {
-    internal sealed class ListViewHelpers
+    internal sealed partial class ListViewHelpers
     {
         public static void FilterAndSortListView(string column, ListSortDirection dirn, ListView lsvw)
         {

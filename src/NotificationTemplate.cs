@@ -109,6 +109,36 @@ namespace App2
 			}
 		}
 
+		/// <summary>
+		/// Raised when the conditions are cleared.
+		/// </summary>
+		internal event Action<bool> PropertyRemoved;
+
+		private void emitPropertyRemoved(bool subscribed)
+		{
+			PropertyRemoved?.Invoke(subscribed);
+		}
+
+		/// <summary>
+		/// The poll's check: the first condition whose watched value now meets it makes the
+		/// notification; none gives null.
+		/// </summary>
+		public override ClubRecord GetTarget()
+		{
+			lock (this._properties)
+			{
+				foreach (ValueWatch c in _properties)
+				{
+					if (c.HasFired())
+					{
+						this.FiredOnce = true;
+						return new ClubRecord();
+					}
+				}
+			}
+			return null;
+		}
+
 		public override void OnSubscribedChanged(bool newC)
 		{
 			lock (this._properties)
@@ -132,7 +162,7 @@ namespace App2
 			ReadOnlyCollection<ValueWatch> usedMatches = this.Properties;
 
 			return usedMatches
-				.GroupBy(p => p.MatchID)
+				.GroupBy(p => p.ObjectID)
 				.Select(g => new { MatchID = g.Key, Count = g.Count() })
 				.Count();
 		}
@@ -142,7 +172,7 @@ namespace App2
 			ReadOnlyCollection<ValueWatch> usedMatches = this.Properties;
 			if (usedMatches.Count > 0)
 			{
-				return usedMatches[0].MatchID;
+				return usedMatches[0].ObjectID;
 			}
 			// An empty condition list gives -1.
 			return -1;
@@ -162,7 +192,7 @@ namespace App2
 			ReadOnlyCollection<ValueWatch> usedMatches = this.Properties;
 
 			return usedMatches
-				.GroupBy(p => p.Variable)
+				.GroupBy(p => p.PropertyFullPath)
 				.Select(g => new { VarName = g.Key, Count = g.Count() })
 				.Count();
 		}

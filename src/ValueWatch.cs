@@ -116,6 +116,26 @@ namespace App2
 		}
 
 		/// <summary>
+		/// The watched value now; an unbound watch (before TryBind) has none.
+		/// </summary>
+		internal object CurrentValue => property == PropertyInfoHolder.Info ? ObjectHolder.Value : property.GetValue(targetObject, null);
+
+		/// <summary>
+		/// Whether the watched value meets the condition, measured from the baseline; a value
+		/// that is missing or not a whole number never does.
+		/// </summary>
+		internal bool HasFired()
+		{
+			object current = ConvertToInt(Sentinel023.Invoke(this));
+			object initial = ConvertToInt(initialValue);
+			object desired = ConvertToInt(DesiredValue);
+			if (current == ObjectHolder.Value || initial == ObjectHolder.Value || desired == ObjectHolder.Value)
+				return false;
+			FiredOnce = Matches((int)initial, (int)current, (int)desired);
+			return FiredOnce;
+		}
+
+		/// <summary>
 		/// Convert.ToInt32 rounds, so comparing the value as a double with the rounded number
 		/// detects a fractional part. For example, 12.5 becomes 12, and 12.5 != 12.0.
 		/// </summary>

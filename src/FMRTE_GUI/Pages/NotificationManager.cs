@@ -37,9 +37,12 @@ namespace FMRTE_GUI.Pages
 
         /// <summary>
         /// No caller names a member; the attribute-trigger page lists whatever values it holds.
+        /// A watch's default kind is None: a subscription's XML stores the kind by name, and an
+        /// enum without members can't be written at all.
         /// </summary>
         public enum AttributeTriggerKind
         {
+            None
         }
     }
 }

@@ -1,0 +1,86 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Xml.Serialization;
+using App2;
+using FMRTE.Stubs;
+using FMRTE_Framework.GameObjects;
+using FMRTE_GUI.Pages;
+using Xunit;
+
+namespace FMRTE.Tests
+{
+	[Collection("GameImage")]
+	public class NotificationTests
+	{
+		// A player subscription watching the stand-in player's current ability, made as the
+		// subscription page makes it from the picked player and property.
+		private static NotificationTemplate Watch(Player player, NotificationManager.ValueChangeType change)
+		{
+			NotificationTemplate template = new NotificationTemplate(NotificationManager.SubscrivedEventType.Player);
+			ValueWatch watch = new ValueWatch("CurrentAbility", player, typeof(Player).GetProperty("CurrentAbility"), 102, typeof(Player), change, NotificationManager.AttributeTriggerKind.None);
+			watch.DesiredValue = 3;
+			template.SerializedProps = new[] { watch };
+			return template;
+		}
+
+		[Fact]
+		public void SubscriptionListIsSavedAndReloadedAndBindsAgain()
+		{
+			GameImage.Load();
+			Player player = new Player(0x00410200);
+			GameDatabase.Players = new List<Player> { player };
+			NotificationTemplate template = Watch(player, NotificationManager.ValueChangeType.Increment);
+			template.Subscribed = true;
+			List<EventSubscription> list = new List<EventSubscription> { template, new WonderKidsReport() };
+
+			XmlSerializer serializer = new XmlSerializer(typeof(List<EventSubscription>), new XmlRootAttribute("SubscribedEvents"));
+			StringWriter writer = new StringWriter();
+			serializer.Serialize(writer, list);
+			List<EventSubscription> loaded = (List<EventSubscription>)serializer.Deserialize(new StringReader(writer.ToString()));
+
+			Assert.IsType<WonderKidsReport>(loaded[1]);
+			NotificationTemplate reloaded = Assert.IsType<NotificationTemplate>(loaded[0]);
+			Assert.True(reloaded.Subscribed);
+			Assert.Equal(template.EventID, reloaded.EventID);
+			Assert.Equal(NotificationManager.SubscrivedEventType.Player, reloaded.EventType);
+			ValueWatch watch = Assert.Single(reloaded.Properties);
+			Assert.Equal("CurrentAbility", watch.PropertyFullPath);
+			Assert.Equal((short)140, watch.InitialValue);
+			Assert.Equal(3, watch.DesiredValue);
+
+			// The reloaded watch finds its player by ID and reads the game again; an increment of
+			// 3 from the saved baseline fires it.
+			Assert.Null(watch.CurrentValue);
+			watch.TryBind(NotificationManager.SubscrivedEventType.Player);
+			Assert.Equal((short)140, watch.CurrentValue);
+			player.CurrentAbility = 142;
+			Assert.Null(reloaded.GetTarget());
+			player.CurrentAbility = 143;
+			Assert.NotNull(reloaded.GetTarget());
+			player.CurrentAbility = 140;
+			GameDatabase.Players = null;
+		}
+
+		[Fact]
+		public void WatchedValueFiresWhenItChangesInTheGame()
+		{
+			GameImage.Load();
+			Player player = new Player(0x00410200);
+			GameDatabase.Players = new List<Player> { player };
+			NotificationTemplate template = Watch(player, NotificationManager.ValueChangeType.HasIncreased);
+			template.Subscribed = true;
+
+			Assert.True(SharedSingletonHolderF.Evaluate(template));
+			Assert.Null(template.GetTarget());
+
+			player.CurrentAbility = 150;
+			Assert.NotNull(template.GetTarget());
+			// Fired once and not recurrent: the poll passes it by until it is subscribed again.
+			Assert.False(SharedSingletonHolderF.Evaluate(template));
+			template.Subscribed = true;
+			Assert.Null(template.GetTarget());
+			player.CurrentAbility = 140;
+			GameDatabase.Players = null;
+		}
+	}
+}
