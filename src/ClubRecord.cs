@@ -7,5 +7,14 @@ namespace App2
 {
     public class ClubRecord
     {
+        /// <summary>
+        /// The text the tray balloon shows.
+        /// </summary>
+        public string Message { get; set; }
+
+        /// <summary>
+        /// Set once the user has seen it; the main window's counter counts those not seen.
+        /// </summary>
+        public bool Seen { get; set; }
     }
 }

@@ -266,6 +266,34 @@ namespace App2
             }
         }
 
+        /// <summary>
+        /// Adds the notifications saved at path to the list; a missing file adds none.
+        /// </summary>
+        private bool LoadFromFile(string path)
+        {
+            try
+            {
+                if (!File.Exists(path))
+                    return false;
+                XmlSerializer xSer = new XmlSerializer(Type.GetTypeFromHandle(ObservableCollectionTypeHandleProvider.GetTypeHandle()),
+                                                   new XmlRootAttribute(StringTable.GetString(170291)));
+                ObservableCollection<ClubRecord> loaded;
+                using (TextReader reader = new StreamReader(path))
+                    loaded = (ObservableCollection<ClubRecord>)xSer.Deserialize(reader);
+                lock (l_Notifications)
+                {
+                    foreach (ClubRecord notification in loaded)
+                        l_Notifications.Add(notification);
+                }
+                return true;
+            }
+            catch (Exception ex)
+            {
+                MainWindow4.LogError(ex);
+                return false;
+            }
+        }
+
         #region Application Notification Serialization
 
         public void SaveIfEnabled()

@@ -81,6 +81,49 @@ namespace App2
 		internal static bool Evaluate(EventSubscription subscription) => subscription.Subscribed && (subscription.IsRecurrent || !subscription.FiredOnce);
 	}
 
+	internal sealed class EntryListHolder2
+	{
+		// The list a subscription manager starts from before it makes its own; never set.
+		internal static System.Collections.Generic.List<EventSubscription> Value;
+	}
+	internal sealed class ValueHolder23
+	{
+		// The "no subscription" value a search starts from; never set.
+		internal static EventSubscription Value;
+	}
+	internal sealed class ContextHolder
+	{
+		// The "no notification" value each poll of a subscription starts from; never set.
+		internal static ClubRecord Value;
+	}
+	internal sealed class ListTypeHandleProvider
+	{
+		/// <summary>
+		/// The handle is for the closed type List&lt;EventSubscription&gt;, which differs from the
+		/// handle of a List over any other element type.
+		/// </summary>
+		internal static System.RuntimeTypeHandle GetTypeHandle() => typeof(System.Collections.Generic.List<EventSubscription>).TypeHandle;
+	}
+	internal sealed class ObservableCollectionTypeHandleProvider
+	{
+		internal static RuntimeTypeHandle GetTypeHandle() => typeof(System.Collections.ObjectModel.ObservableCollection<ClubRecord>).TypeHandle;
+	}
+	internal sealed class HawthornStore
+	{
+		internal static bool GetFlag(ClubRecord notification) => notification.Seen;
+	}
+	internal sealed class TundraBox
+	{
+		internal static string GetMessage(ClubRecord notification) => notification.Message;
+	}
+
+	/// <summary>
+	/// The layout the notification centre makes with its tray icon; it keeps nothing yet.
+	/// </summary>
+	internal sealed class PanelLayout
+	{
+	}
+
 	/// <summary>
 	/// The wonderkids subscription that the subscription page offers beside the value watches;
 	/// the list file names it so that it is read back as itself.

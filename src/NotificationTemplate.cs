@@ -132,7 +132,7 @@ namespace App2
 					if (c.HasFired())
 					{
 						this.FiredOnce = true;
-						return new ClubRecord();
+						return new ClubRecord { Message = this.Description };
 					}
 				}
 			}

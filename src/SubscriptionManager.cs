@@ -275,6 +275,36 @@ namespace App2
 			}
 		}
 
+		/// <summary>
+		/// Replaces the list with the one saved at path and binds each template's conditions to
+		/// the loaded game again; a missing file leaves the list as it is.
+		/// </summary>
+		private bool LoadFromFile(string path)
+		{
+			try
+			{
+				if (!File.Exists(path))
+					return false;
+				var xmlSerializer = new XmlSerializer(Type.GetTypeFromHandle(ListTypeHandleProvider.GetTypeHandle()), new XmlRootAttribute(StringTable.GetString(173548)));
+				List<EventSubscription> loaded;
+				using (TextReader textReader = new StreamReader(path))
+					loaded = (List<EventSubscription>)xmlSerializer.Deserialize(textReader);
+				foreach (EventSubscription subscription in loaded)
+					(subscription as NotificationTemplate)?.FilterConditions();
+				lock (_events)
+				{
+					_events.Clear();
+					_events.AddRange(loaded);
+				}
+				return true;
+			}
+			catch (Exception e)
+			{
+				MainWindow4.LogError(e);
+				return false;
+			}
+		}
+
 		public void SaveEvents()
 		{
 			SaveToFile(GetEventsFilePath());
