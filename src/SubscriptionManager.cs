@@ -57,6 +57,19 @@ namespace App2
 			return _worker.IsBusy;
 		}
 
+		/// <summary>
+		/// Starts the polling on a worker of its own, in place of the placeholder that
+		/// IsWorkerBusy and StopWorker test for; StopWorker ends it.
+		/// </summary>
+		public void StartWorker()
+		{
+			_running = true;
+			_worker = new BackgroundWorker();
+			_worker.WorkerSupportsCancellation = true;
+			_worker.DoWork += OnDoWork;
+			_worker.RunWorkerAsync();
+		}
+
 		public void StopWorker()
 		{
 			if (_worker == WorkerHolder.WorkerThread)
