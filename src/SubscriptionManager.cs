@@ -57,6 +57,19 @@ namespace App2
 			return _worker.IsBusy;
 		}
 
+		/// <summary>
+		/// Starts the polling on a worker of its own, in place of the placeholder that
+		/// IsWorkerBusy and StopWorker test for; StopWorker ends it.
+		/// </summary>
+		public void StartWorker()
+		{
+			_running = true;
+			_worker = new BackgroundWorker();
+			_worker.WorkerSupportsCancellation = true;
+			_worker.DoWork += OnDoWork;
+			_worker.RunWorkerAsync();
+		}
+
 		public void StopWorker()
 		{
 			if (_worker == WorkerHolder.WorkerThread)
@@ -272,6 +285,36 @@ namespace App2
 				System.Windows.MessageBox.Show(StringConcatenator.ConcatenateStrings(parts), StringTable.GetString(4003), (System.Windows.MessageBoxButton)IntConstants.Get(108887), (System.Windows.MessageBoxImage)IntConstants.Get(108891));
 				MainWindow4.LogError(e);
 				return IntConstants.Get(108895) != 0;
+			}
+		}
+
+		/// <summary>
+		/// Replaces the list with the one saved at path and binds each template's conditions to
+		/// the loaded game again; a missing file leaves the list as it is.
+		/// </summary>
+		private bool LoadFromFile(string path)
+		{
+			try
+			{
+				if (!File.Exists(path))
+					return false;
+				var xmlSerializer = new XmlSerializer(Type.GetTypeFromHandle(ListTypeHandleProvider.GetTypeHandle()), new XmlRootAttribute(StringTable.GetString(173548)));
+				List<EventSubscription> loaded;
+				using (TextReader textReader = new StreamReader(path))
+					loaded = (List<EventSubscription>)xmlSerializer.Deserialize(textReader);
+				foreach (EventSubscription subscription in loaded)
+					(subscription as NotificationTemplate)?.FilterConditions();
+				lock (_events)
+				{
+					_events.Clear();
+					_events.AddRange(loaded);
+				}
+				return true;
+			}
+			catch (Exception e)
+			{
+				MainWindow4.LogError(e);
+				return false;
 			}
 		}
 
