@@ -462,11 +462,11 @@ namespace App2
 	/// <summary>
 	/// Hidden-table values the loads and the memory tools read: record offsets and keys.
 	/// </summary>
-	internal static class ConfigValues { internal static byte ByteValue09; internal static short ShortValue05; }
-	internal static class ShortTable { internal static short ShortValue02; internal static short ShortValue31; }
-	internal static class ValueTable2 { internal static short ValueShort28; }
-	internal static class ShortTableOne { internal static short ShortValue01; }
-	internal static class ControlValues { internal static short ControlShort01; internal static short ControlShort08; }
+	internal static class ConfigValues { internal static byte ByteValue09; internal static short ShortValue05; internal static void LoadSecondaryValues() { } }
+	internal static class ShortTable { internal static short ShortValue02; internal static short ShortValue31; internal static void Initialize() { } }
+	internal static class ValueTable2 { internal static short ValueShort28; internal static void LoadValueSetA() { } }
+	internal static class ShortTableOne { internal static short ShortValue01; internal static void LoadSecondBatch() { } }
+	internal static class ControlValues { internal static short ControlShort01; internal static short ControlShort08; internal static void LoadControlValues() { } }
 	internal static class TailByteValues { internal static byte TailByte02; }
 
 	/// <summary>

@@ -4,7 +4,8 @@
  * opens it for reading and writing, records its module details (base address, end, version text,
  * file name) in a ModuleInfo and attaches it through Attach, the one place where a game is handed
  * to MemoryAccess. Level and ConfigPath hold the loaded save game's number and file, set by the
- * load; BuildDate reads the game's current date from memory, at DatePath, each time it is asked.
+ * load; once attached, Install chooses the data source the load reads through. BuildDate reads
+ * the game's current date from memory, at DatePath, each time it is asked.
  */
 using System;
 using System.Diagnostics;
@@ -81,6 +82,17 @@ namespace App2
         internal void Install(SwitchState mode, string path, CurrencyLoader loader, bool reload)
         {
             session = new GameSession(AttachGame() ? SwitchState.On : SwitchState.Off, mode);
+            if (session.GetState() == SwitchState.On) ChooseDataSource(MemoryAccess.CurrentModule, mode);
+        }
+
+        /// <summary>
+        /// The versioned data source becomes the load's source when it applies to the attached
+        /// module in this mode; its defaults are built from the module's base address.
+        /// </summary>
+        internal void ChooseDataSource(ModuleInfo module, SwitchState mode)
+        {
+            IDataSource source = new ResourceRewriter();
+            if (source.TryApply(module, mode)) DataSource = source;
         }
 
         /// <summary>

@@ -18,6 +18,7 @@ namespace App2
         internal static byte ByteValue2;
         internal static byte ByteValue3;
         internal static byte ByteValue4;
+        internal static void Initialize() { }
     }
     internal static class ConfigValues3
     {
@@ -32,6 +33,7 @@ namespace App2
         internal static byte ConfigInt01;
         internal static byte ConfigInt02;
         internal static byte ConfigShort01;
+        internal static void LoadConfigValues() { }
     }
     internal sealed class YewHolder2
     {
