@@ -1,8 +1,8 @@
 /*
  * Small members that the database load (GameDatabase, RosterLoader, TimedLookup) and the memory
- * tools (FmMemoryScanner) call by name: the load's log states and stages, its error, the pairs and
- * group summaries of the squad walk, and the slots and getters around them. Each getter passes
- * straight through to the member its name implies; a slot holds a value.
+ * tools (FmMemoryScanner) call by name: the load's stages, the pairs and group summaries of the
+ * squad walk, and the slots and getters around them. Each getter passes straight through to the
+ * member its name implies; a slot holds a value.
  */
 using System;
 using System.Collections.Generic;
@@ -12,32 +12,11 @@ using FMRTE_Framework.GameObjects;
 namespace App2
 {
 	/// <summary>
-	/// What a load log line reports. Inactive and Active are the two states XCalendar.cs declares
-	/// (that file repeats this enum with the first two only); Started and Completed mark the start
-	/// and end of one list's build.
-	/// </summary>
-	internal enum ActivityState
-	{
-		Inactive,
-		Active,
-		Started,
-		Completed
-	}
-
-	/// <summary>
 	/// The stage the database load is at, read from and set to table values.
 	/// </summary>
 	internal enum StageKind
 	{
 		None = 0
-	}
-
-	/// <summary>
-	/// A load failure whose message is shown to the user.
-	/// </summary>
-	internal sealed class TypedException : Exception
-	{
-		internal TypedException(string message) : base(message) { }
 	}
 
 	/// <summary>
@@ -203,7 +182,7 @@ namespace App2
 		internal static Club Resolve(uint address) => new Club(address);
 	}
 
-	internal static class ServiceHolder134
+	internal sealed partial class ServiceHolder134
 	{
 		internal static Gamer Get(uint address) => new Gamer(address);
 	}
@@ -349,7 +328,7 @@ namespace App2
 		internal static int GetId(MediaSource media) => media.ID;
 	}
 
-	internal static class ServiceHolder90
+	internal sealed partial class ServiceHolder90
 	{
 		internal static int Invoke(Injury injury) => injury.ID;
 		internal static int GetId(Injury injury) => injury.ID;

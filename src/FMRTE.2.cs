@@ -75,12 +75,12 @@ namespace App2 {
     }
     /// <summary>
     /// The values are fixed at 0, 1 and 2. An unassigned field of this type, or
-    /// default(RegistrationState), is First because First is 0. Casting an int such as 3 still
+    /// default(RegistrationState), is Unknown because Unknown is 0. Casting an int such as 3 still
     /// succeeds but yields a value with no name, and Enum.IsDefined reports false for it.
     /// </summary>
     internal enum RegistrationState {
-        First = 0,
-        Second = 1,
+        Unknown = 0,
+        CountryLoad = 1,
         Third = 2,
     }
     /// <summary>
@@ -348,7 +348,7 @@ namespace App2 {
     internal sealed class ServiceHolder89 {
         protected internal static readonly ServiceHolder89 Instance;
     }
-    internal sealed class ServiceHolder90 {
+    internal sealed partial class ServiceHolder90 {
         protected internal static readonly ServiceHolder90 Instance;
     }
     internal sealed class ServiceHolder91 {
@@ -493,10 +493,10 @@ namespace App2 {
     internal sealed class ServiceHolder132 {
         internal static readonly ServiceHolder132 Shared;
     }
-    internal sealed class ServiceHolder133 {
+    internal sealed partial class ServiceHolder133 {
         internal static readonly ServiceHolder133 Shared;
     }
-    internal sealed class ServiceHolder134 {
+    internal sealed partial class ServiceHolder134 {
         internal static readonly ServiceHolder134 Shared;
     }
     internal sealed class ServiceHolder135 {
@@ -511,7 +511,7 @@ namespace App2 {
     internal sealed class ServiceHolder138 {
         protected internal static readonly ServiceHolder138 Instance;
     }
-    internal sealed class ServiceHolder139 {
+    internal sealed partial class ServiceHolder139 {
         protected internal static readonly ServiceHolder139 Instance;
     }
     internal sealed class ServiceHolder140 {

@@ -280,11 +280,6 @@ namespace App2
 		internal static string Value;
 	}
 
-	internal sealed class CatalogHolder
-	{
-		internal static global::App2.TableHeader Value;
-	}
-
 	internal static class SpinLockResetter
 	{
 		internal static void ResetSpinLock(ref System.Threading.SpinLock spinlock) => spinlock = new System.Threading.SpinLock();
@@ -327,19 +322,6 @@ namespace App2
 	{
 		internal static bool Apply(MemoryScanner scanner) => scanner.LogErrors;
 		internal static bool Invoke(MemoryScanner scanner) => scanner.LogErrors;
-	}
-
-	// SlotKind repeats the one in FMRTE.2.cs, which is not yet in the build; one copy goes when
-	// that file comes in.
-	internal enum SlotKind {
-		Alpha = 0,
-		Beta = 1,
-		Gamma = 2,
-		Delta = 3,
-		Epsilon = 4,
-		Zeta = 5,
-		Eta = 6,
-		Theta = 7,
 	}
 
 	internal static class StatusSourceListHolder

@@ -38,12 +38,6 @@ namespace App2
         // The team an assigner starts from before one is read; never set.
         internal static Team CurrentTeam;
     }
-    // ClubHolder3 repeats the one in XCalendar.cs, which is not yet in the build; one copy goes
-    // when that file comes in.
-    internal sealed class ClubHolder3
-    {
-        internal static Club Item;
-    }
     internal sealed class JadeSlot
     {
         internal static Team cefe06c18297b69e4778931c3a18900a9(Staff staff) => staff.Team;
@@ -177,7 +171,7 @@ namespace App2
     {
         internal static JobType Invoke(Contract contract) => contract.Job;
     }
-    internal sealed class ServiceHolder133
+    internal sealed partial class ServiceHolder133
     {
         internal static void Execute(System.Windows.Markup.IComponentConnector page) => page.InitializeComponent();
     }

@@ -3,7 +3,8 @@
  * paths, and the small members it calls by name on the data source and its entity. Like the other
  * value tables their values come from the hidden tables; no caller names the keys these loaders
  * reread, so each loader rereads nothing and its fields keep their starting value (0). The
- * getters and setters pass straight through to the member their name implies.
+ * getters and setters pass straight through to the member their name implies; so do the writers
+ * through which the version exceptions (FMStackTrace.cs) store their details.
  */
 using System.Collections.Generic;
 
@@ -82,5 +83,20 @@ namespace App2
 	internal static class SharedHolder03
 	{
 		internal static void Invoke(ObjectLayout layout, int signature) => layout.ObjectVTableSignrature = signature;
+	}
+
+	internal static class WillowCache
+	{
+		internal static void Write(VersionDetailException exception, string version) => exception.FMVersion = version;
+	}
+
+	internal static class Sentinel011
+	{
+		internal static void Write(VersionDetailException exception, IStatusSource version) => exception.BaseGenericVersion = version;
+	}
+
+	internal static class Marker107
+	{
+		internal static void Write(FileFormatVersionException exception, IDataSource version) => exception.FMVersion = version;
 	}
 }

@@ -2,7 +2,7 @@
  * Declares sealed classes that each expose one static field, letting any code in the assembly
  * store and later read back one club, standing, contract, transfer, agent, backup, tree item,
  * button or list. All these fields start null, and nothing here sets or clears them. Also defines
- * a two-value activity state and a struct shaped like the native window-class record.
+ * an activity state and a struct shaped like the native window-class record.
  */
 using System;
 using System.Collections.Generic;
@@ -29,7 +29,9 @@ namespace App2
     internal enum ActivityState
     {
         Inactive,
-        Active
+        Active,
+        Started,
+        Completed
     }
     internal sealed class TacticFamiliarityArrayHolder
     {

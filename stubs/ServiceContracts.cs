@@ -1,0 +1,15 @@
+/*
+ * Stand-in for the online service's data contracts (the service is not had here; its server's
+ * stand-in is OnlineService.cs). Only the contract types that slots in the build name, with no
+ * members, since nothing in the build reads one.
+ */
+namespace FMRTEService
+{
+	internal sealed class ServiceContractBonus
+	{
+	}
+
+	internal sealed class ServiceTacticFamiliarity
+	{
+	}
+}
