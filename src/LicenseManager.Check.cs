@@ -287,13 +287,6 @@ namespace App2
         internal static readonly OnyxHolder Fallback;
     }
 
-    // ServiceHolder74 repeats the one in FMRTE.2.cs, which is not yet in the build; this copy goes
-    // when that file comes in.
-    internal sealed class ServiceHolder74
-    {
-        internal static readonly ServiceHolder74 Value;
-    }
-
     internal sealed class StaticHolder93
     {
         internal static readonly StaticHolder93 Sentinel;
