@@ -1,8 +1,8 @@
 /*
  * Small members that the database load (GameDatabase, RosterLoader, TimedLookup) and the memory
- * tools (FmMemoryScanner) call by name: the load's log states and stages, its error, the pairs and
- * group summaries of the squad walk, and the slots and getters around them. Each getter passes
- * straight through to the member its name implies; a slot holds a value.
+ * tools (FmMemoryScanner) call by name: the load's stages, the pairs and group summaries of the
+ * squad walk, and the slots and getters around them. Each getter passes straight through to the
+ * member its name implies; a slot holds a value.
  */
 using System;
 using System.Collections.Generic;
@@ -12,32 +12,11 @@ using FMRTE_Framework.GameObjects;
 namespace App2
 {
 	/// <summary>
-	/// What a load log line reports. Inactive and Active are the two states XCalendar.cs declares
-	/// (that file repeats this enum with the first two only); Started and Completed mark the start
-	/// and end of one list's build.
-	/// </summary>
-	internal enum ActivityState
-	{
-		Inactive,
-		Active,
-		Started,
-		Completed
-	}
-
-	/// <summary>
 	/// The stage the database load is at, read from and set to table values.
 	/// </summary>
 	internal enum StageKind
 	{
 		None = 0
-	}
-
-	/// <summary>
-	/// A load failure whose message is shown to the user.
-	/// </summary>
-	internal sealed class TypedException : Exception
-	{
-		internal TypedException(string message) : base(message) { }
 	}
 
 	/// <summary>
@@ -205,7 +184,7 @@ namespace App2
 		internal static Club Invoke(uint address) => new Club(address);
 	}
 
-	internal static class ServiceHolder134
+	internal sealed partial class ServiceHolder134
 	{
 		internal static Gamer Get(uint address) => new Gamer(address);
 	}
@@ -351,7 +330,7 @@ namespace App2
 		internal static int GetId(MediaSource media) => media.ID;
 	}
 
-	internal static class ServiceHolder90
+	internal sealed partial class ServiceHolder90
 	{
 		internal static int Invoke(Injury injury) => injury.ID;
 		internal static int GetId(Injury injury) => injury.ID;
@@ -464,11 +443,11 @@ namespace App2
 	/// <summary>
 	/// Hidden-table values the loads and the memory tools read: record offsets and keys.
 	/// </summary>
-	internal static class ConfigValues { internal static byte ByteValue09; internal static short ShortValue05; }
-	internal static class ShortTable { internal static short ShortValue02; internal static short ShortValue31; }
-	internal static class ValueTable2 { internal static short ValueShort28; }
-	internal static class ShortTableOne { internal static short ShortValue01; }
-	internal static class ControlValues { internal static short ControlShort01; internal static short ControlShort08; }
+	internal static class ConfigValues { internal static byte ByteValue09; internal static short ShortValue05; internal static void LoadSecondaryValues() { } }
+	internal static class ShortTable { internal static short ShortValue02; internal static short ShortValue31; internal static void Initialize() { } }
+	internal static class ValueTable2 { internal static short ValueShort28; internal static void LoadValueSetA() { } }
+	internal static class ShortTableOne { internal static short ShortValue01; internal static void LoadSecondBatch() { } }
+	internal static class ControlValues { internal static short ControlShort01; internal static short ControlShort08; internal static void LoadControlValues() { } }
 	internal static class TailByteValues { internal static byte TailByte02; }
 
 	/// <summary>
