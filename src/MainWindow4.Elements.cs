@@ -81,6 +81,55 @@ namespace App2
 
         private bool componentLoaded;
 
+        // The window's own state, as its parts set and read it: the tab style and rating brushes
+        // the theme gives (ApplyTheme), the report tab kept for reuse, the opened file pages, the
+        // favourites menus and manager, the staff context menu, the search and start-up workers,
+        // the game session, the backups, the build text, the last status message and the flags
+        // that the start and a league selection set.
+        internal System.Windows.Style tabStyle;
+        internal System.Windows.Media.SolidColorBrush ProfileColors_low_attribute;
+        internal System.Windows.Media.SolidColorBrush ProfileColors_normal_attribute;
+        internal System.Windows.Media.SolidColorBrush ProfileColors_good_attribute;
+        internal System.Windows.Media.SolidColorBrush ProfileColors_excellent_attribute;
+        internal System.Windows.Media.SolidColorBrush ProfileColors_special_attribute;
+        internal System.Windows.Media.SolidColorBrush Colors_Scout_VeryLowRating;
+        internal System.Windows.Media.SolidColorBrush Colors_Scout_LowRating;
+        internal System.Windows.Media.SolidColorBrush Colors_Scout_NormalRating;
+        internal System.Windows.Media.SolidColorBrush Colors_Scout_GoodRating;
+        internal System.Windows.Media.SolidColorBrush Colors_Scout_VeryGoodRating;
+        internal System.Windows.Media.SolidColorBrush Colors_Scout_ExcellentRating;
+        private IconTabItem activeTab;
+        private System.Collections.Generic.List<PageBase> fileItems;
+        private System.Windows.Controls.MenuItem playerFavoritesMenu;
+        private System.Windows.Controls.MenuItem staffFavoritesMenu;
+        private System.Windows.Controls.MenuItem clubFavoritesMenu;
+        private System.Windows.Controls.MenuItem nationFavoritesMenu;
+        private FMRTE_Core.Managers.FavoritesManager favoritesManager;
+        private System.Windows.Controls.ContextMenu staffContextMenu;
+        private System.Windows.Controls.MenuItem swapNationalJobMenuItem;
+        private System.Windows.Controls.MenuItem swapClubJobMenuItem;
+        private System.ComponentModel.BackgroundWorker clubsWorker;
+        private System.ComponentModel.BackgroundWorker playersWorker;
+        private System.ComponentModel.BackgroundWorker staffWorker;
+        private System.ComponentModel.BackgroundWorker citiesWorker;
+        private System.ComponentModel.BackgroundWorker nationsWorker;
+        private System.ComponentModel.BackgroundWorker competitionsWorker;
+        private System.ComponentModel.BackgroundWorker leagueWorker;
+        private System.ComponentModel.BackgroundWorker injuriesWorker;
+        private System.ComponentModel.BackgroundWorker officialsWorker;
+        private System.ComponentModel.BackgroundWorker fixtureWorker;
+        private System.ComponentModel.BackgroundWorker agentsWorker;
+        private System.ComponentModel.BackgroundWorker awardsWorker;
+        private System.ComponentModel.BackgroundWorker exportWorker;
+        private System.ComponentModel.BackgroundWorker startupNoticesWorker;
+        private System.ComponentModel.BackgroundWorker fmrteUpdateWorker;
+        private GameEnvironment fmDataContext;
+        private FMRTE_Framework.BackupManager.BackupManager backupManager;
+        private string buildV;
+        private string lastMessage;
+        private bool transparencyRequested;
+        private bool isPlayerMode;
+
         private static MainWindow4 instance;
 
         internal static MainWindow4 GetInstance()
