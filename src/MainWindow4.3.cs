@@ -282,5 +282,83 @@ namespace App2
             if (BaseObjectEqualityComparer.AreSameBaseObject(nationality, BaseObjectHolder.Value))
                 OpenEntity(nationality, false, "");
         }
-    }
+    
+        /// <summary>
+        /// Opens a record in a tab of its own: the builder for the record's kind adds the tab, which
+        /// is then selected. With compact set, a staff member gets the shorter staff view. A kind
+        /// without a builder (a club) opens nothing.
+        /// </summary>
+        private void OpenEntity(object entity, bool compact, string section)
+        {
+            int count = MainTabs.Items.Count;
+            if (entity is PlayerStaff) BuildPlayerStaffTabs(entity);
+            else if (entity is Player) BuildPlayerTabs(entity);
+            else if (entity is Staff) { if (compact) BuildCompactStaffTabs(entity); else BuildStaffTabs(entity); }
+            else if (entity is Nation) BuildNationTabs(entity);
+            else if (entity is Stadium) BuildStadiumTab(entity);
+            else if (entity is Injury) BuildInjuryTab(entity);
+            else if (entity is LocalRegion) BuildLocalRegionTab(entity);
+            else if (entity is Weather) BuildWeatherTab(entity);
+            else if (entity is Award) BuildAwardTab(entity);
+            else if (entity is MediaSource) BuildMediaSourcesTab(entity);
+            else if (entity is City) BuildCityTab(entity);
+            else if (entity is Agent) BuildStaffTab(entity);
+            else if (entity is Official) BuildOfficialTab(entity);
+            if (MainTabs.Items.Count > count)
+                MainTabs.SelectedIndex = MainTabs.Items.Count - 1;
+        }
+
+        /// <summary>
+        /// The start-up notices: the confirm dialog the configuration asks for is queued on the
+        /// application's dispatcher.
+        /// </summary>
+        private void worker_StartupNotices_DoWork(object sender, DoWorkEventArgs e)
+        {
+            ScheduleDispatcherCallback();
+        }
+
+        /// <summary>
+        /// Shows the running build, as Window_Loaded read it, in the footer.
+        /// </summary>
+        private void UpdateVersionInfo()
+        {
+            footerLabel.Content = buildV;
+        }
+
+        /// <summary>
+        /// On closing: the search workers still running are asked to stop, and the pages the window
+        /// opened let go of their records.
+        /// </summary>
+        private void ReleaseResources()
+        {
+            foreach (BackgroundWorker worker in new[] { clubsWorker, playersWorker, staffWorker, citiesWorker, nationsWorker, competitionsWorker, leagueWorker, injuriesWorker, officialsWorker, fixtureWorker, agentsWorker, awardsWorker, exportWorker })
+            {
+                if (worker != null && worker.IsBusy)
+                    worker.CancelAsync();
+            }
+            if (fileItems != null)
+            {
+                foreach (PageBase page in fileItems)
+                    page.ReleaseResources();
+                fileItems.Clear();
+            }
+        }
+
+        /// <summary>
+        /// The window's own keys: Ctrl+S saves the page shown, F5 reads it again from the game.
+        /// </summary>
+        private void Window_PreviewKeyDown(object sender, System.Windows.Input.KeyEventArgs e)
+        {
+            if (e.Key == System.Windows.Input.Key.S && System.Windows.Input.Keyboard.Modifiers == System.Windows.Input.ModifierKeys.Control)
+            {
+                btnSave_Click(sender, e);
+                e.Handled = true;
+            }
+            else if (e.Key == System.Windows.Input.Key.F5)
+            {
+                btnRefresh_Click(sender, e);
+                e.Handled = true;
+            }
+        }
+}
 }

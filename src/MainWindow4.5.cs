@@ -361,5 +361,67 @@ namespace App2
                 LogError(exc, StringTable.Get(76672));
             }
         }
-    }
+    
+        /// <summary>
+        /// Reads the page shown, found through the selected tab at each level of nested tabs, again
+        /// from the game's memory.
+        /// </summary>
+        private void btnRefresh_Click(object sender, RoutedEventArgs e)
+        {
+            object content = MainTabs;
+            while (content is TabControl tabs)
+            {
+                content = (tabs.SelectedItem as TabItem)?.Content;
+            }
+            if (content is PageBase page)
+            {
+                page.OnLoaded();
+            }
+        }
+
+        private void btnLoadGame_Click(object sender, RoutedEventArgs e)
+        {
+            ReloadView();
+        }
+
+        private void btnCurrentScreen_Click(object sender, RoutedEventArgs e)
+        {
+            ShowCurrentView();
+        }
+
+        /// <summary>
+        /// Empties the window and loads the game's records again off the window's thread
+        /// (RunLoadOperation), which ends with OnLoadCompleted.
+        /// </summary>
+        private void ReloadView()
+        {
+            ResetState();
+            ThreadPool.QueueUserWorkItem(new WaitCallback(RunLoadOperation));
+        }
+
+        /// <summary>
+        /// Whether the process with the id is in the state asked: still running (true) or ended.
+        /// </summary>
+        private static bool CheckProcess(int id, bool running)
+        {
+            try
+            {
+                return Process.GetProcessById(id).HasExited != running;
+            }
+            catch (ArgumentException)
+            {
+                return !running;
+            }
+        }
+
+        /// <summary>
+        /// After the actions window saved its changes: the actions are registered again and the
+        /// staff menu, which lists them, is rebuilt.
+        /// </summary>
+        private void OnActionsChanged()
+        {
+            RegisterActions();
+            BuildContextMenu();
+        }
+}
 }

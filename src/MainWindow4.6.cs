@@ -328,5 +328,16 @@ namespace App2
         }
 
         #endregion
-    }
+    
+        /// <summary>
+        /// Once the records are loaded, the background refresh of the loaded data starts
+        /// (worker_dataUpdate_DoWork).
+        /// </summary>
+        private void OnLoadCompleted()
+        {
+            System.ComponentModel.BackgroundWorker dataUpdateWorker = new System.ComponentModel.BackgroundWorker();
+            dataUpdateWorker.DoWork += new System.ComponentModel.DoWorkEventHandler(worker_dataUpdate_DoWork);
+            dataUpdateWorker.RunWorkerAsync();
+        }
+}
 }

@@ -289,5 +289,74 @@ namespace App2
 			{
 			}
 		}
-	}
+	
+		/// <summary>
+		/// The employer half of the detail panel: the club's name under the person.
+		/// </summary>
+		private void ShowClubInfo(FMRTE_Framework.GameObjects.Club club)
+		{
+			this.footerLabel.Content = club.Name;
+			this.statusPanel.Visibility = Visibility.Visible;
+		}
+
+		/// <summary>
+		/// The nation half of the detail panel, for a person without a club and for a nation
+		/// itself: the nation's name under the person.
+		/// </summary>
+		private void ShowNationInfo(FMRTE_Framework.GameObjects.Nation nation)
+		{
+			this.footerLabel.Content = nation.Name;
+			this.statusPanel.Visibility = Visibility.Visible;
+		}
+
+		/// <summary>
+		/// A tab selected at any level of the main tabs: a tab that names its page by type gets
+		/// the page made on its first showing, with the record's Id from the tab's Tag in the
+		/// page's Tag, which its load reads; down the nested tabs the selected ones get theirs the
+		/// same way. A main tab's record then fills the detail panel.
+		/// </summary>
+		private void mainTabControl_SelectionChanged(object sender, SelectionChangedEventArgs e)
+		{
+			if (!(e.OriginalSource is TabControl))
+				return;
+			TabControl tabs = (TabControl)e.OriginalSource;
+			while (tabs != null && tabs.SelectedItem is TabItem tab)
+			{
+				if (tab.Content is Type pageType)
+				{
+					FrameworkElement page = (FrameworkElement)Activator.CreateInstance(pageType);
+					page.Tag = tab.Tag;
+					tab.Content = page;
+					if (page is PageBase editorPage)
+						this.fileItems.Add(editorPage);
+				}
+				tabs = tab.Content as TabControl;
+			}
+			if (e.OriginalSource != this.MainTabs || !(this.MainTabs.SelectedItem is TabItem selected))
+				return;
+			if (selected.Tag is FMRTE_Framework.GameObjects.PlayerStaff) this.ShowPlayerStaffDetails(selected);
+			else if (selected.Tag is FMRTE_Framework.GameObjects.Player) this.ShowPlayerDetails(selected);
+			else if (selected.Tag is FMRTE_Framework.GameObjects.Gamer) this.ShowGamerDetails(selected);
+			else if (selected.Tag is FMRTE_Framework.GameObjects.Staff) this.ShowStaffDetails(selected);
+			else if (selected.Tag is FMRTE_Framework.GameObjects.Agent) this.ShowAgentDetails(selected);
+			else if (selected.Tag is FMRTE_Framework.GameObjects.League) this.ShowLeagueDetails(selected);
+			else if (selected.Tag is FMRTE_Framework.GameObjects.Nation) this.ShowNationDetails(selected);
+		}
+
+		/// <summary>
+		/// SelectButton opens the record its Tag holds (the person's nation, or the agent's).
+		/// </summary>
+		private void lblNation_Click(object sender, RoutedEventArgs e)
+		{
+			this.OpenEntity(this.SelectButton.Tag, false, "");
+		}
+
+		/// <summary>
+		/// ManageButton opens the record its Tag holds (the employer).
+		/// </summary>
+		private void lblClub_Click(object sender, RoutedEventArgs e)
+		{
+			this.OpenEntity(this.ManageButton.Tag, false, "");
+		}
+}
 }

@@ -125,7 +125,7 @@ namespace App2
         private System.ComponentModel.BackgroundWorker fmrteUpdateWorker;
         private GameEnvironment fmDataContext;
         private FMRTE_Framework.BackupManager.BackupManager backupManager;
-        private string buildV;
+        private static string buildV;
         private string lastMessage;
         private bool transparencyRequested;
         private bool isPlayerMode;

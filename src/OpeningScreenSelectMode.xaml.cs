@@ -136,7 +136,7 @@ namespace App2
             /// </summary>
             internal object ShowEditDialog(object state)
             {
-                MainWindow4.GetInstance().Reset();
+                MainWindow4.GetInstance().ResetState();
                 GameDatabase.LoadState = (StageKind)IntConstants.Get(118411);
                 ConfirmDialog dialog = new ConfirmDialog();
                 ClubKitsLoader.Invoke(dialog, StringTable.Get(187340));
