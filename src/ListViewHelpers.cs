@@ -249,8 +249,8 @@ namespace App2
 
         /// <summary>
         /// Plain visible properties are added as name strings. A property whose type derives from
-        /// BaseNationality is added as a nested List&lt;object&gt; of "name.child" strings instead.
-        /// Children that derive from BaseNationality themselves are skipped, so grouping goes one
+        /// BaseObject is added as a nested List&lt;object&gt; of "name.child" strings instead.
+        /// Children that derive from BaseObject themselves are skipped, so grouping goes one
         /// level deep, and empty groups are dropped.
         /// </summary>
         internal static List<object> CollectPropertyValues(Type t, Type[] propertiesToRemove = null, bool parentOnly = false, string parentName = "")
@@ -273,14 +273,14 @@ namespace App2
                 var preProps = GetPropertyValuesRemoveUnwanted(prop.PropertyType, propertiesToRemove);
                 List<object> hasChild = new List<object>();
 
-                if (type.IsSubclassOf(typeof(BaseNationality)))
+                if (type.IsSubclassOf(typeof(BaseObject)))
                 {
 
                     foreach (PropertyInfo childProp in preProps)
                     {
                         if (parentOnly == true && childProp.PropertyType.IsClass == false) continue;
                         if (IsPropertyValueVisible(childProp) == false) continue;
-                        if (childProp.PropertyType.IsSubclassOf(typeof(BaseNationality))) continue;
+                        if (childProp.PropertyType.IsSubclassOf(typeof(BaseObject))) continue;
 
                         hasChild.Add(name + "." + ResolveName(childProp));
                     }
@@ -329,13 +329,13 @@ namespace App2
             foreach (ShowInGUI att in attributes)
             {
                 // An explicit ShowInGUI attribute with Visable false hides the property even if it
-                // is a BaseNationality subtype.
+                // is a BaseObject subtype.
                 if (att.Visable == false) return false;
             }
 
-            // BaseNationality subtypes count as visible even when read-only. Any other property
+            // BaseObject subtypes count as visible even when read-only. Any other property
             // must have both a getter and a setter and must not contain "Get" in its name.
-            if (prop.PropertyType.IsSubclassOf(typeof(BaseNationality))) return true;
+            if (prop.PropertyType.IsSubclassOf(typeof(BaseObject))) return true;
 
             if (prop.CanWrite == false || prop.CanRead == false || prop.Name.Contains("Get")) return false;
 

@@ -9,4 +9,61 @@ namespace FMRTE.Extensions
 
 namespace App2
 {
+	/// <summary>
+	/// The kinds a favourite is filed under (FavoriteItem.Type), which the favourites menus sort
+	/// by; the manager compares them ignoring case.
+	/// </summary>
+	internal static class FavoriteType
+	{
+		internal const string PLAYER = "Player";
+		internal const string STAFF = "Staff";
+		internal const string CLUB = "Club";
+		internal const string NATION = "Nation";
+	}
+
+	/// <summary>
+	/// A property's display name in the list views' column and filter choices.
+	/// </summary>
+	[System.AttributeUsage(System.AttributeTargets.Property)]
+	internal sealed class InternationalizedNameAttribute : System.Attribute
+	{
+		internal string Name;
+
+		internal InternationalizedNameAttribute(string name)
+		{
+			Name = name;
+		}
+	}
+
+	/// <summary>
+	/// Whether a property is offered in the list views' column and filter choices.
+	/// </summary>
+	[System.AttributeUsage(System.AttributeTargets.Property)]
+	internal sealed class ShowInGUI : System.Attribute
+	{
+		internal bool Visable;
+
+		internal ShowInGUI(bool visable)
+		{
+			Visable = visable;
+		}
+	}
+
+	/// <summary>
+	/// Sorts a list view's items by an ordering text ("Name" or "Name DESC") through Dynamic LINQ.
+	/// </summary>
+	internal static class ItemsFilterApplier
+	{
+		internal static System.Linq.IQueryable OrderBy(System.Linq.IQueryable source, string ordering, params object[] values) => System.Linq.Dynamic.Core.DynamicQueryableExtensions.OrderBy(source, ordering, values);
+
+		internal static System.Linq.IQueryable c0c7f57e8a6cdfabc734a74d0cf00ef64(System.Linq.IQueryable source, string ordering, params object[] values) => OrderBy(source, ordering, values);
+	}
+
+	/// <summary>
+	/// The values a sort's ordering text may refer to; the list views' sorts pass none.
+	/// </summary>
+	internal static class ArrayHolder
+	{
+		internal static object[] Current = new object[0];
+	}
 }
