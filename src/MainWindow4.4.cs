@@ -35,29 +35,29 @@ namespace App2
             try
             {
                 //they start off hidden until their content is set
-                playerFavoritesMenu.Visibility = (Visibility)(byte)IntConstants.Get(75816);
+                playerFavoritesMenu.Visibility = (System.Windows.Visibility)(byte)IntConstants.Get(75816);
                 // Each constant is cast through byte because Visibility is a byte-backed enum in
                 // WPF.
-                staffFavoritesMenu.Visibility = (Visibility)(byte)IntConstants.Get(75820);
-                clubFavoritesMenu.Visibility = (Visibility)(byte)IntConstants.Get(75824);
-                nationFavoritesMenu.Visibility = (Visibility)(byte)IntConstants.Get(75828);
+                staffFavoritesMenu.Visibility = (System.Windows.Visibility)(byte)IntConstants.Get(75820);
+                clubFavoritesMenu.Visibility = (System.Windows.Visibility)(byte)IntConstants.Get(75824);
+                nationFavoritesMenu.Visibility = (System.Windows.Visibility)(byte)IntConstants.Get(75828);
 
                 //once a menu has some items, its visibility changes
                 if (playerFavoritesMenu != null && playerFavoritesMenu.Items.Count > IntConstants.Get(75832))
                 {
-                    playerFavoritesMenu.Visibility = (Visibility)(byte)IntConstants.Get(75840);
+                    playerFavoritesMenu.Visibility = (System.Windows.Visibility)(byte)IntConstants.Get(75840);
                 }
                 if (staffFavoritesMenu != null && staffFavoritesMenu.Items.Count > IntConstants.Get(75844))
                 {
-                    staffFavoritesMenu.Visibility = (Visibility)(byte)IntConstants.Get(75852);
+                    staffFavoritesMenu.Visibility = (System.Windows.Visibility)(byte)IntConstants.Get(75852);
                 }
                 if (clubFavoritesMenu != null && clubFavoritesMenu.Items.Count > IntConstants.Get(75856))
                 {
-                    clubFavoritesMenu.Visibility = (Visibility)(byte)IntConstants.Get(75864);
+                    clubFavoritesMenu.Visibility = (System.Windows.Visibility)(byte)IntConstants.Get(75864);
                 }
                 if (nationFavoritesMenu != null && nationFavoritesMenu.Items.Count > IntConstants.Get(75868))
                 {
-                    nationFavoritesMenu.Visibility = (Visibility)(byte)IntConstants.Get(75876);
+                    nationFavoritesMenu.Visibility = (System.Windows.Visibility)(byte)IntConstants.Get(75876);
                 }
             }
             catch (Exception exception)

@@ -202,7 +202,7 @@ namespace App2
             TertiaryLabel.Content = msg;
             // The label's visibility comes from a constant cast to Visibility and is set after the
             // text.
-            TertiaryLabel.Visibility = (Visibility)IntConstants.Get(77100);
+            TertiaryLabel.Visibility = (System.Windows.Visibility)IntConstants.Get(77100);
         }
 
         #endregion

@@ -34,7 +34,7 @@ namespace App2
 				if (flag)
 				{
 					this.PhotoImage.Source = App2.ImageCache.Image;
-					this.PhotoImage.Visibility = Visibility.Hidden;
+					this.PhotoImage.Visibility = System.Windows.Visibility.Hidden;
 				}
 				else
 				{
@@ -54,7 +54,7 @@ namespace App2
 					// picture.
 					this.PhotoImage.Source = App2.ImageCache.Image;
 					this.PhotoImage.Source = bitmap;
-					this.PhotoImage.Visibility = Visibility.Visible;
+					this.PhotoImage.Visibility = System.Windows.Visibility.Visible;
 				}
 			}
 			catch (Exception)
@@ -136,8 +136,8 @@ namespace App2
 				this.LoadPhoto(ConstantHolder029.Invoke(StateHolderSixtyThree.Invoke(playerStaff)));
 				// This runs after LoadPhoto, so the image ends up visible even when LoadPhoto hid
 				// it for a low id.
-				this.PhotoImage.Visibility = Visibility.Visible;
-				this.DetailsGrid.Visibility = Visibility.Visible;
+				this.PhotoImage.Visibility = System.Windows.Visibility.Visible;
+				this.DetailsGrid.Visibility = System.Windows.Visibility.Visible;
 			}
 			catch (Exception)
 			{
@@ -211,8 +211,8 @@ namespace App2
 				this.SelectButton.Tag = StateHolderSixtyThree.Invoke(player);
 				this.PhotoImage.Source = App2.ImageCache.Image;
 				this.LoadPhoto(ConstantHolder029.Invoke(StateHolderSixtyThree.Invoke(player)));
-				this.PhotoImage.Visibility = Visibility.Visible;
-				this.DetailsGrid.Visibility = Visibility.Visible;
+				this.PhotoImage.Visibility = System.Windows.Visibility.Visible;
+				this.DetailsGrid.Visibility = System.Windows.Visibility.Visible;
 			}
 			catch (Exception)
 			{
@@ -282,8 +282,8 @@ namespace App2
 				// LoadPhoto is given the id from ConstantHolder029 for the same object that
 				// SelectButton holds, so the picture follows that object and not the employer.
 				this.LoadPhoto(ConstantHolder029.Invoke(StateHolderSixtyThree.Invoke(staff)));
-				this.PhotoImage.Visibility = Visibility.Visible;
-				this.DetailsGrid.Visibility = Visibility.Visible;
+				this.PhotoImage.Visibility = System.Windows.Visibility.Visible;
+				this.DetailsGrid.Visibility = System.Windows.Visibility.Visible;
 			}
 			catch (Exception)
 			{
@@ -296,7 +296,7 @@ namespace App2
 		private void ShowClubInfo(FMRTE_Framework.GameObjects.Club club)
 		{
 			this.footerLabel.Content = club.Name;
-			this.statusPanel.Visibility = Visibility.Visible;
+			this.statusPanel.Visibility = System.Windows.Visibility.Visible;
 		}
 
 		/// <summary>
@@ -306,7 +306,7 @@ namespace App2
 		private void ShowNationInfo(FMRTE_Framework.GameObjects.Nation nation)
 		{
 			this.footerLabel.Content = nation.Name;
-			this.statusPanel.Visibility = Visibility.Visible;
+			this.statusPanel.Visibility = System.Windows.Visibility.Visible;
 		}
 
 		/// <summary>
