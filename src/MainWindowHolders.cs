@@ -66,4 +66,36 @@ namespace App2
 	{
 		internal static object[] Current = new object[0];
 	}
+
+	// The detail panel and the tab builders read these under Invoke and the obfuscated name as
+	// well as Get: a person's nation, a nation's name, a record's Id, a person's full name and a
+	// club's short name.
+	internal sealed partial class StateHolderSixtyThree
+	{
+		internal static FMRTE_Framework.GameObjects.Nation Invoke(FMRTE_Framework.GameObjects.Person person) => Get(person);
+		internal static FMRTE_Framework.GameObjects.Nation cefe06c18297b69e4778931c3a18900a9(FMRTE_Framework.GameObjects.Person person) => Get(person);
+	}
+
+	internal sealed partial class DualHolder06
+	{
+		internal static string Invoke(FMRTE_Framework.GameObjects.Nation nation) => Get(nation);
+		internal static string cefe06c18297b69e4778931c3a18900a9(FMRTE_Framework.GameObjects.Nation nation) => Get(nation);
+	}
+
+	internal sealed partial class ConstantHolder029
+	{
+		internal static int Invoke(FMRTE_Framework.GameObjects.BaseObject record) => Get(record);
+		internal static int cefe06c18297b69e4778931c3a18900a9(FMRTE_Framework.GameObjects.BaseObject record) => Get(record);
+	}
+
+	internal sealed partial class ServiceHolder94
+	{
+		internal static string Invoke(FMRTE_Framework.GameObjects.Person person) => person.Fullname;
+		internal static string cefe06c18297b69e4778931c3a18900a9(FMRTE_Framework.GameObjects.Person person) => person.Fullname;
+	}
+
+	internal sealed partial class ServiceHolder12
+	{
+		internal static string Invoke(FMRTE_Framework.GameObjects.Club club) => cefe06c18297b69e4778931c3a18900a9(club);
+	}
 }
