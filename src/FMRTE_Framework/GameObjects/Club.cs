@@ -11,7 +11,7 @@ using FMRTE_Framework.Memory;
 
 namespace FMRTE_Framework.GameObjects
 {
-    internal static class Club_SF
+    internal static partial class Club_SF
     {
         internal const uint Name = 0x08;
         internal const uint ShortName = 0x0C;
@@ -23,6 +23,8 @@ namespace FMRTE_Framework.GameObjects
         internal const uint UIDAffiliationType = 0x24;
         internal const uint Kits = 0x28;
         internal const uint KitCount = 0x2C;
+        internal const uint Affiliations = 0x30;
+        internal const uint AffiliationCount = 0x34;
     }
 
     internal static class Team_SF
@@ -37,6 +39,9 @@ namespace FMRTE_Framework.GameObjects
     {
         internal const uint KitType = 0x08;
         internal const uint Number = 0x09;
+        internal const uint PrimaryColour = 0x0C;
+        internal const uint PrimaryColour2 = 0x10;
+        internal const uint GkLineColour = 0x14;
     }
 
     internal static class ClubDebt_SF
@@ -52,6 +57,7 @@ namespace FMRTE_Framework.GameObjects
         internal const uint FooClub = 0x0C;
         internal const uint Percentage = 0x10;
         internal const uint TillDateOrEntry = 0x14;
+        internal const uint Participant = 0x18;
     }
 
     /// <summary>
@@ -69,7 +75,49 @@ namespace FMRTE_Framework.GameObjects
         }
     }
 
-    internal sealed class Club : BaseObject
+    /// <summary>
+    /// A record's list as read from the game, whose additions and removals can be written back:
+    /// the pointer array is rewritten from the list and the count beside it set to the list's.
+    /// </summary>
+    internal sealed class RecordLinks<T> : List<T> where T : BaseObject
+    {
+        private readonly uint arrayField;
+        private readonly uint countField;
+
+        internal RecordLinks(uint arrayField, uint countField, Func<uint, T> make) : base(RecordArray.Read(arrayField, countField, make))
+        {
+            this.arrayField = arrayField;
+            this.countField = countField;
+        }
+
+        /// <summary>
+        /// Adds item to the list and, when toGame is set, to the record's list in the game.
+        /// </summary>
+        public void Add(T item, bool toGame)
+        {
+            Add(item);
+            if (toGame)
+                WriteBack();
+        }
+
+        public new bool Remove(T item)
+        {
+            bool removed = base.Remove(item);
+            if (removed)
+                WriteBack();
+            return removed;
+        }
+
+        private void WriteBack()
+        {
+            uint array = FMRTE.GetGame().ReadUInt(arrayField);
+            for (int i = 0; i < Count; i++)
+                FMRTE.GetGame().WriteUInt(this[i].Address, array + 4 * (uint)i);
+            MemoryAccess.WriteInt32(Count, FlagSetFactory.CreateFlagSetFromUInt(countField));
+        }
+    }
+
+    internal sealed partial class Club : BaseObject
     {
         public Club(uint address) : base(address) { }
 
@@ -116,6 +164,8 @@ namespace FMRTE_Framework.GameObjects
         /// </summary>
         public override string ToString() => Name;
 
+        public RecordLinks<Affiliation> Affiliations => new RecordLinks<Affiliation>(address + Club_SF.Affiliations, address + Club_SF.AffiliationCount, a => new Affiliation(a));
+
         public List<KitAndColours> KitsAndColours => new List<KitAndColours>(RecordArray.Read(address + Club_SF.Kits, address + Club_SF.KitCount, k => new KitAndColours(k)));
     }
 
@@ -146,6 +196,15 @@ namespace FMRTE_Framework.GameObjects
         public KitTypes KitType => (KitTypes)MemoryAccess.ReadMemoryByte(FlagSetFactory.CreateFlagSetFromUInt(address + KitAndColours_SF.KitType));
 
         public byte Number => MemoryAccess.ReadMemoryByte(FlagSetFactory.CreateFlagSetFromUInt(address + KitAndColours_SF.Number));
+
+        /// <summary>
+        /// The kit's two main colours and its goalkeeper line colour, that the kit preview paints.
+        /// </summary>
+        public System.Windows.Media.Color PrimaryColour => RecordColour.Read(address + KitAndColours_SF.PrimaryColour);
+
+        public System.Windows.Media.Color PrimaryColour2 => RecordColour.Read(address + KitAndColours_SF.PrimaryColour2);
+
+        public System.Windows.Media.Color GkLineColour => RecordColour.Read(address + KitAndColours_SF.GkLineColour);
     }
 
     internal enum MoneyLoanedFrom : byte
@@ -190,6 +249,13 @@ namespace FMRTE_Framework.GameObjects
 
         public void setFooClub(Club club) => FMRTE.GetGame().WriteUInt(club.Address, address + WageContribution_SF.FooClub);
 
+        /// <summary>
+        /// The player whose wage the contribution pays.
+        /// </summary>
+        public Player getParticipant() => new Player(FMRTE.GetGame().ReadUInt(address + WageContribution_SF.Participant));
+
+        public void setParticipant(Player player) => FMRTE.GetGame().WriteUInt(player.Address, address + WageContribution_SF.Participant);
+
         public int getPercentage() => FMRTE.GetGame().ReadInt(address + WageContribution_SF.Percentage);
 
         public void setPercentage(int percentage) => MemoryAccess.WriteInt32(percentage, FlagSetFactory.CreateFlagSetFromUInt(address + WageContribution_SF.Percentage));
@@ -220,7 +286,7 @@ namespace FMRTE_Framework.GameObjects
     /// <summary>
     /// A staff member's coaching job at a club.
     /// </summary>
-    internal sealed class CoachesAssignment : BaseObject
+    internal sealed partial class CoachesAssignment : BaseObject
     {
         public CoachesAssignment(uint address) : base(address) { }
     }
