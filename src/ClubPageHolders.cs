@@ -83,7 +83,7 @@ namespace App2
     {
         internal static string Get(Continent continent) => continent.Name;
     }
-    internal sealed class ConstantHolder029
+    internal sealed partial class ConstantHolder029
     {
         /// <summary>
         /// The record's ID, the value the pages' lists select and compare records by.

@@ -78,13 +78,11 @@ namespace App2
 
 	internal sealed partial class DualHolder06
 	{
-		internal static string Invoke(FMRTE_Framework.GameObjects.Nation nation) => Get(nation);
 		internal static string cefe06c18297b69e4778931c3a18900a9(FMRTE_Framework.GameObjects.Nation nation) => Get(nation);
 	}
 
 	internal sealed partial class ConstantHolder029
 	{
-		internal static int Invoke(FMRTE_Framework.GameObjects.BaseObject record) => Get(record);
 		internal static int cefe06c18297b69e4778931c3a18900a9(FMRTE_Framework.GameObjects.BaseObject record) => Get(record);
 	}
 
