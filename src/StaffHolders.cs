@@ -144,7 +144,7 @@ namespace App2
         internal static bool Invoke(Staff staff) => staff.Contract != null;
         internal static bool Get(Staff staff) => staff.Contract != null;
     }
-    internal sealed class Sentinel121
+    internal sealed partial class Sentinel121
     {
         internal static Contract Invoke(Staff staff) => staff.Contract;
         internal static Contract Get(Staff staff) => staff.Contract;

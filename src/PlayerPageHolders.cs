@@ -1,0 +1,110 @@
+/*
+ * Small members that the player pages call by name: for PlayerSortComparer, the comparer's column
+ * order and the two numbers it sorts players by (the best of a player's position ratings, and his
+ * age); for the name and swap pages, the reader and the setter of a player's team; for the
+ * player pages' load, the builders of the player from the record's pointer (as a player who is
+ * also staff when a staff link names it), the check that the record is a loaded one, the name of a
+ * player and his contract, the call that builds a page from its markup, and the
+ * rating sheet's two ratings of a position (from current and from potential ability). Each
+ * passes straight through to the member its name implies and keeps no state.
+ */
+using System.Collections.Generic;
+using FMRTE_Framework.GameObjects;
+
+namespace App2
+{
+    // PlayerCaster repeats the one in MultimediaTimer_cs.cs, which is not in the build.
+    internal sealed class PlayerCaster
+    {
+        internal static Player CastToPlayer(object value) => (Player)value;
+    }
+    internal sealed class StateHolderSixty
+    {
+        internal static List<string> Invoke(FMRTE_GUI.Core.WPFListView.ListViewCustomComparer comparer) => comparer.SortOrder;
+    }
+    internal sealed class ConstantHolder135
+    {
+        internal static int Call(Positions group)
+        {
+            sbyte[] ratings = { group.GK, group.SW, group.DL, group.DC, group.DR, group.DMC, group.WBL, group.WBR, group.ML, group.MC, group.MR, group.AML, group.AMC, group.AMR, group.ST };
+            int best = 0;
+            foreach (sbyte rating in ratings)
+            {
+                if (rating > best) best = rating;
+            }
+            return best;
+        }
+    }
+    internal sealed class RotationTag
+    {
+        internal static int Call(Player player) => player.Age;
+    }
+    internal sealed class SharedHolder34
+    {
+        internal static Team GetTeam(Player player) => player.Team;
+        internal static Team Invoke(Player player) => player.Team;
+    }
+    internal sealed class TeamAssigner
+    {
+        internal static void Assign(Player player, Team team) => player.Team = team;
+    }
+    internal sealed class RecordTag
+    {
+        internal static void Invoke(System.Windows.Markup.IComponentConnector page) => page.InitializeComponent();
+    }
+    internal sealed class PlayerUnhappinessHolder
+    {
+        // The "nothing" record an unhappiness editor starts from until it is given one; never set.
+        internal static PlayerUnhappiness Value;
+    }
+    internal sealed class BonusHolder
+    {
+        // The bonus a bonus editor starts from until it is given one; never set.
+        internal static Bonus Reward;
+    }
+    internal sealed class BluffHolder
+    {
+        internal static void Initialize(System.Windows.Markup.IComponentConnector page) => page.InitializeComponent();
+    }
+    internal sealed partial class ResourceHolder
+    {
+        internal static Player Invoke(uint ptr) => new PlayerStaff(ptr);
+        internal static Player CreatePlayer(uint ptr) => new PlayerStaff(ptr);
+        internal static Player Create(uint ptr) => new PlayerStaff(ptr);
+    }
+    internal sealed partial class SharedHolderTwentyNine
+    {
+        internal static Player Invoke(uint ptr) => new Player(ptr);
+        internal static Player CreatePlayer(uint ptr) => new Player(ptr);
+        internal static Player Create(uint ptr) => new Player(ptr);
+    }
+    internal sealed class Registry24
+    {
+        internal static bool Invoke(Player player) => player.IsValid();
+    }
+    internal sealed partial class ServiceHolder94
+    {
+        internal static string Invoke(Player player) => player.Fullname;
+    }
+    internal sealed partial class Sentinel121
+    {
+        internal static Contract Invoke(Player player) => player.Contract;
+    }
+    internal sealed class SharedInstanceHolder48
+    {
+        internal static int GetRating(FMRTE_Framework.Scouting.PlayerRating rating) => rating.CurrentRating;
+    }
+    internal sealed class SharedHolder066
+    {
+        internal static int GetRating(FMRTE_Framework.Scouting.PlayerRating rating) => rating.PotentialRating;
+    }
+}
+
+// Namespaces that the player pages' using lines name and whose types no file here uses.
+namespace FMRTE_Framework.DataTools
+{
+}
+
+namespace FMRTE_Framework.Utilities
+{
+}
