@@ -25,6 +25,7 @@ namespace FMRTE_Framework.GameObjects
         internal const uint KitCount = 0x2C;
         internal const uint Affiliations = 0x30;
         internal const uint AffiliationCount = 0x34;
+        internal const uint Tactics = 0x38;
     }
 
     internal static class Team_SF
@@ -150,6 +151,8 @@ namespace FMRTE_Framework.GameObjects
         public int ClubId => ID;
 
         public Nation Nation => RecordLink.Read(address + Club_SF.Nation, n => new Nation(n));
+
+        public TacticalAttributes Tactics => RecordLink.Read(address + Club_SF.Tactics, t => new TacticalAttributes(t));
 
         public Team[] Teams => RecordArray.Read(address + Club_SF.Teams, address + Club_SF.TeamCount, t => new Team(t));
 

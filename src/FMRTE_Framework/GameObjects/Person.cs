@@ -62,6 +62,21 @@ namespace FMRTE_Framework.GameObjects
             get { return MemoryAccess.ReadString(FlagSetFactory.CreateFlagSetFromUInt(address + Person_SF.SecondName), true); }
         }
 
+        /// <summary>
+        /// The second name under the name the searches match people by.
+        /// </summary>
+        public string LastName => SecondName;
+
+        /// <summary>
+        /// The name of the person's nation, as the searches match people by it.
+        /// </summary>
+        public string NationName => Nation?.Name ?? "";
+
+        /// <summary>
+        /// The ID as the unsigned number the search lists keep for their rows.
+        /// </summary>
+        public uint Id => (uint)ID;
+
         public string CommonName
         {
             get { return MemoryAccess.ReadString(FlagSetFactory.CreateFlagSetFromUInt(address + Person_SF.CommonName), true); }
