@@ -96,4 +96,118 @@ namespace App2
 	{
 		internal static string Invoke(FMRTE_Framework.GameObjects.Club club) => cefe06c18297b69e4778931c3a18900a9(club);
 	}
+
+	// ButtonCaster and CheckBoxCaster repeat the ones in MultimediaTimer_cs.cs, which is not yet in
+	// the build; these copies go when that file comes in.
+	internal sealed class ButtonCaster
+	{
+		internal static System.Windows.Controls.Button CastToButton(object value) => (System.Windows.Controls.Button)value;
+	}
+
+	internal sealed class CheckBoxCaster
+	{
+		internal static System.Windows.Controls.CheckBox CastToCheckBox(object value) => (System.Windows.Controls.CheckBox)value;
+	}
+
+	internal sealed class SolidBrushCaster
+	{
+		internal static System.Windows.Media.SolidColorBrush Cast(object value) => value as System.Windows.Media.SolidColorBrush;
+	}
+
+	internal sealed class StyleCast
+	{
+		internal static System.Windows.Style Cast(object value) => value as System.Windows.Style;
+	}
+
+	// The record a tab or a builder was given, as the kind it shows.
+	internal sealed class AgentCast
+	{
+		internal static FMRTE_Framework.GameObjects.Agent Cast(object item) => item as FMRTE_Framework.GameObjects.Agent;
+	}
+
+	internal sealed class AwardCaster2
+	{
+		internal static FMRTE_Framework.GameObjects.Award Cast(object item) => item as FMRTE_Framework.GameObjects.Award;
+	}
+
+	internal sealed class CityCaster
+	{
+		internal static FMRTE_Framework.GameObjects.City CastTo(object item) => item as FMRTE_Framework.GameObjects.City;
+	}
+
+	internal sealed class GamerCast
+	{
+		internal static FMRTE_Framework.GameObjects.Gamer Cast(object item) => item as FMRTE_Framework.GameObjects.Gamer;
+	}
+
+	internal sealed class InjuryCast
+	{
+		internal static FMRTE_Framework.GameObjects.Injury ToInjury(object item) => item as FMRTE_Framework.GameObjects.Injury;
+	}
+
+	internal sealed class LeagueCaster
+	{
+		internal static FMRTE_Framework.GameObjects.League CastToLeague(object item) => item as FMRTE_Framework.GameObjects.League;
+	}
+
+	internal sealed class LocalRegionCast
+	{
+		internal static FMRTE_Framework.GameObjects.LocalRegion Cast(object item) => item as FMRTE_Framework.GameObjects.LocalRegion;
+	}
+
+	internal sealed class MediaSourceCaster
+	{
+		internal static FMRTE_Framework.GameObjects.MediaSource ToMediaSource(object item) => item as FMRTE_Framework.GameObjects.MediaSource;
+	}
+
+	internal sealed class NationTryCaster
+	{
+		internal static FMRTE_Framework.GameObjects.Nation TryCast(object item) => item as FMRTE_Framework.GameObjects.Nation;
+	}
+
+	internal sealed class OfficialCaster
+	{
+		internal static FMRTE_Framework.GameObjects.Official ToOfficial(object item) => item as FMRTE_Framework.GameObjects.Official;
+	}
+
+	internal sealed class PlayerStaffCaster
+	{
+		internal static FMRTE_Framework.GameObjects.PlayerStaff ToPlayerStaff(object item) => item as FMRTE_Framework.GameObjects.PlayerStaff;
+	}
+
+	internal sealed class StadiumCaster
+	{
+		internal static FMRTE_Framework.GameObjects.Stadium CastToStadium(object item) => item as FMRTE_Framework.GameObjects.Stadium;
+	}
+
+	internal sealed class StaffCaster
+	{
+		internal static FMRTE_Framework.GameObjects.Staff ToStaff(object item) => item as FMRTE_Framework.GameObjects.Staff;
+	}
+
+	internal sealed class WeatherCast
+	{
+		internal static FMRTE_Framework.GameObjects.Weather Cast(object item) => item as FMRTE_Framework.GameObjects.Weather;
+	}
+
+	// Slots the window compares with and resets to; never set, so they stay empty.
+	internal sealed class ValueHolder06
+	{
+		internal static IconTabItem Value;
+	}
+
+	internal sealed class ClassListHolder
+	{
+		internal static System.Collections.Generic.List<PageBase> Value;
+	}
+
+	internal sealed class ResourceDictionaryHolder
+	{
+		internal static System.Windows.ResourceDictionary Value;
+	}
+
+	internal sealed class SingletonHolder1322
+	{
+		internal static System.Uri Value;
+	}
 }
