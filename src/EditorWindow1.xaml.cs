@@ -217,5 +217,14 @@ namespace App2
             this.MainTabs.SelectedItem = tab;
         }
         
-    }
+    
+        /// <summary>
+        /// Takes the detail panel off the screen, as nothing is selected after a reset.
+        /// </summary>
+        private void ClearViews()
+        {
+            this.DetailsGrid.Visibility = System.Windows.Visibility.Collapsed;
+            this.statusPanel.Visibility = System.Windows.Visibility.Collapsed;
+        }
+}
 }

@@ -128,7 +128,8 @@ namespace App2
         private static string buildV;
         private string lastMessage;
         private bool transparencyRequested;
-        private bool isPlayerMode;
+        private uint isPlayerMode;
+        private System.Windows.Controls.UserControl SearchPanel;
 
         private static MainWindow4 instance;
 

@@ -206,6 +206,11 @@ namespace App2
 		internal static System.Windows.ResourceDictionary Value;
 	}
 
+	internal sealed class ContextHolder2
+	{
+		internal static System.Windows.Controls.UserControl Value;
+	}
+
 	internal sealed class SingletonHolder1322
 	{
 		internal static System.Uri Value;

@@ -441,5 +441,14 @@ namespace App2
 			ServiceHolder49.Invoke(AppPaths.Configuration, OptionCheckBox4.IsChecked.Value);
 			Registry108.Invoke(AppPaths.Configuration, OptionCheckBox9.IsChecked.Value);
 		}
-	}
+	
+		/// <summary>
+		/// Enter in the search box starts the search, or stops the one running.
+		/// </summary>
+		private void txtSearch_KeyDown(object sender, KeyEventArgs e)
+		{
+			if (e.Key == Key.Enter)
+				StartOrCancelSearch();
+		}
+}
 }
