@@ -35,7 +35,7 @@ namespace App2
     {
         internal static Award Create(uint ptr) => new Award(ptr);
     }
-    internal sealed class DefaultHolder342
+    internal sealed partial class DefaultHolder342
     {
         internal static string Get(Award award) => award.Year.ToString();
     }
@@ -75,11 +75,11 @@ namespace App2
     {
         internal static League Create(uint address) => new League(address);
     }
-    internal sealed class DefaultSingletonHolder08
+    internal sealed partial class DefaultSingletonHolder08
     {
         internal static string Get(League league) => league.Name;
     }
-    internal sealed class StaticHolder39
+    internal sealed partial class StaticHolder39
     {
         internal static string Get(Continent continent) => continent.Name;
     }

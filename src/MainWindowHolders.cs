@@ -215,4 +215,68 @@ namespace App2
 	{
 		internal static System.Uri Value;
 	}
+
+	// The detail panel's employer and nation lookups under the names it calls them by: whether a
+	// staff member is under contract, his team, a contract's club, a team's owner (the record
+	// its Club field points at, a club or for a national side a nation) as that pointer, and the
+	// club or nation at such a pointer; a nation's continent and its name, a league's name, an
+	// award's year and a player's transfer.
+	internal sealed partial class Sentinel080
+	{
+		internal static bool cefe06c18297b69e4778931c3a18900a9(FMRTE_Framework.GameObjects.Staff staff) => Get(staff);
+	}
+
+	internal sealed partial class JadeSlot
+	{
+		internal static FMRTE_Framework.GameObjects.Team Invoke(FMRTE_Framework.GameObjects.Staff staff) => Get(staff);
+	}
+
+	internal sealed partial class ProgressHolder118
+	{
+		internal static FMRTE_Framework.GameObjects.Club Get(FMRTE_Framework.GameObjects.Contract contract) => Invoke(contract);
+		internal static FMRTE_Framework.GameObjects.Club cefe06c18297b69e4778931c3a18900a9(FMRTE_Framework.GameObjects.Contract contract) => Invoke(contract);
+	}
+
+	internal sealed class StrokeTag
+	{
+		internal static uint Invoke(FMRTE_Framework.GameObjects.Team team) => team.Club.Address;
+		internal static uint cefe06c18297b69e4778931c3a18900a9(FMRTE_Framework.GameObjects.Team team) => team.Club.Address;
+	}
+
+	internal static partial class SharedHolderEighteen
+	{
+		internal static FMRTE_Framework.GameObjects.Club Resolve(uint ptr) => Invoke(ptr);
+		internal static FMRTE_Framework.GameObjects.Club c7b3d4b8209eb30b9e9eaccddd3480ffd(uint ptr) => Invoke(ptr);
+	}
+
+	internal sealed class NationLoader
+	{
+		internal static FMRTE_Framework.GameObjects.Nation Resolve(uint ptr) => new FMRTE_Framework.GameObjects.Nation(ptr);
+		internal static FMRTE_Framework.GameObjects.Nation c7b3d4b8209eb30b9e9eaccddd3480ffd(uint ptr) => Resolve(ptr);
+	}
+
+	internal sealed class SelectorHolder
+	{
+		internal static FMRTE_Framework.GameObjects.Continent cefe06c18297b69e4778931c3a18900a9(FMRTE_Framework.GameObjects.Nation nation) => nation.Continent;
+	}
+
+	internal sealed partial class StaticHolder39
+	{
+		internal static string cefe06c18297b69e4778931c3a18900a9(FMRTE_Framework.GameObjects.Continent continent) => Get(continent);
+	}
+
+	internal sealed partial class DefaultSingletonHolder08
+	{
+		internal static string cefe06c18297b69e4778931c3a18900a9(FMRTE_Framework.GameObjects.League league) => Get(league);
+	}
+
+	internal sealed partial class DefaultHolder342
+	{
+		internal static string Invoke(FMRTE_Framework.GameObjects.Award award) => Get(award);
+	}
+
+	internal sealed partial class ProgressHolder119
+	{
+		internal static FMRTE_Framework.GameObjects.Transfer Invoke(FMRTE_Framework.GameObjects.Player player) => cefe06c18297b69e4778931c3a18900a9(player);
+	}
 }

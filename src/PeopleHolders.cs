@@ -728,7 +728,7 @@ namespace App2
     {
         internal static void Invoke(PersonalityAttributes2 copy, sbyte value) => copy.Controversy = value;
     }
-    internal sealed class ProgressHolder119
+    internal sealed partial class ProgressHolder119
     {
         internal static Transfer cefe06c18297b69e4778931c3a18900a9(Player player) => player.Transfer;
     }

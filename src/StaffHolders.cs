@@ -44,7 +44,7 @@ namespace App2
     {
         internal static Club Item;
     }
-    internal sealed class JadeSlot
+    internal sealed partial class JadeSlot
     {
         internal static Team cefe06c18297b69e4778931c3a18900a9(Staff staff) => staff.Team;
         internal static Team Get(Staff staff) => staff.Team;
@@ -138,7 +138,7 @@ namespace App2
         // Whether the staff member holds a second job (a team at OtherTeam).
         internal static bool Invoke(Staff staff) => staff.OtherTeam != null;
     }
-    internal sealed class Sentinel080
+    internal sealed partial class Sentinel080
     {
         // Whether the staff member is under contract.
         internal static bool Invoke(Staff staff) => staff.Contract != null;
@@ -149,7 +149,7 @@ namespace App2
         internal static Contract Invoke(Staff staff) => staff.Contract;
         internal static Contract Get(Staff staff) => staff.Contract;
     }
-    internal sealed class ProgressHolder118
+    internal sealed partial class ProgressHolder118
     {
         internal static Club Invoke(Team team) => team.Club;
         internal static Club Invoke(Contract contract) => contract.Club;

@@ -32,7 +32,7 @@ namespace App2
         }
     }
 
-    internal static class SharedHolderEighteen
+    internal static partial class SharedHolderEighteen
     {
         internal static Club Invoke(uint ptr) => new Club(ptr);
     }
