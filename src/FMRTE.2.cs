@@ -134,7 +134,7 @@ namespace App2 {
     internal sealed class ServiceHolder27 {
         protected internal static readonly ServiceHolder27 Instance;
     }
-    internal sealed class ServiceHolder28 {
+    internal sealed partial class ServiceHolder28 {
         protected internal static readonly ServiceHolder28 Instance;
     }
     internal sealed partial class ServiceHolder29 {
@@ -204,7 +204,7 @@ namespace App2 {
     internal sealed class ServiceHolder48 {
         protected internal static readonly ServiceHolder48 Instance;
     }
-    internal sealed class ServiceHolder49 {
+    internal sealed partial class ServiceHolder49 {
         protected internal static readonly ServiceHolder49 Instance;
     }
     internal sealed class ServiceHolder50 {
@@ -364,7 +364,7 @@ namespace App2 {
         protected internal static readonly ServiceHolder94 Instance;
         internal static readonly ServiceHolder94 Shared;
     }
-    internal sealed class ServiceHolder95 {
+    internal sealed partial class ServiceHolder95 {
         protected internal static readonly ServiceHolder95 Instance;
     }
     internal sealed class ServiceHolder96 {

@@ -59,12 +59,11 @@ namespace App2
 		internal static System.Linq.IQueryable c0c7f57e8a6cdfabc734a74d0cf00ef64(System.Linq.IQueryable source, string ordering, params object[] values) => OrderBy(source, ordering, values);
 	}
 
-	/// <summary>
-	/// The values a sort's ordering text may refer to; the list views' sorts pass none.
-	/// </summary>
-	internal static class ArrayHolder
+	// ArrayHolder repeats the one in cs0.cs, which is not yet in the build; this copy goes when
+	// that file comes in. It is never set, so a sort's ordering text refers to no values.
+	internal sealed class ArrayHolder
 	{
-		internal static object[] Current = new object[0];
+		internal static object[] Current;
 	}
 
 	// The detail panel and the tab builders read these under Invoke and the obfuscated name as
@@ -278,5 +277,148 @@ namespace App2
 	internal sealed partial class ProgressHolder119
 	{
 		internal static FMRTE_Framework.GameObjects.Transfer Invoke(FMRTE_Framework.GameObjects.Player player) => cefe06c18297b69e4778931c3a18900a9(player);
+	}
+
+	// The main window's settings as it writes them on closing and reads them on start: its
+	// place, size, maximized state and volume, the last update check, and the search option
+	// boxes (each box written by one holder and read by another).
+	internal sealed class WindowTopSetting
+	{
+		internal static void Invoke(FMRTE_Framework.Settings.Config config, double value) => config.WindowTop = value;
+	}
+
+	internal sealed class PrismHolder
+	{
+		internal static void Invoke(FMRTE_Framework.Settings.Config config, double value) => config.WindowLeft = value;
+	}
+
+	internal sealed class InstanceHolder21
+	{
+		internal static void Invoke(FMRTE_Framework.Settings.Config config, double value) => config.WindowHeight = value;
+	}
+
+	internal sealed class Marker37
+	{
+		internal static void Invoke(FMRTE_Framework.Settings.Config config, double value) => config.WindowWidth = value;
+	}
+
+	internal sealed class ProgressHolder27
+	{
+		internal static void Invoke(FMRTE_Framework.Settings.Config config, bool value) => config.WindowMaximized = value;
+	}
+
+	internal sealed class Marker66
+	{
+		internal static void Invoke(FMRTE_Framework.Settings.Config config, double value) => config.Volume = value;
+	}
+
+	internal sealed class SharedHolder093
+	{
+		internal static double Invoke(FMRTE_Framework.Settings.Config config) => config.Volume;
+	}
+
+	internal sealed class LastUpdateCheck
+	{
+		internal static System.DateTime Invoke(FMRTE_Framework.Settings.Config config) => config.LastUpdateCheck;
+	}
+
+	internal sealed class QuarryHolder2
+	{
+		internal static void Invoke(FMRTE_Framework.Settings.Config config, bool value) => config.SearchOption1 = value;
+	}
+
+	internal sealed class ConstantHolder057
+	{
+		internal static bool Invoke(FMRTE_Framework.Settings.Config config) => config.SearchOption1;
+	}
+
+	internal sealed class PathCatalog
+	{
+		internal static void Invoke(FMRTE_Framework.Settings.Config config, bool value) => config.SearchOption2 = value;
+	}
+
+	internal sealed class SingletonHolderBl
+	{
+		internal static bool Invoke(FMRTE_Framework.Settings.Config config) => config.SearchOption2;
+	}
+
+	internal sealed class CanvasHolder2
+	{
+		internal static void Invoke(FMRTE_Framework.Settings.Config config, bool value) => config.SearchOption3 = value;
+	}
+
+	internal sealed partial class ServiceHolder28
+	{
+		internal static bool Invoke(FMRTE_Framework.Settings.Config config) => config.SearchOption3;
+	}
+
+	internal sealed partial class ServiceHolder49
+	{
+		internal static void Invoke(FMRTE_Framework.Settings.Config config, bool value) => config.SearchOption4 = value;
+	}
+
+	internal sealed class WrapTag
+	{
+		internal static bool Invoke(FMRTE_Framework.Settings.Config config) => config.SearchOption4;
+	}
+
+	internal sealed class SingletonHolder73
+	{
+		internal static void Invoke(FMRTE_Framework.Settings.Config config, bool value) => config.SearchOption5 = value;
+	}
+
+	internal sealed class SharedHolder041
+	{
+		internal static bool Invoke(FMRTE_Framework.Settings.Config config) => config.SearchOption5;
+	}
+
+	internal sealed partial class ServiceHolder95
+	{
+		internal static void Invoke(FMRTE_Framework.Settings.Config config, bool value) => config.SearchOption6 = value;
+	}
+
+	internal sealed class SharedHolder63
+	{
+		internal static bool Invoke(FMRTE_Framework.Settings.Config config) => config.SearchOption6;
+	}
+
+	internal sealed class SingletonHolder722
+	{
+		internal static void Invoke(FMRTE_Framework.Settings.Config config, bool value) => config.SearchOption7 = value;
+	}
+
+	internal sealed class PinnacleHolder
+	{
+		internal static bool Invoke(FMRTE_Framework.Settings.Config config) => config.SearchOption7;
+	}
+
+	internal sealed class SingletonHolder212
+	{
+		internal static void Invoke(FMRTE_Framework.Settings.Config config, bool value) => config.SearchOption8 = value;
+	}
+
+	internal sealed class SharedHolder082
+	{
+		internal static bool Invoke(FMRTE_Framework.Settings.Config config) => config.SearchOption8;
+	}
+
+	internal sealed class Registry108
+	{
+		internal static void Invoke(FMRTE_Framework.Settings.Config config, bool value) => config.SearchOption9 = value;
+	}
+
+	internal sealed class ZinniaHolder
+	{
+		internal static bool Invoke(FMRTE_Framework.Settings.Config config) => config.SearchOption9;
+	}
+
+	internal sealed class InstanceHolder272
+	{
+		internal static void Invoke(FMRTE_Framework.Settings.Config config, bool value) => config.SearchOption10 = value;
+	}
+
+	internal sealed class InstanceHolder106
+	{
+		internal static bool Invoke(FMRTE_Framework.Settings.Config config) => config.SearchOption10;
 	}
 }

@@ -57,6 +57,51 @@ namespace FMRTE_Framework.Settings
 		/// </summary>
 		public string Language { get; set; }
 
+		/// <summary>
+		/// The main window's place and size when it was last closed (the restored bounds when it
+		/// was maximized), whether it was maximized, and its sound volume.
+		/// </summary>
+		public double WindowTop { get; set; }
+
+		public double WindowLeft { get; set; }
+
+		public double WindowHeight { get; set; }
+
+		public double WindowWidth { get; set; }
+
+		public bool WindowMaximized { get; set; }
+
+		public double Volume { get; set; }
+
+		/// <summary>
+		/// When the program last looked for an update; the main window looks again once enough
+		/// days have passed.
+		/// </summary>
+		public System.DateTime LastUpdateCheck { get; set; }
+
+		/// <summary>
+		/// The ten search option boxes of the main window, in the order of their boxes.
+		/// </summary>
+		public bool SearchOption1 { get; set; }
+
+		public bool SearchOption2 { get; set; }
+
+		public bool SearchOption3 { get; set; }
+
+		public bool SearchOption4 { get; set; }
+
+		public bool SearchOption5 { get; set; }
+
+		public bool SearchOption6 { get; set; }
+
+		public bool SearchOption7 { get; set; }
+
+		public bool SearchOption8 { get; set; }
+
+		public bool SearchOption9 { get; set; }
+
+		public bool SearchOption10 { get; set; }
+
 		internal void Save()
 		{
 			string path = AppPaths.SettingsFilePath;
