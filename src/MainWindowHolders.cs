@@ -421,4 +421,91 @@ namespace App2
 	{
 		internal static bool Invoke(FMRTE_Framework.Settings.Config config) => config.SearchOption10;
 	}
+
+	// What the detail panel and the tab builders show of a record: a player's team and whether
+	// he has one, a staff member's first job, a player's Id, an agent's name and nation, the
+	// names that head the city, region, weather, injury and official tabs, a weather's seasons,
+	// a league's panel colours and a nation's teams.
+	internal sealed class OwnerResolver
+	{
+		internal static FMRTE_Framework.GameObjects.Team Invoke(FMRTE_Framework.GameObjects.Player player) => player.Team;
+	}
+
+	internal sealed class ManagerCheck
+	{
+		internal static bool Invoke(FMRTE_Framework.GameObjects.Player player) => player.Team.IsValid();
+	}
+
+	internal sealed class PrairieHolder
+	{
+		internal static string Invoke(FMRTE_Framework.GameObjects.Staff staff) => staff.Job.ToString();
+		internal static string cefe06c18297b69e4778931c3a18900a9(FMRTE_Framework.GameObjects.Staff staff) => staff.Job.ToString();
+	}
+
+	internal sealed class SingletonHolderBa
+	{
+		internal static int Invoke(FMRTE_Framework.GameObjects.Player player) => player.ID;
+	}
+
+	internal sealed class Marker85
+	{
+		internal static string Invoke(FMRTE_Framework.GameObjects.Agent agent) => agent.Fullname;
+		internal static string cefe06c18297b69e4778931c3a18900a9(FMRTE_Framework.GameObjects.Agent agent) => agent.Fullname;
+	}
+
+	internal sealed class c7692098f04fb52d20fcb235204a58ee4
+	{
+		internal static FMRTE_Framework.GameObjects.Nation cefe06c18297b69e4778931c3a18900a9(FMRTE_Framework.GameObjects.Agent agent) => agent.Nation;
+	}
+
+	internal sealed class SharedHolder039
+	{
+		internal static string Invoke(FMRTE_Framework.GameObjects.City city) => city.Name;
+	}
+
+	internal sealed class ConstantHolder126
+	{
+		internal static string Invoke(FMRTE_Framework.GameObjects.LocalRegion region) => region.Name;
+	}
+
+	internal sealed class StateHolderEightyNine
+	{
+		internal static string Invoke(FMRTE_Framework.GameObjects.Weather weather) => weather.Name;
+	}
+
+	internal sealed class DefaultSingletonHolder05
+	{
+		internal static System.Collections.Generic.List<FMRTE_Framework.GameObjects.Season> Invoke(FMRTE_Framework.GameObjects.Weather weather) => weather.Seasons;
+	}
+
+	internal sealed class PlayerCatalog
+	{
+		internal static string Invoke(FMRTE_Framework.GameObjects.Injury injury) => injury.Name;
+	}
+
+	internal sealed class SharedInstanceHolder03
+	{
+		internal static string Invoke(FMRTE_Framework.GameObjects.Official official) => official.Fullname;
+	}
+
+	internal sealed class SharedHolder112
+	{
+		internal static System.Windows.Media.Color cefe06c18297b69e4778931c3a18900a9(FMRTE_Framework.GameObjects.League league) => league.BackgroundColor;
+	}
+
+	internal sealed class SharedHolder45
+	{
+		internal static System.Windows.Media.Color cefe06c18297b69e4778931c3a18900a9(FMRTE_Framework.GameObjects.League league) => league.ForegroundColor;
+	}
+
+	internal sealed class SharedInstanceHolder0262
+	{
+		internal static FMRTE_Framework.GameObjects.Team[] Invoke(FMRTE_Framework.GameObjects.Nation nation) => nation.Teams;
+		internal static FMRTE_Framework.GameObjects.Team[] cefe06c18297b69e4778931c3a18900a9(FMRTE_Framework.GameObjects.Nation nation) => nation.Teams;
+	}
+
+	internal sealed class TeamArrayLengthHelper
+	{
+		internal static uint GetLength(FMRTE_Framework.GameObjects.Team[] teams) => (uint)teams.Length;
+	}
 }
