@@ -129,6 +129,7 @@ namespace App2
         private string lastMessage;
         private bool transparencyRequested;
         private uint isPlayerMode;
+        internal bool gameAttached;
         private System.Windows.Controls.UserControl SearchPanel;
 
         private static MainWindow4 instance;

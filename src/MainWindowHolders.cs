@@ -508,4 +508,35 @@ namespace App2
 	{
 		internal static uint GetLength(FMRTE_Framework.GameObjects.Team[] teams) => (uint)teams.Length;
 	}
+
+	// Whether the window works with an attached game: ShowCurrentView and the background
+	// refresh switch it, the status labels, the refresh loop and the tool buttons read it; the
+	// attached game's process id, which the refresh loop watches.
+	internal sealed class SharedSingletonHolderI
+	{
+		internal static void Call(MainWindow4 window, bool attached) => window.gameAttached = attached;
+	}
+
+	internal sealed class StateHolderTwentyOne
+	{
+		internal static bool Call(MainWindow4 window) => window.gameAttached;
+		internal static bool IsReady(MainWindow4 window) => window.gameAttached;
+	}
+
+	internal sealed class SharedHolder008
+	{
+		internal static int Call(MainWindow4 window) => MemoryAccess.GameProcess.Process.Id;
+	}
+
+	// The favourites as the window starts with them: loaded from their file, with the window
+	// told of later changes (as CustomFavoritesUpdated does).
+	internal sealed class EncoderCatalog
+	{
+		internal static FMRTE_Core.Managers.FavoritesManager Get() => FMRTE_Core.Managers.FavoritesManager.Load();
+	}
+
+	internal sealed class Sentinel046
+	{
+		internal static void Invoke(FMRTE_Core.Managers.FavoritesManager manager, FMRTE_Core.Managers.IFavoriteItemUpdated window) => manager.Callback = window;
+	}
 }
