@@ -26,6 +26,11 @@ namespace App2
     /// </summary>
     internal sealed partial class MainWindow4 : Window, IEntityDetailView, IFavoriteItemUpdated
     {
+        // The staff filter and the action window, made on first use (ShowSharedWindow,
+        // ShowDetailWindow) and kept for the next.
+        private StaffFilterPopup sharedWindow;
+        private ActionWindow detailWindow;
+
         private void btnDonate_Click(object sender, RoutedEventArgs e)
         {
             try
