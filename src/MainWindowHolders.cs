@@ -539,4 +539,42 @@ namespace App2
 	{
 		internal static void Invoke(FMRTE_Core.Managers.FavoritesManager manager, FMRTE_Core.Managers.IFavoriteItemUpdated window) => manager.Callback = window;
 	}
+
+	// The start-up notice (the confirm dialog with a "don't show" box): the box's text and
+	// state, and the setting it turns off, which decides whether the notice is queued.
+	internal sealed class SingletonHolderR
+	{
+		internal static void Invoke(ConfirmDialog dialog, string text) => dialog.SetBoolText = text;
+	}
+
+	internal sealed class SharedInstanceHolder51
+	{
+		internal static bool Invoke(ConfirmDialog dialog) => dialog.DontShow;
+	}
+
+	internal sealed class AgateAnchor
+	{
+		internal static void Invoke(FMRTE_Framework.Settings.Config config, bool show) => config.StartupNotice = show;
+	}
+
+	internal sealed class GladeHolder
+	{
+		internal static bool Invoke(FMRTE_Framework.Settings.Config config) => config.StartupNotice;
+	}
+
+	// The favourite's kind and a kit's kind and number, which the window's predicates test.
+	internal sealed class BranchTag
+	{
+		internal static string Invoke(FMRTE_Core.Managers.FavoriteItem item) => item.Type;
+	}
+
+	internal sealed class DepthTag
+	{
+		internal static FMRTE_Framework.GameObjects.KitTypes Invoke(FMRTE_Framework.GameObjects.KitAndColours kit) => kit.KitType;
+	}
+
+	internal sealed class SharedSingletonHolderK
+	{
+		internal static byte Invoke(FMRTE_Framework.GameObjects.KitAndColours kit) => kit.Number;
+	}
 }

@@ -102,6 +102,11 @@ namespace FMRTE_Framework.Settings
 
 		public bool SearchOption10 { get; set; }
 
+		/// <summary>
+		/// Whether the start-up notice is shown; the notice's "don't show" box turns it off.
+		/// </summary>
+		public bool StartupNotice { get; set; } = true;
+
 		internal void Save()
 		{
 			string path = AppPaths.SettingsFilePath;
