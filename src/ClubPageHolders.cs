@@ -78,10 +78,12 @@ namespace App2
     internal sealed partial class DefaultSingletonHolder08
     {
         internal static string Get(League league) => league.Name;
+        internal static string Invoke(League league) => league.Name;
     }
     internal sealed partial class StaticHolder39
     {
         internal static string Get(Continent continent) => continent.Name;
+        internal static string Invoke(Continent continent) => continent.Name;
     }
     internal sealed partial class ConstantHolder029
     {

@@ -244,7 +244,6 @@ namespace App2
 
 	internal static partial class SharedHolderEighteen
 	{
-		internal static FMRTE_Framework.GameObjects.Club Resolve(uint ptr) => Invoke(ptr);
 		internal static FMRTE_Framework.GameObjects.Club c7b3d4b8209eb30b9e9eaccddd3480ffd(uint ptr) => Invoke(ptr);
 	}
 
@@ -254,7 +253,7 @@ namespace App2
 		internal static FMRTE_Framework.GameObjects.Nation c7b3d4b8209eb30b9e9eaccddd3480ffd(uint ptr) => Resolve(ptr);
 	}
 
-	internal sealed class SelectorHolder
+	internal static partial class SelectorHolder
 	{
 		internal static FMRTE_Framework.GameObjects.Continent cefe06c18297b69e4778931c3a18900a9(FMRTE_Framework.GameObjects.Nation nation) => nation.Continent;
 	}
@@ -498,16 +497,12 @@ namespace App2
 		internal static System.Windows.Media.Color cefe06c18297b69e4778931c3a18900a9(FMRTE_Framework.GameObjects.League league) => league.ForegroundColor;
 	}
 
-	internal sealed class SharedInstanceHolder0262
+	internal static partial class SharedInstanceHolder0262
 	{
 		internal static FMRTE_Framework.GameObjects.Team[] Invoke(FMRTE_Framework.GameObjects.Nation nation) => nation.Teams;
 		internal static FMRTE_Framework.GameObjects.Team[] cefe06c18297b69e4778931c3a18900a9(FMRTE_Framework.GameObjects.Nation nation) => nation.Teams;
 	}
 
-	internal sealed class TeamArrayLengthHelper
-	{
-		internal static uint GetLength(FMRTE_Framework.GameObjects.Team[] teams) => (uint)teams.Length;
-	}
 
 	// Whether the window works with an attached game: ShowCurrentView and the background
 	// refresh switch it, the status labels, the refresh loop and the tool buttons read it; the

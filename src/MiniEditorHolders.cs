@@ -28,11 +28,6 @@ namespace App2
     {
         internal static int GetLength(object[] values) => values.Length;
     }
-    internal sealed class TypeComparer
-    {
-        // The check accepts a type that is the one asked for (the callers cast on a true result).
-        internal static bool IsDifferentType(Type type, Type other) => type == other;
-    }
     internal sealed class AssemblyFileVersionAttributeCaster
     {
         internal static AssemblyFileVersionAttribute CastTo(object value) => (AssemblyFileVersionAttribute)value;

@@ -159,10 +159,6 @@ namespace App2
         internal static string Invoke(Club club) => club.Name;
         internal static string Invoke(Nation nation) => nation.Name;
     }
-    internal sealed partial class TextTag
-    {
-        internal static Club Invoke(Team team) => team.Club;
-    }
     internal sealed class SingletonHolder40
     {
         // The first job's name.
@@ -208,10 +204,6 @@ namespace App2
     internal sealed class TokenCatalog
     {
         internal static void Invoke(Contract contract, byte staffType) => contract.StaffType = staffType;
-    }
-    internal sealed class StringJoiner2
-    {
-        internal static string JoinFour(string first, string second, string third, string fourth) => string.Concat(first, second, third, fourth);
     }
     sealed internal partial class StaffJobAssigner
     {

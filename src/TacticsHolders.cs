@@ -64,8 +64,4 @@ namespace App2
         internal static byte Get(TacticalAttributes tactics) => tactics.Tempo;
     }
 
-    internal static class StringConcatenator2
-    {
-        internal static string ConcatThree(object first, object second, object third) => string.Concat(first, second, third);
-    }
 }

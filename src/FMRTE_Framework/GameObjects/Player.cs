@@ -23,6 +23,7 @@ namespace FMRTE_Framework.GameObjects
         internal const uint InjuryCount = 0x30;
         internal const uint Team = 0x34;
         internal const uint Contract = 0x3C;
+        internal const uint City = 0xC4;
         internal const uint Languages = Person_SF.Languages;
         internal const uint LanguageCount = Person_SF.LanguageCount;
         internal const uint Date = 0xB0;
@@ -89,6 +90,20 @@ namespace FMRTE_Framework.GameObjects
         }
 
         public Contract Contract => RecordLink.Read(address + Player_SF.Contract, c => new Contract(c));
+
+        /// <summary>
+        /// The injury of the player's first injury record, or null when the list is empty.
+        /// </summary>
+        public Injury Injury
+        {
+            get
+            {
+                PlayerInjury[] injuries = RecordArray.Read(address + Player_SF.Injuries, address + Player_SF.InjuryCount, i => new PlayerInjury(i));
+                return injuries.Length > 0 ? injuries[0].Injury : null;
+            }
+        }
+
+        public City City => RecordLink.Read(address + Player_SF.City, c => new City(c));
 
         public Transfer Transfer => new Transfer(FMRTE.GetGame().ReadUInt(address + Player_SF.Transfer));
 

@@ -33,9 +33,11 @@ namespace FMRTE_Framework.Scouting
     /// </summary>
     internal sealed class PlayerRating
     {
+        public FMRTE_Framework.GameObjects.Player Player { get; set; }
+
         public EnumPlayerGeneralPositions Position { get; set; }
 
-        public int CurrentRating { get; set; }
+        public int Rating { get; set; }
 
         public int PotentialRating { get; set; }
     }
@@ -92,7 +94,7 @@ namespace FMRTE_Framework.Scouting
             return new PlayerRating
             {
                 Position = position,
-                CurrentRating = player.CurrentAbility * familiarity / 20,
+                Rating = player.CurrentAbility * familiarity / 20,
                 PotentialRating = player.PotentialAbility * familiarity / 20
             };
         }
