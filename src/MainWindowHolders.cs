@@ -49,16 +49,6 @@ namespace App2
 		}
 	}
 
-	/// <summary>
-	/// Sorts a list view's items by an ordering text ("Name" or "Name DESC") through Dynamic LINQ.
-	/// </summary>
-	internal static class ItemsFilterApplier
-	{
-		internal static System.Linq.IQueryable OrderBy(System.Linq.IQueryable source, string ordering, params object[] values) => System.Linq.Dynamic.Core.DynamicQueryableExtensions.OrderBy(source, ordering, values);
-
-		internal static System.Linq.IQueryable c0c7f57e8a6cdfabc734a74d0cf00ef64(System.Linq.IQueryable source, string ordering, params object[] values) => OrderBy(source, ordering, values);
-	}
-
 	// ArrayHolder repeats the one in cs0.cs, which is not yet in the build; this copy goes when
 	// that file comes in. It is never set, so a sort's ordering text refers to no values.
 	internal sealed class ArrayHolder
