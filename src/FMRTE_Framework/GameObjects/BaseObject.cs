@@ -65,6 +65,11 @@ namespace FMRTE_Framework.GameObjects
         internal virtual bool IsValid() => address != 0 && ID > -1;
 
         /// <summary>
+        /// The record's ID under the name the main window's favourites look records up by.
+        /// </summary>
+        public int GetId() => ID;
+
+        /// <summary>
         /// Resolves a dotted path such as "Name.Value" from this object; owner is the object that
         /// holds the last property. Gives null when a segment is not found.
         /// </summary>
