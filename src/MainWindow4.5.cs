@@ -396,11 +396,13 @@ namespace App2
 
         /// <summary>
         /// Empties the window and loads the game's records again off the window's thread
-        /// (RunLoadOperation), which ends with OnLoadCompleted.
+        /// (RunLoadOperation), which ends with OnLoadCompleted, through the program's game
+        /// environment, which becomes the window's data context.
         /// </summary>
         private void ReloadView()
         {
             ResetState();
+            fmDataContext = GameEnvironment.GetInstance();
             ThreadPool.QueueUserWorkItem(new WaitCallback(RunLoadOperation));
         }
 
