@@ -203,7 +203,7 @@ namespace App2
 		internal static Club Resolve(uint address) => new Club(address);
 	}
 
-	internal static class ServiceHolder134
+	internal static partial class ServiceHolder134
 	{
 		internal static Gamer Get(uint address) => new Gamer(address);
 	}

@@ -602,4 +602,21 @@ namespace App2
 	{
 		internal static ShellLauncher.DialogPresenter GetInstance() => new ShellLauncher.DialogPresenter();
 	}
+
+	// A gamer's detail panel and favourite menu under the obfuscated names: his contract and
+	// second job, and a gamer at an address.
+	internal sealed partial class Sentinel121
+	{
+		internal static FMRTE_Framework.GameObjects.Contract cefe06c18297b69e4778931c3a18900a9(FMRTE_Framework.GameObjects.Staff staff) => Get(staff);
+	}
+
+	internal sealed partial class ServiceHolder73
+	{
+		internal static string cefe06c18297b69e4778931c3a18900a9(FMRTE_Framework.GameObjects.Staff staff) => Invoke(staff);
+	}
+
+	internal static partial class ServiceHolder134
+	{
+		internal static FMRTE_Framework.GameObjects.Gamer c7b3d4b8209eb30b9e9eaccddd3480ffd(uint address) => Get(address);
+	}
 }
