@@ -619,4 +619,10 @@ namespace App2
 	{
 		internal static FMRTE_Framework.GameObjects.Gamer c7b3d4b8209eb30b9e9eaccddd3480ffd(uint address) => Get(address);
 	}
+
+	/// <summary>
+	/// A method without arguments or result, as the main window hands UpdateStatusLabels to its
+	/// dispatcher.
+	/// </summary>
+	internal delegate void VoidCallback();
 }
