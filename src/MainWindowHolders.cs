@@ -625,4 +625,11 @@ namespace App2
 	/// dispatcher.
 	/// </summary>
 	internal delegate void VoidCallback();
+
+	// The picture a photo or icon is cleared to before its own is loaded; never set, so it stays
+	// empty.
+	internal sealed class ImageCache
+	{
+		internal static System.Windows.Media.ImageSource Image;
+	}
 }
