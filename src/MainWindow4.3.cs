@@ -98,7 +98,7 @@ namespace App2
         }
         private static void HandleUnhandledException(Exception error)
         {
-            var state = new ErrorState();
+            var state = new ErrorDialog();
             state.Error = error;
             DispatcherOperation dispatcherMethod = System.Windows.Application.Current.Dispatcher.BeginInvoke((DispatcherPriority)IntConstants.Get(75648), new DispatcherOperationCallback(state.ShowError), ObjectHolder.Value);
             LogError(state.Error);

@@ -632,4 +632,10 @@ namespace App2
 	{
 		internal static System.Windows.Media.ImageSource Image;
 	}
+
+	// The state of the window's game session, which the background refresh checks first.
+	internal sealed class TimerCatalog
+	{
+		internal static SwitchState Invoke(GameEnvironment environment) => environment.session.GetState();
+	}
 }
