@@ -144,7 +144,7 @@ namespace App2 {
                 this.SelectButton.Foreground = ((System.Windows.Media.Brush)(foregroundBrush));
             }
             catch (System.Exception ex) {
-                this.LogError(ex);
+                LogError(ex);
             }
         }
         
@@ -182,7 +182,7 @@ namespace App2 {
                 }
             }
             catch (System.Exception ex) {
-                this.LogError(ex);
+                LogError(ex);
             }
         }
         
@@ -290,7 +290,7 @@ namespace App2 {
                 }
             }
             catch (System.Exception ex) {
-                this.LogError(ex);
+                LogError(ex);
             }
         }
     
