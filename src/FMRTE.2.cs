@@ -272,7 +272,7 @@ namespace App2 {
     internal sealed class ServiceHolder69 {
         internal static readonly ServiceHolder69 Shared;
     }
-    internal sealed class ServiceHolder70 {
+    internal sealed partial class ServiceHolder70 {
         internal static readonly ServiceHolder70 Shared;
         protected internal static readonly ServiceHolder70 Instance;
     }

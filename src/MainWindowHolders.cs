@@ -638,4 +638,15 @@ namespace App2
 	{
 		internal static SwitchState Invoke(GameEnvironment environment) => environment.session.GetState();
 	}
+
+	// A wage contribution's two clubs, which the club filter tests against its club.
+	internal sealed class OxbowHolder
+	{
+		internal static FMRTE_Framework.GameObjects.Club Get(FMRTE_Framework.GameObjects.WageContribution contribution) => contribution.getClub();
+	}
+
+	internal sealed partial class ServiceHolder70
+	{
+		internal static FMRTE_Framework.GameObjects.Club Get(FMRTE_Framework.GameObjects.WageContribution contribution) => contribution.getFooClub();
+	}
 }
