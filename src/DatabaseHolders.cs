@@ -177,7 +177,7 @@ namespace App2
 		internal static Staff Resolve(uint address) => new Staff(address);
 	}
 
-	internal static class SharedHolderEighteen
+	internal static partial class SharedHolderEighteen
 	{
 		internal static Club Resolve(uint address) => new Club(address);
 
@@ -382,13 +382,13 @@ namespace App2
 	internal static class DefaultHolder163 { internal static Club Get(WageContribution contribution) => contribution.getClub(); }
 
 	internal static class PairHolder11 { internal static string Invoke(Agreement agreement) => agreement.Name; }
-	internal static class SelectorHolder { internal static Continent SelectContinent(Nation nation) => nation.Continent; }
+	internal static partial class SelectorHolder { internal static Continent SelectContinent(Nation nation) => nation.Continent; }
 
 	internal static class StateHolderNine { internal static int Invoke(League league) => league.Stage; }
 	internal static class SingletonHolder592 { internal static int Invoke(League league) => league.Stage; }
 
 	internal static class ClubLevelReader { internal static int Invoke(Club club) => (int)club.Level; }
-	internal static class SharedInstanceHolder0262 { internal static Team[] Invoke(Club club) => club.Teams; }
+	internal static partial class SharedInstanceHolder0262 { internal static Team[] Invoke(Club club) => club.Teams; }
 	internal static class TeamArrayLengthHelper { internal static int GetLength(Team[] teams) => teams.Length; }
 	internal static class TeamPlayerReader { internal static IEnumerable<Player> Invoke(Team team) => team.Players; }
 

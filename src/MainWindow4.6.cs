@@ -168,7 +168,7 @@ namespace App2
                     // Dispatcher.Invoke blocks until the window's thread has run the refresh.
                     GameDatabase.GetInstance().IsEnabled = IntConstants.Get(77008) != 0;
                     Dispatcher.Invoke(new VoidCallback(UpdateStatusLabels));
-                    GameDatabase.GetInstance().LoadData(scanner);
+                    GameDatabase.GetInstance().Load(fmDataContext.DataSource);
                 }
                 catch (Exception ex)
                 {
@@ -202,7 +202,7 @@ namespace App2
             TertiaryLabel.Content = msg;
             // The label's visibility comes from a constant cast to Visibility and is set after the
             // text.
-            TertiaryLabel.Visibility = (Visibility)IntConstants.Get(77100);
+            TertiaryLabel.Visibility = (System.Windows.Visibility)IntConstants.Get(77100);
         }
 
         #endregion
@@ -328,5 +328,16 @@ namespace App2
         }
 
         #endregion
-    }
+    
+        /// <summary>
+        /// Once the records are loaded, the background refresh of the loaded data starts
+        /// (worker_dataUpdate_DoWork).
+        /// </summary>
+        private void OnLoadCompleted()
+        {
+            System.ComponentModel.BackgroundWorker dataUpdateWorker = new System.ComponentModel.BackgroundWorker();
+            dataUpdateWorker.DoWork += new System.ComponentModel.DoWorkEventHandler(worker_dataUpdate_DoWork);
+            dataUpdateWorker.RunWorkerAsync();
+        }
+}
 }

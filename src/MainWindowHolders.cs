@@ -1,0 +1,652 @@
+/*
+ * Small members that the main window, its search, staff builders and list helpers call by name:
+ * static slots that hold a value, and proxies that pass straight through to the member their
+ * name implies. None keeps state beyond its slot.
+ */
+namespace FMRTE.Extensions
+{
+}
+
+namespace App2
+{
+	/// <summary>
+	/// The kinds a favourite is filed under (FavoriteItem.Type), which the favourites menus sort
+	/// by; the manager compares them ignoring case.
+	/// </summary>
+	internal static class FavoriteType
+	{
+		internal const string PLAYER = "Player";
+		internal const string STAFF = "Staff";
+		internal const string CLUB = "Club";
+		internal const string NATION = "Nation";
+	}
+
+	/// <summary>
+	/// A property's display name in the list views' column and filter choices.
+	/// </summary>
+	[System.AttributeUsage(System.AttributeTargets.Property)]
+	internal sealed class InternationalizedNameAttribute : System.Attribute
+	{
+		internal string Name;
+
+		internal InternationalizedNameAttribute(string name)
+		{
+			Name = name;
+		}
+	}
+
+	/// <summary>
+	/// Whether a property is offered in the list views' column and filter choices.
+	/// </summary>
+	[System.AttributeUsage(System.AttributeTargets.Property)]
+	internal sealed class ShowInGUI : System.Attribute
+	{
+		internal bool Visable;
+
+		internal ShowInGUI(bool visable)
+		{
+			Visable = visable;
+		}
+	}
+
+	// ArrayHolder repeats the one in cs0.cs, which is not yet in the build; this copy goes when
+	// that file comes in. It is never set, so a sort's ordering text refers to no values.
+	internal sealed class ArrayHolder
+	{
+		internal static object[] Current;
+	}
+
+	// The detail panel and the tab builders read these under Invoke and the obfuscated name as
+	// well as Get: a person's nation, a nation's name, a record's Id, a person's full name and a
+	// club's short name.
+	internal sealed partial class StateHolderSixtyThree
+	{
+		internal static FMRTE_Framework.GameObjects.Nation Invoke(FMRTE_Framework.GameObjects.Person person) => Get(person);
+		internal static FMRTE_Framework.GameObjects.Nation cefe06c18297b69e4778931c3a18900a9(FMRTE_Framework.GameObjects.Person person) => Get(person);
+	}
+
+	internal sealed partial class DualHolder06
+	{
+		internal static string cefe06c18297b69e4778931c3a18900a9(FMRTE_Framework.GameObjects.Nation nation) => Get(nation);
+	}
+
+	internal sealed partial class ConstantHolder029
+	{
+		internal static int cefe06c18297b69e4778931c3a18900a9(FMRTE_Framework.GameObjects.BaseObject record) => Get(record);
+	}
+
+	internal sealed partial class ServiceHolder94
+	{
+		internal static string Invoke(FMRTE_Framework.GameObjects.Person person) => person.Fullname;
+		internal static string cefe06c18297b69e4778931c3a18900a9(FMRTE_Framework.GameObjects.Person person) => person.Fullname;
+	}
+
+	internal sealed partial class ServiceHolder12
+	{
+		internal static string Invoke(FMRTE_Framework.GameObjects.Club club) => cefe06c18297b69e4778931c3a18900a9(club);
+	}
+
+	// ButtonCaster and CheckBoxCaster repeat the ones in MultimediaTimer_cs.cs, which is not yet in
+	// the build; these copies go when that file comes in.
+	internal sealed class ButtonCaster
+	{
+		internal static System.Windows.Controls.Button CastToButton(object value) => (System.Windows.Controls.Button)value;
+	}
+
+	internal sealed class CheckBoxCaster
+	{
+		internal static System.Windows.Controls.CheckBox CastToCheckBox(object value) => (System.Windows.Controls.CheckBox)value;
+	}
+
+	internal sealed class SolidBrushCaster
+	{
+		internal static System.Windows.Media.SolidColorBrush Cast(object value) => value as System.Windows.Media.SolidColorBrush;
+	}
+
+	internal sealed class StyleCast
+	{
+		internal static System.Windows.Style Cast(object value) => value as System.Windows.Style;
+	}
+
+	// The record a tab or a builder was given, as the kind it shows.
+	internal sealed class AgentCast
+	{
+		internal static FMRTE_Framework.GameObjects.Agent Cast(object item) => item as FMRTE_Framework.GameObjects.Agent;
+	}
+
+	internal sealed class AwardCaster2
+	{
+		internal static FMRTE_Framework.GameObjects.Award Cast(object item) => item as FMRTE_Framework.GameObjects.Award;
+	}
+
+	internal sealed class CityCaster
+	{
+		internal static FMRTE_Framework.GameObjects.City CastTo(object item) => item as FMRTE_Framework.GameObjects.City;
+	}
+
+	internal sealed class GamerCast
+	{
+		internal static FMRTE_Framework.GameObjects.Gamer Cast(object item) => item as FMRTE_Framework.GameObjects.Gamer;
+	}
+
+	internal sealed class InjuryCast
+	{
+		internal static FMRTE_Framework.GameObjects.Injury ToInjury(object item) => item as FMRTE_Framework.GameObjects.Injury;
+	}
+
+	internal sealed class LeagueCaster
+	{
+		internal static FMRTE_Framework.GameObjects.League CastToLeague(object item) => item as FMRTE_Framework.GameObjects.League;
+	}
+
+	internal sealed class LocalRegionCast
+	{
+		internal static FMRTE_Framework.GameObjects.LocalRegion Cast(object item) => item as FMRTE_Framework.GameObjects.LocalRegion;
+	}
+
+	internal sealed class MediaSourceCaster
+	{
+		internal static FMRTE_Framework.GameObjects.MediaSource ToMediaSource(object item) => item as FMRTE_Framework.GameObjects.MediaSource;
+	}
+
+	internal sealed class NationTryCaster
+	{
+		internal static FMRTE_Framework.GameObjects.Nation TryCast(object item) => item as FMRTE_Framework.GameObjects.Nation;
+	}
+
+	internal sealed class OfficialCaster
+	{
+		internal static FMRTE_Framework.GameObjects.Official ToOfficial(object item) => item as FMRTE_Framework.GameObjects.Official;
+	}
+
+	internal sealed class PlayerStaffCaster
+	{
+		internal static FMRTE_Framework.GameObjects.PlayerStaff ToPlayerStaff(object item) => item as FMRTE_Framework.GameObjects.PlayerStaff;
+	}
+
+	internal sealed class StadiumCaster
+	{
+		internal static FMRTE_Framework.GameObjects.Stadium CastToStadium(object item) => item as FMRTE_Framework.GameObjects.Stadium;
+	}
+
+	internal sealed class StaffCaster
+	{
+		internal static FMRTE_Framework.GameObjects.Staff ToStaff(object item) => item as FMRTE_Framework.GameObjects.Staff;
+	}
+
+	internal sealed class WeatherCast
+	{
+		internal static FMRTE_Framework.GameObjects.Weather Cast(object item) => item as FMRTE_Framework.GameObjects.Weather;
+	}
+
+	// Slots the window compares with and resets to; never set, so they stay empty.
+	internal sealed class ValueHolder06
+	{
+		internal static IconTabItem Value;
+	}
+
+	internal sealed class ClassListHolder
+	{
+		internal static System.Collections.Generic.List<PageBase> Value;
+	}
+
+	internal sealed class ResourceDictionaryHolder
+	{
+		internal static System.Windows.ResourceDictionary Value;
+	}
+
+	internal sealed class ContextHolder2
+	{
+		internal static System.Windows.Controls.UserControl Value;
+	}
+
+	internal sealed class SingletonHolder1322
+	{
+		internal static System.Uri Value;
+	}
+
+	// The detail panel's employer and nation lookups under the names it calls them by: whether a
+	// staff member is under contract, his team, a contract's club, a team's owner (the record
+	// its Club field points at, a club or for a national side a nation) as that pointer, and the
+	// club or nation at such a pointer; a nation's continent and its name, a league's name, an
+	// award's year and a player's transfer.
+	internal sealed partial class Sentinel080
+	{
+		internal static bool cefe06c18297b69e4778931c3a18900a9(FMRTE_Framework.GameObjects.Staff staff) => Get(staff);
+	}
+
+	internal sealed partial class JadeSlot
+	{
+		internal static FMRTE_Framework.GameObjects.Team Invoke(FMRTE_Framework.GameObjects.Staff staff) => Get(staff);
+	}
+
+	internal sealed partial class ProgressHolder118
+	{
+		internal static FMRTE_Framework.GameObjects.Club Get(FMRTE_Framework.GameObjects.Contract contract) => Invoke(contract);
+		internal static FMRTE_Framework.GameObjects.Club cefe06c18297b69e4778931c3a18900a9(FMRTE_Framework.GameObjects.Contract contract) => Invoke(contract);
+	}
+
+	internal sealed class StrokeTag
+	{
+		internal static uint Invoke(FMRTE_Framework.GameObjects.Team team) => team.Club.Address;
+		internal static uint cefe06c18297b69e4778931c3a18900a9(FMRTE_Framework.GameObjects.Team team) => team.Club.Address;
+	}
+
+	internal static partial class SharedHolderEighteen
+	{
+		internal static FMRTE_Framework.GameObjects.Club c7b3d4b8209eb30b9e9eaccddd3480ffd(uint ptr) => Invoke(ptr);
+	}
+
+	internal sealed class NationLoader
+	{
+		internal static FMRTE_Framework.GameObjects.Nation Resolve(uint ptr) => new FMRTE_Framework.GameObjects.Nation(ptr);
+		internal static FMRTE_Framework.GameObjects.Nation c7b3d4b8209eb30b9e9eaccddd3480ffd(uint ptr) => Resolve(ptr);
+	}
+
+	internal static partial class SelectorHolder
+	{
+		internal static FMRTE_Framework.GameObjects.Continent cefe06c18297b69e4778931c3a18900a9(FMRTE_Framework.GameObjects.Nation nation) => nation.Continent;
+	}
+
+	internal sealed partial class StaticHolder39
+	{
+		internal static string cefe06c18297b69e4778931c3a18900a9(FMRTE_Framework.GameObjects.Continent continent) => Get(continent);
+	}
+
+	internal sealed partial class DefaultSingletonHolder08
+	{
+		internal static string cefe06c18297b69e4778931c3a18900a9(FMRTE_Framework.GameObjects.League league) => Get(league);
+	}
+
+	internal sealed partial class DefaultHolder342
+	{
+		internal static string Invoke(FMRTE_Framework.GameObjects.Award award) => Get(award);
+	}
+
+	internal sealed partial class ProgressHolder119
+	{
+		internal static FMRTE_Framework.GameObjects.Transfer Invoke(FMRTE_Framework.GameObjects.Player player) => cefe06c18297b69e4778931c3a18900a9(player);
+	}
+
+	// The main window's settings as it writes them on closing and reads them on start: its
+	// place, size, maximized state and volume, the last update check, and the search option
+	// boxes (each box written by one holder and read by another).
+	internal sealed class WindowTopSetting
+	{
+		internal static void Invoke(FMRTE_Framework.Settings.Config config, double value) => config.WindowTop = value;
+	}
+
+	internal sealed class PrismHolder
+	{
+		internal static void Invoke(FMRTE_Framework.Settings.Config config, double value) => config.WindowLeft = value;
+	}
+
+	internal sealed class InstanceHolder21
+	{
+		internal static void Invoke(FMRTE_Framework.Settings.Config config, double value) => config.WindowHeight = value;
+	}
+
+	internal sealed class Marker37
+	{
+		internal static void Invoke(FMRTE_Framework.Settings.Config config, double value) => config.WindowWidth = value;
+	}
+
+	internal sealed class ProgressHolder27
+	{
+		internal static void Invoke(FMRTE_Framework.Settings.Config config, bool value) => config.WindowMaximized = value;
+	}
+
+	internal sealed class Marker66
+	{
+		internal static void Invoke(FMRTE_Framework.Settings.Config config, double value) => config.Volume = value;
+	}
+
+	internal sealed class SharedHolder093
+	{
+		internal static double Invoke(FMRTE_Framework.Settings.Config config) => config.Volume;
+	}
+
+	internal sealed class LastUpdateCheck
+	{
+		internal static System.DateTime Invoke(FMRTE_Framework.Settings.Config config) => config.LastUpdateCheck;
+	}
+
+	internal sealed class QuarryHolder2
+	{
+		internal static void Invoke(FMRTE_Framework.Settings.Config config, bool value) => config.SearchOption1 = value;
+	}
+
+	internal sealed class ConstantHolder057
+	{
+		internal static bool Invoke(FMRTE_Framework.Settings.Config config) => config.SearchOption1;
+	}
+
+	internal sealed class PathCatalog
+	{
+		internal static void Invoke(FMRTE_Framework.Settings.Config config, bool value) => config.SearchOption2 = value;
+	}
+
+	internal sealed class SingletonHolderBl
+	{
+		internal static bool Invoke(FMRTE_Framework.Settings.Config config) => config.SearchOption2;
+	}
+
+	internal sealed class CanvasHolder2
+	{
+		internal static void Invoke(FMRTE_Framework.Settings.Config config, bool value) => config.SearchOption3 = value;
+	}
+
+	internal sealed partial class ServiceHolder28
+	{
+		internal static bool Invoke(FMRTE_Framework.Settings.Config config) => config.SearchOption3;
+	}
+
+	internal sealed partial class ServiceHolder49
+	{
+		internal static void Invoke(FMRTE_Framework.Settings.Config config, bool value) => config.SearchOption4 = value;
+	}
+
+	internal sealed class WrapTag
+	{
+		internal static bool Invoke(FMRTE_Framework.Settings.Config config) => config.SearchOption4;
+	}
+
+	internal sealed class SingletonHolder73
+	{
+		internal static void Invoke(FMRTE_Framework.Settings.Config config, bool value) => config.SearchOption5 = value;
+	}
+
+	internal sealed class SharedHolder041
+	{
+		internal static bool Invoke(FMRTE_Framework.Settings.Config config) => config.SearchOption5;
+	}
+
+	internal sealed partial class ServiceHolder95
+	{
+		internal static void Invoke(FMRTE_Framework.Settings.Config config, bool value) => config.SearchOption6 = value;
+	}
+
+	internal sealed class SharedHolder63
+	{
+		internal static bool Invoke(FMRTE_Framework.Settings.Config config) => config.SearchOption6;
+	}
+
+	internal sealed class SingletonHolder722
+	{
+		internal static void Invoke(FMRTE_Framework.Settings.Config config, bool value) => config.SearchOption7 = value;
+	}
+
+	internal sealed class PinnacleHolder
+	{
+		internal static bool Invoke(FMRTE_Framework.Settings.Config config) => config.SearchOption7;
+	}
+
+	internal sealed class SingletonHolder212
+	{
+		internal static void Invoke(FMRTE_Framework.Settings.Config config, bool value) => config.SearchOption8 = value;
+	}
+
+	internal sealed class SharedHolder082
+	{
+		internal static bool Invoke(FMRTE_Framework.Settings.Config config) => config.SearchOption8;
+	}
+
+	internal sealed class Registry108
+	{
+		internal static void Invoke(FMRTE_Framework.Settings.Config config, bool value) => config.SearchOption9 = value;
+	}
+
+	internal sealed class ZinniaHolder
+	{
+		internal static bool Invoke(FMRTE_Framework.Settings.Config config) => config.SearchOption9;
+	}
+
+	internal sealed class InstanceHolder272
+	{
+		internal static void Invoke(FMRTE_Framework.Settings.Config config, bool value) => config.SearchOption10 = value;
+	}
+
+	internal sealed class InstanceHolder106
+	{
+		internal static bool Invoke(FMRTE_Framework.Settings.Config config) => config.SearchOption10;
+	}
+
+	// What the detail panel and the tab builders show of a record: a player's team and whether
+	// he has one, a staff member's first job, a player's Id, an agent's name and nation, the
+	// names that head the city, region, weather, injury and official tabs, a weather's seasons,
+	// a league's panel colours and a nation's teams.
+	internal sealed class OwnerResolver
+	{
+		internal static FMRTE_Framework.GameObjects.Team Invoke(FMRTE_Framework.GameObjects.Player player) => player.Team;
+	}
+
+	internal sealed class ManagerCheck
+	{
+		internal static bool Invoke(FMRTE_Framework.GameObjects.Player player) => player.Team.IsValid();
+	}
+
+	internal sealed class PrairieHolder
+	{
+		internal static string Invoke(FMRTE_Framework.GameObjects.Staff staff) => staff.Job.ToString();
+		internal static string cefe06c18297b69e4778931c3a18900a9(FMRTE_Framework.GameObjects.Staff staff) => staff.Job.ToString();
+	}
+
+	internal sealed class SingletonHolderBa
+	{
+		internal static int Invoke(FMRTE_Framework.GameObjects.Player player) => player.ID;
+	}
+
+	internal sealed class Marker85
+	{
+		internal static string Invoke(FMRTE_Framework.GameObjects.Agent agent) => agent.Fullname;
+		internal static string cefe06c18297b69e4778931c3a18900a9(FMRTE_Framework.GameObjects.Agent agent) => agent.Fullname;
+	}
+
+	internal sealed class c7692098f04fb52d20fcb235204a58ee4
+	{
+		internal static FMRTE_Framework.GameObjects.Nation cefe06c18297b69e4778931c3a18900a9(FMRTE_Framework.GameObjects.Agent agent) => agent.Nation;
+	}
+
+	internal sealed class SharedHolder039
+	{
+		internal static string Invoke(FMRTE_Framework.GameObjects.City city) => city.Name;
+	}
+
+	internal sealed class ConstantHolder126
+	{
+		internal static string Invoke(FMRTE_Framework.GameObjects.LocalRegion region) => region.Name;
+	}
+
+	internal sealed class StateHolderEightyNine
+	{
+		internal static string Invoke(FMRTE_Framework.GameObjects.Weather weather) => weather.Name;
+	}
+
+	internal sealed class DefaultSingletonHolder05
+	{
+		internal static System.Collections.Generic.List<FMRTE_Framework.GameObjects.Season> Invoke(FMRTE_Framework.GameObjects.Weather weather) => weather.Seasons;
+	}
+
+	internal sealed class PlayerCatalog
+	{
+		internal static string Invoke(FMRTE_Framework.GameObjects.Injury injury) => injury.Name;
+	}
+
+	internal sealed class SharedInstanceHolder03
+	{
+		internal static string Invoke(FMRTE_Framework.GameObjects.Official official) => official.Fullname;
+	}
+
+	internal sealed class SharedHolder112
+	{
+		internal static System.Windows.Media.Color cefe06c18297b69e4778931c3a18900a9(FMRTE_Framework.GameObjects.League league) => league.BackgroundColor;
+	}
+
+	internal sealed class SharedHolder45
+	{
+		internal static System.Windows.Media.Color cefe06c18297b69e4778931c3a18900a9(FMRTE_Framework.GameObjects.League league) => league.ForegroundColor;
+	}
+
+	internal static partial class SharedInstanceHolder0262
+	{
+		internal static FMRTE_Framework.GameObjects.Team[] Invoke(FMRTE_Framework.GameObjects.Nation nation) => nation.Teams;
+		internal static FMRTE_Framework.GameObjects.Team[] cefe06c18297b69e4778931c3a18900a9(FMRTE_Framework.GameObjects.Nation nation) => nation.Teams;
+	}
+
+
+	// Whether the window works with an attached game: ShowCurrentView and the background
+	// refresh switch it, the status labels, the refresh loop and the tool buttons read it; the
+	// attached game's process id, which the refresh loop watches.
+	internal sealed class SharedSingletonHolderI
+	{
+		internal static void Call(MainWindow4 window, bool attached) => window.gameAttached = attached;
+	}
+
+	internal sealed class StateHolderTwentyOne
+	{
+		internal static bool Call(MainWindow4 window) => window.gameAttached;
+		internal static bool IsReady(MainWindow4 window) => window.gameAttached;
+	}
+
+	internal sealed class SharedHolder008
+	{
+		internal static int Call(MainWindow4 window) => MemoryAccess.GameProcess.Process.Id;
+	}
+
+	// The favourites as the window starts with them: loaded from their file, with the window
+	// told of later changes (as CustomFavoritesUpdated does).
+	internal sealed class EncoderCatalog
+	{
+		internal static FMRTE_Core.Managers.FavoritesManager Get() => FMRTE_Core.Managers.FavoritesManager.Load();
+	}
+
+	internal sealed class Sentinel046
+	{
+		internal static void Invoke(FMRTE_Core.Managers.FavoritesManager manager, FMRTE_Core.Managers.IFavoriteItemUpdated window) => manager.Callback = window;
+	}
+
+	// The start-up notice (the confirm dialog with a "don't show" box): the box's text and
+	// state, and the setting it turns off, which decides whether the notice is queued.
+	internal sealed class SingletonHolderR
+	{
+		internal static void Invoke(ConfirmDialog dialog, string text) => dialog.SetBoolText = text;
+	}
+
+	internal sealed class SharedInstanceHolder51
+	{
+		internal static bool Invoke(ConfirmDialog dialog) => dialog.DontShow;
+	}
+
+	internal sealed class AgateAnchor
+	{
+		internal static void Invoke(FMRTE_Framework.Settings.Config config, bool show) => config.StartupNotice = show;
+	}
+
+	internal sealed class GladeHolder
+	{
+		internal static bool Invoke(FMRTE_Framework.Settings.Config config) => config.StartupNotice;
+	}
+
+	// The favourite's kind and a kit's kind and number, which the window's predicates test.
+	internal sealed class BranchTag
+	{
+		internal static string Invoke(FMRTE_Core.Managers.FavoriteItem item) => item.Type;
+	}
+
+	internal sealed class DepthTag
+	{
+		internal static FMRTE_Framework.GameObjects.KitTypes Invoke(FMRTE_Framework.GameObjects.KitAndColours kit) => kit.KitType;
+	}
+
+	internal sealed class SharedSingletonHolderK
+	{
+		internal static byte Invoke(FMRTE_Framework.GameObjects.KitAndColours kit) => kit.Number;
+	}
+
+	// The confirm dialog's setters as the start-up and report dialogs call them. These five
+	// repeat the ones in LicenseManager.Check.cs, which is not yet in the build; these copies go
+	// when that file comes in.
+	internal sealed class ClubKitsLoader
+	{
+		internal static void Invoke(ConfirmDialog dialog, string title) => dialog.SetTitle = title;
+	}
+
+	internal sealed class KitInfoTextSetter
+	{
+		internal static void Invoke(ConfirmDialog dialog, string text) => dialog.SetText = text;
+	}
+
+	internal sealed class SharedInstanceHolder97
+	{
+		internal static void Invoke(ConfirmDialog dialog, string caption) => dialog.SetOKButtonText = caption;
+	}
+
+	internal sealed class KitInfoOptionSetter
+	{
+		internal static void Invoke(ConfirmDialog dialog, bool show) => dialog.EnableOKButton = show;
+	}
+
+	internal sealed class ProgressHolder
+	{
+		internal static void Invoke(ConfirmDialog dialog, bool show) => dialog.EnableCancelButton = show;
+	}
+
+	// The slot a shown dialog's variable is cleared to; never set, so it stays empty.
+	internal sealed class SettingsHolder
+	{
+		internal static ConfirmDialog Settings;
+	}
+
+	// The one DialogPresenter whose methods the dispatcher callbacks are bound to.
+	internal sealed class SingletonHolder262
+	{
+		internal static ShellLauncher.DialogPresenter GetInstance() => new ShellLauncher.DialogPresenter();
+	}
+
+	// A gamer's detail panel and favourite menu under the obfuscated names: his contract and
+	// second job, and a gamer at an address.
+	internal sealed partial class Sentinel121
+	{
+		internal static FMRTE_Framework.GameObjects.Contract cefe06c18297b69e4778931c3a18900a9(FMRTE_Framework.GameObjects.Staff staff) => Get(staff);
+	}
+
+	internal sealed partial class ServiceHolder73
+	{
+		internal static string cefe06c18297b69e4778931c3a18900a9(FMRTE_Framework.GameObjects.Staff staff) => Invoke(staff);
+	}
+
+	internal sealed partial class ServiceHolder134
+	{
+		internal static FMRTE_Framework.GameObjects.Gamer c7b3d4b8209eb30b9e9eaccddd3480ffd(uint address) => Get(address);
+	}
+
+	/// <summary>
+	/// A method without arguments or result, as the main window hands UpdateStatusLabels to its
+	/// dispatcher.
+	/// </summary>
+	internal delegate void VoidCallback();
+
+	// The picture a photo or icon is cleared to before its own is loaded; never set, so it stays
+	// empty.
+	internal sealed class ImageCache
+	{
+		internal static System.Windows.Media.ImageSource Image;
+	}
+
+	// The state of the window's game session, which the background refresh checks first.
+	internal sealed class TimerCatalog
+	{
+		internal static SwitchState Invoke(GameEnvironment environment) => environment.session.GetState();
+	}
+
+	// A wage contribution's two clubs, which the club filter tests against its club.
+	internal sealed class OxbowHolder
+	{
+		internal static FMRTE_Framework.GameObjects.Club Get(FMRTE_Framework.GameObjects.WageContribution contribution) => contribution.getClub();
+	}
+
+	internal sealed partial class ServiceHolder70
+	{
+		internal static FMRTE_Framework.GameObjects.Club Get(FMRTE_Framework.GameObjects.WageContribution contribution) => contribution.getFooClub();
+	}
+}
