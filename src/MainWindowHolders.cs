@@ -563,34 +563,6 @@ namespace App2
 		internal static byte Invoke(FMRTE_Framework.GameObjects.KitAndColours kit) => kit.Number;
 	}
 
-	// The confirm dialog's setters as the start-up and report dialogs call them. These five
-	// repeat the ones in LicenseManager.Check.cs, which is not yet in the build; these copies go
-	// when that file comes in.
-	internal sealed class ClubKitsLoader
-	{
-		internal static void Invoke(ConfirmDialog dialog, string title) => dialog.SetTitle = title;
-	}
-
-	internal sealed class KitInfoTextSetter
-	{
-		internal static void Invoke(ConfirmDialog dialog, string text) => dialog.SetText = text;
-	}
-
-	internal sealed class SharedInstanceHolder97
-	{
-		internal static void Invoke(ConfirmDialog dialog, string caption) => dialog.SetOKButtonText = caption;
-	}
-
-	internal sealed class KitInfoOptionSetter
-	{
-		internal static void Invoke(ConfirmDialog dialog, bool show) => dialog.EnableOKButton = show;
-	}
-
-	internal sealed class ProgressHolder
-	{
-		internal static void Invoke(ConfirmDialog dialog, bool show) => dialog.EnableCancelButton = show;
-	}
-
 	// The slot a shown dialog's variable is cleared to; never set, so it stays empty.
 	internal sealed class SettingsHolder
 	{
