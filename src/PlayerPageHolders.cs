@@ -5,8 +5,9 @@
  * player pages' load, the builders of the player from the record's pointer (as a player who is
  * also staff when a staff link names it), the check that the record is a loaded one, the name of a
  * player and his contract, the call that builds a page from its markup, and the
- * rating sheet's two ratings of a position (from current and from potential ability). Each
- * passes straight through to the member its name implies and keeps no state.
+ * rating sheet's two ratings of a position (from current and from potential ability); for the
+ * formation panel, its seed ratings' slot, its icon folder and the empty icon picture. Each
+ * passes straight through to the member its name implies, or is a slot.
  */
 using System.Collections.Generic;
 using FMRTE_Framework.GameObjects;
@@ -93,6 +94,25 @@ namespace App2
     internal sealed class SharedHolder066
     {
         internal static int GetRating(FMRTE_Framework.Scouting.PlayerRating rating) => rating.PotentialRating;
+    }
+
+    // The position ratings that the formation panel is seeded from when it is made; a slot.
+    internal sealed class SingletonHolder126
+    {
+        internal static Positions Value;
+    }
+
+    // The folder that the formation panel's icon files are found under: the process's current one.
+    internal sealed class FileOperations
+    {
+        internal static string GetCurrentDirectory() => System.IO.Directory.GetCurrentDirectory();
+    }
+
+    // The picture a photo or icon is cleared to before its own is loaded; never set, so it stays
+    // empty (as issue 10's MainWindowHolders.cs has it).
+    internal sealed class ImageCache
+    {
+        internal static System.Windows.Media.ImageSource Image;
     }
 }
 
