@@ -107,13 +107,6 @@ namespace App2
     {
         internal static string GetCurrentDirectory() => System.IO.Directory.GetCurrentDirectory();
     }
-
-    // The picture a photo or icon is cleared to before its own is loaded; never set, so it stays
-    // empty (as issue 10's MainWindowHolders.cs has it).
-    internal sealed class ImageCache
-    {
-        internal static System.Windows.Media.ImageSource Image;
-    }
 }
 
 // Namespaces that the player pages' using lines name and whose types no file here uses.
