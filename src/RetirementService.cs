@@ -1,7 +1,7 @@
 /*
  * Static ServiceRetirement slot shared by all callers; null until something assigns it.
  */
-using NORVATECService;
+using FMRTEService;
 
 namespace App2
 {

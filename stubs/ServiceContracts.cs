@@ -12,4 +12,16 @@ namespace FMRTEService
 	internal sealed class ServiceTacticFamiliarity
 	{
 	}
+
+	internal sealed class ServiceFutureTransfer
+	{
+	}
+
+	internal sealed class ServiceFutureTransferContract
+	{
+	}
+
+	internal sealed class ServiceRetirement
+	{
+	}
 }
