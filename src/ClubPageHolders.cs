@@ -1,6 +1,7 @@
 /*
  * Small members that the club, nation, stadium and competition pages call by name: the colours
- * the kit preview paints its marker shades with, and the sides a wage contribution is edited as.
+ * the kit preview paints its marker shades with, the sides a wage contribution is edited as, and
+ * the stand editor's starting stand and element casters.
  */
 using FMRTE_Framework.GameObjects;
 
@@ -185,5 +186,21 @@ namespace App2
     {
         // The schedule the upgrade page starts from before its load reads the one in its Tag.
         internal static StadiumUpgradeSchedule Schedule;
+    }
+
+    internal sealed class StadiumStandHolder
+    {
+        // The stand a stand editor shows until its page sets the one to edit.
+        internal static StadiumStand Stand;
+    }
+
+    internal sealed class CastHelperS
+    {
+        internal static StadiumStandEditor Cast(object value) => (StadiumStandEditor)value;
+    }
+
+    internal sealed class ComboBoxCast
+    {
+        internal static System.Windows.Controls.ComboBox Cast(object value) => (System.Windows.Controls.ComboBox)value;
     }
 }
