@@ -1,7 +1,8 @@
 /*
  * Small members that the club, nation, stadium and competition pages call by name: the colours
- * the kit preview paints its marker shades with, the sides a wage contribution is edited as, and
- * the stand editor's starting stand and element casters.
+ * the kit preview paints its marker shades with, the sides a wage contribution is edited as,
+ * the stand editor's starting stand and element casters, and the upgrade schedule's start date and
+ * reduced seats.
  */
 using FMRTE_Framework.GameObjects;
 
@@ -202,5 +203,16 @@ namespace App2
     internal sealed class ComboBoxCast
     {
         internal static System.Windows.Controls.ComboBox Cast(object value) => (System.Windows.Controls.ComboBox)value;
+    }
+
+    internal sealed partial class ServiceHolder47
+    {
+        internal static System.DateTime Invoke(StadiumUpgradeSchedule schedule) => schedule.StartDate;
+    }
+
+    internal sealed partial class ServiceHolder121
+    {
+        // The one schedule value the upgrade page shows that no other holder reads.
+        internal static uint Invoke(StadiumUpgradeSchedule schedule) => schedule.NumberOfReducedSeats;
     }
 }

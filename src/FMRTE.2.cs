@@ -198,7 +198,7 @@ namespace App2 {
     internal sealed class ServiceHolder46 {
         protected internal static readonly ServiceHolder46 Instance;
     }
-    internal sealed class ServiceHolder47 {
+    internal sealed partial class ServiceHolder47 {
         protected internal static readonly ServiceHolder47 Instance;
     }
     internal sealed class ServiceHolder48 {
@@ -457,7 +457,7 @@ namespace App2 {
     internal sealed class ServiceHolder120 {
         internal static readonly ServiceHolder120 Shared;
     }
-    internal sealed class ServiceHolder121 {
+    internal sealed partial class ServiceHolder121 {
         protected internal static readonly ServiceHolder121 Instance;
     }
     internal sealed class ServiceHolder122 {
