@@ -434,7 +434,7 @@ namespace App2 {
     internal sealed class ServiceHolder114 {
         internal static readonly ServiceHolder114 Shared;
     }
-    internal sealed class ServiceHolder115 {
+    internal sealed partial class ServiceHolder115 {
         protected internal static readonly ServiceHolder115 Instance;
     }
     internal sealed class ServiceHolder116 {

@@ -96,6 +96,15 @@ namespace App2
         }
 
         /// <summary>
+        /// Reads the game's records again through the chosen data source, which the main window's
+        /// background refresh asks for on its timer; nothing is read before a source is chosen.
+        /// </summary>
+        internal void Refresh(bool reload)
+        {
+            if (DataSource != null) GameDatabase.GetInstance().Load(DataSource);
+        }
+
+        /// <summary>
         /// Every read and write after this goes to the given game's image.
         /// </summary>
         internal static void Attach(ModuleInfo module, IMemoryImage image)

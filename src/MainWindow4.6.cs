@@ -224,13 +224,13 @@ namespace App2
                 string title;
 
                 // A reason at or below the constant threshold gets a fixed title. A higher value
-                // is cast to BackupReason, one string-table fragment in its enum name is replaced
+                // is cast to ScreenId, one string-table fragment in its enum name is replaced
                 // by another, and the result is title-cased with the current culture. The reason
                 // is resolved twice, once for the test and once for the name.
                 if (StateHolderThirtyNine.Invoke(Registry29.Resolve(this)) <= IntConstants.Get(77180))
                     title = StringTable.GetString(81705);
                 else
-                    title = CultureInfo.CurrentCulture.TextInfo.ToTitleCase(((BackupReason)StateHolderThirtyNine.Invoke(Registry29.Resolve(this))).ToString().Replace(StringTable.GetString(23139), StringTable.GetString(16705)));
+                    title = CultureInfo.CurrentCulture.TextInfo.ToTitleCase(((ScreenId)StateHolderThirtyNine.Invoke(Registry29.Resolve(this))).ToString().Replace(StringTable.GetString(23139), StringTable.GetString(16705)));
 
                 // Any failure while building or registering the title is swallowed, and then no
                 // change is recorded.

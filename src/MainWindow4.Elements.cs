@@ -131,6 +131,9 @@ namespace App2
         private uint isPlayerMode;
         internal bool gameAttached;
         private System.Windows.Controls.UserControl SearchPanel;
+        internal LicenseManager licenseManager;
+        private FMRTE_GUI.wndActionsManager actionsWindow;
+        private FMRTE_GUI.wndFreezer freezerWindow;
 
         private static MainWindow4 instance;
 

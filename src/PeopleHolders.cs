@@ -45,7 +45,7 @@ namespace App2
         internal static short Invoke(Player player) => player.PotentialAbility;
         internal static short Get(Player player) => player.PotentialAbility;
     }
-    internal sealed class InstanceHolder152
+    internal sealed partial class InstanceHolder152
     {
         internal static short Invoke(Player player) => player.CurrentAbility;
         internal static short Get(Player player) => player.CurrentAbility;

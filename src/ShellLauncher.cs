@@ -41,6 +41,17 @@ namespace App2
 			return result;
 		}
 
+		/// <summary>
+		/// The update check, from the settings page's button and the main window's start: the
+		/// update server at the configured service address is asked in the background, and its
+		/// answer goes to the page given, when there is one; the time of the check is kept.
+		/// </summary>
+		internal static void RunUpdateCheck(bool force, IPageLoader page)
+		{
+			AppPaths.Configuration.LastUpdateCheck = DateTime.Now;
+			LicenseManager.GetInstance().StartReporting(AppPaths.Configuration.ServiceAddress, page);
+		}
+
 		[Serializable]
 		internal sealed class DialogPresenter
 		{

@@ -59,10 +59,19 @@ namespace FMRTE_GUI
             }
         }
 
-        protected void ShowWindow()
+        protected internal void ShowWindow()
         {
             Owner = _PreviousOwner;
             Show();
+        }
+
+        /// <summary>
+        /// Reattaches the window to its owner, as ShowWindow does, for a caller that shows it as a
+        /// dialog.
+        /// </summary>
+        protected internal void PrepareWindow()
+        {
+            Owner = _PreviousOwner;
         }
 
         protected void HideWindow()

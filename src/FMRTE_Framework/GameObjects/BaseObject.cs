@@ -60,6 +60,11 @@ namespace FMRTE_Framework.GameObjects
         }
 
         /// <summary>
+        /// The record's ID as the main window's tabs keep it in their Tag.
+        /// </summary>
+        public uint Id => (uint)ID;
+
+        /// <summary>
         /// A record is loaded when it has an address and a non-negative ID.
         /// </summary>
         internal virtual bool IsValid() => address != 0 && ID > -1;

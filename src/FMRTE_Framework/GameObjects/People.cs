@@ -189,7 +189,7 @@ namespace FMRTE_Framework.GameObjects
         {
         }
 
-        public int Id => ID;
+        public new int Id => ID;
 
         public string Name => MemoryAccess.ReadString(FlagSetFactory.CreateFlagSetFromUInt(address + Injury_SF.Name), true);
     }

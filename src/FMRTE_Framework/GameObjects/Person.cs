@@ -75,8 +75,6 @@ namespace FMRTE_Framework.GameObjects
         /// <summary>
         /// The ID as the unsigned number the search lists keep for their rows.
         /// </summary>
-        public uint Id => (uint)ID;
-
         public string CommonName
         {
             get { return MemoryAccess.ReadString(FlagSetFactory.CreateFlagSetFromUInt(address + Person_SF.CommonName), true); }

@@ -32,6 +32,7 @@ namespace FMRTE_Framework.GameObjects
         internal const uint SecondaryMatch = 0x34;
         internal const uint SeatColour = 0x38;
         internal const uint AttendanceOfCapacityPC = 0x3C;
+        internal const uint UpgradeSchedule = 0x40;
     }
 
     internal static class StadiumStand_SF
@@ -127,6 +128,11 @@ namespace FMRTE_Framework.GameObjects
         public byte getLastYearsAttendanceOfCapacityPC() => MemoryAccess.ReadMemoryByte(At(address + Stadium_SF.AttendanceOfCapacityPC));
 
         public StadiumStand[] Stands => RecordArray.Read(address + Stadium_SF.Stands, address + Stadium_SF.StandCount, s => new StadiumStand(s));
+
+        /// <summary>
+        /// The stadium's scheduled rebuild; null when none is scheduled.
+        /// </summary>
+        public StadiumUpgradeSchedule UpgradeSchedule => RecordLink.Read(address + Stadium_SF.UpgradeSchedule, u => new StadiumUpgradeSchedule(u));
     }
 
     internal sealed class StadiumStand : BaseObject

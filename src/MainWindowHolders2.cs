@@ -1,0 +1,408 @@
+/*
+ * More small members that the main window calls by name: the page types its record tabs name
+ * (made on first showing), getters that pass straight through to the record member their use
+ * implies, setters of the records the reset hands to the game environment, and slots that hold a
+ * value. The ones nested in MainWindow4 reach its own private steps. None keeps state beyond its
+ * slot.
+ */
+using System;
+using System.Collections.Generic;
+using System.Windows;
+using System.Windows.Controls;
+using FMRTE_Framework.GameObjects;
+
+namespace App2
+{
+	// The pages of a player's (and a player-staff's, a staff member's) tabs, by the type each tab
+	// names. Where a tab's header text is also used elsewhere, the page is the one shown under
+	// that header there (name group, transfers, retirements list, personality attributes).
+	internal sealed class TypeHandleProviderFive
+	{
+		internal static RuntimeTypeHandle GetTypeHandle() => typeof(PlayerEditorWindow).TypeHandle;
+	}
+
+	internal sealed class TypeHandleProviderFour
+	{
+		internal static RuntimeTypeHandle GetTypeHandle() => typeof(RetireDatePage).TypeHandle;
+	}
+
+	internal sealed class CE3B316TypeHandle
+	{
+		internal static RuntimeTypeHandle GetTypeHandle() => typeof(PlayerNameEditor).TypeHandle;
+	}
+
+	internal sealed class ExtraTypeProvider
+	{
+		internal static RuntimeTypeHandle GetHandle() => typeof(TransferPanel).TypeHandle;
+	}
+
+	internal sealed class ItemGroupHandles
+	{
+		internal static RuntimeTypeHandle GetItemGroupHandle() => typeof(PlayerInjuryPage).TypeHandle;
+	}
+
+	internal sealed class ReferencedListTypeHandle
+	{
+		internal static RuntimeTypeHandle GetReferencedListTypeHandle() => typeof(PlayerListWindow2).TypeHandle;
+	}
+
+	internal sealed class ItemInfoTypeProvider
+	{
+		internal static RuntimeTypeHandle GetHandle() => typeof(ClausuleEditorPage).TypeHandle;
+	}
+
+	internal sealed class ResourceTypeAccess
+	{
+		internal static RuntimeTypeHandle GetTypeHandle() => typeof(PersonDetailsPage).TypeHandle;
+	}
+
+	internal sealed class TypeAccessCf701
+	{
+		internal static RuntimeTypeHandle GetTypeHandle() => typeof(ConnectedPage).TypeHandle;
+	}
+
+	internal sealed class ScheduleSlotTypeHandleProvider
+	{
+		internal static RuntimeTypeHandle GetScheduleSlotTypeHandle() => typeof(ScheduleSlot).TypeHandle;
+	}
+
+	// Copies of MultimediaTimer_cs.cs's providers (that file is not in the build yet); drop them
+	// when it comes in.
+	internal sealed class SecondaryTypeHandleProvider
+	{
+		internal static RuntimeTypeHandle GetTypeHandle() => typeof(AttributesWindow).TypeHandle;
+	}
+
+	internal sealed class TertiaryTypeHandleProvider
+	{
+		internal static RuntimeTypeHandle GetTypeHandle() => typeof(NameChangePage).TypeHandle;
+	}
+
+	internal sealed class QuaternaryTypeHandleProvider
+	{
+		internal static RuntimeTypeHandle GetTypeHandle() => typeof(PlayerPage).TypeHandle;
+	}
+
+	internal sealed class QuinaryTypeHandleProvider
+	{
+		internal static RuntimeTypeHandle GetTypeHandle() => typeof(ScoutReportWindow).TypeHandle;
+	}
+
+	internal sealed class SenaryTypeHandleProvider
+	{
+		internal static RuntimeTypeHandle GetTypeHandle() => typeof(ContractPage).TypeHandle;
+	}
+
+	// The player's progress page, made with the player's tabs.
+	internal sealed class StateHolderFortyFive
+	{
+		internal static FMRTE_GUI.Pages.player_progress Create() => new FMRTE_GUI.Pages.player_progress();
+	}
+
+	// Whether a person's tabs get the personality attributes page: the address of the person's
+	// personality record.
+	internal sealed class Marker65
+	{
+		internal static uint Invoke(Person person) => person.PersonalityAttributes.Address;
+	}
+
+	internal sealed class SharedHolder22
+	{
+		internal static uint Invoke(Agent agent) => agent.PersonalityAttributes.Address;
+	}
+
+	// A player's contract, which the contract tab's Tag holds.
+	internal sealed class OpacityHolder
+	{
+		internal static Contract Invoke(Player player) => player.Contract;
+	}
+
+	// The detail panel's age after a person's name.
+	internal sealed class SingletonHolder1022
+	{
+		internal static int cefe06c18297b69e4778931c3a18900a9(Agent agent) => agent.Age;
+	}
+
+	internal sealed partial class InstanceHolder152
+	{
+		internal static int cefe06c18297b69e4778931c3a18900a9(Staff staff) => staff.Age;
+	}
+
+	// A nation's team's club, which the detail panel's manage button shows and opens.
+	internal sealed class SharedSingletonHolderE
+	{
+		internal static Club cefe06c18297b69e4778931c3a18900a9(Team team) => team.Club;
+	}
+
+	internal sealed partial class DefaultSingletonHolder08
+	{
+		internal static string cefe06c18297b69e4778931c3a18900a9(Club club) => club.Name;
+	}
+
+	// A team's level in its nation's team tab header.
+	internal sealed class Registry45
+	{
+		internal static sbyte Invoke(Team team) => (sbyte)team.Level;
+		internal static sbyte GetLevel(Team team) => (sbyte)team.Level;
+	}
+
+	// A squad page gets its team's Id in its Tag, which its load reads.
+	internal sealed class SingletonHolder66
+	{
+		internal static void Invoke(SquadManagementWindow window, uint teamId) => window.Tag = teamId;
+	}
+
+	// A stadium's nearby stadium and its scheduled rebuild, each with a tab of its own.
+	internal sealed class BirchAnchor
+	{
+		internal static Stadium Invoke(Stadium stadium) => stadium.getNearbyStadium();
+	}
+
+	internal sealed class StateHolderThirtyTwo
+	{
+		internal static StadiumUpgradeSchedule Invoke(Stadium stadium) => stadium.UpgradeSchedule;
+	}
+
+	// The season a weather season page loads, and the name its tab shows.
+	internal sealed class AcaciaStore
+	{
+		internal static string Invoke(Season season) => season.Name;
+	}
+
+	// The page of the main window's selected tab, down its nested tabs, and the screen id it
+	// names itself by, which titles a backup.
+	internal sealed class Registry29
+	{
+		internal static PageBase Resolve(MainWindow4 window)
+		{
+			object content = window.MainTabs.SelectedContent;
+			while (content is TabControl tabs)
+				content = tabs.SelectedContent;
+			return content as PageBase;
+		}
+	}
+
+	internal sealed class StateHolderThirtyNine
+	{
+		internal static int Invoke(PageBase page) => page.trkId;
+	}
+
+	// The game's version text: shown with the program's version, written in the error report,
+	// and the folder the team pictures are found under.
+	internal sealed class VelvetCache
+	{
+		internal static string Get() => MemoryAccess.CurrentModule?.VersionDescription ?? "";
+		internal static string Resolve() => Get();
+		internal static string GetImagesFolder() => Get();
+	}
+
+	// The licence manager the window keeps from its start, and the page an update check from the
+	// window reports to (none).
+	internal sealed class SharedHolderTwentyFour
+	{
+		internal static void Get(MainWindow4 window, LicenseManager manager) => window.licenseManager = manager;
+	}
+
+	internal sealed class StaticHolder06
+	{
+		internal static LicenseManager Get(MainWindow4 window) => window.licenseManager;
+	}
+
+	internal sealed class PayloadHolder
+	{
+		internal static IPageLoader Value;
+	}
+
+	// The licence gate the tool buttons ask before they open their windows.
+	internal sealed class LookupHolder
+	{
+		internal static readonly LookupHolder Lookup = new LookupHolder();
+
+		internal bool Invoke(MainWindow4 window, bool bAskStore, bool bRefresh) => LicenseManager.GetInstance().ShowDialogWithFlags(bAskStore, bRefresh);
+	}
+
+	// The actions manager and freezer windows the tool buttons show.
+	internal sealed class StaticHolder124
+	{
+		internal static FMRTE_GUI.wndActionsManager Create() => new FMRTE_GUI.wndActionsManager();
+	}
+
+	internal sealed class InstanceHolder134
+	{
+		internal static FMRTE_GUI.wndFreezer Create() => new FMRTE_GUI.wndFreezer();
+	}
+
+	// The records the reset hands to the game environment with the loader.
+	internal sealed class ContractPeriod
+	{
+		internal int Id;
+		internal DateTime Start;
+		internal DateTime End;
+	}
+
+	internal sealed partial class CurrencyLoader
+	{
+		internal SaveMetadata Metadata;
+		internal ContractPeriod Period;
+		internal PlayerTransferRecord Transfer;
+		internal TransferBid Bid;
+		internal ClubMembership Membership;
+	}
+
+	internal sealed class MetadataCodeSetter
+	{
+		internal static void Invoke(SaveMetadata metadata, int code) => metadata.Code = code;
+	}
+
+	internal sealed class MetadataDateSetter
+	{
+		internal static void Invoke(SaveMetadata metadata, DateTime date) => metadata.CurrentDate = date;
+	}
+
+	internal sealed class MatrixHolder
+	{
+		internal static void Invoke(ContractPeriod period, int id) => period.Id = id;
+	}
+
+	internal sealed class SingletonHolder35
+	{
+		internal static void Invoke(ContractPeriod period, DateTime start) => period.Start = start;
+	}
+
+	internal sealed class SharedInstanceHolder107
+	{
+		internal static void Invoke(ContractPeriod period, DateTime end) => period.End = end;
+	}
+
+	internal sealed class StateHolderThirtyOne
+	{
+		internal static void Invoke(PlayerTransferRecord record, int id) => record.Id = id;
+	}
+
+	internal sealed class Sentinel115
+	{
+		internal static void Invoke(PlayerTransferRecord record, DateTime date) => record.Date = date;
+	}
+
+	internal sealed class SingletonHolderBe
+	{
+		internal static void Invoke(TransferBid bid, int playerId) => bid.PlayerId = playerId;
+	}
+
+	internal sealed class InstanceHolder98
+	{
+		internal static void Invoke(TransferBid bid, int clubId) => bid.ClubId = clubId;
+	}
+
+	internal sealed partial class ServiceHolder115
+	{
+		internal static void Invoke(TransferBid bid, int amount) => bid.Amount = amount;
+	}
+
+	internal sealed class StaticHolder84
+	{
+		internal static void Invoke(CurrencyLoader loader, SaveMetadata metadata) => loader.Metadata = metadata;
+	}
+
+	internal sealed class ContractPeriodBinder
+	{
+		internal static void Invoke(CurrencyLoader loader, ContractPeriod period) => loader.Period = period;
+	}
+
+	internal sealed class StateHolderSeventySix
+	{
+		internal static void Invoke(CurrencyLoader loader, PlayerTransferRecord record) => loader.Transfer = record;
+	}
+
+	internal sealed class SharedHolder01
+	{
+		internal static void Invoke(CurrencyLoader loader, TransferBid bid) => loader.Bid = bid;
+	}
+
+	internal sealed class StaticHolder85
+	{
+		internal static void Invoke(CurrencyLoader loader, ClubMembership membership) => loader.Membership = membership;
+	}
+
+	internal sealed partial class MainWindow4
+	{
+		// The future-transfers button opens the transfer tab.
+		private static class StaticHolder80
+		{
+			internal static readonly Action<MainWindow4, object, RoutedEventArgs> Sentinel = (window, sender, e) => window.OpenShortlistWindow();
+		}
+
+		// Loading the records anew when the data is asked for on load.
+		private static class MapleStore
+		{
+			internal static void Fallback(MainWindow4 window) => window.ReloadView();
+		}
+
+		// The staff context menu's job swaps: the staff member of the selected tab swaps the job
+		// named with the staff member the menu item's Tag holds, through the staff job assigner.
+		private void MenuSwapNationalJob_Click(object sender, RoutedEventArgs e) => SwapJob(e, Priority2.Job, Priority2.None);
+
+		private void MenuSwapClubJob_Click(object sender, RoutedEventArgs e) => SwapJob(e, Priority2.None, Priority2.Job);
+
+		private void SwapJob(RoutedEventArgs e, Priority2 primaryFlag, Priority2 secondaryFlag)
+		{
+			Staff staff = (this.MainTabs.SelectedItem as TabItem)?.Tag as Staff;
+			Staff other = (e.Source as MenuItem)?.Tag as Staff;
+			if (staff == null || other == null)
+				return;
+			try
+			{
+				new StaffJobAssigner().AssignStaff(staff, other, primaryFlag, secondaryFlag);
+			}
+			catch (Exception ex)
+			{
+				LogError(ex);
+			}
+		}
+	}
+}
+
+namespace FMRTE_Framework.ActionsCenter
+{
+	internal static partial class ActionManager
+	{
+		/// <summary>
+		/// The commands of the groups with an action aimed at the destination, by the groups'
+		/// category.
+		/// </summary>
+		internal static Dictionary<string, List<string>> c014a597243feeefb68ac00d54fb3ae90(DestinationType destination)
+		{
+			Dictionary<string, List<string>> commands = new Dictionary<string, List<string>>();
+			foreach (XML.ActionManagerExporter group in presets.Values)
+			{
+				if (!group.Actions.Exists(a => a.Destination == destination))
+					continue;
+				if (!commands.ContainsKey(group.Category))
+					commands[group.Category] = new List<string>();
+				commands[group.Category].Add(group.Command);
+			}
+			return commands;
+		}
+
+		/// <summary>
+		/// Runs a group's actions on the record of the main window's selected tab: each action
+		/// aimed at the record's kind sets the property its path names to its value.
+		/// </summary>
+		internal static void c790086e2a096e17d8cf7f1ebec5412c0(string command)
+		{
+			if (!presets.ContainsKey(command))
+				return;
+			GameObjects.BaseObject record = (App2.MainWindow4.GetInstance().MainTabs.SelectedItem as System.Windows.Controls.TabItem)?.Tag as GameObjects.BaseObject;
+			if (record == null)
+				return;
+			foreach (ActionItem action in presets[command].Actions)
+			{
+				if (!string.Equals(action.Destination.ToString(), record.GetType().Name, StringComparison.OrdinalIgnoreCase))
+					continue;
+				System.Reflection.PropertyInfo property = record.FindProperty(action.Property, out object owner);
+				if (property != null && property.CanWrite)
+					property.SetValue(owner, Convert.ChangeType(action.Value, property.PropertyType));
+			}
+		}
+	}
+}
