@@ -116,9 +116,4 @@ namespace App2
     {
         internal static string Invoke(OperationResult result) => result.Message;
     }
-
-    internal sealed class SessionHolder2
-    {
-        internal static LicenseProvider Current;
-    }
 }

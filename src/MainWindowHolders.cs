@@ -49,13 +49,6 @@ namespace App2
 		}
 	}
 
-	// ArrayHolder repeats the one in cs0.cs, which is not yet in the build; this copy goes when
-	// that file comes in. It is never set, so a sort's ordering text refers to no values.
-	internal sealed class ArrayHolder
-	{
-		internal static object[] Current;
-	}
-
 	// The detail panel and the tab builders read these under Invoke and the obfuscated name as
 	// well as Get: a person's nation, a nation's name, a record's Id, a person's full name and a
 	// club's short name.

@@ -196,6 +196,17 @@ namespace App2
 		internal static string GetImagesFolder() => Get();
 	}
 
+	// An affiliated club's badge on the web: its name, escaped for the address.
+	internal sealed class SharedInstanceHolder60
+	{
+		internal static string GetImageName(Club club) => club.Name;
+	}
+
+	internal sealed partial class ConstantHolder029
+	{
+		internal static string EncodePath(string name) => Uri.EscapeDataString(name);
+	}
+
 	// The licence manager the window keeps from its start, and the page an update check from the
 	// window reports to (none).
 	internal sealed class SharedHolderTwentyFour
@@ -358,6 +369,19 @@ namespace App2
 			{
 				LogError(ex);
 			}
+		}
+	}
+}
+
+namespace FMRTE_Framework.GameObjects
+{
+	/// <summary>
+	/// A person's link to the club they were formed at, which cs0.cs keeps a slot for.
+	/// </summary>
+	internal sealed class FormedAtClubRelation : BaseObject
+	{
+		public FormedAtClubRelation(uint address) : base(address)
+		{
 		}
 	}
 }

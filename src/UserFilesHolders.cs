@@ -20,12 +20,8 @@ namespace App2
 	{
 	}
 
-	// The same two classes are in cs0.cs and MultimediaTimer_cs.cs, which stay out of the build
-	// for now; keep one copy when those files come in.
-	internal sealed class BackupHolder
-	{
-		internal static FMRTE_Framework.BackupManager.BackupManager Current;
-	}
+	// ObjectArrayFactory is also in MultimediaTimer_cs.cs, which stays out of the build for now;
+	// keep one copy when that file comes in (BackupHolder's is cs0.cs's).
 	internal sealed class ObjectArrayFactory
 	{
 		internal static object[] CreateObjectArray(int value) => new object[value];

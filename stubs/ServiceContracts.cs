@@ -24,4 +24,8 @@ namespace FMRTEService
 	internal sealed class ServiceRetirement
 	{
 	}
+
+	internal sealed class ServicePreset
+	{
+	}
 }
