@@ -246,7 +246,7 @@ namespace App2 {
                 this.staffContextMenu.Items.Add(((object)(this.swapClubJobMenuItem)));
                 // Returns action command names grouped by group name for the destination type
                 // chosen by the IntConstants value.
-                System.Collections.Generic.Dictionary<string, System.Collections.Generic.List<string>> actions = FMRTE_Framework.ActionsCenter.ActionManager.c014a597243feeefb68ac00d54fb3ae90(((FMRTE_Framework.ActionsCenter.DestinationType)(IntConstants.Get(78020))));
+                System.Collections.Generic.Dictionary<string, System.Collections.Generic.List<string>> actions = FMRTE_Framework.ActionsCenter.ActionManager.getCommandDict(((FMRTE_Framework.ActionsCenter.DestinationType)(IntConstants.Get(78020))));
                 // The commands submenu is built only when the group count is greater than the
                 // IntConstants threshold. Otherwise neither it nor its separator is added.
                 if (actions.Count > IntConstants.Get(78024)) {

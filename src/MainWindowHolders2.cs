@@ -6,7 +6,6 @@
  * slot.
  */
 using System;
-using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
 using FMRTE_Framework.GameObjects;
@@ -112,7 +111,7 @@ namespace App2
 	}
 
 	// A player's contract, which the contract tab's Tag holds.
-	internal sealed class OpacityHolder
+	internal sealed partial class OpacityHolder
 	{
 		internal static Contract Invoke(Player player) => player.Contract;
 	}
@@ -139,25 +138,13 @@ namespace App2
 		internal static string cefe06c18297b69e4778931c3a18900a9(Club club) => club.Name;
 	}
 
-	// A team's level in its nation's team tab header.
-	internal sealed class Registry45
-	{
-		internal static sbyte Invoke(Team team) => (sbyte)team.Level;
-		internal static sbyte GetLevel(Team team) => (sbyte)team.Level;
-	}
-
 	// A squad page gets its team's Id in its Tag, which its load reads.
-	internal sealed class SingletonHolder66
+	internal sealed partial class SingletonHolder66
 	{
 		internal static void Invoke(SquadManagementWindow window, uint teamId) => window.Tag = teamId;
 	}
 
-	// A stadium's nearby stadium and its scheduled rebuild, each with a tab of its own.
-	internal sealed class BirchAnchor
-	{
-		internal static Stadium Invoke(Stadium stadium) => stadium.getNearbyStadium();
-	}
-
+	// A stadium's scheduled rebuild, with a tab of its own.
 	internal sealed class StateHolderThirtyTwo
 	{
 		internal static StadiumUpgradeSchedule Invoke(Stadium stadium) => stadium.UpgradeSchedule;
@@ -189,7 +176,7 @@ namespace App2
 
 	// The game's version text: shown with the program's version, written in the error report,
 	// and the folder the team pictures are found under.
-	internal sealed class VelvetCache
+	internal sealed partial class VelvetCache
 	{
 		internal static string Get() => MemoryAccess.CurrentModule?.VersionDescription ?? "";
 		internal static string Resolve() => Get();
@@ -221,7 +208,7 @@ namespace App2
 
 	internal sealed class PayloadHolder
 	{
-		internal static IPageLoader Value;
+		internal static IToggleable Value;
 	}
 
 	// The licence gate the tool buttons ask before they open their windows.
@@ -368,64 +355,6 @@ namespace App2
 			catch (Exception ex)
 			{
 				LogError(ex);
-			}
-		}
-	}
-}
-
-namespace FMRTE_Framework.GameObjects
-{
-	/// <summary>
-	/// A person's link to the club they were formed at, which cs0.cs keeps a slot for.
-	/// </summary>
-	internal sealed class FormedAtClubRelation : BaseObject
-	{
-		public FormedAtClubRelation(uint address) : base(address)
-		{
-		}
-	}
-}
-
-namespace FMRTE_Framework.ActionsCenter
-{
-	internal static partial class ActionManager
-	{
-		/// <summary>
-		/// The commands of the groups with an action aimed at the destination, by the groups'
-		/// category.
-		/// </summary>
-		internal static Dictionary<string, List<string>> c014a597243feeefb68ac00d54fb3ae90(DestinationType destination)
-		{
-			Dictionary<string, List<string>> commands = new Dictionary<string, List<string>>();
-			foreach (XML.ActionManagerExporter group in presets.Values)
-			{
-				if (!group.Actions.Exists(a => a.Destination == destination))
-					continue;
-				if (!commands.ContainsKey(group.Category))
-					commands[group.Category] = new List<string>();
-				commands[group.Category].Add(group.Command);
-			}
-			return commands;
-		}
-
-		/// <summary>
-		/// Runs a group's actions on the record of the main window's selected tab: each action
-		/// aimed at the record's kind sets the property its path names to its value.
-		/// </summary>
-		internal static void c790086e2a096e17d8cf7f1ebec5412c0(string command)
-		{
-			if (!presets.ContainsKey(command))
-				return;
-			GameObjects.BaseObject record = (App2.MainWindow4.GetInstance().MainTabs.SelectedItem as System.Windows.Controls.TabItem)?.Tag as GameObjects.BaseObject;
-			if (record == null)
-				return;
-			foreach (ActionItem action in presets[command].Actions)
-			{
-				if (!string.Equals(action.Destination.ToString(), record.GetType().Name, StringComparison.OrdinalIgnoreCase))
-					continue;
-				System.Reflection.PropertyInfo property = record.FindProperty(action.Property, out object owner);
-				if (property != null && property.CanWrite)
-					property.SetValue(owner, Convert.ChangeType(action.Value, property.PropertyType));
 			}
 		}
 	}

@@ -13,7 +13,7 @@ using System.Windows.Threading;
 
 namespace App2
 {
-	internal static class ShellLauncher
+	internal static partial class ShellLauncher
 	{
 		internal static bool TryLaunchSetup()
 		{
@@ -39,17 +39,6 @@ namespace App2
 				result = (IntConstants.Get(69760) != 0);
 			}
 			return result;
-		}
-
-		/// <summary>
-		/// The update check, from the settings page's button and the main window's start: the
-		/// update server at the configured service address is asked in the background, and its
-		/// answer goes to the page given, when there is one; the time of the check is kept.
-		/// </summary>
-		internal static void RunUpdateCheck(bool force, IPageLoader page)
-		{
-			AppPaths.Configuration.LastUpdateCheck = DateTime.Now;
-			LicenseManager.GetInstance().StartReporting(AppPaths.Configuration.ServiceAddress, page);
 		}
 
 		[Serializable]

@@ -59,7 +59,7 @@ namespace FMRTE_GUI
             }
         }
 
-        protected internal void ShowWindow()
+        public void ShowWindow()
         {
             Owner = _PreviousOwner;
             Show();
@@ -69,7 +69,7 @@ namespace FMRTE_GUI
         /// Reattaches the window to its owner, as ShowWindow does, for a caller that shows it as a
         /// dialog.
         /// </summary>
-        protected internal void PrepareWindow()
+        public void PrepareWindow()
         {
             Owner = _PreviousOwner;
         }

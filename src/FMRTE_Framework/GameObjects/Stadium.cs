@@ -32,7 +32,7 @@ namespace FMRTE_Framework.GameObjects
         internal const uint SecondaryMatch = 0x34;
         internal const uint SeatColour = 0x38;
         internal const uint AttendanceOfCapacityPC = 0x3C;
-        internal const uint UpgradeSchedule = 0x40;
+        internal const uint UpgradeSchedule = 0x44;
     }
 
     internal static class StadiumStand_SF
