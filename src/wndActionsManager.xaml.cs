@@ -1,6 +1,6 @@
 /*
  * The actions manager window (ScreenId.wndActionsManager), which the main window's preset button
- * shows as a dialog; a true result makes the window register its actions again.
+ * shows as a dialog (the main window registers its actions again on a true result).
  */
 namespace FMRTE_GUI
 {
