@@ -161,7 +161,7 @@ namespace App2 {
     internal sealed class ServiceHolder36 {
         protected internal static readonly ServiceHolder36 Instance;
     }
-    internal sealed class ServiceHolder37 {
+    internal sealed partial class ServiceHolder37 {
         protected internal static readonly ServiceHolder37 Instance;
         internal static readonly ServiceHolder37 Shared;
     }

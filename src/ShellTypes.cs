@@ -45,6 +45,14 @@ namespace App2
             return "";
         }
 
+        /// <summary>
+        /// Puts the page back as it was before a record was loaded; the base holds nothing of its
+        /// own.
+        /// </summary>
+        public virtual void ResetState()
+        {
+        }
+
         internal virtual int trkId
         {
             get { return 0; }

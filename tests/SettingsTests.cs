@@ -1,7 +1,9 @@
+using System.Collections.Generic;
 using System.IO;
 using App2;
 using FMRTE.Stubs;
 using FMRTE_Core.Managers;
+using FMRTE_Framework.ActionsCenter;
 using FMRTE_Framework.GameObjects;
 using Xunit;
 
@@ -51,6 +53,29 @@ namespace FMRTE.Tests
 			finally
 			{
 				config.Currency = before;
+			}
+		}
+
+		[Fact]
+		public void AHotKeyRunsItsPresetOnTheLoadedRecords()
+		{
+			GameImage.Load();
+			var players = GameDatabase.Players;
+			GameDatabase.Players = new List<Player> { new Player(PlayerAt), new Player(0x00413000) };
+			try
+			{
+				ActionManager.LoadActions(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName()));
+				var actions = new ActionList { ActionManager.buildMenu(DestinationType.Player, "Health", "100", "") };
+				ActionManager.AddActionsToMenu("menu", ActionManager.buildMenuGroup("heal", "cat", true, actions));
+				HotKeyStorage.OnHotKeyPressed(new HotKey { Command = "other" });
+				Assert.Equal(96, new Player(PlayerAt).Health);
+				HotKeyStorage.OnHotKeyPressed(new HotKey { Command = "heal" });
+				Assert.Equal(100, new Player(PlayerAt).Health);
+				Assert.Equal(100, new Player(0x00413000).Health);
+			}
+			finally
+			{
+				GameDatabase.Players = players;
 			}
 		}
 	}

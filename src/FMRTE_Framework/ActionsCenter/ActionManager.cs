@@ -3,12 +3,17 @@
  * (DestinationType). LoadActions reads every group file from the actions folder into the presets,
  * keyed by the group's command. AddActionsToMenu adds a group that is not there yet and writes it
  * to its own file in that folder, through ActionManagerExporter's XML form. buildMenu and
- * buildMenuGroup make the actions and groups that the main window adds on start.
+ * buildMenuGroup make the actions and groups that the main window adds on start; a group is run
+ * by its command (a hot key or a menu).
  */
 using System;
+using System.Collections;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.IO;
+using System.Reflection;
 using System.Xml.Serialization;
+using App2;
 using FMRTE_Framework.ActionsCenter.XML;
 
 namespace FMRTE_Framework.ActionsCenter
@@ -90,6 +95,40 @@ namespace FMRTE_Framework.ActionsCenter
 		public static ActionManagerExporter buildMenuGroup(string command, string category, bool registered, ActionList actions)
 		{
 			return new ActionManagerExporter(command, category, registered, actions);
+		}
+
+		/// <summary>
+		/// Runs the group kept under the command (a shortcut's or a menu's): each action sets the
+		/// member it names to its value on every loaded record of its kind. A command with no group
+		/// runs nothing.
+		/// </summary>
+		public static void c790086e2a096e17d8cf7f1ebec5412c0(string command)
+		{
+			ActionManagerExporter group;
+			if (command == null || !presets.TryGetValue(command, out group))
+				return;
+			foreach (ActionItem action in group.Actions)
+			{
+				foreach (object record in Records(action.Destination))
+				{
+					PropertyInfo member = record.GetType().GetProperty(action.Property);
+					if (member != null && member.CanWrite)
+						member.SetValue(record, TypeDescriptor.GetConverter(member.PropertyType).ConvertFromInvariantString(action.Value));
+				}
+			}
+		}
+
+		private static IEnumerable Records(DestinationType destination)
+		{
+			switch (destination)
+			{
+				case DestinationType.Player: return (IEnumerable)GameDatabase.Players ?? new object[0];
+				case DestinationType.Staff: return (IEnumerable)GameDatabase.Staff ?? new object[0];
+				case DestinationType.Club: return (IEnumerable)GameDatabase.Clubs ?? new object[0];
+				case DestinationType.City: return (IEnumerable)GameDatabase.Cities ?? new object[0];
+				case DestinationType.Nation: return (IEnumerable)GameDatabase.Nations ?? new object[0];
+				default: return new object[0];
+			}
 		}
 
 		/// <summary>

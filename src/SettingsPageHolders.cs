@@ -1,0 +1,73 @@
+/*
+ * Small members that the settings pages, the hot-key store and the wonderkid generator's
+ * configuration call by name: the readers and setters of a generator probability set's six band
+ * thresholds, the readers of the generator file's probability sets and per-position lists, and
+ * the hot-key store's handler that runs the shortcut's preset. Getters and setters reach the real
+ * members of the object they are given; static slots hold a value until code assigns another.
+ */
+using System.Collections.Generic;
+using FMRTE_Framework.ActionsCenter;
+using FMRTE_Framework.WonderKid_Generator;
+
+namespace App2
+{
+	public static partial class HotKeyStorage
+	{
+		/// <summary>
+		/// A pressed shortcut runs the action group kept under its command.
+		/// </summary>
+		internal static void OnHotKeyPressed(HotKey hotKey)
+		{
+			ActionManager.c790086e2a096e17d8cf7f1ebec5412c0(hotKey.Command);
+		}
+	}
+
+	// The band thresholds, in the order PickPosition checks them.
+	internal sealed partial class ServiceHolder37 { internal static byte Invoke(GeneratorProbability p) => p.Band1; }
+	internal sealed class SharedHolderThirteen { internal static byte Invoke(GeneratorProbability p) => p.Band2; }
+	internal sealed class ThresholdBand3 { internal static byte Invoke(GeneratorProbability p) => p.Band3; }
+	internal sealed class EffectTag { internal static byte Invoke(GeneratorProbability p) => p.Band4; }
+	internal sealed class ProgressHolder44 { internal static byte Invoke(GeneratorProbability p) => p.Band5; }
+	internal sealed class SharedHolder027 { internal static byte Invoke(GeneratorProbability p) => p.Band6; }
+
+	// Their setters, in the same order.
+	internal sealed class PatternTag { internal static void Invoke(GeneratorProbability p, byte value) => p.Band1 = value; }
+	internal sealed class WeightSetter2 { internal static void Invoke(GeneratorProbability p, byte value) => p.Band2 = value; }
+	internal sealed class YardHolder { internal static void Invoke(GeneratorProbability p, byte value) => p.Band3 = value; }
+	internal sealed class Sentinel065 { internal static void Invoke(GeneratorProbability p, byte value) => p.Band4 = value; }
+	internal sealed class SplitterHolder { internal static void Invoke(GeneratorProbability p, byte value) => p.Band5 = value; }
+	internal sealed class SingletonHolder120 { internal static void Invoke(GeneratorProbability p, byte value) => p.Band6 = value; }
+
+	// The generator file's probability sets.
+	internal sealed class Sentinel078 { internal static GeneratorProbability Invoke(WonderKidXMLFormat f) => f.MainProbabilities; }
+	internal sealed class ProbabilityReaderB { internal static GeneratorProbability Invoke(WonderKidXMLFormat f) => f.BackupProbabilities; }
+	internal sealed class UmberHolder2 { internal static GeneratorProbability Invoke(WonderKidXMLFormat f) => f.ReserveProbabilities; }
+
+	// The primary lists, first to twelfth.
+	internal sealed class PositionListReader1 { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Primary1; }
+	internal sealed class SharedHolder59 { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Primary2; }
+	internal sealed class ProgressHolder91 { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Primary3; }
+	internal sealed class StateHolderFifteen { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Primary4; }
+	internal sealed class DeltaHolder2 { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Primary5; }
+	internal sealed class ProgressHolder129 { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Primary6; }
+	internal sealed class PositionListReader7 { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Primary7; }
+	internal sealed class HarvestHolder { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Primary8; }
+	internal sealed class SageHolder { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Primary9; }
+	internal sealed class PositionListReader10 { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Primary10; }
+	internal sealed class SharedHolder030 { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Primary11; }
+	internal sealed class KelpHolder { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Primary12; }
+
+	// The secondary lists, first to twelfth.
+	internal sealed class InstanceHolder119 { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Secondary1; }
+	internal sealed class SecondaryListReader2 { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Secondary2; }
+	internal sealed class SecondaryListReader3 { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Secondary3; }
+	internal sealed class SingletonHolderBh { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Secondary4; }
+	internal sealed class SetTag { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Secondary5; }
+	internal sealed class SingletonHolder20 { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Secondary6; }
+	internal sealed class SharedHolder71 { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Secondary7; }
+	internal sealed class Sentinel119 { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Secondary8; }
+	internal sealed class CodecCatalog { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Secondary9; }
+	internal sealed class YarrowHolder { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Secondary10; }
+	internal sealed class MapperCatalog { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Secondary11; }
+	internal sealed class TarnHolder { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Secondary12; }
+}
