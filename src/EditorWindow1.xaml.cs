@@ -155,7 +155,7 @@ namespace App2
             CountButton.Content = count.ToString();
         }
 
-        private void ResetState()
+        internal void ResetState()
         {
             // Errors are shown to the user and logged but not rethrown, so the window can stay
             // partly reset.

@@ -70,4 +70,35 @@ namespace App2
 	internal sealed class YarrowHolder { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Secondary10; }
 	internal sealed class MapperCatalog { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Secondary11; }
 	internal sealed class TarnHolder { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Secondary12; }
+
+	/// <summary>
+	/// The folder of the theme files, beside Themes/colorful.xaml that the main window loads.
+	/// </summary>
+	internal sealed class FixedDirs
+	{
+		internal static string css = "Themes/";
+	}
+
+	internal sealed partial class VelvetCache
+	{
+		/// <summary>
+		/// The theme is the skin chosen on the settings page.
+		/// </summary>
+		internal static string GetThemeName() => SkinHolder.CurrentSkin?.Name;
+	}
+
+	internal sealed class BagTag
+	{
+		internal static void Write(FMRTE_Framework.Settings.Config config, string message) => LoggingConfigurator.ReportLogger.Warn(message);
+	}
+
+	internal sealed class BirchAnchor
+	{
+		internal static FMRTE_Framework.GameObjects.Stadium Invoke(FMRTE_Framework.GameObjects.Stadium stadium) => stadium.getNearbyStadium();
+	}
+
+	internal sealed class Sentinel088
+	{
+		internal static MainWindow4.DelegateCache Create() => new MainWindow4.DelegateCache();
+	}
 }
