@@ -103,8 +103,8 @@ namespace App2
             NameTextBox.Text = Liga.Name;
 
 
-            DetailsGroupBox.Visibility = Visibility.Collapsed;
-            SecondaryGroupBox.Visibility = Visibility.Visible;
+            DetailsGroupBox.Visibility = System.Windows.Visibility.Collapsed;
+            SecondaryGroupBox.Visibility = System.Windows.Visibility.Visible;
 
             // A selector appears only above stage 5 and lists 5 up to the current stage; for
             // example, Stage 7 gives the items 5, 6 and 7, with 7 selected.
@@ -115,7 +115,7 @@ namespace App2
                 // those steps do not trigger it, and it is attached again once the selection is
                 // set.
                 StageComboBox.SelectionChanged -= this.cmbSelectStage_SelectionChanged;
-                StageSelectGroupBox.Visibility = Visibility.Visible;
+                StageSelectGroupBox.Visibility = System.Windows.Visibility.Visible;
                 StageComboBox.Items.Clear();
                 for (byte i = 5; i <= Liga.Stage; i++)
                 {
@@ -126,7 +126,7 @@ namespace App2
             }
             else
             {
-                StageSelectGroupBox.Visibility = Visibility.Collapsed;
+                StageSelectGroupBox.Visibility = System.Windows.Visibility.Collapsed;
                 // Removing a handler that is not attached does nothing in C#, so this line is
                 // harmless when load has not attached it before.
                 StageComboBox.SelectionChanged -= this.cmbSelectStage_SelectionChanged;

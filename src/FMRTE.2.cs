@@ -113,7 +113,7 @@ namespace App2 {
         Eta = 6,
         Theta = 7,
     }
-    internal sealed class ServiceHolder21 {
+    internal sealed partial class ServiceHolder21 {
         protected internal static readonly ServiceHolder21 Instance;
     }
     internal sealed class ServiceHolder22 {

@@ -200,9 +200,9 @@ namespace App2
         /// </summary>
         private void AddToIgnoreList(TreeView tree, ListBox list)
         {
-            if (tree.SelectedItem != null && TreeViewItemCaster.ToTreeViewItem(tree.SelectedItem).Tag != null && TreeViewItemCaster.ToTreeViewItem(tree.SelectedItem).Visibility == Visibility.Visible)
+            if (tree.SelectedItem != null && TreeViewItemCaster.ToTreeViewItem(tree.SelectedItem).Tag != null && TreeViewItemCaster.ToTreeViewItem(tree.SelectedItem).Visibility == System.Windows.Visibility.Visible)
             {
-                TreeViewItemCaster.ToTreeViewItem(tree.SelectedItem).Visibility = Visibility.Collapsed;
+                TreeViewItemCaster.ToTreeViewItem(tree.SelectedItem).Visibility = System.Windows.Visibility.Collapsed;
                 ListBoxItem newItem = new ListBoxItem();
                 newItem.Content = TreeViewItemCaster.ToTreeViewItem(tree.SelectedItem).Header;
                 newItem.Tag = TreeViewItemCaster.ToTreeViewItem(tree.SelectedItem).Tag;

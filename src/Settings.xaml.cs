@@ -200,14 +200,14 @@ namespace App2
             UpdateStatusBox.Text = "";
             UpdateInfoText.Text = "";
             CheckUpdatesButton.IsEnabled = IntConstants.Get(107887) != 0;
-            CheckUpdatesButton.Visibility = (Visibility)IntConstants.Get(107891);
-            UpdateNorvatecButton.Visibility = (Visibility)IntConstants.Get(107895);
+            CheckUpdatesButton.Visibility = (System.Windows.Visibility)IntConstants.Get(107891);
+            UpdateNorvatecButton.Visibility = (System.Windows.Visibility)IntConstants.Get(107895);
 
             // The configuration flag from InstanceHolder125 chooses between the check-button
             // branch and the branch that reveals UpdateNorvatecButton.
             if ((InstanceHolder125.Invoke(AppPaths.Configuration) ? 1 : 0) == IntConstants.Get(107899))
             {
-                CheckUpdatesButton.Visibility = (Visibility)IntConstants.Get(107903);
+                CheckUpdatesButton.Visibility = (System.Windows.Visibility)IntConstants.Get(107903);
 
                 if (IntConstants.Get(107907) != 0)
                 {
@@ -229,7 +229,7 @@ namespace App2
             {
                 // The same placeholder key is filled with the value from StateHolderTen instead.
                 UpdateInfoText.Text = TextFormatter.Normalize(StringTable.Get(168307), StringTable.Get(168426)).Replace(StringTable.Get(168296), StateHolderTen.Invoke(AppPaths.Configuration));
-                UpdateNorvatecButton.Visibility = (Visibility)IntConstants.Get(107919);
+                UpdateNorvatecButton.Visibility = (System.Windows.Visibility)IntConstants.Get(107919);
             }
         }
 
@@ -331,25 +331,25 @@ namespace App2
             // branch end up visible.
             ActivationStatusBox.Text = "";
             ActivationKeyBox.Text = "";
-            ActivateButton.Visibility = (Visibility)IntConstants.Get(107939);
-            DeactivateButton.Visibility = (Visibility)IntConstants.Get(107943);
-            ActivationKeyBox.Visibility = (Visibility)IntConstants.Get(107947);
-            ActivationStatusBox.Visibility = (Visibility)IntConstants.Get(107951);
+            ActivateButton.Visibility = (System.Windows.Visibility)IntConstants.Get(107939);
+            DeactivateButton.Visibility = (System.Windows.Visibility)IntConstants.Get(107943);
+            ActivationKeyBox.Visibility = (System.Windows.Visibility)IntConstants.Get(107947);
+            ActivationStatusBox.Visibility = (System.Windows.Visibility)IntConstants.Get(107951);
 
             // The object casts force a reference comparison between the check result and
             // SessionHolder2.Current, bypassing any overloaded equality operator.
             if ((object)LicenseManager.GetInstance().ExecuteCheck(IntConstants.Get(107955) != 0) == (object)SessionHolder2.Current)
             {
                 ActivationKeyBox.Text = TextFormatter.Normalize(StringTable.Get(168669), StringTable.Get(168801));
-                ActivationKeyBox.Visibility = (Visibility)IntConstants.Get(107959);
-                ActivateButton.Visibility = (Visibility)IntConstants.Get(107963);
-                DeactivateButton.Visibility = (Visibility)IntConstants.Get(107967);
+                ActivationKeyBox.Visibility = (System.Windows.Visibility)IntConstants.Get(107959);
+                ActivateButton.Visibility = (System.Windows.Visibility)IntConstants.Get(107963);
+                DeactivateButton.Visibility = (System.Windows.Visibility)IntConstants.Get(107967);
             }
             else
             {
                 ActivationStatusBox.Text = TextFormatter.Normalize(StringTable.Get(168826), StringTable.Get(168978));
-                ActivationStatusBox.Visibility = (Visibility)IntConstants.Get(107971);
-                DeactivateButton.Visibility = (Visibility)IntConstants.Get(107975);
+                ActivationStatusBox.Visibility = (System.Windows.Visibility)IntConstants.Get(107971);
+                DeactivateButton.Visibility = (System.Windows.Visibility)IntConstants.Get(107975);
             }
         }
 

@@ -9,6 +9,8 @@ namespace App2
 	internal sealed class ConstantHolder024
 	{
 		internal static int Get(FMRTE_Framework.Settings.Config config) => config.DistanceUnit;
+
+		internal static int Invoke(FMRTE_Framework.Settings.Config config) => config.DistanceUnit;
 	}
 
 	internal sealed class InstanceHolder77

@@ -101,4 +101,96 @@ namespace App2
 	{
 		internal static MainWindow4.DelegateCache Create() => new MainWindow4.DelegateCache();
 	}
+
+	// The settings page's construction, readers and slots.
+	internal sealed class Registry131
+	{
+		internal static void Invoke(SettingsWindow page) => page.InitializeComponent();
+	}
+
+	internal sealed class ChannelCatalog
+	{
+		internal static System.Collections.ObjectModel.ObservableCollection<SettingsWindow.LanguageInfo> Invoke(SettingsWindow page) => page.LangCollection;
+	}
+
+	internal sealed class Registry87 { internal static string Invoke(SettingsWindow.LanguageInfo info) => info.LangName; }
+	internal sealed class SharedHolder119 { internal static string Invoke(SettingsWindow.LanguageInfo info) => info.Author; }
+	internal sealed class BalloonHolder { internal static string Invoke(SettingsWindow.LanguageInfo info) => info.Version; }
+	internal sealed class LayoutHolder { internal static string Invoke(SettingsWindow.LanguageInfo info) => info.FileName; }
+
+	internal sealed class Marker90 { internal static string Invoke(FMRTE_GUI.Pages.SkinInfo skin) => skin.Name; }
+	internal sealed class Sentinel103 { internal static string Invoke(FMRTE_GUI.Pages.SkinInfo skin) => skin.Description; }
+	internal sealed class VerdantHolder { internal static string Invoke(FMRTE_GUI.Pages.SkinInfo skin) => skin.Version; }
+
+	internal sealed class DateHolder
+	{
+		internal static System.DateTime Invoke(FMRTE_Framework.Settings.Config config) => config.LastUpdateCheck;
+	}
+
+	/// <summary>
+	/// Up to date: the last check named no version, or this one.
+	/// </summary>
+	internal sealed class InstanceHolder125
+	{
+		internal static bool Invoke(FMRTE_Framework.Settings.Config config) => string.IsNullOrEmpty(config.LatestVersion) || config.LatestVersion == AppPaths.AssemblyVersion;
+	}
+
+	internal sealed class StateHolderTen
+	{
+		internal static string Invoke(FMRTE_Framework.Settings.Config config) => config.LatestVersion;
+	}
+
+	internal sealed class YarrowAnchor
+	{
+		internal static double Invoke(FMRTE_Framework.Settings.Config config) => config.WindowHeight;
+	}
+
+	internal sealed partial class ServiceHolder21
+	{
+		internal static double Invoke(FMRTE_Framework.Settings.Config config) => config.WindowWidth;
+	}
+
+	/// <summary>
+	/// Puts every setting back to the value a new configuration starts with.
+	/// </summary>
+	internal sealed class SettingsResetHolder
+	{
+		internal static void Invoke(FMRTE_Framework.Settings.Config config)
+		{
+			FMRTE_Framework.Settings.Config defaults = new FMRTE_Framework.Settings.Config();
+			foreach (System.Reflection.PropertyInfo setting in typeof(FMRTE_Framework.Settings.Config).GetProperties())
+				if (setting.CanWrite)
+					setting.SetValue(config, setting.GetValue(defaults));
+		}
+	}
+
+	/// <summary>
+	/// Loads the page again, from the record given.
+	/// </summary>
+	internal sealed class SingletonHolder66
+	{
+		internal static void Invoke(PageBase page, uint ptr) => page.load(ptr);
+	}
+
+	internal sealed class FontFamilyCast
+	{
+		internal static System.Windows.Media.FontFamily ToFontFamily(object value) => (System.Windows.Media.FontFamily)value;
+	}
+
+	internal sealed class SkinInfoTypeAccess
+	{
+		internal static System.RuntimeTypeHandle GetTypeHandle() => typeof(FMRTE_GUI.Pages.SkinInfo).TypeHandle;
+	}
+
+	// SkinInfoCaster and TeamHolder repeat the ones in MultimediaTimer_cs.cs and cs0.cs, which
+	// stay out of the build; keep one copy when those files come in.
+	internal sealed class SkinInfoCaster
+	{
+		internal static FMRTE_GUI.Pages.SkinInfo CastToSkinInfo(object value) => (FMRTE_GUI.Pages.SkinInfo)value;
+	}
+
+	internal sealed class TeamHolder
+	{
+		internal static CurrencyEditDialog Current;
+	}
 }

@@ -1,14 +1,93 @@
 /*
  * The members that the settings pages and the main window's theme loading call and that their
- * files lack: the shortcut editor's change notice and its add and remove buttons, the language
- * page's choice of language file, and the main window's keeping of the theme it loads.
+ * files lack: the settings page's loading from the configuration and saving back, its skin
+ * choice and currency label, the update check it starts, the shortcut editor's change notice and
+ * its add and remove buttons, the language page's choice of language file, and the main window's
+ * keeping of the theme it loads.
  */
+using System;
 using System.ComponentModel;
 using System.IO;
 using System.Windows;
+using System.Windows.Controls;
+using FMRTE_Framework.Settings;
 
 namespace App2
 {
+	internal sealed partial class SettingsWindow
+	{
+		public override void load(uint ptr)
+		{
+			InitComboDistUtils();
+			InitComboStrings();
+			FillLanguageCmb();
+			Clear();
+			Clear_Action();
+			FillCurrencyText();
+		}
+
+		/// <summary>
+		/// The chosen distance unit, wage unit and language are kept with the configuration.
+		/// </summary>
+		public override string save()
+		{
+			Config config = AppPaths.Configuration;
+			if (DistanceComboBox.SelectedValue is EnumDistance distance)
+				config.DistanceUnit = (int)distance;
+			if (WagesComboBox.SelectedValue is EnumWages wages)
+				config.WageUnit = (int)wages;
+			if (LangComboBox.SelectedValue is string language)
+				config.Language = Path.GetFileName(language);
+			StateHolderHundredSeven.Invoke(config);
+			return "Settings saved.";
+		}
+
+		/// <summary>
+		/// The chosen skin file becomes the current skin, and its details are shown.
+		/// </summary>
+		private void cmbSkin_SelectionChanged(object sender, SelectionChangedEventArgs e)
+		{
+			if (SkinComboBox.SelectedValue is string file)
+			{
+				SkinHolder.CurrentSkin = ReadSkinXml(file);
+				if (SkinHolder.CurrentSkin != null)
+					FillSkinText(SkinHolder.CurrentSkin);
+			}
+		}
+
+		/// <summary>
+		/// The currency button shows the chosen currency's label.
+		/// </summary>
+		private void FillCurrencyText()
+		{
+			CurrencyManagerButton.Content = CurrencyHelper.FormatValue(true);
+		}
+	}
+
+	internal static partial class ShellLauncher
+	{
+		/// <summary>
+		/// Asks the online service for the newest version and keeps its answer, and when the check
+		/// ran, with the configuration; a refused or failed check keeps only the time. The page
+		/// given, if any, then shows the new state.
+		/// </summary>
+		internal static void RunUpdateCheck(bool refresh, IToggleable page)
+		{
+			Config config = AppPaths.Configuration;
+			try
+			{
+				config.LatestVersion = new ApiClient().Get("version").ToString();
+			}
+			catch (Exception ex)
+			{
+				LoggingConfigurator.ReportLogger.Error(ex);
+			}
+			config.LastUpdateCheck = DateTime.Now;
+			StateHolderHundredSeven.Invoke(config);
+			page?.SetFlags(refresh, false);
+		}
+	}
+
 	internal sealed partial class HotKeyEditorPage
 	{
 		private void OnPropertyChanged(string name)

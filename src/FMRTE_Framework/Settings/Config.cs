@@ -80,6 +80,12 @@ namespace FMRTE_Framework.Settings
 		public System.DateTime LastUpdateCheck { get; set; }
 
 		/// <summary>
+		/// The newest version the online service named at the last update check; none until one
+		/// is named.
+		/// </summary>
+		public string LatestVersion { get; set; }
+
+		/// <summary>
 		/// The ten search option boxes of the main window, in the order of their boxes.
 		/// </summary>
 		public bool SearchOption1 { get; set; }
