@@ -213,7 +213,7 @@ namespace App2 {
     internal sealed class ServiceHolder51 {
         protected internal static readonly ServiceHolder51 Instance;
     }
-    internal sealed class ServiceHolder52 {
+    internal sealed partial class ServiceHolder52 {
         protected internal static readonly ServiceHolder52 Instance;
     }
     internal sealed partial class ServiceHolder53 {

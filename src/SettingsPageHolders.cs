@@ -193,4 +193,45 @@ namespace App2
 	{
 		internal static CurrencyEditDialog Current;
 	}
+
+	// The ignore-list page's construction and the lists it keeps with the configuration.
+	internal sealed class CypressStore
+	{
+		internal static void Initialize(IgnoreListPage page) => page.InitializeComponent();
+	}
+
+	internal sealed class IgnoredLanguagesReader
+	{
+		internal static List<string> Invoke(FMRTE_Framework.Settings.Config config) => config.IgnoredLanguages;
+	}
+
+	internal sealed class InstanceHolder76
+	{
+		internal static List<string> Invoke(FMRTE_Framework.Settings.Config config) => config.IgnoredStaff;
+	}
+
+	internal sealed class BorderCatalog
+	{
+		internal static void Invoke(FMRTE_Framework.Settings.Config config, List<string> names) => config.IgnoredLanguages = names;
+	}
+
+	internal sealed partial class ServiceHolder52
+	{
+		internal static void Invoke(FMRTE_Framework.Settings.Config config, List<string> names) => config.IgnoredStaff = names;
+	}
+
+	internal sealed class SingletonHolder1310
+	{
+		internal static bool Invoke(FMRTE_Framework.Settings.Config config) => config.IgnoreListEnabled;
+	}
+
+	internal sealed class SharedInstanceHolder01BD
+	{
+		internal static void Invoke(FMRTE_Framework.Settings.Config config, bool value) => config.IgnoreListEnabled = value;
+	}
+
+	internal sealed class TreeViewItemCaster
+	{
+		internal static System.Windows.Controls.TreeViewItem ToTreeViewItem(object value) => (System.Windows.Controls.TreeViewItem)value;
+	}
 }

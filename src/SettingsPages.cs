@@ -2,10 +2,11 @@
  * The members that the settings pages and the main window's theme loading call and that their
  * files lack: the settings page's loading from the configuration and saving back, its skin
  * choice and currency label, the update check it starts, the shortcut editor's change notice and
- * its add and remove buttons, the language page's choice of language file, and the main window's
- * keeping of the theme it loads.
+ * its add and remove buttons, the ignore-list page's trees and lists, the language page's choice
+ * of language file, and the main window's keeping of the theme it loads.
  */
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
 using System.Windows;
@@ -85,6 +86,93 @@ namespace App2
 			config.LastUpdateCheck = DateTime.Now;
 			StateHolderHundredSeven.Invoke(config);
 			page?.SetFlags(refresh, false);
+		}
+	}
+
+	internal sealed partial class IgnoreListPage
+	{
+		/// <summary>
+		/// One tree item per language file in the languages folder (the folder the settings page
+		/// names), showing its name and carrying its details as Tag.
+		/// </summary>
+		private void PopulateLanguageTree()
+		{
+			AvailableTree.Items.Clear();
+			SelectedList.Items.Clear();
+			LangCollection.Clear();
+			string folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, StringTable.Get(167467));
+			if (!Directory.Exists(folder))
+				return;
+			foreach (string file in Directory.GetFiles(folder))
+			{
+				LanguageInfo info = ReadLanguageInfo(file);
+				if (info != null)
+				{
+					LangCollection.Add(info);
+					AvailableTree.Items.Add(new TreeViewItem { Header = info.LangName, Tag = info });
+				}
+			}
+		}
+
+		/// <summary>
+		/// One tree item per staff member loaded from the game.
+		/// </summary>
+		private void PopulateStaffTree()
+		{
+			StaffAvailableTree.Items.Clear();
+			StaffSelectedList.Items.Clear();
+			if (GameDatabase.Staff == null)
+				return;
+			foreach (FMRTE_Framework.GameObjects.Staff staff in GameDatabase.Staff)
+				StaffAvailableTree.Items.Add(new TreeViewItem { Header = staff.ToString(), Tag = staff });
+		}
+
+		/// <summary>
+		/// The names shown in the list, in its order.
+		/// </summary>
+		private List<string> BuildIgnoreList(ListBox list)
+		{
+			List<string> names = new List<string>();
+			foreach (ListBoxItem item in list.Items)
+				names.Add(item.Content?.ToString());
+			return names;
+		}
+
+		/// <summary>
+		/// Each kept name, in its order, moves the tree item showing it into the list, as Add
+		/// would move it.
+		/// </summary>
+		private void RestoreIgnoreList(List<string> names, ListBox list, TreeView tree)
+		{
+			foreach (string name in names)
+			{
+				foreach (TreeViewItem treeItem in tree.Items)
+				{
+					if (treeItem.Visibility == System.Windows.Visibility.Visible && treeItem.Header?.ToString() == name)
+					{
+						treeItem.IsSelected = true;
+						AddToIgnoreList(tree, list);
+						break;
+					}
+				}
+			}
+		}
+
+		/// <summary>
+		/// Undoes AddToIgnoreList: the selected list item goes and the tree item carrying the
+		/// same Tag is shown again.
+		/// </summary>
+		private void RemoveFromIgnoreList(TreeView tree, ListBox list)
+		{
+			ListBoxItem listItem = list.SelectedItem as ListBoxItem;
+			if (listItem == null)
+				return;
+			list.Items.Remove(listItem);
+			foreach (TreeViewItem treeItem in tree.Items)
+			{
+				if (treeItem.Tag == listItem.Tag)
+					treeItem.Visibility = System.Windows.Visibility.Visible;
+			}
 		}
 	}
 

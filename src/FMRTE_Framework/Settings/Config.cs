@@ -86,6 +86,16 @@ namespace FMRTE_Framework.Settings
 		public string LatestVersion { get; set; }
 
 		/// <summary>
+		/// The ignore-list page's hidden languages and staff, by the names shown, in the user's
+		/// order, and whether the lists are in use.
+		/// </summary>
+		public System.Collections.Generic.List<string> IgnoredLanguages { get; set; } = new System.Collections.Generic.List<string>();
+
+		public System.Collections.Generic.List<string> IgnoredStaff { get; set; } = new System.Collections.Generic.List<string>();
+
+		public bool IgnoreListEnabled { get; set; }
+
+		/// <summary>
 		/// The ten search option boxes of the main window, in the order of their boxes.
 		/// </summary>
 		public bool SearchOption1 { get; set; }
