@@ -234,4 +234,20 @@ namespace App2
 	{
 		internal static System.Windows.Controls.TreeViewItem ToTreeViewItem(object value) => (System.Windows.Controls.TreeViewItem)value;
 	}
+
+	// The league colour page's construction and slots.
+	internal sealed class SingletonHolder135
+	{
+		internal static void Initialize(ColorSettingsPage page) => page.InitializeComponent();
+	}
+
+	internal sealed class StyleHolder
+	{
+		internal static System.Windows.Style Current;
+	}
+
+	internal sealed class ListHolder01
+	{
+		internal static List<FMRTE_Framework.GameObjects.NameSet> Value;
+	}
 }

@@ -3,7 +3,9 @@
  * files lack: the settings page's loading from the configuration and saving back, its skin
  * choice and currency label, the update check it starts, the shortcut editor's change notice and
  * its add and remove buttons, the ignore-list page's trees and lists, the language page's choice
- * of language file, and the main window's keeping of the theme it loads.
+ * of language file, the league colour page's stage choice and results grid, the language slot's
+ * click, the grid columns' attached sort details, and the main window's keeping of the theme it
+ * loads.
  */
 using System;
 using System.Collections.Generic;
@@ -173,6 +175,66 @@ namespace App2
 				if (treeItem.Tag == listItem.Tag)
 					treeItem.Visibility = System.Windows.Visibility.Visible;
 			}
+		}
+	}
+
+	internal sealed partial class ColorSettingsPage
+	{
+		private void cmbSelectStage_SelectionChanged(object sender, SelectionChangedEventArgs e)
+		{
+			cmbSelectStage_SelectionChanged(StageComboBox.SelectedValue as byte?);
+		}
+
+		/// <summary>
+		/// Sets up the results grid's columns and lists its rows for the stage chosen (none: the
+		/// league's current stage).
+		/// </summary>
+		private void cmbSelectStage_SelectionChanged(byte? stage)
+		{
+			SetupColumnsDataGrid(ResultsGrid);
+			ResultsGrid.ItemsSource = LISTA_TESTES;
+		}
+	}
+
+	internal sealed partial class LanguageSelector
+	{
+		/// <summary>
+		/// A click on a slot that may be edited lists the languages and selects its own.
+		/// </summary>
+		private void Grid_MouseLeftButtonDown(object sender, System.Windows.Input.MouseButtonEventArgs e)
+		{
+			if (!IsReadOnly)
+				Refresh();
+		}
+	}
+
+	/// <summary>
+	/// What a grid column is sorted by and whether it shows the sort arrow, set on the columns the
+	/// pages build.
+	/// </summary>
+	internal static class GridProperties
+	{
+		public static readonly DependencyProperty PropertyNameProperty = DependencyProperty.RegisterAttached("PropertyName", typeof(string), typeof(GridProperties), new PropertyMetadata(null));
+
+		public static readonly DependencyProperty ShowSortGlyphProperty = DependencyProperty.RegisterAttached("ShowSortGlyph", typeof(bool), typeof(GridProperties), new PropertyMetadata(false));
+
+		public static string GetPropertyName(DependencyObject column) => (string)column.GetValue(PropertyNameProperty);
+
+		public static void SetPropertyName(DependencyObject column, string value) => column.SetValue(PropertyNameProperty, value);
+
+		public static bool GetShowSortGlyph(DependencyObject column) => (bool)column.GetValue(ShowSortGlyphProperty);
+
+		public static void SetShowSortGlyph(DependencyObject column, bool value) => column.SetValue(ShowSortGlyphProperty, value);
+	}
+
+	internal sealed partial class ListViewHelpers
+	{
+		/// <summary>
+		/// Notes in the log that the page with that id was saved.
+		/// </summary>
+		internal static void saveclick(int id, PageBase page)
+		{
+			LoggingConfigurator.ReportLogger.Info("Saved page " + id + " (" + page.GetType().Name + ")");
 		}
 	}
 
