@@ -283,8 +283,12 @@ namespace App2
 		/// </summary>
 		private void RegisterThemeDictionary(ResourceDictionary theme)
 		{
-			Resources.MergedDictionaries.Clear();
+			if (registeredTheme != null)
+				Resources.MergedDictionaries.Remove(registeredTheme);
+			registeredTheme = theme;
 			Resources.MergedDictionaries.Add(theme);
 		}
+
+		private ResourceDictionary registeredTheme;
 	}
 }
