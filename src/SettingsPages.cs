@@ -266,11 +266,23 @@ namespace App2
 	internal sealed partial class LanguagePage
 	{
 		/// <summary>
-		/// The language at that place in the page's list becomes the configuration's language; a
-		/// place past the list's end chooses none.
+		/// Lists the language files of the languages folder (the folder the settings page names)
+		/// on the page; the one at that place becomes the configuration's language, and a place
+		/// past the list's end chooses none.
 		/// </summary>
 		private static void SetLangFile(int index, LanguagePage page)
 		{
+			page.LangCollection.Clear();
+			string folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, StringTable.Get(167467));
+			if (Directory.Exists(folder))
+			{
+				foreach (string file in Directory.GetFiles(folder))
+				{
+					LanguageInfo info = page.ReadLangData(file);
+					if (info != null)
+						page.LangCollection.Add(info);
+				}
+			}
 			if (index >= 0 && index < page.LangCollection.Count)
 				AppPaths.Configuration.Language = Path.GetFileName(page.LangCollection[index].FileName);
 		}
