@@ -113,7 +113,7 @@ namespace App2 {
         Eta = 6,
         Theta = 7,
     }
-    internal sealed class ServiceHolder21 {
+    internal sealed partial class ServiceHolder21 {
         protected internal static readonly ServiceHolder21 Instance;
     }
     internal sealed class ServiceHolder22 {
@@ -161,7 +161,7 @@ namespace App2 {
     internal sealed class ServiceHolder36 {
         protected internal static readonly ServiceHolder36 Instance;
     }
-    internal sealed class ServiceHolder37 {
+    internal sealed partial class ServiceHolder37 {
         protected internal static readonly ServiceHolder37 Instance;
         internal static readonly ServiceHolder37 Shared;
     }
@@ -213,7 +213,7 @@ namespace App2 {
     internal sealed class ServiceHolder51 {
         protected internal static readonly ServiceHolder51 Instance;
     }
-    internal sealed class ServiceHolder52 {
+    internal sealed partial class ServiceHolder52 {
         protected internal static readonly ServiceHolder52 Instance;
     }
     internal sealed partial class ServiceHolder53 {

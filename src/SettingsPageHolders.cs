@@ -1,0 +1,253 @@
+/*
+ * Small members that the settings pages, the hot-key store and the wonderkid generator's
+ * configuration call by name: the readers and setters of a generator probability set's six band
+ * thresholds, the readers of the generator file's probability sets and per-position lists, and
+ * the hot-key store's handler that runs the shortcut's preset. Getters and setters reach the real
+ * members of the object they are given; static slots hold a value until code assigns another.
+ */
+using System.Collections.Generic;
+using FMRTE_Framework.ActionsCenter;
+using FMRTE_Framework.WonderKid_Generator;
+
+namespace App2
+{
+	public static partial class HotKeyStorage
+	{
+		/// <summary>
+		/// A pressed shortcut runs the action group kept under its command.
+		/// </summary>
+		internal static void OnHotKeyPressed(HotKey hotKey)
+		{
+			ActionManager.c790086e2a096e17d8cf7f1ebec5412c0(hotKey.Command);
+		}
+	}
+
+	// The band thresholds, in the order PickPosition checks them.
+	internal sealed partial class ServiceHolder37 { internal static byte Invoke(GeneratorProbability p) => p.Band1; }
+	internal sealed class SharedHolderThirteen { internal static byte Invoke(GeneratorProbability p) => p.Band2; }
+	internal sealed class ThresholdBand3 { internal static byte Invoke(GeneratorProbability p) => p.Band3; }
+	internal sealed class EffectTag { internal static byte Invoke(GeneratorProbability p) => p.Band4; }
+	internal sealed class ProgressHolder44 { internal static byte Invoke(GeneratorProbability p) => p.Band5; }
+	internal sealed class SharedHolder027 { internal static byte Invoke(GeneratorProbability p) => p.Band6; }
+
+	// Their setters, in the same order.
+	internal sealed class PatternTag { internal static void Invoke(GeneratorProbability p, byte value) => p.Band1 = value; }
+	internal sealed class WeightSetter2 { internal static void Invoke(GeneratorProbability p, byte value) => p.Band2 = value; }
+	internal sealed class YardHolder { internal static void Invoke(GeneratorProbability p, byte value) => p.Band3 = value; }
+	internal sealed class Sentinel065 { internal static void Invoke(GeneratorProbability p, byte value) => p.Band4 = value; }
+	internal sealed class SplitterHolder { internal static void Invoke(GeneratorProbability p, byte value) => p.Band5 = value; }
+	internal sealed class SingletonHolder120 { internal static void Invoke(GeneratorProbability p, byte value) => p.Band6 = value; }
+
+	// The generator file's probability sets.
+	internal sealed class Sentinel078 { internal static GeneratorProbability Invoke(WonderKidXMLFormat f) => f.MainProbabilities; }
+	internal sealed class ProbabilityReaderB { internal static GeneratorProbability Invoke(WonderKidXMLFormat f) => f.BackupProbabilities; }
+	internal sealed class UmberHolder2 { internal static GeneratorProbability Invoke(WonderKidXMLFormat f) => f.ReserveProbabilities; }
+
+	// The primary lists, first to twelfth.
+	internal sealed class PositionListReader1 { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Primary1; }
+	internal sealed class SharedHolder59 { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Primary2; }
+	internal sealed class ProgressHolder91 { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Primary3; }
+	internal sealed class StateHolderFifteen { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Primary4; }
+	internal sealed class DeltaHolder2 { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Primary5; }
+	internal sealed class ProgressHolder129 { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Primary6; }
+	internal sealed class PositionListReader7 { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Primary7; }
+	internal sealed class HarvestHolder { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Primary8; }
+	internal sealed class SageHolder { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Primary9; }
+	internal sealed class PositionListReader10 { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Primary10; }
+	internal sealed class SharedHolder030 { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Primary11; }
+	internal sealed class KelpHolder { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Primary12; }
+
+	// The secondary lists, first to twelfth.
+	internal sealed class InstanceHolder119 { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Secondary1; }
+	internal sealed class SecondaryListReader2 { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Secondary2; }
+	internal sealed class SecondaryListReader3 { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Secondary3; }
+	internal sealed class SingletonHolderBh { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Secondary4; }
+	internal sealed class SetTag { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Secondary5; }
+	internal sealed class SingletonHolder20 { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Secondary6; }
+	internal sealed class SharedHolder71 { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Secondary7; }
+	internal sealed class Sentinel119 { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Secondary8; }
+	internal sealed class CodecCatalog { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Secondary9; }
+	internal sealed class YarrowHolder { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Secondary10; }
+	internal sealed class MapperCatalog { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Secondary11; }
+	internal sealed class TarnHolder { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Secondary12; }
+
+	/// <summary>
+	/// The folder of the theme files, beside Themes/colorful.xaml that the main window loads.
+	/// </summary>
+	internal sealed class FixedDirs
+	{
+		internal static string css = "Themes/";
+	}
+
+	internal sealed partial class VelvetCache
+	{
+		/// <summary>
+		/// The theme is the skin chosen on the settings page.
+		/// </summary>
+		internal static string GetThemeName() => SkinHolder.CurrentSkin?.Name;
+	}
+
+	internal sealed class BagTag
+	{
+		internal static void Write(FMRTE_Framework.Settings.Config config, string message) => LoggingConfigurator.ReportLogger.Warn(message);
+	}
+
+	internal sealed class BirchAnchor
+	{
+		internal static FMRTE_Framework.GameObjects.Stadium Invoke(FMRTE_Framework.GameObjects.Stadium stadium) => stadium.getNearbyStadium();
+	}
+
+	internal sealed class Sentinel088
+	{
+		internal static MainWindow4.DelegateCache Create() => new MainWindow4.DelegateCache();
+	}
+
+	// The settings page's construction, readers and slots.
+	internal sealed class Registry131
+	{
+		internal static void Invoke(SettingsWindow page) => page.InitializeComponent();
+	}
+
+	internal sealed class ChannelCatalog
+	{
+		internal static System.Collections.ObjectModel.ObservableCollection<SettingsWindow.LanguageInfo> Invoke(SettingsWindow page) => page.LangCollection;
+	}
+
+	internal sealed class Registry87 { internal static string Invoke(SettingsWindow.LanguageInfo info) => info.LangName; }
+	internal sealed class SharedHolder119 { internal static string Invoke(SettingsWindow.LanguageInfo info) => info.Author; }
+	internal sealed class BalloonHolder { internal static string Invoke(SettingsWindow.LanguageInfo info) => info.Version; }
+	internal sealed class LayoutHolder { internal static string Invoke(SettingsWindow.LanguageInfo info) => info.FileName; }
+
+	internal sealed class Marker90 { internal static string Invoke(FMRTE_GUI.Pages.SkinInfo skin) => skin.Name; }
+	internal sealed class Sentinel103 { internal static string Invoke(FMRTE_GUI.Pages.SkinInfo skin) => skin.Description; }
+	internal sealed class VerdantHolder { internal static string Invoke(FMRTE_GUI.Pages.SkinInfo skin) => skin.Version; }
+
+	internal sealed class DateHolder
+	{
+		internal static System.DateTime Invoke(FMRTE_Framework.Settings.Config config) => config.LastUpdateCheck;
+	}
+
+	/// <summary>
+	/// Up to date: the last check named no version, or this one.
+	/// </summary>
+	internal sealed class InstanceHolder125
+	{
+		internal static bool Invoke(FMRTE_Framework.Settings.Config config) => string.IsNullOrEmpty(config.LatestVersion) || config.LatestVersion == AppPaths.AssemblyVersion;
+	}
+
+	internal sealed class StateHolderTen
+	{
+		internal static string Invoke(FMRTE_Framework.Settings.Config config) => config.LatestVersion;
+	}
+
+	internal sealed class YarrowAnchor
+	{
+		internal static double Invoke(FMRTE_Framework.Settings.Config config) => config.WindowHeight;
+	}
+
+	internal sealed partial class ServiceHolder21
+	{
+		internal static double Invoke(FMRTE_Framework.Settings.Config config) => config.WindowWidth;
+	}
+
+	/// <summary>
+	/// Puts every setting back to the value a new configuration starts with.
+	/// </summary>
+	internal sealed class SettingsResetHolder
+	{
+		internal static void Invoke(FMRTE_Framework.Settings.Config config)
+		{
+			FMRTE_Framework.Settings.Config defaults = new FMRTE_Framework.Settings.Config();
+			foreach (System.Reflection.PropertyInfo setting in typeof(FMRTE_Framework.Settings.Config).GetProperties())
+				if (setting.CanWrite)
+					setting.SetValue(config, setting.GetValue(defaults));
+		}
+	}
+
+	/// <summary>
+	/// Loads the page again, from the record given.
+	/// </summary>
+	internal sealed class SingletonHolder66
+	{
+		internal static void Invoke(PageBase page, uint ptr) => page.load(ptr);
+	}
+
+	internal sealed class FontFamilyCast
+	{
+		internal static System.Windows.Media.FontFamily ToFontFamily(object value) => (System.Windows.Media.FontFamily)value;
+	}
+
+	internal sealed class SkinInfoTypeAccess
+	{
+		internal static System.RuntimeTypeHandle GetTypeHandle() => typeof(FMRTE_GUI.Pages.SkinInfo).TypeHandle;
+	}
+
+	// SkinInfoCaster and TeamHolder repeat the ones in MultimediaTimer_cs.cs and cs0.cs, which
+	// stay out of the build; keep one copy when those files come in.
+	internal sealed class SkinInfoCaster
+	{
+		internal static FMRTE_GUI.Pages.SkinInfo CastToSkinInfo(object value) => (FMRTE_GUI.Pages.SkinInfo)value;
+	}
+
+	internal sealed class TeamHolder
+	{
+		internal static CurrencyEditDialog Current;
+	}
+
+	// The ignore-list page's construction and the lists it keeps with the configuration.
+	internal sealed class CypressStore
+	{
+		internal static void Initialize(IgnoreListPage page) => page.InitializeComponent();
+	}
+
+	internal sealed class IgnoredLanguagesReader
+	{
+		internal static List<string> Invoke(FMRTE_Framework.Settings.Config config) => config.IgnoredLanguages;
+	}
+
+	internal sealed class InstanceHolder76
+	{
+		internal static List<string> Invoke(FMRTE_Framework.Settings.Config config) => config.IgnoredStaff;
+	}
+
+	internal sealed class BorderCatalog
+	{
+		internal static void Invoke(FMRTE_Framework.Settings.Config config, List<string> names) => config.IgnoredLanguages = names;
+	}
+
+	internal sealed partial class ServiceHolder52
+	{
+		internal static void Invoke(FMRTE_Framework.Settings.Config config, List<string> names) => config.IgnoredStaff = names;
+	}
+
+	internal sealed class SingletonHolder1310
+	{
+		internal static bool Invoke(FMRTE_Framework.Settings.Config config) => config.IgnoreListEnabled;
+	}
+
+	internal sealed class SharedInstanceHolder01BD
+	{
+		internal static void Invoke(FMRTE_Framework.Settings.Config config, bool value) => config.IgnoreListEnabled = value;
+	}
+
+	internal sealed class TreeViewItemCaster
+	{
+		internal static System.Windows.Controls.TreeViewItem ToTreeViewItem(object value) => (System.Windows.Controls.TreeViewItem)value;
+	}
+
+	// The league colour page's construction and slots.
+	internal sealed class SingletonHolder135
+	{
+		internal static void Initialize(ColorSettingsPage page) => page.InitializeComponent();
+	}
+
+	internal sealed class StyleHolder
+	{
+		internal static System.Windows.Style Current;
+	}
+
+	internal sealed class ListHolder01
+	{
+		internal static List<FMRTE_Framework.GameObjects.NameSet> Value;
+	}
+}
