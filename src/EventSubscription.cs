@@ -134,6 +134,19 @@ namespace App2
 			}
 		}
 
+		/// <summary>
+		/// Whether the subscription is switched on, as the subscription page's check box shows it.
+		/// </summary>
+		[XmlAttribute]
+		public bool Enabled { get; set; }
+
+		/// <summary>
+		/// Whether the subscription watches every object of its kind rather than the ones listed;
+		/// the wonderkids report always does.
+		/// </summary>
+		[XmlAttribute]
+		public bool AllObjects { get; set; }
+
 		public abstract ClubRecord GetTarget();
 
 		public abstract void OnSubscribedChanged(bool subscribed);

@@ -85,6 +85,21 @@ namespace App2
       this.nationComboBox.SelectedValuePath = "ID";
     }
 
+    /// <summary>
+    /// The language button shows the region's language and keeps it in its Tag; nothing in the
+    /// project says where a click on it leads.
+    /// </summary>
+    private void clkLbl_Language_Click(object sender, RoutedEventArgs e)
+    {
+    }
+
+    /// <summary>
+    /// Nothing in the project offers a language to change the region's to.
+    /// </summary>
+    private void btnChange_Language_Click(object sender, RoutedEventArgs e)
+    {
+    }
+
     [GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
     [DebuggerNonUserCode]
     public void InitializeComponent()

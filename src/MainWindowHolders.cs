@@ -452,7 +452,7 @@ namespace App2
 		internal static string Invoke(FMRTE_Framework.GameObjects.City city) => city.Name;
 	}
 
-	internal sealed class ConstantHolder126
+	internal sealed partial class ConstantHolder126
 	{
 		internal static string Invoke(FMRTE_Framework.GameObjects.LocalRegion region) => region.Name;
 	}

@@ -139,6 +139,14 @@ namespace App2 {
         }
         
         /// <summary>
+        /// A linked source's button, made from the sources list's item template, loads that
+        /// source into this page.
+        /// </summary>
+        private void linkedMediaSource_Click(object sender, System.Windows.RoutedEventArgs e) {
+            load(((FMRTE_Framework.GameObjects.MediaSource)((System.Windows.FrameworkElement)sender).DataContext).Address);
+        }
+        
+        /// <summary>
         /// InitializeComponent
         /// </summary>
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("PresentationBuildTasks", "4.0.0.0")]

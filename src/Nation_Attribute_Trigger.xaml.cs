@@ -13,7 +13,7 @@ using System.Windows.Input;
 using FMRTE_Framework.GameObjects;
 using FMRTE_Framework.GameObjectManipulation;
 using FMRTE_Framework.Filesystem;
-using FMRTE_GUI.Pages.NotificationManager;
+using static FMRTE_GUI.Pages.NotificationManager;
 using FMRTE_GUI.Pages;
 
 namespace App2
@@ -58,6 +58,38 @@ namespace App2
         public void Refresh()
         {
             reloadCurrencyProperties();
+        }
+
+        /// <summary>
+        /// The kind of record whose properties the property button offers; the subscription page
+        /// sets it from its event type.
+        /// </summary>
+        internal static Type ObjectType;
+
+        private void btnObjectProperties_Click(object sender, RoutedEventArgs e)
+        {
+            ContextMenu menu = new ContextMenu();
+            if (ObjectType != null)
+            {
+                foreach (string name in ListViewHelpers.GetPropertyNames(ObjectType))
+                {
+                    MenuItem item = new MenuItem();
+                    item.Header = name;
+                    item.Click += delegate { ConditionProperty = name; ConditionPropertyText = name; };
+                    menu.Items.Add(item);
+                }
+            }
+            menu.PlacementTarget = ObjectPropertiesButton;
+            menu.IsOpen = true;
+        }
+
+        /// <summary>
+        /// HasChanged, HasIncreased and HasDecreased measure from the starting value alone, so
+        /// the desired value is hidden for them.
+        /// </summary>
+        private void cmbValueChangeType_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            ValuePanel.Visibility = ChangeTypeComboBox.SelectedValue is ValueChangeType type && type >= ValueChangeType.HasChanged ? System.Windows.Visibility.Collapsed : System.Windows.Visibility.Visible;
         }
 
         public void ShowErrorDialog()

@@ -8,7 +8,7 @@
  * these methods: brgDataUpdate marks unsaved edits, and brgViewOnly is raised around programmatic
  * combo-box changes.
  */
-using FMRTE_GUI.Pages.NotificationManager;
+using static FMRTE_GUI.Pages.NotificationManager;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -213,16 +213,16 @@ namespace App2
         {
             if (obj.EventType == SubscrivedEventType.Wonderkids)
             {
-                this.targetGroupBox.Visibility = Visibility.Hidden;
-                this.targetPanel.Visibility = Visibility.Hidden;
-                this.objectGroupBox.Visibility = Visibility.Visible;
+                this.targetGroupBox.Visibility = System.Windows.Visibility.Hidden;
+                this.targetPanel.Visibility = System.Windows.Visibility.Hidden;
+                this.objectGroupBox.Visibility = System.Windows.Visibility.Visible;
                 obj.AllObjects = true;
             }
             else if (obj.EventType != SubscrivedEventType.Unknow)
             {
-                this.targetGroupBox.Visibility = Visibility.Visible;
-                this.targetPanel.Visibility = Visibility.Visible;
-                this.objectGroupBox.Visibility = Visibility.Hidden;
+                this.targetGroupBox.Visibility = System.Windows.Visibility.Visible;
+                this.targetPanel.Visibility = System.Windows.Visibility.Visible;
+                this.objectGroupBox.Visibility = System.Windows.Visibility.Hidden;
             }
             this.objectsList.Items.Clear();
             this.conditionsList.Items.Clear();
@@ -235,8 +235,8 @@ namespace App2
         {
             if (_currentObject == null)
             {
-                this.subscribeButton.Visibility = Visibility.Hidden;
-                this.unsubscribeButton.Visibility = Visibility.Hidden;
+                this.subscribeButton.Visibility = System.Windows.Visibility.Hidden;
+                this.unsubscribeButton.Visibility = System.Windows.Visibility.Hidden;
                 this.subscribeButton.IsEnabled = false;
                 this.unsubscribeButton.IsEnabled = false;
             }
@@ -245,15 +245,15 @@ namespace App2
                 this.enabledCheckBox.IsChecked = _currentObject.Enabled;
                 if (_currentObject.Subscribed)
                 {
-                    this.subscribeButton.Visibility = Visibility.Hidden;
-                    this.unsubscribeButton.Visibility = Visibility.Visible;
+                    this.subscribeButton.Visibility = System.Windows.Visibility.Hidden;
+                    this.unsubscribeButton.Visibility = System.Windows.Visibility.Visible;
                     this.subscribeButton.IsEnabled = false;
                     this.unsubscribeButton.IsEnabled = true;
                 }
                 else
                 {
-                    this.unsubscribeButton.Visibility = Visibility.Hidden;
-                    this.subscribeButton.Visibility = Visibility.Visible;
+                    this.unsubscribeButton.Visibility = System.Windows.Visibility.Hidden;
+                    this.subscribeButton.Visibility = System.Windows.Visibility.Visible;
                     this.unsubscribeButton.IsEnabled = false;
                     this.subscribeButton.IsEnabled = true;
                 }
@@ -296,7 +296,7 @@ namespace App2
             if (_objects == null)
                 _objects = SubscriptionManager.GetInstance();
             CollectionViewSource collectionViewSource = new CollectionViewSource();
-            collectionViewSource.Source = _objects.Subscriptions;
+            collectionViewSource.Source = _objects.SubscrivedEvents;
             collectionViewSource.GroupDescriptions.Add(new PropertyGroupDescription("TYPE"));
             this.subscribedEventsList.ItemsSource = collectionViewSource.View;
             if (!SetGridItemSource && selectedObjects != null && selectedObjects.Count() > 0)
@@ -391,6 +391,177 @@ namespace App2
         }
 
         private void btnRemObject_Click(object sender, RoutedEventArgs e) => SSelectedRemove(this.objectsList);
+
+        private void btnNewEventSubscription_Click(object sender, RoutedEventArgs e) => SelectItemEventMenu(GetSubscrivedEventType());
+
+        /// <summary>
+        /// A type picked by the user starts a new subscription of that type; the page's own
+        /// changes (brgViewOnly) and those made before the list is bound pass by.
+        /// </summary>
+        private void cmbSubscrivedEventType_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            if (brgViewOnly || _objects == null)
+                return;
+            SelectItemEventMenu(GetSubscrivedEventType());
+        }
+
+        private void subscrivedEventsList_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            EventSubscription selected = this.subscribedEventsList.SelectedItem as EventSubscription;
+            if (selected != null && selected != _currentObject)
+                SelectItemEventMenu(selected);
+        }
+
+        /// <summary>
+        /// Writes the check box and the condition editors into the current subscription, then
+        /// keeps it in the manager's list, which saves the list.
+        /// </summary>
+        private void btnSaveEventSubscription_Click(object sender, RoutedEventArgs e)
+        {
+            if (_currentObject == null)
+                return;
+            _currentObject.Enabled = this.enabledCheckBox.IsChecked == true;
+            NotificationTemplate template = _currentObject as NotificationTemplate;
+            if (template != null)
+            {
+                List<ValueWatch> watches = new List<ValueWatch>();
+                foreach (NotificationConditionEditor editor in this.conditionsList.Items)
+                {
+                    ValueWatch watch = editor.Tag as ValueWatch ?? new ValueWatch() { ObjectType = NotificationConditionEditor.ObjectType };
+                    watch.PropertyFullPath = (string)editor.ConditionProperty;
+                    watch.TriggerKind = editor.TriggerKind;
+                    watch.ChangeType = editor.ChangeType;
+                    watch.DesiredValue = editor.DesiredValue;
+                    watches.Add(watch);
+                }
+                template.SerializedProps = watches.ToArray();
+            }
+            this._objects.Subscribe(_currentObject);
+            brgDataUpdate = false;
+            loadSubscrivedEventObject(true);
+            SetupNavigationArea();
+        }
+
+        private void btnSubscrive_Click(object sender, RoutedEventArgs e)
+        {
+            _currentObject.Subscribed = true;
+            this._objects.Subscribe(_currentObject);
+            loadSubscrivedEventObject(true);
+            SetupNavigationArea();
+        }
+
+        /// <summary>
+        /// The subscription stays in the saved list, no longer followed by the poll.
+        /// </summary>
+        private void btnUnsubscribe_Click(object sender, RoutedEventArgs e)
+        {
+            _currentObject.Subscribed = false;
+            this._objects.SaveEvents();
+            SetupNavigationArea();
+        }
+
+        /// <summary>
+        /// The context menu of a listed subscription acts on that subscription, the data of the
+        /// item it opened on.
+        /// </summary>
+        private void MenuItem_Delete_SubscrivedEvent_Click(object sender, RoutedEventArgs e)
+        {
+            this._objects.Unsubscribe((EventSubscription)((FrameworkElement)sender).DataContext);
+            loadSubscrivedEventObject(false);
+        }
+
+        private void MenuItem_Subscribe_SubscrivedEvent_Click(object sender, RoutedEventArgs e)
+        {
+            ((EventSubscription)((FrameworkElement)sender).DataContext).Subscribed = true;
+            this._objects.SaveEvents();
+            SetupNavigationArea();
+        }
+
+        private void MenuItem_Unsubscribe_SubscrivedEvent_Click(object sender, RoutedEventArgs e)
+        {
+            ((EventSubscription)((FrameworkElement)sender).DataContext).Subscribed = false;
+            this._objects.SaveEvents();
+            SetupNavigationArea();
+        }
+
+        /// <summary>
+        /// Nothing in the project says which objects the objects list is offered, nor what a
+        /// double-click on one opens.
+        /// </summary>
+        private void btnAddObject_Click(object sender, RoutedEventArgs e)
+        {
+        }
+
+        private void listItem_Click(object sender, RoutedEventArgs e)
+        {
+        }
+
+        /// <summary>
+        /// Takes the selected entries out of a list; with none selected it says so.
+        /// </summary>
+        private void SSelectedRemove(ListBox list)
+        {
+            if (list.SelectedItems.Count == 0)
+            {
+                MenuNotificationItemMessage(0);
+                return;
+            }
+            foreach (object item in list.SelectedItems.Cast<object>().ToList())
+                list.Items.Remove(item);
+        }
+
+        /// <summary>
+        /// The event type the combo box shows; Unknow while none is chosen.
+        /// </summary>
+        private SubscrivedEventType GetSubscrivedEventType()
+        {
+            return this.eventTypeComboBox.SelectedValue is SubscrivedEventType type ? type : SubscrivedEventType.Unknow;
+        }
+
+        /// <summary>
+        /// One condition editor for each watch of the current subscription, each keeping its
+        /// watch in its Tag for the save.
+        /// </summary>
+        private void LoadSubscrivedEventViewData()
+        {
+            NotificationTemplate template = _currentObject as NotificationTemplate;
+            if (template == null)
+                return;
+            foreach (ValueWatch watch in template.Properties)
+            {
+                NotificationConditionEditor editor = new NotificationConditionEditor();
+                editor.Tag = watch;
+                editor.ConditionProperty = watch.PropertyFullPath;
+                editor.ConditionPropertyText = watch.PropertyFullPath;
+                editor.TriggerKind = watch.TriggerKind;
+                editor.ChangeType = watch.ChangeType;
+                editor.DesiredValue = string.Concat(watch.DesiredValue);
+                this.conditionsList.Items.Add(editor);
+            }
+        }
+
+        /// <summary>
+        /// The kind of record an event type watches, as the watches find it (ValueWatch.TryBind):
+        /// its properties are what the condition editors offer.
+        /// </summary>
+        private void LoadEventCondition(SubscrivedEventType type)
+        {
+            switch (type)
+            {
+                case SubscrivedEventType.Player:
+                    NotificationConditionEditor.ObjectType = typeof(FMRTE_Framework.GameObjects.Player);
+                    break;
+                case SubscrivedEventType.Staff:
+                    NotificationConditionEditor.ObjectType = typeof(FMRTE_Framework.GameObjects.Staff);
+                    break;
+                case SubscrivedEventType.Club:
+                    NotificationConditionEditor.ObjectType = typeof(FMRTE_Framework.GameObjects.Club);
+                    break;
+                default:
+                    NotificationConditionEditor.ObjectType = null;
+                    break;
+            }
+        }
 
         /// <summary>
         /// True only for the Club and Player event types.

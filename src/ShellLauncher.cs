@@ -13,7 +13,7 @@ using System.Windows.Threading;
 
 namespace App2
 {
-	internal static class ShellLauncher
+	internal static partial class ShellLauncher
 	{
 		internal static bool TryLaunchSetup()
 		{

@@ -130,9 +130,9 @@ namespace App2
 				// A collapsed entry is already in one of the two lists, and both lists share this
 				// tree. For example, adding an entry to the primary list hides it, so pressing the
 				// secondary add button with the same selection changes nothing.
-				if ((tree.SelectedItem as TreeViewItem).Visibility != Visibility.Collapsed)
+				if ((tree.SelectedItem as TreeViewItem).Visibility != System.Windows.Visibility.Collapsed)
 				{
-					(tree.SelectedItem as TreeViewItem).Visibility = Visibility.Collapsed;
+					(tree.SelectedItem as TreeViewItem).Visibility = System.Windows.Visibility.Collapsed;
 
 					ListBoxItem item = new ListBoxItem();
 					item.Content = (tree.SelectedItem as TreeViewItem).Header;
@@ -177,7 +177,7 @@ namespace App2
 		{
 			foreach (TreeViewItem item in items)
 			{
-				item.Visibility = Visibility.Visible;
+				item.Visibility = System.Windows.Visibility.Visible;
 
 				if (item.HasItems)
 					listHandleItemVisibility(item.Items);

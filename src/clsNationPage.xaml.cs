@@ -234,16 +234,16 @@ namespace App2
       FavoritesManager favMgr = FMRTE_Framework.Providers.Factory.Favorites;
 
       // This runs on both Checked and Unchecked, so IsChecked holds the new state here. The state
-      // decides between Add, which also passes the default continent, and Remove.
+      // decides between AddItem and RemoveItem, both under the nation favourites' type.
       if (FavoriteToggleButton.IsChecked.Value)
       {
         //Add to favorites
-        favMgr.Add(TargetNation.ID, TargetNation.Name, TargetNation.DefaultContinent);
+        favMgr.AddItem(TargetNation.ID, FavoriteType.NATION, TargetNation.Name);
       }
       else
       {
         //Remove from favorites
-        favMgr.Remove(TargetNation.ID, TargetNation.Name);
+        favMgr.RemoveItem(TargetNation.ID, FavoriteType.NATION);
       }
     }
 
@@ -292,6 +292,39 @@ namespace App2
 
         // Set the selected team
         TeamComboBox.SelectedIndex = 0;
+      }
+    }
+
+    /// <summary>
+    /// Shows the selected team's stadium on the stadium button, which keeps the stadium in its Tag.
+    /// </summary>
+    private void BindStadium()
+    {
+      Stadium stadium = TeamComboBox.SelectedItem is KeyValuePair<Team, String> item ? item.Key.Stadium : null;
+      StadiumNameButton.Tag = stadium;
+      StadiumNameButton.Content = stadium == null ? "" : stadium.getName();
+    }
+
+    /// <summary>
+    /// Puts the stadium's name in the name box, to be edited there.
+    /// </summary>
+    private void clkLbl_StadiumName_Click(object sender, RoutedEventArgs e)
+    {
+      Stadium stadium = StadiumNameButton.Tag as Stadium;
+      if (stadium != null)
+        StadiumNameTextBox.Text = stadium.getName();
+    }
+
+    /// <summary>
+    /// Writes the name box to the stadium's name in the game and shows it on the button.
+    /// </summary>
+    private void btnChangeStadium_Click(object sender, RoutedEventArgs e)
+    {
+      Stadium stadium = StadiumNameButton.Tag as Stadium;
+      if (stadium != null)
+      {
+        stadium.setName(StadiumNameTextBox.Text);
+        BindStadium();
       }
     }
     #endregion

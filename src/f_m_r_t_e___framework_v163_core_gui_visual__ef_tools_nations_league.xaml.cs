@@ -51,8 +51,8 @@ namespace App2
         /// </summary>
         public override void load(uint ptr)
         {
-            this.m_league = NORVATEC.getLeague(ptr);
-            this.PrizeGroup.Visibility = (Visibility)IntConstants.Get(83776);
+            this.m_league = FMRTE_Framework.FMRTE.getLeague(ptr);
+            this.PrizeGroup.Visibility = (System.Windows.Visibility)IntConstants.Get(83776);
             byte? idLeague = null;
             LoadLeaguePrizes(idLeague);
         }
@@ -131,7 +131,7 @@ namespace App2
         {
             // Flags the page as saved under this page's constant and returns the localized status
             // message.
-            NORVATEC.FlagPageAsSaved(IntConstants.Get(83852), this);
+            FMRTE_Framework.FMRTE.FlagPageAsSaved(IntConstants.Get(83852), this);
             return TextFormatter.Normalize("util.statusmessage.26");
         }
 
@@ -244,9 +244,9 @@ namespace App2
         {
             try
             {
-                this.m_nation = NORVATEC.getNation(ptr);
-                this.taxRules = NORVATEC.getNationTaxRules(this.m_nation);
-                this.LanguageGrid.ItemsSource = NORVATEC.getNationTaxRules(this.m_nation);
+                this.m_nation = FMRTE_Framework.FMRTE.getNation(ptr);
+                this.taxRules = FMRTE_Framework.FMRTE.getNationTaxRules(this.m_nation);
+                this.LanguageGrid.ItemsSource = FMRTE_Framework.FMRTE.getNationTaxRules(this.m_nation);
             }
             catch (Exception e)
             {
@@ -257,7 +257,7 @@ namespace App2
 
         public override string save()
         {
-            NORVATEC.FlagPageAsSaved(IntConstants.Get(83884), this);
+            FMRTE_Framework.FMRTE.FlagPageAsSaved(IntConstants.Get(83884), this);
             return TextFormatter.Normalize("util.statusmessage.26");
         }
 

@@ -61,7 +61,7 @@ namespace FMRTE_Framework.GameObjects
         internal static void Write(Color colour, uint field) => FMRTE.GetGame().WriteUInt((uint)(colour.R | colour.G << 8 | colour.B << 16 | colour.A << 24), field);
     }
 
-    internal sealed class League : BaseObject
+    internal sealed partial class League : BaseObject
     {
         public League(uint address) : base(address) { }
 
@@ -155,7 +155,7 @@ namespace FMRTE_Framework.GameObjects
         public int Score => FMRTE.GetGame().ReadInt(address + Award_SF.Score);
     }
 
-    internal sealed class MediaSource : BaseObject
+    internal sealed partial class MediaSource : BaseObject
     {
         public MediaSource(uint address) : base(address) { }
 

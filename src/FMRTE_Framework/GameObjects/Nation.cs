@@ -84,7 +84,7 @@ namespace FMRTE_Framework.GameObjects
         }
     }
 
-    internal sealed class Nation : BaseObject
+    internal sealed partial class Nation : BaseObject
     {
         public Nation(uint address) : base(address) { }
 
@@ -134,7 +134,7 @@ namespace FMRTE_Framework.GameObjects
         public Weather Weather => RecordLink.Read(address + City_SF.Weather, w => new Weather(w));
     }
 
-    internal sealed class LocalRegion : BaseObject
+    internal sealed partial class LocalRegion : BaseObject
     {
         public LocalRegion(uint address) : base(address) { }
 

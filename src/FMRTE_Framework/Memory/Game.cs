@@ -11,7 +11,7 @@ using App2;
 
 namespace FMRTE_Framework
 {
-    internal static class FMRTE
+    internal static partial class FMRTE
     {
         private static readonly Memory.Game game = new Memory.Game();
 

@@ -1,0 +1,159 @@
+/*
+ * The parts of nations, teams, regions, media sources and competitions that the nation, region,
+ * media and prize pages read and write: a nation's tax rules and unsigned Id, a team's popularity,
+ * a region's nation and language, a media source's linked sources and items, a competition's prize
+ * money by final place. Each member reads or writes at the record's address plus a field offset
+ * from the kind's _SF class; lists are a pointer to an array of record pointers and a count.
+ */
+using System.Collections.Generic;
+using App2;
+
+namespace FMRTE_Framework.GameObjects
+{
+    internal static class NationTaxes_SF
+    {
+        internal const uint TaxRules = 0x24;
+        internal const uint TaxRuleCount = 0x28;
+    }
+
+    internal static class TeamPopularity_SF
+    {
+        internal const uint Popularity = 0x2C;
+    }
+
+    internal static class LocalRegionLinks_SF
+    {
+        internal const uint Nation = 0x0C;
+        internal const uint Language = 0x10;
+    }
+
+    internal static class MediaSourceLinks_SF
+    {
+        internal const uint Sources = 0x14;
+        internal const uint SourceCount = 0x18;
+        internal const uint Items = 0x1C;
+        internal const uint ItemCount = 0x20;
+    }
+
+    internal static class LeaguePrizes_SF
+    {
+        internal const uint Prizes = 0x2C;
+        internal const uint PrizeCount = 0x30;
+    }
+
+    sealed partial class Nation
+    {
+        public uint Id => (uint)ID;
+
+        /// <summary>
+        /// The nation's tax rules, one record each, that the tax page lists.
+        /// </summary>
+        public List<TaxRule> TaxRules => new List<TaxRule>(RecordArray.Read(address + NationTaxes_SF.TaxRules, address + NationTaxes_SF.TaxRuleCount, t => new TaxRule(t)));
+    }
+
+    /// <summary>
+    /// One of a nation's tax rules; the tax page's grid shows the record's own columns.
+    /// </summary>
+    internal sealed class TaxRule : BaseObject
+    {
+        public TaxRule(uint address) : base(address) { }
+    }
+
+    sealed partial class Team
+    {
+        /// <summary>
+        /// Shown in brackets after the team's name in the nation page's team list.
+        /// </summary>
+        public sbyte popularity => MemoryAccess.ReadSByte(FlagSetFactory.CreateFlagSetFromUInt(address + TeamPopularity_SF.Popularity));
+    }
+
+    sealed partial class LocalRegion
+    {
+        public Nation Nation => RecordLink.Read(address + LocalRegionLinks_SF.Nation, n => new Nation(n));
+
+        public Language Language => RecordLink.Read(address + LocalRegionLinks_SF.Language, l => new Language(l));
+    }
+
+    sealed partial class MediaSource
+    {
+        /// <summary>
+        /// The media sources this one is linked with, each a button on the media page.
+        /// </summary>
+        public MediaSource[] Sources => RecordArray.Read(address + MediaSourceLinks_SF.Sources, address + MediaSourceLinks_SF.SourceCount, s => new MediaSource(s));
+
+        /// <summary>
+        /// The records the source covers.
+        /// </summary>
+        public BaseObject[] Items => RecordArray.Read(address + MediaSourceLinks_SF.Items, address + MediaSourceLinks_SF.ItemCount, i => new BaseObject(i));
+    }
+
+    sealed partial class League
+    {
+        /// <summary>
+        /// The prize money for each final place, first place first: one 32-bit amount a place in
+        /// an array the record points at.
+        /// </summary>
+        public List<LeaguePrize> Prizes
+        {
+            get
+            {
+                uint array = FMRTE.GetGame().ReadUInt(address + LeaguePrizes_SF.Prizes);
+                int count = FMRTE.GetGame().ReadInt(address + LeaguePrizes_SF.PrizeCount);
+                List<LeaguePrize> prizes = new List<LeaguePrize>();
+                for (int i = 0; i < count; i++)
+                    prizes.Add(new LeaguePrize(i + 1, array + 4 * (uint)i));
+                return prizes;
+            }
+        }
+    }
+
+    /// <summary>
+    /// One row of a competition's prize money: the final place and the amount, which an edit in
+    /// the prize grid writes straight to the game.
+    /// </summary>
+    internal sealed class LeaguePrize
+    {
+        private readonly uint amount;
+
+        public LeaguePrize(int rank, uint field)
+        {
+            Rank = rank;
+            amount = field;
+        }
+
+        public int Rank { get; }
+
+        public int Prize
+        {
+            get { return FMRTE.GetGame().ReadInt(amount); }
+            set { MemoryAccess.WriteInt32(value, FlagSetFactory.CreateFlagSetFromUInt(amount)); }
+        }
+    }
+
+    /// <summary>
+    /// How developed a nation is, as the nation page's list offers it.
+    /// </summary>
+    internal enum CountryDevelopment : byte
+    {
+        None,
+        Developing,
+        Developed
+    }
+
+    internal enum CountryImportance : byte
+    {
+        None,
+        Low,
+        Medium,
+        High
+    }
+
+    /// <summary>
+    /// How a player comes to gain a nation's nationality.
+    /// </summary>
+    internal enum GainNationalityType : byte
+    {
+        Migrants,
+        Naturalization
+    }
+}

@@ -1,0 +1,174 @@
+/*
+ * Small members that the nation, region, language, media and prize pages and the notification
+ * code call by name: the slots the subscription manager starts from, the resource keys of the
+ * nation page, the favourites the nation page toggles, a nation's teams, a region's nation and
+ * language, a media source's linked lists, a competition's prize rows, the mark a page leaves when
+ * it saves, the grid column properties and the tray menu's updater start. Getters reach the real
+ * members of the record they are given; static slots hold a value until code assigns another.
+ */
+using System;
+using System.Collections.Generic;
+using System.Runtime.CompilerServices;
+using System.Windows;
+using FMRTE_Core.Managers;
+using FMRTE_Framework.GameObjects;
+
+namespace FMRTE_Framework.Providers
+{
+	/// <summary>
+	/// Where the pages fetch the shared managers from.
+	/// </summary>
+	internal static class Factory
+	{
+		internal static FavoritesManager Favorites => FavoritesManager.getInstance();
+	}
+}
+
+// Namespaces that the attribute-trigger page's using lines name and whose types no file here uses.
+namespace FMRTE_Framework.GameObjectManipulation
+{
+}
+
+namespace FMRTE_Framework.Filesystem
+{
+}
+
+namespace FMRTE_Framework
+{
+	static partial class FMRTE
+	{
+		internal static League getLeague(uint ptr) => new League(ptr);
+
+		internal static Nation getNation(uint ptr) => new Nation(ptr);
+
+		internal static List<TaxRule> getNationTaxRules(Nation nation) => nation.TaxRules;
+
+		/// <summary>
+		/// Leaves the mark of a page's save in the report log: the page's kind and the number it
+		/// saves under.
+		/// </summary>
+		internal static void FlagPageAsSaved(int id, object page) => App2.LoggingConfigurator.ReportLogger.Info(string.Concat(page.GetType().Name, " ", id));
+	}
+}
+
+namespace App2
+{
+	internal sealed class ViewModelDefaults
+	{
+		// The notification centre a subscription manager starts from before it takes the shared one; never set.
+		internal static NotificationCenter Value;
+	}
+	internal sealed class ValueHolder02
+	{
+		// The "no manager yet" value the shared subscription manager starts as; never set.
+		internal static SubscriptionManager Value;
+	}
+
+	/// <summary>
+	/// The nation page's texts by resource key: each gives its own name, the key the language
+	/// lookup (TextFormatter.Normalize) takes.
+	/// </summary>
+	internal sealed class R
+	{
+		internal static readonly R Instance = new R();
+
+		private static string Key([CallerMemberName] string name = null) => name;
+
+		internal string NationPage_Development_None => Key();
+		internal string NationPage_Development_Developing => Key();
+		internal string NationPage_Development_Developed => Key();
+		internal string NationPage_Importance_None => Key();
+		internal string NationPage_Importance_Low => Key();
+		internal string NationPage_Importance_Medium => Key();
+		internal string NationPage_Importance_High => Key();
+		internal string NationalityType_Migrants_Tooltip => Key();
+		internal string NationalityType_Naturalization_Tooltip => Key();
+	}
+
+	internal static class FMRTE_Teams
+	{
+		internal static Team[] getAllTeamsOfNation(Nation nation) => nation.Teams;
+	}
+
+	internal sealed class StaticHolder15
+	{
+		// The media page's markup loading, run from its constructor.
+		internal static void Call(MediaSettingsPage page) => page.InitializeComponent();
+	}
+	internal sealed class SharedHolderThree
+	{
+		internal static MediaSource[] Invoke(MediaSource source) => source.Sources;
+	}
+	internal sealed class SharedHolder049
+	{
+		internal static BaseObject[] Invoke(MediaSource source) => source.Items;
+	}
+
+	sealed partial class ListViewHelpers
+	{
+		// The pages' saves under the several names they call it by; each leaves the page's mark.
+		internal static void Refresh(int id, object page) => FMRTE_Framework.FMRTE.FlagPageAsSaved(id, page);
+		internal static void Run(int id, object page) => FMRTE_Framework.FMRTE.FlagPageAsSaved(id, page);
+		internal static void Update(int id, object page) => FMRTE_Framework.FMRTE.FlagPageAsSaved(id, page);
+		internal static void UpdateFileState(int id, object page) => FMRTE_Framework.FMRTE.FlagPageAsSaved(id, page);
+	}
+
+	sealed partial class DefaultHolder142
+	{
+		internal static LocalRegion Invoke(uint address) => Lookup(address);
+	}
+	sealed partial class ConstantHolder126
+	{
+		internal static string Get(LocalRegion region) => Invoke(region);
+	}
+	internal sealed class TooltipCatalog
+	{
+		internal static Language Get(LocalRegion region) => region.Language;
+	}
+	internal sealed class ThymeStore
+	{
+		internal static string Get(Language language) => language.Name;
+	}
+	internal sealed class ConstantHolder074
+	{
+		internal static Nation Get(LocalRegion region) => region.Nation;
+	}
+
+	internal sealed class StyleHolder
+	{
+		// The style a grid page keeps for its columns; never set.
+		internal static Style Current;
+	}
+
+	/// <summary>
+	/// A grid column's sort settings: the property it sorts by and whether it shows the sort
+	/// arrow.
+	/// </summary>
+	internal static class GridProperties
+	{
+		internal static readonly DependencyProperty PropertyNameProperty = DependencyProperty.RegisterAttached("PropertyName", typeof(string), typeof(GridProperties));
+
+		internal static readonly DependencyProperty ShowSortGlyphProperty = DependencyProperty.RegisterAttached("ShowSortGlyph", typeof(bool), typeof(GridProperties));
+	}
+
+	internal static class LeagueProcessor
+	{
+		internal static List<LeaguePrize> GetLeaguePrizeMoneyMatrix(League league) => league.Prizes;
+	}
+
+	sealed partial class MainWindow4
+	{
+		/// <summary>
+		/// Whether the main window has the game attached, which the pages ask before they edit.
+		/// </summary>
+		internal static bool IsGameLoaded() => GetInstance().gameAttached;
+	}
+
+	static partial class ShellLauncher
+	{
+		/// <summary>
+		/// The tray menu's update: starts the updater from the program folder (TryLaunchSetup).
+		/// </summary>
+		internal static void Launch(bool quiet, object owner) => TryLaunchSetup();
+	}
+}
