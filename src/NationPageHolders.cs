@@ -2,9 +2,10 @@
  * Small members that the nation, region, language, media and prize pages and the notification
  * code call by name: the slots the subscription manager starts from, the resource keys of the
  * nation page, the favourites the nation page toggles, a nation's teams, a region's nation and
- * language, a media source's linked lists, a competition's prize rows, the mark a page leaves when
- * it saves, the grid column properties and the tray menu's updater start. Getters reach the real
- * members of the record they are given; static slots hold a value until code assigns another.
+ * language, a media source's linked lists, a competition's prize rows, a page's save trace, the
+ * grid column properties, the views kept track of and the lineup page's attribute groups.
+ * Getters reach the real members of the record they are given; static slots hold a value until
+ * code assigns another.
  */
 using System;
 using System.Collections.Generic;
@@ -44,10 +45,9 @@ namespace FMRTE_Framework
 		internal static List<TaxRule> getNationTaxRules(Nation nation) => nation.TaxRules;
 
 		/// <summary>
-		/// Leaves the mark of a page's save in the report log: the page's kind and the number it
-		/// saves under.
+		/// The save trace a page writes (FrameworkEngine's debug file), under the page's section.
 		/// </summary>
-		internal static void FlagPageAsSaved(int id, object page) => App2.LoggingConfigurator.ReportLogger.Info(string.Concat(page.GetType().Name, " ", id));
+		internal static void FlagPageAsSaved(int section, object page) => FrameworkEngine.getSingleton().writeToDebugFile(section.ToString(), page);
 	}
 }
 
@@ -106,11 +106,11 @@ namespace App2
 
 	sealed partial class ListViewHelpers
 	{
-		// The pages' saves under the several names they call it by; each leaves the page's mark.
-		internal static void Refresh(int id, object page) => FMRTE_Framework.FMRTE.FlagPageAsSaved(id, page);
-		internal static void Run(int id, object page) => FMRTE_Framework.FMRTE.FlagPageAsSaved(id, page);
-		internal static void Update(int id, object page) => FMRTE_Framework.FMRTE.FlagPageAsSaved(id, page);
-		internal static void UpdateFileState(int id, object page) => FMRTE_Framework.FMRTE.FlagPageAsSaved(id, page);
+		// The save trace, under the names the nation and media pages call it by.
+		internal static void Refresh(int section, object page) => FMRTE_Framework.FMRTE.FlagPageAsSaved(section, page);
+		internal static void Run(int section, object page) => FMRTE_Framework.FMRTE.FlagPageAsSaved(section, page);
+		internal static void Update(int section, object page) => FMRTE_Framework.FMRTE.FlagPageAsSaved(section, page);
+		internal static void UpdateFileState(int section, object page) => FMRTE_Framework.FMRTE.FlagPageAsSaved(section, page);
 	}
 
 	sealed partial class DefaultHolder142
@@ -132,6 +132,53 @@ namespace App2
 	internal sealed class ConstantHolder074
 	{
 		internal static Nation Get(LocalRegion region) => region.Nation;
+	}
+
+	internal sealed class BrushHolder
+	{
+		// The contextual button colour a lineup page starts with, before it reads the resource; never set.
+		internal static System.Windows.Media.SolidColorBrush BoundBrush;
+	}
+
+	/// <summary>
+	/// The views the program has made and keeps track of.
+	/// </summary>
+	internal sealed class WindowsManager
+	{
+		private static readonly WindowsManager manager = new WindowsManager();
+
+		private readonly List<FrameworkElement> views = new List<FrameworkElement>();
+
+		internal static WindowsManager GetWindowsManager() => manager;
+
+		internal void TrackView(FrameworkElement view) => views.Add(view);
+	}
+
+	// The attribute groups the lineup page lists, one tree entry each.
+	internal sealed class GoalKeeperAttributesTypeHandle
+	{
+		internal static RuntimeTypeHandle GetTypeHandle() => typeof(GoalKeeperAttributes).TypeHandle;
+	}
+	internal sealed class HiddenAttributesTypeHandle
+	{
+		internal static RuntimeTypeHandle GetTypeHandle() => typeof(HiddenAttributes).TypeHandle;
+	}
+	internal sealed class MentalAttributesTypeHandle
+	{
+		internal static RuntimeTypeHandle GetTypeHandle() => typeof(MentalAttributes).TypeHandle;
+	}
+	internal sealed class PersonalityAttributesHandles
+	{
+		internal static RuntimeTypeHandle GetPersonalityAttributesHandle() => typeof(PersonalityAttributes).TypeHandle;
+	}
+	internal sealed class PhysicalAttributesTypeHandle
+	{
+		internal static RuntimeTypeHandle GetPhysicalAttributesTypeHandle() => typeof(PhysicalAttributes).TypeHandle;
+	}
+	// A copy of MultimediaTimer_cs.cs's class, which stays out of the build; drop when it comes in.
+	internal sealed class TechnicalAttributesTypeHandleProvider
+	{
+		internal static RuntimeTypeHandle GetTypeHandle() => typeof(TechnicalAttributes).TypeHandle;
 	}
 
 	internal sealed class StyleHolder
@@ -162,13 +209,5 @@ namespace App2
 		/// Whether the main window has the game attached, which the pages ask before they edit.
 		/// </summary>
 		internal static bool IsGameLoaded() => GetInstance().gameAttached;
-	}
-
-	static partial class ShellLauncher
-	{
-		/// <summary>
-		/// The tray menu's update: starts the updater from the program folder (TryLaunchSetup).
-		/// </summary>
-		internal static void Launch(bool quiet, object owner) => TryLaunchSetup();
 	}
 }

@@ -115,13 +115,13 @@ namespace App2
 
         private void LaunchInBackground(object sender, RoutedEventArgs e)
         {
-            // ShellLauncher.Launch runs on a thread-pool thread so the tray menu and UI thread are
+            // ShellLauncher.RunUpdateCheck runs on a thread-pool thread so the tray menu and UI thread are
             // not blocked while it works.
             BackgroundWorker worker = new BackgroundWorker();
             worker.WorkerSupportsCancellation = true;
             worker.DoWork += delegate(object s, DoWorkEventArgs ex)
             {
-                ShellLauncher.Launch(IntConstants.Get(119015) != 0, null);
+                ShellLauncher.RunUpdateCheck(IntConstants.Get(119015) != 0, null);
             };
             worker.RunWorkerAsync();
         }

@@ -36,6 +36,7 @@ namespace App2
 
 		public LineupWindow() 
 		{
+			InitializeComponent();
 			WindowsManager.GetWindowsManager().TrackView(this);
 		}
 
@@ -181,6 +182,100 @@ namespace App2
 
 				if (item.HasItems)
 					listHandleItemVisibility(item.Items);
+			}
+		}
+
+		/// <summary>
+		/// One tree entry per attribute group, headed by the group's type name, with one entry per
+		/// attribute the group declares; an entry's Tag is the attribute's name, the form the
+		/// generator's lists keep.
+		/// </summary>
+		void populateRecordingMix(Type type, TreeView tree)
+		{
+			TreeViewItem group = new TreeViewItem();
+			group.Header = TextFormatter.Normalize(type.Name);
+			foreach (System.Reflection.PropertyInfo property in type.GetProperties(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.DeclaredOnly))
+			{
+				TreeViewItem entry = new TreeViewItem();
+				entry.Header = TextFormatter.Normalize(property.Name);
+				entry.Tag = property.Name;
+				group.Items.Add(entry);
+			}
+			tree.Items.Add(group);
+		}
+
+		/// <summary>
+		/// A new position shows that position's lists: every tree entry comes back, then the
+		/// entries kept for the position move into the primary and secondary lists.
+		/// </summary>
+		private void cmbPositions_SelectionChanged(object sender, SelectionChangedEventArgs e)
+		{
+			if (PositionCombo.SelectedValue == null)
+				return;
+			_currentPosition = (EnumPlayerGeneralPositions)PositionCombo.SelectedValue;
+			listHandleItemVisibility(AvailableTree.Items);
+			fillRecordingMix(SelectedList, GeneratorConfig.PrimaryNamePools);
+			loadAdKeywords();
+		}
+
+		void loadAdKeywords()
+		{
+			fillRecordingMix(AdSelectedList, GeneratorConfig.SecondaryNamePools);
+		}
+
+		/// <summary>
+		/// Lists the entries kept for the current position, hiding each in the tree as an add
+		/// does.
+		/// </summary>
+		void fillRecordingMix(ListBox listbox, Dictionary<EnumPlayerGeneralPositions, List<string>> pools)
+		{
+			listbox.Items.Clear();
+			List<string> names;
+			if (!pools.TryGetValue(_currentPosition, out names))
+				return;
+			foreach (TreeViewItem group in AvailableTree.Items)
+			{
+				foreach (TreeViewItem entry in group.Items)
+				{
+					if (names.Contains((string)entry.Tag))
+					{
+						entry.Visibility = System.Windows.Visibility.Collapsed;
+						ListBoxItem item = new ListBoxItem();
+						item.Content = entry.Header;
+						item.Tag = entry.Tag;
+						listbox.Items.Add(item);
+					}
+				}
+			}
+		}
+
+		/// <summary>
+		/// The attribute names a list holds, in its order.
+		/// </summary>
+		List<string> selectedObjects(ListBox listbox)
+		{
+			List<string> names = new List<string>();
+			foreach (ListBoxItem item in listbox.Items)
+				names.Add((string)item.Tag);
+			return names;
+		}
+
+		/// <summary>
+		/// Takes the selected entry out of the list and shows its tree entry again.
+		/// </summary>
+		void removeFromWhatsSelected(ListBox listbox, TreeView tree)
+		{
+			ListBoxItem selected = listbox.SelectedItem as ListBoxItem;
+			if (selected == null)
+				return;
+			listbox.Items.Remove(selected);
+			foreach (TreeViewItem group in tree.Items)
+			{
+				foreach (TreeViewItem entry in group.Items)
+				{
+					if (Equals(entry.Tag, selected.Tag))
+						entry.Visibility = System.Windows.Visibility.Visible;
+				}
 			}
 		}
 

@@ -14,7 +14,7 @@ namespace FMRTE_Framework.GameObjects
         internal const uint ID = 0x4;
     }
 
-    internal class BaseObject
+    internal partial class BaseObject
     {
         protected uint address;
 

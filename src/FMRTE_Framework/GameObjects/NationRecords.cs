@@ -1,6 +1,6 @@
 /*
  * The parts of nations, teams, regions, media sources and competitions that the nation, region,
- * media and prize pages read and write: a nation's tax rules and unsigned Id, a team's popularity,
+ * media and prize pages read and write: a nation's tax rules, a team's popularity,
  * a region's nation and language, a media source's linked sources and items, a competition's prize
  * money by final place. Each member reads or writes at the record's address plus a field offset
  * from the kind's _SF class; lists are a pointer to an array of record pointers and a count.
@@ -43,8 +43,6 @@ namespace FMRTE_Framework.GameObjects
 
     sealed partial class Nation
     {
-        public uint Id => (uint)ID;
-
         /// <summary>
         /// The nation's tax rules, one record each, that the tax page lists.
         /// </summary>
