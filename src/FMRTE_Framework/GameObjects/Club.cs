@@ -28,7 +28,7 @@ namespace FMRTE_Framework.GameObjects
         internal const uint Tactics = 0x38;
     }
 
-    internal static class Team_SF
+    internal static partial class Team_SF
     {
         internal const uint Club = 0x08;
         internal const uint Stadium = 0x0C;

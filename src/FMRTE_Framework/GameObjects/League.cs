@@ -11,7 +11,7 @@ using FMRTE_Framework.Memory;
 
 namespace FMRTE_Framework.GameObjects
 {
-    internal static class League_SF
+    internal static partial class League_SF
     {
         internal const uint Name = 0x08;
         internal const uint Begin = 0x0C;
@@ -35,7 +35,7 @@ namespace FMRTE_Framework.GameObjects
         internal const uint Score = 0x20;
     }
 
-    internal static class MediaSource_SF
+    internal static partial class MediaSource_SF
     {
         internal const uint Name = 0x08;
         internal const uint Path = 0x0C;

@@ -9,7 +9,7 @@ using App2;
 
 namespace FMRTE_Framework.GameObjects
 {
-    internal static class Nation_SF
+    internal static partial class Nation_SF
     {
         internal const uint Name = 0x08;
         internal const uint Continent = 0x0C;
@@ -49,7 +49,7 @@ namespace FMRTE_Framework.GameObjects
         internal const uint Name = 0x08;
     }
 
-    internal static class LocalRegion_SF
+    internal static partial class LocalRegion_SF
     {
         internal const uint Name = 0x08;
     }

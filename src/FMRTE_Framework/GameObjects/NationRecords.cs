@@ -10,24 +10,24 @@ using App2;
 
 namespace FMRTE_Framework.GameObjects
 {
-    internal static class NationTaxes_SF
+    static partial class Nation_SF
     {
-        internal const uint TaxRules = 0x24;
-        internal const uint TaxRuleCount = 0x28;
+        internal const uint TaxRules = 0x30;
+        internal const uint TaxRuleCount = 0x34;
     }
 
-    internal static class TeamPopularity_SF
+    static partial class Team_SF
     {
-        internal const uint Popularity = 0x2C;
+        internal const uint Popularity = 0x34;
     }
 
-    internal static class LocalRegionLinks_SF
+    static partial class LocalRegion_SF
     {
         internal const uint Nation = 0x0C;
         internal const uint Language = 0x10;
     }
 
-    internal static class MediaSourceLinks_SF
+    static partial class MediaSource_SF
     {
         internal const uint Sources = 0x14;
         internal const uint SourceCount = 0x18;
@@ -35,7 +35,7 @@ namespace FMRTE_Framework.GameObjects
         internal const uint ItemCount = 0x20;
     }
 
-    internal static class LeaguePrizes_SF
+    static partial class League_SF
     {
         internal const uint Prizes = 0x2C;
         internal const uint PrizeCount = 0x30;
@@ -46,7 +46,7 @@ namespace FMRTE_Framework.GameObjects
         /// <summary>
         /// The nation's tax rules, one record each, that the tax page lists.
         /// </summary>
-        public List<TaxRule> TaxRules => new List<TaxRule>(RecordArray.Read(address + NationTaxes_SF.TaxRules, address + NationTaxes_SF.TaxRuleCount, t => new TaxRule(t)));
+        public List<TaxRule> TaxRules => new List<TaxRule>(RecordArray.Read(address + Nation_SF.TaxRules, address + Nation_SF.TaxRuleCount, t => new TaxRule(t)));
     }
 
     /// <summary>
@@ -62,14 +62,14 @@ namespace FMRTE_Framework.GameObjects
         /// <summary>
         /// Shown in brackets after the team's name in the nation page's team list.
         /// </summary>
-        public sbyte popularity => MemoryAccess.ReadSByte(FlagSetFactory.CreateFlagSetFromUInt(address + TeamPopularity_SF.Popularity));
+        public sbyte popularity => MemoryAccess.ReadSByte(FlagSetFactory.CreateFlagSetFromUInt(address + Team_SF.Popularity));
     }
 
     sealed partial class LocalRegion
     {
-        public Nation Nation => RecordLink.Read(address + LocalRegionLinks_SF.Nation, n => new Nation(n));
+        public Nation Nation => RecordLink.Read(address + LocalRegion_SF.Nation, n => new Nation(n));
 
-        public Language Language => RecordLink.Read(address + LocalRegionLinks_SF.Language, l => new Language(l));
+        public Language Language => RecordLink.Read(address + LocalRegion_SF.Language, l => new Language(l));
     }
 
     sealed partial class MediaSource
@@ -77,12 +77,12 @@ namespace FMRTE_Framework.GameObjects
         /// <summary>
         /// The media sources this one is linked with, each a button on the media page.
         /// </summary>
-        public MediaSource[] Sources => RecordArray.Read(address + MediaSourceLinks_SF.Sources, address + MediaSourceLinks_SF.SourceCount, s => new MediaSource(s));
+        public MediaSource[] Sources => RecordArray.Read(address + MediaSource_SF.Sources, address + MediaSource_SF.SourceCount, s => new MediaSource(s));
 
         /// <summary>
         /// The records the source covers.
         /// </summary>
-        public BaseObject[] Items => RecordArray.Read(address + MediaSourceLinks_SF.Items, address + MediaSourceLinks_SF.ItemCount, i => new BaseObject(i));
+        public BaseObject[] Items => RecordArray.Read(address + MediaSource_SF.Items, address + MediaSource_SF.ItemCount, i => new BaseObject(i));
     }
 
     sealed partial class League
@@ -95,8 +95,8 @@ namespace FMRTE_Framework.GameObjects
         {
             get
             {
-                uint array = FMRTE.GetGame().ReadUInt(address + LeaguePrizes_SF.Prizes);
-                int count = FMRTE.GetGame().ReadInt(address + LeaguePrizes_SF.PrizeCount);
+                uint array = FMRTE.GetGame().ReadUInt(address + League_SF.Prizes);
+                int count = FMRTE.GetGame().ReadInt(address + League_SF.PrizeCount);
                 List<LeaguePrize> prizes = new List<LeaguePrize>();
                 for (int i = 0; i < count; i++)
                     prizes.Add(new LeaguePrize(i + 1, array + 4 * (uint)i));

@@ -1,0 +1,47 @@
+using System.Collections.Generic;
+using System.Linq;
+using App2;
+using FMRTE.Stubs;
+using FMRTE_Framework.GameObjects;
+using Xunit;
+using Engine = FMRTE_Framework.FMRTE;
+
+namespace FMRTE.Tests
+{
+	[Collection("GameImage")]
+	public class NationPagesTests
+	{
+		// The prize page's rows, as its load fetches them for a competition: one a final place,
+		// first place first; an edit in the grid goes to the game's array.
+		[Fact]
+		public void PrizeRowsFollowTheFinalPlacesAndAnEditIsWrittenToTheGame()
+		{
+			GameImage.Load();
+			List<LeaguePrize> rows = LeagueProcessor.GetLeaguePrizeMoneyMatrix(Engine.getLeague(0x00412B80));
+			Assert.Equal(new[] { 1, 2, 3 }, rows.Select(r => r.Rank));
+			Assert.Equal(new[] { 500000, 250000, 100000 }, rows.Select(r => r.Prize));
+
+			rows[1].Prize = 300000;
+			Assert.Equal(300000, LeagueProcessor.GetLeaguePrizeMoneyMatrix(Engine.getLeague(0x00412B80))[1].Prize);
+			Assert.Equal(100000, new League(0x00412B80).Prizes[2].Prize);
+		}
+
+		// What the tax page and the region page load show: the nation's tax rules in the game's
+		// order, the region's nation and spoken language; a region without them links none.
+		[Fact]
+		public void TaxRulesAndARegionsNationAndLanguageComeFromTheGame()
+		{
+			GameImage.Load();
+			Assert.Equal(new[] { 11, 12 }, Engine.getNationTaxRules(Engine.getNation(0x00412400)).Select(r => r.ID));
+
+			LocalRegion region = DefaultHolder142.Invoke(0x00412880);
+			Assert.Equal("Coast", ConstantHolder126.Get(region));
+			Assert.Equal("Arcadia", ConstantHolder074.Get(region).Name);
+			Assert.Equal("English", ThymeStore.Get(TooltipCatalog.Get(region)));
+			Assert.True(BaseObjectEqualityComparer.AreSameBaseObject(TooltipCatalog.Get(region), BaseObjectHolder.Value));
+
+			LocalRegion bare = new LocalRegion(0x0041C200);
+			Assert.False(BaseObjectEqualityComparer.AreSameBaseObject(TooltipCatalog.Get(bare), BaseObjectHolder.Value));
+		}
+	}
+}
