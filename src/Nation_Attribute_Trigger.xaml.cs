@@ -89,7 +89,8 @@ namespace App2
         /// </summary>
         private void cmbValueChangeType_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
-            ValuePanel.Visibility = ChangeTypeComboBox.SelectedValue is ValueChangeType type && type >= ValueChangeType.HasChanged ? System.Windows.Visibility.Collapsed : System.Windows.Visibility.Visible;
+            bool fromStart = ChangeTypeComboBox.SelectedValue is ValueChangeType type && type >= ValueChangeType.HasChanged;
+            ValuePanel.Visibility = fromStart ? System.Windows.Visibility.Collapsed : System.Windows.Visibility.Visible;
         }
 
         public void ShowErrorDialog()
