@@ -3,7 +3,7 @@
  * code call by name: the slots the subscription manager starts from, the resource keys of the
  * nation page, the favourites the nation page toggles, a nation's teams, a region's nation and
  * language, a media source's linked lists, a competition's prize rows, a page's save trace, the
- * grid column properties, the views kept track of and the lineup page's attribute groups.
+ * views kept track of and the lineup page's attribute groups.
  * Getters reach the real members of the record they are given; static slots hold a value until
  * code assigns another.
  */
@@ -113,10 +113,6 @@ namespace App2
 		internal static void UpdateFileState(int section, object page) => FMRTE_Framework.FMRTE.FlagPageAsSaved(section, page);
 	}
 
-	sealed partial class DefaultHolder142
-	{
-		internal static LocalRegion Invoke(uint address) => Lookup(address);
-	}
 	sealed partial class ConstantHolder126
 	{
 		internal static string Get(LocalRegion region) => Invoke(region);
@@ -179,23 +175,6 @@ namespace App2
 	internal sealed class TechnicalAttributesTypeHandleProvider
 	{
 		internal static RuntimeTypeHandle GetTypeHandle() => typeof(TechnicalAttributes).TypeHandle;
-	}
-
-	internal sealed class StyleHolder
-	{
-		// The style a grid page keeps for its columns; never set.
-		internal static Style Current;
-	}
-
-	/// <summary>
-	/// A grid column's sort settings: the property it sorts by and whether it shows the sort
-	/// arrow.
-	/// </summary>
-	internal static class GridProperties
-	{
-		internal static readonly DependencyProperty PropertyNameProperty = DependencyProperty.RegisterAttached("PropertyName", typeof(string), typeof(GridProperties));
-
-		internal static readonly DependencyProperty ShowSortGlyphProperty = DependencyProperty.RegisterAttached("ShowSortGlyph", typeof(bool), typeof(GridProperties));
 	}
 
 	internal static class LeagueProcessor
