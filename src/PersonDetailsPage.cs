@@ -315,32 +315,32 @@ namespace App2
 		/// </summary>
 		private void FirstName_MouseEnter(object sender, MouseEventArgs e)
 		{
-			ChangeFirstNameButton.Visibility = Visibility.Visible;
+			ChangeFirstNameButton.Visibility = System.Windows.Visibility.Visible;
 		}
 
 		private void FirstName_MouseLeave(object sender, MouseEventArgs e)
 		{
-			ChangeFirstNameButton.Visibility = Visibility.Hidden;
+			ChangeFirstNameButton.Visibility = System.Windows.Visibility.Hidden;
 		}
 
 		private void LastName_MouseEnter(object sender, MouseEventArgs e)
 		{
-			ChangeLastNameButton.Visibility = Visibility.Visible;
+			ChangeLastNameButton.Visibility = System.Windows.Visibility.Visible;
 		}
 
 		private void LastName_MouseLeave(object sender, MouseEventArgs e)
 		{
-			ChangeLastNameButton.Visibility = Visibility.Hidden;
+			ChangeLastNameButton.Visibility = System.Windows.Visibility.Hidden;
 		}
 
 		private void CommonName_MouseEnter(object sender, MouseEventArgs e)
 		{
-			ChangeCommonNameButton.Visibility = Visibility.Visible;
+			ChangeCommonNameButton.Visibility = System.Windows.Visibility.Visible;
 		}
 
 		private void CommonName_MouseLeave(object sender, MouseEventArgs e)
 		{
-			ChangeCommonNameButton.Visibility = Visibility.Hidden;
+			ChangeCommonNameButton.Visibility = System.Windows.Visibility.Hidden;
 		}
 
 		/// <summary>
@@ -349,12 +349,12 @@ namespace App2
 		/// </summary>
 		private void txtCityOfBirth_MouseEnter(object sender, MouseEventArgs e)
 		{
-			ChangeCityButton.Visibility = Visibility.Visible;
+			ChangeCityButton.Visibility = System.Windows.Visibility.Visible;
 		}
 
 		private void txtCityOfBirth_MouseLeave(object sender, MouseEventArgs e)
 		{
-			ChangeCityButton.Visibility = Visibility.Hidden;
+			ChangeCityButton.Visibility = System.Windows.Visibility.Hidden;
 		}
 	}
 }

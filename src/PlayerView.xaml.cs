@@ -86,7 +86,7 @@ namespace App2
         public override void load(uint ptr)
         {
             // The grid starts hidden and is shown again only on the success path below.
-            this.mainGrid.Visibility = Visibility.Hidden;
+            this.mainGrid.Visibility = System.Windows.Visibility.Hidden;
             // Must precede FindAll, since the predicate passed to it reads m_activeClub.ClubId.
             m_activeClub = new Club(ptr);
             m_lstPlayers = GameDatabase.Players.FindAll(new Predicate<Player>(isPlayerOrStaffWanted));
@@ -95,7 +95,7 @@ namespace App2
             if(m_lstPlayers != null && m_lstPlayers.Count > 1)
             {
                 SetPlayerRelatedViewLogic();
-                this.mainGrid.Visibility = Visibility.Visible;
+                this.mainGrid.Visibility = System.Windows.Visibility.Visible;
             }
         }
 

@@ -14,6 +14,7 @@ using System.Collections.ObjectModel;
 using System.Collections.Specialized;
 using System.ComponentModel;
 using System.Linq;
+using System.Linq.Dynamic.Core;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
@@ -331,32 +332,32 @@ namespace App2
         /// </summary>
         private void FirstName_MouseEnter(object sender, MouseEventArgs e)
         {
-            ChangeFirstNameButton.Visibility = Visibility.Visible;
+            ChangeFirstNameButton.Visibility = System.Windows.Visibility.Visible;
         }
 
         private void FirstName_MouseLeave(object sender, MouseEventArgs e)
         {
-            ChangeFirstNameButton.Visibility = Visibility.Hidden;
+            ChangeFirstNameButton.Visibility = System.Windows.Visibility.Hidden;
         }
 
         private void LastName_MouseEnter(object sender, MouseEventArgs e)
         {
-            ChangeLastNameButton.Visibility = Visibility.Visible;
+            ChangeLastNameButton.Visibility = System.Windows.Visibility.Visible;
         }
 
         private void LastName_MouseLeave(object sender, MouseEventArgs e)
         {
-            ChangeLastNameButton.Visibility = Visibility.Hidden;
+            ChangeLastNameButton.Visibility = System.Windows.Visibility.Hidden;
         }
 
         private void CommonName_MouseEnter(object sender, MouseEventArgs e)
         {
-            ChangeCommonNameButton.Visibility = Visibility.Visible;
+            ChangeCommonNameButton.Visibility = System.Windows.Visibility.Visible;
         }
 
         private void CommonName_MouseLeave(object sender, MouseEventArgs e)
         {
-            ChangeCommonNameButton.Visibility = Visibility.Hidden;
+            ChangeCommonNameButton.Visibility = System.Windows.Visibility.Hidden;
         }
         #endregion GUI events
 

@@ -28,7 +28,7 @@ namespace FMRTE_Framework.GameObjects
         internal const uint Tactics = 0x38;
     }
 
-    internal static class Team_SF
+    internal static partial class Team_SF
     {
         internal const uint Club = 0x08;
         internal const uint Stadium = 0x0C;
@@ -177,7 +177,7 @@ namespace FMRTE_Framework.GameObjects
         public List<KitAndColours> KitsAndColours => new List<KitAndColours>(RecordArray.Read(address + Club_SF.Kits, address + Club_SF.KitCount, k => new KitAndColours(k)));
     }
 
-    internal sealed class Team : BaseObject
+    internal sealed partial class Team : BaseObject
     {
         public Team(uint address) : base(address) { }
 

@@ -9,7 +9,7 @@ using App2;
 
 namespace FMRTE_Framework.GameObjects
 {
-    internal static class Nation_SF
+    internal static partial class Nation_SF
     {
         internal const uint Name = 0x08;
         internal const uint Continent = 0x0C;
@@ -30,7 +30,7 @@ namespace FMRTE_Framework.GameObjects
         internal const uint Name = 0x08;
     }
 
-    internal static class City_SF
+    internal static partial class City_SF
     {
         internal const uint Name = 0x08;
         internal const uint LocalRegion = 0x0C;
@@ -84,7 +84,7 @@ namespace FMRTE_Framework.GameObjects
         }
     }
 
-    internal sealed class Nation : BaseObject
+    internal sealed partial class Nation : BaseObject
     {
         public Nation(uint address) : base(address) { }
 
@@ -121,7 +121,7 @@ namespace FMRTE_Framework.GameObjects
         public string Name => RecordLink.Name(address + Agreement_SF.Name);
     }
 
-    internal sealed class City : BaseObject
+    internal sealed partial class City : BaseObject
     {
         public City(uint address) : base(address) { }
 

@@ -100,7 +100,7 @@ namespace FMRTE_Framework.GameObjects
     /// A player who is also staff: the record is the player's, and it links the staff record.
     /// The pages find it under the names of both halves.
     /// </summary>
-    internal sealed class PlayerStaff : Player
+    internal sealed partial class PlayerStaff : Player
     {
         public PlayerStaff(uint address) : base(address)
         {
@@ -115,14 +115,14 @@ namespace FMRTE_Framework.GameObjects
         public uint partnerId => StaffID;
     }
 
-    internal sealed class Official : Person
+    internal sealed partial class Official : Person
     {
         public Official(uint address) : base(address)
         {
         }
     }
 
-    internal sealed class Agent : Person
+    internal sealed partial class Agent : Person
     {
         public Agent(uint address) : base(address)
         {

@@ -10,7 +10,7 @@ using FMRTE_Framework.Memory;
 
 namespace FMRTE_Framework.GameObjects
 {
-    internal static class Person_SF
+    internal static partial class Person_SF
     {
         internal const uint ID = BaseObject_SF.ID;
         internal const uint FirstName = 0x8;
@@ -23,7 +23,7 @@ namespace FMRTE_Framework.GameObjects
         internal const uint Nation = 0xA4;
     }
 
-    internal class Person : BaseObject
+    internal partial class Person : BaseObject
     {
         public Person(uint address) : base(address)
         {
@@ -50,7 +50,11 @@ namespace FMRTE_Framework.GameObjects
         /// <summary>
         /// The person's nation (a link to its record, null where there is none).
         /// </summary>
-        public Nation Nation => RecordLink.Read(address + Person_SF.Nation, n => new Nation(n));
+        public Nation Nation
+        {
+            get { return RecordLink.Read(address + Person_SF.Nation, n => new Nation(n)); }
+            set { FMRTE.GetGame().WriteUInt(value == null ? 0 : value.Address, address + Person_SF.Nation); }
+        }
 
         public string FirstName
         {

@@ -8,7 +8,7 @@ using FMRTE_Framework.Memory;
 
 namespace FMRTE_Framework.GameObjects
 {
-    internal static class Player_SF
+    internal static partial class Player_SF
     {
         internal const uint ID = BaseObject_SF.ID;
         internal const uint FirstName = Person_SF.FirstName;
@@ -37,7 +37,7 @@ namespace FMRTE_Framework.GameObjects
         internal const uint Health = 0xC0;
     }
 
-    internal class Player : Person
+    internal partial class Player : Person
     {
         public Player(uint address) : base(address)
         {

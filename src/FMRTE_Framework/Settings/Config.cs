@@ -107,6 +107,14 @@ namespace FMRTE_Framework.Settings
 		/// </summary>
 		public bool StartupNotice { get; set; } = true;
 
+		/// <summary>
+		/// The shortlist files the player lists offer in their menus, and the player list's
+		/// column order as the user dragged it.
+		/// </summary>
+		public System.Collections.Generic.List<string> Shortlists { get; set; } = new System.Collections.Generic.List<string>();
+
+		public System.Collections.Generic.List<string> PlayerColumns { get; set; } = new System.Collections.Generic.List<string>();
+
 		internal void Save()
 		{
 			string path = AppPaths.SettingsFilePath;

@@ -1,0 +1,249 @@
+/*
+ * The members of people and places that the player editor pages read and write: an agent's names,
+ * birth date and nations under the page's own names, an official's name fields, birth date, city
+ * of birth and gender, a player's spoken languages and staff-selection mask, and the relation ID
+ * by which relations point at teams, clubs, nations and cities. Each property reads or writes its
+ * value at the record's address plus a field offset from the X_SF class of its kind. A name is
+ * written in place over the text its field points at, never longer than the stored one.
+ */
+using System;
+using System.Linq;
+using App2;
+using FMRTE_Framework.Memory;
+
+namespace FMRTE_Framework.GameObjects
+{
+    internal static partial class Person_SF
+    {
+        internal const uint SecondNation = 0x100;
+        internal const uint SpokenLanguages = 0x104;
+        internal const uint SpokenLanguageCount = 0x108;
+    }
+
+    internal static partial class Player_SF
+    {
+        internal const uint AttributesVector = 0x110;
+    }
+
+    internal static class Official_SF
+    {
+        internal const uint Gender = 0x118;
+        internal const uint CityOfBirth = 0x11C;
+    }
+
+    internal static partial class Team_SF
+    {
+        internal const uint RelationID = 0x2C;
+    }
+
+    internal static partial class Club_SF
+    {
+        internal const uint RelationID = 0x40;
+    }
+
+    internal static partial class Nation_SF
+    {
+        internal const uint RelationID = 0x24;
+    }
+
+    internal static partial class City_SF
+    {
+        internal const uint RelationID = 0x14;
+    }
+
+    internal partial class Person
+    {
+        /// <summary>
+        /// Writes text over the name the field points at, cut to the stored name's length.
+        /// </summary>
+        protected void WriteName(uint field, string text)
+        {
+            string stored = MemoryAccess.ReadString(FlagSetFactory.CreateFlagSetFromUInt(address + field), true) ?? "";
+            MemoryAccess.WriteString(FlagSetFactory.CreateFlagSetFromUInt(FMRTE.GetGame().ReadUInt(address + field)), text, stored.Length);
+        }
+
+        /// <summary>
+        /// The languages the person speaks, read from the game's list each time.
+        /// </summary>
+        public CappedList<LanguageSpoken> Langs
+        {
+            get
+            {
+                LanguageSpoken[] spoken = RecordArray.Read(address + Person_SF.SpokenLanguages, address + Person_SF.SpokenLanguageCount, l => new LanguageSpoken(l));
+                CappedList<LanguageSpoken> list = new CappedList<LanguageSpoken>(spoken.Length);
+                list.AddRange(spoken);
+                list.SetAddress(address + Person_SF.SpokenLanguages);
+                return list;
+            }
+        }
+
+        public string CompleteName => FirstName + " " + SecondName;
+
+        /// <summary>
+        /// The ID as the list pages copy it.
+        /// </summary>
+        public int DbId => ID;
+    }
+
+    internal sealed partial class Agent
+    {
+        public string first_name
+        {
+            get { return FirstName; }
+            set { WriteName(Person_SF.FirstName, value); }
+        }
+
+        public string last_name
+        {
+            get { return SecondName; }
+            set { WriteName(Person_SF.SecondName, value); }
+        }
+
+        public string common_name
+        {
+            get { return CommonName; }
+            set { WriteName(Person_SF.CommonName, value); }
+        }
+
+        public DateTime birth_date
+        {
+            get { return DateOfBirth; }
+            set { DateOfBirth = value; }
+        }
+
+        /// <summary>
+        /// The nations by ID; setting one links the loaded nation with that ID.
+        /// </summary>
+        public int nation
+        {
+            get { return Nation?.ID ?? -1; }
+            set { Nation = App2.GameDatabase.Nations.FirstOrDefault(n => n.ID == value); }
+        }
+
+        public int second_nation
+        {
+            get { return RecordLink.Read(address + Person_SF.SecondNation, n => new Nation(n))?.ID ?? -1; }
+            set { FMRTE.GetGame().WriteUInt(App2.GameDatabase.Nations.FirstOrDefault(n => n.ID == value)?.Address ?? 0, address + Person_SF.SecondNation); }
+        }
+    }
+
+    /// <summary>
+    /// A name as the person details page shows it: the text, taken from the record or from the box.
+    /// </summary>
+    internal sealed class NameText
+    {
+        public NameText(string value)
+        {
+            Value = value;
+        }
+
+        public string Value { get; }
+
+        public static implicit operator NameText(string value) => new NameText(value);
+    }
+
+    /// <summary>
+    /// A date field of a record, read and written in the game's date format.
+    /// </summary>
+    internal sealed class GameDate
+    {
+        private readonly uint at;
+
+        public GameDate(uint at)
+        {
+            this.at = at;
+        }
+
+        public DateTime Value
+        {
+            get { return FMUtils.ToDateFromFM(FMRTE.GetGame().ReadInt(at), FMRTE.GetGame().GetVersion() != FM_Version.FM2015); }
+            set { FMRTE.GetGame().WriteDateFromFM(value, at); }
+        }
+    }
+
+    internal sealed partial class Official
+    {
+        public new NameText FirstName
+        {
+            get { return base.FirstName; }
+            set { WriteName(Person_SF.FirstName, value.Value); }
+        }
+
+        public new NameText LastName
+        {
+            get { return base.SecondName; }
+            set { WriteName(Person_SF.SecondName, value.Value); }
+        }
+
+        public new NameText CommonName
+        {
+            get { return base.CommonName; }
+            set { WriteName(Person_SF.CommonName, value.Value); }
+        }
+
+        public new GameDate DateOfBirth => new GameDate(address + Person_SF.DateOfBirth);
+
+        /// <summary>
+        /// The code of the official's nation, as the nation list selects it.
+        /// </summary>
+        public int? Code => Nation?.Code;
+
+        public byte Gender => MemoryAccess.ReadMemoryByte(FlagSetFactory.CreateFlagSetFromUInt(address + Official_SF.Gender));
+
+        public City CityOfBirth
+        {
+            get { return RecordLink.Read(address + Official_SF.CityOfBirth, c => new City(c)); }
+            set { FMRTE.GetGame().WriteUInt(value == null ? 0 : value.Address, address + Official_SF.CityOfBirth); }
+        }
+    }
+
+    internal partial class Player
+    {
+        /// <summary>
+        /// The loaded player at this address (a player who is also staff among them), or null.
+        /// </summary>
+        public static Player search(uint ptr) => App2.GameDatabase.Players.Find(p => p.Address == ptr) ?? App2.GameDatabase.PlayerStaffLinks.Find(p => p.Address == ptr);
+
+        /// <summary>
+        /// One bit per staff attribute the player is marked for.
+        /// </summary>
+        public long attributesVector
+        {
+            get { return BitConverter.ToInt64(MemoryAccess.ReadBytes(FlagSetFactory.CreateFlagSetFromUInt(address + Player_SF.AttributesVector), 8), 0); }
+            set { MemoryAccess.WriteBytes(FlagSetFactory.CreateFlagSetFromUInt(address + Player_SF.AttributesVector), BitConverter.GetBytes(value)); }
+        }
+    }
+
+    internal sealed partial class PlayerStaff
+    {
+        public uint playerId => address;
+    }
+
+    internal sealed partial class Nation
+    {
+        public string name => Name;
+
+        public int id => ID;
+
+        public int Code => ID;
+
+        public uint RelationID => FMRTE.GetGame().ReadUInt(address + Nation_SF.RelationID);
+    }
+
+    internal sealed partial class Team
+    {
+        public uint RelationID => FMRTE.GetGame().ReadUInt(address + Team_SF.RelationID);
+    }
+
+    internal sealed partial class Club
+    {
+        public uint RelationID => FMRTE.GetGame().ReadUInt(address + Club_SF.RelationID);
+    }
+
+    internal sealed partial class City
+    {
+        public string CityName => Name;
+
+        public uint RelationID => FMRTE.GetGame().ReadUInt(address + City_SF.RelationID);
+    }
+}

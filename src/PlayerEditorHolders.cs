@@ -1,0 +1,563 @@
+/*
+ * Small members that the player editor pages (the personal details, person details, attributes,
+ * languages, injuries, progress and list pages) call: the slots they share (the relation being
+ * edited, the person the language page starts from), casts and getter proxies over the game
+ * objects. Slots stay null until code assigns them; proxies read the member their use implies.
+ */
+using System;
+using System.Collections.Generic;
+using FMRTE_Framework.GameObjects;
+
+namespace App2
+{
+	internal sealed class RelationCache
+	{
+		internal static Relation Relation;
+	}
+}
+
+namespace FMRTE_Framework.Infrastructure
+{
+	/// <summary>
+	/// What a page's save gives back when it wrote its record.
+	/// </summary>
+	internal static class NORVATEC_Return
+	{
+		internal const string SUCCESS = "SUCCESS";
+	}
+
+	/// <summary>
+	/// Debug lines of the pages, with the page that wrote them, to the trace log.
+	/// </summary>
+	internal static class Logger
+	{
+		internal static void Debug(string message, object source)
+		{
+			App2.LoggingConfigurator.TraceLogger.Debug(message + " " + source);
+		}
+	}
+}
+
+namespace App2
+{
+	using System.ComponentModel;
+	using System.IO;
+	using System.Linq;
+	using System.Windows;
+	using System.Windows.Controls;
+	using System.Windows.Input;
+	using System.Windows.Data;
+	using FMRTE_Framework.ActionsCenter;
+	using FMRTE_Framework.ActionsCenter.XML;
+	using FMRTE_Framework.FileIO;
+
+	/// <summary>
+	/// A command that runs an action with its parameter; whether it can run is fixed when it is made.
+	/// </summary>
+	internal sealed class RelayCommand : ICommand
+	{
+		private readonly Action<object> execute;
+		private readonly bool canExecute;
+
+		public RelayCommand(Action<object> execute, bool canExecute)
+		{
+			this.execute = execute;
+			this.canExecute = canExecute;
+		}
+
+		public event EventHandler CanExecuteChanged
+		{
+			add { }
+			remove { }
+		}
+
+		public bool CanExecute(object parameter) => canExecute;
+
+		public void Execute(object parameter) => execute(parameter);
+	}
+
+	internal sealed class SharedHolderE
+	{
+		internal static Official FromPointer(uint ptr) => new Official(ptr);
+	}
+
+	internal sealed class PersonListHolder
+	{
+		internal static List<Person> Current;
+	}
+
+	internal sealed class StackHolder
+	{
+		internal static Person Get(Retire retire) => retire.Person;
+	}
+
+	internal sealed class NullContextMenu
+	{
+		internal static ContextMenu Value;
+	}
+
+	internal sealed class NectarCache
+	{
+		internal static List<string> Get(FMRTE_Framework.Settings.Config config) => config.Shortlists;
+
+		internal static List<string> Invoke(FMRTE_Framework.Settings.Config config) => config.Shortlists;
+	}
+
+	internal sealed class SingletonHolder66
+	{
+		/// <summary>
+		/// Has every editor of the page write its value back.
+		/// </summary>
+		internal static void setAttributeFromAssociatedUpDownFromLabel(AttributesWindow window, uint id)
+		{
+			foreach (RelationEditorControl editor in window.attributeGrid.Children)
+				editor.setAttributeFromAssociatedUpDown();
+		}
+	}
+
+	/// <summary>
+	/// The player lists' shared actions on their selection: sorting by a clicked header, adding the
+	/// selected players to a shortlist file, and running a registered command on them.
+	/// </summary>
+	internal sealed partial class ListViewHelpers
+	{
+		internal static void ListView_GridViewColumnHeaderClicked(object sender, RoutedEventArgs e, GridViewColumnHeader lastHeader, ListSortDirection lastDirection, ListView list, out GridViewColumnHeader header, out ListSortDirection direction)
+		{
+			header = e.OriginalSource as GridViewColumnHeader;
+			direction = lastDirection;
+			if (header == null || header.Column == null)
+			{
+				header = lastHeader;
+				return;
+			}
+			direction = header == lastHeader && lastDirection == ListSortDirection.Ascending ? ListSortDirection.Descending : ListSortDirection.Ascending;
+			Binding binding = header.Column.DisplayMemberBinding as Binding;
+			FilterAndSortListView(binding != null ? binding.Path.Path : header.Column.Header as string, direction, list);
+		}
+
+		private static List<Player> SelectedPlayers(ListView list) => list.SelectedItems.OfType<Player>().ToList();
+
+		/// <summary>
+		/// Adds the selection to the shortlist file named in the clicked item's Tag.
+		/// </summary>
+		internal static string MenuPlayerAddToShortList(ListView list, RoutedEventArgs e)
+		{
+			string file = (e.Source as FrameworkElement)?.Tag as string;
+			if (file == null)
+				return "";
+			PlayerShortlistControl.AddPlayersToShortlist(file, SelectedPlayers(list));
+			return file;
+		}
+
+		internal static string AddToShortlist(ListView list, RoutedEventArgs e) => MenuPlayerAddToShortList(list, e);
+
+		/// <summary>
+		/// Asks for an existing shortlist file and adds the selection to it.
+		/// </summary>
+		internal static string AddToShortlist(ListView list)
+		{
+			Microsoft.Win32.OpenFileDialog dialog = new Microsoft.Win32.OpenFileDialog();
+			if (dialog.ShowDialog() != true)
+				return "";
+			PlayerShortlistControl.AddPlayersToShortlist(dialog.FileName, SelectedPlayers(list));
+			return dialog.FileName;
+		}
+
+		internal static string AddToExistingShortlist(ListView list) => AddToShortlist(list);
+
+		internal static string MenuAddToExistingSOrNegotList_Click(ListView list) => AddToShortlist(list);
+
+		/// <summary>
+		/// Asks for a new shortlist file, makes it, adds the selection and keeps the file in the
+		/// configuration's shortlists.
+		/// </summary>
+		internal static string AddToNewShortlist(ListView list)
+		{
+			Microsoft.Win32.SaveFileDialog dialog = new Microsoft.Win32.SaveFileDialog();
+			if (dialog.ShowDialog() != true)
+				return "";
+			PlayerShortlistControl.SaveEmptyShortlist(dialog.FileName, Path.GetFileNameWithoutExtension(dialog.FileName));
+			PlayerShortlistControl.AddPlayersToShortlist(dialog.FileName, SelectedPlayers(list));
+			AppPaths.Configuration.Shortlists.Add(dialog.FileName);
+			AppPaths.Configuration.Save();
+			return dialog.FileName;
+		}
+
+		internal static string MenuAddToNewSOrNegotList_Click(ListView list) => AddToNewShortlist(list);
+
+		/// <summary>
+		/// Runs the command named in the clicked item's Tag on each selected record of its kind:
+		/// each action of the command sets the member its path names to the action's value.
+		/// </summary>
+		private static string ApplyCommand(ListView list, RoutedEventArgs e, DestinationType destination)
+		{
+			string command = (e.Source as FrameworkElement)?.Tag as string;
+			ActionManagerExporter group;
+			if (command == null || !ActionManager.AvailablePresets.TryGetValue(command, out group))
+				return "";
+			foreach (BaseObject record in list.SelectedItems.OfType<BaseObject>())
+				foreach (ActionItem action in group.Actions.Where(a => a.Destination == destination))
+				{
+					object owner;
+					System.Reflection.PropertyInfo property = record.FindProperty(action.Property, out owner);
+					if (property != null && property.CanWrite)
+						property.SetValue(owner, Convert.ChangeType(action.Value, property.PropertyType), null);
+				}
+			return command;
+		}
+
+		internal static string ApplyPlayerCommand(ListView list, RoutedEventArgs e) => ApplyCommand(list, e, DestinationType.Player);
+
+		internal static string MenuPlayerApplyCommand(ListView list, RoutedEventArgs e) => ApplyCommand(list, e, DestinationType.Player);
+
+		internal static string ApplyStaffCommand(ListView list, RoutedEventArgs e) => ApplyCommand(list, e, DestinationType.Staff);
+
+		/// <summary>
+		/// Copies the selected people's names, one a line.
+		/// </summary>
+		internal static void CopyNames(ListView list)
+		{
+			if (list.SelectedItems != null && list.SelectedItems.Count > 0)
+				CopyToClipboard(string.Join(Environment.NewLine, list.SelectedItems.OfType<Person>().Select(p => p.Fullname)));
+		}
+
+		/// <summary>
+		/// Takes a history point of each selected player.
+		/// </summary>
+		internal static void AddHistoryPoints(ListView list)
+		{
+			foreach (Player player in list.SelectedItems.OfType<Player>())
+				HistoryIO.writeHistoryPoint(player);
+		}
+	}
+
+	internal sealed partial class PlayerEditorPage
+	{
+		/// <summary>
+		/// Takes the agent at the record's address and fills the fields that save writes back.
+		/// </summary>
+		public override void load(uint ptr)
+		{
+			agent = new Agent(ptr);
+			currentUid = ptr;
+			initNationCombo();
+			FirstNameTextBox.Text = agent.first_name;
+			LastNameTextBox.Text = agent.last_name;
+			CommonNameTextBox.Text = agent.common_name;
+			BirthDateTextBox.Text = agent.birth_date.ToString("d", System.Globalization.CultureInfo.CreateSpecificCulture("en-GB"));
+			NationComboBox.SelectedValue = agent.nation;
+			SecondNationComboBox.SelectedValue = agent.second_nation;
+		}
+
+		private void log(string text) => LoggingConfigurator.TraceLogger.Debug(text);
+
+		private void btnChangeFirstName_Click(object sender, RoutedEventArgs e) => FirstNameTextBox.Focus();
+
+		private void btnChangeLastName_Click(object sender, RoutedEventArgs e) => LastNameTextBox.Focus();
+
+		private void btnChangeCommonName_Click(object sender, RoutedEventArgs e) => CommonNameTextBox.Focus();
+
+		/// <summary>
+		/// Sorts the list by the clicked header, turning the direction round on a second click.
+		/// </summary>
+		private void GridViewPlayerColumnHeaderClickedHandler(object sender, RoutedEventArgs e)
+		{
+			GridViewColumnHeader header = e.OriginalSource as GridViewColumnHeader;
+			if (header == null || header.Column == null)
+				return;
+			sortDirection = header == gridViewPlayerColumnHeader && sortDirection == ListSortDirection.Ascending ? ListSortDirection.Descending : ListSortDirection.Ascending;
+			gridViewPlayerColumnHeader = header;
+			FilterListView(header.Column.Header as string, sortDirection, PlayersListView);
+		}
+
+		private void listPlayers_PreviewMouseDoubleClick(object sender, MouseButtonEventArgs e)
+		{
+		}
+
+		private void MenuCopyName_Click(object sender, RoutedEventArgs e) => ListViewHelpers.CopyNames(PlayersListView);
+
+		private void MenuNewHistoryPoint_Click(object sender, RoutedEventArgs e) => ListViewHelpers.AddHistoryPoints(PlayersListView);
+	}
+
+	internal sealed partial class PersonDetailsPage
+	{
+		/// <summary>
+		/// Hides the change buttons and starts the city choice from the record's own city.
+		/// </summary>
+		private void PrepareForm()
+		{
+			ChangeFirstNameButton.Visibility = System.Windows.Visibility.Hidden;
+			ChangeLastNameButton.Visibility = System.Windows.Visibility.Hidden;
+			ChangeCommonNameButton.Visibility = System.Windows.Visibility.Hidden;
+			ChangeCityButton.Visibility = System.Windows.Visibility.Hidden;
+			selectedCity = CurrentRecord.CityOfBirth;
+		}
+
+		private void btnChangeFirstName_Click(object sender, RoutedEventArgs e) => FirstNameTextBox.Focus();
+
+		private void btnChangeLastName_Click(object sender, RoutedEventArgs e) => LastNameTextBox.Focus();
+
+		private void btnChangeCommonName_Click(object sender, RoutedEventArgs e) => CommonNameTextBox.Focus();
+
+		/// <summary>
+		/// Takes the loaded city whose name is in the box as the city of birth that save writes.
+		/// </summary>
+		private void btnChangeCity_Click(object sender, RoutedEventArgs e)
+		{
+			CityOfBirthTextBox.IsReadOnly = !CityOfBirthTextBox.IsReadOnly;
+			City city = GameDatabase.Cities.Find(c => c.Name == CityOfBirthTextBox.Text);
+			if (city != null)
+				selectedCity = city;
+		}
+	}
+
+	internal sealed partial class PlayerListWindow2
+	{
+		private void list1_MouseDoubleClick(object sender, MouseButtonEventArgs e)
+		{
+		}
+
+		private void MenuCopyName_Click(object sender, RoutedEventArgs e) => ListViewHelpers.CopyNames(PlayerList);
+
+		private void MenuNewHistoryPoint_Click(object sender, RoutedEventArgs e) => ListViewHelpers.AddHistoryPoints(PlayerList);
+	}
+
+	internal sealed partial class AttributesWindow
+	{
+		/// <summary>
+		/// One relation editor per relation of the person at the record's address.
+		/// </summary>
+		public override void load(uint ptr)
+		{
+			id = ptr;
+			ceId2Rel = new Person(ptr).Relations;
+			attributeGrid.Children.Clear();
+			foreach (Relation relation in ceId2Rel)
+			{
+				RelationCache.Relation = relation;
+				attributeGrid.Children.Add(new RelationEditorControl());
+			}
+		}
+
+		/// <summary>
+		/// The command's parameter is an editor; its sub-type moves one step down or up the list.
+		/// </summary>
+		private void IncreaseAttribute(object parameter)
+		{
+			if (parameter is RelationEditorControl editor && editor.SubTypeComboBox.SelectedIndex < editor.SubTypeComboBox.Items.Count - 1)
+				editor.SubTypeComboBox.SelectedIndex++;
+		}
+
+		private void DecreaseAttribute(object parameter)
+		{
+			if (parameter is RelationEditorControl editor && editor.SubTypeComboBox.SelectedIndex > 0)
+				editor.SubTypeComboBox.SelectedIndex--;
+		}
+	}
+
+	internal sealed partial class RelationEditorControl
+	{
+		/// <summary>
+		/// Writes the chosen sub-type back to the relation.
+		/// </summary>
+		internal void setAttributeFromAssociatedUpDown()
+		{
+			if (SubTypeComboBox.SelectedValue is RelationSubType subType)
+				CurrentRelation.SubType = subType;
+		}
+
+		/// <summary>
+		/// A click on the control shows the relation: its sub-types, with the relation's own
+		/// selected, and the record it points at.
+		/// </summary>
+		private void Grid_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
+		{
+			SetRelevance(searchOnly);
+			SubTypeComboBox.SelectedValue = CurrentRelation.SubType;
+			IdLabel.Content = CurrentRelation.RelatedObjectId;
+			SetRelatedObjectText(CurrentRelation.RelatedObjectId);
+		}
+
+		/// <summary>
+		/// Changing the object starts from the long list, which begins with Search.
+		/// </summary>
+		private void btnChangeObject_Click(object sender, RoutedEventArgs e)
+		{
+			SetRelevance(true);
+		}
+
+		private void cmbType_SelectionChanged(object sender, SelectionChangedEventArgs e)
+		{
+		}
+	}
+}
+
+namespace FMRTE_Framework.Data
+{
+	internal static class Data
+	{
+		/// <summary>
+		/// The city a record has when it has none.
+		/// </summary>
+		internal static FMRTE_Framework.GameObjects.City City_Empty;
+	}
+}
+
+namespace FMRTE_Framework.ActionsCenter
+{
+	using System.Linq;
+	using FMRTE_Framework.ActionsCenter.XML;
+
+	internal static partial class ActionManager
+	{
+		/// <summary>
+		/// The registered commands whose actions aim at the given kind of record, by category.
+		/// </summary>
+		public static Dictionary<string, List<string>> getCommandDict(DestinationType destination)
+		{
+			Dictionary<string, List<string>> commands = new Dictionary<string, List<string>>();
+			foreach (ActionManagerExporter group in AvailablePresets.Values.Where(g => g.Actions != null && g.Actions.Any(a => a.Destination == destination)))
+			{
+				if (!commands.ContainsKey(group.Category ?? ""))
+					commands[group.Category ?? ""] = new List<string>();
+				commands[group.Category ?? ""].Add(group.Command);
+			}
+			return commands;
+		}
+
+		public static Dictionary<string, List<string>> getCommandsTypes(DestinationType destination) => getCommandDict(destination);
+	}
+}
+
+namespace App2
+{
+	using System.Linq;
+	using System.Linq.Dynamic.Core;
+
+	/// <summary>
+	/// Sorting a list view's items by a member named in text, the way the player lists sort by a
+	/// clicked header.
+	/// </summary>
+	internal static class QueryableSorting
+	{
+		public static IQueryable OrderByDescending(this IQueryable source, string member) => source.OrderBy(member + " descending");
+	}
+}
+
+namespace FMRTE_GUI.Pages
+{
+	using System.Linq;
+	using System.Windows;
+	using System.Windows.Controls;
+	using System.Windows.Media;
+	using System.Windows.Shapes;
+
+	internal sealed partial class player_progress
+	{
+		/// <summary>
+		/// Reads the player's history points and draws the grid and the attribute choices.
+		/// </summary>
+		private void loadHistory(uint ptr, object extra)
+		{
+			Extra = extra;
+			history = new FMRTE_Framework.Others.PlayerProgress(currentP);
+			totalHistoryPoints = history.HistoryPoints.Count;
+			range = VISIBLE_POINTS;
+			initColors();
+			displayedLines = new Dictionary<string, Polyline>();
+			fontColor = new SolidColorBrush(Colors.Black);
+			initPlot();
+			updateAttributes();
+		}
+
+		/// <summary>
+		/// The points shown: VISIBLE_POINTS of them from startIndex, in date order.
+		/// </summary>
+		private List<Dictionary<string, object>> VisiblePoints() => history.HistoryPoints.OrderBy(p => p.Key).Skip(startIndex).Take(VISIBLE_POINTS).Select(p => p.Value).ToList();
+
+		/// <summary>
+		/// One vertical line per point in the background; values run from 0 at the bottom to the
+		/// highest value shown at the top.
+		/// </summary>
+		private void drawPlotGrid(int points)
+		{
+			backgroundPlot.Children.Clear();
+			horizSpace = backgroundPlot.ActualWidth / Math.Max(points, 1);
+			double highest = VisiblePoints().SelectMany(p => p.Values).Select(v => Convert.ToDouble(v)).DefaultIfEmpty(1).Max();
+			vertSpace = backgroundPlot.ActualHeight / Math.Max(highest, 1);
+			for (int i = 0; i < points; i++)
+				backgroundPlot.Children.Add(new Line { X1 = i * horizSpace, X2 = i * horizSpace, Y1 = 0, Y2 = backgroundPlot.ActualHeight, Stroke = fontColor, StrokeThickness = 0.5 });
+		}
+
+		/// <summary>
+		/// Draws (or draws again) the line of one value over the points shown.
+		/// </summary>
+		private void addPlot(string key, Brush stroke)
+		{
+			Polyline line;
+			if (displayedLines.TryGetValue(key, out line))
+				mainPlot.Children.Remove(line);
+			line = new Polyline { Stroke = stroke, StrokeThickness = 2 };
+			List<Dictionary<string, object>> points = VisiblePoints();
+			for (int i = 0; i < points.Count; i++)
+				if (points[i].ContainsKey(key))
+					line.Points.Add(new Point(i * horizSpace, mainPlot.ActualHeight - Convert.ToDouble(points[i][key]) * vertSpace));
+			mainPlot.Children.Add(line);
+			displayedLines[key] = line;
+		}
+
+		private void updateLines()
+		{
+			drawPlotGrid(range);
+			redrawPlots();
+		}
+
+		/// <summary>
+		/// One box per value of the last point shown; ticking it draws the value's line, clearing it
+		/// takes the line away.
+		/// </summary>
+		private void updateAttributes()
+		{
+			gridAttributes.Children.Clear();
+			Dictionary<string, object> last = VisiblePoints().LastOrDefault();
+			if (last == null)
+				return;
+			foreach (KeyValuePair<string, object> value in last)
+			{
+				string key = value.Key;
+				CheckBox box = new CheckBox { Content = key + " " + value.Value, IsChecked = displayedLines.ContainsKey(key) };
+				box.Checked += (s, e) => addPlot(key, colors[displayedLines.Count % colors.Count]);
+				box.Unchecked += (s, e) =>
+				{
+					Polyline line;
+					if (displayedLines.TryGetValue(key, out line))
+					{
+						mainPlot.Children.Remove(line);
+						displayedLines.Remove(key);
+					}
+				};
+				gridAttributes.Children.Add(box);
+			}
+		}
+	}
+}
+
+namespace App2
+{
+	using System.Windows.Controls;
+
+	internal sealed partial class StaffSelectionPage
+	{
+		/// <summary>
+		/// One box per coaching attribute, tagged with its bit number from 1, all cleared.
+		/// </summary>
+		private void resetSelection()
+		{
+			staffList.Items.Clear();
+			int bit = 1;
+			foreach (System.Reflection.PropertyInfo property in typeof(CoachingAttributes).GetProperties())
+				if (property.PropertyType == typeof(sbyte))
+					staffList.Items.Add(new CheckBox { Content = property.Name, Tag = bit++, IsChecked = false });
+		}
+	}
+}
