@@ -561,3 +561,58 @@ namespace App2
 		}
 	}
 }
+
+namespace App2
+{
+	using System.Linq;
+	using System.Windows;
+
+	internal sealed class SingletonHolder103
+	{
+		internal static void Invoke(System.Windows.Markup.IComponentConnector page) => page.InitializeComponent();
+	}
+
+	internal sealed partial class ListViewHelpers
+	{
+		/// <summary>
+		/// The save trace a page writes first: the section and the page that saves.
+		/// </summary>
+		internal static void Apply(int section, object page) => LoggingConfigurator.ReportLogger.Debug(string.Concat(section, page));
+
+		internal static void Notify(int section, object page) => Apply(section, page);
+	}
+
+	internal sealed partial class PlayerEditorWindow
+	{
+		/// <summary>
+		/// The player's team-mates, and the teams of the player's club.
+		/// </summary>
+		private void PopulateLists()
+		{
+			Team team = player.Team;
+			playersListBox.ItemsSource = team.Players;
+			teamListBox.ItemsSource = team.Club.Teams;
+			teamListBox.SelectedItem = team.Club.Teams.FirstOrDefault(t => t == team);
+		}
+
+		/// <summary>
+		/// Moves the player to the team chosen in the team list.
+		/// </summary>
+		private void btnAddPlayer_Click(object sender, RoutedEventArgs e)
+		{
+			if (teamListBox.SelectedItem is Team team)
+			{
+				player.Team = team;
+				PopulateLists();
+			}
+		}
+
+		private void btnRemPlayer_Click(object sender, RoutedEventArgs e)
+		{
+		}
+
+		private void btnClone_Click(object sender, RoutedEventArgs e)
+		{
+		}
+	}
+}
