@@ -467,7 +467,7 @@ namespace App2
 		internal static System.Collections.Generic.List<FMRTE_Framework.GameObjects.Season> Invoke(FMRTE_Framework.GameObjects.Weather weather) => weather.Seasons;
 	}
 
-	internal sealed class PlayerCatalog
+	internal sealed partial class PlayerCatalog
 	{
 		internal static string Invoke(FMRTE_Framework.GameObjects.Injury injury) => injury.Name;
 	}

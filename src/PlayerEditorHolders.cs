@@ -616,3 +616,129 @@ namespace App2
 		}
 	}
 }
+
+namespace App2
+{
+	using System.Windows;
+	using System.Windows.Controls;
+	using System.Windows.Input;
+
+	internal sealed class DistributeHolder
+	{
+		internal static void Invoke(System.Windows.Markup.IComponentConnector page) => page.InitializeComponent();
+	}
+
+	internal sealed partial class PlayerCatalog
+	{
+		internal static string Call(Injury injury) => injury.Name;
+	}
+
+	internal sealed class LarkHolder
+	{
+		internal static Injury Call(PlayerInjury injury) => injury.Injury;
+	}
+
+	internal sealed class SharedHolder55
+	{
+		internal static bool Call(PlayerInjury injury) => injury.IsFit;
+	}
+
+	internal sealed class SharedHolder42
+	{
+		internal static bool Call(PlayerInjury injury) => injury.IsHealed;
+	}
+
+	internal sealed class SingletonHolder18
+	{
+		internal static bool Call(PlayerInjury injury) => injury.NeedsSurgery;
+	}
+
+	internal sealed class InstanceHolder128
+	{
+		internal static bool Call(PlayerInjury injury) => injury.InRehab;
+	}
+
+	internal sealed class SharedHolder023
+	{
+		internal static void Call(PlayerInjury injury, bool value) => injury.IsFit = value;
+	}
+
+	internal sealed class Marker95
+	{
+		internal static void Call(PlayerInjury injury, bool value) => injury.IsHealed = value;
+	}
+
+	internal sealed class StateHolderThirtyFive
+	{
+		internal static void Call(PlayerInjury injury, bool value) => injury.NeedsSurgery = value;
+	}
+
+	internal sealed class RehabHolder
+	{
+		internal static void Call(PlayerInjury injury, bool value) => injury.InRehab = value;
+	}
+
+	internal sealed class Registry107
+	{
+		internal static void Call(PlayerInjury injury, Injury newInjury) => injury.SetInjury(newInjury);
+	}
+
+	/// <summary>
+	/// The pages' texts by name, through the program's text lookup.
+	/// </summary>
+	internal static class ResourceHelper
+	{
+		internal static string GetString(string name) => TextFormatter.Normalize(name);
+	}
+
+	internal sealed partial class InjuryEditor
+	{
+		private void Grid_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
+		{
+		}
+
+		/// <summary>
+		/// Offers the game's injuries in a menu under the button; the one picked is the injury that
+		/// saving puts on the player.
+		/// </summary>
+		private void ChooseInjury(Button button)
+		{
+			ContextMenu menu = new ContextMenu();
+			foreach (Injury injury in GameDatabase.Injuries)
+			{
+				MenuItem item = new MenuItem { Header = injury.Name, Tag = injury };
+				item.Click += (s, e) =>
+				{
+					selectedInjury = (Injury)((MenuItem)s).Tag;
+					InjuryNameButton.Content = selectedInjury.Name;
+				};
+				menu.Items.Add(item);
+			}
+			button.ContextMenu = menu;
+			menu.PlacementTarget = button;
+			menu.IsOpen = true;
+		}
+
+		private void clkLbl_InjuryName_Click(object sender, RoutedEventArgs e) => ChooseInjury(InjuryNameButton);
+
+		private void btnChangeInjury_Click(object sender, RoutedEventArgs e) => ChooseInjury(ChangeInjuryButton);
+	}
+
+	internal sealed partial class PlayerInjuryPage
+	{
+		/// <summary>
+		/// The command's parameter is an injury panel; its injury lasts a day more, or a day less.
+		/// </summary>
+		private void increaseInjury(object parameter)
+		{
+			if (parameter is InjuryEditor editor)
+				editor.Player.EndDate = editor.Player.EndDate.AddDays(1);
+		}
+
+		private void decreaseInjury(object parameter)
+		{
+			if (parameter is InjuryEditor editor)
+				editor.Player.EndDate = editor.Player.EndDate.AddDays(-1);
+		}
+	}
+}

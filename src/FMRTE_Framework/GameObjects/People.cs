@@ -194,7 +194,7 @@ namespace FMRTE_Framework.GameObjects
         public string Name => MemoryAccess.ReadString(FlagSetFactory.CreateFlagSetFromUInt(address + Injury_SF.Name), true);
     }
 
-    internal sealed class PlayerInjury : BaseObject
+    internal sealed partial class PlayerInjury : BaseObject
     {
         public PlayerInjury(uint address) : base(address)
         {

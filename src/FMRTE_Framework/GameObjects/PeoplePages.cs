@@ -247,3 +247,51 @@ namespace FMRTE_Framework.GameObjects
         public uint RelationID => FMRTE.GetGame().ReadUInt(address + City_SF.RelationID);
     }
 }
+
+namespace FMRTE_Framework.GameObjects
+{
+    internal static class PlayerInjuryFlags_SF
+    {
+        internal const uint Fit = 0x14;
+        internal const uint Healed = 0x15;
+        internal const uint Surgery = 0x16;
+        internal const uint Rehab = 0x17;
+    }
+
+    /// <summary>
+    /// The injury page's flags of one injury of a player, a byte each (0 or 1), and the change of
+    /// the injury the record names.
+    /// </summary>
+    internal sealed partial class PlayerInjury
+    {
+        private bool Flag(uint field) => MemoryAccess.ReadMemoryByte(FlagSetFactory.CreateFlagSetFromUInt(address + field)) != 0;
+
+        private void SetFlag(uint field, bool value) => MemoryAccess.WriteMemoryValue((byte)(value ? 1 : 0), FlagSetFactory.CreateFlagSetFromUInt(address + field));
+
+        public bool IsFit
+        {
+            get { return Flag(PlayerInjuryFlags_SF.Fit); }
+            set { SetFlag(PlayerInjuryFlags_SF.Fit, value); }
+        }
+
+        public bool IsHealed
+        {
+            get { return Flag(PlayerInjuryFlags_SF.Healed); }
+            set { SetFlag(PlayerInjuryFlags_SF.Healed, value); }
+        }
+
+        public bool NeedsSurgery
+        {
+            get { return Flag(PlayerInjuryFlags_SF.Surgery); }
+            set { SetFlag(PlayerInjuryFlags_SF.Surgery, value); }
+        }
+
+        public bool InRehab
+        {
+            get { return Flag(PlayerInjuryFlags_SF.Rehab); }
+            set { SetFlag(PlayerInjuryFlags_SF.Rehab, value); }
+        }
+
+        public void SetInjury(Injury injury) => FMRTE.GetGame().WriteUInt(injury.Address, address + PlayerInjury_SF.Injury);
+    }
+}
