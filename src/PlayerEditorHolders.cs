@@ -742,3 +742,128 @@ namespace App2
 		}
 	}
 }
+
+namespace App2
+{
+	using System.Linq;
+	using System.Windows;
+
+	internal sealed class PersonStore
+	{
+		internal static Person Person;
+	}
+
+	/// <summary>
+	/// What the user answered in a confirmation: whether it was accepted, and whether the "do not
+	/// ask again" box was ticked.
+	/// </summary>
+	internal sealed class DialogOutcome
+	{
+		public bool Accepted;
+		public bool DoNotAskAgain;
+	}
+
+	/// <summary>
+	/// Asks or tells the user through the confirmation dialog; a Confirm phase offers Cancel too,
+	/// and a box caption shows the "do not ask again" box.
+	/// </summary>
+	internal static class DialogHelper
+	{
+		internal static DialogOutcome ShowDialogWindow(string caption, string text, string boxText, Phase phase)
+		{
+			ConfirmDialog dialog = new ConfirmDialog();
+			dialog.SetTitle = caption;
+			dialog.SetText = text;
+			dialog.SetBoolText = boxText;
+			dialog.EnableOKButton = true;
+			dialog.EnableCancelButton = phase == Phase.Confirm;
+			dialog.EnableCheckBox = !string.IsNullOrEmpty(boxText);
+			bool accepted = dialog.ShowDialog() == true;
+			return new DialogOutcome { Accepted = accepted, DoNotAskAgain = dialog.DontShow };
+		}
+
+		internal static DialogOutcome ShowMessage(string caption, string text, string boxText) => ShowDialogWindow(caption, text, boxText, Phase.First);
+	}
+
+	/// <summary>
+	/// Writes the language page's list back to the person at the address: the list's language
+	/// records into the person's array, and the count beside it.
+	/// </summary>
+	internal static class ASMTool
+	{
+		internal static void writeInt(LanguageSelectorWindow page, uint person)
+		{
+			CappedList<LanguageSpoken> languages = page.PlayerLanguages;
+			uint array = FMRTE_Framework.FMRTE.GetGame().ReadUInt(person + Person_SF.SpokenLanguages);
+			for (int i = 0; i < languages.Count; i++)
+				FMRTE_Framework.FMRTE.GetGame().WriteUInt(languages[i].Address, array + 4 * (uint)i);
+			MemoryAccess.WriteInt32(languages.Count, FlagSetFactory.CreateFlagSetFromUInt(person + Person_SF.SpokenLanguageCount));
+		}
+	}
+
+	internal sealed partial class LanguageSelector
+	{
+		/// <summary>
+		/// Writes the language chosen in the box and the level in the code box to the spoken
+		/// language record the selector stands for.
+		/// </summary>
+		public void Save()
+		{
+			LanguageSpoken spoken = new LanguageSpoken(Key);
+			if (LanguageBox.SelectedItem is Language language)
+				spoken.Language = language;
+			byte level;
+			if (byte.TryParse(CodeBox.Text, out level))
+				spoken.Proficiency = level;
+		}
+	}
+
+	internal sealed partial class LanguageSelectorWindow
+	{
+		internal CappedList<LanguageSpoken> PlayerLanguages => _playerLanguages;
+
+		/// <summary>
+		/// One selector per language the person speaks: its record, its language and its level.
+		/// </summary>
+		private void AddLanguageGroupsFromXml()
+		{
+			AttributesGrid.Children.Clear();
+			foreach (LanguageSpoken spoken in _playerLanguages)
+			{
+				LanguageSelector selector = new LanguageSelector(spoken.Address, spoken.Language, spoken.Proficiency);
+				selector.Refresh();
+				AttributesGrid.Children.Add(selector);
+			}
+		}
+
+		private void AddLanguage(object parameter)
+		{
+			AddCheckedLanguages();
+			AddLanguageGroupsFromXml();
+		}
+
+		/// <summary>
+		/// The command's parameter is a selector; its language is taken off the person's list.
+		/// </summary>
+		private void RemoveLanguage(object parameter)
+		{
+			if (parameter is LanguageSelector selector)
+			{
+				_playerLanguages.RemoveAll(l => l.Address == selector.Key);
+				ASMTool.writeInt(this, voffset);
+				AddLanguageGroupsFromXml();
+			}
+		}
+	}
+}
+
+namespace FMRTE_Framework.GameObjects
+{
+	internal partial class Player
+	{
+		/// <summary>
+		/// Whether the address is that of a loaded player.
+		/// </summary>
+		public bool CanReproduce() => search(address) != null;
+	}
+}

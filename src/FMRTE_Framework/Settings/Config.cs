@@ -115,6 +115,12 @@ namespace FMRTE_Framework.Settings
 
 		public System.Collections.Generic.List<string> PlayerColumns { get; set; } = new System.Collections.Generic.List<string>();
 
+		/// <summary>
+		/// Whether the language page asks before it adds languages; its "do not ask again" box
+		/// turns it off.
+		/// </summary>
+		public bool AskBeforeLanguageChange { get; set; } = true;
+
 		internal void Save()
 		{
 			string path = AppPaths.SettingsFilePath;
