@@ -867,3 +867,173 @@ namespace FMRTE_Framework.GameObjects
 		public bool CanReproduce() => search(address) != null;
 	}
 }
+
+namespace App2
+{
+	using System.ComponentModel;
+	using System.IO;
+	using System.Linq;
+	using System.Linq.Dynamic.Core;
+	using System.Windows;
+	using System.Windows.Controls;
+	using System.Windows.Data;
+	using System.Windows.Input;
+	using FMRTE_GUI.Core.WPFListView;
+
+	/// <summary>
+	/// The text keys of the club's player list: its menu style, its menu entries and its export
+	/// texts, each looked up through the program's text lookup.
+	/// </summary>
+	internal static class Mt
+	{
+		internal const string CONTEXT_MENU_KEY = "ContextMenuStyle";
+		internal const string DS_COPY_NAME = "CopyName";
+		internal const string DS_COPY_ID = "CopyId";
+		internal const string DS_ONE_LINE = "DS_ONE_LINE";
+		internal const string DS_ADD_TO_HISTORY = "NewHistoryPoint";
+		internal const string DS_ADD_TO_NEW_SHORTLIST = "AddToNewShortlist";
+		internal const string DS_ADD_TO_EXISTING_SHORTLIST = "AddToExistingShortlist";
+		internal const string DS_ADD_TO_SHORTLIST = "AddToShortlist";
+		internal const string DS_ADD_TO_FILE = "AddTo";
+		internal const string DS_NEW_LINE = "\n";
+		internal const string DS_SEND_COMMAND_TO_FM = "Commands";
+		internal const string DS_COMMAND = "Apply";
+		internal const string DS_SELECT_FOLDER = "DS_SELECT_FOLDER";
+		internal const string EXPT_CSV_DS_OUTPUT_FORMAT = "CSV";
+		internal const string EXPT_XML_DS_OUTPUT_FORMAT = "XML";
+		internal const string DS_NO_DATA_TO_EXPORT = "DS_NO_DATA_TO_EXPORT";
+		internal const string DS_PICK_ONE_LINE = "DS_PICK_ONE_LINE";
+	}
+
+	internal static class FieldNameSorting
+	{
+		/// <summary>
+		/// The items ordered by the member the field name gives.
+		/// </summary>
+		public static IQueryable SortByFieldName(this IQueryable source, string fieldName, object args) => source.OrderBy(fieldName);
+	}
+
+	internal sealed class FjordHolder
+	{
+		/// <summary>
+		/// Keeps the comparer that the list's rows are ordered by.
+		/// </summary>
+		internal static void Call(ListView list, ListViewCustomComparer comparer) => ListComparerHolder.ListComparer = comparer;
+	}
+
+	internal sealed class ListKeyConverter
+	{
+		internal static List<string> Invoke(FMRTE_Framework.Settings.Config config) => config.PlayerColumns;
+	}
+
+	/// <summary>
+	/// What an export window writes: the players, the folder their files go to, and the text it
+	/// shows, which names the format (XML, else text).
+	/// </summary>
+	internal sealed class PlayerExportRequest
+	{
+		public PlayerExportRequest(List<Player> players, string folder, string description)
+		{
+			Players = players;
+			Folder = folder;
+			Description = description;
+		}
+
+		public List<Player> Players { get; }
+
+		public string Folder { get; }
+
+		public string Description { get; }
+
+		public bool AsXml => Description.IndexOf("XML", StringComparison.OrdinalIgnoreCase) >= 0;
+	}
+
+	/// <summary>
+	/// Writes one report file per player of the request into its folder when shown, and tells how
+	/// many were written.
+	/// </summary>
+	internal sealed partial class ExportWindow : Window
+	{
+		private readonly PlayerExportRequest request;
+
+		public ExportWindow(PlayerExportRequest request)
+		{
+			InitializeComponent();
+			this.request = request;
+			DescriptionLabel.Content = request.Description;
+			ExportProgress.Maximum = request.Players.Count;
+		}
+
+		private void Window_Loaded(object sender, RoutedEventArgs e)
+		{
+			int written = 0;
+			foreach (Player player in request.Players)
+			{
+				Exception error;
+				bool done = request.AsXml
+					? player.ExportXmlReport(Path.Combine(request.Folder, player.ID + ".xml"), out error)
+					: player.ExportTextReport(Path.Combine(request.Folder, player.ID + ".txt"), out error);
+				if (done)
+					written++;
+				ExportProgress.Value++;
+			}
+			ResultLabel.Content = written + " / " + request.Players.Count;
+		}
+	}
+
+	internal sealed partial class PlayerListWindow
+	{
+		/// <summary>
+		/// Shows the matched players in the configured columns (the name, age and abilities when
+		/// none are configured yet), with the list's menu.
+		/// </summary>
+		private void SetPlayerRelatedViewLogic()
+		{
+			List<string> columns = ListKeyConverter.Invoke(AppPaths.Configuration);
+			if (columns.Count == 0)
+				columns.AddRange(new[] { "Fullname", "Age", "CurrentAbility", "PotentialAbility" });
+			playersGridView.Columns.Clear();
+			foreach (string column in columns)
+				playersGridView.Columns.Add(new GridViewColumn { Header = TextFormatter.Normalize(column), DisplayMemberBinding = new Binding(column) });
+			createPlayerDataGridContextMenu();
+			playersList.ItemsSource = m_lstPlayers;
+		}
+
+		/// <summary>
+		/// Sorts by the clicked column's member, turning the direction round on a second click.
+		/// </summary>
+		private void GridViewPlayerColumnHeaderClickedHandler(object sender, RoutedEventArgs e)
+		{
+			GridViewColumnHeader header = e.OriginalSource as GridViewColumnHeader;
+			if (header == null || header.Column == null)
+				return;
+			_lastDirection = header == _lastHeaderClicked && _lastDirection == ListSortDirection.Ascending ? ListSortDirection.Descending : ListSortDirection.Ascending;
+			_lastHeaderClicked = header;
+			Binding binding = header.Column.DisplayMemberBinding as Binding;
+			ApplyColumnSort(binding != null ? binding.Path.Path : header.Column.Header as string, _lastDirection, playersList);
+		}
+
+		private void listPlayers_PreviewMouseDoubleClick(object sender, MouseButtonEventArgs e)
+		{
+		}
+
+		private void MenuCopyName_Click(object sender, RoutedEventArgs e) => ListViewHelpers.CopyNames(playersList);
+
+		private void MenuNewHistoryPoint_Click(object sender, RoutedEventArgs e) => ListViewHelpers.AddHistoryPoints(playersList);
+	}
+}
+
+namespace FMRTE_Framework.GameObjects
+{
+	internal partial class Player
+	{
+		/// <summary>
+		/// Whether the player plays for a team of the club with this ID.
+		/// </summary>
+		public bool isPlayerOrStaff(int clubId)
+		{
+			uint team = FMRTE.GetGame().ReadUInt(address + Player_SF.Team);
+			return team != 0 && new Team(team).Club.ClubId == clubId;
+		}
+	}
+}
