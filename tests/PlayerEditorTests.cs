@@ -1,7 +1,8 @@
 /*
  * The rules the player editor pages rest on, through the stand-in game: a person's relations and
- * spoken languages read from their lists, an agent's name written in place over the stored one,
- * and a history point taken of a player read back by PlayerProgress.
+ * spoken languages read from their lists, a club's players found by their teams, an agent's name
+ * written in place over the stored one, and a history point taken of a player read back by
+ * PlayerProgress.
  */
 using System;
 using System.IO;
@@ -35,6 +36,16 @@ namespace FMRTE.Tests
 			Assert.Equal(new[] { "Norwegian", "English" }, new[] { spoken[0].Language.Name, spoken[1].Language.Name });
 			Assert.Equal(new byte[] { 20, 7 }, new[] { spoken[0].Proficiency, spoken[1].Proficiency });
 			Assert.Empty(new Person(AnaAt).Langs);
+		}
+
+		[Fact]
+		public void AClubsPlayerListTakesThePlayersOfItsTeams()
+		{
+			GameImage.Load();
+			Assert.True(new Player(TomasAt).isPlayerOrStaff(7));
+			Assert.True(new Player(0x00413000).isPlayerOrStaff(7));
+			Assert.False(new Player(TomasAt).isPlayerOrStaff(8));
+			Assert.False(new Player(AnaAt).isPlayerOrStaff(0));
 		}
 
 		[Fact]
