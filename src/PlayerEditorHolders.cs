@@ -1,8 +1,11 @@
 /*
  * Small members that the player editor pages (the personal details, person details, attributes,
- * languages, injuries, progress and list pages) call: the slots they share (the relation being
- * edited, the person the language page starts from), casts and getter proxies over the game
- * objects. Slots stay null until code assigns them; proxies read the member their use implies.
+ * relations, languages, injuries, team, progress and list pages) call: the slots they share (the
+ * relation being edited, the person the language page starts from), casts and getter proxies over
+ * the game objects, the list helpers their menus call (shortlists, commands, names, history
+ * points), the confirmation dialog helper and the export window; then the parts of those pages
+ * that their markup or code names but their code-behind lacks (load, handlers, drawing). Slots stay
+ * null until code assigns them; proxies read the member their use implies.
  */
 using System;
 using System.Collections.Generic;
