@@ -30,7 +30,7 @@ namespace FMRTE_Framework.GameObjects
         internal const uint Name = 0x08;
     }
 
-    internal static class City_SF
+    internal static partial class City_SF
     {
         internal const uint Name = 0x08;
         internal const uint LocalRegion = 0x0C;
@@ -123,7 +123,7 @@ namespace FMRTE_Framework.GameObjects
         public string Name => RecordLink.Name(address + Agreement_SF.Name);
     }
 
-    internal sealed class City : BaseObject
+    internal sealed partial class City : BaseObject
     {
         public City(uint address) : base(address) { }
 

@@ -123,6 +123,20 @@ namespace FMRTE_Framework.Settings
 		/// </summary>
 		public bool StartupNotice { get; set; } = true;
 
+		/// <summary>
+		/// The shortlist files the player lists offer in their menus, and the player list's
+		/// column order as the user dragged it.
+		/// </summary>
+		public System.Collections.Generic.List<string> Shortlists { get; set; } = new System.Collections.Generic.List<string>();
+
+		public System.Collections.Generic.List<string> PlayerColumns { get; set; } = new System.Collections.Generic.List<string>();
+
+		/// <summary>
+		/// Whether the language page asks before it adds languages; its "do not ask again" box
+		/// turns it off.
+		/// </summary>
+		public bool AskBeforeLanguageChange { get; set; } = true;
+
 		internal void Save()
 		{
 			string path = AppPaths.SettingsFilePath;
