@@ -35,6 +35,20 @@ namespace FMRTE_Framework.GameObjects
         internal const uint TeamID = 0xBE;
         internal const uint LocID = 0xBF;
         internal const uint Health = 0xC0;
+        internal const uint Achievements = 0x140;
+        internal const uint AchievementCount = 0x144;
+        internal const uint PreviousLocIDs = 0x148;
+        internal const uint PreviousLocIDCount = 0x14C;
+        internal const uint OldAttributes = 0x150;
+        internal const uint OldAttributeCount = 0x154;
+        internal const uint NewAttributes = 0x158;
+        internal const uint NewAttributeCount = 0x15C;
+        internal const uint QuirkIDs = 0x160;
+        internal const uint QuirkIDCount = 0x164;
+        internal const uint InterestIDs = 0x168;
+        internal const uint InterestIDCount = 0x16C;
+        internal const uint ReserveRoles = 0x170;
+        internal const uint ReserveRoleCount = 0x174;
     }
 
     internal class Player : Person
@@ -169,6 +183,28 @@ namespace FMRTE_Framework.GameObjects
             set { MemoryAccess.WriteMemoryValue(value, FlagSetFactory.CreateFlagSetFromUInt(address + Player_SF.LocID)); }
         }
         /// <summary>
+        /// The slot a player's saved files are kept under: his ID.
+        /// </summary>
+        public int SlotID => ID;
+
+        /// <summary>
+        /// The player's lists that the player files carry after the scalar fields.
+        /// </summary>
+        public GameValueList Achievements => new GameValueList(address + Player_SF.Achievements, address + Player_SF.AchievementCount);
+
+        public GameValueList PreviousLocIDs => new GameValueList(address + Player_SF.PreviousLocIDs, address + Player_SF.PreviousLocIDCount);
+
+        public GameValueList OldAttributes => new GameValueList(address + Player_SF.OldAttributes, address + Player_SF.OldAttributeCount);
+
+        public GameValueList NewAttributes => new GameValueList(address + Player_SF.NewAttributes, address + Player_SF.NewAttributeCount);
+
+        public GameValueList QuirkIDs => new GameValueList(address + Player_SF.QuirkIDs, address + Player_SF.QuirkIDCount);
+
+        public GameValueList InterestIDs => new GameValueList(address + Player_SF.InterestIDs, address + Player_SF.InterestIDCount);
+
+        public GameValueList ReserveRoles => new GameValueList(address + Player_SF.ReserveRoles, address + Player_SF.ReserveRoleCount);
+
+        /// <summary>
         /// The player's condition, which the small stats window shows.
         /// </summary>
         public short Health
@@ -185,6 +221,46 @@ namespace FMRTE_Framework.GameObjects
         {
             System.Reflection.PropertyInfo rating = typeof(Positions).GetProperty(position.ToString());
             return new PlayerPositionalRating { EnumPlayerPositions = position, Rating = rating == null ? 0 : (sbyte)rating.GetValue(Positions, null) };
+        }
+    }
+
+    /// <summary>
+    /// A record's list of 32-bit values: a pointer to the array and the count beside it. Adding
+    /// to or clearing the list writes the array and the count back to the game.
+    /// </summary>
+    internal sealed class GameValueList : System.Collections.ObjectModel.Collection<int>
+    {
+        private readonly uint arrayField;
+        private readonly uint countField;
+
+        internal GameValueList(uint arrayField, uint countField)
+        {
+            this.arrayField = arrayField;
+            this.countField = countField;
+            uint array = FMRTE.GetGame().ReadUInt(arrayField);
+            int count = Math.Max(FMRTE.GetGame().ReadInt(countField), 0);
+            for (int i = 0; i < count; i++)
+                Items.Add(FMRTE.GetGame().ReadInt(array + 4 * (uint)i));
+        }
+
+        protected override void InsertItem(int index, int item)
+        {
+            base.InsertItem(index, item);
+            WriteBack();
+        }
+
+        protected override void ClearItems()
+        {
+            base.ClearItems();
+            WriteBack();
+        }
+
+        private void WriteBack()
+        {
+            uint array = FMRTE.GetGame().ReadUInt(arrayField);
+            for (int i = 0; i < Count; i++)
+                MemoryAccess.WriteInt32(this[i], FlagSetFactory.CreateFlagSetFromUInt(array + 4 * (uint)i));
+            MemoryAccess.WriteInt32(Count, FlagSetFactory.CreateFlagSetFromUInt(countField));
         }
     }
 
