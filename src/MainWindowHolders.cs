@@ -237,7 +237,7 @@ namespace App2
 		internal static FMRTE_Framework.GameObjects.Club c7b3d4b8209eb30b9e9eaccddd3480ffd(uint ptr) => Invoke(ptr);
 	}
 
-	internal sealed class NationLoader
+	internal sealed partial class NationLoader
 	{
 		internal static FMRTE_Framework.GameObjects.Nation Resolve(uint ptr) => new FMRTE_Framework.GameObjects.Nation(ptr);
 		internal static FMRTE_Framework.GameObjects.Nation c7b3d4b8209eb30b9e9eaccddd3480ffd(uint ptr) => Resolve(ptr);

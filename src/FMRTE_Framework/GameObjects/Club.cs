@@ -183,6 +183,11 @@ namespace FMRTE_Framework.GameObjects
 
         public Club Club => new Club(FMRTE.GetGame().ReadUInt(address + Team_SF.Club));
 
+        /// <summary>
+        /// A team goes by its club's name.
+        /// </summary>
+        public string Name => Club.Name;
+
         public Stadium Stadium => RecordLink.Read(address + Team_SF.Stadium, s => new Stadium(s));
 
         public League[] Leagues => RecordArray.Read(address + Team_SF.Leagues, address + Team_SF.LeagueCount, l => new League(l));

@@ -35,6 +35,7 @@ namespace FMRTE_Framework.GameObjects
         internal const uint TeamID = 0xBE;
         internal const uint LocID = 0xBF;
         internal const uint Health = 0xC0;
+        internal const uint Height = 0x13C;
         internal const uint Achievements = 0x140;
         internal const uint AchievementCount = 0x144;
         internal const uint PreviousLocIDs = 0x148;
@@ -183,6 +184,34 @@ namespace FMRTE_Framework.GameObjects
             set { MemoryAccess.WriteMemoryValue(value, FlagSetFactory.CreateFlagSetFromUInt(address + Player_SF.LocID)); }
         }
         /// <summary>
+        /// The player's height in centimetres.
+        /// </summary>
+        public byte Height
+        {
+            get { return MemoryAccess.ReadByte(FlagSetFactory.CreateFlagSetFromUInt(address + Player_SF.Height)); }
+            set { MemoryAccess.WriteMemoryValue(value, FlagSetFactory.CreateFlagSetFromUInt(address + Player_SF.Height)); }
+        }
+
+        /// <summary>
+        /// The position the player is rated best at; of equal ratings the first in
+        /// EnumPlayerPositions order.
+        /// </summary>
+        public PlayerPosition Position
+        {
+            get
+            {
+                PlayerPositionalRating best = null;
+                foreach (EnumPlayerPositions position in Enum.GetValues(typeof(EnumPlayerPositions)))
+                {
+                    PlayerPositionalRating rating = GetPositionalRating(position);
+                    if (best == null || rating.Rating > best.Rating)
+                        best = rating;
+                }
+                return new PlayerPosition(best.EnumPlayerPositions);
+            }
+        }
+
+        /// <summary>
         /// The slot a player's saved files are kept under: his ID.
         /// </summary>
         public int SlotID => ID;
@@ -262,6 +291,22 @@ namespace FMRTE_Framework.GameObjects
                 MemoryAccess.WriteInt32(this[i], FlagSetFactory.CreateFlagSetFromUInt(array + 4 * (uint)i));
             MemoryAccess.WriteInt32(Count, FlagSetFactory.CreateFlagSetFromUInt(countField));
         }
+    }
+
+    /// <summary>
+    /// A position as the pages print it: its code ("AMC") and its short code, the code without
+    /// the side letter that ends it ("AM"; "GK" and "ST" stay as they are).
+    /// </summary>
+    internal sealed class PlayerPosition
+    {
+        public PlayerPosition(EnumPlayerPositions position)
+        {
+            NameCode = position.ToString();
+        }
+
+        public string NameCode { get; }
+
+        public string ShortNameCode => NameCode.Length > 1 && "LCR".IndexOf(NameCode[NameCode.Length - 1]) >= 0 ? NameCode.Substring(0, NameCode.Length - 1) : NameCode;
     }
 
     /// <summary>

@@ -56,6 +56,11 @@ namespace FMRTE_Framework.GameObjects
 
         public Team To => new Team(FMRTE.GetGame().ReadUInt(address + TransferInfo_SF.To));
 
+        /// <summary>
+        /// The team the player leaves, under the name the proposal view reads it by.
+        /// </summary>
+        public Team OldTeam => From;
+
         public int Fee
         {
             get { return FMRTE.GetGame().ReadInt(address + TransferInfo_SF.Fee); }
