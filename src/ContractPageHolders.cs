@@ -5,7 +5,10 @@
  * name implies, or is a slot.
  */
 using System;
+using System.Collections.Generic;
 using System.Globalization;
+using System.Windows.Controls;
+using System.Windows.Media;
 using FMRTE_Framework.GameObjects;
 
 namespace App2
@@ -28,6 +31,110 @@ namespace App2
 }
 namespace App2
 {
+    /// <summary>
+    /// The page-building calls of the training-position view's and the retirement page's
+    /// constructors: each builds the page from its markup.
+    /// </summary>
+    internal sealed class KeyFrameHolder
+    {
+        internal static void Invoke(TrainingPositionView view) => view.InitializeComponent();
+    }
+
+    internal sealed class DefaultHolder21
+    {
+        internal static void Initialize(RetireDatePage page) => page.InitializeComponent();
+    }
+
+    internal sealed class TrainingPositionHolder
+    {
+        // The position a new view starts with; never set, so it stays empty.
+        internal static TrainingNewPosition Value;
+    }
+
+    internal sealed class DefaultHolder043
+    {
+        internal static EnumPlayerPositions Call(TrainingNewPosition position) => position.Position;
+    }
+
+    internal sealed class DefaultHolder30
+    {
+        internal static Person FromPointer(uint ptr) => new Person(ptr);
+    }
+
+    internal sealed class OpacityHolder
+    {
+        /// <summary>
+        /// The person's retirement among the loaded ones, or null when there is none.
+        /// </summary>
+        internal static Retire GetRetire(Person person) => GameDatabase.Retirements.Find(r => r.Person.Address == person.Address);
+    }
+
+    internal sealed class SingletonSixtyThree
+    {
+        internal static DateTime GetRetireDate(Retire retire) => retire.Date;
+    }
+
+    internal sealed class SingletonThree
+    {
+        internal static void SetRetireDate(Retire retire, DateTime date) => retire.Date = date;
+    }
+
+    internal sealed class ProgressHolder02
+    {
+        internal static void SetRetiredDate(Retire retire, DateTime date) => retire.RetiredDate = date;
+    }
+
+    internal sealed class JoinHolder
+    {
+        internal static void SetJoin(Retire retire, int id) => retire.Join = id;
+    }
+
+    internal static partial class Marker57
+    {
+        internal static int GetJoin(Person person) => person.ID;
+    }
+
+    internal sealed partial class ServiceHolder94
+    {
+        internal static string GetName(Person person) => person.Fullname;
+    }
+
+    internal sealed class SingletonSeventy
+    {
+        internal static void SetIsRetired(Person person, bool retired) => person.IsRetired = retired;
+    }
+
+    internal sealed partial class ListViewHelpers
+    {
+        private static readonly log4net.ILog log = log4net.LogManager.GetLogger(typeof(ListViewHelpers));
+
+        /// <summary>
+        /// Notes in the log that a page saves, with the page's tracking number.
+        /// </summary>
+        internal static void Log(int id, object page) => log.Info(page.GetType().Name + " " + id);
+
+        internal static void Apply(int id, object page) => Log(id, page);
+
+        /// <summary>
+        /// Colours the box's text by the value it shows now and after each change.
+        /// </summary>
+        internal static void Register(TextBox box)
+        {
+            box.TextChanged += (sender, e) => ColourByValue(box);
+            ColourByValue(box);
+        }
+
+        /// <summary>
+        /// Colours a box's text by the rating it shows, on the 1 to 20 scale: up to 5 red, from 16
+        /// green, black between; text that is no number keeps its colour.
+        /// </summary>
+        internal static void ColourByValue(TextBox box)
+        {
+            if (int.TryParse(box.Text, out int value))
+                box.Foreground = value <= 5 ? Brushes.Red : value >= 16 ? Brushes.Green : Brushes.Black;
+        }
+    }
+
     internal sealed partial class NationLoader
     {
         /// <summary>

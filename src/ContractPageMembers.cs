@@ -4,6 +4,7 @@
  * pages run. Each does the work its name and its callers imply.
  */
 using System.Windows;
+using System.Windows.Controls;
 using System.Windows.Input;
 
 namespace App2
@@ -33,6 +34,28 @@ namespace App2
         private void btnChangeObject_Click(object sender, RoutedEventArgs e)
         {
             SaveValue();
+        }
+    }
+
+    internal sealed partial class TrainingPositionView
+    {
+        /// <summary>
+        /// When the user leaves the box, its text is coloured by the value typed.
+        /// </summary>
+        private void TextBoxColoured_LostFocus(object sender, RoutedEventArgs e)
+        {
+            ListViewHelpers.ColourByValue((TextBox)sender);
+        }
+    }
+
+    internal sealed partial class RetireDatePage
+    {
+        /// <summary>
+        /// The markup's change-person button: no code names a picker of another person for the
+        /// retirement, so the click changes nothing.
+        /// </summary>
+        private void btnChangePlayer_Click(object sender, RoutedEventArgs e)
+        {
         }
     }
 }

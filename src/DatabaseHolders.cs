@@ -317,7 +317,7 @@ namespace App2
 	/// A record's ID, which the database trace passes along and the matches compare.
 	/// </summary>
 
-	internal static class Marker57 { internal static int Invoke(Player player) => player.ID; }
+	internal static partial class Marker57 { internal static int Invoke(Player player) => player.ID; }
 	internal static class ThemeTag { internal static int Invoke(Team team) => team.ID; }
 	internal static class CinderHolder { internal static int Invoke(BaseObject record) => record.ID; }
 	internal static class StadiumKeyBuilder { internal static int Invoke(Stadium stadium) => stadium.ID; }

@@ -1,6 +1,7 @@
 /*
  * The records that the contract, clause, objective and training-position pages edit in the running
- * game's memory: a club's knowledge of a player with its current stance, and the stance record.
+ * game's memory: a club's knowledge of a player with its current stance, the stance record, and a
+ * player's training in a new position.
  * Each property reads or writes its value at the record's address plus a field offset from the
  * X_SF class of its kind.
  */
@@ -15,6 +16,12 @@ namespace FMRTE_Framework.GameObjects
         internal const uint ID = BaseObject_SF.ID;
         internal const uint CurrentClubStance = 0x8;
         internal const uint ClubObjectiveValue = 0xC;
+    }
+
+    internal static class TrainingNewPosition_SF
+    {
+        internal const uint ID = BaseObject_SF.ID;
+        internal const uint Position = 0x8;
     }
 
     internal static class ClubStance_SF
@@ -65,5 +72,21 @@ namespace FMRTE_Framework.GameObjects
         public int CategoryId => FMRTE.GetGame().ReadInt(address + ClubStance_SF.CategoryId);
 
         public override string ToString() => RecordLink.Name(address + ClubStance_SF.Name);
+    }
+
+    /// <summary>
+    /// A new position a player is being trained in.
+    /// </summary>
+    internal sealed class TrainingNewPosition : BaseObject
+    {
+        public TrainingNewPosition(uint address) : base(address)
+        {
+        }
+
+        public EnumPlayerPositions Position
+        {
+            get { return (EnumPlayerPositions)MemoryAccess.ReadByte(FlagSetFactory.CreateFlagSetFromUInt(address + TrainingNewPosition_SF.Position)); }
+            set { MemoryAccess.WriteMemoryValue((byte)value, FlagSetFactory.CreateFlagSetFromUInt(address + TrainingNewPosition_SF.Position)); }
+        }
     }
 }

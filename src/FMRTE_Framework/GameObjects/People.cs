@@ -35,6 +35,8 @@ namespace FMRTE_Framework.GameObjects
         internal const uint ID = BaseObject_SF.ID;
         internal const uint Person = 0x8;
         internal const uint Date = 0xC;
+        internal const uint RetiredDate = 0x10;
+        internal const uint Join = 0x14;
     }
 
     internal static partial class Contract_SF
@@ -141,6 +143,24 @@ namespace FMRTE_Framework.GameObjects
         {
             get { return FMUtils.ToDateFromFM(FMRTE.GetGame().ReadInt(address + Retire_SF.Date), FMRTE.GetGame().GetVersion() != FM_Version.FM2015); }
             set { FMRTE.GetGame().WriteDateFromFM(value, address + Retire_SF.Date); }
+        }
+
+        /// <summary>
+        /// The date the person stopped, beside the planned date above.
+        /// </summary>
+        public DateTime RetiredDate
+        {
+            get { return FMUtils.ToDateFromFM(FMRTE.GetGame().ReadInt(address + Retire_SF.RetiredDate), FMRTE.GetGame().GetVersion() != FM_Version.FM2015); }
+            set { FMRTE.GetGame().WriteDateFromFM(value, address + Retire_SF.RetiredDate); }
+        }
+
+        /// <summary>
+        /// The ID of the person the retirement is joined to.
+        /// </summary>
+        public int Join
+        {
+            get { return FMRTE.GetGame().ReadInt(address + Retire_SF.Join); }
+            set { MemoryAccess.WriteInt32(value, FlagSetFactory.CreateFlagSetFromUInt(address + Retire_SF.Join)); }
         }
     }
 

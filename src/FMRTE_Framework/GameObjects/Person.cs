@@ -21,6 +21,7 @@ namespace FMRTE_Framework.GameObjects
         internal const uint Languages = 0x1C;
         internal const uint LanguageCount = 0xA0;
         internal const uint Nation = 0xA4;
+        internal const uint IsRetired = 0xA8;
     }
 
     internal class Person : BaseObject
@@ -113,6 +114,12 @@ namespace FMRTE_Framework.GameObjects
         public PersonalityAttributes PersonalityAttributes
         {
             get { return new PersonalityAttributes(address); }
+        }
+
+        public bool IsRetired
+        {
+            get { return MemoryAccess.ReadByte(FlagSetFactory.CreateFlagSetFromUInt(address + Person_SF.IsRetired)) != 0; }
+            set { MemoryAccess.WriteMemoryValue((byte)(value ? 1 : 0), FlagSetFactory.CreateFlagSetFromUInt(address + Person_SF.IsRetired)); }
         }
 
         public override string ToString() => Fullname;
