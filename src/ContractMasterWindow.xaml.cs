@@ -34,9 +34,9 @@ namespace App2
         {
             InitializeComponent();
             // Hidden, unlike Collapsed, keeps the boxes' layout space while showing nothing.
-            this.appearanceGroupBox.Visibility = Visibility.Hidden;
-            this.clauseGroupBox.Visibility = Visibility.Hidden;
-            this.clubInfoGroupBox.Visibility = Visibility.Hidden;
+            this.appearanceGroupBox.Visibility = System.Windows.Visibility.Hidden;
+            this.clauseGroupBox.Visibility = System.Windows.Visibility.Hidden;
+            this.clubInfoGroupBox.Visibility = System.Windows.Visibility.Hidden;
         }
 
         internal override int trkId

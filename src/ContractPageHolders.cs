@@ -10,6 +10,7 @@ using System.Globalization;
 using System.Windows.Controls;
 using System.Windows.Media;
 using FMRTE_Framework.GameObjects;
+using FMRTE_Framework.Helpers;
 
 namespace App2
 {
@@ -135,6 +136,99 @@ namespace App2
         }
     }
 
+    internal sealed class ClausuleHolder
+    {
+        // The clause a new clause editor starts with; never set, so it stays empty.
+        internal static Clausule Clause;
+    }
+
+    internal sealed class ContractHolder
+    {
+        // The contract a new contract page starts with; never set, so it stays empty.
+        internal static Contract Value;
+    }
+
+    internal static class ContractTools
+    {
+        /// <summary>
+        /// As many clauses as the game keeps records ready for.
+        /// </summary>
+        internal static int getMaxClausulas(Contract contract) => contract.ClauseCapacity;
+    }
+
+    /// <summary>
+    /// The player records the pages open by their pointers.
+    /// </summary>
+    internal sealed class PlayerManager
+    {
+        internal static readonly PlayerManager theManager = new PlayerManager();
+
+        internal Player getPlayer(uint ptr) => new Player(ptr);
+    }
+
+    internal sealed partial class LanguageSelector
+    {
+        /// <summary>
+        /// The texts of the user's language, looked up by key as the contract page's lists show
+        /// them.
+        /// </summary>
+        internal static readonly LanguageTexts theSelector = new LanguageTexts();
+    }
+
+    internal sealed class LanguageTexts
+    {
+        internal string get(int key) => TextFormatter.Normalize(StringTable.Get(key));
+    }
+
+    /// <summary>
+    /// The contract's status and unhappiness list that the contract form reads and writes, and
+    /// the list's steps: its copy as an array, its walk, the date stamped on an entry.
+    /// </summary>
+    internal sealed class Marker126
+    {
+        internal static byte Invoke(Contract contract) => contract.Status;
+    }
+
+    internal sealed class ProgressHolder25
+    {
+        internal static CappedList<PlayerUnhappiness> Invoke(Contract contract) => contract.Unhappiness;
+    }
+
+    internal sealed class IrisBox
+    {
+        internal static CappedList<PlayerUnhappiness> Invoke(CappedList<PlayerUnhappiness> list)
+        {
+            CappedList<PlayerUnhappiness> copy = new CappedList<PlayerUnhappiness>(list.Count);
+            copy.AddRange(list);
+            return copy;
+        }
+    }
+
+    internal sealed class InstanceHolder522
+    {
+        internal static void Invoke(Contract contract, CappedList<PlayerUnhappiness> list) => contract.Unhappiness = list;
+    }
+
+    internal sealed class EllipseHolder
+    {
+        internal static IEnumerator<PlayerUnhappiness> Invoke(CappedList<PlayerUnhappiness> list) => list.GetEnumerator();
+    }
+
+    internal sealed class ClockCatalog
+    {
+        internal static void Invoke(PlayerUnhappiness entry, DateTime date) => entry.EndDate = date;
+    }
+
+    internal sealed class PoplarStore
+    {
+        internal static int Invoke(Contract contract) => contract.getNumClausulas();
+    }
+
+    internal sealed class ClauseLimit
+    {
+        internal static int Invoke(Contract contract) => ContractTools.getMaxClausulas(contract);
+    }
+
     internal sealed partial class NationLoader
     {
         /// <summary>
@@ -149,7 +243,12 @@ namespace App2
     }
 }
 
-// The objective item names this namespace in a using line and nothing from it; it holds no type.
+// The objective item and the clause editor name these namespaces in using lines and nothing from
+// them; they hold no type.
 namespace FMRTE_Framework.Interfaces
+{
+}
+
+namespace FMRTE_Framework.ViewModels
 {
 }

@@ -4,6 +4,7 @@
  * pages run. Each does the work its name and its callers imply.
  */
 using System.Windows;
+using FMRTE_Framework.Helpers;
 using System.Windows.Controls;
 using System.Windows.Input;
 
@@ -56,6 +57,69 @@ namespace App2
         /// </summary>
         private void btnChangePlayer_Click(object sender, RoutedEventArgs e)
         {
+        }
+    }
+
+    internal sealed partial class ClausuleEditor
+    {
+        /// <summary>
+        /// A kind picked in the list becomes the clause's kind, and the rows follow it.
+        /// </summary>
+        private void cmbType_SelectionChanged(object sender, System.Windows.Controls.SelectionChangedEventArgs e)
+        {
+            if (TypeSelector.SelectedValue is ClausuleType type)
+            {
+                CurrentClausule.Type = type;
+                UpdateUI(type);
+            }
+        }
+    }
+
+    internal sealed partial class ContractPage
+    {
+        /// <summary>
+        /// Shows the clause group for the picked transfer: its fee and the player it moved.
+        /// </summary>
+        private void displayStops(int index)
+        {
+            FMRTE_Framework.GameObjects.TransferInfo transfer = _theTransfers[index];
+            this.ClauseGroup.Visibility = System.Windows.Visibility.Visible;
+            this.ClauseNameLabel.Content = transfer.Player.Fullname;
+            this.ClauseAmountBox.Text = transfer.Fee.ToString();
+        }
+    }
+
+    internal sealed partial class ClausuleEditorPage
+    {
+        private void btnClear_Click(object sender, RoutedEventArgs e)
+        {
+            ClearForm();
+        }
+
+        /// <summary>
+        /// Empties the form's text boxes and choices and the clause editors added to it.
+        /// </summary>
+        private void ClearForm()
+        {
+            foreach (TextBox box in new[] { TextBoxPlayerName, TextBoxNumberOne, TextBoxNumberTwo, TextBoxNumberThree, TextBoxNumberFour, TextBoxNumberFive, TextBoxClausuleOne, TextBoxClausuleTwo, TextBoxClausuleThree, TextBoxClausuleFour, TextBoxBonusOne, TextBoxBonusTwo, TextBoxBonusThree, TextBoxBonusFour, TextBoxBonusFive })
+                box.Clear();
+            foreach (ComboBox box in new[] { ComboBoxUnhappiness, ComboBoxTeamStatus, ComboBoxLevel, ComboBoxPriority })
+                box.SelectedIndex = -1;
+            StackPanelClausules.Children.Clear();
+        }
+    }
+
+    internal sealed partial class ClubEditor
+    {
+        /// <summary>
+        /// Shows the clause group for the picked clause: its kind and its value.
+        /// </summary>
+        private void parseDetail(int index)
+        {
+            FMRTE_Framework.GameObjects.PlayerClause clause = clauses[index];
+            this.clauseGroupBox.Visibility = System.Windows.Visibility.Visible;
+            this.clauseLabelOne.Content = clause.Type;
+            this.clauseTextOne.Text = clause.Value.ToString();
         }
     }
 }

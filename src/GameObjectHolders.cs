@@ -83,5 +83,11 @@ namespace App2
         internal uint Address;
 
         internal void SetAddress(uint address) => Address = address;
+
+        /// <summary>
+        /// The entry's place as the unsigned index the contract form keeps (not found: the
+        /// largest uint).
+        /// </summary>
+        internal new uint IndexOf(T item) => (uint)base.IndexOf(item);
     }
 }

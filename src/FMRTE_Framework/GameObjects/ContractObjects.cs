@@ -1,16 +1,113 @@
 /*
  * The records that the contract, clause, objective and training-position pages edit in the running
- * game's memory: a club's knowledge of a player with its current stance, the stance record, and a
- * player's training in a new position.
+ * game's memory: a contract's clauses as the clause editor sees them (typed values), the contract's
+ * clause slots, status and unhappiness list, a club's knowledge of a player with its current
+ * stance, the stance record, and a player's training in a new position.
  * Each property reads or writes its value at the record's address plus a field offset from the
  * X_SF class of its kind.
  */
 using System;
 using App2;
+using FMRTE_Framework.Helpers;
 using FMRTE_Framework.Memory;
 
 namespace FMRTE_Framework.GameObjects
 {
+    internal static partial class Contract_SF
+    {
+        internal const uint ClauseCapacity = 0x24;
+        internal const uint Status = 0x28;
+        internal const uint Unhappiness = 0x2C;
+        internal const uint UnhappinessCount = 0x30;
+    }
+
+    /// <summary>
+    /// A clause shares the contract's clause record with PlayerClause: the same value, and the
+    /// kind of that value beside it.
+    /// </summary>
+    internal static class Clausule_SF
+    {
+        internal const uint ID = BaseObject_SF.ID;
+        internal const uint Value = PlayerClause_SF.Value;
+        internal const uint Type = 0x10;
+    }
+
+    internal sealed partial class Contract
+    {
+        /// <summary>
+        /// The clause records the game keeps ready for this contract; the count says how many are
+        /// in use.
+        /// </summary>
+        public int ClauseCapacity => FMRTE.GetGame().ReadInt(address + Contract_SF.ClauseCapacity);
+
+        /// <summary>
+        /// Takes the next clause record into use: the count grows by one and the record in that
+        /// slot is given back, or null when the slot holds none.
+        /// </summary>
+        public Clausule createNewClausule()
+        {
+            int count = getNumClausulas();
+            uint clause = FMRTE.GetGame().ReadUInt(FMRTE.GetGame().ReadUInt(address + Contract_SF.Clauses) + 4 * (uint)count);
+            MemoryAccess.WriteInt32(count + 1, FlagSetFactory.CreateFlagSetFromUInt(address + Contract_SF.ClauseCount));
+            return clause == 0 ? null : new Clausule(clause);
+        }
+
+        public Clausule GetNextClausule() => createNewClausule();
+
+        public byte Status => MemoryAccess.ReadByte(FlagSetFactory.CreateFlagSetFromUInt(address + Contract_SF.Status));
+
+        public CappedList<PlayerUnhappiness> Unhappiness
+        {
+            get
+            {
+                PlayerUnhappiness[] entries = RecordArray.Read(address + Contract_SF.Unhappiness, address + Contract_SF.UnhappinessCount, u => new PlayerUnhappiness(u));
+                CappedList<PlayerUnhappiness> list = new CappedList<PlayerUnhappiness>(entries.Length);
+                list.AddRange(entries);
+                return list;
+            }
+            set
+            {
+                uint array = FMRTE.GetGame().ReadUInt(address + Contract_SF.Unhappiness);
+                for (int i = 0; i < value.Count; i++)
+                    FMRTE.GetGame().WriteUInt(value[i].Address, array + 4 * (uint)i);
+                MemoryAccess.WriteInt32(value.Count, FlagSetFactory.CreateFlagSetFromUInt(address + Contract_SF.UnhappinessCount));
+            }
+        }
+    }
+
+    internal sealed class Clausule : BaseObject
+    {
+        public Clausule(uint address) : base(address)
+        {
+        }
+
+        public ClausuleType Type
+        {
+            get { return (ClausuleType)MemoryAccess.ReadByte(FlagSetFactory.CreateFlagSetFromUInt(address + Clausule_SF.Type)); }
+            set { MemoryAccess.WriteMemoryValue((byte)value, FlagSetFactory.CreateFlagSetFromUInt(address + Clausule_SF.Type)); }
+        }
+
+        public int Value
+        {
+            get { return FMRTE.GetGame().ReadInt(address + Clausule_SF.Value); }
+            set { MemoryAccess.WriteInt32(value, FlagSetFactory.CreateFlagSetFromUInt(address + Clausule_SF.Value)); }
+        }
+    }
+
+    /// <summary>
+    /// Where a player stands in his club's squads.
+    /// </summary>
+    internal enum TeamStatus : byte
+    {
+        FirstSquad,
+        Reserves,
+        Youth,
+        Unemployed,
+        Amateurs,
+        ExPro,
+        Ex
+    }
+
     internal static class Knowledge_SF
     {
         internal const uint ID = BaseObject_SF.ID;
@@ -88,5 +185,35 @@ namespace FMRTE_Framework.GameObjects
             get { return (EnumPlayerPositions)MemoryAccess.ReadByte(FlagSetFactory.CreateFlagSetFromUInt(address + TrainingNewPosition_SF.Position)); }
             set { MemoryAccess.WriteMemoryValue((byte)value, FlagSetFactory.CreateFlagSetFromUInt(address + TrainingNewPosition_SF.Position)); }
         }
+    }
+}
+
+namespace FMRTE_Framework.Helpers
+{
+    /// <summary>
+    /// The kind of value a clause holds, in the order the clause editor lists them.
+    /// </summary>
+    internal enum ClausuleType : byte
+    {
+        Integer,
+        IntegerBoolean,
+        IntegerSelection,
+        IntegerSwitch,
+        String,
+        StringSelection,
+        Money,
+        Percentage,
+        Date,
+        Player,
+        Club,
+        MoneyBoolean,
+        MoneySelection,
+        MoneySwitch,
+        PercentageBoolean,
+        PercentageSelection,
+        PercentageSwitch,
+        DateBoolean,
+        DateSelection,
+        DateSwitch
     }
 }

@@ -52,6 +52,11 @@ namespace FMRTE_Framework.GameObjects
 
         public Player Player => new Player(FMRTE.GetGame().ReadUInt(address + TransferInfo_SF.Player));
 
+        /// <summary>
+        /// The player's address, which the contract page matches a player's transfers by.
+        /// </summary>
+        public uint PlayerId => FMRTE.GetGame().ReadUInt(address + TransferInfo_SF.Player);
+
         public Team From => new Team(FMRTE.GetGame().ReadUInt(address + TransferInfo_SF.From));
 
         public Team To => new Team(FMRTE.GetGame().ReadUInt(address + TransferInfo_SF.To));
