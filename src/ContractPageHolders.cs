@@ -164,6 +164,8 @@ namespace App2
         internal static readonly PlayerManager theManager = new PlayerManager();
 
         internal Player getPlayer(uint ptr) => new Player(ptr);
+
+        internal static Player LoadPlayer(uint ptr) => new Player(ptr);
     }
 
     internal sealed partial class LanguageSelector

@@ -122,4 +122,25 @@ namespace App2
             this.clauseTextOne.Text = clause.Value.ToString();
         }
     }
+
+    internal sealed partial class ScoutReportWindow
+    {
+        /// <summary>
+        /// Sets the figures in the grid's rows to the right of their boxes, as numbers are shown.
+        /// </summary>
+        private void ApplyPageStyle(Grid grid)
+        {
+            foreach (object row in grid.Children)
+            {
+                if (row is Grid cells)
+                {
+                    foreach (object cell in cells.Children)
+                    {
+                        if (cell is TextBox box)
+                            box.TextAlignment = TextAlignment.Right;
+                    }
+                }
+            }
+        }
+    }
 }

@@ -18,6 +18,14 @@ namespace App2
             Show(position.ToString(), rating);
         }
 
+        /// <summary>
+        /// Shows a figure for a pitch position, as the scout report fills its two series.
+        /// </summary>
+        public void wipe(EnumPlayerPositions position, int value)
+        {
+            Show(position.ToString(), value);
+        }
+
         private void Show(string position, int rating)
         {
             ratings[position] = rating;

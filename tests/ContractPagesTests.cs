@@ -2,6 +2,7 @@ using App2;
 using FMRTE.Stubs;
 using FMRTE_Framework.GameObjects;
 using FMRTE_Framework.Helpers;
+using FMRTE_Framework.Scouting;
 using Xunit;
 
 namespace FMRTE.Tests
@@ -45,6 +46,19 @@ namespace FMRTE.Tests
 			achievements.Clear();
 			achievements.Add(7);
 			Assert.Equal(new[] { 7 }, new Player(TomasAt).Achievements);
+		}
+
+		// The scout report's figures at a pitch position: ability scaled by the familiarity.
+		[Fact]
+		public void TheScoutReportRatesAStandInPlayerAtEachPitchPosition()
+		{
+			GameImage.Load();
+			PlayerStatic player = new Player(TomasAt);
+			PlayerPositionalRating striker = Scout.GetSquadOfferByPosition(ref player, EnumPlayerPositions.ST);
+			Assert.Equal(140, striker.SquadOffer);
+			Assert.Equal(175, striker.PersonalNotes);
+			Assert.Equal(105, Scout.GetSquadOfferByPosition(ref player, EnumPlayerPositions.AMC).SquadOffer);
+			Assert.Equal(0, Scout.GetSquadOfferByPosition(ref player, EnumPlayerPositions.GK).PersonalNotes);
 		}
 	}
 }

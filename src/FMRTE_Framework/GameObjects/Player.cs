@@ -317,5 +317,13 @@ namespace FMRTE_Framework.GameObjects
         public EnumPlayerPositions EnumPlayerPositions { get; set; }
 
         public double Rating { get; set; }
+
+        /// <summary>
+        /// The scout report's two figures at the position: what the player is worth there now
+        /// (from his current ability) and what he may become (from his potential).
+        /// </summary>
+        public int SquadOffer { get; set; }
+
+        public int PersonalNotes { get; set; }
     }
 }

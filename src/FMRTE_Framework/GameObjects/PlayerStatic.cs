@@ -22,6 +22,11 @@ namespace FMRTE_Framework.GameObjects
 		/// take it or an object derived from it, so the result for a null player depends entirely
 		/// on those helpers.
 		/// </summary>
+		/// <summary>
+		/// A player's copy, as the scout report takes it where it names the player.
+		/// </summary>
+		public static implicit operator PlayerStatic(Player player) => new PlayerStatic(player);
+
 		public PlayerStatic(Player PlayerIN)
 		{
 			// The seven containers are created before any copy step runs, so every group property

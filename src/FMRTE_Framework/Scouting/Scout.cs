@@ -99,6 +99,21 @@ namespace FMRTE_Framework.Scouting
             };
         }
 
+        /// <summary>
+        /// The player's figures at one pitch position: his current and his potential ability
+        /// scaled by how familiar he is with the position, as calculateRatings scales them.
+        /// </summary>
+        public static PlayerPositionalRating GetSquadOfferByPosition(ref PlayerStatic player, EnumPlayerPositions position)
+        {
+            int familiarity = Familiarity(player.Positions, position);
+            return new PlayerPositionalRating
+            {
+                EnumPlayerPositions = position,
+                SquadOffer = player.CurrentAbility * familiarity / 20,
+                PersonalNotes = player.PotentialAbility * familiarity / 20
+            };
+        }
+
         private static int Familiarity(PlayerPositions positions, EnumPlayerPositions pitchPosition)
         {
             switch (pitchPosition)
