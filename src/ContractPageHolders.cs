@@ -117,6 +117,26 @@ namespace App2
         internal static void Apply(int id, object page) => Log(id, page);
 
         /// <summary>
+        /// The shown or hidden state of the pages' groups, kept under each group's key (as a
+        /// number, so that the class's other members load without the WPF assemblies).
+        /// </summary>
+        private static readonly Dictionary<int, int> groupStates = new Dictionary<int, int>();
+
+        /// <summary>
+        /// Keeps the group's state under its key.
+        /// </summary>
+        internal static void SerializeVisibilityState(int key, GroupBox group) => groupStates[key] = (int)group.Visibility;
+
+        /// <summary>
+        /// Gives the group back the state kept under its key; with none kept it stays as it is.
+        /// </summary>
+        internal static void DeserializeVisibilityState(int key, GroupBox group)
+        {
+            if (groupStates.TryGetValue(key, out int state))
+                group.Visibility = (System.Windows.Visibility)state;
+        }
+
+        /// <summary>
         /// Colours the box's text by the value it shows now and after each change.
         /// </summary>
         internal static void Register(TextBox box)
@@ -229,6 +249,112 @@ namespace App2
     internal sealed class ClauseLimit
     {
         internal static int Invoke(Contract contract) => ContractTools.getMaxClausulas(contract);
+    }
+
+    /// <summary>
+    /// The staff editor page's calls: building the page, the record it edits, its names, birth
+    /// date and nation read and written, the attribute groups and contract its boxes are bound
+    /// to, and the attribute factor of the settings.
+    /// </summary>
+    internal sealed class Marker68
+    {
+        internal static void Call(StaffEditorPage page) => page.InitializeComponent();
+    }
+
+    internal sealed class SingletonHolder192
+    {
+        // The record an unloaded staff editor page points at; never set, so it stays empty.
+        internal static PlayerStaff Value;
+    }
+
+    internal sealed partial class SharedHolderTwentyNine
+    {
+        internal static PlayerStaff Call(uint address) => new PlayerStaff(address);
+    }
+
+    internal sealed partial class InstanceHolder77
+    {
+        internal static int Invoke(FMRTE_Framework.Settings.Config config) => Get(config);
+    }
+
+    internal sealed class ReplyTag
+    {
+        internal static string Invoke(Person person) => person.FirstName;
+    }
+
+    internal sealed class LabelTag
+    {
+        internal static string Invoke(Person person) => person.SecondName;
+    }
+
+    internal sealed class SharedSingletonHolderL
+    {
+        internal static string Invoke(Person person) => person.CommonName;
+    }
+
+    internal sealed class InstanceHolder082
+    {
+        internal static void Invoke(Person person, string name) => person.FirstName = name;
+    }
+
+    internal sealed class ConstantHolder003
+    {
+        internal static void Invoke(Person person, string name) => person.SecondName = name;
+    }
+
+    internal sealed class SingletonSixtyNine
+    {
+        internal static void Invoke(Person person, string name) => person.CommonName = name;
+    }
+
+    internal sealed partial class StaticHolder113
+    {
+        internal static DateTime Invoke(Person person) => Get(person);
+    }
+
+    internal sealed class ProgressHolder35
+    {
+        internal static void Invoke(Person person, DateTime date) => person.DateOfBirth = date;
+    }
+
+    internal sealed class BirchSlot
+    {
+        internal static void Invoke(Person person, Nation nation) => person.Nation = nation;
+    }
+
+    internal sealed class SharedInstanceHolder87
+    {
+        internal static HiddenAttributes Invoke(Player player) => player.HiddenAttributes;
+    }
+
+    internal sealed partial class ServiceHolder126
+    {
+        internal static MentalAttributes Invoke(Player player) => player.MentalAttributes;
+    }
+
+    internal sealed class GatewayHolder
+    {
+        internal static GoalKeeperAttributes Invoke(Player player) => player.GoalKeeperAttributes;
+    }
+
+    internal sealed partial class ServiceHolder23
+    {
+        internal static PersonalityAttributes Invoke(Person person) => person.PersonalityAttributes;
+    }
+
+    internal sealed class SingletonHolder502
+    {
+        internal static Contract Invoke(Player player) => player.Contract;
+    }
+
+    internal sealed class SingletonHolder04
+    {
+        internal static TechnicalAttributes Invoke(Player player) => player.TechnicalAttributes;
+    }
+
+    internal sealed class SingletonHolder46
+    {
+        internal static PhysicalAttributes Invoke(Player player) => player.PhysicalAttributes;
     }
 
     internal sealed partial class NationLoader

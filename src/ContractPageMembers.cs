@@ -3,6 +3,7 @@
  * own files call or their markup names but do not hold: event handlers and the small steps the
  * pages run. Each does the work its name and its callers imply.
  */
+using System.Linq;
 using System.Windows;
 using FMRTE_Framework.Helpers;
 using System.Windows.Controls;
@@ -139,6 +140,92 @@ namespace App2
                         if (cell is TextBox box)
                             box.TextAlignment = TextAlignment.Right;
                     }
+                }
+            }
+        }
+    }
+
+    internal sealed partial class StaffEditorPage
+    {
+        private void TextBoxColoured_LostFocus(object sender, RoutedEventArgs e)
+        {
+            ListViewHelpers.ColourByValue((TextBox)sender);
+        }
+
+        /// <summary>
+        /// A box bound to another record is coloured by its new value.
+        /// </summary>
+        private void TextBoxColoured_DataContextChanged(object sender, DependencyPropertyChangedEventArgs e)
+        {
+            ListViewHelpers.ColourByValue((TextBox)sender);
+        }
+
+        /// <summary>
+        /// Lets only digits into the box.
+        /// </summary>
+        private void PositiveOnly_TextInput(object sender, TextCompositionEventArgs e)
+        {
+            e.Handled = !e.Text.All(char.IsDigit);
+        }
+
+        private void btnChangeFirstName_Click(object sender, RoutedEventArgs e)
+        {
+            InstanceHolder082.Invoke(this.Staff, this.FirstNameBox.Text);
+        }
+
+        private void btnChangeLastName_Click(object sender, RoutedEventArgs e)
+        {
+            ConstantHolder003.Invoke(this.Staff, this.LastNameBox.Text);
+        }
+
+        private void btnChangeCommonName_Click(object sender, RoutedEventArgs e)
+        {
+            SingletonSixtyNine.Invoke(this.Staff, this.CommonNameBox.Text);
+        }
+
+        /// <summary>
+        /// Empties every text box of the page before a record is shown.
+        /// </summary>
+        private void ResetControls()
+        {
+            foreach (TextBox box in Boxes(this.MainGrid))
+                box.Clear();
+        }
+
+        /// <summary>
+        /// Steps each value of the group by step, as far as the limit (upwards for a positive
+        /// step, downwards for a negative one); a value already past it stays.
+        /// </summary>
+        private void SetValueForPlayingStats(int key, GroupBox group, sbyte step, byte limit)
+        {
+            ListViewHelpers.Log(key, this);
+            foreach (TextBox box in Boxes(group))
+            {
+                if (sbyte.TryParse(box.Text, out sbyte value) && (step > 0 ? value + step <= limit : value + step >= limit))
+                    box.Text = (value + step).ToString();
+            }
+        }
+
+        /// <summary>
+        /// Gives every value of the group the preset's value.
+        /// </summary>
+        private void ApplyPresetToGroup(int key, GroupBox group, sbyte value)
+        {
+            ListViewHelpers.Log(key, this);
+            foreach (TextBox box in Boxes(group))
+                box.Text = value.ToString();
+        }
+
+        private static System.Collections.Generic.IEnumerable<TextBox> Boxes(DependencyObject parent)
+        {
+            foreach (object child in LogicalTreeHelper.GetChildren(parent))
+            {
+                if (child is TextBox box)
+                    yield return box;
+                if (child is DependencyObject element)
+                {
+                    foreach (TextBox inner in Boxes(element))
+                        yield return inner;
                 }
             }
         }

@@ -633,13 +633,13 @@ namespace App2
             SetValueForDetailAttributes();
             // NameGroup, PhysicalGroup, OriginGroup and AttackGroup are not touched here and keep
             // whatever visibility they already have.
-            this.MentalGroup.Visibility = (Visibility)(byte)IntConstants.Get(96900);
-            this.DefenceGroup.Visibility = (Visibility)(byte)IntConstants.Get(96904);
-            this.ValueGroup.Visibility = (Visibility)(byte)IntConstants.Get(96908);
-            this.ReputationGroup.Visibility = (Visibility)(byte)IntConstants.Get(96912);
-            this.ProfileGroup.Visibility = (Visibility)(byte)IntConstants.Get(96916);
-            this.TechnicalGroup.Visibility = (Visibility)(byte)IntConstants.Get(96920);
-            this.FormGroup.Visibility = (Visibility)(byte)IntConstants.Get(96924);
+            this.MentalGroup.Visibility = (System.Windows.Visibility)(byte)IntConstants.Get(96900);
+            this.DefenceGroup.Visibility = (System.Windows.Visibility)(byte)IntConstants.Get(96904);
+            this.ValueGroup.Visibility = (System.Windows.Visibility)(byte)IntConstants.Get(96908);
+            this.ReputationGroup.Visibility = (System.Windows.Visibility)(byte)IntConstants.Get(96912);
+            this.ProfileGroup.Visibility = (System.Windows.Visibility)(byte)IntConstants.Get(96916);
+            this.TechnicalGroup.Visibility = (System.Windows.Visibility)(byte)IntConstants.Get(96920);
+            this.FormGroup.Visibility = (System.Windows.Visibility)(byte)IntConstants.Get(96924);
 
             // LoadControls1 must follow SetValueForDetailAttributes for the nation selection, and
             // LoadTrackingEvents runs last, after every group's visibility and contents are set.
@@ -918,12 +918,12 @@ namespace App2
         /// </summary>
         private void FirstName_MouseEnter(object sender, MouseEventArgs e)
         {
-            this.FirstNameEditButton.Visibility = (Visibility)(byte)IntConstants.Get(97260);
+            this.FirstNameEditButton.Visibility = (System.Windows.Visibility)(byte)IntConstants.Get(97260);
         }
 
         private void FirstName_MouseLeave(object sender, MouseEventArgs e)
         {
-            this.FirstNameEditButton.Visibility = (Visibility)(byte)IntConstants.Get(97264);
+            this.FirstNameEditButton.Visibility = (System.Windows.Visibility)(byte)IntConstants.Get(97264);
         }
 
 
@@ -933,24 +933,24 @@ namespace App2
         /// </summary>
         private void LastName_MouseEnter(object sender, MouseEventArgs e)
         {
-            this.LastNameEditButton.Visibility = (Visibility)(byte)IntConstants.Get(97268);
+            this.LastNameEditButton.Visibility = (System.Windows.Visibility)(byte)IntConstants.Get(97268);
         }
 
         private void LastName_MouseLeave(object sender, MouseEventArgs e)
         {
-            this.LastNameEditButton.Visibility = (Visibility)(byte)IntConstants.Get(97272);
+            this.LastNameEditButton.Visibility = (System.Windows.Visibility)(byte)IntConstants.Get(97272);
         }
         /// <summary>
         /// Same hover pattern for the common-name row, with its own pair of IntConstants entries.
         /// </summary>
         private void CommonName_MouseEnter(object sender, MouseEventArgs e)
         {
-            this.CommonNameEditButton.Visibility = (Visibility)(byte)IntConstants.Get(97276);
+            this.CommonNameEditButton.Visibility = (System.Windows.Visibility)(byte)IntConstants.Get(97276);
         }
 
         private void CommonName_MouseLeave(object sender, MouseEventArgs e)
         {
-            this.CommonNameEditButton.Visibility = (Visibility)(byte)IntConstants.Get(97280);
+            this.CommonNameEditButton.Visibility = (System.Windows.Visibility)(byte)IntConstants.Get(97280);
         }
 
         /// <summary>

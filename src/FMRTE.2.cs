@@ -119,7 +119,7 @@ namespace App2 {
     internal sealed class ServiceHolder22 {
         protected internal static readonly ServiceHolder22 Instance;
     }
-    internal sealed class ServiceHolder23 {
+    internal sealed partial class ServiceHolder23 {
         protected internal static readonly ServiceHolder23 Instance;
     }
     internal sealed class ServiceHolder24 {
@@ -472,7 +472,7 @@ namespace App2 {
     internal sealed class ServiceHolder125 {
         protected internal static readonly ServiceHolder125 Instance;
     }
-    internal sealed class ServiceHolder126 {
+    internal sealed partial class ServiceHolder126 {
         protected internal static readonly ServiceHolder126 Instance;
     }
     internal sealed class ServiceHolder127 {

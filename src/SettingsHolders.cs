@@ -11,7 +11,7 @@ namespace App2
 		internal static int Get(FMRTE_Framework.Settings.Config config) => config.DistanceUnit;
 	}
 
-	internal sealed class InstanceHolder77
+	internal sealed partial class InstanceHolder77
 	{
 		internal static int Get(FMRTE_Framework.Settings.Config config) => config.AttributeFactor;
 	}

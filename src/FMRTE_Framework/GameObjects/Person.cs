@@ -51,16 +51,22 @@ namespace FMRTE_Framework.GameObjects
         /// <summary>
         /// The person's nation (a link to its record, null where there is none).
         /// </summary>
-        public Nation Nation => RecordLink.Read(address + Person_SF.Nation, n => new Nation(n));
+        public Nation Nation
+        {
+            get { return RecordLink.Read(address + Person_SF.Nation, n => new Nation(n)); }
+            set { FMRTE.GetGame().WriteUInt(value == null ? 0 : value.Address, address + Person_SF.Nation); }
+        }
 
         public string FirstName
         {
             get { return MemoryAccess.ReadString(FlagSetFactory.CreateFlagSetFromUInt(address + Person_SF.FirstName), true); }
+            set { WriteName(Person_SF.FirstName, value); }
         }
 
         public string SecondName
         {
             get { return MemoryAccess.ReadString(FlagSetFactory.CreateFlagSetFromUInt(address + Person_SF.SecondName), true); }
+            set { WriteName(Person_SF.SecondName, value); }
         }
 
         /// <summary>
@@ -81,6 +87,16 @@ namespace FMRTE_Framework.GameObjects
         public string CommonName
         {
             get { return MemoryAccess.ReadString(FlagSetFactory.CreateFlagSetFromUInt(address + Person_SF.CommonName), true); }
+            set { WriteName(Person_SF.CommonName, value); }
+        }
+
+        /// <summary>
+        /// Writes a name over the text the name field points at, with its closing zero; the
+        /// editors keep a new name no longer than the old one.
+        /// </summary>
+        private void WriteName(uint field, string name)
+        {
+            MemoryAccess.WriteString(FlagSetFactory.CreateFlagSetFromUInt(FMRTE.GetGame().ReadUInt(address + field)), name, System.Text.Encoding.UTF8.GetByteCount(name) + 1);
         }
 
         /// <summary>
