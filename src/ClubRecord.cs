@@ -16,5 +16,10 @@ namespace App2
         /// Set once the user has seen it; the main window's counter counts those not seen.
         /// </summary>
         public bool Seen { get; set; }
+
+        /// <summary>
+        /// The IDs of the players the notification tells of, which the player list shows.
+        /// </summary>
+        public System.Collections.Generic.List<int> PlayerIds { get; set; } = new System.Collections.Generic.List<int>();
     }
 }

@@ -117,6 +117,65 @@ namespace App2
         internal static void Apply(int id, object page) => Log(id, page);
 
         /// <summary>
+        /// Adds the list's selected players to the shortlist file the clicked menu item names.
+        /// </summary>
+        internal static void AddToShortList(ListView list, System.Windows.RoutedEventArgs e)
+        {
+            PlayerShortlistControl.AddPlayersToShortlist((string)((MenuItem)e.Source).Tag, SelectedPlayers(list));
+        }
+
+        /// <summary>
+        /// Adds the list's selected players to a shortlist file the user picks.
+        /// </summary>
+        internal static void AddToExistingShortlist(ListView list)
+        {
+            Microsoft.Win32.OpenFileDialog dialog = new Microsoft.Win32.OpenFileDialog();
+            if (dialog.ShowDialog() == true)
+                PlayerShortlistControl.AddPlayersToShortlist(dialog.FileName, SelectedPlayers(list));
+        }
+
+        /// <summary>
+        /// Makes a shortlist file where the user says, named after the file, with the list's
+        /// selected players in it.
+        /// </summary>
+        internal static void AddToNewShortlist(ListView list)
+        {
+            Microsoft.Win32.SaveFileDialog dialog = new Microsoft.Win32.SaveFileDialog();
+            if (dialog.ShowDialog() == true)
+            {
+                PlayerShortlistControl.SaveEmptyShortlist(dialog.FileName, System.IO.Path.GetFileNameWithoutExtension(dialog.FileName));
+                PlayerShortlistControl.AddPlayersToShortlist(dialog.FileName, SelectedPlayers(list));
+            }
+        }
+
+        /// <summary>
+        /// Runs the clicked command's player actions on the list's selected players: each action
+        /// sets the member it names to its value.
+        /// </summary>
+        internal static void ApplyCommand(ListView list, System.Windows.RoutedEventArgs e)
+        {
+            FMRTE_Framework.ActionsCenter.XML.ActionManagerExporter group = FMRTE_Framework.ActionsCenter.ActionManager.AvailablePresets[(string)((MenuItem)e.Source).Tag];
+            foreach (FMRTE_Framework.ActionsCenter.ActionItem action in group.Actions)
+            {
+                if (action.Destination != FMRTE_Framework.ActionsCenter.DestinationType.Player)
+                    continue;
+                foreach (Player player in SelectedPlayers(list))
+                {
+                    System.Reflection.PropertyInfo property = player.GetType().GetProperty(action.Property);
+                    property.SetValue(player, Convert.ChangeType(action.Value, property.PropertyType, CultureInfo.InvariantCulture), null);
+                }
+            }
+        }
+
+        private static List<Player> SelectedPlayers(ListView list)
+        {
+            List<Player> players = new List<Player>();
+            foreach (object item in list.SelectedItems)
+                players.Add((Player)item);
+            return players;
+        }
+
+        /// <summary>
         /// The shown or hidden state of the pages' groups, kept under each group's key (as a
         /// number, so that the class's other members load without the WPF assemblies).
         /// </summary>
@@ -355,6 +414,35 @@ namespace App2
     internal sealed class SingletonHolder46
     {
         internal static PhysicalAttributes Invoke(Player player) => player.PhysicalAttributes;
+    }
+
+    /// <summary>
+    /// The player list view's calls: a notification's players and text, and the settings'
+    /// player columns and search shortlists.
+    /// </summary>
+    internal sealed class Registry31
+    {
+        internal static List<int> Invoke(ClubRecord record) => record.PlayerIds;
+    }
+
+    internal sealed class YewHolder
+    {
+        internal static string Invoke(ClubRecord record) => record.Message;
+    }
+
+    internal sealed class UplandHolder2
+    {
+        internal static List<string> Invoke(FMRTE_Framework.Settings.Config config) => config.PlayerListColumns;
+    }
+
+    internal sealed partial class ServiceHolder48
+    {
+        internal static void Invoke(FMRTE_Framework.Settings.Config config, List<string> columns) => config.PlayerListColumns = columns;
+    }
+
+    internal sealed class NectarCache
+    {
+        internal static List<string> Invoke(FMRTE_Framework.Settings.Config config) => config.LastParsedPages;
     }
 
     internal sealed partial class NationLoader

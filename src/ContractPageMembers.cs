@@ -230,4 +230,42 @@ namespace App2
             }
         }
     }
+
+    internal sealed partial class PlayerListView
+    {
+        /// <summary>
+        /// A column for each member name the settings list, headed by the name and showing that
+        /// member of each player.
+        /// </summary>
+        private void AddPlayerColumns()
+        {
+            foreach (string column in UplandHolder2.Invoke(AppPaths.Configuration))
+                PlayerColumns.Columns.Add(new GridViewColumn { Header = column, DisplayMemberBinding = new System.Windows.Data.Binding(column) });
+        }
+
+        /// <summary>
+        /// Copies the selected players' names, one a line.
+        /// </summary>
+        private void MenuCopyName_Click(object sender, RoutedEventArgs e)
+        {
+            if (this.PlayerList.SelectedItems != null && this.PlayerList.SelectedItems.Count > 0)
+                ListViewHelpers.CopyToClipboard(string.Join(System.Environment.NewLine, this.PlayerList.SelectedItems.Cast<FMRTE_Framework.GameObjects.Person>().Select(p => p.Fullname)));
+        }
+
+        /// <summary>
+        /// The profile-tracking item: no code writes a player's history points, so the click
+        /// starts nothing.
+        /// </summary>
+        private void MenuNewHistoryPoint_Click(object sender, RoutedEventArgs e)
+        {
+        }
+
+        /// <summary>
+        /// A double-click in the list: no code of the list opens a player elsewhere, so it does
+        /// nothing.
+        /// </summary>
+        private void listItem_Click(object sender, RoutedEventArgs e)
+        {
+        }
+    }
 }

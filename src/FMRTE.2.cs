@@ -201,7 +201,7 @@ namespace App2 {
     internal sealed partial class ServiceHolder47 {
         protected internal static readonly ServiceHolder47 Instance;
     }
-    internal sealed class ServiceHolder48 {
+    internal sealed partial class ServiceHolder48 {
         protected internal static readonly ServiceHolder48 Instance;
     }
     internal sealed partial class ServiceHolder49 {

@@ -53,7 +53,7 @@ namespace App2
             // the cost grows with the number of players times the number of ids.
             List<Player> players = GameDatabase.Players.FindAll(p => playerIds.Contains(ConstantHolder029.Invoke(p)));
             this.PlayerList.ItemsSource = players;
-            StatusText.Visibility = Visibility.Visible;
+            StatusText.Visibility = System.Windows.Visibility.Visible;
             StatusText.Text = YewHolder.Invoke(currentClub);
         }
 

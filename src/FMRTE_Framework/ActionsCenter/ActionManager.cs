@@ -77,6 +77,25 @@ namespace FMRTE_Framework.ActionsCenter
 			}
 		}
 
+		/// <summary>
+		/// The commands of the groups that hold an action for the destination, under each
+		/// group's category.
+		/// </summary>
+		public static Dictionary<string, List<string>> GetDestinationsList(DestinationType destination)
+		{
+			Dictionary<string, List<string>> commands = new Dictionary<string, List<string>>();
+			foreach (ActionManagerExporter group in presets.Values)
+			{
+				if (group.Actions.Exists(action => action.Destination == destination))
+				{
+					if (!commands.ContainsKey(group.Category))
+						commands[group.Category] = new List<string>();
+					commands[group.Category].Add(group.Command);
+				}
+			}
+			return commands;
+		}
+
 		public static bool ContainsKey(string command)
 		{
 			return presets.ContainsKey(command);

@@ -84,6 +84,16 @@ namespace FMRTE_Framework.Settings
 		/// </summary>
 		public bool SearchOption1 { get; set; }
 
+		/// <summary>
+		/// The columns of the club's player list, by member name, in their order.
+		/// </summary>
+		public System.Collections.Generic.List<string> PlayerListColumns { get; set; }
+
+		/// <summary>
+		/// The shortlist files of the searches made, last one last.
+		/// </summary>
+		public System.Collections.Generic.List<string> LastParsedPages { get; set; } = new System.Collections.Generic.List<string>();
+
 		public bool SearchOption2 { get; set; }
 
 		public bool SearchOption3 { get; set; }
