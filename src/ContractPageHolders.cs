@@ -1,8 +1,10 @@
 /*
- * Small members that the contract, clause, transfer-proposal, retirement and training-position
- * pages call by name: the height text of a player in the user's units, and the getters, setters
- * and slots those pages read a record through. Each passes straight through to the member its
- * name implies, or is a slot.
+ * Small members that the contract, clause, transfer-proposal, objective, retirement,
+ * training-position, staff-editor, scout-report and club-player-list pages call by name: the
+ * height text of a player in the user's units, the getters, setters and slots those pages read a
+ * record through, and ListViewHelpers' parts they use (the save log, value colouring, the groups'
+ * kept visibility, shortlist and command actions on a list's selection). Each passes straight
+ * through to the member its name implies, does the work its callers imply, or is a slot.
  */
 using System;
 using System.Collections.Generic;
@@ -29,9 +31,7 @@ namespace App2
             return inches / 12 + "' " + inches % 12 + "\"";
         }
     }
-}
-namespace App2
-{
+
     /// <summary>
     /// The page-building calls of the training-position view's and the retirement page's
     /// constructors: each builds the page from its markup.
