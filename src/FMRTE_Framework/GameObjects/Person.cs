@@ -21,6 +21,7 @@ namespace FMRTE_Framework.GameObjects
         internal const uint Languages = 0x1C;
         internal const uint LanguageCount = 0xA0;
         internal const uint Nation = 0xA4;
+        internal const uint IsRetired = 0xA8;
     }
 
     internal partial class Person : BaseObject
@@ -59,11 +60,13 @@ namespace FMRTE_Framework.GameObjects
         public string FirstName
         {
             get { return MemoryAccess.ReadString(FlagSetFactory.CreateFlagSetFromUInt(address + Person_SF.FirstName), true); }
+            set { WriteName(Person_SF.FirstName, value); }
         }
 
         public string SecondName
         {
             get { return MemoryAccess.ReadString(FlagSetFactory.CreateFlagSetFromUInt(address + Person_SF.SecondName), true); }
+            set { WriteName(Person_SF.SecondName, value); }
         }
 
         /// <summary>
@@ -82,6 +85,16 @@ namespace FMRTE_Framework.GameObjects
         public string CommonName
         {
             get { return MemoryAccess.ReadString(FlagSetFactory.CreateFlagSetFromUInt(address + Person_SF.CommonName), true); }
+            set { WriteName(Person_SF.CommonName, value); }
+        }
+
+        /// <summary>
+        /// Writes a name over the text the name field points at, with its closing zero; the
+        /// editors keep a new name no longer than the old one.
+        /// </summary>
+        private void WriteName(uint field, string name)
+        {
+            MemoryAccess.WriteString(FlagSetFactory.CreateFlagSetFromUInt(FMRTE.GetGame().ReadUInt(address + field)), name, System.Text.Encoding.UTF8.GetByteCount(name) + 1);
         }
 
         /// <summary>
@@ -115,6 +128,12 @@ namespace FMRTE_Framework.GameObjects
         public PersonalityAttributes PersonalityAttributes
         {
             get { return new PersonalityAttributes(address); }
+        }
+
+        public bool IsRetired
+        {
+            get { return MemoryAccess.ReadByte(FlagSetFactory.CreateFlagSetFromUInt(address + Person_SF.IsRetired)) != 0; }
+            set { MemoryAccess.WriteMemoryValue((byte)(value ? 1 : 0), FlagSetFactory.CreateFlagSetFromUInt(address + Person_SF.IsRetired)); }
         }
 
         public override string ToString() => Fullname;

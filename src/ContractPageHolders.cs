@@ -1,0 +1,470 @@
+/*
+ * Small members that the contract, clause, transfer-proposal, objective, retirement,
+ * training-position, staff-editor, scout-report and club-player-list pages call by name: the
+ * height text of a player in the user's units, the getters, setters and slots those pages read a
+ * record through, and ListViewHelpers' parts they use (the save log, value colouring, the groups'
+ * kept visibility, shortlist and command actions on a list's selection). Each passes straight
+ * through to the member its name implies, does the work its callers imply, or is a slot.
+ */
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Windows.Controls;
+using System.Windows.Media;
+using FMRTE_Framework.GameObjects;
+using FMRTE_Framework.Helpers;
+
+namespace App2
+{
+    internal static class InternationalisationHelper
+    {
+        /// <summary>
+        /// The player's height in centimetres, or in feet and inches where the user's region does
+        /// not measure in metres.
+        /// </summary>
+        internal static string CreateHeightText(Player player)
+        {
+            int centimetres = player.Height;
+            if (RegionInfo.CurrentRegion.IsMetric)
+                return centimetres + " cm";
+            int inches = (int)Math.Round(centimetres / 2.54);
+            return inches / 12 + "' " + inches % 12 + "\"";
+        }
+    }
+
+    /// <summary>
+    /// The page-building calls of the training-position view's and the retirement page's
+    /// constructors: each builds the page from its markup.
+    /// </summary>
+    internal sealed class KeyFrameHolder
+    {
+        internal static void Invoke(TrainingPositionView view) => view.InitializeComponent();
+    }
+
+    internal sealed class DefaultHolder21
+    {
+        internal static void Initialize(RetireDatePage page) => page.InitializeComponent();
+    }
+
+    internal sealed class TrainingPositionHolder
+    {
+        // The position a new view starts with; never set, so it stays empty.
+        internal static TrainingNewPosition Value;
+    }
+
+    internal sealed class DefaultHolder043
+    {
+        internal static EnumPlayerPositions Call(TrainingNewPosition position) => position.Position;
+    }
+
+    internal sealed class DefaultHolder30
+    {
+        internal static Person FromPointer(uint ptr) => new Person(ptr);
+    }
+
+    internal sealed class OpacityHolder
+    {
+        /// <summary>
+        /// The person's retirement among the loaded ones, or null when there is none.
+        /// </summary>
+        internal static Retire GetRetire(Person person) => GameDatabase.Retirements.Find(r => r.Person.Address == person.Address);
+    }
+
+    internal sealed class SingletonSixtyThree
+    {
+        internal static DateTime GetRetireDate(Retire retire) => retire.Date;
+    }
+
+    internal sealed class SingletonThree
+    {
+        internal static void SetRetireDate(Retire retire, DateTime date) => retire.Date = date;
+    }
+
+    internal sealed class ProgressHolder02
+    {
+        internal static void SetRetiredDate(Retire retire, DateTime date) => retire.RetiredDate = date;
+    }
+
+    internal sealed class JoinHolder
+    {
+        internal static void SetJoin(Retire retire, int id) => retire.Join = id;
+    }
+
+    internal static partial class Marker57
+    {
+        internal static int GetJoin(Person person) => person.ID;
+    }
+
+    internal sealed partial class ServiceHolder94
+    {
+        internal static string GetName(Person person) => person.Fullname;
+    }
+
+    internal sealed class SingletonSeventy
+    {
+        internal static void SetIsRetired(Person person, bool retired) => person.IsRetired = retired;
+    }
+
+    internal sealed partial class ListViewHelpers
+    {
+        private static readonly log4net.ILog log = log4net.LogManager.GetLogger(typeof(ListViewHelpers));
+
+        /// <summary>
+        /// Notes in the log that a page saves, with the page's tracking number.
+        /// </summary>
+        internal static void Log(int id, object page) => log.Info(page.GetType().Name + " " + id);
+
+        internal static void Apply(int id, object page) => Log(id, page);
+
+        /// <summary>
+        /// Adds the list's selected players to the shortlist file the clicked menu item names.
+        /// </summary>
+        internal static void AddToShortList(ListView list, System.Windows.RoutedEventArgs e)
+        {
+            PlayerShortlistControl.AddPlayersToShortlist((string)((MenuItem)e.Source).Tag, SelectedPlayers(list));
+        }
+
+        /// <summary>
+        /// Adds the list's selected players to a shortlist file the user picks.
+        /// </summary>
+        internal static void AddToExistingShortlist(ListView list)
+        {
+            Microsoft.Win32.OpenFileDialog dialog = new Microsoft.Win32.OpenFileDialog();
+            if (dialog.ShowDialog() == true)
+                PlayerShortlistControl.AddPlayersToShortlist(dialog.FileName, SelectedPlayers(list));
+        }
+
+        /// <summary>
+        /// Makes a shortlist file where the user says, named after the file, with the list's
+        /// selected players in it.
+        /// </summary>
+        internal static void AddToNewShortlist(ListView list)
+        {
+            Microsoft.Win32.SaveFileDialog dialog = new Microsoft.Win32.SaveFileDialog();
+            if (dialog.ShowDialog() == true)
+            {
+                PlayerShortlistControl.SaveEmptyShortlist(dialog.FileName, System.IO.Path.GetFileNameWithoutExtension(dialog.FileName));
+                PlayerShortlistControl.AddPlayersToShortlist(dialog.FileName, SelectedPlayers(list));
+            }
+        }
+
+        /// <summary>
+        /// Runs the clicked command's player actions on the list's selected players: each action
+        /// sets the member it names to its value.
+        /// </summary>
+        internal static void ApplyCommand(ListView list, System.Windows.RoutedEventArgs e)
+        {
+            FMRTE_Framework.ActionsCenter.XML.ActionManagerExporter group = FMRTE_Framework.ActionsCenter.ActionManager.AvailablePresets[(string)((MenuItem)e.Source).Tag];
+            foreach (FMRTE_Framework.ActionsCenter.ActionItem action in group.Actions)
+            {
+                if (action.Destination != FMRTE_Framework.ActionsCenter.DestinationType.Player)
+                    continue;
+                foreach (Player player in SelectedPlayers(list))
+                {
+                    System.Reflection.PropertyInfo property = player.GetType().GetProperty(action.Property);
+                    property.SetValue(player, Convert.ChangeType(action.Value, property.PropertyType, CultureInfo.InvariantCulture), null);
+                }
+            }
+        }
+
+        private static List<Player> SelectedPlayers(ListView list)
+        {
+            List<Player> players = new List<Player>();
+            foreach (object item in list.SelectedItems)
+                players.Add((Player)item);
+            return players;
+        }
+
+        /// <summary>
+        /// The shown or hidden state of the pages' groups, kept under each group's key (as a
+        /// number, so that the class's other members load without the WPF assemblies).
+        /// </summary>
+        private static readonly Dictionary<int, int> groupStates = new Dictionary<int, int>();
+
+        /// <summary>
+        /// Keeps the group's state under its key.
+        /// </summary>
+        internal static void SerializeVisibilityState(int key, GroupBox group) => groupStates[key] = (int)group.Visibility;
+
+        /// <summary>
+        /// Gives the group back the state kept under its key; with none kept it stays as it is.
+        /// </summary>
+        internal static void DeserializeVisibilityState(int key, GroupBox group)
+        {
+            if (groupStates.TryGetValue(key, out int state))
+                group.Visibility = (System.Windows.Visibility)state;
+        }
+
+        /// <summary>
+        /// Colours the box's text by the value it shows now and after each change.
+        /// </summary>
+        internal static void Register(TextBox box)
+        {
+            box.TextChanged += (sender, e) => ColourByValue(box);
+            ColourByValue(box);
+        }
+
+        /// <summary>
+        /// Colours a box's text by the rating it shows, on the 1 to 20 scale: up to 5 red, from 16
+        /// green, black between; text that is no number keeps its colour.
+        /// </summary>
+        internal static void ColourByValue(TextBox box)
+        {
+            if (int.TryParse(box.Text, out int value))
+                box.Foreground = value <= 5 ? Brushes.Red : value >= 16 ? Brushes.Green : Brushes.Black;
+        }
+    }
+
+    internal sealed class ClausuleHolder
+    {
+        // The clause a new clause editor starts with; never set, so it stays empty.
+        internal static Clausule Clause;
+    }
+
+    internal sealed class ContractHolder
+    {
+        // The contract a new contract page starts with; never set, so it stays empty.
+        internal static Contract Value;
+    }
+
+    internal static class ContractTools
+    {
+        /// <summary>
+        /// As many clauses as the game keeps records ready for.
+        /// </summary>
+        internal static int getMaxClausulas(Contract contract) => contract.ClauseCapacity;
+    }
+
+    /// <summary>
+    /// The player records the pages open by their pointers.
+    /// </summary>
+    internal sealed class PlayerManager
+    {
+        internal static readonly PlayerManager theManager = new PlayerManager();
+
+        internal Player getPlayer(uint ptr) => new Player(ptr);
+
+        internal static Player LoadPlayer(uint ptr) => new Player(ptr);
+    }
+
+    internal sealed partial class LanguageSelector
+    {
+        /// <summary>
+        /// The texts of the user's language, looked up by key as the contract page's lists show
+        /// them.
+        /// </summary>
+        internal static readonly LanguageTexts theSelector = new LanguageTexts();
+    }
+
+    internal sealed class LanguageTexts
+    {
+        internal string get(int key) => TextFormatter.Normalize(StringTable.Get(key));
+    }
+
+    /// <summary>
+    /// The contract's status and unhappiness list that the contract form reads and writes, and
+    /// the list's steps: its copy as an array, its walk, the date stamped on an entry.
+    /// </summary>
+    internal sealed class Marker126
+    {
+        internal static byte Invoke(Contract contract) => contract.Status;
+    }
+
+    internal sealed class ProgressHolder25
+    {
+        internal static CappedList<PlayerUnhappiness> Invoke(Contract contract) => contract.Unhappiness;
+    }
+
+    internal sealed class IrisBox
+    {
+        internal static CappedList<PlayerUnhappiness> Invoke(CappedList<PlayerUnhappiness> list)
+        {
+            CappedList<PlayerUnhappiness> copy = new CappedList<PlayerUnhappiness>(list.Count);
+            copy.AddRange(list);
+            return copy;
+        }
+    }
+
+    internal sealed class InstanceHolder522
+    {
+        internal static void Invoke(Contract contract, CappedList<PlayerUnhappiness> list) => contract.Unhappiness = list;
+    }
+
+    internal sealed class EllipseHolder
+    {
+        internal static IEnumerator<PlayerUnhappiness> Invoke(CappedList<PlayerUnhappiness> list) => list.GetEnumerator();
+    }
+
+    internal sealed class ClockCatalog
+    {
+        internal static void Invoke(PlayerUnhappiness entry, DateTime date) => entry.EndDate = date;
+    }
+
+    internal sealed class PoplarStore
+    {
+        internal static int Invoke(Contract contract) => contract.getNumClausulas();
+    }
+
+    internal sealed class ClauseLimit
+    {
+        internal static int Invoke(Contract contract) => ContractTools.getMaxClausulas(contract);
+    }
+
+    /// <summary>
+    /// The staff editor page's calls: building the page, the record it edits, its names, birth
+    /// date and nation read and written, the attribute groups and contract its boxes are bound
+    /// to, and the attribute factor of the settings.
+    /// </summary>
+    internal sealed class Marker68
+    {
+        internal static void Call(StaffEditorPage page) => page.InitializeComponent();
+    }
+
+    internal sealed class SingletonHolder192
+    {
+        // The record an unloaded staff editor page points at; never set, so it stays empty.
+        internal static PlayerStaff Value;
+    }
+
+    internal sealed partial class SharedHolderTwentyNine
+    {
+        internal static PlayerStaff Call(uint address) => new PlayerStaff(address);
+    }
+
+    internal sealed partial class InstanceHolder77
+    {
+        internal static int Invoke(FMRTE_Framework.Settings.Config config) => Get(config);
+    }
+
+    internal sealed class ReplyTag
+    {
+        internal static string Invoke(Person person) => person.FirstName;
+    }
+
+    internal sealed class LabelTag
+    {
+        internal static string Invoke(Person person) => person.SecondName;
+    }
+
+    internal sealed class SharedSingletonHolderL
+    {
+        internal static string Invoke(Person person) => person.CommonName;
+    }
+
+    internal sealed class InstanceHolder082
+    {
+        internal static void Invoke(Person person, string name) => person.FirstName = name;
+    }
+
+    internal sealed class ConstantHolder003
+    {
+        internal static void Invoke(Person person, string name) => person.SecondName = name;
+    }
+
+    internal sealed class SingletonSixtyNine
+    {
+        internal static void Invoke(Person person, string name) => person.CommonName = name;
+    }
+
+    internal sealed partial class StaticHolder113
+    {
+        internal static DateTime Invoke(Person person) => Get(person);
+    }
+
+    internal sealed class ProgressHolder35
+    {
+        internal static void Invoke(Person person, DateTime date) => person.DateOfBirth = date;
+    }
+
+    internal sealed class BirchSlot
+    {
+        internal static void Invoke(Person person, Nation nation) => person.Nation = nation;
+    }
+
+    internal sealed class SharedInstanceHolder87
+    {
+        internal static HiddenAttributes Invoke(Player player) => player.HiddenAttributes;
+    }
+
+    internal sealed partial class ServiceHolder126
+    {
+        internal static MentalAttributes Invoke(Player player) => player.MentalAttributes;
+    }
+
+    internal sealed class GatewayHolder
+    {
+        internal static GoalKeeperAttributes Invoke(Player player) => player.GoalKeeperAttributes;
+    }
+
+    internal sealed partial class ServiceHolder23
+    {
+        internal static PersonalityAttributes Invoke(Person person) => person.PersonalityAttributes;
+    }
+
+    internal sealed class SingletonHolder502
+    {
+        internal static Contract Invoke(Player player) => player.Contract;
+    }
+
+    internal sealed class SingletonHolder04
+    {
+        internal static TechnicalAttributes Invoke(Player player) => player.TechnicalAttributes;
+    }
+
+    internal sealed class SingletonHolder46
+    {
+        internal static PhysicalAttributes Invoke(Player player) => player.PhysicalAttributes;
+    }
+
+    /// <summary>
+    /// The player list view's calls: a notification's players and text, and the settings'
+    /// player columns and search shortlists.
+    /// </summary>
+    internal sealed class Registry31
+    {
+        internal static List<int> Invoke(ClubRecord record) => record.PlayerIds;
+    }
+
+    internal sealed class YewHolder
+    {
+        internal static string Invoke(ClubRecord record) => record.Message;
+    }
+
+    internal sealed class UplandHolder2
+    {
+        internal static List<string> Invoke(FMRTE_Framework.Settings.Config config) => config.PlayerListColumns;
+    }
+
+    internal sealed partial class ServiceHolder48
+    {
+        internal static void Invoke(FMRTE_Framework.Settings.Config config, List<string> columns) => config.PlayerListColumns = columns;
+    }
+
+    internal sealed class NectarCache
+    {
+        internal static List<string> Invoke(FMRTE_Framework.Settings.Config config) => config.LastParsedPages;
+    }
+
+    internal sealed partial class NationLoader
+    {
+        /// <summary>
+        /// The stance record at the address a stance's ID gives.
+        /// </summary>
+        internal static ClubStance Load(uint ptr) => new ClubStance(ptr);
+    }
+
+    internal sealed class NumericToIntCaster
+    {
+        internal static int ToInt(PackedCode value) => PackedCode.ToInt32(value);
+    }
+}
+
+// The objective item and the clause editor name these namespaces in using lines and nothing from
+// them; they hold no type.
+namespace FMRTE_Framework.Interfaces
+{
+}
+
+namespace FMRTE_Framework.ViewModels
+{
+}

@@ -1,0 +1,78 @@
+using App2;
+using FMRTE.Stubs;
+using FMRTE_Framework.GameObjects;
+using FMRTE_Framework.Helpers;
+using FMRTE_Framework.Scouting;
+using Xunit;
+
+namespace FMRTE.Tests
+{
+	[Collection("GameImage")]
+	public class ContractPagesTests
+	{
+		private const uint TomasAt = 0x00410200;
+
+		// The contract form's and contract page's "new clause": the next ready record is taken
+		// into use, edited by the clause editor's fields, and the button's limit is reached.
+		[Fact]
+		public void ANewClauseIsTakenFromTheContractEditedAndReadBack()
+		{
+			GameImage.Load();
+			Contract contract = Sentinel121.Invoke(new Player(TomasAt));
+			Assert.Equal(ClausuleType.Money, new Clausule(contract.Clauses[0].Address).Type);
+
+			Clausule clause = contract.GetNextClausule();
+			Assert.Equal(0x0041A080u, clause.Address);
+			clause.Type = ClausuleType.Percentage;
+			clause.Value = 15;
+			Assert.False(PoplarStore.Invoke(contract) < ClauseLimit.Invoke(contract));
+
+			contract = new Player(TomasAt).Contract;
+			Assert.Equal(2, contract.Clauses.Length);
+			Assert.Equal(15, contract.Clauses[1].Value);
+			Assert.Equal(ClausuleType.Percentage, new Clausule(contract.Clauses[1].Address).Type);
+			// A slot the game keeps no record in gives none, and no editor is added for it.
+			Assert.Null(contract.createNewClausule());
+		}
+
+		// The player file's lists are the player's own: refilled as the file is read, they are
+		// what the game holds afterwards.
+		[Fact]
+		public void APlayersListRefilledIsWhatTheGameHolds()
+		{
+			GameImage.Load();
+			GameValueList achievements = new Player(TomasAt).Achievements;
+			Assert.Equal(new[] { 3, 11 }, achievements);
+			achievements.Clear();
+			achievements.Add(7);
+			Assert.Equal(new[] { 7 }, new Player(TomasAt).Achievements);
+		}
+
+		// The staff editor's save: a shorter name is written over the old one and ends there.
+		[Fact]
+		public void ANameEditIsWrittenOverTheOldName()
+		{
+			GameImage.Load();
+			Person person = new Player(TomasAt);
+			InstanceHolder082.Invoke(person, "Tom");
+			BirchSlot.Invoke(person, null);
+			person = new Player(TomasAt);
+			Assert.Equal("Tom", ReplyTag.Invoke(person));
+			Assert.Equal("Berg", LabelTag.Invoke(person));
+			Assert.Null(person.Nation);
+		}
+
+		// The scout report's figures at a pitch position: ability scaled by the familiarity.
+		[Fact]
+		public void TheScoutReportRatesAStandInPlayerAtEachPitchPosition()
+		{
+			GameImage.Load();
+			PlayerStatic player = new Player(TomasAt);
+			PlayerPositionalRating striker = Scout.GetSquadOfferByPosition(ref player, EnumPlayerPositions.ST);
+			Assert.Equal(140, striker.SquadOffer);
+			Assert.Equal(175, striker.PersonalNotes);
+			Assert.Equal(105, Scout.GetSquadOfferByPosition(ref player, EnumPlayerPositions.AMC).SquadOffer);
+			Assert.Equal(0, Scout.GetSquadOfferByPosition(ref player, EnumPlayerPositions.GK).PersonalNotes);
+		}
+	}
+}
