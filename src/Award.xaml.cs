@@ -92,5 +92,10 @@ namespace App2 {
 			continentComboBox.DisplayMemberPath = StringTable.Get(15230);
 			continentComboBox.SelectedValuePath = StringTable.Get(6631);
 		}
+
+		// The link button names the award's competition (kept in Tag); the change button would pick
+		// another one through a record picker, which the first commit lacks: they do nothing yet.
+		private void clkLbl_Competition_Click(object sender, System.Windows.RoutedEventArgs e) { }
+		private void btnChangeCompetition_Click(object sender, System.Windows.RoutedEventArgs e) { }
     }
 }

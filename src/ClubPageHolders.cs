@@ -2,7 +2,7 @@
  * Small members that the club, nation, stadium and competition pages call by name: the colours
  * the kit preview paints its marker shades with, the sides a wage contribution is edited as,
  * the stand editor's starting stand and element casters, and the upgrade schedule's start date and
- * reduced seats.
+ * reduced seats; the stadium, city, award and weather pages' slots, links, texts and debug trace.
  */
 using FMRTE_Framework.GameObjects;
 
@@ -214,5 +214,177 @@ namespace App2
     {
         // The one schedule value the upgrade page shows that no other holder reads.
         internal static uint Invoke(StadiumUpgradeSchedule schedule) => schedule.NumberOfReducedSeats;
+    }
+}
+
+namespace App2
+{
+    internal static class Runtime
+    {
+        // The stadium details record being edited, that the details page takes when it is shown.
+        internal static StadiumDetails CurrentEdit;
+    }
+}
+
+namespace FMRTE_Framework
+{
+    internal sealed class FrameworkEngine
+    {
+        private static readonly FrameworkEngine singleton = new FrameworkEngine();
+
+        internal static FrameworkEngine getSingleton() => singleton;
+
+        /// <summary>
+        /// Traces a page's save in the debug log: the section and the page that saves.
+        /// </summary>
+        internal void writeToDebugFile(string section, object page) => App2.LoggingConfigurator.ReportLogger.Debug(string.Concat(section, page));
+    }
+}
+
+namespace App2
+{
+    internal sealed partial class ListViewHelpers
+    {
+        // The save trace the pages write first, under the names each page calls it by.
+        internal static void Apply(int section, object page) => FMRTE_Framework.FrameworkEngine.getSingleton().writeToDebugFile(section.ToString(), page);
+        internal static void TriggerEvent(int section, object page) => Apply(section, page);
+        internal static void Notify(int section, object page) => Apply(section, page);
+        internal static void Write(int section, object page) => Apply(section, page);
+    }
+    internal sealed class CityHolder
+    {
+        // The city a stadium page links its stadium to.
+        internal static City City;
+    }
+    internal sealed class ClubHolder
+    {
+        // The club a stadium page makes its stadium's owner.
+        internal static Club Current;
+    }
+    internal sealed class CommonStrings
+    {
+        private static readonly CommonStrings singleton = new CommonStrings();
+        internal const string StadiumGeneral = nameof(StadiumGeneral);
+
+        internal static CommonStrings getSingleton() => singleton;
+
+        internal static string getPageError(string key) => TextFormatter.Normalize(key);
+
+        internal string Error => TextFormatter.Normalize(nameof(Error));
+    }
+    internal static class FrameworkPageNames
+    {
+        internal const string BUILDING = nameof(BUILDING);
+    }
+    internal static class ColorResetHelper
+    {
+        // The unset colour (all channels zero) that no colour picked in the dialog has.
+        internal static void Reset(ref System.Windows.Media.Color colour) => colour = default(System.Windows.Media.Color);
+    }
+    internal static class ColorComparer
+    {
+        internal static bool IsDifferent(System.Windows.Media.Color a, System.Windows.Media.Color b) => a != b;
+    }
+    internal sealed partial class StadiumPage2
+    {
+        /// <summary>
+        /// The stadium record at ptr, that the page edits.
+        /// </summary>
+        private object getCurGameObject(uint ptr) => new Stadium(ptr);
+    }
+    internal sealed partial class StadiumPage
+    {
+        /// <summary>
+        /// The stand layouts the eight toggles choose between.
+        /// </summary>
+        private enum PackedCode
+        {
+            NorthSouth,
+            NorthEast,
+            SouthEast,
+            NorthSection,
+            NorthSouthEast,
+            SouthSection,
+            EastSection,
+            End
+        }
+    }
+    internal sealed class SharedHolder003
+    {
+        /// <summary>
+        /// Fills a season's weather panel: the weather at ptr and, of its seasons, the one target
+        /// names.
+        /// </summary>
+        internal static void LoadPanel(SeasonWeatherPanel panel, uint ptr, object target)
+        {
+            Weather weather = new Weather(ptr);
+            Season season = weather.Seasons.Find(s => Equals(s.Name, string.Concat(target)));
+            panel.FirstGroup.Header = weather.Name;
+            panel.SecondGroup.Header = season?.Name;
+        }
+    }
+    internal sealed class RowCatalog
+    {
+        internal static void Invoke(CityEditorWindow page) => page.InitializeComponent();
+    }
+    internal sealed class DefaultInstanceHolder92
+    {
+        internal static City Invoke(uint ptr) => new City(ptr);
+    }
+    internal sealed partial class ConstantHolder029
+    {
+        internal static int Call(BaseObject record) => record.ID;
+    }
+    internal sealed partial class ConstantHolder126
+    {
+        internal static string Call(LocalRegion region) => region.Name;
+    }
+    internal sealed partial class StateHolderEightyNine
+    {
+        internal static string Call(Weather weather) => weather.Name;
+    }
+    internal sealed partial class DualHolder06
+    {
+        internal static string Call(Nation nation) => nation.Name;
+    }
+    internal sealed partial class DefaultHolder142
+    {
+        internal static LocalRegion Invoke(uint address) => Lookup(address);
+    }
+    internal sealed class InstanceHolder15
+    {
+        internal static LocalRegion Call(City city) => city.LocalRegion;
+    }
+    internal sealed class LayoutCatalog
+    {
+        internal static Weather Call(City city) => city.Weather;
+    }
+    internal sealed class RegionIndexGetter
+    {
+        internal static sbyte Call(City city) => city.RegionIndex;
+    }
+    internal sealed class Registry97
+    {
+        internal static Nation Call(City city) => city.Nation;
+    }
+    internal sealed class InstanceHolder136
+    {
+        internal static void Call(City city, Nation nation) => city.setNation(nation);
+    }
+    internal sealed class SharedInstanceHolder019B
+    {
+        internal static void Call(City city, sbyte index) => city.RegionIndex = index;
+    }
+    internal sealed class InstanceHolder73
+    {
+        internal static void Call(City city, LocalRegion region) => city.setLocalRegion(region);
+    }
+    internal sealed class CityLinkSetter
+    {
+        internal static void Call(City city, Weather weather) => city.setWeather(weather);
+    }
+    internal sealed class PrismSlot
+    {
+        internal static Weather Invoke(uint address) => new Weather(address);
     }
 }

@@ -452,12 +452,12 @@ namespace App2
 		internal static string Invoke(FMRTE_Framework.GameObjects.City city) => city.Name;
 	}
 
-	internal sealed class ConstantHolder126
+	internal sealed partial class ConstantHolder126
 	{
 		internal static string Invoke(FMRTE_Framework.GameObjects.LocalRegion region) => region.Name;
 	}
 
-	internal sealed class StateHolderEightyNine
+	internal sealed partial class StateHolderEightyNine
 	{
 		internal static string Invoke(FMRTE_Framework.GameObjects.Weather weather) => weather.Name;
 	}

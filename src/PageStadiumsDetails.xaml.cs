@@ -120,5 +120,22 @@ namespace App2
 				return (int)PackedCode.End;
 		}
 		#endregion
+
+		/// <summary>
+		/// Shows the stored layout on the toggles.
+		/// </summary>
+		private void btnChangeBuildingType_Click(object sender, RoutedEventArgs e)
+		{
+			InitBuildingType();
+		}
+
+		/// <summary>
+		/// Stores the layout of the toggle clicked and shows it, so only that toggle stays checked.
+		/// </summary>
+		private void BtnStand_Clicked(object sender, RoutedEventArgs e)
+		{
+			_finalBuildingType = (PackedCode)SectionsToInt32((ToggleButton)sender);
+			InitBuildingType();
+		}
 	}
 }

@@ -143,5 +143,12 @@ namespace App2
             for (int i = IntConstants.Get(92508); (i > IntConstants.Get(92516) ? 1 : 0) == IntConstants.Get(92520); i += IntConstants.Get(92512))
                 languageComboBox.Items.Add(TextFormatter.Normalize(StringConcatenator2.ConcatThree(StringTable.Get(135840), i, StringTable.Get(6299))));
         }
+
+        // The link buttons name the linked record (kept in Tag); the change buttons would pick
+        // another one through a record picker, which the first commit lacks: they do nothing yet.
+        private void clkLbl_LocalRegion_Click(object sender, System.Windows.RoutedEventArgs e) { }
+        private void btnChange_LocalRegion_Click(object sender, System.Windows.RoutedEventArgs e) { }
+        private void clkLbl_Weather_Click(object sender, System.Windows.RoutedEventArgs e) { }
+        private void btnChange_Weather_Click(object sender, System.Windows.RoutedEventArgs e) { }
     }
 }

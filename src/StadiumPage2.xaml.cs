@@ -14,6 +14,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
 using FMRTE_Framework.GameObjects;
+using FMRTE_Framework.GameObjects.Enums;
 using System.Collections.Generic;
 
 namespace App2
@@ -30,7 +31,7 @@ namespace App2
 		/// in the constructor and filled again on every Load.
 		/// </summary>
 		private City city;
-		private AbstractClub curClub;
+		private Club curClub;
 		private Stadium nearbyStadium;
 
 		/// <summary>
@@ -134,7 +135,7 @@ namespace App2
 				// This result replaces the holder value assigned on the previous line. If the
 				// object at ptr is not a Stadium, the cast throws and control jumps to the catch.
 				this.stadiumMain = (Stadium) this.getCurGameObject(ptr);
-				this.stadiumGroupBox.Visibility = Visibility.Collapsed;
+				this.stadiumGroupBox.Visibility = System.Windows.Visibility.Collapsed;
 				// Concatenating with an empty string turns the attendance figure into text; the
 				// box is not read back in Save.
 				this.nameValueTextBox.Text = "" + this.stadiumMain.getLastYearsAttendanceOfCapacityPC();
@@ -354,5 +355,14 @@ namespace App2
 			seatColourButton.Background = new System.Windows.Media.SolidColorBrush(this.colour);
 		}
 
+
+		// The link buttons name the linked record (kept in Tag); the change buttons would pick
+		// another one through a record picker, which the first commit lacks: they do nothing yet.
+		private void clkLbl_LocationName_Click(object sender, RoutedEventArgs e) { }
+		private void btnChangeLocation_Click(object sender, RoutedEventArgs e) { }
+		private void clkLbl_Owner_Click(object sender, RoutedEventArgs e) { }
+		private void btnChangeOwner_Click(object sender, RoutedEventArgs e) { }
+		private void clkLbl_NearbyStadium_Click(object sender, RoutedEventArgs e) { }
+		private void btnNearbyStadium_Click(object sender, RoutedEventArgs e) { }
 	}
 }

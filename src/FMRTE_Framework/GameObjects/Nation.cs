@@ -35,6 +35,8 @@ namespace FMRTE_Framework.GameObjects
         internal const uint Name = 0x08;
         internal const uint LocalRegion = 0x0C;
         internal const uint Weather = 0x10;
+        internal const uint Nation = 0x14;
+        internal const uint RegionIndex = 0x18;
     }
 
     internal static class Weather_SF
@@ -132,6 +134,24 @@ namespace FMRTE_Framework.GameObjects
         public LocalRegion LocalRegion => RecordLink.Read(address + City_SF.LocalRegion, r => new LocalRegion(r));
 
         public Weather Weather => RecordLink.Read(address + City_SF.Weather, w => new Weather(w));
+
+        /// <summary>
+        /// The nation, local region and weather links and the administrative region's index, as
+        /// the city page writes them back.
+        /// </summary>
+        public Nation Nation => RecordLink.Read(address + City_SF.Nation, n => new Nation(n));
+
+        public void setNation(Nation nation) => FMRTE.GetGame().WriteUInt(nation.Address, address + City_SF.Nation);
+
+        public void setLocalRegion(LocalRegion region) => FMRTE.GetGame().WriteUInt(region.Address, address + City_SF.LocalRegion);
+
+        public void setWeather(Weather weather) => FMRTE.GetGame().WriteUInt(weather.Address, address + City_SF.Weather);
+
+        public sbyte RegionIndex
+        {
+            get { return MemoryAccess.ReadSByte(FlagSetFactory.CreateFlagSetFromUInt(address + City_SF.RegionIndex)); }
+            set { MemoryAccess.WriteSByte(value, FlagSetFactory.CreateFlagSetFromUInt(address + City_SF.RegionIndex)); }
+        }
     }
 
     internal sealed class LocalRegion : BaseObject
