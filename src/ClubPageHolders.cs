@@ -388,3 +388,24 @@ namespace App2
         internal static Weather Invoke(uint address) => new Weather(address);
     }
 }
+
+namespace App2
+{
+    internal static class CurrentSettings
+    {
+        internal static FMRTE_Framework.Settings.Config Load() => StateHolderHundredThree.LoadConfig();
+    }
+    internal static class TranslationTracker
+    {
+        internal static class tracker
+        {
+            /// <summary>
+            /// The pages whose texts are tracked, by the Id each page gives as its trkId.
+            /// </summary>
+            internal enum trackTranslations
+            {
+                ufCustomKits
+            }
+        }
+    }
+}

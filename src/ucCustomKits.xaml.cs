@@ -145,7 +145,7 @@ namespace App2
 		/// </summary>
 		private void ToggleAddRemoveCustomKits()
 		{
-			ChangeFolderButton.Visibility = Visibility.Visible;
+			ChangeFolderButton.Visibility = System.Windows.Visibility.Visible;
 
 			CustomKitsLabel.Content = AppPaths.SettingsFilePath;
 
@@ -218,14 +218,14 @@ namespace App2
 
 					//set kit container visibility -> VISIBLE
 
-					StripesGrid.Visibility = Visibility.Visible;
-					SecondaryKitImage.Visibility = Visibility.Visible;
-					NameLabel.Visibility = Visibility.Visible;
-					BackgroundButton.Visibility = Visibility.Visible;
-					ForegroundButton.Visibility = Visibility.Visible;
-					OutlineButton.Visibility = Visibility.Visible;
-					NumberButton.Visibility = Visibility.Visible;
-					NumberOutlineButton.Visibility = Visibility.Visible;
+					StripesGrid.Visibility = System.Windows.Visibility.Visible;
+					SecondaryKitImage.Visibility = System.Windows.Visibility.Visible;
+					NameLabel.Visibility = System.Windows.Visibility.Visible;
+					BackgroundButton.Visibility = System.Windows.Visibility.Visible;
+					ForegroundButton.Visibility = System.Windows.Visibility.Visible;
+					OutlineButton.Visibility = System.Windows.Visibility.Visible;
+					NumberButton.Visibility = System.Windows.Visibility.Visible;
+					NumberOutlineButton.Visibility = System.Windows.Visibility.Visible;
 
 					// Image paths are absolute and built under the manager folder from the current
 					// settings, so a missing file for a style number ends in the catch below.
@@ -317,14 +317,14 @@ namespace App2
 
 							imgSource = null;
 							imgNumber2Source = null;
-							PatternGrid.Visibility = Visibility.Visible;
-							StripesGrid.Visibility = Visibility.Visible;
-							SecondaryKitImage.Visibility = Visibility.Visible;
-							BackgroundButton.Visibility = Visibility.Visible;
-							ForegroundButton.Visibility = Visibility.Visible;
-							OutlineButton.Visibility = Visibility.Visible;
-							NumberButton.Visibility = Visibility.Visible;
-							NumberOutlineButton.Visibility = Visibility.Visible;
+							PatternGrid.Visibility = System.Windows.Visibility.Visible;
+							StripesGrid.Visibility = System.Windows.Visibility.Visible;
+							SecondaryKitImage.Visibility = System.Windows.Visibility.Visible;
+							BackgroundButton.Visibility = System.Windows.Visibility.Visible;
+							ForegroundButton.Visibility = System.Windows.Visibility.Visible;
+							OutlineButton.Visibility = System.Windows.Visibility.Visible;
+							NumberButton.Visibility = System.Windows.Visibility.Visible;
+							NumberOutlineButton.Visibility = System.Windows.Visibility.Visible;
 							break;
 						// Uses the same 301_a.png name as the away kit, with the styled skin
 						// folder when _style is above 0. Only the main image is recoloured and the
@@ -364,10 +364,10 @@ namespace App2
 									listColsReplaceWith, 15);
 
 							imgSourceThird = null;
-							BackgroundButton.Visibility = Visibility.Visible;
-							ForegroundButton.Visibility = Visibility.Visible;
-							OutlineButton.Visibility = Visibility.Visible;
-							PatternGrid.Visibility = Visibility.Hidden;
+							BackgroundButton.Visibility = System.Windows.Visibility.Visible;
+							ForegroundButton.Visibility = System.Windows.Visibility.Visible;
+							OutlineButton.Visibility = System.Windows.Visibility.Visible;
+							PatternGrid.Visibility = System.Windows.Visibility.Hidden;
 							break;
 						// The goalkeeper home kit uses 401_h.png. Its mapping takes black instead
 						// of (64,64,64), so pixels 0..14 on every channel become the foreground
@@ -407,10 +407,10 @@ namespace App2
 									listColsReplaceWith, 15);
 
 							imgSourceGK = null;
-							BackgroundButton.Visibility = Visibility.Visible;
-							ForegroundButton.Visibility = Visibility.Visible;
-							OutlineButton.Visibility = Visibility.Visible;
-							PatternGrid.Visibility = Visibility.Hidden;
+							BackgroundButton.Visibility = System.Windows.Visibility.Visible;
+							ForegroundButton.Visibility = System.Windows.Visibility.Visible;
+							OutlineButton.Visibility = System.Windows.Visibility.Visible;
+							PatternGrid.Visibility = System.Windows.Visibility.Hidden;
 							break;
 						// Always loads kits\club\301_a.png and does not use _style.
 						case KitTypes.AwayKit:
@@ -435,24 +435,24 @@ namespace App2
 									listColsReplaceWith, 15);
 
 							imgSourceAway = null;
-							BackgroundButton.Visibility = Visibility.Visible;
-							ForegroundButton.Visibility = Visibility.Visible;
-							OutlineButton.Visibility = Visibility.Visible;
-							NumberButton.Visibility = Visibility.Hidden;
-							PatternGrid.Visibility = Visibility.Hidden;
+							BackgroundButton.Visibility = System.Windows.Visibility.Visible;
+							ForegroundButton.Visibility = System.Windows.Visibility.Visible;
+							OutlineButton.Visibility = System.Windows.Visibility.Visible;
+							NumberButton.Visibility = System.Windows.Visibility.Hidden;
+							PatternGrid.Visibility = System.Windows.Visibility.Hidden;
 							break;
 						// No image is loaded. The preview is only NameLabel, painted with the
 						// foreground and background colours.
 						case KitTypes.GKAway:
-							StripesGrid.Visibility = Visibility.Hidden;
-							PatternGrid.Visibility = Visibility.Hidden;
-							NameLabel.Visibility = Visibility.Visible;
+							StripesGrid.Visibility = System.Windows.Visibility.Hidden;
+							PatternGrid.Visibility = System.Windows.Visibility.Hidden;
+							NameLabel.Visibility = System.Windows.Visibility.Visible;
 							MainKitImage.Source = null;
 							TrimImage.Source = null;
 							NameLabel.Foreground = new SolidColorBrush(_colFont);
 							NameLabel.Background = new SolidColorBrush(_colBackground);
-							BackgroundButton.Visibility = Visibility.Visible;
-							ForegroundButton.Visibility = Visibility.Visible;
+							BackgroundButton.Visibility = System.Windows.Visibility.Visible;
+							ForegroundButton.Visibility = System.Windows.Visibility.Visible;
 							break;
 					}
 
@@ -849,11 +849,11 @@ namespace App2
 
 			ConfirmDialog dialog = new ConfirmDialog();
 			dialog.Title = "Custom kits";
-			dialog.Message = instructions.ToString();
-			dialog.ShowOkButton = true;
-			dialog.ShowCancelButton = false;
-			dialog.ShowDoNotShowAgain = false;
-			dialog.OkButtonText = "OK";
+			dialog.SetText = instructions.ToString();
+			dialog.EnableOKButton = true;
+			dialog.EnableCancelButton = false;
+			dialog.EnableCheckBox = false;
+			dialog.SetOKButtonText = "OK";
 			dialog.Height = 400;
 			dialog.Width = 600;
 
@@ -862,6 +862,34 @@ namespace App2
 
 		private void btnChangeCustomKitsFolder_Click(object sender, RoutedEventArgs e)
 		{
+		}
+
+		/// <summary>
+		/// Takes the kit at index in the list as the one shown: its kind, its colours as the
+		/// background, foreground and outline, the style buttons for its kind, and its preview.
+		/// </summary>
+		private void SelectKit(int index)
+		{
+			_selectedKit = _listKitAndCols[index];
+			_clubKitType = _selectedKit.KitType;
+			_colBackground = _selectedKit.PrimaryColour;
+			_colFont = _selectedKit.PrimaryColour2;
+			_colOutline = _selectedKit.GkLineColour;
+			ItemTypeComboBox.SelectedItem = _clubKitType;
+			CheckStyleAfterUpdate();
+			GenerateKitImage();
+		}
+
+		/// <summary>
+		/// Previews the selected kit as the kind chosen in the combo.
+		/// </summary>
+		private void cmbItemType_SelectionChanged(object sender, SelectionChangedEventArgs e)
+		{
+			if (ItemTypeComboBox.SelectedItem is KitTypes kitType)
+			{
+				_clubKitType = kitType;
+				GenerateKitImage();
+			}
 		}
 	}
 }

@@ -174,6 +174,21 @@ namespace FMRTE_Framework.GameObjects
 
         public RecordLinks<Affiliation> Affiliations => new RecordLinks<Affiliation>(address + Club_SF.Affiliations, address + Club_SF.AffiliationCount, a => new Affiliation(a));
 
+        /// <summary>
+        /// Whether the club's custom kits are switched on in the program's settings, kept in the
+        /// settings file (path), and switching them on or off there.
+        /// </summary>
+        public bool AreCustomKitsAdded(string path) => AppPaths.Configuration.CustomKitClubs.Contains(ID);
+
+        public void SetCustomKitsAdded(string path, bool added)
+        {
+            Settings.Config config = AppPaths.Configuration;
+            config.CustomKitClubs.Remove(ID);
+            if (added)
+                config.CustomKitClubs.Add(ID);
+            config.Save();
+        }
+
         public List<KitAndColours> KitsAndColours => new List<KitAndColours>(RecordArray.Read(address + Club_SF.Kits, address + Club_SF.KitCount, k => new KitAndColours(k)));
     }
 

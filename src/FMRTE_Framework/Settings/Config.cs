@@ -107,6 +107,16 @@ namespace FMRTE_Framework.Settings
 		/// </summary>
 		public bool StartupNotice { get; set; } = true;
 
+		/// <summary>
+		/// The game's manager folder, under which the kit editor finds the kit images.
+		/// </summary>
+		public string ManagerFolder { get; set; }
+
+		/// <summary>
+		/// The IDs of the clubs whose custom kits are switched on.
+		/// </summary>
+		public System.Collections.Generic.List<int> CustomKitClubs { get; set; } = new System.Collections.Generic.List<int>();
+
 		internal void Save()
 		{
 			string path = AppPaths.SettingsFilePath;
