@@ -409,3 +409,29 @@ namespace App2
         }
     }
 }
+
+// The kit image view names these other products' namespaces but uses nothing from them.
+namespace FMRTE_Bll { }
+namespace FMRTE_Bll.Helpers { }
+namespace FMRTE_Bll.BusinessObject { }
+namespace FMRTE_Dal { }
+namespace FMRTE_Dal.DataSets { }
+namespace FMRTE_Dal.PlayerDataTableAdapters { }
+namespace FMRTE_Dal.CompetitionTableAdapters { }
+namespace FMRTE_Framework.Collection { }
+namespace EasyPipes { }
+
+namespace FMRTE_Video.Shirt
+{
+    /// <summary>
+    /// The colours a kit picture's shirt, shorts and socks are painted in, from the kit's colours.
+    /// </summary>
+    internal static class MixColor
+    {
+        internal static System.Windows.Media.Color ColorMatching(KitAndColours kit) => kit.PrimaryColour;
+
+        internal static System.Windows.Media.Color ColorMatchingShort(KitAndColours kit) => kit.PrimaryColour2;
+
+        internal static System.Windows.Media.Color ColorMatchingSocks(KitAndColours kit) => kit.GkLineColour;
+    }
+}
