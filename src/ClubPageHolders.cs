@@ -435,3 +435,29 @@ namespace FMRTE_Video.Shirt
         internal static System.Windows.Media.Color ColorMatchingSocks(KitAndColours kit) => kit.GkLineColour;
     }
 }
+
+namespace App2
+{
+    internal sealed class SponsorRegistry
+    {
+        // The sponsor a sponsor editor shows until its owner sets the one to edit.
+        internal static Sponsor SelectedSponsor;
+    }
+    internal sealed partial class ServiceHolder19
+    {
+        internal static void Initialize(SponsorEditor editor) => editor.InitializeComponent();
+    }
+    internal sealed class ProgressHolder112
+    {
+        internal static SponsorType GetSponsorType(Sponsor sponsor) => sponsor.Type;
+    }
+    internal sealed class InstanceHolder03
+    {
+        internal static System.DateTime GetDate(Sponsor sponsor) => sponsor.Date;
+    }
+    internal sealed partial class SponsorEditor
+    {
+        // The editor's grid takes clicks; nothing in the first commit acts on them.
+        private void Grid_MouseLeftButtonDown(object sender, System.Windows.Input.MouseButtonEventArgs e) { }
+    }
+}

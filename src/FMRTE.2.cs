@@ -93,7 +93,7 @@ namespace App2 {
     internal sealed class ServiceHolder18 {
         protected internal static readonly ServiceHolder18 Instance;
     }
-    internal sealed class ServiceHolder19 {
+    internal sealed partial class ServiceHolder19 {
         internal static readonly ServiceHolder19 Shared;
     }
     /// <summary>
