@@ -461,3 +461,45 @@ namespace App2
         private void Grid_MouseLeftButtonDown(object sender, System.Windows.Input.MouseButtonEventArgs e) { }
     }
 }
+
+namespace FMRTE_Framework.GameObjects
+{
+    /// <summary>
+    /// The kinds of club the team settings page offers.
+    /// </summary>
+    internal enum ClubStatus : byte
+    {
+        CLUB_STATUS_YOUTH,
+        CLUB_STATUS_UNIVERSITY,
+        CLUB_STATUS_SEMIPRO
+    }
+}
+
+namespace App2
+{
+    internal static partial class SharedInstanceHolder0262
+    {
+        internal static Team[] GetTeams(Club club) => club.Teams;
+    }
+    internal sealed partial class ServiceHolder12
+    {
+        internal static string GetShortName(Club club) => club.ShortName;
+    }
+    internal sealed class Registry45
+    {
+        internal static sbyte Invoke(Team team) => (sbyte)team.Level;
+        internal static sbyte GetLevel(Team team) => (sbyte)team.Level;
+    }
+    internal sealed class SharedHolder040
+    {
+        internal static FMRTE_Core.Managers.FavoritesManager GetFavoritesManager() => FMRTE_Core.Managers.FavoritesManager.getInstance();
+    }
+    internal sealed partial class NoteTag
+    {
+        internal static bool AddFavorite(FMRTE_Core.Managers.FavoritesManager favorites, int id, string type, string name) => favorites.AddItem(id, type, name);
+    }
+    internal sealed partial class SingletonThirtyTwo
+    {
+        internal static bool RemoveFavorite(FMRTE_Core.Managers.FavoritesManager favorites, int id, string type) => favorites.RemoveItem(id, type);
+    }
+}

@@ -132,6 +132,37 @@ namespace App2
             FillPage();
         }
 
+        /// <summary>
+        /// Fills both combo boxes when the page is shown; selecting the first team fills the page.
+        /// </summary>
+        public override void load(uint ptr)
+        {
+            FillClubTypes();
+            FillTeamCmb();
+        }
+
+        /// <summary>
+        /// Shows the selected team's stadium and first competition on their link buttons.
+        /// </summary>
+        private void FillPage()
+        {
+            if (teamComboBox.SelectedValue is Team team)
+            {
+                selectedTeam = team;
+                stadiumNameButton.Content = team.Stadium?.getName();
+                stadiumNameButton.Tag = team.Stadium;
+                leagueButton.Content = team.Leagues.Length > 0 ? team.Leagues[0].Name : "";
+                leagueButton.Tag = team.Leagues.Length > 0 ? team.Leagues[0] : null;
+            }
+        }
+
+        // The link buttons name the linked record (kept in Tag); the change button would pick
+        // another one through a record picker, which the first commit lacks: they do nothing yet.
+        private void clkLbl_StadiumName_Click(object sender, RoutedEventArgs e) { }
+        private void btnChangeStadium_Click(object sender, RoutedEventArgs e) { }
+        private void clkLbl_Opponent_Click(object sender, RoutedEventArgs e) { }
+        private void clkLbl_League_Click(object sender, RoutedEventArgs e) { }
+
         private void btnFavorites_Changed(object sender, RoutedEventArgs e)
         {
             FavoritesManager favorites = SharedHolder040.GetFavoritesManager();
