@@ -503,3 +503,27 @@ namespace App2
         internal static bool RemoveFavorite(FMRTE_Core.Managers.FavoritesManager favorites, int id, string type) => favorites.RemoveItem(id, type);
     }
 }
+
+namespace FMRTE_Framework
+{
+    /// <summary>
+    /// The parts of a record a page writes back.
+    /// </summary>
+    internal enum MemoryObjectComponents
+    {
+        SupportersProfile
+    }
+
+    internal static class MemoryInterface
+    {
+        /// <summary>
+        /// The supporters' profile record at ptr, that the supporters page edits.
+        /// </summary>
+        internal static object getMemoryObject(uint ptr) => new SupportersProfile(ptr);
+
+        /// <summary>
+        /// The page's boxes write their edits as they are typed; the save leaves its trace.
+        /// </summary>
+        internal static void writeToMemory(MemoryObjectComponents component, object page) => FrameworkEngine.getSingleton().writeToDebugFile(component.ToString(), page);
+    }
+}

@@ -313,6 +313,56 @@ namespace FMRTE_Framework.GameObjects
         public void setTillDateOrEntry(DateTime date) => FMRTE.GetGame().WriteDateFromFM(date, address + WageContribution_SF.TillDateOrEntry);
     }
 
+    internal static class SupportersProfile_SF
+    {
+        internal const uint TransferMoneyRate = 0x08;
+        internal const uint TransferExperienceMulti = 0x0C;
+        internal const uint PreferedMinAge = 0x10;
+        internal const uint PreferedMaxAge = 0x11;
+        internal const uint PreferedBestAge = 0x12;
+    }
+
+    /// <summary>
+    /// What a club's supporters look for in signings: how much the fee and the player's
+    /// experience weigh, and the ages they prefer. The supporters page binds its boxes to these.
+    /// </summary>
+    internal sealed class SupportersProfile : BaseObject
+    {
+        public SupportersProfile(uint address) : base(address) { }
+
+        private PackedCode At(uint field) => FlagSetFactory.CreateFlagSetFromUInt(address + field);
+
+        public float TransferMoneyRate
+        {
+            get { return MemoryAccess.ReadFloat(At(SupportersProfile_SF.TransferMoneyRate)); }
+            set { MemoryAccess.WriteFloat(value, At(SupportersProfile_SF.TransferMoneyRate)); }
+        }
+
+        public float TransferExperienceMulti
+        {
+            get { return MemoryAccess.ReadFloat(At(SupportersProfile_SF.TransferExperienceMulti)); }
+            set { MemoryAccess.WriteFloat(value, At(SupportersProfile_SF.TransferExperienceMulti)); }
+        }
+
+        public byte PreferedMinAge
+        {
+            get { return MemoryAccess.ReadMemoryByte(At(SupportersProfile_SF.PreferedMinAge)); }
+            set { MemoryAccess.WriteMemoryValue(value, At(SupportersProfile_SF.PreferedMinAge)); }
+        }
+
+        public byte PreferedMaxAge
+        {
+            get { return MemoryAccess.ReadMemoryByte(At(SupportersProfile_SF.PreferedMaxAge)); }
+            set { MemoryAccess.WriteMemoryValue(value, At(SupportersProfile_SF.PreferedMaxAge)); }
+        }
+
+        public byte PreferedBestAge
+        {
+            get { return MemoryAccess.ReadMemoryByte(At(SupportersProfile_SF.PreferedBestAge)); }
+            set { MemoryAccess.WriteMemoryValue(value, At(SupportersProfile_SF.PreferedBestAge)); }
+        }
+    }
+
     internal sealed class Affiliation : BaseObject
     {
         public Affiliation(uint address) : base(address) { }
