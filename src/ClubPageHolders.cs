@@ -527,3 +527,23 @@ namespace FMRTE_Framework
         internal static void writeToMemory(MemoryObjectComponents component, object page) => FrameworkEngine.getSingleton().writeToDebugFile(component.ToString(), page);
     }
 }
+
+namespace FMRTE_Framework.Interfaces
+{
+    internal static class StringsLocalization
+    {
+        /// <summary>
+        /// The text shown for key, in the user's language.
+        /// </summary>
+        internal static string GetString(string key) => App2.TextFormatter.Normalize(key);
+    }
+}
+
+namespace App2
+{
+    internal sealed partial class ClubDebtEditor
+    {
+        // The row's grid takes clicks; nothing in the first commit acts on them.
+        private void Grid_MouseLeftButtonDown(object sender, System.Windows.Input.MouseButtonEventArgs e) { }
+    }
+}
