@@ -547,3 +547,56 @@ namespace App2
         private void Grid_MouseLeftButtonDown(object sender, System.Windows.Input.MouseButtonEventArgs e) { }
     }
 }
+
+namespace App2
+{
+    internal sealed class PlayerHolder
+    {
+        // The player a contribution row makes its participant; never set by a picker yet.
+        internal static Player Value;
+    }
+    internal sealed partial class PlayerManager
+    {
+        /// <summary>
+        /// The text a row shows for a player: the full name.
+        /// </summary>
+        internal static string getLabel(Player player) => player.Fullname;
+    }
+    internal static partial class SharedHolderEighteen
+    {
+        internal static Club Create(uint address) => new Club(address);
+    }
+    internal sealed partial class OxbowHolder
+    {
+        internal static Club Invoke(WageContribution contribution) => contribution.getClub();
+    }
+    internal sealed partial class ServiceHolder70
+    {
+        internal static Club Invoke(WageContribution contribution) => contribution.getFooClub();
+    }
+    internal sealed partial class ClubWageContributionsPage
+    {
+        /// <summary>
+        /// One contribution row per contribution of the club, each showing its contribution.
+        /// </summary>
+        private void PopulateGrid()
+        {
+            ItemsGrid.Children.Clear();
+            foreach (WageContribution contribution in SelectedContribution)
+            {
+                ContributionEditor editor = new ContributionEditor(contribution, _club);
+                ItemsGrid.Children.Add(editor);
+                editor.RefreshView();
+            }
+        }
+    }
+    internal sealed partial class ContributionEditor
+    {
+        // The row's grid takes clicks; nothing in the first commit acts on them. The change
+        // buttons would pick another player or club through a record picker, which the first
+        // commit lacks: they do nothing yet.
+        private void Grid_MouseLeftButtonDown(object sender, System.Windows.Input.MouseButtonEventArgs e) { }
+        private void btnChangePlayer_Click(object sender, System.Windows.RoutedEventArgs e) { }
+        private void btnChangeClub_Click(object sender, System.Windows.RoutedEventArgs e) { }
+    }
+}

@@ -612,7 +612,7 @@ namespace App2
 	}
 
 	// A wage contribution's two clubs, which the club filter tests against its club.
-	internal sealed class OxbowHolder
+	internal sealed partial class OxbowHolder
 	{
 		internal static FMRTE_Framework.GameObjects.Club Get(FMRTE_Framework.GameObjects.WageContribution contribution) => contribution.getClub();
 	}
