@@ -110,7 +110,7 @@ namespace App2
 			ProposalView item = new ProposalView();
 			SolidColorBrush solidColorBrush = SolidBrushCaster.Cast(Application.Current.FindResource(StringTable.GetString(148143)));
 			item.Background = solidColorBrush;
-			item.Icon.Visibility = (Visibility)IntConstants.Get(95896);
+			item.Icon.Visibility = (System.Windows.Visibility)IntConstants.Get(95896);
 			int num = ListAffClubs.Items.Add(item);
 		}
 

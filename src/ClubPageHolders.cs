@@ -600,3 +600,39 @@ namespace App2
         private void btnChangeClub_Click(object sender, System.Windows.RoutedEventArgs e) { }
     }
 }
+
+namespace App2
+{
+    internal sealed class DefaultHolder243
+    {
+        internal static void Invoke(AffiliatedClubsPage2 page) => page.InitializeComponent();
+    }
+    internal sealed partial class ConstantHolder029
+    {
+        internal static int Resolve(BaseObject record) => record.ID;
+    }
+    internal sealed partial class TextTag
+    {
+        internal static Club Resolve(Team team) => team.Club;
+    }
+    internal sealed partial class SharedInstanceHolder03ED
+    {
+        internal static Team Resolve(TransferInfo info) => info.From;
+    }
+    internal sealed partial class RulerHolder
+    {
+        internal static Team Resolve(TransferInfo info) => info.To;
+    }
+    internal sealed partial class AffiliatedClubsPage2
+    {
+        /// <summary>
+        /// Shows the transfer at index: the player in the first box, the fee in the second.
+        /// </summary>
+        private void SelectTransfer(int index)
+        {
+            TransferInfo transfer = transfers[index];
+            FirstTextBox.Text = transfer.Player.Fullname;
+            SecondTextBox.Text = transfer.Fee.ToString();
+        }
+    }
+}

@@ -748,11 +748,11 @@ namespace App2
     {
         internal static TransferDate cefe06c18297b69e4778931c3a18900a9(Transfer transfer) => transfer.Date;
     }
-    internal sealed class SharedInstanceHolder03ED
+    internal sealed partial class SharedInstanceHolder03ED
     {
         internal static Team cefe06c18297b69e4778931c3a18900a9(TransferInfo info) => info.From;
     }
-    internal sealed class RulerHolder
+    internal sealed partial class RulerHolder
     {
         internal static Team cefe06c18297b69e4778931c3a18900a9(TransferInfo info) => info.To;
         internal static Team Get(TransferInfo info) => info.To;
