@@ -636,3 +636,28 @@ namespace App2
         }
     }
 }
+
+namespace FMRTE_Framework.Core
+{
+    internal static class StringUtils
+    {
+        internal static string FirstLetterLower(string text) => text.Length > 0 ? char.ToLower(text[0]) + text.Substring(1) : text;
+    }
+
+    internal static class RensUtils
+    {
+        /// <summary>
+        /// The team's entry that tells what it is treated as from the union through.
+        /// </summary>
+        internal static TreatedAsUEInfo GetTeamByUniqueId(uint teamId) => new TreatedAsUEInfo(teamId);
+    }
+
+    internal static class RTEHandler
+    {
+        /// <summary>
+        /// Whether the entry treats the team as from the union through a nation rather than an
+        /// agreement.
+        /// </summary>
+        internal static bool IsNationTreated(TreatedAsUEInfo info) => info.Nation != null;
+    }
+}

@@ -62,6 +62,11 @@ namespace FMRTE_Framework.GameObjects
         internal const uint Agreement = 0x0C;
     }
 
+    internal static class AgreementInfo_SF
+    {
+        internal const uint Agreement = 0x08;
+    }
+
     internal static class NationTransferPreference_SF
     {
         internal const uint Nation = 0x08;
@@ -190,6 +195,16 @@ namespace FMRTE_Framework.GameObjects
         public Nation Nation => RecordLink.Read(address + TreatedAsUEInfo_SF.Nation, n => new Nation(n));
 
         public Agreement Agreement => RecordLink.Read(address + TreatedAsUEInfo_SF.Agreement, a => new Agreement(a));
+    }
+
+    /// <summary>
+    /// An entry that names an agreement, as the agreement settings control shows it.
+    /// </summary>
+    internal sealed class AgreementInfo : BaseObject
+    {
+        public AgreementInfo(uint address) : base(address) { }
+
+        public Agreement Agreement => RecordLink.Read(address + AgreementInfo_SF.Agreement, a => new Agreement(a));
     }
 
     internal sealed class NationTransferPreference : BaseObject
