@@ -661,3 +661,180 @@ namespace FMRTE_Framework.Core
         internal static bool IsNationTreated(TreatedAsUEInfo info) => info.Nation != null;
     }
 }
+
+namespace FMRTE_GUI.Resources
+{
+    /// <summary>
+    /// The keys of the affiliation page's texts, that TextFormatter looks up in the user's
+    /// language (with the _Default key's text where it has none).
+    /// </summary>
+    internal static class Strings
+    {
+        internal const string Dont_Ask_Again = nameof(Dont_Ask_Again);
+        internal const string Dont_Ask_Again_Default = nameof(Dont_Ask_Again_Default);
+        internal const string General_Error = nameof(General_Error);
+        internal const string Page_Affiliations_Affiliate = nameof(Page_Affiliations_Affiliate);
+        internal const string Page_Affiliations_Delete_Affiliate = nameof(Page_Affiliations_Delete_Affiliate);
+        internal const string Page_Affiliations_Delete_Affiliate_Default = nameof(Page_Affiliations_Delete_Affiliate_Default);
+        internal const string Page_Affiliations_Parent = nameof(Page_Affiliations_Parent);
+        internal const string Question_Are_You_Sure = nameof(Question_Are_You_Sure);
+        internal const string Question_Are_You_Sure_Default = nameof(Question_Are_You_Sure_Default);
+        internal const string See_Affiliation_Removal_Warning = nameof(See_Affiliation_Removal_Warning);
+        internal const string See_Affiliation_Removal_Warning_Default = nameof(See_Affiliation_Removal_Warning_Default);
+        internal const string Window_Debug_No_Nations = nameof(Window_Debug_No_Nations);
+    }
+}
+
+namespace FMRTE_GUI.Pages
+{
+    /// <summary>
+    /// The kind of affiliation chosen for a new link; None when nothing is chosen.
+    /// </summary>
+    internal enum AffiliationType
+    {
+        None
+    }
+
+    /// <summary>
+    /// What an affiliation gives the clubs, as flags ticked in the benefits list.
+    /// </summary>
+    [System.Flags]
+    internal enum Benefits
+    {
+    }
+}
+
+namespace App2
+{
+    /// <summary>
+    /// A command that runs the action it is given, always or never as the flag says.
+    /// </summary>
+    internal sealed class RelayCommand : System.Windows.Input.ICommand
+    {
+        private readonly System.Action<object> execute;
+        private readonly bool canExecute;
+
+        public RelayCommand(System.Action<object> execute, bool canExecute)
+        {
+            this.execute = execute;
+            this.canExecute = canExecute;
+        }
+
+        public event System.EventHandler CanExecuteChanged { add { } remove { } }
+
+        public bool CanExecute(object parameter) => canExecute;
+
+        public void Execute(object parameter) => execute(parameter);
+    }
+
+    /// <summary>
+    /// The user's answer to a question: confirmed or not, and the "don't ask again" box.
+    /// </summary>
+    internal sealed class DialogOutcome
+    {
+        public bool Confirmed;
+        public bool DoNotAskAgain;
+    }
+
+    /// <summary>
+    /// Asks or tells the user through the confirmation dialog; a question offers Cancel too, and a
+    /// box caption shows the "don't ask again" box.
+    /// </summary>
+    internal static class DialogHelper
+    {
+        internal static DialogOutcome ShowDialogWindow(string caption, string text, string boxText, Phase phase)
+        {
+            ConfirmDialog dialog = new ConfirmDialog();
+            dialog.SetTitle = caption;
+            dialog.SetText = text;
+            dialog.SetBoolText = boxText;
+            dialog.EnableOKButton = true;
+            dialog.EnableCancelButton = phase == Phase.Question;
+            dialog.EnableCheckBox = !string.IsNullOrEmpty(boxText);
+            bool confirmed = dialog.ShowDialog() == true;
+            return new DialogOutcome { Confirmed = confirmed, DoNotAskAgain = dialog.DontShow };
+        }
+
+        internal static DialogOutcome ShowMessage(string caption, string text, string boxText) => ShowDialogWindow(caption, text, boxText, Phase.First);
+    }
+
+    internal partial class CappedList<T>
+    {
+        /// <summary>
+        /// Adds item and gives its index in the list.
+        /// </summary>
+        internal new uint Add(T item)
+        {
+            base.Add(item);
+            return (uint)(Count - 1);
+        }
+    }
+
+    internal sealed partial class AffiliatedClubsPage
+    {
+        /// <summary>
+        /// The database's affiliations by their index, as Add gives it.
+        /// </summary>
+        private sealed class AffiliationRows
+        {
+            internal Affiliation this[uint index] => GameDatabase.Affiliations[(int)index];
+        }
+
+        private readonly AffiliationRows _I_AFFRW = new AffiliationRows();
+
+        private Club obtClub(uint ptr) => new Club(ptr);
+
+        /// <summary>
+        /// The club's links, read from the game; an addition or removal is written back.
+        /// </summary>
+        private RecordLinks<Affiliation> getAffLinks(Club club) => club.Affiliations;
+
+        private int getParentUid(Affiliation aff) => aff.ParentUid;
+
+        private Club getParent(Affiliation aff) => aff.ParentClub;
+
+        private Club affClub(Affiliation aff) => aff.AffiliatedClub;
+
+        /// <summary>
+        /// The logos are kept per game version, each under the club's ID.
+        /// </summary>
+        private string getLogoFolder() => FMRTE_Framework.FMRTE.GetGame().GetVersion().ToString();
+
+        private string getClubLogo(Club club) => club.ID.ToString();
+
+        /// <summary>
+        /// Offers the affiliation kinds and the benefits (a box per flag) that a link can have.
+        /// </summary>
+        private void UpdateFormations()
+        {
+            CbAssApec.Items.Clear();
+            foreach (FMRTE_GUI.Pages.AffiliationType type in System.Enum.GetValues(typeof(FMRTE_GUI.Pages.AffiliationType)))
+                CbAssApec.Items.Add(new System.Collections.Generic.KeyValuePair<FMRTE_GUI.Pages.AffiliationType, string>(type, TextFormatter.Normalize(type.ToString())));
+            CbAssApec.DisplayMemberPath = "Value";
+            CbAssApec.SelectedValuePath = "Key";
+            ListBenefits.Items.Clear();
+            foreach (FMRTE_GUI.Pages.Benefits benefit in System.Enum.GetValues(typeof(FMRTE_GUI.Pages.Benefits)))
+                ListBenefits.Items.Add(new System.Windows.Controls.CheckBox { Content = TextFormatter.Normalize(benefit.ToString()), Tag = benefit });
+        }
+
+        /// <summary>
+        /// Shows the kind and the benefits of the club's link at index.
+        /// </summary>
+        private void UpdateAffDetails(int index)
+        {
+            Affiliation aff = getAffLinks(currentClub)[index];
+            CbAssApec.SelectedValue = aff.Type;
+            SetCheckbox(aff.Benefits);
+        }
+
+        private void Button_Click(object sender, System.Windows.RoutedEventArgs e) => BtnNewMain_click();
+
+        // The feeder-club button and the two attribute commands name work the first commit does
+        // not hold: they do nothing yet.
+        private void BtnFeederClub_click(object sender, System.Windows.RoutedEventArgs e) { }
+
+        private void IncreaseAttributes(object parameter) { }
+
+        private void DecreaseAttributes(object parameter) { }
+    }
+}

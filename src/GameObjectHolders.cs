@@ -55,7 +55,7 @@ namespace App2
         /// </summary>
         internal static bool IsDifferentObject(BaseObject value, BaseObject other) => value == other;
     }
-    internal class CappedList<T> : System.Collections.Generic.List<T>
+    internal partial class CappedList<T> : System.Collections.Generic.List<T>
     {
         internal CappedList()
         {

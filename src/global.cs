@@ -54,6 +54,7 @@ namespace App2
 		First = 0,
 		Second = 1,
 		Third = 2,
-		Fourth = 3
+		Fourth = 3,
+		Question = 4
 	}
 }

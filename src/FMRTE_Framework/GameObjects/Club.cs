@@ -363,9 +363,32 @@ namespace FMRTE_Framework.GameObjects
         }
     }
 
+    internal static class Affiliation_SF
+    {
+        internal const uint ParentClub = 0x08;
+        internal const uint AffiliatedClub = 0x0C;
+        internal const uint ParentUid = 0x10;
+        internal const uint Type = 0x14;
+        internal const uint Benefits = 0x18;
+    }
+
     internal sealed class Affiliation : BaseObject
     {
         public Affiliation(uint address) : base(address) { }
+
+        /// <summary>
+        /// The parent club and the affiliated club of the link, the parent's affiliation Id that a
+        /// club's UIDAffiliationType is matched with, the link's kind and what it gives.
+        /// </summary>
+        public Club ParentClub => RecordLink.Read(address + Affiliation_SF.ParentClub, c => new Club(c));
+
+        public Club AffiliatedClub => RecordLink.Read(address + Affiliation_SF.AffiliatedClub, c => new Club(c));
+
+        public int ParentUid => FMRTE.GetGame().ReadInt(address + Affiliation_SF.ParentUid);
+
+        public FMRTE_GUI.Pages.AffiliationType Type => (FMRTE_GUI.Pages.AffiliationType)MemoryAccess.ReadMemoryByte(FlagSetFactory.CreateFlagSetFromUInt(address + Affiliation_SF.Type));
+
+        public FMRTE_GUI.Pages.Benefits Benefits => (FMRTE_GUI.Pages.Benefits)FMRTE.GetGame().ReadInt(address + Affiliation_SF.Benefits);
     }
 
     internal sealed class Finances : BaseObject

@@ -108,6 +108,12 @@ namespace FMRTE_Framework.Settings
 		public bool StartupNotice { get; set; } = true;
 
 		/// <summary>
+		/// Whether removing a club's affiliation asks first; the question's "don't ask again" box
+		/// turns it off.
+		/// </summary>
+		public bool WarnOnAffiliationRemoval { get; set; } = true;
+
+		/// <summary>
 		/// The game's manager folder, under which the kit editor finds the kit images.
 		/// </summary>
 		public string ManagerFolder { get; set; }
