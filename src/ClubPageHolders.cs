@@ -2,7 +2,10 @@
  * Small members that the club, nation, stadium and competition pages call by name: the colours
  * the kit preview paints its marker shades with, the sides a wage contribution is edited as,
  * the stand editor's starting stand and element casters, and the upgrade schedule's start date and
- * reduced seats; the stadium, city, award and weather pages' slots, links, texts and debug trace.
+ * reduced seats; the stadium, city, award and weather pages' slots, links, texts and debug trace;
+ * the kit, sponsor, team settings, supporters, debt, contribution, transfers, agreement and
+ * affiliation pages' slots, text keys, settings and the parts of those pages their markup names;
+ * the other products' namespaces the kit image view names but does not use (declared empty).
  */
 using FMRTE_Framework.GameObjects;
 
