@@ -224,8 +224,8 @@ namespace App2
 {
     internal static class Runtime
     {
-        // The stadium details record being edited, that the details page takes when it is shown.
-        internal static StadiumDetails CurrentEdit;
+        // The stadium whose details are being edited, that the details page takes when it is shown.
+        internal static Stadium CurrentEdit;
     }
 }
 

@@ -20,7 +20,7 @@ namespace App2
 	internal sealed partial class StadiumPage : PageBase
 	{
 		#region Fields
-		StadiumDetails _stadiumDetails;
+		Stadium _stadiumDetails;
 		static SolidColorBrush BackgroundColorOver = (SolidColorBrush)Application.Current.TryFindResource("SystemAltLowColor");
 		#endregion
 		

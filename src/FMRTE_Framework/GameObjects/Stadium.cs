@@ -151,14 +151,6 @@ namespace FMRTE_Framework.GameObjects
         /// </summary>
         public StadiumStandType StandType => Type;
     }
-
-    /// <summary>
-    /// The stadium record that the stadium details page edits.
-    /// </summary>
-    internal sealed class StadiumDetails : BaseObject
-    {
-        public StadiumDetails(uint address) : base(address) { }
-    }
 }
 
 namespace FMRTE_Framework.GameObjects.Enums
