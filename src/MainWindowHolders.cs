@@ -450,7 +450,7 @@ namespace App2
 		internal static string Invoke(FMRTE_Framework.GameObjects.LocalRegion region) => region.Name;
 	}
 
-	internal sealed class StateHolderEightyNine
+	internal sealed partial class StateHolderEightyNine
 	{
 		internal static string Invoke(FMRTE_Framework.GameObjects.Weather weather) => weather.Name;
 	}
@@ -605,7 +605,7 @@ namespace App2
 	}
 
 	// A wage contribution's two clubs, which the club filter tests against its club.
-	internal sealed class OxbowHolder
+	internal sealed partial class OxbowHolder
 	{
 		internal static FMRTE_Framework.GameObjects.Club Get(FMRTE_Framework.GameObjects.WageContribution contribution) => contribution.getClub();
 	}

@@ -56,5 +56,6 @@ namespace App2
 		Third = 2,
 		Fourth = 3,
 		Confirm = 4
+		Question = 4
 	}
 }

@@ -174,6 +174,21 @@ namespace FMRTE_Framework.GameObjects
 
         public RecordLinks<Affiliation> Affiliations => new RecordLinks<Affiliation>(address + Club_SF.Affiliations, address + Club_SF.AffiliationCount, a => new Affiliation(a));
 
+        /// <summary>
+        /// Whether the club's custom kits are switched on in the program's settings, kept in the
+        /// settings file (path), and switching them on or off there.
+        /// </summary>
+        public bool AreCustomKitsAdded(string path) => AppPaths.Configuration.CustomKitClubs.Contains(ID);
+
+        public void SetCustomKitsAdded(string path, bool added)
+        {
+            Settings.Config config = AppPaths.Configuration;
+            config.CustomKitClubs.Remove(ID);
+            if (added)
+                config.CustomKitClubs.Add(ID);
+            config.Save();
+        }
+
         public List<KitAndColours> KitsAndColours => new List<KitAndColours>(RecordArray.Read(address + Club_SF.Kits, address + Club_SF.KitCount, k => new KitAndColours(k)));
     }
 
@@ -303,9 +318,82 @@ namespace FMRTE_Framework.GameObjects
         public void setTillDateOrEntry(DateTime date) => FMRTE.GetGame().WriteDateFromFM(date, address + WageContribution_SF.TillDateOrEntry);
     }
 
+    internal static class SupportersProfile_SF
+    {
+        internal const uint TransferMoneyRate = 0x08;
+        internal const uint TransferExperienceMulti = 0x0C;
+        internal const uint PreferedMinAge = 0x10;
+        internal const uint PreferedMaxAge = 0x11;
+        internal const uint PreferedBestAge = 0x12;
+    }
+
+    /// <summary>
+    /// What a club's supporters look for in signings: how much the fee and the player's
+    /// experience weigh, and the ages they prefer. The supporters page binds its boxes to these.
+    /// </summary>
+    internal sealed class SupportersProfile : BaseObject
+    {
+        public SupportersProfile(uint address) : base(address) { }
+
+        private PackedCode At(uint field) => FlagSetFactory.CreateFlagSetFromUInt(address + field);
+
+        public float TransferMoneyRate
+        {
+            get { return MemoryAccess.ReadFloat(At(SupportersProfile_SF.TransferMoneyRate)); }
+            set { MemoryAccess.WriteFloat(value, At(SupportersProfile_SF.TransferMoneyRate)); }
+        }
+
+        public float TransferExperienceMulti
+        {
+            get { return MemoryAccess.ReadFloat(At(SupportersProfile_SF.TransferExperienceMulti)); }
+            set { MemoryAccess.WriteFloat(value, At(SupportersProfile_SF.TransferExperienceMulti)); }
+        }
+
+        public byte PreferedMinAge
+        {
+            get { return MemoryAccess.ReadMemoryByte(At(SupportersProfile_SF.PreferedMinAge)); }
+            set { MemoryAccess.WriteMemoryValue(value, At(SupportersProfile_SF.PreferedMinAge)); }
+        }
+
+        public byte PreferedMaxAge
+        {
+            get { return MemoryAccess.ReadMemoryByte(At(SupportersProfile_SF.PreferedMaxAge)); }
+            set { MemoryAccess.WriteMemoryValue(value, At(SupportersProfile_SF.PreferedMaxAge)); }
+        }
+
+        public byte PreferedBestAge
+        {
+            get { return MemoryAccess.ReadMemoryByte(At(SupportersProfile_SF.PreferedBestAge)); }
+            set { MemoryAccess.WriteMemoryValue(value, At(SupportersProfile_SF.PreferedBestAge)); }
+        }
+    }
+
+    internal static class Affiliation_SF
+    {
+        internal const uint ParentClub = 0x08;
+        internal const uint AffiliatedClub = 0x0C;
+        internal const uint ParentUid = 0x10;
+        internal const uint Type = 0x14;
+        internal const uint Benefits = 0x18;
+    }
+
     internal sealed class Affiliation : BaseObject
     {
         public Affiliation(uint address) : base(address) { }
+
+        /// <summary>
+        /// The parent club and the affiliated club of the link, the parent's affiliation Id that a
+        /// club's UIDAffiliationType is matched with, the link's kind and what it gives.
+        /// </summary>
+        public Club ParentClub => RecordLink.Read(address + Affiliation_SF.ParentClub, c => new Club(c));
+
+        public Club AffiliatedClub => RecordLink.Read(address + Affiliation_SF.AffiliatedClub, c => new Club(c));
+
+        public int ParentUid => FMRTE.GetGame().ReadInt(address + Affiliation_SF.ParentUid);
+
+        public FMRTE_GUI.Pages.AffiliationType Type => (FMRTE_GUI.Pages.AffiliationType)MemoryAccess.ReadMemoryByte(FlagSetFactory.CreateFlagSetFromUInt(address + Affiliation_SF.Type));
+
+        public FMRTE_GUI.Pages.Benefits Benefits => (FMRTE_GUI.Pages.Benefits)FMRTE.GetGame().ReadInt(address + Affiliation_SF.Benefits);
     }
 
     internal sealed class Finances : BaseObject

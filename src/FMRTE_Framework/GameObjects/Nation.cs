@@ -35,6 +35,8 @@ namespace FMRTE_Framework.GameObjects
         internal const uint Name = 0x08;
         internal const uint LocalRegion = 0x0C;
         internal const uint Weather = 0x10;
+        internal const uint Nation = 0x14;
+        internal const uint RegionIndex = 0x18;
     }
 
     internal static class Weather_SF
@@ -58,6 +60,11 @@ namespace FMRTE_Framework.GameObjects
     {
         internal const uint Nation = 0x08;
         internal const uint Agreement = 0x0C;
+    }
+
+    internal static class AgreementInfo_SF
+    {
+        internal const uint Agreement = 0x08;
     }
 
     internal static class NationTransferPreference_SF
@@ -134,6 +141,24 @@ namespace FMRTE_Framework.GameObjects
         public LocalRegion LocalRegion => RecordLink.Read(address + City_SF.LocalRegion, r => new LocalRegion(r));
 
         public Weather Weather => RecordLink.Read(address + City_SF.Weather, w => new Weather(w));
+
+        /// <summary>
+        /// The nation, local region and weather links and the administrative region's index, as
+        /// the city page writes them back.
+        /// </summary>
+        public Nation Nation => RecordLink.Read(address + City_SF.Nation, n => new Nation(n));
+
+        public void setNation(Nation nation) => FMRTE.GetGame().WriteUInt(nation.Address, address + City_SF.Nation);
+
+        public void setLocalRegion(LocalRegion region) => FMRTE.GetGame().WriteUInt(region.Address, address + City_SF.LocalRegion);
+
+        public void setWeather(Weather weather) => FMRTE.GetGame().WriteUInt(weather.Address, address + City_SF.Weather);
+
+        public sbyte RegionIndex
+        {
+            get { return MemoryAccess.ReadSByte(FlagSetFactory.CreateFlagSetFromUInt(address + City_SF.RegionIndex)); }
+            set { MemoryAccess.WriteSByte(value, FlagSetFactory.CreateFlagSetFromUInt(address + City_SF.RegionIndex)); }
+        }
     }
 
     internal sealed partial class LocalRegion : BaseObject
@@ -172,6 +197,16 @@ namespace FMRTE_Framework.GameObjects
         public Nation Nation => RecordLink.Read(address + TreatedAsUEInfo_SF.Nation, n => new Nation(n));
 
         public Agreement Agreement => RecordLink.Read(address + TreatedAsUEInfo_SF.Agreement, a => new Agreement(a));
+    }
+
+    /// <summary>
+    /// An entry that names an agreement, as the agreement settings control shows it.
+    /// </summary>
+    internal sealed class AgreementInfo : BaseObject
+    {
+        public AgreementInfo(uint address) : base(address) { }
+
+        public Agreement Agreement => RecordLink.Read(address + AgreementInfo_SF.Agreement, a => new Agreement(a));
     }
 
     internal sealed class NationTransferPreference : BaseObject

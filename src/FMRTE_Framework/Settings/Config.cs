@@ -146,6 +146,20 @@ namespace FMRTE_Framework.Settings
 		/// turns it off.
 		/// </summary>
 		public bool AskBeforeLanguageChange { get; set; } = true;
+		/// Whether removing a club's affiliation asks first; the question's "don't ask again" box
+		/// turns it off.
+		/// </summary>
+		public bool WarnOnAffiliationRemoval { get; set; } = true;
+
+		/// <summary>
+		/// The game's manager folder, under which the kit editor finds the kit images.
+		/// </summary>
+		public string ManagerFolder { get; set; }
+
+		/// <summary>
+		/// The IDs of the clubs whose custom kits are switched on.
+		/// </summary>
+		public System.Collections.Generic.List<int> CustomKitClubs { get; set; } = new System.Collections.Generic.List<int>();
 
 		internal void Save()
 		{
