@@ -505,7 +505,7 @@ namespace App2 {
     internal sealed class ServiceHolder136 {
         protected internal static readonly ServiceHolder136 Instance;
     }
-    internal sealed class ServiceHolder137 {
+    internal sealed partial class ServiceHolder137 {
         protected internal static readonly ServiceHolder137 Instance;
     }
     internal sealed class ServiceHolder138 {

@@ -3,10 +3,13 @@
  * being built (under both names its builders use), and DutyLookup gives the position's own map
  * from duty to attribute tags, which the builders then fill in place. For the tactical
  * preferences page: the tactics record of a club or a nation and its four settings.
+ * For the general position page: a general position's kind and its attribute groups, the
+ * scouting list loaded on demand, and the slot the page compares that list with.
  * Each passes straight through to the member its name implies and keeps no state.
  */
 using System.Collections.Generic;
 using FMRTE_Framework.GameObjects;
+using FMRTE_Framework.Scouting;
 
 namespace App2
 {
@@ -56,5 +59,90 @@ namespace App2
     internal static class TallyCatalog
     {
         internal static byte Get(TacticalAttributes tactics) => tactics.Tempo;
+    }
+
+    internal static class Registry14
+    {
+        internal static void Invoke(System.Windows.Markup.IComponentConnector page) => page.InitializeComponent();
+    }
+
+    internal sealed partial class ServiceHolder137
+    {
+        internal static EnumPlayerGeneralPositions Get(GeneralPosition position) => position.PositionType;
+    }
+
+    /// <summary>
+    /// The list the page compares Scout's list with: while Scout's list is still this one (none
+    /// yet), the page has Scout build its list first.
+    /// </summary>
+    internal static class GeneralPositionListHolder
+    {
+        internal static List<GeneralPosition> Positions;
+    }
+
+    internal static class Marker104
+    {
+        internal static void Invoke() => Scout.initRandAttrIfNot();
+    }
+
+    /// <summary>
+    /// After an edit is put back in Scout's list: the ratings read that list itself, so the edit
+    /// is in force once the list holds its positions.
+    /// </summary>
+    internal static class DefaultHolder25
+    {
+        internal static bool Invoke() => Scout.GeneralPositions != null && Scout.GeneralPositions.Count > 0;
+    }
+
+    internal static class StateHolderHundred
+    {
+        internal static TechnicalRatings Get(GeneralPosition position) => position.TechnicalAttributes;
+    }
+
+    internal static class MenuCatalog
+    {
+        internal static PhysicalAttributes2 Get(GeneralPosition position) => position.PhysicalAttributes;
+    }
+
+    internal static class SingletonHolderAw
+    {
+        internal static MentalAttributes2 Get(GeneralPosition position) => position.MentalAttributes;
+    }
+
+    internal static class HubCatalog
+    {
+        internal static PersonalityAttributes2 Get(GeneralPosition position) => position.PersonalityAttributes;
+    }
+
+    internal static class PositionGroup5Holder
+    {
+        internal static HiddenAttributes2 Get(GeneralPosition position) => position.HiddenAttributes;
+    }
+
+    internal static class SharedInstanceHolder109
+    {
+        internal static GoalkeeperAttributes Get(GeneralPosition position) => position.GoalKeeperAttributes;
+    }
+}
+
+namespace FMRTE_Framework.Scouting
+{
+    /// <summary>
+    /// A general position's attribute groups, the ones a player copy has (PlayerStatic), which the
+    /// general position page edits field by field.
+    /// </summary>
+    internal sealed partial class GeneralPosition
+    {
+        public App2.TechnicalRatings TechnicalAttributes { get; set; } = new App2.TechnicalRatings();
+
+        public App2.MentalAttributes2 MentalAttributes { get; set; } = new App2.MentalAttributes2();
+
+        public App2.PhysicalAttributes2 PhysicalAttributes { get; set; } = new App2.PhysicalAttributes2();
+
+        public App2.PersonalityAttributes2 PersonalityAttributes { get; set; } = new App2.PersonalityAttributes2();
+
+        public App2.HiddenAttributes2 HiddenAttributes { get; set; } = new App2.HiddenAttributes2();
+
+        public App2.GoalkeeperAttributes GoalKeeperAttributes { get; set; } = new App2.GoalkeeperAttributes();
     }
 }

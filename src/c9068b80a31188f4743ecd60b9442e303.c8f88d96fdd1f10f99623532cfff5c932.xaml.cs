@@ -78,16 +78,16 @@ namespace App2
         /// </summary>
         private void chkShowGKAttributes_Checked(object sender, RoutedEventArgs e)
         {
-            GkAttributesGroup.Visibility = Visibility.Visible;
-            GkDetailsGroup.Visibility = Visibility.Visible;
+            GkAttributesGroup.Visibility = System.Windows.Visibility.Visible;
+            GkDetailsGroup.Visibility = System.Windows.Visibility.Visible;
         }
 
         private void chkShowGKAttributes_Unchecked(object sender, RoutedEventArgs e)
         {
             // Hidden, unlike Collapsed, keeps the space the groups take in the StackPanel, so the
             // groups and buttons below them do not move when the boxes disappear.
-            GkAttributesGroup.Visibility = Visibility.Hidden;
-            GkDetailsGroup.Visibility = Visibility.Hidden;
+            GkAttributesGroup.Visibility = System.Windows.Visibility.Hidden;
+            GkDetailsGroup.Visibility = System.Windows.Visibility.Hidden;
         }
         #endregion
 

@@ -15,7 +15,7 @@ namespace FMRTE_Framework.Scouting
     /// <summary>
     /// One general position and the pitch positions it covers.
     /// </summary>
-    internal sealed class GeneralPosition
+    internal sealed partial class GeneralPosition
     {
         public GeneralPosition(EnumPlayerGeneralPositions positionType, params EnumPlayerPositions[] pitchPositions)
         {
