@@ -131,7 +131,7 @@ namespace App2 {
     internal sealed class ServiceHolder26 {
         protected internal static readonly ServiceHolder26 Instance;
     }
-    internal sealed class ServiceHolder27 {
+    internal sealed partial class ServiceHolder27 {
         protected internal static readonly ServiceHolder27 Instance;
     }
     internal sealed partial class ServiceHolder28 {
@@ -174,7 +174,7 @@ namespace App2 {
     internal sealed class ServiceHolder40 {
         protected internal static readonly ServiceHolder40 Instance;
     }
-    internal sealed class ServiceHolder41 {
+    internal sealed partial class ServiceHolder41 {
         protected internal static readonly ServiceHolder41 Instance;
     }
     internal sealed class ServiceHolder42 {
@@ -232,7 +232,7 @@ namespace App2 {
     internal sealed class ServiceHolder57 {
         protected internal static readonly ServiceHolder57 Instance;
     }
-    internal sealed class ServiceHolder58 {
+    internal sealed partial class ServiceHolder58 {
         protected internal static readonly ServiceHolder58 Instance;
     }
     internal sealed class ServiceHolder59 {
@@ -241,7 +241,7 @@ namespace App2 {
     internal sealed class ServiceHolder60 {
         internal static readonly ServiceHolder60 Shared;
     }
-    internal sealed class ServiceHolder61 {
+    internal sealed partial class ServiceHolder61 {
         protected internal static readonly ServiceHolder61 Instance;
     }
     /// <summary>
@@ -263,7 +263,7 @@ namespace App2 {
     internal sealed class ServiceHolder66 {
         protected internal static readonly ServiceHolder66 Instance;
     }
-    internal sealed class ServiceHolder67 {
+    internal sealed partial class ServiceHolder67 {
         protected internal static readonly ServiceHolder67 Instance;
     }
     internal sealed class ServiceHolder68 {
@@ -296,7 +296,7 @@ namespace App2 {
     internal sealed class ServiceHolder75 {
         protected internal static readonly ServiceHolder75 Instance;
     }
-    internal sealed class ServiceHolder76 {
+    internal sealed partial class ServiceHolder76 {
         protected internal static readonly ServiceHolder76 Instance;
     }
     /// <summary>
@@ -327,7 +327,7 @@ namespace App2 {
     internal sealed class ServiceHolder82 {
         protected internal static readonly ServiceHolder82 Instance;
     }
-    internal sealed class ServiceHolder83 {
+    internal sealed partial class ServiceHolder83 {
         protected internal static readonly ServiceHolder83 Instance;
     }
     internal sealed class ServiceHolder84 {
@@ -466,7 +466,7 @@ namespace App2 {
     internal sealed class ServiceHolder123 {
         protected internal static readonly ServiceHolder123 Instance;
     }
-    internal sealed class ServiceHolder124 {
+    internal sealed partial class ServiceHolder124 {
         protected internal static readonly ServiceHolder124 Instance;
     }
     internal sealed class ServiceHolder125 {
@@ -502,7 +502,7 @@ namespace App2 {
     internal sealed class ServiceHolder135 {
         protected internal static readonly ServiceHolder135 Instance;
     }
-    internal sealed class ServiceHolder136 {
+    internal sealed partial class ServiceHolder136 {
         protected internal static readonly ServiceHolder136 Instance;
     }
     internal sealed partial class ServiceHolder137 {

@@ -183,6 +183,7 @@ namespace App2
     }
     internal sealed class KnollHolder2
     {
+        internal static GoalKeeperAttributes cefe06c18297b69e4778931c3a18900a9(Player player) => Invoke(player);
         internal static GoalKeeperAttributes Invoke(Player player) => player.GoalKeeperAttributes;
         internal static GoalKeeperAttributes Get(Player player) => player.GoalKeeperAttributes;
     }
@@ -192,6 +193,7 @@ namespace App2
     }
     internal sealed class GorgeHolder
     {
+        internal static sbyte cefe06c18297b69e4778931c3a18900a9(GoalKeeperAttributes group) => Invoke(group);
         internal static sbyte Invoke(GoalKeeperAttributes group) => group.AerialAbility;
     }
     internal sealed class InstanceHolder042
@@ -200,6 +202,7 @@ namespace App2
     }
     internal sealed class SharedInstanceHolder038C
     {
+        internal static sbyte cefe06c18297b69e4778931c3a18900a9(GoalKeeperAttributes group) => Invoke(group);
         internal static sbyte Invoke(GoalKeeperAttributes group) => group.CommandOfArea;
     }
     internal sealed class InstanceHolder139
@@ -208,6 +211,7 @@ namespace App2
     }
     internal sealed class Marker12
     {
+        internal static sbyte cefe06c18297b69e4778931c3a18900a9(GoalKeeperAttributes group) => Invoke(group);
         internal static sbyte Invoke(GoalKeeperAttributes group) => group.Communication;
     }
     internal sealed partial class ServiceHolder34
@@ -216,6 +220,7 @@ namespace App2
     }
     internal sealed class SocketCatalog
     {
+        internal static sbyte cefe06c18297b69e4778931c3a18900a9(GoalKeeperAttributes group) => Invoke(group);
         internal static sbyte Invoke(GoalKeeperAttributes group) => group.Eccentricity;
     }
     internal sealed class ProgressHolder111
@@ -224,6 +229,7 @@ namespace App2
     }
     internal sealed class SingletonHolderAd
     {
+        internal static sbyte cefe06c18297b69e4778931c3a18900a9(GoalKeeperAttributes group) => Invoke(group);
         internal static sbyte Invoke(GoalKeeperAttributes group) => group.Handling;
     }
     internal sealed class SharedInstanceHolder09
@@ -232,6 +238,7 @@ namespace App2
     }
     internal sealed class InstanceHolder17
     {
+        internal static sbyte cefe06c18297b69e4778931c3a18900a9(GoalKeeperAttributes group) => Invoke(group);
         internal static sbyte Invoke(GoalKeeperAttributes group) => group.Kicking;
     }
     internal sealed class SingletonSixtyFive
@@ -240,6 +247,7 @@ namespace App2
     }
     internal sealed class SingletonSixtySix
     {
+        internal static sbyte cefe06c18297b69e4778931c3a18900a9(GoalKeeperAttributes group) => Invoke(group);
         internal static sbyte Invoke(GoalKeeperAttributes group) => group.OneOnOnes;
     }
     internal sealed class StateHolderThirtySix
@@ -248,6 +256,7 @@ namespace App2
     }
     internal sealed class SingletonHolder17
     {
+        internal static sbyte cefe06c18297b69e4778931c3a18900a9(GoalKeeperAttributes group) => Invoke(group);
         internal static sbyte Invoke(GoalKeeperAttributes group) => group.Reflexes;
     }
     internal sealed class WidgetCatalog
@@ -256,6 +265,7 @@ namespace App2
     }
     internal sealed class TrunkTag
     {
+        internal static sbyte cefe06c18297b69e4778931c3a18900a9(GoalKeeperAttributes group) => Invoke(group);
         internal static sbyte Invoke(GoalKeeperAttributes group) => group.RushingOut;
     }
     internal sealed class HarborHolder3
@@ -280,6 +290,7 @@ namespace App2
     }
     internal sealed class PlayerSkillList
     {
+        internal static TechnicalAttributes cefe06c18297b69e4778931c3a18900a9(Player player) => Invoke(player);
         internal static TechnicalAttributes Invoke(Player player) => player.TechnicalAttributes;
         internal static TechnicalAttributes Get(Player player) => player.TechnicalAttributes;
     }
@@ -321,6 +332,7 @@ namespace App2
     }
     internal sealed class SharedInstanceHolder28
     {
+        internal static sbyte cefe06c18297b69e4778931c3a18900a9(TechnicalAttributes group) => Invoke(group);
         internal static sbyte Invoke(TechnicalAttributes group) => group.FirstTouch;
     }
     internal sealed class Sentinel105
@@ -329,6 +341,7 @@ namespace App2
     }
     internal sealed class TreeHolder
     {
+        internal static sbyte cefe06c18297b69e4778931c3a18900a9(TechnicalAttributes group) => Invoke(group);
         internal static sbyte Invoke(TechnicalAttributes group) => group.Freekicks;
     }
     internal sealed class StaticHolder12
@@ -337,6 +350,7 @@ namespace App2
     }
     internal sealed class StaticHolder31
     {
+        internal static sbyte cefe06c18297b69e4778931c3a18900a9(TechnicalAttributes group) => Invoke(group);
         internal static sbyte Invoke(TechnicalAttributes group) => group.Heading;
     }
     internal sealed class Accessor12
@@ -345,6 +359,7 @@ namespace App2
     }
     internal sealed class SingletonThirtySix
     {
+        internal static sbyte cefe06c18297b69e4778931c3a18900a9(TechnicalAttributes group) => Invoke(group);
         internal static sbyte Invoke(TechnicalAttributes group) => group.LongShots;
     }
     internal sealed class SharedHolder097
@@ -353,6 +368,7 @@ namespace App2
     }
     internal sealed class FilterHolder
     {
+        internal static sbyte cefe06c18297b69e4778931c3a18900a9(TechnicalAttributes group) => Invoke(group);
         internal static sbyte Invoke(TechnicalAttributes group) => group.LongThrows;
     }
     internal sealed class SharedInstanceHolder0393
@@ -361,6 +377,7 @@ namespace App2
     }
     internal sealed class EstuaryHolder2
     {
+        internal static sbyte cefe06c18297b69e4778931c3a18900a9(TechnicalAttributes group) => Invoke(group);
         internal static sbyte Invoke(TechnicalAttributes group) => group.Marking;
     }
     internal sealed class OutlineTag
@@ -369,6 +386,7 @@ namespace App2
     }
     internal sealed class StateHolderFiftySeven
     {
+        internal static sbyte cefe06c18297b69e4778931c3a18900a9(TechnicalAttributes group) => Invoke(group);
         internal static sbyte Invoke(TechnicalAttributes group) => group.Passing;
     }
     internal sealed class SharedInstanceHolder103
@@ -377,6 +395,7 @@ namespace App2
     }
     internal sealed class Marker75
     {
+        internal static sbyte cefe06c18297b69e4778931c3a18900a9(TechnicalAttributes group) => Invoke(group);
         internal static sbyte Invoke(TechnicalAttributes group) => group.PenaltyTaking;
     }
     internal sealed class InstanceHolder54
@@ -393,6 +412,7 @@ namespace App2
     }
     internal sealed class SharedInstanceHolder46
     {
+        internal static sbyte cefe06c18297b69e4778931c3a18900a9(TechnicalAttributes group) => Invoke(group);
         internal static sbyte Invoke(TechnicalAttributes group) => group.Technique;
     }
     internal sealed class SingletonHolder109
@@ -450,6 +470,7 @@ namespace App2
     }
     internal sealed class SingletonHolder292
     {
+        internal static MentalAttributes cefe06c18297b69e4778931c3a18900a9(Player player) => Invoke(player);
         internal static MentalAttributes Invoke(Player player) => player.MentalAttributes;
         internal static MentalAttributes Get(Player player) => player.MentalAttributes;
     }
@@ -459,6 +480,7 @@ namespace App2
     }
     internal sealed class SharedInstanceHolder0297
     {
+        internal static sbyte cefe06c18297b69e4778931c3a18900a9(MentalAttributes group) => Invoke(group);
         internal static sbyte Invoke(MentalAttributes group) => group.Aggression;
     }
     internal sealed class SingletonHolder57
@@ -467,6 +489,7 @@ namespace App2
     }
     internal sealed class SharedHolder092
     {
+        internal static sbyte cefe06c18297b69e4778931c3a18900a9(MentalAttributes group) => Invoke(group);
         internal static sbyte Invoke(MentalAttributes group) => group.Anticipation;
     }
     internal sealed class Accessor15

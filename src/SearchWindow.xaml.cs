@@ -104,7 +104,7 @@ namespace App2
                     stackPanel2 = (StackPanel)target;
                     break;
                 case 28:
-                    ActionCodes = (TextBlock)target;
+                    ActionCodes = (FormationPanel)target;
                     break;
                 case 29:
                     textBlock9 = (TextBlock)target;

@@ -59,7 +59,7 @@ namespace FMRTE_GUI
             }
         }
 
-        protected void ShowWindow()
+        public void ShowWindow()
         {
             Owner = _PreviousOwner;
             Show();

@@ -1,0 +1,791 @@
+/*
+ * Small members that the bulk action window's handlers call by name: the reader and the writer of
+ * each player and staff rating that a handler raises or lowers, and the group getters under the
+ * name the handlers use. A reader gives the rating from its group, the writer paired with it in
+ * the handler sets the same rating; each passes straight through to the group's member and keeps
+ * no state.
+ */
+using FMRTE_Framework.GameObjects;
+
+namespace App2
+{
+    internal static class AgateSlot
+    {
+        internal static void Invoke(CoachingAttributes group, sbyte value) => group.GoalkeepingHandling = value;
+    }
+
+    internal static class AnchorHolder
+    {
+        internal static sbyte Invoke(ChairmanAttributes group) => group.Patience;
+    }
+
+    internal static class c78a1b83999c14f6b4653309a9377457d
+    {
+        internal static sbyte cefe06c18297b69e4778931c3a18900a9(TechnicalAttributes group) => group.Tackling;
+    }
+
+    internal static class CellTag
+    {
+        internal static void Invoke(PersonalityAttributes group, sbyte value) => group.Ambition = value;
+    }
+
+    internal static class cfd509ed90f83e0c49d5f15e165a31b9d
+    {
+        internal static sbyte cefe06c18297b69e4778931c3a18900a9(GoalKeeperAttributes group) => group.TendencyToPunch;
+    }
+
+    internal static class ClipartHolder
+    {
+        internal static void cefe06c18297b69e4778931c3a18900a9(NonTacticalAttributes group, sbyte value) => group.SquadRotation = value;
+    }
+
+    internal static class CoachIndexConverterThree
+    {
+        internal static sbyte cefe06c18297b69e4778931c3a18900a9(CoachTacticalAttributes group) => group.Flexibility;
+    }
+
+    internal static class CoachIndexConverterTwo
+    {
+        internal static sbyte cefe06c18297b69e4778931c3a18900a9(CoachTacticalAttributes group) => group.Depth;
+    }
+
+    internal static class CoachingFourWriter
+    {
+        internal static void Invoke(CoachingAttributes group, sbyte value) => group.GoalkeepingDistribution = value;
+    }
+
+    internal static class CoachingSixWriter
+    {
+        internal static void Invoke(CoachingAttributes group, sbyte value) => group.GoalkeepingShotStopping = value;
+    }
+
+    internal static class CoachWriterEight
+    {
+        internal static void cefe06c18297b69e4778931c3a18900a9(CoachTacticalAttributes group, sbyte value) => group.Offside = value;
+    }
+
+    internal static class CoachWriterFive
+    {
+        internal static void cefe06c18297b69e4778931c3a18900a9(CoachTacticalAttributes group, sbyte value) => group.Flexibility = value;
+    }
+
+    internal static class CoachWriterSeven
+    {
+        internal static void cefe06c18297b69e4778931c3a18900a9(CoachTacticalAttributes group, sbyte value) => group.Marking = value;
+    }
+
+    internal static class CoachWriterTwelve
+    {
+        internal static void cefe06c18297b69e4778931c3a18900a9(CoachTacticalAttributes group, sbyte value) => group.UseOfPlaymaker = value;
+    }
+
+    internal static class ColorHolder
+    {
+        internal static void Invoke(CoachingAttributes group, sbyte value) => group.WorkingWithYoungsters = value;
+    }
+
+    internal static class ConstantHolder010
+    {
+        internal static sbyte cefe06c18297b69e4778931c3a18900a9(CoachTacticalAttributes group) => group.Attacking;
+    }
+
+    internal static class ConstantHolder032
+    {
+        internal static sbyte Invoke(StaffMentalAttributes group) => group.JudgingPlayerAbility;
+    }
+
+    internal static class ConstantHolder053
+    {
+        internal static void cefe06c18297b69e4778931c3a18900a9(CoachTacticalAttributes group, sbyte value) => group.SittingBack = value;
+    }
+
+    internal static class ConstantHolder092
+    {
+        internal static void Invoke(MentalAttributes group, sbyte value) => group.Flair = value;
+    }
+
+    internal static class ConstantHolder122
+    {
+        internal static sbyte Invoke(CoachingAttributes group) => group.GoalkeepingDistribution;
+    }
+
+    internal static class ConstantHolder136
+    {
+        internal static void Invoke(ChairmanAttributes group, sbyte value) => group.Business = value;
+    }
+
+    internal static class ContourCatalog
+    {
+        internal static void Invoke(RolesAttributes group, sbyte value) => group.BallControl = value;
+    }
+
+    internal static class ControlCatalog
+    {
+        internal static void Invoke(PersonalityAttributes group, sbyte value) => group.Loyalty = value;
+    }
+
+    internal static class CultureTag
+    {
+        internal static void Invoke(RolesAttributes group, sbyte value) => group.Aerobic = value;
+    }
+
+    internal static class DeltaHolder
+    {
+        internal static sbyte Invoke(RolesAttributes group) => group.Tactics;
+    }
+
+    internal static class DeltaSlot
+    {
+        internal static void Invoke(PhysicalAttributes group, sbyte value) => group.Strength = value;
+    }
+
+    internal static class EscarpmentHolder
+    {
+        internal static void Invoke(CoachingAttributes group, sbyte value) => group.Mental = value;
+    }
+
+    internal static class ExpanderArrowHolder
+    {
+        internal static void Invoke(PersonalityAttributes group, sbyte value) => group.Temperament = value;
+    }
+
+    internal static class FjordSlot
+    {
+        internal static void cefe06c18297b69e4778931c3a18900a9(TechnicalAttributes group, sbyte value) => group.Freekicks = value;
+    }
+
+    internal static class FooterHolder
+    {
+        internal static sbyte Invoke(RolesAttributes group) => group.Strength;
+    }
+
+    internal static class GridCatalog
+    {
+        internal static void cefe06c18297b69e4778931c3a18900a9(NonTacticalAttributes group, sbyte value) => group.MindGames = value;
+    }
+
+    internal static class HeathHolder
+    {
+        internal static sbyte Invoke(StaffMentalAttributes group) => group.LevelOfDiscipline;
+    }
+
+    internal static class ImageHolder
+    {
+        internal static void Invoke(PhysicalAttributes group, sbyte value) => group.Stamina = value;
+    }
+
+    internal static class InletHolder
+    {
+        internal static sbyte Invoke(StaffMentalAttributes group) => group.ManManagement;
+    }
+
+    internal static class InstanceHolder107
+    {
+        internal static void Invoke(PhysicalAttributes group, sbyte value) => group.LeftFoot = value;
+    }
+
+    internal static class InstanceHolder392
+    {
+        internal static sbyte Invoke(CoachingAttributes group) => group.Attacking;
+    }
+
+    internal static class InstanceHolder40
+    {
+        internal static sbyte Invoke(RolesAttributes group) => group.Aerobic;
+    }
+
+    internal static class InstanceHolder612
+    {
+        internal static sbyte Invoke(ChairmanAttributes group) => group.Interference;
+    }
+
+    internal static class InstanceHolder63
+    {
+        internal static void Invoke(MentalAttributes group, sbyte value) => group.Teamwork = value;
+    }
+
+    internal static class InstanceHolder71
+    {
+        internal static sbyte cefe06c18297b69e4778931c3a18900a9(CoachTacticalAttributes group) => group.FreeRoles;
+    }
+
+    internal static class LanternHolder2
+    {
+        internal static void cefe06c18297b69e4778931c3a18900a9(MentalAttributes group, sbyte value) => group.Aggression = value;
+    }
+
+    internal static class LintelHolder
+    {
+        internal static sbyte cefe06c18297b69e4778931c3a18900a9(CoachTacticalAttributes group) => group.UseOfPlaymaker;
+    }
+
+    internal static class Marker102
+    {
+        internal static sbyte Invoke(ChairmanAttributes group) => group.Resources;
+    }
+
+    internal static class Marker119
+    {
+        internal static void Invoke(HiddenAttributes group, sbyte value) => group.ImportantMatches = value;
+    }
+
+    internal static class Marker128
+    {
+        internal static void Invoke(PersonalityAttributes group, sbyte value) => group.Adaptability = value;
+    }
+
+    internal static class Marker45
+    {
+        internal static sbyte cefe06c18297b69e4778931c3a18900a9(CoachTacticalAttributes group) => group.Marking;
+    }
+
+    internal static class Marker84
+    {
+        internal static sbyte Invoke(RolesAttributes group) => group.Goalkeeping;
+    }
+
+    internal static class MentalValueReader02
+    {
+        internal static sbyte Invoke(MentalAttributes group) => group.Composure;
+    }
+
+    internal static class MentalValueWriter01
+    {
+        internal static void Invoke(MentalAttributes group, sbyte value) => group.Bravery = value;
+    }
+
+    internal static class MentalValueWriter04
+    {
+        internal static void Invoke(MentalAttributes group, sbyte value) => group.Vision = value;
+    }
+
+    internal static class NonTacticalSlotConverterTwo
+    {
+        internal static sbyte cefe06c18297b69e4778931c3a18900a9(NonTacticalAttributes group) => group.MindGames;
+    }
+
+    internal static class PrinterCatalog
+    {
+        internal static void Invoke(MentalAttributes group, sbyte value) => group.Workrate = value;
+    }
+
+    internal static class ProfileHolder
+    {
+        internal static void cefe06c18297b69e4778931c3a18900a9(RolesAttributes group, sbyte value) => group.Attacking = value;
+    }
+
+    internal static class ProgressHolder12
+    {
+        internal static void Invoke(PhysicalAttributes group, sbyte value) => group.RightFoot = value;
+    }
+
+    internal static class ProgressHolder17
+    {
+        internal static sbyte cefe06c18297b69e4778931c3a18900a9(RolesAttributes group) => group.Attacking;
+    }
+
+    internal static class ProgressHolder23
+    {
+        internal static void Invoke(ChairmanAttributes group, sbyte value) => group.Patience = value;
+    }
+
+    internal static class ProgressHolder50
+    {
+        internal static void Invoke(CoachingAttributes group, sbyte value) => group.Tactical = value;
+    }
+
+    internal static class ProgressHolder75
+    {
+        internal static sbyte cefe06c18297b69e4778931c3a18900a9(NonTacticalAttributes group) => group.HardnessOfTraining;
+    }
+
+    internal static class QuartzAnchor
+    {
+        internal static sbyte Invoke(CoachingAttributes group) => group.Tactical;
+    }
+
+    internal static class RavineHolder
+    {
+        internal static void Invoke(RolesAttributes group, sbyte value) => group.Goalkeeping = value;
+    }
+
+    internal static class ReaderHolder01
+    {
+        internal static sbyte Invoke(PhysicalAttributes group) => group.Balance;
+    }
+
+    internal static class ReaderHolder02
+    {
+        internal static sbyte Invoke(HiddenAttributes group) => group.InjuryProness;
+    }
+
+    internal static class Registry10
+    {
+        internal static void Invoke(PersonalityAttributes group, sbyte value) => group.Professional = value;
+    }
+
+    internal static class Registry103
+    {
+        internal static void Invoke(PhysicalAttributes group, sbyte value) => group.Balance = value;
+    }
+
+    internal static class Registry140
+    {
+        internal static void Invoke(HiddenAttributes group, sbyte value) => group.Versatility = value;
+    }
+
+    internal static class Registry19
+    {
+        internal static void Invoke(RolesAttributes group, sbyte value) => group.Strength = value;
+    }
+
+    internal static class Registry50
+    {
+        internal static void cefe06c18297b69e4778931c3a18900a9(GoalKeeperAttributes group, sbyte value) => group.Handling = value;
+    }
+
+    internal static class Registry79
+    {
+        internal static sbyte cefe06c18297b69e4778931c3a18900a9(CoachTacticalAttributes group) => group.Directness;
+    }
+
+    internal static class Registry90
+    {
+        internal static void Invoke(StaffMentalAttributes group, sbyte value) => group.ManManagement = value;
+    }
+
+    internal static class RoleIndexConverter
+    {
+        internal static sbyte cefe06c18297b69e4778931c3a18900a9(RolesAttributes group) => group.Defending;
+    }
+
+    internal static class RulerCatalog
+    {
+        internal static void Invoke(MentalAttributes group, sbyte value) => group.Decisions = value;
+    }
+
+    internal static class SeasonTag
+    {
+        internal static sbyte cefe06c18297b69e4778931c3a18900a9(CoachTacticalAttributes group) => group.UseOfSubstitutes;
+    }
+
+    internal static class Sentinel004
+    {
+        internal static void Invoke(PhysicalAttributes group, sbyte value) => group.Agility = value;
+    }
+
+    internal static class Sentinel056
+    {
+        internal static void cefe06c18297b69e4778931c3a18900a9(CoachTacticalAttributes group, sbyte value) => group.Pressing = value;
+    }
+
+    internal static class Sentinel102
+    {
+        internal static void cefe06c18297b69e4778931c3a18900a9(CoachTacticalAttributes group, sbyte value) => group.UseOfSubstitutes = value;
+    }
+
+    internal static class Sentinel106
+    {
+        internal static void cefe06c18297b69e4778931c3a18900a9(CoachTacticalAttributes group, sbyte value) => group.Directness = value;
+    }
+
+    internal static class Sentinel114
+    {
+        internal static void cefe06c18297b69e4778931c3a18900a9(GoalKeeperAttributes group, sbyte value) => group.TendencyToPunch = value;
+    }
+
+    internal static class Sentinel138
+    {
+        internal static sbyte Invoke(CoachingAttributes group) => group.Fitness;
+    }
+
+    internal sealed partial class ServiceHolder124
+    {
+        internal static void cefe06c18297b69e4778931c3a18900a9(CoachTacticalAttributes group, sbyte value) => group.Attacking = value;
+    }
+
+    internal sealed partial class ServiceHolder136
+    {
+        internal static sbyte Invoke(ChairmanAttributes group) => group.Business;
+    }
+
+    internal sealed partial class ServiceHolder27
+    {
+        internal static sbyte Invoke(CoachingAttributes group) => group.GoalkeepingHandling;
+    }
+
+    internal sealed partial class ServiceHolder41
+    {
+        internal static sbyte cefe06c18297b69e4778931c3a18900a9(CoachTacticalAttributes group) => group.SittingBack;
+    }
+
+    internal sealed partial class ServiceHolder53
+    {
+        internal static sbyte cefe06c18297b69e4778931c3a18900a9(GoalKeeperAttributes group) => group.Throwing;
+    }
+
+    internal sealed partial class ServiceHolder58
+    {
+        internal static void Invoke(PhysicalAttributes group, sbyte value) => group.Pace = value;
+    }
+
+    internal sealed partial class ServiceHolder61
+    {
+        internal static void cefe06c18297b69e4778931c3a18900a9(CoachTacticalAttributes group, sbyte value) => group.Flamboyance = value;
+    }
+
+    internal sealed partial class ServiceHolder67
+    {
+        internal static void Invoke(PhysicalAttributes group, sbyte value) => group.Acceleration = value;
+    }
+
+    internal sealed partial class ServiceHolder76
+    {
+        internal static void cefe06c18297b69e4778931c3a18900a9(GoalKeeperAttributes group, sbyte value) => group.RushingOut = value;
+    }
+
+    internal sealed partial class ServiceHolder83
+    {
+        internal static sbyte cefe06c18297b69e4778931c3a18900a9(CoachTacticalAttributes group) => group.Width;
+    }
+
+    internal static class SharedHolder002
+    {
+        internal static sbyte Invoke(RolesAttributes group) => group.BallControl;
+    }
+
+    internal static class SharedHolder018
+    {
+        internal static void cefe06c18297b69e4778931c3a18900a9(RolesAttributes group, sbyte value) => group.Defending = value;
+    }
+
+    internal static class SharedHolder032
+    {
+        internal static void Invoke(StaffMentalAttributes group, sbyte value) => group.LevelOfDiscipline = value;
+    }
+
+    internal static class SharedHolder054
+    {
+        internal static void cefe06c18297b69e4778931c3a18900a9(TechnicalAttributes group, sbyte value) => group.Technique = value;
+    }
+
+    internal static class SharedHolder068
+    {
+        internal static void Invoke(PersonalityAttributes group, sbyte value) => group.Controversy = value;
+    }
+
+    internal static class SharedHolder070
+    {
+        internal static void cefe06c18297b69e4778931c3a18900a9(MentalAttributes group, sbyte value) => group.Anticipation = value;
+    }
+
+    internal static class SharedHolder088
+    {
+        internal static void cefe06c18297b69e4778931c3a18900a9(GoalKeeperAttributes group, sbyte value) => group.Throwing = value;
+    }
+
+    internal static class SharedHolder11
+    {
+        internal static void cefe06c18297b69e4778931c3a18900a9(StaffMentalAttributes group, sbyte value) => group.Adaptability = value;
+    }
+
+    internal static class SharedHolder17
+    {
+        internal static sbyte Invoke(StaffMentalAttributes group) => group.Motivating;
+    }
+
+    internal static class SharedHolder36
+    {
+        internal static void Invoke(ChairmanAttributes group, sbyte value) => group.Interference = value;
+    }
+
+    internal static class SharedHolder37
+    {
+        internal static sbyte cefe06c18297b69e4778931c3a18900a9(StaffMentalAttributes group) => group.Determination;
+    }
+
+    internal static class SharedHolder39
+    {
+        internal static void Invoke(CoachingAttributes group, sbyte value) => group.Defending = value;
+    }
+
+    internal static class SharedHolder46
+    {
+        internal static void cefe06c18297b69e4778931c3a18900a9(TechnicalAttributes group, sbyte value) => group.LongShots = value;
+    }
+
+    internal static class SharedHolder72
+    {
+        internal static void cefe06c18297b69e4778931c3a18900a9(GoalKeeperAttributes group, sbyte value) => group.Eccentricity = value;
+    }
+
+    internal static class SharedInstanceHolder0248
+    {
+        internal static void cefe06c18297b69e4778931c3a18900a9(TechnicalAttributes group, sbyte value) => group.Tackling = value;
+    }
+
+    internal static class SharedInstanceHolder0307
+    {
+        internal static void cefe06c18297b69e4778931c3a18900a9(GoalKeeperAttributes group, sbyte value) => group.AerialAbility = value;
+    }
+
+    internal static class SharedInstanceHolder08
+    {
+        internal static void cefe06c18297b69e4778931c3a18900a9(TechnicalAttributes group, sbyte value) => group.FirstTouch = value;
+    }
+
+    internal static class SharedInstanceHolder124
+    {
+        internal static void Invoke(ChairmanAttributes group, sbyte value) => group.Resources = value;
+    }
+
+    internal static class SharedInstanceHolder13
+    {
+        internal static void Invoke(HiddenAttributes group, sbyte value) => group.Dirtiness = value;
+    }
+
+    internal static class SharedInstanceHolder140
+    {
+        internal static sbyte Invoke(CoachingAttributes group) => group.GoalkeepingShotStopping;
+    }
+
+    internal static class SharedInstanceHolder85
+    {
+        internal static void Invoke(MentalAttributes group, sbyte value) => group.Positioning = value;
+    }
+
+    internal static class SharedInstanceHolder89
+    {
+        internal static sbyte cefe06c18297b69e4778931c3a18900a9(CoachTacticalAttributes group) => group.Offside;
+    }
+
+    internal static class SingletonFiftyEight
+    {
+        internal static void cefe06c18297b69e4778931c3a18900a9(GoalKeeperAttributes group, sbyte value) => group.Kicking = value;
+    }
+
+    internal static class SingletonFiftyThree
+    {
+        internal static sbyte cefe06c18297b69e4778931c3a18900a9(CoachTacticalAttributes group) => group.Flamboyance;
+    }
+
+    internal static class SingletonFiftyTwo
+    {
+        internal static void Invoke(MentalAttributes group, sbyte value) => group.Composure = value;
+    }
+
+    internal static class SingletonFortySix
+    {
+        internal static void Invoke(StaffMentalAttributes group, sbyte value) => group.JudgingPlayerAbility = value;
+    }
+
+    internal static class SingletonHolder032
+    {
+        internal static sbyte cefe06c18297b69e4778931c3a18900a9(CoachTacticalAttributes group) => group.Tempo;
+    }
+
+    internal static class SingletonHolder052
+    {
+        internal static void cefe06c18297b69e4778931c3a18900a9(CoachTacticalAttributes group, sbyte value) => group.Width = value;
+    }
+
+    internal static class SingletonHolder116
+    {
+        internal static void cefe06c18297b69e4778931c3a18900a9(TechnicalAttributes group, sbyte value) => group.PenaltyTaking = value;
+    }
+
+    internal static class SingletonHolder12
+    {
+        internal static sbyte Invoke(CoachingAttributes group) => group.Mental;
+    }
+
+    internal static class SingletonHolder141
+    {
+        internal static void cefe06c18297b69e4778931c3a18900a9(TechnicalAttributes group, sbyte value) => group.Heading = value;
+    }
+
+    internal static class SingletonHolder153
+    {
+        internal static void cefe06c18297b69e4778931c3a18900a9(CoachTacticalAttributes group, sbyte value) => group.Tempo = value;
+    }
+
+    internal static class SingletonHolder223
+    {
+        internal static void cefe06c18297b69e4778931c3a18900a9(NonTacticalAttributes group, sbyte value) => group.BuyingPlayers = value;
+    }
+
+    internal static class SingletonHolder312
+    {
+        internal static sbyte Invoke(CoachingAttributes group) => group.WorkingWithYoungsters;
+    }
+
+    internal static class SingletonHolder372
+    {
+        internal static void cefe06c18297b69e4778931c3a18900a9(CoachTacticalAttributes group, sbyte value) => group.FreeRoles = value;
+    }
+
+    internal static class SingletonHolder38
+    {
+        internal static void cefe06c18297b69e4778931c3a18900a9(GoalKeeperAttributes group, sbyte value) => group.OneOnOnes = value;
+    }
+
+    internal static class SingletonHolder49
+    {
+        internal static void Invoke(HiddenAttributes group, sbyte value) => group.Consistency = value;
+    }
+
+    internal static class SingletonHolder503
+    {
+        internal static void cefe06c18297b69e4778931c3a18900a9(GoalKeeperAttributes group, sbyte value) => group.Reflexes = value;
+    }
+
+    internal static class SingletonHolder59
+    {
+        internal static void Invoke(CoachingAttributes group, sbyte value) => group.Fitness = value;
+    }
+
+    internal static class SingletonHolder723
+    {
+        internal static sbyte cefe06c18297b69e4778931c3a18900a9(NonTacticalAttributes group) => group.SquadRotation;
+    }
+
+    internal static class SingletonHolder78
+    {
+        internal static void Invoke(PersonalityAttributes group, sbyte value) => group.Pressure = value;
+    }
+
+    internal static class SingletonHolder90
+    {
+        internal static void Invoke(MentalAttributes group, sbyte value) => group.Concentration = value;
+    }
+
+    internal static class SingletonHolderA
+    {
+        internal static void Invoke(MentalAttributes group, sbyte value) => group.Leadership = value;
+    }
+
+    internal static class SingletonHolderAc
+    {
+        internal static void Invoke(MentalAttributes group, sbyte value) => group.OffTheBall = value;
+    }
+
+    internal static class SingletonHolderAm
+    {
+        internal static void Invoke(PhysicalAttributes group, sbyte value) => group.Jumping = value;
+    }
+
+    internal static class SingletonHolderAs
+    {
+        internal static void Invoke(PersonalityAttributes group, sbyte value) => group.Sportsmanship = value;
+    }
+
+    internal static class SingletonHolderO
+    {
+        internal static void cefe06c18297b69e4778931c3a18900a9(TechnicalAttributes group, sbyte value) => group.Passing = value;
+    }
+
+    internal static class SingletonSeventyNine
+    {
+        internal static void cefe06c18297b69e4778931c3a18900a9(NonTacticalAttributes group, sbyte value) => group.HardnessOfTraining = value;
+    }
+
+    internal static class SingletonSeventySix
+    {
+        internal static sbyte cefe06c18297b69e4778931c3a18900a9(NonTacticalAttributes group) => group.BuyingPlayers;
+    }
+
+    internal static class SingletonTwentyEight
+    {
+        internal static void cefe06c18297b69e4778931c3a18900a9(TechnicalAttributes group, sbyte value) => group.Marking = value;
+    }
+
+    internal static class StaffAccessPath41
+    {
+        internal static sbyte Invoke(CoachingAttributes group) => group.Defending;
+    }
+
+    internal static class StateHolderEight
+    {
+        internal static void Invoke(PhysicalAttributes group, sbyte value) => group.NaturalFitness = value;
+    }
+
+    internal static class StateHolderEightyOne
+    {
+        internal static sbyte Invoke(StaffMentalAttributes group) => group.JudgingPlayerPotential;
+    }
+
+    internal static class StateHolderHundredThirteen
+    {
+        internal static void cefe06c18297b69e4778931c3a18900a9(GoalKeeperAttributes group, sbyte value) => group.CommandOfArea = value;
+    }
+
+    internal static class StateHolderSeventyEight
+    {
+        internal static void cefe06c18297b69e4778931c3a18900a9(CoachTacticalAttributes group, sbyte value) => group.Depth = value;
+    }
+
+    internal static class StateHolderSix
+    {
+        internal static void cefe06c18297b69e4778931c3a18900a9(TechnicalAttributes group, sbyte value) => group.LongThrows = value;
+    }
+
+    internal static class StateHolderThirtyFour
+    {
+        internal static void cefe06c18297b69e4778931c3a18900a9(StaffMentalAttributes group, sbyte value) => group.Determination = value;
+    }
+
+    internal static class StateHolderTwo
+    {
+        internal static void Invoke(StaffMentalAttributes group, sbyte value) => group.JudgingPlayerPotential = value;
+    }
+
+    internal static class StaticHolder04
+    {
+        internal static void Invoke(RolesAttributes group, sbyte value) => group.Tactics = value;
+    }
+
+    internal static class StaticHolder112
+    {
+        internal static void Invoke(CoachingAttributes group, sbyte value) => group.Technical = value;
+    }
+
+    internal static class StaticHolder114
+    {
+        internal static void Invoke(StaffMentalAttributes group, sbyte value) => group.Motivating = value;
+    }
+
+    internal static class StaticHolder61
+    {
+        internal static void cefe06c18297b69e4778931c3a18900a9(GoalKeeperAttributes group, sbyte value) => group.Communication = value;
+    }
+
+    internal static class TimerRegistry
+    {
+        internal static sbyte cefe06c18297b69e4778931c3a18900a9(StaffMentalAttributes group) => group.Adaptability;
+    }
+
+    internal static class TimeTag
+    {
+        internal static sbyte cefe06c18297b69e4778931c3a18900a9(CoachTacticalAttributes group) => group.Pressing;
+    }
+
+    internal static class ValveCatalog
+    {
+        internal static void Invoke(MentalAttributes group, sbyte value) => group.Determination = value;
+    }
+
+    internal static class VesperHolder
+    {
+        internal static void Invoke(HiddenAttributes group, sbyte value) => group.InjuryProness = value;
+    }
+
+    internal static class VistaHolder2
+    {
+        internal static void Invoke(CoachingAttributes group, sbyte value) => group.Attacking = value;
+    }
+
+    internal static class XenonCache
+    {
+        internal static sbyte Invoke(CoachingAttributes group) => group.Technical;
+    }
+}
