@@ -281,7 +281,7 @@ namespace App2 {
 			{
 				// Collapsing the whole control hides it until UpdateVisibilityStates finds a tab
 				// that holds results.
-				mainTabs.Visibility = Visibility.Collapsed;
+				mainTabs.Visibility = System.Windows.Visibility.Collapsed;
 				m_players = null;
 				m_staff = null;
 				m_clubs = null;
@@ -310,60 +310,60 @@ namespace App2 {
 			// A tab is shown only when its list has at least one record, so a search that returns
 			// zero clubs hides the Clubs tab instead of showing a count of zero.
 			if (m_players == null || m_players.Count == 0)
-				playersTab.Visibility = Visibility.Collapsed;
-			else playersTab.Visibility = Visibility.Visible;
+				playersTab.Visibility = System.Windows.Visibility.Collapsed;
+			else playersTab.Visibility = System.Windows.Visibility.Visible;
 
 			if (m_clubs == null || m_clubs.Count == 0)
-				clubsTab.Visibility = Visibility.Collapsed;
-			else clubsTab.Visibility = Visibility.Visible;
+				clubsTab.Visibility = System.Windows.Visibility.Collapsed;
+			else clubsTab.Visibility = System.Windows.Visibility.Visible;
 
 			if (m_staff == null || m_staff.Count == 0)
-				staffTab.Visibility = Visibility.Collapsed;
-			else staffTab.Visibility = Visibility.Visible;
+				staffTab.Visibility = System.Windows.Visibility.Collapsed;
+			else staffTab.Visibility = System.Windows.Visibility.Visible;
 
 			if (m_cities == null || m_cities.Count == 0)
-				citiesTab.Visibility = Visibility.Collapsed;
-			else citiesTab.Visibility = Visibility.Visible;
+				citiesTab.Visibility = System.Windows.Visibility.Collapsed;
+			else citiesTab.Visibility = System.Windows.Visibility.Visible;
 
 			if (m_nations == null || m_nations.Count == 0)
-				nationsTab.Visibility = Visibility.Collapsed;
-			else nationsTab.Visibility = Visibility.Visible;
+				nationsTab.Visibility = System.Windows.Visibility.Collapsed;
+			else nationsTab.Visibility = System.Windows.Visibility.Visible;
 
 			if (m_leagues == null || m_leagues.Count == 0)
-				leaguesTab.Visibility = Visibility.Collapsed;
-			else leaguesTab.Visibility = Visibility.Visible;
+				leaguesTab.Visibility = System.Windows.Visibility.Collapsed;
+			else leaguesTab.Visibility = System.Windows.Visibility.Visible;
 
 			if (m_injuries == null || m_injuries.Count == 0)
-				injuriesTab.Visibility = Visibility.Collapsed;
-			else injuriesTab.Visibility = Visibility.Visible;
+				injuriesTab.Visibility = System.Windows.Visibility.Collapsed;
+			else injuriesTab.Visibility = System.Windows.Visibility.Visible;
 
 			if (m_weather == null || m_weather.Count == 0)
-				weathersTab.Visibility = Visibility.Collapsed;
-			else weathersTab.Visibility = Visibility.Visible;
+				weathersTab.Visibility = System.Windows.Visibility.Collapsed;
+			else weathersTab.Visibility = System.Windows.Visibility.Visible;
 
 			if (m_official == null || m_official.Count == 0)
-				officialsTab.Visibility = Visibility.Collapsed;
-			else officialsTab.Visibility = Visibility.Visible;
+				officialsTab.Visibility = System.Windows.Visibility.Collapsed;
+			else officialsTab.Visibility = System.Windows.Visibility.Visible;
 
 			if (m_stadiums == null || m_stadiums.Count == 0)
-				stadiumsTab.Visibility = Visibility.Collapsed;
-			else stadiumsTab.Visibility = Visibility.Visible;
+				stadiumsTab.Visibility = System.Windows.Visibility.Collapsed;
+			else stadiumsTab.Visibility = System.Windows.Visibility.Visible;
 
 			if (m_agents == null || m_agents.Count == 0)
-				agentsTab.Visibility = Visibility.Collapsed;
-			else agentsTab.Visibility = Visibility.Visible;
+				agentsTab.Visibility = System.Windows.Visibility.Collapsed;
+			else agentsTab.Visibility = System.Windows.Visibility.Visible;
 
 			if (m_awards == null || m_awards.Count == 0)
-				awardsTab.Visibility = Visibility.Collapsed;
-			else awardsTab.Visibility = Visibility.Visible;
+				awardsTab.Visibility = System.Windows.Visibility.Collapsed;
+			else awardsTab.Visibility = System.Windows.Visibility.Visible;
 
 			if (m_mediaSources == null || m_mediaSources.Count == 0)
-				mediaTab.Visibility = Visibility.Collapsed;
-			else mediaTab.Visibility = Visibility.Visible;
+				mediaTab.Visibility = System.Windows.Visibility.Collapsed;
+			else mediaTab.Visibility = System.Windows.Visibility.Visible;
 
 			// The control is collapsed first and made visible only when the loop finds a visible
 			// tab, so when every list is empty the whole tab control stays hidden.
-			mainTabs.Visibility = Visibility.Collapsed;
+			mainTabs.Visibility = System.Windows.Visibility.Collapsed;
 
 			// Tabs are checked in XAML order, so Players is chosen over Clubs when both have
 			// results. The first visible tab is selected on every refresh, which moves the user

@@ -46,7 +46,7 @@ namespace FMRTE_Framework.ActionsCenter
 	{
 	}
 
-	internal static class ActionManager
+	internal static partial class ActionManager
 	{
 		private static Dictionary<string, ActionManagerExporter> presets = new Dictionary<string, ActionManagerExporter>();
 

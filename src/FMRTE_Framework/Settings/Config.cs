@@ -57,6 +57,18 @@ namespace FMRTE_Framework.Settings
 		/// </summary>
 		public string Language { get; set; }
 
+		public System.Collections.Generic.List<string> Shortlists { get; set; } = new System.Collections.Generic.List<string>();
+
+		public System.Collections.Generic.List<string> LastParsedPages { get; set; } = new System.Collections.Generic.List<string>();
+
+		public System.Collections.Generic.List<string> ClubColumnOrder { get; set; } = new System.Collections.Generic.List<string>();
+
+		public System.Collections.Generic.List<string> PlayerColumnOrder { get; set; } = new System.Collections.Generic.List<string>();
+
+		public System.Collections.Generic.List<string> StaffColumnOrder { get; set; } = new System.Collections.Generic.List<string>();
+
+		public System.Collections.Generic.List<string> NationColumnOrder { get; set; } = new System.Collections.Generic.List<string>();
+
 		/// <summary>
 		/// The main window's place and size when it was last closed (the restored bounds when it
 		/// was maximized), whether it was maximized, and its sound volume.
