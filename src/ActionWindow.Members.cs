@@ -1,12 +1,12 @@
 /*
  * The bulk action window's own members, which its parts (the handler classes, the staff bulk pass
  * and the hand-written Connect) use but none holds: the named elements that Connect sets, the
- * loading of its markup, the fields of the two handler classes, and the one raise/lower
+ * building of those elements (its markup is missing; each element is made in Connect's id order
+ * and handed to Connect), the fields of the handler class for players, and the one raise/lower
  * calculation that the parts call under six names. The calculation moves the current value up
  * (Raise) or down (Lower) by the amount, stops at the limit when one is given and otherwise at
  * the bounds of the value's type. The Apply button runs the staff bulk pass over the loaded
- * game's staff; Cancel hides the window; the two PPM buttons tick or clear the boxes of the PPM
- * grid.
+ * game's staff; Cancel hides the window; the two PPM buttons tick or clear the PPM boxes.
  */
 using System;
 using System.Collections.Generic;
@@ -290,6 +290,11 @@ namespace App2
             InitializeComponent();
         }
 
+        /// <summary>
+        /// Builds the window's elements in the order of Connect's ids and hands each to Connect,
+        /// which keeps it in its field and attaches its handlers: the frame, the Save button and
+        /// the tabs, then every other element in one panel on the first tab.
+        /// </summary>
         public void InitializeComponent()
         {
             if (isInitialized)
@@ -297,7 +302,276 @@ namespace App2
                 return;
             }
             isInitialized = true;
-            Application.LoadComponent(this, new Uri("/FMRTE;component/actionwindow.xaml", UriKind.Relative));
+            PopupWindowControl frame = Connected(new PopupWindowControl(), 0);
+            DockPanel layout = new DockPanel();
+            Button saveButton = Connected(new Button(), 1);
+            DockPanel.SetDock(saveButton, Dock.Top);
+            layout.Children.Add(saveButton);
+            TabControl tabs = Connected(new TabControl(), 2);
+            TabItem firstTab = Connected(new TabItem(), 3);
+            StackPanel content = new StackPanel();
+            content.Children.Add(Connected(new TabControl(), 4));
+            content.Children.Add(Connected(new Image(), 5));
+            content.Children.Add(Connected(new Label(), 6));
+            content.Children.Add(Connected(new Label(), 7));
+            content.Children.Add(Connected(new Label(), 8));
+            content.Children.Add(Connected(new Label(), 9));
+            content.Children.Add(Connected(new Label(), 10));
+            content.Children.Add(Connected(new TextBlock(), 11));
+            content.Children.Add(Connected(new Border(), 12));
+            content.Children.Add(Connected(new StackPanel(), 13));
+            content.Children.Add(Connected(new TextBlock(), 14));
+            content.Children.Add(Connected(new TextBlock(), 15));
+            content.Children.Add(Connected(new Label(), 16));
+            content.Children.Add(Connected(new Label(), 17));
+            content.Children.Add(Connected(new Label(), 18));
+            content.Children.Add(Connected(new TextBlock(), 19));
+            content.Children.Add(Connected(new TextBlock(), 20));
+            content.Children.Add(Connected(new TextBlock(), 21));
+            content.Children.Add(Connected(new Label(), 22));
+            content.Children.Add(Connected(new Label(), 23));
+            content.Children.Add(Connected(new Label(), 24));
+            content.Children.Add(Connected(new TextBlock(), 25));
+            content.Children.Add(Connected(new TextBlock(), 26));
+            content.Children.Add(Connected(new StackPanel(), 27));
+            content.Children.Add(Connected(new FormationPanel(), 28));
+            content.Children.Add(Connected(new TextBlock(), 29));
+            content.Children.Add(Connected(new Label(), 30));
+            content.Children.Add(Connected(new Label(), 31));
+            content.Children.Add(Connected(new Label(), 32));
+            content.Children.Add(Connected(new Label(), 33));
+            content.Children.Add(Connected(new Label(), 34));
+            content.Children.Add(Connected(new ItemsControl(), 35));
+            content.Children.Add(Connected(new ItemsControl(), 36));
+            content.Children.Add(Connected(new ItemsControl(), 37));
+            content.Children.Add(Connected(new DockPanel(), 38));
+            content.Children.Add(Connected(new Label(), 39));
+            content.Children.Add(Connected(new TextBox(), 40));
+            content.Children.Add(Connected(new DockPanel(), 41));
+            content.Children.Add(Connected(new Label(), 42));
+            content.Children.Add(Connected(new TextBox(), 43));
+            content.Children.Add(Connected(new TextBlock(), 44));
+            content.Children.Add(Connected(new CheckBox(), 45));
+            content.Children.Add(Connected(new CheckBox(), 46));
+            content.Children.Add(Connected(new CheckBox(), 47));
+            content.Children.Add(Connected(new CheckBox(), 48));
+            content.Children.Add(Connected(new CheckBox(), 49));
+            content.Children.Add(Connected(new CheckBox(), 50));
+            content.Children.Add(Connected(new CheckBox(), 51));
+            content.Children.Add(Connected(new CheckBox(), 52));
+            content.Children.Add(Connected(new CheckBox(), 53));
+            content.Children.Add(Connected(new CheckBox(), 54));
+            content.Children.Add(Connected(new CheckBox(), 55));
+            content.Children.Add(Connected(new CheckBox(), 56));
+            content.Children.Add(Connected(new CheckBox(), 57));
+            content.Children.Add(Connected(new CheckBox(), 58));
+            content.Children.Add(Connected(new CheckBox(), 59));
+            content.Children.Add(Connected(new CheckBox(), 60));
+            content.Children.Add(Connected(new CheckBox(), 61));
+            content.Children.Add(Connected(new CheckBox(), 62));
+            content.Children.Add(Connected(new CheckBox(), 63));
+            content.Children.Add(Connected(new CheckBox(), 64));
+            content.Children.Add(Connected(new CheckBox(), 65));
+            content.Children.Add(Connected(new CheckBox(), 66));
+            content.Children.Add(Connected(new CheckBox(), 67));
+            content.Children.Add(Connected(new CheckBox(), 68));
+            content.Children.Add(Connected(new CheckBox(), 69));
+            content.Children.Add(Connected(new TextBlock(), 70));
+            content.Children.Add(Connected(new CheckBox(), 71));
+            content.Children.Add(Connected(new CheckBox(), 72));
+            content.Children.Add(Connected(new CheckBox(), 73));
+            content.Children.Add(Connected(new CheckBox(), 74));
+            content.Children.Add(Connected(new CheckBox(), 75));
+            content.Children.Add(Connected(new CheckBox(), 76));
+            content.Children.Add(Connected(new CheckBox(), 77));
+            content.Children.Add(Connected(new CheckBox(), 78));
+            content.Children.Add(Connected(new CheckBox(), 79));
+            content.Children.Add(Connected(new CheckBox(), 80));
+            content.Children.Add(Connected(new CheckBox(), 81));
+            content.Children.Add(Connected(new CheckBox(), 82));
+            content.Children.Add(Connected(new CheckBox(), 83));
+            content.Children.Add(Connected(new CheckBox(), 84));
+            content.Children.Add(Connected(new CheckBox(), 85));
+            content.Children.Add(Connected(new CheckBox(), 86));
+            content.Children.Add(Connected(new CheckBox(), 87));
+            content.Children.Add(Connected(new CheckBox(), 88));
+            content.Children.Add(Connected(new CheckBox(), 89));
+            content.Children.Add(Connected(new CheckBox(), 90));
+            content.Children.Add(Connected(new CheckBox(), 91));
+            content.Children.Add(Connected(new CheckBox(), 92));
+            content.Children.Add(Connected(new TextBlock(), 93));
+            content.Children.Add(Connected(new CheckBox(), 94));
+            content.Children.Add(Connected(new CheckBox(), 95));
+            content.Children.Add(Connected(new CheckBox(), 96));
+            content.Children.Add(Connected(new CheckBox(), 97));
+            content.Children.Add(Connected(new CheckBox(), 98));
+            content.Children.Add(Connected(new CheckBox(), 99));
+            content.Children.Add(Connected(new CheckBox(), 100));
+            content.Children.Add(Connected(new CheckBox(), 101));
+            content.Children.Add(Connected(new CheckBox(), 102));
+            content.Children.Add(Connected(new CheckBox(), 103));
+            content.Children.Add(Connected(new CheckBox(), 104));
+            content.Children.Add(Connected(new CheckBox(), 105));
+            content.Children.Add(Connected(new CheckBox(), 106));
+            content.Children.Add(Connected(new CheckBox(), 107));
+            content.Children.Add(Connected(new CheckBox(), 108));
+            content.Children.Add(Connected(new TextBlock(), 109));
+            content.Children.Add(Connected(new Grid(), 110));
+            content.Children.Add(Connected(new Button(), 111));
+            content.Children.Add(Connected(new Button(), 112));
+            content.Children.Add(Connected(new StackPanel(), 113));
+            content.Children.Add(Connected(new TabControl(), 114));
+            content.Children.Add(Connected(new TextBlock(), 115));
+            content.Children.Add(Connected(new Label(), 116));
+            content.Children.Add(Connected(new Label(), 117));
+            content.Children.Add(Connected(new Label(), 118));
+            content.Children.Add(Connected(new Label(), 119));
+            content.Children.Add(Connected(new Label(), 120));
+            content.Children.Add(Connected(new TextBlock(), 121));
+            content.Children.Add(Connected(new Border(), 122));
+            content.Children.Add(Connected(new StackPanel(), 123));
+            content.Children.Add(Connected(new TextBlock(), 124));
+            content.Children.Add(Connected(new TextBlock(), 125));
+            content.Children.Add(Connected(new Label(), 126));
+            content.Children.Add(Connected(new StackPanel(), 127));
+            content.Children.Add(Connected(new Label(), 128));
+            content.Children.Add(Connected(new Label(), 129));
+            content.Children.Add(Connected(new Label(), 130));
+            content.Children.Add(Connected(new TextBlock(), 131));
+            content.Children.Add(Connected(new TextBlock(), 132));
+            content.Children.Add(Connected(new TextBlock(), 133));
+            content.Children.Add(Connected(new Label(), 134));
+            content.Children.Add(Connected(new Label(), 135));
+            content.Children.Add(Connected(new Label(), 136));
+            content.Children.Add(Connected(new TextBlock(), 137));
+            content.Children.Add(Connected(new TextBlock(), 138));
+            content.Children.Add(Connected(new StackPanel(), 139));
+            content.Children.Add(Connected(new TextBlock(), 140));
+            content.Children.Add(Connected(new TextBlock(), 141));
+            content.Children.Add(Connected(new TextBlock(), 142));
+            content.Children.Add(Connected(new TextBlock(), 143));
+            content.Children.Add(Connected(new TextBlock(), 144));
+            content.Children.Add(Connected(new TextBlock(), 145));
+            content.Children.Add(Connected(new TextBlock(), 146));
+            content.Children.Add(Connected(new TextBlock(), 147));
+            content.Children.Add(Connected(new TextBlock(), 148));
+            content.Children.Add(Connected(new TextBlock(), 149));
+            content.Children.Add(Connected(new TextBlock(), 150));
+            content.Children.Add(Connected(new TextBlock(), 151));
+            content.Children.Add(Connected(new TextBlock(), 152));
+            content.Children.Add(Connected(new TextBlock(), 153));
+            content.Children.Add(Connected(new TextBlock(), 154));
+            content.Children.Add(Connected(new TextBlock(), 155));
+            content.Children.Add(Connected(new TextBlock(), 156));
+            content.Children.Add(Connected(new TextBlock(), 157));
+            content.Children.Add(Connected(new TextBlock(), 158));
+            content.Children.Add(Connected(new TextBlock(), 159));
+            content.Children.Add(Connected(new TextBlock(), 160));
+            content.Children.Add(Connected(new TextBlock(), 161));
+            content.Children.Add(Connected(new TextBlock(), 162));
+            content.Children.Add(Connected(new TextBlock(), 163));
+            content.Children.Add(Connected(new TextBlock(), 164));
+            content.Children.Add(Connected(new TextBlock(), 165));
+            content.Children.Add(Connected(new TextBlock(), 166));
+            content.Children.Add(Connected(new TextBlock(), 167));
+            content.Children.Add(Connected(new TextBlock(), 168));
+            content.Children.Add(Connected(new TextBlock(), 169));
+            content.Children.Add(Connected(new TextBlock(), 170));
+            content.Children.Add(Connected(new TextBlock(), 171));
+            content.Children.Add(Connected(new TextBlock(), 172));
+            content.Children.Add(Connected(new TextBlock(), 173));
+            content.Children.Add(Connected(new TextBlock(), 174));
+            content.Children.Add(Connected(new TextBlock(), 175));
+            content.Children.Add(Connected(new TextBlock(), 176));
+            content.Children.Add(Connected(new TextBlock(), 177));
+            content.Children.Add(Connected(new TextBlock(), 178));
+            content.Children.Add(Connected(new TextBlock(), 179));
+            content.Children.Add(Connected(new TextBlock(), 180));
+            content.Children.Add(Connected(new TextBlock(), 181));
+            content.Children.Add(Connected(new TextBlock(), 182));
+            content.Children.Add(Connected(new TextBlock(), 183));
+            content.Children.Add(Connected(new TextBlock(), 184));
+            content.Children.Add(Connected(new TextBlock(), 185));
+            content.Children.Add(Connected(new TextBlock(), 186));
+            content.Children.Add(Connected(new TextBlock(), 187));
+            content.Children.Add(Connected(new TextBlock(), 188));
+            content.Children.Add(Connected(new TextBlock(), 189));
+            content.Children.Add(Connected(new TextBlock(), 190));
+            content.Children.Add(Connected(new TextBlock(), 191));
+            content.Children.Add(Connected(new TextBlock(), 192));
+            content.Children.Add(Connected(new TextBlock(), 193));
+            content.Children.Add(Connected(new TextBlock(), 194));
+            content.Children.Add(Connected(new TextBlock(), 195));
+            content.Children.Add(Connected(new TextBlock(), 196));
+            content.Children.Add(Connected(new TextBlock(), 197));
+            content.Children.Add(Connected(new TextBlock(), 198));
+            content.Children.Add(Connected(new TextBlock(), 199));
+            content.Children.Add(Connected(new TextBlock(), 200));
+            content.Children.Add(Connected(new TextBlock(), 201));
+            content.Children.Add(Connected(new TextBlock(), 202));
+            content.Children.Add(Connected(new TextBlock(), 203));
+            content.Children.Add(Connected(new TextBlock(), 204));
+            content.Children.Add(Connected(new TextBlock(), 205));
+            content.Children.Add(Connected(new Grid(), 206));
+            content.Children.Add(Connected(new TextBlock(), 207));
+            content.Children.Add(Connected(new Label(), 208));
+            content.Children.Add(Connected(new Label(), 209));
+            content.Children.Add(Connected(new Label(), 210));
+            content.Children.Add(Connected(new Label(), 211));
+            content.Children.Add(Connected(new Label(), 212));
+            content.Children.Add(Connected(new Label(), 213));
+            content.Children.Add(Connected(new Label(), 214));
+            content.Children.Add(Connected(new Label(), 215));
+            content.Children.Add(Connected(new Label(), 216));
+            content.Children.Add(Connected(new ItemsControl(), 217));
+            content.Children.Add(Connected(new ItemsControl(), 218));
+            content.Children.Add(Connected(new TextBlock(), 219));
+            content.Children.Add(Connected(new TextBlock(), 220));
+            content.Children.Add(Connected(new TextBlock(), 221));
+            content.Children.Add(Connected(new TextBlock(), 222));
+            content.Children.Add(Connected(new TextBlock(), 223));
+            content.Children.Add(Connected(new TextBlock(), 224));
+            content.Children.Add(Connected(new TextBlock(), 225));
+            content.Children.Add(Connected(new Label(), 226));
+            content.Children.Add(Connected(new Label(), 227));
+            content.Children.Add(Connected(new Label(), 228));
+            content.Children.Add(Connected(new Label(), 229));
+            content.Children.Add(Connected(new TextBlock(), 230));
+            content.Children.Add(Connected(new TextBlock(), 231));
+            content.Children.Add(Connected(new TextBlock(), 232));
+            content.Children.Add(Connected(new TextBlock(), 233));
+            content.Children.Add(Connected(new Label(), 234));
+            content.Children.Add(Connected(new Label(), 235));
+            content.Children.Add(Connected(new Label(), 236));
+            content.Children.Add(Connected(new Label(), 237));
+            content.Children.Add(Connected(new Label(), 238));
+            content.Children.Add(Connected(new DockPanel(), 239));
+            content.Children.Add(Connected(new Label(), 240));
+            content.Children.Add(Connected(new TextBox(), 241));
+            content.Children.Add(Connected(new DockPanel(), 242));
+            content.Children.Add(Connected(new Label(), 243));
+            content.Children.Add(Connected(new TextBox(), 244));
+            content.Children.Add(Connected(new DockPanel(), 245));
+            content.Children.Add(Connected(new Label(), 246));
+            content.Children.Add(Connected(new TextBox(), 247));
+            content.Children.Add(Connected(new DockPanel(), 248));
+            content.Children.Add(Connected(new Label(), 249));
+            content.Children.Add(Connected(new TextBox(), 250));
+            content.Children.Add(Connected(new TextBlock(), 251));
+            content.Children.Add(Connected(new Button(), 252));
+            content.Children.Add(Connected(new Button(), 253));
+            content.Children.Add(Connected(new Button(), 254));
+            firstTab.Content = new ScrollViewer { Content = content };
+            tabs.Items.Add(firstTab);
+            layout.Children.Add(tabs);
+            frame.Content = layout;
+            Content = frame;
+        }
+
+        private T Connected<T>(T element, int id)
+        {
+            ((System.Windows.Markup.IComponentConnector)this).Connect(id + IntConstants.Get(114375), element);
+            return element;
         }
 
         private sealed partial class AttributeClickHandlers
@@ -357,14 +631,15 @@ namespace App2
             SetPpmBoxes(false);
         }
 
+        /// <summary>
+        /// The PPM boxes: the fifteen that Connect places after the twelfth heading, just before
+        /// the PPM grid and its two buttons.
+        /// </summary>
         private void SetPpmBoxes(bool isChecked)
         {
-            foreach (object child in LogicalTreeHelper.GetChildren(grid1))
+            foreach (CheckBox box in new[] { checkBox48, checkBox49, checkBox50, checkBox51, checkBox52, checkBox53, checkBox54, checkBox55, checkBox56, checkBox57, checkBox58, checkBox59, checkBox60, checkBox61, checkBox62 })
             {
-                if (child is CheckBox box)
-                {
-                    box.IsChecked = isChecked;
-                }
+                box.IsChecked = isChecked;
             }
         }
 
