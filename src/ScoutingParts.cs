@@ -4,11 +4,13 @@
  * city lists also get their context menus, the staff list builds its own when opened), a column
  * header click sorts the list by that column (ascending first, reversed on a second click of the
  * same header), and the copy entries put the selected names on the clipboard. The shortlist
- * control: its list is refreshed from the loaded shortlist, its progress events are raised to the
- * progress window, the Load button picks a shortlist file and loads it, and a saved file gets the
- * current time as its last change. The progress window (ExportWindow) starts the reporter's work
- * when shown, follows its progress and closes when it completes; a player export request writes
- * the chosen players to a folder, a text report for a CSV file name and an XML report otherwise.
+ * control: it builds its elements when made, its list is refreshed from the loaded shortlist
+ * (whose file becomes the last one read, which its menus act on), its progress events are raised
+ * to the progress window, the Load button picks a shortlist file and loads it, and a saved file
+ * gets the current time as its last change. The progress window (ExportWindow) starts the
+ * reporter's work when shown, follows its progress and closes when it completes; a player export
+ * request writes the chosen players to a folder, a text report for a CSV file name and an XML
+ * report otherwise.
  */
 using System;
 using System.Collections;
@@ -128,6 +130,11 @@ namespace App2
 
 	internal sealed partial class PlayerShortlistControl
 	{
+		public PlayerShortlistControl()
+		{
+			InitializeComponent();
+		}
+
 		private void RefreshList()
 		{
 			playersListView.ItemsSource = _shortlist;
@@ -138,6 +145,8 @@ namespace App2
 
 		private void worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
 		{
+			AppPaths.Configuration.LastParsedPages.Remove(_filename);
+			AppPaths.Configuration.LastParsedPages.Add(_filename);
 			RefreshList();
 			Complete?.Invoke(this, EventArgs.Empty);
 		}
@@ -157,10 +166,7 @@ namespace App2
 			OpenFileDialog dialog = new OpenFileDialog();
 			if (dialog.ShowDialog() == true)
 			{
-				_filename = dialog.FileName;
-				AppPaths.Configuration.LastParsedPages.Remove(_filename);
-				AppPaths.Configuration.LastParsedPages.Add(_filename);
-				SelectSource(_filename);
+				SelectSource(dialog.FileName);
 			}
 		}
 

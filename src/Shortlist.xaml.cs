@@ -181,7 +181,7 @@ namespace App2
 		/// </summary>
 		public void SelectSource(string innerHtmlText)
 		{
-			_innerHtmlText = innerHtmlText;
+			_filename = _innerHtmlText = innerHtmlText;
 			_title = StringTable.Get(36599) + innerHtmlText;
 			_currentText = StringTable.Get(159037);
 			ExportWindow w = new ExportWindow(this);
