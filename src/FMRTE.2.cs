@@ -417,7 +417,7 @@ namespace App2 {
     internal sealed class ServiceHolder110 {
         protected internal static readonly ServiceHolder110 Instance;
     }
-    internal sealed class ServiceHolder111 {
+    internal sealed partial class ServiceHolder111 {
         protected internal static readonly ServiceHolder111 Instance;
     }
     /// <summary>

@@ -35,9 +35,9 @@ namespace App2
         internal static byte ConfigShort01;
         internal static void LoadConfigValues() { }
     }
-    internal sealed class YewHolder2
+    internal sealed partial class YewHolder2
     {
-        internal static int Invoke(Player player) => player.Age;
+        internal static short Invoke(Player player) => (short)player.Age;
         internal static int Get(Player player) => player.Age;
     }
     internal sealed class Registry94
@@ -45,7 +45,7 @@ namespace App2
         internal static short Invoke(Player player) => player.PotentialAbility;
         internal static short Get(Player player) => player.PotentialAbility;
     }
-    internal sealed class InstanceHolder152
+    internal sealed partial class InstanceHolder152
     {
         internal static short Invoke(Player player) => player.CurrentAbility;
         internal static short Get(Player player) => player.CurrentAbility;

@@ -34,6 +34,15 @@ namespace FMRTE_GUI
             _SetOverlayVisibility = IntConstants.Get(74048) != 0;
         }
 
+        /// <summary>
+        /// The same, owned by the given window instead of the main window.
+        /// </summary>
+        public PopupWindow(Window owner) : this()
+        {
+            Owner = owner;
+            _PreviousOwner = owner;
+        }
+
         protected override void OnActivated(EventArgs e)
         {
             base.OnActivated(e);
@@ -59,7 +68,7 @@ namespace FMRTE_GUI
             }
         }
 
-        protected void ShowWindow()
+        public void ShowWindow()
         {
             Owner = _PreviousOwner;
             Show();

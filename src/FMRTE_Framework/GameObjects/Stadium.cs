@@ -32,6 +32,7 @@ namespace FMRTE_Framework.GameObjects
         internal const uint SecondaryMatch = 0x34;
         internal const uint SeatColour = 0x38;
         internal const uint AttendanceOfCapacityPC = 0x3C;
+        internal const uint Capacity = 0x40;
     }
 
     internal static class StadiumStand_SF
@@ -125,6 +126,8 @@ namespace FMRTE_Framework.GameObjects
         public void setSeatColour(Color colour) => RecordColour.Write(colour, address + Stadium_SF.SeatColour);
 
         public byte getLastYearsAttendanceOfCapacityPC() => MemoryAccess.ReadMemoryByte(At(address + Stadium_SF.AttendanceOfCapacityPC));
+
+        public int Capacity => FMRTE.GetGame().ReadInt(address + Stadium_SF.Capacity);
 
         public StadiumStand[] Stands => RecordArray.Read(address + Stadium_SF.Stands, address + Stadium_SF.StandCount, s => new StadiumStand(s));
     }

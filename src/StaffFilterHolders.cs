@@ -1,0 +1,170 @@
+/*
+ * Small members that the staff and player filter pop-up calls by name: the casters its Connect
+ * hands its elements through, the reader of a min/max input's number, the step that gives the
+ * pop-up its owner's look and the one that puts it away, the name its text filters match, the
+ * getters of the numbers its staff bands test (one per band, the gap band taking two of them),
+ * the player getters its eligibility test reads, a stadium's capacity, and the kinds of team and
+ * club status its lists offer. Each passes straight through to the member its name implies.
+ */
+using System.Windows;
+using System.Windows.Controls;
+using FMRTE_Framework.GameObjects;
+
+namespace FMRTE_Framework.GameObjects
+{
+    /// <summary>
+    /// A team's status, as the filter's team status list offers it.
+    /// </summary>
+    internal enum TeamStatus : byte
+    {
+    }
+
+    /// <summary>
+    /// A club's status, as the filter's club status list offers it.
+    /// </summary>
+    internal enum ClubStatus : byte
+    {
+    }
+}
+
+namespace App2
+{
+    internal sealed class ThirdDataCaster
+    {
+        internal static TextBox Cast(object value) => (TextBox)value;
+    }
+    internal sealed class CastHelperG
+    {
+        internal static FormationPanel Cast(object value) => (FormationPanel)value;
+    }
+    internal sealed class GroupBoxCaster2
+    {
+        internal static GroupBox CastTo(object value) => (GroupBox)value;
+    }
+    internal sealed class ListBoxCaster
+    {
+        internal static ListBox CastToListBox(object value) => (ListBox)value;
+    }
+    internal sealed class ReferencedGroupCast
+    {
+        internal static TabItem ToReferencedGroup(object value) => (TabItem)value;
+    }
+    internal sealed class TabItemCaster
+    {
+        internal static TabItem Cast(object value) => (TabItem)value;
+    }
+    internal sealed partial class SharedHolder056
+    {
+        // The whole number typed in a min/max input; an empty or unreadable box counts as 0.
+        internal static int Get(TextBox box) => int.TryParse(box.Text, out int value) ? value : 0;
+        internal static int GetIntValue(TextBox box) => Get(box);
+        internal static int ReadLevel(TextBox box) => Get(box);
+    }
+    internal sealed class ThemeHelper
+    {
+        // A pop-up takes its owner's look: background, text colour and font.
+        internal static void Apply(Window window)
+        {
+            if (window.Owner == null) return;
+            window.Background = window.Owner.Background;
+            window.Foreground = window.Owner.Foreground;
+            window.FontFamily = window.Owner.FontFamily;
+            window.FontSize = window.Owner.FontSize;
+        }
+    }
+    internal sealed class StaticHolder91
+    {
+        // The main window keeps the pop-up and shows it again, so it is hidden rather than closed.
+        internal static void CloseThisWindow(Window window) => window.Hide();
+    }
+    internal sealed class Sentinel097
+    {
+        internal static string Get(Person person) => person.Fullname;
+    }
+    internal sealed partial class InstanceHolder152
+    {
+        internal static int Get(Staff staff) => staff.Age;
+    }
+    internal sealed partial class HollowHolder2
+    {
+        internal static int Get(Staff staff) => staff.Salary;
+    }
+    internal sealed partial class SingletonHolderBi
+    {
+        internal static int Get(Staff staff) => staff.Rating;
+    }
+    internal sealed class SingletonHolder134
+    {
+        internal static int Get(Staff staff) => staff.Tenure;
+    }
+    internal sealed class StateHolderFiftyTwo
+    {
+        internal static int Get(Staff staff) => staff.Level;
+    }
+    internal sealed class ProgressHolder66
+    {
+        internal static int Get(Staff staff) => staff.Shift;
+    }
+    internal sealed class RibbonHolder
+    {
+        internal static int Get(Staff staff) => staff.Experience;
+    }
+    internal sealed class SharedHolder81
+    {
+        internal static int Get(Staff staff) => staff.Workload;
+    }
+    internal sealed class StaticHolder60
+    {
+        internal static int Get(Staff staff) => staff.Wage;
+    }
+    internal sealed class SingletonHolder82
+    {
+        internal static int Get(Staff staff) => staff.Hours;
+    }
+    internal sealed partial class ServiceHolder111
+    {
+        internal static int Get(Staff staff) => staff.Risk;
+    }
+    internal sealed class Marker108
+    {
+        internal static int Get(Staff staff) => staff.Score;
+    }
+    internal sealed class SharedInstanceHolder52
+    {
+        internal static int Get(Staff staff) => staff.Weight;
+    }
+    internal sealed class Sentinel055
+    {
+        internal static int Get(Staff staff) => staff.Depth;
+    }
+    internal sealed class DistanceReader
+    {
+        internal static int Get(Staff staff) => staff.Distance;
+    }
+    internal sealed class XerophyteHolder
+    {
+        internal static int Get(Staff staff) => staff.Cost;
+    }
+    internal sealed partial class MeadowHolder2
+    {
+        internal static short Invoke(Player player) => player.forType;
+    }
+    internal sealed partial class InstanceHolder37
+    {
+        internal static short Invoke(Player player) => player.ActiveLength;
+    }
+    internal sealed partial class HavenHolder
+    {
+        internal static short Invoke(Player player) => player.RecLevel;
+    }
+    // NullableBoolResetter repeats the one in MultimediaTimer_cs.cs, which is not yet in the build;
+    // drop this copy when that file comes in.
+    internal sealed class NullableBoolResetter
+    {
+        internal static void ResetToDefault(ref bool? value) => value = default(bool?);
+    }
+    internal sealed class InstanceHolder23
+    {
+        internal static int Invoke(Stadium stadium) => stadium.Capacity;
+    }
+}
