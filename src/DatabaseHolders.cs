@@ -171,7 +171,7 @@ namespace App2
 		internal static PlayerStaff Resolve(uint address) => new PlayerStaff(address);
 	}
 
-	internal static class DuneCrestHolder
+	internal static partial class DuneCrestHolder
 	{
 		internal static Staff Get(uint address) => new Staff(address);
 		internal static Staff Resolve(uint address) => new Staff(address);

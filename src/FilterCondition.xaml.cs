@@ -37,7 +37,7 @@ namespace App2
 
         public FilterEditor()
         {
-            InitializeEditor();
+            InitializeComponent();
         }
 
         void MnItem_Click(object sender, RoutedEventArgs e)

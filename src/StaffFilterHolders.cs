@@ -167,4 +167,37 @@ namespace App2
     {
         internal static int Invoke(Stadium stadium) => stadium.Capacity;
     }
+    internal sealed class ControlHolder
+    {
+        // The value box a filter editor starts from until a kind of value is chosen; never set.
+        internal static Control Host;
+    }
+    internal sealed partial class StaticHolder39
+    {
+        internal static string Resolve(Continent continent) => continent.Name;
+    }
+    internal sealed partial class DualHolder06
+    {
+        internal static string Resolve(Club club) => club.Name;
+    }
+    internal static partial class DuneCrestHolder
+    {
+        internal static Staff Execute(uint address) => new Staff(address);
+    }
+    internal sealed partial class ListViewHelpers
+    {
+        /// <summary>
+        /// Before a page writes its record: every text box under the element hands its typed text
+        /// to the record it is bound to. The key is the caller's name for the group.
+        /// </summary>
+        internal static void Apply(int key, DependencyObject element) => SaveGroup(key, element);
+
+        internal static void SaveGroup(int key, DependencyObject element)
+        {
+            if (element is TextBox box)
+                box.GetBindingExpression(TextBox.TextProperty)?.UpdateSource();
+            foreach (object child in LogicalTreeHelper.GetChildren(element))
+                if (child is DependencyObject inner) SaveGroup(key, inner);
+        }
+    }
 }

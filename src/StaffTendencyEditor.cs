@@ -71,7 +71,7 @@ namespace App2
                     if (staff.tendencies != null && staff.tendencies.Count > IntConstants.Get(95296))
                     {
                         //特殊スタッフ能力値の表示
-                        TendencyGroup.Visibility = Visibility.Visible;
+                        TendencyGroup.Visibility = System.Windows.Visibility.Visible;
                         foreach (Tendency tendency in staff.tendencies)
                         {
                             // Null entries are skipped, so the panel can hold fewer blocks than
@@ -81,14 +81,14 @@ namespace App2
                                 TendencyEditor tendencyblock = new TendencyEditor();
                                 tendencyblock.CurrentTendency = tendency;
                                 TendencyPanel.Children.Add(tendencyblock);
-                                tendencyblock.Visibility = Visibility.Visible;
+                                tendencyblock.Visibility = System.Windows.Visibility.Visible;
                                 tendencyblock.Refresh();
                             }
                         }
                     }
                     else
                     {
-                        TendencyGroup.Visibility = Visibility.Collapsed;
+                        TendencyGroup.Visibility = System.Windows.Visibility.Collapsed;
                     }
                 }
             }
