@@ -165,7 +165,7 @@ namespace App2 {
         protected internal static readonly ServiceHolder37 Instance;
         internal static readonly ServiceHolder37 Shared;
     }
-    internal sealed class ServiceHolder38 {
+    internal sealed partial class ServiceHolder38 {
         protected internal static readonly ServiceHolder38 Instance;
     }
     internal sealed class ServiceHolder39 {
@@ -514,7 +514,7 @@ namespace App2 {
     internal sealed partial class ServiceHolder139 {
         protected internal static readonly ServiceHolder139 Instance;
     }
-    internal sealed class ServiceHolder140 {
+    internal sealed partial class ServiceHolder140 {
         protected internal static readonly ServiceHolder140 Instance;
     }
     /// <summary>

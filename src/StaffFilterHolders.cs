@@ -4,7 +4,8 @@
  * pop-up its owner's look and the one that puts it away, the name its text filters match, the
  * getters of the numbers its staff bands test (one per band, the gap band taking two of them),
  * the player getters its eligibility test reads, a stadium's capacity, and the kinds of team and
- * club status its lists offer. Each passes straight through to the member its name implies.
+ * club status its lists offer; for the portrait panel, the names of the portrait's layer images
+ * (the same numbers for a staff member) and their folder. Each passes straight through to the member its name implies.
  */
 using System.Windows;
 using System.Windows.Controls;
@@ -116,26 +117,32 @@ namespace App2
     internal sealed class StaticHolder60
     {
         internal static int Get(Staff staff) => staff.Wage;
+        internal static string GetImageName(Staff staff) => staff.Wage.ToString();
     }
     internal sealed class SingletonHolder82
     {
         internal static int Get(Staff staff) => staff.Hours;
+        internal static string GetImageName(Staff staff) => staff.Hours.ToString();
     }
     internal sealed partial class ServiceHolder111
     {
         internal static int Get(Staff staff) => staff.Risk;
+        internal static string GetImageName(Staff staff) => staff.Risk.ToString();
     }
     internal sealed class Marker108
     {
         internal static int Get(Staff staff) => staff.Score;
+        internal static string GetImageName(Staff staff) => staff.Score.ToString();
     }
     internal sealed class SharedInstanceHolder52
     {
         internal static int Get(Staff staff) => staff.Weight;
+        internal static string GetImageName(Staff staff) => staff.Weight.ToString();
     }
     internal sealed class Sentinel055
     {
         internal static int Get(Staff staff) => staff.Depth;
+        internal static string GetImageName(Staff staff) => staff.Depth.ToString();
     }
     internal sealed class DistanceReader
     {
@@ -144,6 +151,7 @@ namespace App2
     internal sealed class XerophyteHolder
     {
         internal static int Get(Staff staff) => staff.Cost;
+        internal static string GetImageName(Staff staff) => staff.Cost.ToString();
     }
     internal sealed partial class MeadowHolder2
     {
@@ -199,5 +207,56 @@ namespace App2
             foreach (object child in LogicalTreeHelper.GetChildren(element))
                 if (child is DependencyObject inner) SaveGroup(key, inner);
         }
+    }
+    // The portrait's layers: each image is named by the number the record holds for it.
+    internal sealed class StaffImageHolder
+    {
+        internal static string GetImageName(Staff staff) => staff.ImageNumber.ToString();
+    }
+    internal sealed class StateHolderEightyFive
+    {
+        internal static string GetImageName(PlayerStaff link) => link.Portrait1.ToString();
+    }
+    internal sealed class Sentinel018
+    {
+        internal static string GetImageName(PlayerStaff link) => link.Portrait3.ToString();
+    }
+    internal sealed partial class ServiceHolder140
+    {
+        internal static string GetImageName(PlayerStaff link) => link.Portrait4.ToString();
+    }
+    internal sealed class SingletonHolder117
+    {
+        internal static string GetImageName(PlayerStaff link) => link.Portrait5.ToString();
+    }
+    internal sealed partial class ServiceHolder38
+    {
+        internal static string GetImageName(PlayerStaff link) => link.Portrait6.ToString();
+    }
+    internal sealed class InstanceHolder332
+    {
+        internal static string GetImageName(PlayerStaff link) => link.Portrait7.ToString();
+    }
+    internal sealed class SharedInstanceHolder73
+    {
+        internal static string GetImageName(PlayerStaff link) => link.Portrait8.ToString();
+    }
+    internal sealed class Marker61
+    {
+        internal static string GetImageName(PlayerStaff link) => link.Portrait9.ToString();
+    }
+    internal sealed class DefaultInstanceHolder131
+    {
+        // The portraits lie under the program's folder.
+        internal static string GetFolder() => AppPaths.AppBaseDirectory;
+    }
+    internal sealed class SingletonHolder192
+    {
+        // The player link a portrait panel starts from before its load; never set.
+        internal static PlayerStaff Value;
+    }
+    internal static partial class DuneCrestHolder
+    {
+        internal static Staff GetStaffByMemoryLocation(uint address) => new Staff(address);
     }
 }

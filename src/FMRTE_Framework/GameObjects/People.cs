@@ -25,7 +25,7 @@ namespace FMRTE_Framework.GameObjects
         internal const uint Team = 0x34;
     }
 
-    internal static class PlayerStaff_SF
+    internal static partial class PlayerStaff_SF
     {
         internal const uint Staff = 0x38;
     }
@@ -100,7 +100,7 @@ namespace FMRTE_Framework.GameObjects
     /// A player who is also staff: the record is the player's, and it links the staff record.
     /// The pages find it under the names of both halves.
     /// </summary>
-    internal sealed class PlayerStaff : Player
+    internal sealed partial class PlayerStaff : Player
     {
         public PlayerStaff(uint address) : base(address)
         {
