@@ -51,7 +51,7 @@ namespace App2
         internal static short Get(Player player) => player.CurrentAbility;
         internal static short Invoke(Staff staff) => (short)staff.LanguageCount;
     }
-    internal sealed class SingletonHolder62
+    internal sealed partial class SingletonHolder62
     {
         internal static Positions Invoke(Player player) => player.Positions;
         internal static Positions Call(Player player) => player.Positions;

@@ -259,4 +259,13 @@ namespace App2
     {
         internal static Staff GetStaffByMemoryLocation(uint address) => new Staff(address);
     }
+    internal sealed partial class ListViewHelpers
+    {
+        internal static void EnableDisableColoursBasedOnPreferences(int enabled, DependencyObject group) => RatingColours.ApplyPreference(enabled, group);
+    }
+    internal sealed partial class SingletonHolder62
+    {
+        // A copy of the player's ratings, as the bio page's view shows them.
+        internal static PlayerStatic Wrap(Player player) => new PlayerStatic(player);
+    }
 }
