@@ -106,13 +106,17 @@ namespace App2
     {
         internal static int Get(Staff staff) => staff.Shift;
     }
+    // The year the staff member was born, and the game's current year: the staff page shows his
+    // age as the one less the other, and the filter's gap band holds the same difference.
     internal sealed class RibbonHolder
     {
-        internal static int Get(Staff staff) => staff.Experience;
+        internal static int Get(Staff staff) => staff.DateOfBirth.Year;
+        internal static int GetValue(Staff staff) => staff.DateOfBirth.Year;
     }
     internal sealed class SharedHolder81
     {
-        internal static int Get(Staff staff) => staff.Workload;
+        internal static int Get(Staff staff) => GameEnvironment.BuildDate.Year;
+        internal static int GetValue(Staff staff) => GameEnvironment.BuildDate.Year;
     }
     internal sealed class StaticHolder60
     {
@@ -190,7 +194,8 @@ namespace App2
     }
     internal static partial class DuneCrestHolder
     {
-        internal static Staff Execute(uint address) => new Staff(address);
+        // The staff member with the ID, from the main staff list.
+        internal static Staff Execute(uint id) => GameDatabase.Staff.Find(s => s.recordId == id);
     }
     internal sealed partial class ListViewHelpers
     {

@@ -95,6 +95,12 @@ namespace FMRTE_Framework.GameObjects
         /// </summary>
         public string IdName => Name;
 
+        /// <summary>
+        /// The name and ID under the names the staff page's nation list shows and selects by.
+        /// </summary>
+        public string name => Name;
+        public int id => ID;
+
         public Continent Continent => RecordLink.Read(address + Nation_SF.Continent, c => new Continent(c));
 
         public Agreement[] Agreements => RecordArray.Read(address + Nation_SF.Agreements, address + Nation_SF.AgreementCount, a => new Agreement(a));

@@ -1,7 +1,8 @@
 /*
  * One person in the running game's memory: the part that players, staff and the other people
  * share. Each property reads or writes its value at the record's address plus a field offset
- * from Person_SF; the names are pointers to text, the birth date is in the game's date format,
+ * from Person_SF; the names are pointers to text (written over in place), the birth date is in
+ * the game's date format,
  * the personality ratings lie in the record itself, and the languages are a list of records.
  */
 using System;
@@ -50,16 +51,22 @@ namespace FMRTE_Framework.GameObjects
         /// <summary>
         /// The person's nation (a link to its record, null where there is none).
         /// </summary>
-        public Nation Nation => RecordLink.Read(address + Person_SF.Nation, n => new Nation(n));
+        public Nation Nation
+        {
+            get { return RecordLink.Read(address + Person_SF.Nation, n => new Nation(n)); }
+            set { FMRTE.GetGame().WriteUInt(value.Address, address + Person_SF.Nation); }
+        }
 
         public string FirstName
         {
             get { return MemoryAccess.ReadString(FlagSetFactory.CreateFlagSetFromUInt(address + Person_SF.FirstName), true); }
+            set { WriteName(Person_SF.FirstName, value); }
         }
 
         public string SecondName
         {
             get { return MemoryAccess.ReadString(FlagSetFactory.CreateFlagSetFromUInt(address + Person_SF.SecondName), true); }
+            set { WriteName(Person_SF.SecondName, value); }
         }
 
         /// <summary>
@@ -80,6 +87,7 @@ namespace FMRTE_Framework.GameObjects
         public string CommonName
         {
             get { return MemoryAccess.ReadString(FlagSetFactory.CreateFlagSetFromUInt(address + Person_SF.CommonName), true); }
+            set { WriteName(Person_SF.CommonName, value); }
         }
 
         /// <summary>
@@ -116,5 +124,15 @@ namespace FMRTE_Framework.GameObjects
         }
 
         public override string ToString() => Fullname;
+
+        /// <summary>
+        /// A name is written over the text its field points at, cut to that text's length.
+        /// </summary>
+        private void WriteName(uint field, string value)
+        {
+            uint text = FMRTE.GetGame().ReadUInt(address + field);
+            string old = MemoryAccess.ReadString(FlagSetFactory.CreateFlagSetFromUInt(address + field), true) ?? "";
+            MemoryAccess.WriteString(FlagSetFactory.CreateFlagSetFromUInt(text), value, System.Text.Encoding.UTF8.GetByteCount(old));
+        }
     }
 }

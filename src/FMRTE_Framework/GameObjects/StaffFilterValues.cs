@@ -1,7 +1,7 @@
 /*
  * The numbers of a staff member that the staff filter holds against its min/max bands: his
- * salary, rating, tenure, level, shift, experience, workload, wage, hours, risk, score, weight,
- * depth, distance and cost. Each is a 32-bit value in the staff record at an offset from Staff_SF.
+ * salary, rating, tenure, level, shift, wage, hours, risk, score, weight, depth, distance and
+ * cost. Each is a 32-bit value in the staff record at an offset from Staff_SF.
  * Seven of them, with the image number beside them, also name the layers of the staff member's
  * portrait; a player who is also staff has his own eight portrait numbers in his player record.
  */
@@ -16,8 +16,6 @@ namespace FMRTE_Framework.GameObjects
         internal const uint Tenure = 0x108;
         internal const uint Level = 0x10C;
         internal const uint Shift = 0x110;
-        internal const uint Experience = 0x114;
-        internal const uint Workload = 0x118;
         internal const uint Wage = 0x11C;
         internal const uint Hours = 0x120;
         internal const uint Risk = 0x124;
@@ -48,8 +46,6 @@ namespace FMRTE_Framework.GameObjects
         public int Tenure => FMRTE.GetGame().ReadInt(address + Staff_SF.Tenure);
         public int Level => FMRTE.GetGame().ReadInt(address + Staff_SF.Level);
         public int Shift => FMRTE.GetGame().ReadInt(address + Staff_SF.Shift);
-        public int Experience => FMRTE.GetGame().ReadInt(address + Staff_SF.Experience);
-        public int Workload => FMRTE.GetGame().ReadInt(address + Staff_SF.Workload);
         public int Wage => FMRTE.GetGame().ReadInt(address + Staff_SF.Wage);
         public int Hours => FMRTE.GetGame().ReadInt(address + Staff_SF.Hours);
         public int Risk => FMRTE.GetGame().ReadInt(address + Staff_SF.Risk);

@@ -1,0 +1,116 @@
+/*
+ * The staff page's start and its buttons: load finds the staff member, fills the nation list,
+ * binds the boxes and sets which groups show. The preset buttons put every rating box of the page
+ * at one level of the 1-20 scale (very poor 3, poor 6, average 10, pro 13, international 16, world
+ * class 18, legend 20); plus and minus, like the page's two commands, move every rating box up or
+ * down by one. Export copies the rating boxes' values to the clipboard, one tab between them, and
+ * import puts such a line back into them. The name buttons open their box for editing.
+ */
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Input;
+using FMRTE_Framework.GameObjects;
+
+namespace App2
+{
+    internal sealed partial class ConnectedPage : PageBase, System.Windows.Markup.IComponentConnector
+    {
+        private Staff CurrentStaff;
+        private bool useAlternateLayout;
+        private ICommand _increaseAttributesCommand;
+        private ICommand _decreaseAttributesCommand;
+
+        public ConnectedPage()
+        {
+            InitializeComponent();
+        }
+
+        public override void load(uint ptr)
+        {
+            CurrentStaff = GameDatabase.Staff.Find(s => s.recordId == ptr);
+            if (CurrentStaff == null) return;
+            PopulateNations();
+            BindFields();
+            ConfigureGroupVisibility();
+        }
+
+        // The rating boxes: the text boxes of the page's rating groups.
+        private IEnumerable<TextBox> RatingBoxes()
+        {
+            GroupBox[] groups = { technicalSkillsGroup, attackingSkillsGroup, physicalSkillsGroup, passingSkillsGroup, defendingSkillsGroup, mentalSkillsGroup, goalkeepingSkillsGroup, tacticsGroup, fitnessGroup, setPieceSkillsGroup, coachingGroup };
+            return groups.Where(g => g != null).SelectMany(g => TextBoxesUnder(g));
+        }
+
+        private static IEnumerable<TextBox> TextBoxesUnder(DependencyObject element)
+        {
+            if (element is TextBox box) yield return box;
+            foreach (object child in LogicalTreeHelper.GetChildren(element))
+                if (child is DependencyObject inner)
+                    foreach (TextBox found in TextBoxesUnder(inner)) yield return found;
+        }
+
+        private void SetRatings(int level)
+        {
+            foreach (TextBox box in RatingBoxes()) box.Text = level.ToString();
+        }
+
+        private void MoveRatings(object target, int step)
+        {
+            IEnumerable<TextBox> boxes = target is DependencyObject element ? TextBoxesUnder(element) : RatingBoxes();
+            foreach (TextBox box in boxes)
+                if (int.TryParse(box.Text, out int value)) box.Text = System.Math.Max(1, System.Math.Min(20, value + step)).ToString();
+        }
+
+        private void OnSelectionChanged(object sender) => MoveRatings(sender, 1);
+
+        private void OnStaffChanged(object sender) => MoveRatings(sender, -1);
+
+        private void btnPlayerVeryPoor_Click(object sender, RoutedEventArgs e) => SetRatings(3);
+        private void btnPlayerPoor_Click(object sender, RoutedEventArgs e) => SetRatings(6);
+        private void btnPlayerAverage_Click(object sender, RoutedEventArgs e) => SetRatings(10);
+        private void btnPlayerPro_Click(object sender, RoutedEventArgs e) => SetRatings(13);
+        private void btnPlayerInternational_Click(object sender, RoutedEventArgs e) => SetRatings(16);
+        private void btnPlayerWorldClass_Click(object sender, RoutedEventArgs e) => SetRatings(18);
+        private void btnPlayerLegend_Click(object sender, RoutedEventArgs e) => SetRatings(20);
+        private void btnPlayerPlus_Click(object sender, RoutedEventArgs e) => MoveRatings(null, 1);
+        private void btnPlayerMinus_Click(object sender, RoutedEventArgs e) => MoveRatings(null, -1);
+
+        private void btnExport_Click(object sender, RoutedEventArgs e)
+        {
+            Clipboard.SetText(string.Join("\t", RatingBoxes().Select(b => b.Text)));
+        }
+
+        private void btnImport_Click(object sender, RoutedEventArgs e)
+        {
+            string[] values = Clipboard.GetText().Split('\t');
+            int i = 0;
+            foreach (TextBox box in RatingBoxes())
+            {
+                if (i >= values.Length) break;
+                box.Text = values[i++].Trim();
+            }
+        }
+
+        private void btnChangeFirstName_Click(object sender, RoutedEventArgs e) => Edit(firstNameTextBox);
+        private void btnChangeLastName_Click(object sender, RoutedEventArgs e) => Edit(lastNameTextBox);
+        private void btnChangeCommonName_Click(object sender, RoutedEventArgs e) => Edit(commonNameTextBox);
+
+        private static void Edit(TextBox box)
+        {
+            box.Focus();
+            box.SelectAll();
+        }
+
+        // The number boxes take digits only.
+        private void PositiveOnly_TextInput(object sender, TextCompositionEventArgs e)
+        {
+            e.Handled = !e.Text.All(char.IsDigit);
+        }
+
+        private void TextBoxColoured_LostFocus(object sender, RoutedEventArgs e) => RatingColours.Colour(sender);
+
+        private void TextBoxColoured_DataContextChanged(object sender, DependencyPropertyChangedEventArgs e) => RatingColours.Colour(sender);
+    }
+}

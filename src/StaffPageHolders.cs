@@ -1,0 +1,169 @@
+/*
+ * Small members that the staff page (ConnectedPage) calls by name: the readers and writers of a
+ * staff member's names, sex, qualifications, birth date and nation, the gamer's rating group its
+ * alternate boxes bind to, the favourites steps under the staff kind, the freezer that marks
+ * staff whose values are held, the command its two buttons run, and the step that shows or hides
+ * a group of boxes, and the casters its Connect hands its elements through. Each passes straight through to the member its name implies.
+ */
+using System;
+using System.Collections.Generic;
+using System.Windows;
+using System.Windows.Input;
+using FMRTE_Core.Managers;
+using FMRTE_Framework.GameObjects;
+
+namespace App2
+{
+    internal sealed class ReplyTag
+    {
+        internal static string GetValue(Person person) => person.FirstName;
+        internal static string Invoke(Person person) => person.FirstName;
+    }
+    internal sealed class LabelTag
+    {
+        internal static string GetValue(Person person) => person.SecondName;
+    }
+    internal sealed class SharedSingletonHolderL
+    {
+        internal static string GetValue(Person person) => person.CommonName;
+    }
+    internal sealed class InstanceHolder082
+    {
+        internal static void Invoke(Person person, string name) => person.FirstName = name;
+    }
+    internal sealed class ConstantHolder003
+    {
+        internal static void Invoke(Person person, string name) => person.SecondName = name;
+    }
+    internal sealed class SingletonSixtyNine
+    {
+        internal static void Invoke(Person person, string name) => person.CommonName = name;
+    }
+    internal sealed class SingletonHolder612
+    {
+        internal static PersonSex GetValue(Staff staff) => staff.Sex;
+    }
+    internal sealed class PlateauHolder
+    {
+        internal static void Invoke(Staff staff, PersonSex sex) => staff.Sex = sex;
+    }
+    internal sealed class CanvasCatalog
+    {
+        internal static CoachingQualificationsEnum GetValue(Staff staff) => staff.CoachingQualifications;
+    }
+    internal sealed class SharedHolder105
+    {
+        internal static void Invoke(Staff staff, CoachingQualificationsEnum value) => staff.CoachingQualifications = value;
+    }
+    internal sealed class ProgressHolder35
+    {
+        internal static void Invoke(Person person, DateTime date) => person.DateOfBirth = date;
+    }
+    internal sealed class BirchSlot
+    {
+        internal static void Invoke(Person person, Nation nation) => person.Nation = nation;
+    }
+    internal sealed partial class StateHolderSixtyThree
+    {
+        internal static Nation GetValue(Person person) => person.Nation;
+    }
+    internal sealed partial class StaticHolder113
+    {
+        internal static DateTime GetValue(Person person) => person.DateOfBirth;
+    }
+    internal sealed partial class ConstantHolder029
+    {
+        internal static int GetValue(BaseObject record) => record.ID;
+        internal static int ToFavoriteItem(BaseObject record) => record.ID;
+    }
+    internal sealed class InstanceHolder422
+    {
+        // The human manager's own ratings, which the page's alternate boxes show.
+        internal static StaffMentalAttributes GetValue(Gamer gamer) => gamer.MentalAttributes;
+    }
+    internal sealed partial class ServiceHolder94
+    {
+        // The name a staff member's favourite is listed under.
+        internal static string GetCategory(Staff staff) => staff.Fullname;
+    }
+    internal sealed partial class DualHolder06
+    {
+        internal static string GetNationName(Nation nation) => nation.Name;
+    }
+    /// <summary>
+    /// The kinds the staff page files its favourites under.
+    /// </summary>
+    internal static class mgrTitles
+    {
+        internal const string favBookmarksTeam = FavoriteType.STAFF;
+    }
+    internal sealed class SharedHolder040
+    {
+        internal static FavoritesManager GetFavoritesManager() => FavoritesManager.getInstance();
+    }
+    internal sealed class NoteTag
+    {
+        internal static bool AddFavorite(FavoritesManager manager, int id, string type, string name) => manager.AddItem(id, type, name);
+    }
+    internal sealed class SingletonThirtyTwo
+    {
+        internal static bool RemoveFavorite(FavoritesManager manager, int id, string type) => manager.RemoveItem(id, type);
+    }
+    /// <summary>
+    /// The staff whose values the user has frozen, by record.
+    /// </summary>
+    internal sealed class Freezer
+    {
+        private readonly HashSet<uint> frozen = new HashSet<uint>();
+
+        internal bool IsFrozen(BaseObject record) => frozen.Contains(record.Address);
+        internal void Freeze(BaseObject record) => frozen.Add(record.Address);
+        internal void Unfreeze(BaseObject record) => frozen.Remove(record.Address);
+    }
+    internal sealed class FreezerHolder
+    {
+        // "No freezer"; never set.
+        internal static Freezer Value;
+    }
+    internal sealed partial class MainWindow4
+    {
+        internal static Freezer freezer = new Freezer();
+    }
+    /// <summary>
+    /// A command that runs the action it is given, always or never as the flag says.
+    /// </summary>
+    internal sealed class RelayCommand : ICommand
+    {
+        private readonly Action<object> execute;
+        private readonly bool canExecute;
+
+        public RelayCommand(Action<object> execute, bool canExecute)
+        {
+            this.execute = execute;
+            this.canExecute = canExecute;
+        }
+
+        public event EventHandler CanExecuteChanged { add { } remove { } }
+
+        public bool CanExecute(object parameter) => canExecute;
+
+        public void Execute(object parameter) => execute(parameter);
+    }
+    internal sealed partial class ListViewHelpers
+    {
+        // A group of boxes shows or hides as the number (a Visibility value) says.
+        internal static void ConfigureGroup(int visibility, UIElement group) => group.Visibility = (System.Windows.Visibility)visibility;
+    }
+    internal sealed class ReferencedValueCast
+    {
+        internal static ConnectedPage ToReferencedValue(object value) => (ConnectedPage)value;
+    }
+    internal sealed class DockPanelCaster
+    {
+        internal static System.Windows.Controls.DockPanel Cast(object value) => (System.Windows.Controls.DockPanel)value;
+    }
+    internal sealed class ToggleButtonCast
+    {
+        internal static System.Windows.Controls.Primitives.ToggleButton Cast(object value) => (System.Windows.Controls.Primitives.ToggleButton)value;
+    }
+}
