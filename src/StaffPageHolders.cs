@@ -3,7 +3,8 @@
  * staff member's names, sex, qualifications, birth date and nation, the gamer's rating group its
  * alternate boxes bind to, the favourites steps under the staff kind, the freezer that marks
  * staff whose values are held, the command its two buttons run, and the step that shows or hides
- * a group of boxes, and the casters its Connect hands its elements through. Each passes straight through to the member its name implies.
+ * a group of boxes, the casters its Connect hands its elements through; for the main window's staff views, the page
+ * each section shows and the tests that decide which sections show. Each passes straight through to the member its name implies.
  */
 using System;
 using System.Collections.Generic;
@@ -165,5 +166,96 @@ namespace App2
     internal sealed class ToggleButtonCast
     {
         internal static System.Windows.Controls.Primitives.ToggleButton Cast(object value) => (System.Windows.Controls.Primitives.ToggleButton)value;
+    }
+    // The pages of the staff and player-staff views, as the main window's builders
+    // (StaffManager.xaml.cs) put them in their sections: details, jobs, tactics and tendencies,
+    // portrait, bio, attributes, languages, rating sheet and scout report.
+    internal sealed class TypeHandleProviderFive
+    {
+        internal static System.RuntimeTypeHandle GetTypeHandle() => typeof(PlayerNameEditor).TypeHandle;
+    }
+    internal sealed class CommandHandles
+    {
+        internal static System.RuntimeTypeHandle GetCommandHandle() => typeof(ConnectedPage).TypeHandle;
+    }
+    internal sealed class TypeHandleProviderFour
+    {
+        internal static System.RuntimeTypeHandle GetTypeHandle() => typeof(StaffDetailsPage).TypeHandle;
+    }
+    internal sealed class CE3B316TypeHandle
+    {
+        internal static System.RuntimeTypeHandle GetTypeHandle() => typeof(StaffTendencyEditor).TypeHandle;
+    }
+    internal sealed class ReferencedListTypeHandle
+    {
+        internal static System.RuntimeTypeHandle GetReferencedListTypeHandle() => typeof(NameChangePage).TypeHandle;
+    }
+    internal sealed class ResourceTypeAccess
+    {
+        internal static System.RuntimeTypeHandle GetTypeHandle() => typeof(StaffDetailsView).TypeHandle;
+    }
+    internal sealed class TypeAccessCf701
+    {
+        internal static System.RuntimeTypeHandle GetTypeHandle() => typeof(LanguageSelectionWindow).TypeHandle;
+    }
+    internal sealed class ScheduleSlotTypeHandleProvider
+    {
+        internal static System.RuntimeTypeHandle GetScheduleSlotTypeHandle() => typeof(ScheduleSlot).TypeHandle;
+    }
+    internal sealed class CedTypeAccess
+    {
+        internal static System.RuntimeTypeHandle GetTypeHandle() => typeof(ConnectedPage).TypeHandle;
+    }
+    internal sealed class ViewModelHandles
+    {
+        internal static System.RuntimeTypeHandle GetViewModelHandle() => typeof(StaffDetailsPage).TypeHandle;
+    }
+    internal sealed class FormationTypeAccess
+    {
+        internal static System.RuntimeTypeHandle GetTypeHandle() => typeof(StaffTendencyEditor).TypeHandle;
+    }
+    internal sealed class CfD2TypeHandleProvider
+    {
+        internal static System.RuntimeTypeHandle GetTypeHandle() => typeof(PlayerPage).TypeHandle;
+    }
+    internal sealed class SourceProfileTypeProvider
+    {
+        internal static System.RuntimeTypeHandle GetHandle() => typeof(StaffDetailsView).TypeHandle;
+    }
+    internal sealed class TypeHandleProviderSix
+    {
+        internal static System.RuntimeTypeHandle GetTypeHandle() => typeof(ConnectedPage).TypeHandle;
+    }
+    // These four repeat the ones in MultimediaTimer_cs.cs, which is not yet in the build; drop
+    // them when that file comes in.
+    internal sealed class PrimaryTypeHandleProvider
+    {
+        internal static System.RuntimeTypeHandle GetTypeHandle() => typeof(StaffPortraitPanel).TypeHandle;
+    }
+    internal sealed class SecondaryTypeHandleProvider
+    {
+        internal static System.RuntimeTypeHandle GetTypeHandle() => typeof(AttributesWindow).TypeHandle;
+    }
+    internal sealed class QuaternaryTypeHandleProvider
+    {
+        internal static System.RuntimeTypeHandle GetTypeHandle() => typeof(PlayerPage).TypeHandle;
+    }
+    internal sealed class QuinaryTypeHandleProvider
+    {
+        internal static System.RuntimeTypeHandle GetTypeHandle() => typeof(ScoutReportWindow).TypeHandle;
+    }
+    internal sealed class Marker65
+    {
+        // The person's age; the attributes section shows for a person with one.
+        internal static int Invoke(Person person) => person.Age;
+    }
+    internal sealed class ExperienceReader
+    {
+        internal static int Invoke(Staff staff) => staff.Tenure;
+    }
+    internal sealed class OpacityHolder
+    {
+        // The person's retirement record, null while he has none.
+        internal static Retire Invoke(Person person) => GameDatabase.Retirements?.Find(r => r.Person.Address == person.Address);
     }
 }

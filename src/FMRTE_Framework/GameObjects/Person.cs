@@ -41,6 +41,10 @@ namespace FMRTE_Framework.GameObjects
         public uint PersonAddress => address;
 
         public uint pointer => address;
+        /// <summary>
+        /// The record itself, as the main window's person views tag the sections that take it.
+        /// </summary>
+        public BaseObject BaseObject => this;
 
         public uint UniqueId => FMRTE.GetGame().ReadUInt(address + Person_SF.UniqueId);
 
