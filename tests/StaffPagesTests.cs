@@ -42,5 +42,19 @@ namespace FMRTE.Tests
 			Assert.False(first.cb6b5b508df98ee969cfc4bc7bd75182a(second, Priority2.None, Priority2.Job));
 			Assert.Equal(SecondTeamAt, first.Team.Address);
 		}
+
+		[Fact]
+		public void TheStaffPageWritesNamesOverTheOldTextCutToItsLength()
+		{
+			// The page's name boxes take at most the stored name's length; save writes the text in
+			// place, so a longer name is cut and a shorter one ends the text early.
+			GameImage.Load();
+			Staff coach = new Staff(CoachAt);
+			coach.FirstName = "Jo";
+			Assert.Equal("Jo", coach.FirstName);
+			coach.SecondName = "Holmberg";
+			Assert.Equal("Holm", coach.SecondName);
+			Assert.Equal("Jo Holm", coach.Fullname);
+		}
 	}
 }
