@@ -2,7 +2,7 @@
  * The filter pop-up's named elements, which its hand-written Connect (ClubProfileSearch.xaml.cs)
  * fills in the order of their connection ids; the inputs and labels its filters and setup read
  * under their own names (no connection id fills them); the state its two constructors set; and its
- * InitializeComponent, which loads the pop-up's markup once.
+ * InitializeComponent, which makes the elements, since the pop-up has no markup.
  */
 namespace App2
 {
@@ -1008,11 +1008,89 @@ namespace App2
         /// </summary>
         public Priority CurrentTab { get; private set; }
 
+        // The kind of each element in connection-id order: L label, B button, T tab control, R tab
+        // page of the search (player, staff, club), I tab item, G grid, X text box, C combo box,
+        // K check box, F formation panel, O group box, D border, S list box.
+        private const string ElementKinds =
+            "LBTRGTIGLLLLLLLLLLLXXXCLKKLKXXXXGXBKLLLLLLXXXXXXLLLLLLXXXXXXFKLLLLXXCXXCLLXBCGLLLLLLGKLDLX" +
+            "LXLGKLDLXLXLGKLDLXLXLGKLDXGKLDXGKLDXLLLLLLCCXBDLXLXLDLXLXLDLXLXLLLCCGXXXXXXXXXXXXXXXXXXXXX" +
+            "XXXXXXXLLLLLLLLLLLLLLXXXXXXXXXXXXXXXXXXXXXXLLLLLLLLLLLGXXXXXXXXXXXXXXXXXXXXXXXXXXXXLLLLLLL" +
+            "LLLLLLLXXXXXXXXXXXXXXXXLLLLLLLLGXXXXXXXXXXXXXXXXXXLLLLLLLLLXXXXXXXXLLLLXXXXLLGSBBRTGOLLLLL" +
+            "LLLLLXXXCKKXXXXGXBLKLLLLLLXXXXXXLLLLLLXXXXXXLLLLCXBCDLXLXLLLLLLLLLLXXXXXXXXXXXXXXXXXXGLLLL" +
+            "LLLLLLXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXLLLLLLLGXXXXXXXXXXXXXXXXXXXXXXXXXXXXLLLLLLLLLLLLLL" +
+            "XXXXXXXXLLLLGXXXXXXXXXXXXXXXXLLLLLLLLXXXXXXXXLLLLXXXXXXXXXXXXXXLLLLLLLRGLLLLLLLLLLLLLLLLLL" +
+            "LLXXXCCXXXXXXXXXXXXXXGBXLLLLLLLLXXXXXXXXLLLLLDLXLXLDLXLXLDLXLXLDLXLXLCBB";
+
+        /// <summary>
+        /// The pop-up has no markup: its elements are made here in connection-id order and each is
+        /// handed to Connect as the markup loader would. A search tab page holds the elements after
+        /// it; the inputs the filters read under their own names go on the player and staff pages.
+        /// </summary>
         public void InitializeComponent()
         {
             if (_contentLoaded) return;
             _contentLoaded = true;
-            System.Windows.Application.LoadComponent(this, new System.Uri("/FMRTE;component/stafffilterpopup.xaml", System.UriKind.Relative));
+            System.Windows.Markup.IComponentConnector connector = this;
+            int firstId = IntConstants.Get(112363);
+            System.Windows.Controls.StackPanel root = new System.Windows.Controls.StackPanel();
+            System.Windows.Controls.Panel current = root;
+            System.Windows.Controls.TabControl searchTabs = null, lastTabs = null;
+            for (int i = 0; i < ElementKinds.Length; i++)
+            {
+                System.Windows.FrameworkElement element = MakeElement(ElementKinds[i]);
+                if (element is System.Windows.Controls.TabItem page)
+                {
+                    System.Windows.Controls.WrapPanel panel = new System.Windows.Controls.WrapPanel();
+                    page.Content = panel;
+                    if (ElementKinds[i] == 'R')
+                    {
+                        searchTabs.Items.Add(page);
+                        current = panel;
+                    }
+                    else lastTabs.Items.Add(page);
+                }
+                else
+                {
+                    current.Children.Add(element);
+                    if (element is System.Windows.Controls.TabControl tabControl)
+                    {
+                        if (searchTabs == null) searchTabs = tabControl;
+                        lastTabs = tabControl;
+                    }
+                }
+                connector.Connect(firstId + i, element);
+            }
+            // The inputs no connection id fills: the player rules' and bands' boxes go on the player
+            // page, the staff ones on the staff page.
+            foreach (System.Reflection.FieldInfo field in typeof(StaffFilterPopup).GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic))
+            {
+                if (field.FieldType != typeof(System.Windows.Controls.TextBox) || field.GetValue(this) != null) continue;
+                System.Windows.Controls.TextBox box = new System.Windows.Controls.TextBox();
+                field.SetValue(this, box);
+                bool forPlayers = field.Name.StartsWith("player") || field.Name.Contains("LevelInput");
+                ((System.Windows.Controls.Panel)(forPlayers ? detailsTab : membersTab).Content).Children.Add(box);
+            }
+            Content = new System.Windows.Controls.ScrollViewer { Content = root };
+        }
+
+        private static System.Windows.FrameworkElement MakeElement(char kind)
+        {
+            switch (kind)
+            {
+                case 'L': return new System.Windows.Controls.Label();
+                case 'B': return new System.Windows.Controls.Button();
+                case 'T': return new System.Windows.Controls.TabControl();
+                case 'R':
+                case 'I': return new System.Windows.Controls.TabItem();
+                case 'X': return new System.Windows.Controls.TextBox();
+                case 'C': return new System.Windows.Controls.ComboBox();
+                case 'K': return new System.Windows.Controls.CheckBox();
+                case 'F': return new FormationPanel();
+                case 'O': return new System.Windows.Controls.GroupBox();
+                case 'D': return new System.Windows.Controls.Border();
+                case 'S': return new System.Windows.Controls.ListBox();
+                default: return new System.Windows.Controls.Grid();
+            }
         }
     }
 }

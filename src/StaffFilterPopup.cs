@@ -10,6 +10,7 @@
 namespace App2 {
     internal sealed partial class StaffFilterPopup : FMRTE_GUI.PopupWindow, System.Windows.Markup.IComponentConnector {
         public StaffFilterPopup() {
+            InitializeComponent();
             // Flags come from constant lookups, where any nonzero value counts as true; the owner
             // constructor reads different keys.
             isInitialized = IntConstants.Get(112823) != 0;
@@ -31,6 +32,7 @@ namespace App2 {
         /// Passes the owner window to PopupWindow and otherwise repeats the parameterless setup.
         /// </summary>
         public StaffFilterPopup(System.Windows.Window owner) : base(owner) {
+            InitializeComponent();
             isInitialized = IntConstants.Get(112831) != 0;
             isReadOnly = IntConstants.Get(112835) != 0;
             dataContext = ObjectHolder.Value;
