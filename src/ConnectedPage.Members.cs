@@ -1,5 +1,6 @@
 /*
- * The staff page's start and its buttons: load finds the staff member, fills the nation list,
+ * The staff page's start and its buttons: the constructor makes the page's elements (its markup is
+ * not in the project), load finds the staff member, fills the nation list,
  * binds the boxes and sets which groups show. The preset buttons put every rating box of the page
  * at one level of the 1-20 scale (very poor 3, poor 6, average 10, pro 13, international 16, world
  * class 18, legend 20); plus and minus, like the page's two commands, move every rating box up or
@@ -22,9 +23,61 @@ namespace App2
         private ICommand _increaseAttributesCommand;
         private ICommand _decreaseAttributesCommand;
 
+        // The kind of each element in connection-id order: R the page itself, G grid, O group box,
+        // X text box, B button, L label, C combo box, P dock panel, Y toggle button.
+        private const string ElementKinds =
+            "RGOGXBLGBXLGBXLLCLLLXXXXXXCCOXXXXXXXXXXOXXXOXXXXXXXOXXXXXXXXXXOXXXXOXXXPOXXXXXXXXOXXXXOXXX" +
+            "XXXXOXXXXXXXXXXXXXXBBBBBBBBBBBBY";
+
+        /// <summary>
+        /// The page's markup is not in the project: the elements are made here in connection-id
+        /// order and each is handed to Connect as the markup loader would; a group box holds the
+        /// elements after it up to the next one. The boxes the binding step fills under their own
+        /// names follow at the end.
+        /// </summary>
         public ConnectedPage()
         {
-            InitializeComponent();
+            System.Windows.Markup.IComponentConnector connector = this;
+            int firstId = IntConstants.Get(104131);
+            WrapPanel root = new WrapPanel();
+            Panel current = root;
+            for (int i = 0; i < ElementKinds.Length; i++)
+            {
+                object element = MakeElement(ElementKinds[i]);
+                if (element is GroupBox group)
+                {
+                    WrapPanel panel = new WrapPanel();
+                    group.Content = panel;
+                    root.Children.Add(group);
+                    current = panel;
+                }
+                else if (element != this) current.Children.Add((UIElement)element);
+                connector.Connect(firstId + i, element);
+            }
+            foreach (System.Reflection.FieldInfo field in typeof(ConnectedPage).GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic))
+            {
+                if (field.FieldType != typeof(TextBox) || field.GetValue(this) != null) continue;
+                TextBox box = new TextBox();
+                field.SetValue(this, box);
+                root.Children.Add(box);
+            }
+            Content = new ScrollViewer { Content = root };
+        }
+
+        private object MakeElement(char kind)
+        {
+            switch (kind)
+            {
+                case 'R': return this;
+                case 'O': return new GroupBox();
+                case 'X': return new TextBox();
+                case 'B': return new Button();
+                case 'L': return new Label();
+                case 'C': return new ComboBox();
+                case 'P': return new DockPanel();
+                case 'Y': return new System.Windows.Controls.Primitives.ToggleButton();
+                default: return new Grid();
+            }
         }
 
         public override void load(uint ptr)
