@@ -35,9 +35,9 @@ namespace App2
         internal static byte ConfigShort01;
         internal static void LoadConfigValues() { }
     }
-    internal sealed class YewHolder2
+    internal sealed partial class YewHolder2
     {
-        internal static int Invoke(Player player) => player.Age;
+        internal static short Invoke(Player player) => (short)player.Age;
         internal static int Get(Player player) => player.Age;
     }
     internal sealed class Registry94
@@ -51,7 +51,7 @@ namespace App2
         internal static short Get(Player player) => player.CurrentAbility;
         internal static short Invoke(Staff staff) => (short)staff.LanguageCount;
     }
-    internal sealed class SingletonHolder62
+    internal sealed partial class SingletonHolder62
     {
         internal static Positions Invoke(Player player) => player.Positions;
         internal static Positions Call(Player player) => player.Positions;

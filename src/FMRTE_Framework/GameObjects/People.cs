@@ -25,7 +25,7 @@ namespace FMRTE_Framework.GameObjects
         internal const uint Team = 0x34;
     }
 
-    internal static class PlayerStaff_SF
+    internal static partial class PlayerStaff_SF
     {
         internal const uint Staff = 0x38;
     }

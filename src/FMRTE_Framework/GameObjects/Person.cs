@@ -1,7 +1,8 @@
 /*
  * One person in the running game's memory: the part that players, staff and the other people
  * share. Each property reads or writes its value at the record's address plus a field offset
- * from Person_SF; the names are pointers to text, the birth date is in the game's date format,
+ * from Person_SF; the names are pointers to text (written over in place), the birth date is in
+ * the game's date format,
  * the personality ratings lie in the record itself, and the languages are a list of records.
  */
 using System;
@@ -41,6 +42,10 @@ namespace FMRTE_Framework.GameObjects
         public uint PersonAddress => address;
 
         public uint pointer => address;
+        /// <summary>
+        /// The record itself, as the main window's person views tag the sections that take it.
+        /// </summary>
+        public BaseObject BaseObject => this;
 
         public uint UniqueId => FMRTE.GetGame().ReadUInt(address + Person_SF.UniqueId);
 
@@ -55,6 +60,7 @@ namespace FMRTE_Framework.GameObjects
         {
             get { return RecordLink.Read(address + Person_SF.Nation, n => new Nation(n)); }
             set { FMRTE.GetGame().WriteUInt(value == null ? 0 : value.Address, address + Person_SF.Nation); }
+            set { FMRTE.GetGame().WriteUInt(value.Address, address + Person_SF.Nation); }
         }
 
         public string FirstName
@@ -137,5 +143,15 @@ namespace FMRTE_Framework.GameObjects
         }
 
         public override string ToString() => Fullname;
+
+        /// <summary>
+        /// A name is written over the text its field points at, cut to that text's length.
+        /// </summary>
+        private void WriteName(uint field, string value)
+        {
+            uint text = FMRTE.GetGame().ReadUInt(address + field);
+            string old = MemoryAccess.ReadString(FlagSetFactory.CreateFlagSetFromUInt(address + field), true) ?? "";
+            MemoryAccess.WriteString(FlagSetFactory.CreateFlagSetFromUInt(text), value, System.Text.Encoding.UTF8.GetByteCount(old));
+        }
     }
 }
