@@ -182,6 +182,15 @@ namespace App2
             }
 
             /// <summary>
+            /// Whether any of the stadium's stands passes IsStandTypeTwo, so that GetFirstStandType
+            /// finds one.
+            /// </summary>
+            internal bool HasAnyStand(Stadium stadium)
+            {
+                return BirchAnchor.Invoke(stadium).Stands.Any(Instance.IsStandTypeTwo);
+            }
+
+            /// <summary>
             /// First throws InvalidOperationException when the stadium has no stands or none passes
             /// IsStandTypeTwo. The predicate is created on the first call and cached in
             /// IsStandTypeOne for later calls.
