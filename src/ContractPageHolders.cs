@@ -124,29 +124,7 @@ namespace App2
             PlayerShortlistControl.AddPlayersToShortlist((string)((MenuItem)e.Source).Tag, SelectedPlayers(list));
         }
 
-        /// <summary>
-        /// Adds the list's selected players to a shortlist file the user picks.
-        /// </summary>
-        internal static void AddToExistingShortlist(ListView list)
-        {
-            Microsoft.Win32.OpenFileDialog dialog = new Microsoft.Win32.OpenFileDialog();
-            if (dialog.ShowDialog() == true)
-                PlayerShortlistControl.AddPlayersToShortlist(dialog.FileName, SelectedPlayers(list));
-        }
 
-        /// <summary>
-        /// Makes a shortlist file where the user says, named after the file, with the list's
-        /// selected players in it.
-        /// </summary>
-        internal static void AddToNewShortlist(ListView list)
-        {
-            Microsoft.Win32.SaveFileDialog dialog = new Microsoft.Win32.SaveFileDialog();
-            if (dialog.ShowDialog() == true)
-            {
-                PlayerShortlistControl.SaveEmptyShortlist(dialog.FileName, System.IO.Path.GetFileNameWithoutExtension(dialog.FileName));
-                PlayerShortlistControl.AddPlayersToShortlist(dialog.FileName, SelectedPlayers(list));
-            }
-        }
 
         /// <summary>
         /// Runs the clicked command's player actions on the list's selected players: each action

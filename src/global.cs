@@ -55,7 +55,7 @@ namespace App2
 		Second = 1,
 		Third = 2,
 		Fourth = 3,
-		Confirm = 4
+		Confirm = 4,
 		Question = 4
 	}
 }

@@ -60,7 +60,6 @@ namespace FMRTE_Framework.GameObjects
         {
             get { return RecordLink.Read(address + Person_SF.Nation, n => new Nation(n)); }
             set { FMRTE.GetGame().WriteUInt(value == null ? 0 : value.Address, address + Person_SF.Nation); }
-            set { FMRTE.GetGame().WriteUInt(value.Address, address + Person_SF.Nation); }
         }
 
         public string FirstName
