@@ -493,7 +493,7 @@ namespace App2
         internal static sbyte Invoke(Team team) => (sbyte)team.Level;
         internal static sbyte GetLevel(Team team) => (sbyte)team.Level;
     }
-    internal sealed class SharedHolder040
+    internal sealed partial class SharedHolder040
     {
         internal static FMRTE_Core.Managers.FavoritesManager GetFavoritesManager() => FMRTE_Core.Managers.FavoritesManager.getInstance();
     }
@@ -712,7 +712,7 @@ namespace App2
     /// <summary>
     /// A command that runs the action it is given, always or never as the flag says.
     /// </summary>
-    internal sealed class RelayCommand : System.Windows.Input.ICommand
+    internal sealed partial class RelayCommand : System.Windows.Input.ICommand
     {
         private readonly System.Action<object> execute;
         private readonly bool canExecute;
@@ -733,7 +733,7 @@ namespace App2
     /// <summary>
     /// The user's answer to a question: confirmed or not, and the "don't ask again" box.
     /// </summary>
-    internal sealed class DialogOutcome
+    internal sealed partial class DialogOutcome
     {
         public bool Confirmed;
         public bool DoNotAskAgain;
@@ -743,7 +743,7 @@ namespace App2
     /// Asks or tells the user through the confirmation dialog; a question offers Cancel too, and a
     /// box caption shows the "don't ask again" box.
     /// </summary>
-    internal static class DialogHelper
+    internal static partial class DialogHelper
     {
         internal static DialogOutcome ShowDialogWindow(string caption, string text, string boxText, Phase phase)
         {

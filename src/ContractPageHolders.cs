@@ -62,7 +62,7 @@ namespace App2
         internal static Person FromPointer(uint ptr) => new Person(ptr);
     }
 
-    internal sealed class OpacityHolder
+    internal sealed partial class OpacityHolder
     {
         /// <summary>
         /// The person's retirement among the loaded ones, or null when there is none.
@@ -114,7 +114,6 @@ namespace App2
         /// </summary>
         internal static void Log(int id, object page) => log.Info(page.GetType().Name + " " + id);
 
-        internal static void Apply(int id, object page) => Log(id, page);
 
         /// <summary>
         /// Adds the list's selected players to the shortlist file the clicked menu item names.
@@ -216,7 +215,7 @@ namespace App2
     /// <summary>
     /// The player records the pages open by their pointers.
     /// </summary>
-    internal sealed class PlayerManager
+    internal sealed partial class PlayerManager
     {
         internal static readonly PlayerManager theManager = new PlayerManager();
 
@@ -298,7 +297,7 @@ namespace App2
         internal static void Call(StaffEditorPage page) => page.InitializeComponent();
     }
 
-    internal sealed class SingletonHolder192
+    internal sealed partial class SingletonHolder192
     {
         // The record an unloaded staff editor page points at; never set, so it stays empty.
         internal static PlayerStaff Value;
@@ -314,32 +313,32 @@ namespace App2
         internal static int Invoke(FMRTE_Framework.Settings.Config config) => Get(config);
     }
 
-    internal sealed class ReplyTag
+    internal sealed partial class ReplyTag
     {
         internal static string Invoke(Person person) => person.FirstName;
     }
 
-    internal sealed class LabelTag
+    internal sealed partial class LabelTag
     {
         internal static string Invoke(Person person) => person.SecondName;
     }
 
-    internal sealed class SharedSingletonHolderL
+    internal sealed partial class SharedSingletonHolderL
     {
         internal static string Invoke(Person person) => person.CommonName;
     }
 
-    internal sealed class InstanceHolder082
+    internal sealed partial class InstanceHolder082
     {
         internal static void Invoke(Person person, string name) => person.FirstName = name;
     }
 
-    internal sealed class ConstantHolder003
+    internal sealed partial class ConstantHolder003
     {
         internal static void Invoke(Person person, string name) => person.SecondName = name;
     }
 
-    internal sealed class SingletonSixtyNine
+    internal sealed partial class SingletonSixtyNine
     {
         internal static void Invoke(Person person, string name) => person.CommonName = name;
     }
@@ -349,12 +348,12 @@ namespace App2
         internal static DateTime Invoke(Person person) => Get(person);
     }
 
-    internal sealed class ProgressHolder35
+    internal sealed partial class ProgressHolder35
     {
         internal static void Invoke(Person person, DateTime date) => person.DateOfBirth = date;
     }
 
-    internal sealed class BirchSlot
+    internal sealed partial class BirchSlot
     {
         internal static void Invoke(Person person, Nation nation) => person.Nation = nation;
     }
@@ -418,7 +417,7 @@ namespace App2
         internal static void Invoke(FMRTE_Framework.Settings.Config config, List<string> columns) => config.PlayerListColumns = columns;
     }
 
-    internal sealed class NectarCache
+    internal sealed partial class NectarCache
     {
         internal static List<string> Invoke(FMRTE_Framework.Settings.Config config) => config.LastParsedPages;
     }

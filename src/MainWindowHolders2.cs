@@ -15,17 +15,17 @@ namespace App2
 	// The pages of a player's (and a player-staff's, a staff member's) tabs, by the type each tab
 	// names. Where a tab's header text is also used elsewhere, the page is the one shown under
 	// that header there (name group, transfers, retirements list, personality attributes).
-	internal sealed class TypeHandleProviderFive
+	internal sealed partial class TypeHandleProviderFive
 	{
 		internal static RuntimeTypeHandle GetTypeHandle() => typeof(PlayerEditorWindow).TypeHandle;
 	}
 
-	internal sealed class TypeHandleProviderFour
+	internal sealed partial class TypeHandleProviderFour
 	{
 		internal static RuntimeTypeHandle GetTypeHandle() => typeof(RetireDatePage).TypeHandle;
 	}
 
-	internal sealed class CE3B316TypeHandle
+	internal sealed partial class CE3B316TypeHandle
 	{
 		internal static RuntimeTypeHandle GetTypeHandle() => typeof(PlayerNameEditor).TypeHandle;
 	}
@@ -40,7 +40,7 @@ namespace App2
 		internal static RuntimeTypeHandle GetItemGroupHandle() => typeof(PlayerInjuryPage).TypeHandle;
 	}
 
-	internal sealed class ReferencedListTypeHandle
+	internal sealed partial class ReferencedListTypeHandle
 	{
 		internal static RuntimeTypeHandle GetReferencedListTypeHandle() => typeof(PlayerListWindow2).TypeHandle;
 	}
@@ -50,24 +50,24 @@ namespace App2
 		internal static RuntimeTypeHandle GetHandle() => typeof(ClausuleEditorPage).TypeHandle;
 	}
 
-	internal sealed class ResourceTypeAccess
+	internal sealed partial class ResourceTypeAccess
 	{
 		internal static RuntimeTypeHandle GetTypeHandle() => typeof(PersonDetailsPage).TypeHandle;
 	}
 
-	internal sealed class TypeAccessCf701
+	internal sealed partial class TypeAccessCf701
 	{
 		internal static RuntimeTypeHandle GetTypeHandle() => typeof(ConnectedPage).TypeHandle;
 	}
 
-	internal sealed class ScheduleSlotTypeHandleProvider
+	internal sealed partial class ScheduleSlotTypeHandleProvider
 	{
 		internal static RuntimeTypeHandle GetScheduleSlotTypeHandle() => typeof(ScheduleSlot).TypeHandle;
 	}
 
 	// Copies of MultimediaTimer_cs.cs's providers (that file is not in the build yet); drop them
 	// when it comes in.
-	internal sealed class SecondaryTypeHandleProvider
+	internal sealed partial class SecondaryTypeHandleProvider
 	{
 		internal static RuntimeTypeHandle GetTypeHandle() => typeof(AttributesWindow).TypeHandle;
 	}
@@ -77,12 +77,12 @@ namespace App2
 		internal static RuntimeTypeHandle GetTypeHandle() => typeof(NameChangePage).TypeHandle;
 	}
 
-	internal sealed class QuaternaryTypeHandleProvider
+	internal sealed partial class QuaternaryTypeHandleProvider
 	{
 		internal static RuntimeTypeHandle GetTypeHandle() => typeof(PlayerPage).TypeHandle;
 	}
 
-	internal sealed class QuinaryTypeHandleProvider
+	internal sealed partial class QuinaryTypeHandleProvider
 	{
 		internal static RuntimeTypeHandle GetTypeHandle() => typeof(ScoutReportWindow).TypeHandle;
 	}
@@ -100,7 +100,7 @@ namespace App2
 
 	// Whether a person's tabs get the personality attributes page: the address of the person's
 	// personality record.
-	internal sealed class Marker65
+	internal sealed partial class Marker65
 	{
 		internal static uint Invoke(Person person) => person.PersonalityAttributes.Address;
 	}

@@ -127,7 +127,7 @@ namespace App2
         /// </summary>
         internal static System.IDisposable AsDisposable(object value) => value as System.IDisposable;
     }
-    internal sealed class SecondaryTypeHandleProvider
+    internal sealed partial class SecondaryTypeHandleProvider
     {
         internal static System.RuntimeTypeHandle GetTypeHandle() => typeof(AttributesWindow).TypeHandle;
     }
@@ -218,7 +218,7 @@ namespace App2
     {
         internal static System.RuntimeTypeHandle GetTypeHandle() => typeof(FMRTE_Framework.GameObjects.TechnicalAttributes).TypeHandle;
     }
-    internal sealed class QuaternaryTypeHandleProvider
+    internal sealed partial class QuaternaryTypeHandleProvider
     {
         internal static System.RuntimeTypeHandle GetTypeHandle() => typeof(PlayerPage).TypeHandle;
     }
@@ -226,7 +226,7 @@ namespace App2
     {
         internal static System.RuntimeTypeHandle GetTypeHandle() => typeof(FMRTE_GUI.Pages.NotificationManager.SubscrivedEventType).TypeHandle;
     }
-    internal sealed class QuinaryTypeHandleProvider
+    internal sealed partial class QuinaryTypeHandleProvider
     {
         internal static System.RuntimeTypeHandle GetTypeHandle() => typeof(ScoutReportWindow).TypeHandle;
     }

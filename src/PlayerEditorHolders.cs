@@ -57,26 +57,12 @@ namespace App2
 	/// <summary>
 	/// A command that runs an action with its parameter; whether it can run is fixed when it is made.
 	/// </summary>
-	internal sealed class RelayCommand : ICommand
+	internal sealed partial class RelayCommand : ICommand
 	{
-		private readonly Action<object> execute;
-		private readonly bool canExecute;
 
-		public RelayCommand(Action<object> execute, bool canExecute)
-		{
-			this.execute = execute;
-			this.canExecute = canExecute;
-		}
 
-		public event EventHandler CanExecuteChanged
-		{
-			add { }
-			remove { }
-		}
 
-		public bool CanExecute(object parameter) => canExecute;
 
-		public void Execute(object parameter) => execute(parameter);
 	}
 
 	internal sealed class SharedHolderE
@@ -99,14 +85,13 @@ namespace App2
 		internal static ContextMenu Value;
 	}
 
-	internal sealed class NectarCache
+	internal sealed partial class NectarCache
 	{
 		internal static List<string> Get(FMRTE_Framework.Settings.Config config) => config.Shortlists;
 
-		internal static List<string> Invoke(FMRTE_Framework.Settings.Config config) => config.Shortlists;
 	}
 
-	internal sealed class SingletonHolder66
+	internal sealed partial class SingletonHolder66
 	{
 		/// <summary>
 		/// Has every editor of the page write its value back.
@@ -138,7 +123,6 @@ namespace App2
 			FilterAndSortListView(binding != null ? binding.Path.Path : header.Column.Header as string, direction, list);
 		}
 
-		private static List<Player> SelectedPlayers(ListView list) => list.SelectedItems.OfType<Player>().ToList();
 
 		/// <summary>
 		/// Adds the selection to the shortlist file named in the clicked item's Tag.
@@ -577,12 +561,7 @@ namespace App2
 
 	internal sealed partial class ListViewHelpers
 	{
-		/// <summary>
-		/// The save trace a page writes first: the section and the page that saves.
-		/// </summary>
-		internal static void Apply(int section, object page) => LoggingConfigurator.ReportLogger.Debug(string.Concat(section, page));
 
-		internal static void Notify(int section, object page) => Apply(section, page);
 	}
 
 	internal sealed partial class PlayerEditorWindow
@@ -760,32 +739,18 @@ namespace App2
 	/// What the user answered in a confirmation: whether it was accepted, and whether the "do not
 	/// ask again" box was ticked.
 	/// </summary>
-	internal sealed class DialogOutcome
+	internal sealed partial class DialogOutcome
 	{
 		public bool Accepted;
-		public bool DoNotAskAgain;
 	}
 
 	/// <summary>
 	/// Asks or tells the user through the confirmation dialog; a Confirm phase offers Cancel too,
 	/// and a box caption shows the "do not ask again" box.
 	/// </summary>
-	internal static class DialogHelper
+	internal static partial class DialogHelper
 	{
-		internal static DialogOutcome ShowDialogWindow(string caption, string text, string boxText, Phase phase)
-		{
-			ConfirmDialog dialog = new ConfirmDialog();
-			dialog.SetTitle = caption;
-			dialog.SetText = text;
-			dialog.SetBoolText = boxText;
-			dialog.EnableOKButton = true;
-			dialog.EnableCancelButton = phase == Phase.Confirm;
-			dialog.EnableCheckBox = !string.IsNullOrEmpty(boxText);
-			bool accepted = dialog.ShowDialog() == true;
-			return new DialogOutcome { Accepted = accepted, DoNotAskAgain = dialog.DontShow };
-		}
 
-		internal static DialogOutcome ShowMessage(string caption, string text, string boxText) => ShowDialogWindow(caption, text, boxText, Phase.First);
 	}
 
 	/// <summary>
@@ -916,7 +881,7 @@ namespace App2
 		public static IQueryable SortByFieldName(this IQueryable source, string fieldName, object args) => source.OrderBy(fieldName);
 	}
 
-	internal sealed class FjordHolder
+	internal sealed partial class FjordHolder
 	{
 		/// <summary>
 		/// Keeps the comparer that the list's rows are ordered by.
@@ -933,7 +898,7 @@ namespace App2
 	/// What an export window writes: the players, the folder their files go to, and the text it
 	/// shows, which names the format (XML, else text).
 	/// </summary>
-	internal sealed class PlayerExportRequest
+	internal sealed partial class PlayerExportRequest
 	{
 		public PlayerExportRequest(List<Player> players, string folder, string description)
 		{

@@ -185,18 +185,12 @@ namespace App2
 	/// Players to write to a folder under one file name; as a progress reporter, Cancel (the
 	/// reporter's start) writes them one by one.
 	/// </summary>
-	internal sealed class PlayerExportRequest : IProgressReporter
+	internal sealed partial class PlayerExportRequest : IProgressReporter
 	{
 		private readonly List<Player> players;
 		private readonly string folder;
 		private readonly string fileName;
 
-		public PlayerExportRequest(List<Player> players, string folder, string fileName)
-		{
-			this.players = players;
-			this.folder = folder;
-			this.fileName = fileName;
-		}
 
 		public string Title => fileName;
 
@@ -244,7 +238,7 @@ namespace App2
 	/// Shows a reporter's progress: its title, a bar and the current step's text. It starts the
 	/// reporter's work once shown and closes itself when the work completes.
 	/// </summary>
-	internal sealed class ExportWindow : Window
+	internal sealed partial class ExportWindow : Window
 	{
 		private readonly IProgressReporter reporter;
 		private readonly ProgressBar bar = new ProgressBar { Height = 20 };
@@ -267,9 +261,6 @@ namespace App2
 			ContentRendered += (s, e) => reporter.Cancel();
 		}
 
-		public ExportWindow(PlayerExportRequest request) : this((IProgressReporter)request)
-		{
-		}
 
 		private void ShowProgress()
 		{
@@ -280,7 +271,7 @@ namespace App2
 		}
 	}
 
-	internal static class FjordHolder
+	internal sealed partial class FjordHolder
 	{
 		/// <summary>
 		/// Keeps the comparer as the shared list comparer and sorts the list's view with it where
@@ -327,35 +318,9 @@ namespace App2
 				CopyToClipboard(string.Join(", ", list.SelectedItems.Cast<Person>().Select(person => person.Fullname)));
 		}
 
-		private static List<Player> SelectedPlayers(ListView list) => list.SelectedItems.Cast<Player>().ToList();
 
-		internal static string AddToShortlist(ListView list, RoutedEventArgs e)
-		{
-			string file = (string)((MenuItem)e.Source).Tag;
-			PlayerShortlistControl.AddPlayersToShortlist(file, SelectedPlayers(list));
-			return file;
-		}
 
-		internal static string AddToNewShortlist(ListView list)
-		{
-			SaveFileDialog dialog = new SaveFileDialog();
-			if (dialog.ShowDialog() != true)
-				return null;
-			PlayerShortlistControl.SaveEmptyShortlist(dialog.FileName, Path.GetFileNameWithoutExtension(dialog.FileName));
-			PlayerShortlistControl.AddPlayersToShortlist(dialog.FileName, SelectedPlayers(list));
-			if (!AppPaths.Configuration.Shortlists.Contains(dialog.FileName))
-				AppPaths.Configuration.Shortlists.Add(dialog.FileName);
-			return dialog.FileName;
-		}
 
-		internal static string AddToExistingShortlist(ListView list)
-		{
-			OpenFileDialog dialog = new OpenFileDialog();
-			if (dialog.ShowDialog() != true)
-				return null;
-			PlayerShortlistControl.AddPlayersToShortlist(dialog.FileName, SelectedPlayers(list));
-			return dialog.FileName;
-		}
 
 		internal static string AddSelectionToShortlist(ListView list, RoutedEventArgs e) => AddToShortlist(list, e);
 
@@ -385,9 +350,7 @@ namespace App2
 			return command;
 		}
 
-		internal static string ApplyPlayerCommand(ListView list, RoutedEventArgs e) => ApplyCommandToSelection(list, e);
 
-		internal static string ApplyStaffCommand(ListView list, RoutedEventArgs e) => ApplyCommandToSelection(list, e);
 
 		internal static string ApplyClubCommand(ListView list, RoutedEventArgs e) => ApplyCommandToSelection(list, e);
 

@@ -167,7 +167,7 @@ namespace App2
 	/// <summary>
 	/// Loads the page again, from the record given.
 	/// </summary>
-	internal sealed class SingletonHolder66
+	internal sealed partial class SingletonHolder66
 	{
 		internal static void Invoke(PageBase page, uint ptr) => page.load(ptr);
 	}
@@ -189,9 +189,8 @@ namespace App2
 		internal static FMRTE_GUI.Pages.SkinInfo CastToSkinInfo(object value) => (FMRTE_GUI.Pages.SkinInfo)value;
 	}
 
-	internal sealed class TeamHolder
+	internal sealed partial class TeamHolder
 	{
-		internal static CurrencyEditDialog Current;
 	}
 
 	// The ignore-list page's construction and the lists it keeps with the configuration.

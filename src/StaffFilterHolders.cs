@@ -13,19 +13,7 @@ using FMRTE_Framework.GameObjects;
 
 namespace FMRTE_Framework.GameObjects
 {
-    /// <summary>
-    /// A team's status, as the filter's team status list offers it.
-    /// </summary>
-    internal enum TeamStatus : byte
-    {
-    }
 
-    /// <summary>
-    /// A club's status, as the filter's club status list offers it.
-    /// </summary>
-    internal enum ClubStatus : byte
-    {
-    }
 }
 
 namespace App2
@@ -255,10 +243,9 @@ namespace App2
         // The portraits lie under the program's folder.
         internal static string GetFolder() => AppPaths.AppBaseDirectory;
     }
-    internal sealed class SingletonHolder192
+    internal sealed partial class SingletonHolder192
     {
         // The player link a portrait panel starts from before its load; never set.
-        internal static PlayerStaff Value;
     }
     internal static partial class DuneCrestHolder
     {

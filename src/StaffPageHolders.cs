@@ -15,30 +15,26 @@ using FMRTE_Framework.GameObjects;
 
 namespace App2
 {
-    internal sealed class ReplyTag
+    internal sealed partial class ReplyTag
     {
         internal static string GetValue(Person person) => person.FirstName;
-        internal static string Invoke(Person person) => person.FirstName;
     }
-    internal sealed class LabelTag
+    internal sealed partial class LabelTag
     {
         internal static string GetValue(Person person) => person.SecondName;
     }
-    internal sealed class SharedSingletonHolderL
+    internal sealed partial class SharedSingletonHolderL
     {
         internal static string GetValue(Person person) => person.CommonName;
     }
-    internal sealed class InstanceHolder082
+    internal sealed partial class InstanceHolder082
     {
-        internal static void Invoke(Person person, string name) => person.FirstName = name;
     }
-    internal sealed class ConstantHolder003
+    internal sealed partial class ConstantHolder003
     {
-        internal static void Invoke(Person person, string name) => person.SecondName = name;
     }
-    internal sealed class SingletonSixtyNine
+    internal sealed partial class SingletonSixtyNine
     {
-        internal static void Invoke(Person person, string name) => person.CommonName = name;
     }
     internal sealed class SingletonHolder612
     {
@@ -56,13 +52,11 @@ namespace App2
     {
         internal static void Invoke(Staff staff, CoachingQualificationsEnum value) => staff.CoachingQualifications = value;
     }
-    internal sealed class ProgressHolder35
+    internal sealed partial class ProgressHolder35
     {
-        internal static void Invoke(Person person, DateTime date) => person.DateOfBirth = date;
     }
-    internal sealed class BirchSlot
+    internal sealed partial class BirchSlot
     {
-        internal static void Invoke(Person person, Nation nation) => person.Nation = nation;
     }
     internal sealed partial class StateHolderSixtyThree
     {
@@ -98,17 +92,14 @@ namespace App2
     {
         internal const string favBookmarksTeam = FavoriteType.STAFF;
     }
-    internal sealed class SharedHolder040
+    internal sealed partial class SharedHolder040
     {
-        internal static FavoritesManager GetFavoritesManager() => FavoritesManager.getInstance();
     }
-    internal sealed class NoteTag
+    internal sealed partial class NoteTag
     {
-        internal static bool AddFavorite(FavoritesManager manager, int id, string type, string name) => manager.AddItem(id, type, name);
     }
-    internal sealed class SingletonThirtyTwo
+    internal sealed partial class SingletonThirtyTwo
     {
-        internal static bool RemoveFavorite(FavoritesManager manager, int id, string type) => manager.RemoveItem(id, type);
     }
     /// <summary>
     /// The staff whose values the user has frozen, by record.
@@ -133,22 +124,12 @@ namespace App2
     /// <summary>
     /// A command that runs the action it is given, always or never as the flag says.
     /// </summary>
-    internal sealed class RelayCommand : ICommand
+    internal sealed partial class RelayCommand : ICommand
     {
-        private readonly Action<object> execute;
-        private readonly bool canExecute;
 
-        public RelayCommand(Action<object> execute, bool canExecute)
-        {
-            this.execute = execute;
-            this.canExecute = canExecute;
-        }
 
-        public event EventHandler CanExecuteChanged { add { } remove { } }
 
-        public bool CanExecute(object parameter) => canExecute;
 
-        public void Execute(object parameter) => execute(parameter);
     }
     internal sealed partial class ListViewHelpers
     {
@@ -170,37 +151,30 @@ namespace App2
     // The pages of the staff and player-staff views, as the main window's builders
     // (StaffManager.xaml.cs) put them in their sections: details, jobs, tactics and tendencies,
     // portrait, bio, attributes, languages, rating sheet and scout report.
-    internal sealed class TypeHandleProviderFive
+    internal sealed partial class TypeHandleProviderFive
     {
-        internal static System.RuntimeTypeHandle GetTypeHandle() => typeof(PlayerNameEditor).TypeHandle;
     }
     internal sealed class CommandHandles
     {
         internal static System.RuntimeTypeHandle GetCommandHandle() => typeof(ConnectedPage).TypeHandle;
     }
-    internal sealed class TypeHandleProviderFour
+    internal sealed partial class TypeHandleProviderFour
     {
-        internal static System.RuntimeTypeHandle GetTypeHandle() => typeof(StaffDetailsPage).TypeHandle;
     }
-    internal sealed class CE3B316TypeHandle
+    internal sealed partial class CE3B316TypeHandle
     {
-        internal static System.RuntimeTypeHandle GetTypeHandle() => typeof(StaffTendencyEditor).TypeHandle;
     }
-    internal sealed class ReferencedListTypeHandle
+    internal sealed partial class ReferencedListTypeHandle
     {
-        internal static System.RuntimeTypeHandle GetReferencedListTypeHandle() => typeof(NameChangePage).TypeHandle;
     }
-    internal sealed class ResourceTypeAccess
+    internal sealed partial class ResourceTypeAccess
     {
-        internal static System.RuntimeTypeHandle GetTypeHandle() => typeof(StaffDetailsView).TypeHandle;
     }
-    internal sealed class TypeAccessCf701
+    internal sealed partial class TypeAccessCf701
     {
-        internal static System.RuntimeTypeHandle GetTypeHandle() => typeof(LanguageSelectionWindow).TypeHandle;
     }
-    internal sealed class ScheduleSlotTypeHandleProvider
+    internal sealed partial class ScheduleSlotTypeHandleProvider
     {
-        internal static System.RuntimeTypeHandle GetScheduleSlotTypeHandle() => typeof(ScheduleSlot).TypeHandle;
     }
     internal sealed class CedTypeAccess
     {
@@ -232,28 +206,24 @@ namespace App2
     {
         internal static System.RuntimeTypeHandle GetTypeHandle() => typeof(StaffPortraitPanel).TypeHandle;
     }
-    internal sealed class SecondaryTypeHandleProvider
+    internal sealed partial class SecondaryTypeHandleProvider
     {
-        internal static System.RuntimeTypeHandle GetTypeHandle() => typeof(AttributesWindow).TypeHandle;
     }
-    internal sealed class QuaternaryTypeHandleProvider
+    internal sealed partial class QuaternaryTypeHandleProvider
     {
-        internal static System.RuntimeTypeHandle GetTypeHandle() => typeof(PlayerPage).TypeHandle;
     }
-    internal sealed class QuinaryTypeHandleProvider
+    internal sealed partial class QuinaryTypeHandleProvider
     {
-        internal static System.RuntimeTypeHandle GetTypeHandle() => typeof(ScoutReportWindow).TypeHandle;
     }
-    internal sealed class Marker65
+    internal sealed partial class Marker65
     {
         // The person's age; the attributes section shows for a person with one.
-        internal static int Invoke(Person person) => person.Age;
     }
     internal sealed class ExperienceReader
     {
         internal static int Invoke(Staff staff) => staff.Tenure;
     }
-    internal sealed class OpacityHolder
+    internal sealed partial class OpacityHolder
     {
         // The person's retirement record, null while he has none.
         internal static Retire Invoke(Person person) => GameDatabase.Retirements?.Find(r => r.Person.Address == person.Address);

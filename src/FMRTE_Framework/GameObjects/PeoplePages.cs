@@ -221,9 +221,7 @@ namespace FMRTE_Framework.GameObjects
 
     internal sealed partial class Nation
     {
-        public string name => Name;
 
-        public int id => ID;
 
         public int Code => ID;
 

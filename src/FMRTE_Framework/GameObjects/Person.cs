@@ -93,14 +93,6 @@ namespace FMRTE_Framework.GameObjects
             set { WriteName(Person_SF.CommonName, value); }
         }
 
-        /// <summary>
-        /// Writes a name over the text the name field points at, with its closing zero; the
-        /// editors keep a new name no longer than the old one.
-        /// </summary>
-        private void WriteName(uint field, string name)
-        {
-            MemoryAccess.WriteString(FlagSetFactory.CreateFlagSetFromUInt(FMRTE.GetGame().ReadUInt(address + field)), name, System.Text.Encoding.UTF8.GetByteCount(name) + 1);
-        }
 
         /// <summary>
         /// The common name when the person has one, else first and second name.
@@ -143,14 +135,5 @@ namespace FMRTE_Framework.GameObjects
 
         public override string ToString() => Fullname;
 
-        /// <summary>
-        /// A name is written over the text its field points at, cut to that text's length.
-        /// </summary>
-        private void WriteName(uint field, string value)
-        {
-            uint text = FMRTE.GetGame().ReadUInt(address + field);
-            string old = MemoryAccess.ReadString(FlagSetFactory.CreateFlagSetFromUInt(address + field), true) ?? "";
-            MemoryAccess.WriteString(FlagSetFactory.CreateFlagSetFromUInt(text), value, System.Text.Encoding.UTF8.GetByteCount(old));
-        }
     }
 }

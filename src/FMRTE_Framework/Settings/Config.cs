@@ -117,10 +117,6 @@ namespace FMRTE_Framework.Settings
 		/// </summary>
 		public System.Collections.Generic.List<string> PlayerListColumns { get; set; }
 
-		/// <summary>
-		/// The shortlist files of the searches made, last one last.
-		/// </summary>
-		public System.Collections.Generic.List<string> LastParsedPages { get; set; } = new System.Collections.Generic.List<string>();
 
 		public bool SearchOption2 { get; set; }
 
@@ -145,11 +141,6 @@ namespace FMRTE_Framework.Settings
 		/// </summary>
 		public bool StartupNotice { get; set; } = true;
 
-		/// <summary>
-		/// The shortlist files the player lists offer in their menus, and the player list's
-		/// column order as the user dragged it.
-		/// </summary>
-		public System.Collections.Generic.List<string> Shortlists { get; set; } = new System.Collections.Generic.List<string>();
 
 		public System.Collections.Generic.List<string> PlayerColumns { get; set; } = new System.Collections.Generic.List<string>();
 
