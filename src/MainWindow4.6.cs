@@ -331,13 +331,15 @@ namespace App2
     
         /// <summary>
         /// Once the records are loaded, the background refresh of the loaded data starts
-        /// (worker_dataUpdate_DoWork).
+        /// (worker_dataUpdate_DoWork), and so does the polling of the watched values
+        /// (SubscriptionManager).
         /// </summary>
         private void OnLoadCompleted()
         {
             System.ComponentModel.BackgroundWorker dataUpdateWorker = new System.ComponentModel.BackgroundWorker();
             dataUpdateWorker.DoWork += new System.ComponentModel.DoWorkEventHandler(worker_dataUpdate_DoWork);
             dataUpdateWorker.RunWorkerAsync();
+            SubscriptionManager.GetInstance().StartWorker();
         }
 }
 }
