@@ -3,8 +3,10 @@
  * each player and staff rating that a handler raises or lowers, and the group getters under the
  * name the handlers use. A reader gives the rating from its group, the writer paired with it in
  * the handler sets the same rating; each passes straight through to the group's member and keeps
- * no state.
+ * no state. The staff bulk pass reads each of its editors twice: the size of the change typed in
+ * it, and its way (a number typed with a minus lowers, any other raises).
  */
+using System.Windows.Controls;
 using FMRTE_Framework.GameObjects;
 
 namespace App2
@@ -787,5 +789,19 @@ namespace App2
     internal static class XenonCache
     {
         internal static sbyte Invoke(CoachingAttributes group) => group.Technical;
+    }
+
+    internal sealed partial class SharedHolder056
+    {
+        internal static int GetValue(TextBox box)
+        {
+            int value = Get(box);
+            return value < 0 ? -value : value;
+        }
+    }
+
+    internal static class DefaultSingletonHolder06
+    {
+        internal static PlayMode GetValue(TextBox box) => SharedHolder056.Get(box) < 0 ? PlayMode.Lower : PlayMode.Raise;
     }
 }

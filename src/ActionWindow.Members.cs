@@ -6,7 +6,9 @@
  * calculation that the parts call under six names. The calculation moves the current value up
  * (Raise) or down (Lower) by the amount, stops at the limit when one is given and otherwise at
  * the bounds of the value's type. The Apply button runs the staff bulk pass over the loaded
- * game's staff; Cancel hides the window; the two PPM buttons tick or clear the PPM boxes.
+ * game's staff; Cancel hides the window; the two PPM buttons tick or clear the PPM boxes. The staff
+ * bulk pass reads one editor per staff rating, a text box that no Connect id names, made here after
+ * the elements Connect sets.
  */
 using System;
 using System.Collections.Generic;
@@ -283,6 +285,60 @@ namespace App2
         internal Button btnSearch;
         internal Button btnCancel;
         internal Button btnApplyTo;
+        internal TextBox chairmanEffectOneEditor;
+        internal TextBox chairmanEffectTwoEditor;
+        internal TextBox chairmanEffectThreeEditor;
+        internal TextBox chairmanEffectFourEditor;
+        internal TextBox roleEffectOneEditor;
+        internal TextBox roleEffectTwoEditor;
+        internal TextBox roleEffectThreeEditor;
+        internal TextBox roleEffectFourEditor;
+        internal TextBox roleEffectFiveEditor;
+        internal TextBox rolesUpdateOneEditor;
+        internal TextBox rolesUpdateTwoEditor;
+        internal TextBox nonTacticalUpdateOneEditor;
+        internal TextBox nonTacticalUpdateTwoEditor;
+        internal TextBox nonTacticalUpdateThreeEditor;
+        internal TextBox nonTacticalUpdateFourEditor;
+        internal TextBox coachUpdateOneEditor;
+        internal TextBox coachUpdateTwoEditor;
+        internal TextBox coachUpdateThreeEditor;
+        internal TextBox coachUpdateFourEditor;
+        internal TextBox coachUpdateFiveEditor;
+        internal TextBox coachUpdateSixEditor;
+        internal TextBox coachUpdateSevenEditor;
+        internal TextBox coachUpdateEightEditor;
+        internal TextBox coachUpdateNineEditor;
+        internal TextBox coachUpdateTenEditor;
+        internal TextBox coachUpdateElevenEditor;
+        internal TextBox coachUpdateTwelveEditor;
+        internal TextBox coachUpdateThirteenEditor;
+        internal TextBox coachUpdateFourteenEditor;
+        internal TextBox mentalUpdateOneEditor;
+        internal TextBox mentalUpdateTwoEditor;
+        internal TextBox mentalOneEditor;
+        internal TextBox mentalTwoEditor;
+        internal TextBox mentalThreeEditor;
+        internal TextBox mentalFourEditor;
+        internal TextBox mentalFiveEditor;
+        internal TextBox coachingOneEditor;
+        internal TextBox coachingTwoEditor;
+        internal TextBox coachingThreeEditor;
+        internal TextBox coachingFourEditor;
+        internal TextBox coachingFiveEditor;
+        internal TextBox coachingSixEditor;
+        internal TextBox coachingSevenEditor;
+        internal TextBox coachingEightEditor;
+        internal TextBox coachingNineEditor;
+        internal TextBox coachingTenEditor;
+        internal TextBox personalityOneEditor;
+        internal TextBox personalityTwoEditor;
+        internal TextBox personalityThreeEditor;
+        internal TextBox personalityFourEditor;
+        internal TextBox personalityFiveEditor;
+        internal TextBox personalitySixEditor;
+        internal TextBox personalitySevenEditor;
+        internal TextBox applyToStaffEditor;
         private bool isInitialized;
 
         public ActionWindow()
@@ -558,6 +614,60 @@ namespace App2
             content.Children.Add(Connected(new Label(), 249));
             content.Children.Add(Connected(new TextBox(), 250));
             content.Children.Add(Connected(new TextBlock(), 251));
+            content.Children.Add(chairmanEffectOneEditor = new TextBox());
+            content.Children.Add(chairmanEffectTwoEditor = new TextBox());
+            content.Children.Add(chairmanEffectThreeEditor = new TextBox());
+            content.Children.Add(chairmanEffectFourEditor = new TextBox());
+            content.Children.Add(roleEffectOneEditor = new TextBox());
+            content.Children.Add(roleEffectTwoEditor = new TextBox());
+            content.Children.Add(roleEffectThreeEditor = new TextBox());
+            content.Children.Add(roleEffectFourEditor = new TextBox());
+            content.Children.Add(roleEffectFiveEditor = new TextBox());
+            content.Children.Add(rolesUpdateOneEditor = new TextBox());
+            content.Children.Add(rolesUpdateTwoEditor = new TextBox());
+            content.Children.Add(nonTacticalUpdateOneEditor = new TextBox());
+            content.Children.Add(nonTacticalUpdateTwoEditor = new TextBox());
+            content.Children.Add(nonTacticalUpdateThreeEditor = new TextBox());
+            content.Children.Add(nonTacticalUpdateFourEditor = new TextBox());
+            content.Children.Add(coachUpdateOneEditor = new TextBox());
+            content.Children.Add(coachUpdateTwoEditor = new TextBox());
+            content.Children.Add(coachUpdateThreeEditor = new TextBox());
+            content.Children.Add(coachUpdateFourEditor = new TextBox());
+            content.Children.Add(coachUpdateFiveEditor = new TextBox());
+            content.Children.Add(coachUpdateSixEditor = new TextBox());
+            content.Children.Add(coachUpdateSevenEditor = new TextBox());
+            content.Children.Add(coachUpdateEightEditor = new TextBox());
+            content.Children.Add(coachUpdateNineEditor = new TextBox());
+            content.Children.Add(coachUpdateTenEditor = new TextBox());
+            content.Children.Add(coachUpdateElevenEditor = new TextBox());
+            content.Children.Add(coachUpdateTwelveEditor = new TextBox());
+            content.Children.Add(coachUpdateThirteenEditor = new TextBox());
+            content.Children.Add(coachUpdateFourteenEditor = new TextBox());
+            content.Children.Add(mentalUpdateOneEditor = new TextBox());
+            content.Children.Add(mentalUpdateTwoEditor = new TextBox());
+            content.Children.Add(mentalOneEditor = new TextBox());
+            content.Children.Add(mentalTwoEditor = new TextBox());
+            content.Children.Add(mentalThreeEditor = new TextBox());
+            content.Children.Add(mentalFourEditor = new TextBox());
+            content.Children.Add(mentalFiveEditor = new TextBox());
+            content.Children.Add(coachingOneEditor = new TextBox());
+            content.Children.Add(coachingTwoEditor = new TextBox());
+            content.Children.Add(coachingThreeEditor = new TextBox());
+            content.Children.Add(coachingFourEditor = new TextBox());
+            content.Children.Add(coachingFiveEditor = new TextBox());
+            content.Children.Add(coachingSixEditor = new TextBox());
+            content.Children.Add(coachingSevenEditor = new TextBox());
+            content.Children.Add(coachingEightEditor = new TextBox());
+            content.Children.Add(coachingNineEditor = new TextBox());
+            content.Children.Add(coachingTenEditor = new TextBox());
+            content.Children.Add(personalityOneEditor = new TextBox());
+            content.Children.Add(personalityTwoEditor = new TextBox());
+            content.Children.Add(personalityThreeEditor = new TextBox());
+            content.Children.Add(personalityFourEditor = new TextBox());
+            content.Children.Add(personalityFiveEditor = new TextBox());
+            content.Children.Add(personalitySixEditor = new TextBox());
+            content.Children.Add(personalitySevenEditor = new TextBox());
+            content.Children.Add(applyToStaffEditor = new TextBox());
             content.Children.Add(Connected(new Button(), 252));
             content.Children.Add(Connected(new Button(), 253));
             content.Children.Add(Connected(new Button(), 254));
