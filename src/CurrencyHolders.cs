@@ -65,18 +65,6 @@ namespace App2
 		internal static string Invoke(Config config) => config.Language;
 	}
 
-	// StyleAs repeats the one in MultimediaTimer_cs.cs, which is not in the build.
-	internal sealed class StyleAs
-	{
-		internal static System.Windows.Style AsStyle(object value) => value as System.Windows.Style;
-	}
-
-	// StringEqualityComparer repeats the one in MultimediaTimer_cs.cs, which is not in the build.
-	internal sealed class StringEqualityComparer
-	{
-		internal static bool AreStringsEqual(string value, string other) => value == other;
-	}
-
 	internal sealed class WindowInitializer
 	{
 		internal static void Initialize(LanguageSelectionWindow page) => page.InitializeComponent();

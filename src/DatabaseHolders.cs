@@ -268,11 +268,6 @@ namespace App2
 		internal static string JoinFour(string first, string second, string third, string fourth) => string.Concat(first, second, third, fourth);
 	}
 
-	internal static class NullableIntResetter
-	{
-		internal static void ResetToDefault(ref int? value) => value = null;
-	}
-
 	/// <summary>
 	/// Duplicates among game records are the records at the same address. One comparer serves
 	/// every kind of record the lookup lists are built from.

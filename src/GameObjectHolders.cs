@@ -14,16 +14,6 @@ namespace App2
         // The value a search gives when it finds no record; never set, so it stays empty.
         internal static BaseObject Value;
     }
-    // BaseObjectEqualityComparer repeats the one in MultimediaTimer_cs.cs, which is not yet in
-    // the build; one copy goes when that file comes in.
-    internal sealed class BaseObjectEqualityComparer
-    {
-        /// <summary>
-        /// Sameness, including how null arguments are treated, is decided entirely by
-        /// BaseObject.IsSameValue.
-        /// </summary>
-        internal static bool AreSameBaseObject(FMRTE_Framework.GameObjects.BaseObject value, FMRTE_Framework.GameObjects.BaseObject other) => FMRTE_Framework.GameObjects.BaseObject.IsSameValue(value, other);
-    }
     internal sealed class ObjectHolder
     {
         // The "nothing" value that converters give back and watches start from; never set.

@@ -79,18 +79,6 @@ namespace App2
 		internal static string Invoke(FMRTE_Framework.GameObjects.Club club) => cefe06c18297b69e4778931c3a18900a9(club);
 	}
 
-	// ButtonCaster and CheckBoxCaster repeat the ones in MultimediaTimer_cs.cs, which is not yet in
-	// the build; these copies go when that file comes in.
-	internal sealed class ButtonCaster
-	{
-		internal static System.Windows.Controls.Button CastToButton(object value) => (System.Windows.Controls.Button)value;
-	}
-
-	internal sealed class CheckBoxCaster
-	{
-		internal static System.Windows.Controls.CheckBox CastToCheckBox(object value) => (System.Windows.Controls.CheckBox)value;
-	}
-
 	internal sealed class SolidBrushCaster
 	{
 		internal static System.Windows.Media.SolidColorBrush Cast(object value) => value as System.Windows.Media.SolidColorBrush;

@@ -65,33 +65,6 @@ namespace App2
 		internal static RuntimeTypeHandle GetScheduleSlotTypeHandle() => typeof(ScheduleSlot).TypeHandle;
 	}
 
-	// Copies of MultimediaTimer_cs.cs's providers (that file is not in the build yet); drop them
-	// when it comes in.
-	internal sealed partial class SecondaryTypeHandleProvider
-	{
-		internal static RuntimeTypeHandle GetTypeHandle() => typeof(AttributesWindow).TypeHandle;
-	}
-
-	internal sealed class TertiaryTypeHandleProvider
-	{
-		internal static RuntimeTypeHandle GetTypeHandle() => typeof(NameChangePage).TypeHandle;
-	}
-
-	internal sealed partial class QuaternaryTypeHandleProvider
-	{
-		internal static RuntimeTypeHandle GetTypeHandle() => typeof(PlayerPage).TypeHandle;
-	}
-
-	internal sealed partial class QuinaryTypeHandleProvider
-	{
-		internal static RuntimeTypeHandle GetTypeHandle() => typeof(ScoutReportWindow).TypeHandle;
-	}
-
-	internal sealed class SenaryTypeHandleProvider
-	{
-		internal static RuntimeTypeHandle GetTypeHandle() => typeof(ContractPage).TypeHandle;
-	}
-
 	// The player's progress page, made with the player's tabs.
 	internal sealed class StateHolderFortyFive
 	{

@@ -9,16 +9,6 @@ using System;
 
 namespace App2
 {
-    // FlagSetFactory and FlagSetReader repeat the two in MultimediaTimer_cs.cs, which is not yet
-    // in the build; one copy goes when that file comes in.
-    internal sealed class FlagSetFactory
-    {
-        internal static PackedCode CreateFlagSetFromUInt(uint value) => PackedCode.FromUInt32(value);
-    }
-    internal sealed class FlagSetReader
-    {
-        internal static uint ReadFlagSetValue(PackedCode value) => PackedCode.ToUInt32(value);
-    }
     internal sealed class IdRecordFactory
     {
         internal static PackedCode CreateRecordFromId(int value) => PackedCode.FromInt32(value);

@@ -127,7 +127,7 @@ namespace App2
         /// </summary>
         internal static System.IDisposable AsDisposable(object value) => value as System.IDisposable;
     }
-    internal sealed partial class SecondaryTypeHandleProvider
+    internal sealed class SecondaryTypeHandleProvider
     {
         internal static System.RuntimeTypeHandle GetTypeHandle() => typeof(AttributesWindow).TypeHandle;
     }
@@ -152,7 +152,7 @@ namespace App2
     }
     internal sealed class FMActionCaster
     {
-        internal static FMRTE_Framework.ActionsCenter.FMAction CastToFMAction(object value) => (FMRTE_Framework.ActionsCenter.FMAction)value;
+        internal static FMRTE_Framework.ActionsCenter.ActionItem CastToFMAction(object value) => (FMRTE_Framework.ActionsCenter.ActionItem)value;
     }
     internal sealed class ActionRecordCaster
     {
@@ -172,7 +172,7 @@ namespace App2
     }
     internal sealed class ViewModelCaster
     {
-        internal static TypeHandleTargetFive CastToViewModel(object value) => (TypeHandleTargetFive)value;
+        internal static PlayerEditorWindow CastToViewModel(object value) => (PlayerEditorWindow)value;
     }
     internal sealed class ControlStateCaster
     {
@@ -200,7 +200,7 @@ namespace App2
     }
     internal sealed class KitArrayFactory
     {
-        internal static FMRTE_Framework.GameObjects.Kit[] CreateKitArray(int value) => new FMRTE_Framework.GameObjects.Kit[value];
+        internal static FMRTE_Framework.GameObjects.KitAndColours[] CreateKitArray(int value) => new FMRTE_Framework.GameObjects.KitAndColours[value];
     }
     internal sealed class ObservableCollectionCaster
     {
@@ -218,7 +218,7 @@ namespace App2
     {
         internal static System.RuntimeTypeHandle GetTypeHandle() => typeof(FMRTE_Framework.GameObjects.TechnicalAttributes).TypeHandle;
     }
-    internal sealed partial class QuaternaryTypeHandleProvider
+    internal sealed class QuaternaryTypeHandleProvider
     {
         internal static System.RuntimeTypeHandle GetTypeHandle() => typeof(PlayerPage).TypeHandle;
     }
@@ -226,7 +226,7 @@ namespace App2
     {
         internal static System.RuntimeTypeHandle GetTypeHandle() => typeof(FMRTE_GUI.Pages.NotificationManager.SubscrivedEventType).TypeHandle;
     }
-    internal sealed partial class QuinaryTypeHandleProvider
+    internal sealed class QuinaryTypeHandleProvider
     {
         internal static System.RuntimeTypeHandle GetTypeHandle() => typeof(ScoutReportWindow).TypeHandle;
     }

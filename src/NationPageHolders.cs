@@ -171,11 +171,6 @@ namespace App2
 	{
 		internal static RuntimeTypeHandle GetPhysicalAttributesTypeHandle() => typeof(PhysicalAttributes).TypeHandle;
 	}
-	// A copy of MultimediaTimer_cs.cs's class, which stays out of the build; drop when it comes in.
-	internal sealed class TechnicalAttributesTypeHandleProvider
-	{
-		internal static RuntimeTypeHandle GetTypeHandle() => typeof(TechnicalAttributes).TypeHandle;
-	}
 
 	internal static class LeagueProcessor
 	{

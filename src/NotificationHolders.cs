@@ -20,10 +20,6 @@ namespace App2
 	{
 		internal static bool IsSamePropertyInfo(PropertyInfo value, PropertyInfo other) => value == other;
 	}
-	internal sealed class BaseObjectCaster
-	{
-		internal static FMRTE_Framework.GameObjects.BaseObject CastToBaseObject(object value) => (FMRTE_Framework.GameObjects.BaseObject)value;
-	}
 	internal sealed partial class ListViewHelpers
 	{
 		/// <summary>
@@ -95,14 +91,6 @@ namespace App2
 	{
 		// The "no notification" value each poll of a subscription starts from; never set.
 		internal static ClubRecord Value;
-	}
-	internal sealed class ListTypeHandleProvider
-	{
-		/// <summary>
-		/// The handle is for the closed type List&lt;EventSubscription&gt;, which differs from the
-		/// handle of a List over any other element type.
-		/// </summary>
-		internal static System.RuntimeTypeHandle GetTypeHandle() => typeof(System.Collections.Generic.List<EventSubscription>).TypeHandle;
 	}
 	internal sealed class ObservableCollectionTypeHandleProvider
 	{

@@ -14,11 +14,6 @@ using FMRTE_Framework.GameObjects;
 
 namespace App2
 {
-    // PlayerCaster repeats the one in MultimediaTimer_cs.cs, which is not in the build.
-    internal sealed class PlayerCaster
-    {
-        internal static Player CastToPlayer(object value) => (Player)value;
-    }
     internal sealed class StateHolderSixty
     {
         internal static List<string> Invoke(FMRTE_GUI.Core.WPFListView.ListViewCustomComparer comparer) => comparer.SortOrder;

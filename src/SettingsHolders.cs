@@ -1,7 +1,7 @@
 /*
  * Small members that the settings and text helpers call by name: the readers of the distance unit
- * and attribute factor that the configuration keeps, the allocation of a string array and the
- * joining of its parts into one string. Each passes straight through to the member its name
+ * and attribute factor that the configuration keeps and the joining of a string array's parts
+ * into one string. Each passes straight through to the member its name
  * implies and keeps no state.
  */
 namespace App2
@@ -16,13 +16,6 @@ namespace App2
 	internal sealed partial class InstanceHolder77
 	{
 		internal static int Get(FMRTE_Framework.Settings.Config config) => config.AttributeFactor;
-	}
-
-	// StringArrayFactory repeats the one in MultimediaTimer_cs.cs, which is not yet in the build;
-	// this copy goes when that file comes in.
-	internal sealed class StringArrayFactory
-	{
-		internal static string[] CreateStringArray(int value) => new string[value];
 	}
 
 	internal sealed class StringConcatenator

@@ -182,13 +182,7 @@ namespace App2
 		internal static System.RuntimeTypeHandle GetTypeHandle() => typeof(FMRTE_GUI.Pages.SkinInfo).TypeHandle;
 	}
 
-	// SkinInfoCaster and TeamHolder repeat the ones in MultimediaTimer_cs.cs and cs0.cs, which
-	// stay out of the build; keep one copy when those files come in.
-	internal sealed class SkinInfoCaster
-	{
-		internal static FMRTE_GUI.Pages.SkinInfo CastToSkinInfo(object value) => (FMRTE_GUI.Pages.SkinInfo)value;
-	}
-
+	// TeamHolder repeats the one in cs0.cs; keep one copy.
 	internal sealed partial class TeamHolder
 	{
 	}

@@ -157,12 +157,6 @@ namespace App2
     {
         internal static short Invoke(Player player) => player.RecLevel;
     }
-    // NullableBoolResetter repeats the one in MultimediaTimer_cs.cs, which is not yet in the build;
-    // drop this copy when that file comes in.
-    internal sealed class NullableBoolResetter
-    {
-        internal static void ResetToDefault(ref bool? value) => value = default(bool?);
-    }
     internal sealed class InstanceHolder23
     {
         internal static int Invoke(Stadium stadium) => stadium.Capacity;

@@ -200,21 +200,6 @@ namespace App2
     {
         internal static System.RuntimeTypeHandle GetTypeHandle() => typeof(ConnectedPage).TypeHandle;
     }
-    // These four repeat the ones in MultimediaTimer_cs.cs, which is not yet in the build; drop
-    // them when that file comes in.
-    internal sealed class PrimaryTypeHandleProvider
-    {
-        internal static System.RuntimeTypeHandle GetTypeHandle() => typeof(StaffPortraitPanel).TypeHandle;
-    }
-    internal sealed partial class SecondaryTypeHandleProvider
-    {
-    }
-    internal sealed partial class QuaternaryTypeHandleProvider
-    {
-    }
-    internal sealed partial class QuinaryTypeHandleProvider
-    {
-    }
     internal sealed partial class Marker65
     {
         // The person's age; the attributes section shows for a person with one.

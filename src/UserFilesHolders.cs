@@ -20,13 +20,6 @@ namespace App2
 	{
 	}
 
-	// ObjectArrayFactory is also in MultimediaTimer_cs.cs, which stays out of the build for now;
-	// keep one copy when that file comes in (BackupHolder's is cs0.cs's).
-	internal sealed class ObjectArrayFactory
-	{
-		internal static object[] CreateObjectArray(int value) => new object[value];
-	}
-
 	// The backup manager and its settings.
 	internal sealed class ProgressHolder107
 	{
@@ -200,11 +193,6 @@ namespace App2
 	internal sealed class XmlNodeCaster
 	{
 		internal static XmlNode CastToXmlNode(object value) => (XmlNode)value;
-	}
-	// Also in MultimediaTimer_cs.cs, which stays out of the build for now; keep one copy.
-	internal sealed class DisposableAs
-	{
-		internal static IDisposable AsDisposable(object value) => value as IDisposable;
 	}
 
 	// TextFormatter's other part and the helpers it calls, which the subscriptions and the

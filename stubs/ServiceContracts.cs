@@ -28,4 +28,16 @@ namespace FMRTEService
 	internal sealed class ServicePreset
 	{
 	}
+
+	internal sealed class ServiceTeamBasic
+	{
+	}
+
+	internal sealed class ServiceContractClausule
+	{
+	}
+
+	internal sealed class ServicePlayerTechnicalAttributes
+	{
+	}
 }

@@ -96,6 +96,13 @@ namespace FMRTE_Framework.GameObjects
     }
 
     /// <summary>
+    /// The reasons two clubs are rivals; only its type is named (a type handle), so no reason is listed.
+    /// </summary>
+    internal enum RelationRivalClubsReasons
+    {
+    }
+
+    /// <summary>
     /// A list of relations, as the personality attributes page keeps them: read from the game's
     /// list, a pointer to an array of relation pointers and the count beside it.
     /// </summary>
