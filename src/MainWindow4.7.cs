@@ -312,7 +312,8 @@ namespace App2
 		/// <summary>
 		/// A tab selected at any level of the main tabs: a tab that names its page by type gets
 		/// the page made on its first showing, with the record's Id from the tab's Tag in the
-		/// page's Tag, which its load reads; down the nested tabs the selected ones get theirs the
+		/// page's Tag, which its load reads (a page built with its tab gets the tab's Tag the same
+		/// way, unless the builder gave it its own); down the nested tabs the selected ones get theirs the
 		/// same way. A main tab's record then fills the detail panel.
 		/// </summary>
 		private void mainTabControl_SelectionChanged(object sender, SelectionChangedEventArgs e)
@@ -330,6 +331,8 @@ namespace App2
 					if (page is PageBase editorPage)
 						this.fileItems.Add(editorPage);
 				}
+				else if (tab.Content is PageBase builtPage && builtPage.Tag == null)
+					builtPage.Tag = tab.Tag;
 				tabs = tab.Content as TabControl;
 			}
 			if (e.OriginalSource != this.MainTabs || !(this.MainTabs.SelectedItem is TabItem selected))

@@ -179,7 +179,7 @@ namespace App2
                     break;
             }
 
-            this.resultIds = found.ConvertAll(item => (uint)item.ID);
+            this.resultIds = found.ConvertAll(item => item.Id);
             this.ResultList.Items.Clear();
             foreach (BaseObject item in found)
             {

@@ -1,6 +1,6 @@
 /*
  * The shell's small types. PageBase is the base of every editor page: the main window puts a
- * record's Id in the page's Tag, and when the page is shown load(ptr) fills it from that record;
+ * record's Id (its address) in the page's Tag, and when the page is shown load(ptr) fills it from that record;
  * when it is taken off, ReleaseResources runs. save() writes the edits back and returns the text
  * to show; trkId names the page. IconTabItem and FileTabItem are the main window's tabs, each
  * carrying the kind of icon set on it. IEntityDetailView is the main window's view of the records
@@ -20,12 +20,13 @@ namespace App2
         }
 
         /// <summary>
-        /// The base loading, which a page may run after its own. A page without an Id in its Tag
-        /// (the settings pages) loads with 0.
+        /// The base loading, which a page may run after its own. A Tag holding a record (the tabs
+        /// that keep the record itself) loads its Id; a page without either (the settings pages)
+        /// loads with 0.
         /// </summary>
         public virtual void OnLoaded()
         {
-            load(Tag is uint ptr ? ptr : 0);
+            load(Tag is uint ptr ? ptr : Tag is FMRTE_Framework.GameObjects.BaseObject record ? record.Id : 0);
         }
 
         public virtual void load(uint ptr)

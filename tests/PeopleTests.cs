@@ -61,7 +61,7 @@ namespace FMRTE.Tests
 			Assert.Equal(new[] { "Norwegian", "English" }, Array.ConvertAll(player.Languages, l => l.Name));
 			var injury = Assert.Single(player.GetPlayerInjuries());
 			Assert.Equal("Broken ankle", injury.Injury.Name);
-			Assert.Equal(31, injury.Injury.Id);
+			Assert.Equal(31, injury.Injury.ID);
 			Assert.Equal(new DateTime(2015, 8, 1), injury.EndDate);
 			Assert.Equal("Ana Ruiz", player.PlayerAgent.Fullname);
 		}

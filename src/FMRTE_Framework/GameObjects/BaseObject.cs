@@ -1,6 +1,7 @@
 /*
- * The root of every game object: the address of its record in the running game's memory and the
- * record's ID, read at a field offset from BaseObject_SF. Two objects are the same when they sit at
+ * The root of every game object: the address of its record in the running game's memory (also its
+ * Id, as the main window's tabs pass it to the pages) and the record's ID, read at a field offset
+ * from BaseObject_SF. Two objects are the same when they sit at
  * the same address. IsValid tells a loaded record from an empty one; kinds with more to check
  * override it. FindProperty walks a dotted property path from this object for the value watches.
  */
@@ -60,9 +61,10 @@ namespace FMRTE_Framework.GameObjects
         }
 
         /// <summary>
-        /// The record's ID as the main window's tabs keep it in their Tag.
+        /// The record as the main window's tabs keep it in their Tag: its address, which the pages'
+        /// load(ptr) builds the record from.
         /// </summary>
-        public uint Id => (uint)ID;
+        public uint Id => address;
 
         /// <summary>
         /// A record is loaded when it has an address and a non-negative ID.

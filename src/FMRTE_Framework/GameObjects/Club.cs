@@ -196,11 +196,6 @@ namespace FMRTE_Framework.GameObjects
     {
         public Team(uint address) : base(address) { }
 
-        /// <summary>
-        /// The ID as the unsigned number the filters compare with a chosen team's.
-        /// </summary>
-        public uint Id => (uint)ID;
-
         public Club Club => new Club(FMRTE.GetGame().ReadUInt(address + Team_SF.Club));
 
         /// <summary>

@@ -65,11 +65,6 @@ namespace FMRTE_Framework.GameObjects
     {
         public League(uint address) : base(address) { }
 
-        /// <summary>
-        /// The ID as the unsigned number the filters compare with a chosen league's.
-        /// </summary>
-        public uint Id => (uint)ID;
-
         private bool DaysFirst => FMRTE.GetGame().GetVersion() != FM_Version.FM2015;
 
         public string Name => RecordLink.Name(address + League_SF.Name);

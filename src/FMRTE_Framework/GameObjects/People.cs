@@ -209,8 +209,6 @@ namespace FMRTE_Framework.GameObjects
         {
         }
 
-        public new int Id => ID;
-
         public string Name => MemoryAccess.ReadString(FlagSetFactory.CreateFlagSetFromUInt(address + Injury_SF.Name), true);
     }
 

@@ -97,8 +97,8 @@ namespace FMRTE_Framework.GameObjects
 
         internal uint c48db5a7083b781b2026a905364de377b => address;
 
-        // The Id the contract page is given and finds the record by.
-        internal uint recordId => (uint)ID;
+        // The record as the pages are given it (its address) and find it by.
+        internal uint recordId => address;
 
         public JobType Role
         {
