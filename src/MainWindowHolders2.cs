@@ -55,9 +55,11 @@ namespace App2
 		internal static RuntimeTypeHandle GetTypeHandle() => typeof(PersonDetailsPage).TypeHandle;
 	}
 
+	// The last section of every person's view, a player's (by Id) or a staff member's (the
+	// record): the languages page, which reads either kind at the record's address.
 	internal sealed partial class TypeAccessCf701
 	{
-		internal static RuntimeTypeHandle GetTypeHandle() => typeof(ConnectedPage).TypeHandle;
+		internal static RuntimeTypeHandle GetTypeHandle() => typeof(LanguageSelectorWindow).TypeHandle;
 	}
 
 	internal sealed partial class ScheduleSlotTypeHandleProvider

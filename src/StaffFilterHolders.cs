@@ -182,7 +182,7 @@ namespace App2
     }
     internal static partial class DuneCrestHolder
     {
-        // The staff member with the ID, from the main staff list.
+        // The staff member whose recordId (address) is given, from the main staff list.
         internal static Staff Execute(uint id) => GameDatabase.Staff.Find(s => s.recordId == id);
     }
     internal sealed partial class ListViewHelpers

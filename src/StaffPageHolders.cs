@@ -154,9 +154,10 @@ namespace App2
     internal sealed partial class TypeHandleProviderFive
     {
     }
+    // The player-staff view's own section: the editor of the player-staff record.
     internal sealed class CommandHandles
     {
-        internal static System.RuntimeTypeHandle GetCommandHandle() => typeof(ConnectedPage).TypeHandle;
+        internal static System.RuntimeTypeHandle GetCommandHandle() => typeof(StaffEditorPage).TypeHandle;
     }
     internal sealed partial class TypeHandleProviderFour
     {
@@ -196,9 +197,11 @@ namespace App2
     {
         internal static System.RuntimeTypeHandle GetHandle() => typeof(StaffDetailsView).TypeHandle;
     }
+    // The compact view's first section, another type than the full view's: the staff record's
+    // details page.
     internal sealed class TypeHandleProviderSix
     {
-        internal static System.RuntimeTypeHandle GetTypeHandle() => typeof(ConnectedPage).TypeHandle;
+        internal static System.RuntimeTypeHandle GetTypeHandle() => typeof(PersonDetailsPage).TypeHandle;
     }
     // These four repeat the ones in MultimediaTimer_cs.cs, which is not yet in the build; drop
     // them when that file comes in.
