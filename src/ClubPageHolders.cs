@@ -662,6 +662,11 @@ namespace FMRTE_Framework.Core
         /// agreement.
         /// </summary>
         internal static bool IsNationTreated(TreatedAsUEInfo info) => info.Nation != null;
+
+        /// <summary>
+        /// The continents' coefficient record for the year; null when no continent has one.
+        /// </summary>
+        internal static EuroCoefficient GetEuroCoefficient(uint year) => System.Linq.Enumerable.FirstOrDefault(System.Linq.Enumerable.SelectMany(App2.GameDatabase.Continents, c => c.Coefficients), c => c.Year == year);
     }
 }
 

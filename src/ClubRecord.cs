@@ -1,7 +1,8 @@
 /*
  * One notification: what a subscription reports when a watched club or person changes. The
  * notification centre keeps these in its list, saves that list as XML and shows each in the tray
- * balloon; a subscription's GetTarget makes one. The notification code reads and fills it.
+ * balloon; a subscription's GetTarget makes one. The notification code reads and fills it; the
+ * player and club list views show the players and clubs it tells of.
  */
 namespace App2
 {
@@ -21,5 +22,10 @@ namespace App2
         /// The IDs of the players the notification tells of, which the player list shows.
         /// </summary>
         public System.Collections.Generic.List<int> PlayerIds { get; set; } = new System.Collections.Generic.List<int>();
+
+        /// <summary>
+        /// The IDs of the clubs the notification tells of, which the club list shows by division.
+        /// </summary>
+        public System.Collections.Generic.List<int> ClubIds { get; set; } = new System.Collections.Generic.List<int>();
     }
 }

@@ -402,9 +402,18 @@ namespace App2
         internal static List<int> Invoke(ClubRecord record) => record.PlayerIds;
     }
 
-    internal sealed class YewHolder
+    /// <summary>
+    /// The club list view's call: the loaded clubs a notification tells of, in the loaded order.
+    /// </summary>
+    internal sealed class SharedSingletonHolderC
+    {
+        internal static List<FMRTE_Framework.GameObjects.Club> GetData(ClubRecord record) => GameDatabase.Clubs.FindAll(c => record.ClubIds.Contains(c.ID));
+    }
+
+    internal sealed partial class YewHolder
     {
         internal static string Invoke(ClubRecord record) => record.Message;
+        internal static string GetClubChoiceMessage(ClubRecord record) => record.Message;
     }
 
     internal sealed class UplandHolder2

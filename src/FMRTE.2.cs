@@ -414,7 +414,7 @@ namespace App2 {
     internal sealed class ServiceHolder109 {
         internal static readonly ServiceHolder109 Shared;
     }
-    internal sealed class ServiceHolder110 {
+    internal sealed partial class ServiceHolder110 {
         protected internal static readonly ServiceHolder110 Instance;
     }
     internal sealed partial class ServiceHolder111 {

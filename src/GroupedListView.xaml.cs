@@ -43,5 +43,14 @@ namespace App2
                 SummaryText.Text = YewHolder.GetClubChoiceMessage(_ClubChanger);
             }
         }
+
+        /// <summary>
+        /// A double-click on a club opens it in the main window, the way a favourite club opens.
+        /// </summary>
+        private void listItem_Click(object sender, RoutedEventArgs e)
+        {
+            if (ItemsList.SelectedItem is FMRTE_Framework.GameObjects.Club club)
+                MainWindow4.GetInstance().OpenRecord(club);
+        }
     }
 }

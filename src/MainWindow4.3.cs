@@ -284,6 +284,11 @@ namespace App2
         }
     
         /// <summary>
+        /// Opens a record from another view (a notification's club list) as a favourite opens.
+        /// </summary>
+        internal void OpenRecord(object entity) => OpenEntity(entity, false, "");
+
+        /// <summary>
         /// Opens a record in a tab of its own: the builder for the record's kind adds the tab, which
         /// is then selected. With compact set, a staff member gets the shorter staff view. A kind
         /// without a builder (a club) opens nothing.

@@ -49,7 +49,7 @@ namespace App2
     {
         internal static short Invoke(Player player) => player.CurrentAbility;
         internal static short Get(Player player) => player.CurrentAbility;
-        internal static short Invoke(Staff staff) => (short)staff.LanguageCount;
+        internal static short Invoke(Staff staff) => staff.CurrentAbility;
     }
     internal sealed partial class SingletonHolder62
     {

@@ -82,36 +82,36 @@ namespace App2
     {
         internal static int Get(Staff staff) => staff.Rating;
     }
-    internal sealed class SingletonHolder134
+    internal sealed partial class SingletonHolder134
     {
         internal static int Get(Staff staff) => staff.Tenure;
     }
-    internal sealed class StateHolderFiftyTwo
+    internal sealed partial class StateHolderFiftyTwo
     {
         internal static int Get(Staff staff) => staff.Level;
     }
-    internal sealed class ProgressHolder66
+    internal sealed partial class ProgressHolder66
     {
         internal static int Get(Staff staff) => staff.Shift;
     }
     // The year the staff member was born, and the game's current year: the staff page shows his
     // age as the one less the other, and the filter's gap band holds the same difference.
-    internal sealed class RibbonHolder
+    internal sealed partial class RibbonHolder
     {
         internal static int Get(Staff staff) => staff.DateOfBirth.Year;
         internal static int GetValue(Staff staff) => staff.DateOfBirth.Year;
     }
-    internal sealed class SharedHolder81
+    internal sealed partial class SharedHolder81
     {
         internal static int Get(Staff staff) => GameEnvironment.BuildDate.Year;
         internal static int GetValue(Staff staff) => GameEnvironment.BuildDate.Year;
     }
-    internal sealed class StaticHolder60
+    internal sealed partial class StaticHolder60
     {
         internal static int Get(Staff staff) => staff.Wage;
         internal static string GetImageName(Staff staff) => staff.Wage.ToString();
     }
-    internal sealed class SingletonHolder82
+    internal sealed partial class SingletonHolder82
     {
         internal static int Get(Staff staff) => staff.Hours;
         internal static string GetImageName(Staff staff) => staff.Hours.ToString();
@@ -121,7 +121,7 @@ namespace App2
         internal static int Get(Staff staff) => staff.Risk;
         internal static string GetImageName(Staff staff) => staff.Risk.ToString();
     }
-    internal sealed class Marker108
+    internal sealed partial class Marker108
     {
         internal static int Get(Staff staff) => staff.Score;
         internal static string GetImageName(Staff staff) => staff.Score.ToString();

@@ -159,6 +159,12 @@ namespace FMRTE_Framework.GameObjects
 
         public Team[] Teams => RecordArray.Read(address + Club_SF.Teams, address + Club_SF.TeamCount, t => new Team(t));
 
+        /// <summary>
+        /// The competition the club's first team plays in, by name, that the club list of a
+        /// notification groups and sorts the clubs by.
+        /// </summary>
+        public string Division => Teams[0].Leagues[0].Name;
+
         public uint Level
         {
             get { return FMRTE.GetGame().ReadUInt(address + Club_SF.Level); }

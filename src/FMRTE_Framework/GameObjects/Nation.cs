@@ -23,6 +23,14 @@ namespace FMRTE_Framework.GameObjects
     internal static class Continent_SF
     {
         internal const uint Name = 0x08;
+        internal const uint Coefficients = 0x0C;
+        internal const uint CoefficientCount = 0x10;
+    }
+
+    internal static class EuroCoefficient_SF
+    {
+        internal const uint Year = 0x08;
+        internal const uint Coefficient1 = 0x0C;
     }
 
     internal static class Agreement_SF
@@ -127,6 +135,28 @@ namespace FMRTE_Framework.GameObjects
         public Continent(uint address) : base(address) { }
 
         public string Name => RecordLink.Name(address + Continent_SF.Name);
+
+        /// <summary>
+        /// The continent's coefficient records, one a year, that the coefficient editor shows.
+        /// </summary>
+        public EuroCoefficient[] Coefficients => RecordArray.Read(address + Continent_SF.Coefficients, address + Continent_SF.CoefficientCount, c => new EuroCoefficient(c));
+    }
+
+    /// <summary>
+    /// A continent's coefficient for one year; the coefficient editor's box binds to Coefficient1
+    /// and writes it back when the box loses focus.
+    /// </summary>
+    internal sealed class EuroCoefficient : BaseObject
+    {
+        public EuroCoefficient(uint address) : base(address) { }
+
+        public int Year => FMRTE.GetGame().ReadInt(address + EuroCoefficient_SF.Year);
+
+        public float Coefficient1
+        {
+            get { return MemoryAccess.ReadFloat(FlagSetFactory.CreateFlagSetFromUInt(address + EuroCoefficient_SF.Coefficient1)); }
+            set { MemoryAccess.WriteFloat(value, FlagSetFactory.CreateFlagSetFromUInt(address + EuroCoefficient_SF.Coefficient1)); }
+        }
     }
 
     internal sealed class Agreement : BaseObject

@@ -1,0 +1,215 @@
+/*
+ * Small members that the bulk action window's writers call by name: for a player, the setter of
+ * each position's rating in his positions record, fed with the formation panel's rating for that
+ * position; for a club, the number shown in one of the window's nine club slots and the setter of
+ * each club value it goes to (the rating going to the club's first team); for a staff member, the
+ * reader and the setter of each value the staff pass raises or lowers, both acting on the same
+ * field. Each passes straight through to the member its caller implies.
+ */
+using System.Windows.Controls;
+using FMRTE_Framework.GameObjects;
+
+namespace App2
+{
+    // The position ratings, one setter per position of the formation panel.
+    internal sealed class KeystoneHolder
+    {
+        internal static void Invoke(Positions positions, sbyte value) => positions.ST = value;
+    }
+    internal sealed class SliderCatalog
+    {
+        internal static void Invoke(Positions positions, sbyte value) => positions.AMC = value;
+    }
+    internal sealed class BonusSetter
+    {
+        internal static void Invoke(Positions positions, sbyte value) => positions.AML = value;
+    }
+    internal sealed class SharedHolder14
+    {
+        internal static void Invoke(Positions positions, sbyte value) => positions.AMR = value;
+    }
+    internal sealed class SpeedBoostSetter
+    {
+        internal static void Invoke(Positions positions, sbyte value) => positions.MC = value;
+    }
+    internal sealed class InstanceHolder138
+    {
+        internal static void Invoke(Positions positions, sbyte value) => positions.ML = value;
+    }
+    internal sealed class MoodLiftSetter
+    {
+        internal static void Invoke(Positions positions, sbyte value) => positions.MR = value;
+    }
+    internal sealed class SingletonHolder562
+    {
+        internal static void Invoke(Positions positions, sbyte value) => positions.DMC = value;
+    }
+    internal sealed class SharedHolder100
+    {
+        internal static void Invoke(Positions positions, sbyte value) => positions.WBL = value;
+    }
+    internal sealed class ProgressHolder127
+    {
+        internal static void Invoke(Positions positions, sbyte value) => positions.WBR = value;
+    }
+    internal sealed class ConfidenceSetter
+    {
+        internal static void Invoke(Positions positions, sbyte value) => positions.DC = value;
+    }
+    internal sealed class XenonSlot
+    {
+        internal static void Invoke(Positions positions, sbyte value) => positions.DL = value;
+    }
+    internal sealed class Sentinel064
+    {
+        internal static void Invoke(Positions positions, sbyte value) => positions.DR = value;
+    }
+    internal sealed class ConstantHolder103
+    {
+        internal static void Invoke(Positions positions, sbyte value) => positions.SW = value;
+    }
+    internal sealed class SharedInstanceHolder037B
+    {
+        internal static void Invoke(Positions positions, sbyte value) => positions.GK = value;
+    }
+
+    // The club slots' numbers (an empty or unreadable slot counts as 0) and the club values.
+    internal sealed partial class SharedHolder056
+    {
+        internal static int Invoke(TextBlock slot) => int.TryParse(slot.Text, out int value) ? value : 0;
+    }
+    internal sealed class SumacStore
+    {
+        internal static Team Invoke(Club club) => club.Teams[0];
+    }
+    internal sealed class ClubRatingSetter
+    {
+        internal static void Invoke(Team team, byte value) => team.Rating = value;
+    }
+    internal sealed class SharedHolder034
+    {
+        internal static void Invoke(Club club, byte value) => club.Level = value;
+    }
+    internal sealed class ConstantHolder110
+    {
+        internal static void Invoke(Club club, byte value) => club.Reputation = value;
+    }
+    internal sealed class Registry102
+    {
+        internal static void Invoke(Club club, byte value) => club.Funds = value;
+    }
+    internal sealed class ClubFacilitiesSetter
+    {
+        internal static void Invoke(Club club, byte value) => club.Facilities = value;
+    }
+    internal sealed class SaverCatalog
+    {
+        internal static void Invoke(Club club, byte value) => club.Youth = value;
+    }
+    internal sealed class ClubScoutingSetter
+    {
+        internal static void Invoke(Club club, int value) => club.Scouting = value;
+    }
+    internal sealed class ClubMedicalSetter
+    {
+        internal static void Invoke(Club club, int value) => club.Medical = value;
+    }
+    internal sealed class SingletonHolderAa
+    {
+        internal static void Invoke(Club club, int value) => club.FanBase = value;
+    }
+
+    // The staff values: each reader beside the setter that writes the adjusted value back.
+    internal sealed class StaffRatingSetter
+    {
+        internal static void Invoke(Staff staff, sbyte value) => staff.CurrentAbility = value;
+    }
+    internal sealed partial class HollowHolder2
+    {
+        internal static byte Invoke(Staff staff) => staff.StaffByte;
+    }
+    internal sealed class LumenCache
+    {
+        internal static void Invoke(Staff staff, byte value) => staff.StaffByte = value;
+    }
+    internal sealed partial class SingletonHolderBi
+    {
+        internal static byte Invoke(Staff staff) => staff.StaffByteAlt;
+    }
+    internal sealed class NectarBox
+    {
+        internal static void Invoke(Staff staff, byte value) => staff.StaffByteAlt = value;
+    }
+    internal sealed partial class SingletonHolder134
+    {
+        internal static short Invoke(Staff staff) => staff.StaffShort;
+    }
+    internal sealed class InstanceHolder34
+    {
+        internal static void Invoke(Staff staff, short value) => staff.StaffShort = value;
+    }
+    internal sealed partial class StateHolderFiftyTwo
+    {
+        internal static short Invoke(Staff staff) => staff.StaffShortAlt;
+    }
+    internal sealed class SingletonHolder653
+    {
+        internal static void Invoke(Staff staff, short value) => staff.StaffShortAlt = value;
+    }
+    internal sealed partial class ProgressHolder66
+    {
+        internal static short Invoke(Staff staff) => staff.StaffShortThird;
+    }
+    internal sealed class ConstantHolder017
+    {
+        internal static void Invoke(Staff staff, short value) => staff.StaffShortThird = value;
+    }
+    internal sealed partial class RibbonHolder
+    {
+        internal static short Invoke(Staff staff) => staff.StaffByteThird;
+    }
+    internal sealed class ProgressHolder76
+    {
+        internal static void Invoke(Staff staff, byte value) => staff.StaffByteThird = value;
+    }
+    internal sealed partial class SharedHolder81
+    {
+        internal static short Invoke(Staff staff) => staff.StaffPair;
+    }
+    internal sealed class MarshHolder2
+    {
+        internal static void Invoke(Staff staff, byte value) => staff.StaffPair = value;
+    }
+    internal sealed partial class StaticHolder60
+    {
+        internal static byte Invoke(Staff staff) => staff.StaffByteFourth;
+    }
+    internal sealed class StaticHolder10
+    {
+        internal static void Invoke(Staff staff, byte value) => staff.StaffByteFourth = value;
+    }
+    internal sealed partial class SingletonHolder82
+    {
+        internal static byte Invoke(Staff staff) => staff.StaffByteSixth;
+    }
+    internal sealed class SharedHolder009
+    {
+        internal static void Invoke(Staff staff, byte value) => staff.StaffByteSixth = value;
+    }
+    internal sealed partial class ServiceHolder111
+    {
+        internal static byte Invoke(Staff staff) => staff.StaffByteSeventh;
+    }
+    internal sealed class SingletonHolder07
+    {
+        internal static void Invoke(Staff staff, byte value) => staff.StaffByteSeventh = value;
+    }
+    internal sealed partial class Marker108
+    {
+        internal static byte Invoke(Staff staff) => staff.StaffByteEighth;
+    }
+    internal sealed partial class ServiceHolder110
+    {
+        internal static void Invoke(Staff staff, byte value) => staff.StaffByteEighth = value;
+    }
+}
