@@ -397,7 +397,7 @@ namespace App2
 	internal static class IntervalTag { internal static uint Invoke(Player player) => (uint)player.CurrentAbility; }
 	internal static class InstanceHolder352 { internal static uint Invoke(Player player) => (uint)player.PotentialAbility; }
 	internal static class Registry24 { internal static bool Invoke(Player player) => player.IsValid(); }
-	internal static class InstanceHolder13 { internal static BaseObject Invoke(Player player) => player.PlayerAgent; }
+	internal static partial class InstanceHolder13 { internal static BaseObject Invoke(Player player) => player.PlayerAgent; }
 	internal static class NodeTag { internal static Team Invoke(Team team) => team; }
 
 	/// <summary>

@@ -440,7 +440,7 @@ namespace App2
 		internal static FMRTE_Framework.GameObjects.Nation cefe06c18297b69e4778931c3a18900a9(FMRTE_Framework.GameObjects.Agent agent) => agent.Nation;
 	}
 
-	internal sealed class SharedHolder039
+	internal sealed partial class SharedHolder039
 	{
 		internal static string Invoke(FMRTE_Framework.GameObjects.City city) => city.Name;
 	}

@@ -15,9 +15,11 @@ namespace App2
 	// The pages of a player's (and a player-staff's, a staff member's) tabs, by the type each tab
 	// names. Where a tab's header text is also used elsewhere, the page is the one shown under
 	// that header there (name group, transfers, retirements list, personality attributes).
+	// The first tab of the player's and the player-staff's views: the player details page, the
+	// player's counterpart of the staff views' first page (ConnectedPage).
 	internal sealed partial class TypeHandleProviderFive
 	{
-		internal static RuntimeTypeHandle GetTypeHandle() => typeof(PlayerEditorWindow).TypeHandle;
+		internal static RuntimeTypeHandle GetTypeHandle() => typeof(ComponentConnector).TypeHandle;
 	}
 
 	internal sealed partial class TypeHandleProviderFour

@@ -40,7 +40,7 @@ namespace App2
         internal static short Invoke(Player player) => (short)player.Age;
         internal static int Get(Player player) => player.Age;
     }
-    internal sealed class Registry94
+    internal sealed partial class Registry94
     {
         internal static short Invoke(Player player) => player.PotentialAbility;
         internal static short Get(Player player) => player.PotentialAbility;
@@ -69,7 +69,7 @@ namespace App2
     {
         internal static void Invoke(PlayerPositions copy, sbyte value) => copy.GK = value;
     }
-    internal sealed class SingletonHolder662
+    internal sealed partial class SingletonHolder662
     {
         internal static sbyte Invoke(Positions group) => group.SW;
     }
@@ -181,7 +181,7 @@ namespace App2
     {
         internal static void Invoke(PlayerPositions copy, sbyte value) => copy.ST = value;
     }
-    internal sealed class KnollHolder2
+    internal sealed partial class KnollHolder2
     {
         internal static GoalKeeperAttributes cefe06c18297b69e4778931c3a18900a9(Player player) => Invoke(player);
         internal static GoalKeeperAttributes Invoke(Player player) => player.GoalKeeperAttributes;
@@ -288,7 +288,7 @@ namespace App2
     {
         internal static void Invoke(GoalkeeperAttributes copy, sbyte value) => copy.Throwing = value;
     }
-    internal sealed class PlayerSkillList
+    internal sealed partial class PlayerSkillList
     {
         internal static TechnicalAttributes cefe06c18297b69e4778931c3a18900a9(Player player) => Invoke(player);
         internal static TechnicalAttributes Invoke(Player player) => player.TechnicalAttributes;
@@ -419,7 +419,7 @@ namespace App2
     {
         internal static void Invoke(TechnicalRatings copy, sbyte value) => copy.Technique = value;
     }
-    internal sealed class PlayerCityList
+    internal sealed partial class PlayerCityList
     {
         internal static HiddenAttributes Invoke(Player player) => player.HiddenAttributes;
         internal static HiddenAttributes Get(Player player) => player.HiddenAttributes;
@@ -468,7 +468,7 @@ namespace App2
     {
         internal static void Invoke(HiddenAttributes2 copy, sbyte value) => copy.Versatility = value;
     }
-    internal sealed class SingletonHolder292
+    internal sealed partial class SingletonHolder292
     {
         internal static MentalAttributes cefe06c18297b69e4778931c3a18900a9(Player player) => Invoke(player);
         internal static MentalAttributes Invoke(Player player) => player.MentalAttributes;
@@ -592,7 +592,7 @@ namespace App2
     {
         internal static void Invoke(MentalAttributes2 copy, sbyte value) => copy.Workrate = value;
     }
-    internal sealed class BrushHolder2
+    internal sealed partial class BrushHolder2
     {
         internal static PhysicalAttributes Invoke(Player player) => player.PhysicalAttributes;
         internal static PhysicalAttributes Get(Player player) => player.PhysicalAttributes;
@@ -681,7 +681,7 @@ namespace App2
     {
         internal static void Invoke(PhysicalAttributes2 copy, sbyte value) => copy.Strength = value;
     }
-    internal sealed class GlowTag
+    internal sealed partial class GlowTag
     {
         internal static PersonalityAttributes Invoke(Player player) => player.PersonalityAttributes;
         internal static PersonalityAttributes Get(Player player) => player.PersonalityAttributes;

@@ -87,11 +87,11 @@ namespace App2
     {
         internal static Contract Invoke(Player player) => player.Contract;
     }
-    internal sealed class SharedInstanceHolder48
+    internal sealed partial class SharedInstanceHolder48
     {
         internal static int GetRating(FMRTE_Framework.Scouting.PlayerRating rating) => rating.Rating;
     }
-    internal sealed class SharedHolder066
+    internal sealed partial class SharedHolder066
     {
         internal static int GetRating(FMRTE_Framework.Scouting.PlayerRating rating) => rating.PotentialRating;
     }

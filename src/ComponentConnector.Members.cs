@@ -1,0 +1,204 @@
+/*
+ * The player details page's start and its buttons: load finds the player by the Id in the tab's
+ * Tag, fills the nation list and runs the fill pass (InitializeControls), whose last step shows or
+ * hides the goalkeeping boxes and names the freeze button's next step; save writes the names and
+ * the nation back. The preset buttons put every attribute box of the page at one level of the
+ * 1-20 scale (very poor 3, poor 6, average 10, pro 13, international 16, world class 18, legend
+ * 20); plus and minus move them up or down by one. Export copies the attribute boxes' values to
+ * the clipboard, one tab between them, and import puts such a line back into them. The name
+ * buttons open their box for editing; the city button takes the loaded city named in its box.
+ */
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Input;
+using FMRTE_Core.Managers;
+using FMRTE_Framework.GameObjects;
+
+namespace App2
+{
+    internal sealed partial class ComponentConnector : PageBase, System.Windows.Markup.IComponentConnector
+    {
+        private Player player;
+        private City selectedCity;
+
+        public override void load(uint ptr)
+        {
+            player = (Player)GameDatabase.Players.Find(p => p.Id == ptr) ?? GameDatabase.PlayerStaffLinks.Find(p => p.Id == ptr);
+            if (player == null) return;
+            comboBox01.ItemsSource = GameDatabase.Nations.OrderBy(n => n.name).ToList();
+            comboBox01.DisplayMemberPath = "name";
+            comboBox01.SelectedValuePath = "id";
+            InitializeControls();
+        }
+
+        public override string save()
+        {
+            if (player == null) return "";
+            if (textBox01.Text != player.FirstName) player.FirstName = textBox01.Text;
+            if (textBox02.Text != player.SecondName) player.SecondName = textBox02.Text;
+            if (textBox03.Text != player.CommonName) player.CommonName = textBox03.Text;
+            if (comboBox01.SelectedItem is Nation nation) player.Nation = nation;
+            return "";
+        }
+
+        private void CompleteInitialization()
+        {
+            ShowGoalkeeperBoxes(chkShowGKAttributes.IsChecked == true);
+            btnFreeze.Content = TextFormatter.Normalize(MainWindow4.freezer.IsFrozen(player) ? "Unfreeze" : "Freeze");
+        }
+
+        // The attribute boxes: those bound to the player's technical, mental, physical and
+        // goalkeeping attributes.
+        private IEnumerable<TextBox> AttributeBoxes()
+        {
+            string[] groups = { "skillTextBox", "statTextBox", "brushTextBox", "knollTextBox", "attributeTextBox" };
+            return typeof(ComponentConnector).GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Where(f => f.FieldType == typeof(TextBox) && groups.Any(g => f.Name.StartsWith(g)))
+                .Select(f => (TextBox)f.GetValue(this));
+        }
+
+        private IEnumerable<TextBox> GoalkeeperBoxes()
+        {
+            return AttributeBoxes().Where(b => b.DataContext is GoalKeeperAttributes);
+        }
+
+        private void ShowGoalkeeperBoxes(bool show)
+        {
+            foreach (TextBox box in GoalkeeperBoxes()) box.Visibility = show ? System.Windows.Visibility.Visible : System.Windows.Visibility.Collapsed;
+        }
+
+        private void SetRatings(int level)
+        {
+            foreach (TextBox box in AttributeBoxes()) box.Text = level.ToString();
+        }
+
+        private void MoveRatings(int step)
+        {
+            foreach (TextBox box in AttributeBoxes())
+                if (int.TryParse(box.Text, out int value)) box.Text = System.Math.Max(1, System.Math.Min(20, value + step)).ToString();
+        }
+
+        private void btnPlayerVeryPoor_Click(object sender, RoutedEventArgs e) => SetRatings(3);
+        private void btnPlayerPoor_Click(object sender, RoutedEventArgs e) => SetRatings(6);
+        private void btnPlayerAverage_Click(object sender, RoutedEventArgs e) => SetRatings(10);
+        private void btnPlayerPro_Click(object sender, RoutedEventArgs e) => SetRatings(13);
+        private void btnPlayerInternational_Click(object sender, RoutedEventArgs e) => SetRatings(16);
+        private void btnPlayerWorldClass_Click(object sender, RoutedEventArgs e) => SetRatings(18);
+        private void btnPlayerLegend_Click(object sender, RoutedEventArgs e) => SetRatings(20);
+        private void btnPlayerPlus_Click(object sender, RoutedEventArgs e) => MoveRatings(1);
+        private void btnPlayerMinus_Click(object sender, RoutedEventArgs e) => MoveRatings(-1);
+
+        private void btnExport_Click(object sender, RoutedEventArgs e)
+        {
+            Clipboard.SetText(string.Join("\t", AttributeBoxes().Select(b => b.Text)));
+        }
+
+        private void btnImport_Click(object sender, RoutedEventArgs e)
+        {
+            string[] values = Clipboard.GetText().Split('\t');
+            int i = 0;
+            foreach (TextBox box in AttributeBoxes())
+            {
+                if (i >= values.Length) break;
+                box.Text = values[i++].Trim();
+            }
+        }
+
+        private void btnCopyID_Click(object sender, RoutedEventArgs e) => Clipboard.SetText(player.ID.ToString());
+
+        private void btnNewHistoryPoint_Click(object sender, RoutedEventArgs e) => FMRTE_Framework.FileIO.HistoryIO.writeHistoryPoint(player);
+
+        private void btnFreeze_Click(object sender, RoutedEventArgs e)
+        {
+            if (LicenseManager.GetInstance().IsRestricted(false, false)) return;
+            if (MainWindow4.freezer.IsFrozen(player)) MainWindow4.freezer.Unfreeze(player);
+            else MainWindow4.freezer.Freeze(player);
+            CompleteInitialization();
+        }
+
+        private void btnFavorites_Changed(object sender, RoutedEventArgs e)
+        {
+            FavoritesManager favoritesManager = SharedHolder040.GetFavoritesManager();
+            if (chkFav.IsChecked == true)
+                NoteTag.AddFavorite(favoritesManager, player.ID, FavoriteType.PLAYER, player.Fullname);
+            else
+                SingletonThirtyTwo.RemoveFavorite(favoritesManager, player.ID, FavoriteType.PLAYER);
+        }
+
+        private void chkShowGKAttributes_Checked(object sender, RoutedEventArgs e) => ShowGoalkeeperBoxes(true);
+
+        private void chkShowGKAttributes_Unchecked(object sender, RoutedEventArgs e) => ShowGoalkeeperBoxes(false);
+
+        // The buttons that change the player's club-trained and nation-trained status, his UEFA
+        // registration, his international retirement and his wonderkid potential, and the CSV
+        // export: the game data they change and the export's columns are not in the project yet.
+        private void btnMakeCountryGrown_Click(object sender, RoutedEventArgs e)
+        {
+        }
+
+        private void btnMakeHomeGrown_Click(object sender, RoutedEventArgs e)
+        {
+        }
+
+        private void btnRegUEFA_click(object sender, RoutedEventArgs e)
+        {
+        }
+
+        private void btnRemIntWithdrawal_Click(object sender, RoutedEventArgs e)
+        {
+        }
+
+        private void btnWonderKid_Click(object sender, RoutedEventArgs e)
+        {
+        }
+
+        private void btnExportCSV_Click(object sender, RoutedEventArgs e)
+        {
+        }
+
+        private void btnChangeFirstName_Click(object sender, RoutedEventArgs e) => Edit(txbFirstName);
+        private void btnChangeLastName_Click(object sender, RoutedEventArgs e) => Edit(txbLastName);
+        private void btnChangeCommonName_Click(object sender, RoutedEventArgs e) => Edit(txbCommonName);
+
+        private static void Edit(TextBox box)
+        {
+            box.Focus();
+            box.SelectAll();
+        }
+
+        /// <summary>
+        /// Takes the loaded city whose name is in the box as the selected city.
+        /// </summary>
+        private void btnChangeCity_Click(object sender, RoutedEventArgs e)
+        {
+            City city = GameDatabase.Cities.Find(c => c.Name == txbCityOfBirth.Text);
+            if (city != null) selectedCity = city;
+        }
+
+        private void FirstName_MouseEnter(object sender, MouseEventArgs e) => btnChangeFirstName.Visibility = System.Windows.Visibility.Visible;
+        private void FirstName_MouseLeave(object sender, MouseEventArgs e) => btnChangeFirstName.Visibility = System.Windows.Visibility.Hidden;
+        private void LastName_MouseEnter(object sender, MouseEventArgs e) => btnChangeLastName.Visibility = System.Windows.Visibility.Visible;
+        private void LastName_MouseLeave(object sender, MouseEventArgs e) => btnChangeLastName.Visibility = System.Windows.Visibility.Hidden;
+        private void CommonName_MouseEnter(object sender, MouseEventArgs e) => btnChangeCommonName.Visibility = System.Windows.Visibility.Visible;
+        private void CommonName_MouseLeave(object sender, MouseEventArgs e) => btnChangeCommonName.Visibility = System.Windows.Visibility.Hidden;
+        private void txtCityOfBirth_MouseEnter(object sender, MouseEventArgs e) => btnChangeCity.Visibility = System.Windows.Visibility.Visible;
+        private void txtCityOfBirth_MouseLeave(object sender, MouseEventArgs e) => btnChangeCity.Visibility = System.Windows.Visibility.Hidden;
+
+        // The number boxes take digits only; the signed ones a minus sign too.
+        private void PositiveOnly_TextInput(object sender, TextCompositionEventArgs e)
+        {
+            e.Handled = !e.Text.All(char.IsDigit);
+        }
+
+        private void NumberTextBox_PreviewTextInput(object sender, TextCompositionEventArgs e)
+        {
+            e.Handled = !e.Text.All(c => char.IsDigit(c) || c == '-');
+        }
+
+        private void TextBoxColoured_LostFocus(object sender, RoutedEventArgs e) => RatingColours.Colour(sender);
+
+        private void TextBoxColoured_DataContextChanged(object sender, DependencyPropertyChangedEventArgs e) => RatingColours.Colour(sender);
+    }
+}

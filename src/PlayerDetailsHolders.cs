@@ -1,0 +1,147 @@
+/*
+ * Small members that the player details page (ComponentConnector) calls by name: the readers its
+ * fill pass reads the player through (names, nation, birth date, city of birth, id, ratings, the
+ * attribute groups its boxes bind to, the flags and codes its check boxes and colour pickers
+ * show), and the casts its Connect hands each element through. Each passes straight through to
+ * the member its name and use imply, as the same holder's other members do.
+ */
+using FMRTE_Framework.GameObjects;
+using FMRTE_Framework.Scouting;
+
+namespace App2
+{
+    internal sealed partial class ReplyTag
+    {
+        internal static string Read(Person person) => person.FirstName;
+    }
+    internal sealed partial class LabelTag
+    {
+        internal static string Read(Person person) => person.SecondName;
+    }
+    internal sealed partial class SharedSingletonHolderL
+    {
+        internal static string Read(Person person) => person.CommonName;
+    }
+    internal sealed partial class StateHolderSixtyThree
+    {
+        internal static Nation Read(Person person) => person.Nation;
+    }
+    internal sealed partial class ConstantHolder029
+    {
+        internal static int Read(BaseObject record) => record.ID;
+    }
+    internal sealed partial class StaticHolder113
+    {
+        internal static System.DateTime Read(Person person) => person.DateOfBirth;
+    }
+    internal static partial class InstanceHolder13
+    {
+        // The player's city of birth, whose name the page shows.
+        internal static City Read(Player player) => player.City;
+    }
+    internal sealed partial class SharedHolder039
+    {
+        internal static string Read(City city) => city.Name;
+    }
+    internal sealed class NestedValueHolder
+    {
+        // The player's entry in the rating list, as NookHolder finds it.
+        internal static PlayerRating Read(Player player) => GameDatabase.PlayerRatings.Find(rating => rating.Player == player);
+    }
+    internal sealed partial class SharedHolder066
+    {
+        internal static int Read(PlayerRating rating) => rating.PotentialRating;
+    }
+    internal sealed partial class SharedInstanceHolder48
+    {
+        internal static int Read(PlayerRating rating) => rating.Rating;
+    }
+    internal sealed partial class SingletonHolder62
+    {
+        internal static Positions Read(Player player) => player.Positions;
+    }
+    internal sealed partial class SingletonHolder662
+    {
+        internal static sbyte Read(Positions group) => group.SW;
+    }
+    internal sealed partial class Registry94
+    {
+        internal static short Read(Player player) => player.PotentialAbility;
+    }
+    internal sealed partial class YewHolder2
+    {
+        internal static short Read(Player player) => Invoke(player);
+    }
+    internal sealed partial class Marker65
+    {
+        internal static uint Read(Person person) => Invoke(person);
+    }
+    internal sealed partial class GlowTag
+    {
+        internal static PersonalityAttributes Read(Player player) => player.PersonalityAttributes;
+    }
+    internal sealed partial class BrushHolder2
+    {
+        internal static PhysicalAttributes Read(Player player) => player.PhysicalAttributes;
+    }
+    internal sealed partial class PlayerSkillList
+    {
+        internal static TechnicalAttributes Read(Player player) => player.TechnicalAttributes;
+    }
+    internal sealed partial class SingletonHolder292
+    {
+        internal static MentalAttributes Read(Player player) => player.MentalAttributes;
+    }
+    internal sealed partial class PlayerCityList
+    {
+        internal static HiddenAttributes Read(Player player) => player.HiddenAttributes;
+    }
+    internal sealed partial class KnollHolder2
+    {
+        internal static GoalKeeperAttributes Read(Player player) => player.GoalKeeperAttributes;
+    }
+    // The flags the page's check boxes show: whether the player has retired, is injured, has a
+    // transfer under way and has an agent.
+    internal sealed class FlagHolder
+    {
+        internal static bool Read(Player player) => player.IsRetired;
+    }
+    internal sealed class SharedHolder103
+    {
+        internal static bool Read(Player player) => player.Injury != null;
+    }
+    internal sealed class ProgressHolder29
+    {
+        internal static bool Read(Player player) => player.Transfer.IsValid();
+    }
+    internal sealed class InstanceHolder10
+    {
+        internal static bool Read(Player player) => player.PlayerAgent.IsValid();
+    }
+    // The number the page's last text box shows: the player's condition.
+    internal sealed class ShortValueHolder
+    {
+        internal static short Read(Player player) => player.Health;
+    }
+    // The codes the page's two colour pickers select by.
+    internal sealed class SingletonHolder05
+    {
+        internal static byte Read(Player player) => player.SkinColour;
+    }
+    internal sealed class SharedHolder78
+    {
+        internal static byte Read(Player player) => player.HairColour;
+    }
+    internal sealed class RectangleCast
+    {
+        internal static System.Windows.Shapes.Rectangle Cast(object value) => (System.Windows.Shapes.Rectangle)value;
+    }
+    internal sealed class OptionalCastHelperTwo
+    {
+        internal static ComponentConnector CastTo(object value) => (ComponentConnector)value;
+    }
+    internal sealed class MenuCaster
+    {
+        internal static System.Windows.Controls.Menu ToMenu(object value) => (System.Windows.Controls.Menu)value;
+    }
+}
