@@ -172,7 +172,7 @@ namespace App2
     }
     internal sealed class ViewModelCaster
     {
-        internal static PlayerEditorWindow CastToViewModel(object value) => (PlayerEditorWindow)value;
+        internal static ComponentConnector CastToViewModel(object value) => (ComponentConnector)value;
     }
     internal sealed class ControlStateCaster
     {
