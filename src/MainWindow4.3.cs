@@ -285,8 +285,7 @@ namespace App2
     
         /// <summary>
         /// Opens a record in a tab of its own: the builder for the record's kind adds the tab, which
-        /// is then selected. With compact set, a staff member gets the shorter staff view. A kind
-        /// without a builder (a club) opens nothing.
+        /// is then selected. With compact set, a staff member gets the shorter staff view.
         /// </summary>
         private void OpenEntity(object entity, bool compact, string section)
         {
@@ -304,8 +303,27 @@ namespace App2
             else if (entity is City) BuildCityTab(entity);
             else if (entity is Agent) BuildStaffTab(entity);
             else if (entity is Official) BuildOfficialTab(entity);
+            else if (entity is Club club) BuildClubTabs(club);
             if (MainTabs.Items.Count > count)
                 MainTabs.SelectedIndex = MainTabs.Items.Count - 1;
+        }
+
+        /// <summary>
+        /// A club's tab: one inner tab per page that loads a club, each page and its tab holding
+        /// the club's Id and headed by the page's trkId; the outer tab, headed by the club's name,
+        /// holds the Club itself. There is no club icon, so it takes the stadium's.
+        /// </summary>
+        private void BuildClubTabs(Club club)
+        {
+            TabControl clubTabs = new TabControl { Style = tabStyle };
+            foreach (PageBase page in new PageBase[] { new TeamSettingsPage(), new PlayerListWindow(), new AffiliatedClubsPage(), new AffiliatedClubsPage2(), new ClubWageContributionsPage(), new ClubEditor(), new KitColourWindow(), new TacticsEditorWindow() })
+            {
+                page.Tag = club.Id;
+                clubTabs.Items.Add(new TabItem { Header = page.trkId, Content = page, Tag = club.Id });
+            }
+            IconTabItem clubTab = new IconTabItem { Header = DualHolder06.Invoke(club), Content = clubTabs, Tag = club };
+            InstanceHolder32.Invoke(clubTab, IconTabItem.IconStadium);
+            MainTabs.Items.Add(clubTab);
         }
 
         /// <summary>

@@ -1,7 +1,7 @@
 /*
  * Fills two combo boxes and handles the page's events for the club in SelectedClub, which
- * OnLoaded takes from ClubHolder3.Item. FillTeamCmb lists that club's teams as Team/label
- * pairs and selects the first one, and that selection runs FillPage through
+ * OnLoaded resets to ClubHolder3.Item and load takes from the pointer. FillTeamCmb lists that
+ * club's teams as Team/label pairs and selects the first one, and that selection runs FillPage through
  * cmbSelectedTeam_SelectionChanged. FillClubTypes offers three ClubStatus values in the same way,
  * and the favourites toggle adds or removes the club by its id.
  */
@@ -133,10 +133,12 @@ namespace App2
         }
 
         /// <summary>
-        /// Fills both combo boxes when the page is shown; selecting the first team fills the page.
+        /// Fills both combo boxes for the club at ptr when the page is shown; selecting the first
+        /// team fills the page.
         /// </summary>
         public override void load(uint ptr)
         {
+            SelectedClub = new Club(ptr);
             FillClubTypes();
             FillTeamCmb();
         }
