@@ -48,7 +48,7 @@ namespace FMRTE_Framework.GameObjects
 
     internal static partial class City_SF
     {
-        internal const uint RelationID = 0x14;
+        internal const uint RelationID = 0x1C;
     }
 
     internal partial class Person

@@ -23,8 +23,8 @@ namespace FMRTE_Framework.GameObjects
 
     internal static partial class Club_SF
     {
-        internal const uint CoachesAssignments = 0x38;
-        internal const uint CoachesAssignmentCount = 0x3C;
+        internal const uint CoachesAssignments = 0x54;
+        internal const uint CoachesAssignmentCount = 0x58;
     }
 
     internal static partial class Contract_SF
