@@ -78,40 +78,40 @@ namespace App2
 			this.pitchTypeComboBox.Items.Add(new KeyValuePair<PitchType, string>(PitchType.POOR, TextFormatter.Normalize(PitchType.POOR.ToString())));
 			this.pitchTypeComboBox.Items.Add(new KeyValuePair<PitchType, string>(PitchType.VERYPOOR, TextFormatter.Normalize(PitchType.VERYPOOR.ToString())));
 			this.pitchTypeComboBox.Items.Add(new KeyValuePair<PitchType, string>(PitchType.TERRIBLE, TextFormatter.Normalize(PitchType.TERRIBLE.ToString())));
-			this.pitchTypeComboBox.DisplayMemberPath = "value";
-			this.pitchTypeComboBox.SelectedValuePath = "key";
+			this.pitchTypeComboBox.DisplayMemberPath = "Value";
+			this.pitchTypeComboBox.SelectedValuePath = "Key";
 			this.deteriorationRateComboBox.Items.Clear();
 			// These labels pass an extra "N" argument to TextFormatter.Normalize, unlike the pitch
 			// type labels above, which use only the enum name.
 			this.deteriorationRateComboBox.Items.Add(new KeyValuePair<PitchDeteriorationRate, string>(PitchDeteriorationRate.NONE, TextFormatter.Normalize(PitchDeteriorationRate.NONE.ToString(), "N")));
 			this.deteriorationRateComboBox.Items.Add(new KeyValuePair<PitchDeteriorationRate, string>(PitchDeteriorationRate.SLOW, TextFormatter.Normalize(PitchDeteriorationRate.SLOW.ToString(), "N")));
 			this.deteriorationRateComboBox.Items.Add(new KeyValuePair<PitchDeteriorationRate, string>(PitchDeteriorationRate.SLOWEST, TextFormatter.Normalize(PitchDeteriorationRate.SLOWEST.ToString(), "N")));
-			this.deteriorationRateComboBox.DisplayMemberPath = "value";
-			this.deteriorationRateComboBox.SelectedValuePath = "key";
+			this.deteriorationRateComboBox.DisplayMemberPath = "Value";
+			this.deteriorationRateComboBox.SelectedValuePath = "Key";
 			this.stadiumStateComboBox.Items.Clear();
 			this.stadiumStateComboBox.Items.Add(new KeyValuePair<StadiumState, string>(StadiumState.OK, TextFormatter.Normalize(StadiumState.OK.ToString(), "N")));
 			this.stadiumStateComboBox.Items.Add(new KeyValuePair<StadiumState, string>(StadiumState.EXPANDING, TextFormatter.Normalize(StadiumState.EXPANDING.ToString(), "N")));
 			this.stadiumStateComboBox.Items.Add(new KeyValuePair<StadiumState, string>(StadiumState.RECONSTRUCTED, TextFormatter.Normalize(StadiumState.RECONSTRUCTED.ToString(), "N")));
 			this.stadiumStateComboBox.Items.Add(new KeyValuePair<StadiumState, string>(StadiumState.DAMAGEDPC, TextFormatter.Normalize(StadiumState.DAMAGEDPC.ToString(), "N")));
 			this.stadiumStateComboBox.Items.Add(new KeyValuePair<StadiumState, string>(StadiumState.HIGHLYDAMAGED, TextFormatter.Normalize(StadiumState.HIGHLYDAMAGED.ToString(), "N")));
-			this.stadiumStateComboBox.DisplayMemberPath = "value";
-			this.stadiumStateComboBox.SelectedValuePath = "key";
+			this.stadiumStateComboBox.DisplayMemberPath = "Value";
+			this.stadiumStateComboBox.SelectedValuePath = "Key";
 			this.primaryMatchesComboBox.Items.Clear();
 			this.primaryMatchesComboBox.Items.Add(new KeyValuePair<StadiumMatches, string>(StadiumMatches.FIRST, TextFormatter.Normalize(StadiumMatches.FIRST.ToString(), "N")));
 			this.primaryMatchesComboBox.Items.Add(new KeyValuePair<StadiumMatches, string>(StadiumMatches.SECOND, TextFormatter.Normalize(StadiumMatches.SECOND.ToString(), "N")));
 			this.primaryMatchesComboBox.Items.Add(new KeyValuePair<StadiumMatches, string>(StadiumMatches.CUP, TextFormatter.Normalize(StadiumMatches.CUP.ToString(), "N")));
 			this.primaryMatchesComboBox.Items.Add(new KeyValuePair<StadiumMatches, string>(StadiumMatches.EURO, TextFormatter.Normalize(StadiumMatches.EURO.ToString(), "N")));
 			this.primaryMatchesComboBox.Items.Add(new KeyValuePair<StadiumMatches, string>(StadiumMatches.OTHER, TextFormatter.Normalize(StadiumMatches.OTHER.ToString(), "N")));
-			this.primaryMatchesComboBox.DisplayMemberPath = "value";
-			this.primaryMatchesComboBox.SelectedValuePath = "key";
+			this.primaryMatchesComboBox.DisplayMemberPath = "Value";
+			this.primaryMatchesComboBox.SelectedValuePath = "Key";
 			this.secondaryMatchesComboBox.Items.Clear();
 			this.secondaryMatchesComboBox.Items.Add(new KeyValuePair<StadiumMatches, string>(StadiumMatches.FIRST, TextFormatter.Normalize(StadiumMatches.FIRST.ToString(), "N")));
 			this.secondaryMatchesComboBox.Items.Add(new KeyValuePair<StadiumMatches, string>(StadiumMatches.SECOND, TextFormatter.Normalize(StadiumMatches.SECOND.ToString(), "N")));
 			this.secondaryMatchesComboBox.Items.Add(new KeyValuePair<StadiumMatches, string>(StadiumMatches.CUP, TextFormatter.Normalize(StadiumMatches.CUP.ToString(), "N")));
 			this.secondaryMatchesComboBox.Items.Add(new KeyValuePair<StadiumMatches, string>(StadiumMatches.EURO, TextFormatter.Normalize(StadiumMatches.EURO.ToString(), "N")));
 			this.secondaryMatchesComboBox.Items.Add(new KeyValuePair<StadiumMatches, string>(StadiumMatches.OTHER, TextFormatter.Normalize(StadiumMatches.OTHER.ToString(), "N")));
-			this.secondaryMatchesComboBox.DisplayMemberPath = "value";
-			this.secondaryMatchesComboBox.SelectedValuePath = "key";
+			this.secondaryMatchesComboBox.DisplayMemberPath = "Value";
+			this.secondaryMatchesComboBox.SelectedValuePath = "Key";
 		}
 
 		/// <summary>

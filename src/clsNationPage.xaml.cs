@@ -1,9 +1,9 @@
 /*
  * Builds a page's whole control tree in code and fills its selection lists for one nation.
  * InitializeComponent stacks a details panel, three grouped panels, a team grid and a favourites
- * toggle into one root, wiring the team, stadium and favourites handlers. OnLoaded takes the
- * current nation from NationHolder into TargetNation, which the favourites handler and BindTeams
- * both read, so they need the page to have loaded first. PopulateComboBoxes stores key/value items
+ * toggle into one root, wiring the team, stadium and favourites handlers. OnLoaded resets
+ * TargetNation to NationHolder and load takes the nation at the pointer, which the favourites
+ * handler and BindTeams both read, so they need the page to have loaded first. PopulateComboBoxes stores key/value items
  * so each box shows text while SelectedValue yields the key. BindTeams lists the nation's teams
  * and selects the first, which runs the team selection handler.
  */
@@ -22,7 +22,7 @@ namespace App2
   {
     #region Properties
     /// <summary>
-    /// Assigned only in OnLoaded, and dereferenced without a null check by btnFavorites_Changed and
+    /// Assigned in OnLoaded and load, and dereferenced without a null check by btnFavorites_Changed and
     /// BindTeams.
     /// </summary>
     private FMRTE_Framework.GameObjects.Nation TargetNation;
@@ -85,6 +85,7 @@ namespace App2
     public NationSettingsPage()
     {
       InitializeComponent();
+      PopulateComboBoxes();
     }
 
     #region Layout
@@ -336,6 +337,15 @@ namespace App2
       TargetNation = NationHolder.Value;
 
       base.OnLoaded();
+    }
+
+    /// <summary>
+    /// Lists the teams of the nation at ptr; selecting the first shows its stadium.
+    /// </summary>
+    public override void load(uint ptr)
+    {
+      TargetNation = new Nation(ptr);
+      BindTeams();
     }
     #endregion
   }
