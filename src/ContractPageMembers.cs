@@ -92,6 +92,15 @@ namespace App2
 
     internal sealed partial class ClausuleEditorPage
     {
+        /// <summary>
+        /// The player at the record's address, whom every handler reads, and the choice lists.
+        /// </summary>
+        public override void load(uint ptr)
+        {
+            player = FMRTE_Framework.GameObjects.Player.GetPlayer(ptr);
+            PopulateComboBoxes();
+        }
+
         private void btnClear_Click(object sender, RoutedEventArgs e)
         {
             ClearForm();
@@ -253,12 +262,9 @@ namespace App2
         }
 
         /// <summary>
-        /// The profile-tracking item: no code writes a player's history points, so the click
-        /// starts nothing.
+        /// The profile-tracking item: a history point of each selected player.
         /// </summary>
-        private void MenuNewHistoryPoint_Click(object sender, RoutedEventArgs e)
-        {
-        }
+        private void MenuNewHistoryPoint_Click(object sender, RoutedEventArgs e) => ListViewHelpers.AddHistoryPoints(this.PlayerList);
 
         /// <summary>
         /// A double-click in the list: no code of the list opens a player elsewhere, so it does

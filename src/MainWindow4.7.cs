@@ -333,6 +333,15 @@ namespace App2
 				}
 				else if (tab.Content is PageBase builtPage && builtPage.Tag == null)
 					builtPage.Tag = tab.Tag;
+				// A player's progress group: its one progress page (the group's Tag) moves to the
+				// selected tab, whose key pair it takes as its Extra; the tab it leaves gets its pair back.
+				else if (tab.Content is System.Collections.Generic.KeyValuePair<int, string> && tabs.Tag is FMRTE_GUI.Pages.player_progress progress)
+				{
+					if (progress.Parent is TabItem shown)
+						shown.Content = progress.Extra;
+					progress.Extra = tab.Content;
+					tab.Content = progress;
+				}
 				tabs = tab.Content as TabControl;
 			}
 			if (e.OriginalSource != this.MainTabs || !(this.MainTabs.SelectedItem is TabItem selected))

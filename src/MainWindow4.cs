@@ -222,6 +222,7 @@ namespace App2 {
                 tab.Tag = playerId;
                 progressTabs.Items.Add(tab);
                 progressPage.Tag = playerId;
+                progressTabs.Tag = progressPage;
                 // The progress group is wrapped and added last, so it is always the final tab in
                 // the player strip, after the transfer group.
                 tab = new System.Windows.Controls.TabItem();
