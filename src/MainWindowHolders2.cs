@@ -87,12 +87,6 @@ namespace App2
 		internal static uint Invoke(Agent agent) => agent.PersonalityAttributes.Address;
 	}
 
-	// A player's contract, which the contract tab's Tag holds.
-	internal sealed partial class OpacityHolder
-	{
-		internal static Contract Invoke(Player player) => player.Contract;
-	}
-
 	// The detail panel's age after a person's name.
 	internal sealed class SingletonHolder1022
 	{
