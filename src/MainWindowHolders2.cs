@@ -315,9 +315,11 @@ namespace App2
 
 		// The staff context menu's job swaps: the staff member of the selected tab swaps the job
 		// named with the staff member the menu item's Tag holds, through the staff job assigner.
-		private void MenuSwapNationalJob_Click(object sender, RoutedEventArgs e) => SwapJob(e, Priority2.Job, Priority2.None);
+		// Both sides name the same kind of job (the exchange does nothing when either names
+		// none): the national job is the second job (Role, at OtherTeam), the club job the first.
+		private void MenuSwapNationalJob_Click(object sender, RoutedEventArgs e) => SwapJob(e, Priority2.Role, Priority2.Role);
 
-		private void MenuSwapClubJob_Click(object sender, RoutedEventArgs e) => SwapJob(e, Priority2.None, Priority2.Job);
+		private void MenuSwapClubJob_Click(object sender, RoutedEventArgs e) => SwapJob(e, Priority2.Job, Priority2.Job);
 
 		private void SwapJob(RoutedEventArgs e, Priority2 primaryFlag, Priority2 secondaryFlag)
 		{

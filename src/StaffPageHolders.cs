@@ -205,7 +205,8 @@ namespace App2
     }
     internal sealed partial class Marker65
     {
-        // The person's age; the attributes section shows for a person with one.
+        // The address of the person's personality record; the personality attributes section
+        // shows for a person with one.
     }
     internal sealed class ExperienceReader
     {
