@@ -123,6 +123,7 @@ namespace App2
                 Sentinel136.Invoke(AppPaths.Configuration);
                 ApplyTheme(IntConstants.Get(75676) != 0);
                 LoadSearchOptions();
+                AttachDropDownHandlers();
                 GeneratorConfig.Initialize();
                 RegisterActions();
                 RefreshOverlay();

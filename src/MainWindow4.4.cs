@@ -192,6 +192,7 @@ namespace App2
         {
             RebuildFavoritesMenus();
             //loads the updated custom favorites into memory
+            favoritesManager.Save();
             favoritesManager = FavoritesManager.Load();
             favoritesManager.Callback = this;
         }

@@ -332,7 +332,7 @@ namespace App2
         /// <summary>
         /// Once the records are loaded, the background refresh of the loaded data starts
         /// (worker_dataUpdate_DoWork), and so does the polling of the watched values
-        /// (SubscriptionManager).
+        /// (SubscriptionManager); the favourites menus are built for the loaded save game.
         /// </summary>
         private void OnLoadCompleted()
         {
@@ -340,6 +340,7 @@ namespace App2
             dataUpdateWorker.DoWork += new System.ComponentModel.DoWorkEventHandler(worker_dataUpdate_DoWork);
             dataUpdateWorker.RunWorkerAsync();
             SubscriptionManager.GetInstance().StartWorker();
+            Dispatcher.Invoke(new VoidCallback(RebuildFavoritesMenus));
         }
 }
 }

@@ -3,7 +3,8 @@
  * hold. ScoutingView: each result list is bound to its list view (the player, club, nation and
  * city lists also get their context menus, the staff list builds its own when opened), a column
  * header click sorts the list by that column (ascending first, reversed on a second click of the
- * same header), and the copy entries put the selected names on the clipboard. The shortlist
+ * same header), the copy entries put the selected names on the clipboard, and a double-click
+ * opens the record in the main window (as in the shortlist control). The shortlist
  * control: it builds its elements when made, its list is refreshed from the loaded shortlist
  * (whose file becomes the last one read, which its menus act on), its progress events are raised
  * to the progress window, the Load button picks a shortlist file and loads it, and a saved file
@@ -97,6 +98,8 @@ namespace App2
 
 		private void listPlayers_PreviewMouseDoubleClick(object sender, MouseButtonEventArgs e)
 		{
+			if ((sender as ListView)?.SelectedItem is BaseObject record)
+				MainWindow4.GetInstance().OpenRecord(record);
 		}
 
 		private void MenuNewHistoryPoint_Click(object sender, RoutedEventArgs e)
@@ -174,6 +177,8 @@ namespace App2
 
 		private void listPlayers_PreviewMouseDoubleClick(object sender, MouseButtonEventArgs e)
 		{
+			if ((sender as ListView)?.SelectedItem is BaseObject record)
+				MainWindow4.GetInstance().OpenRecord(record);
 		}
 
 		private void MenuNewHistoryPoint_Click(object sender, RoutedEventArgs e)
