@@ -4,7 +4,8 @@
  * puts its hits in the search tab, one list per kind. A text that reads as a whole number finds
  * the record with that Id; any other text is a pattern matched against the record's name
  * (IsRegexMatch). A worker asked to stop ends without touching the tab. The search tab is opened
- * on the first hits and reused by later searches.
+ * on the first hits and kept in SearchPanel, which later searches reuse until ResetState empties
+ * the window.
  */
 using System;
 using System.Collections.Generic;
@@ -15,8 +16,6 @@ namespace App2
 {
 	internal sealed partial class MainWindow4
 	{
-		private ScoutingView searchView;
-
 		private void workerSearchPlayers_DoWork(object sender, DoWorkEventArgs e) => SearchRecords(sender, e, GameDatabase.Players, record => record.Fullname);
 
 		private void workerSearchClubs_DoWork(object sender, DoWorkEventArgs e) => SearchRecords(sender, e, GameDatabase.Clubs, record => record.Name);
@@ -62,7 +61,7 @@ namespace App2
 					found.Add(record);
 				}
 			}
-			Dispatcher.Invoke(new Action(() => (searchView ?? (searchView = AddSearchTab())).PopulateTabs(found)));
+			Dispatcher.Invoke(new Action(() => ((ScoutingView)(SearchPanel ?? (SearchPanel = AddSearchTab()))).PopulateTabs(found)));
 		}
 	}
 }

@@ -2,7 +2,8 @@
  * Holders of the main window. The icon holders set the icon kind of a tab it builds on the tab
  * itself, so the tab carries it from then on. The casters turn the objects its Connect is given
  * (and the sources of its menu clicks) into the element types; a wrong type throws
- * InvalidCastException. The save holder has the page the main window shows write its edits back.
+ * InvalidCastException. The save holder has the page the main window shows write its edits back
+ * and notes the change for the next backup.
  */
 namespace App2
 {
@@ -144,23 +145,28 @@ namespace App2
         }
     }
 
-    internal sealed class SharedInstanceHolder0440
+    internal sealed partial class MainWindow4
     {
-        /// <summary>
-        /// The save button: the page shown in the main window, found through the selected tab at
-        /// each level of nested tabs, writes its edits back, and the text it gives goes to the
-        /// window's status label.
-        /// </summary>
-        internal static void Marker(MainWindow4 window, object sender, System.Windows.RoutedEventArgs e)
+        private static class SharedInstanceHolder0440
         {
-            object content = window.MainTabs;
-            while (content is System.Windows.Controls.TabControl tabs)
+            /// <summary>
+            /// The save button: the page shown in the main window, found through the selected tab
+            /// at each level of nested tabs, writes its edits back, the text it gives goes to the
+            /// window's status label, and the change is noted for the next backup, titled by the
+            /// page's screen (SetBackupTitle).
+            /// </summary>
+            internal static void Marker(MainWindow4 window, object sender, System.Windows.RoutedEventArgs e)
             {
-                content = (tabs.SelectedItem as System.Windows.Controls.TabItem)?.Content;
-            }
-            if (content is PageBase page)
-            {
-                window.TertiaryLabel.Content = page.save();
+                object content = window.MainTabs;
+                while (content is System.Windows.Controls.TabControl tabs)
+                {
+                    content = (tabs.SelectedItem as System.Windows.Controls.TabItem)?.Content;
+                }
+                if (content is PageBase page)
+                {
+                    window.TertiaryLabel.Content = page.save();
+                    window.SetBackupTitle();
+                }
             }
         }
     }
