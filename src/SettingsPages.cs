@@ -46,7 +46,8 @@ namespace App2
 		}
 
 		/// <summary>
-		/// The chosen skin file becomes the current skin, and its details are shown.
+		/// The chosen skin file becomes the current skin, its details are shown, and the main
+		/// window takes its theme (ApplyTheme reads the current skin's name).
 		/// </summary>
 		private void cmbSkin_SelectionChanged(object sender, SelectionChangedEventArgs e)
 		{
@@ -55,6 +56,7 @@ namespace App2
 				SkinHolder.CurrentSkin = ReadSkinXml(file);
 				if (SkinHolder.CurrentSkin != null)
 					FillSkinText(SkinHolder.CurrentSkin);
+				MainWindow4.GetInstance().ApplyTheme();
 			}
 		}
 
