@@ -5,7 +5,8 @@
  * the nation back. The preset buttons put every attribute box of the page at one level of the
  * 1-20 scale (very poor 3, poor 6, average 10, pro 13, international 16, world class 18, legend
  * 20); plus and minus move them up or down by one. Export copies the attribute boxes' values to
- * the clipboard, one tab between them, and import puts such a line back into them. The name
+ * the clipboard, one tab between them, and import puts such a line back into them; the CSV
+ * button writes the player's text report (SaveExporter) to the file chosen. The name
  * buttons open their box for editing; the city button takes the loaded city named in its box.
  */
 using System.Collections.Generic;
@@ -156,6 +157,10 @@ namespace App2
 
         private void btnExportCSV_Click(object sender, RoutedEventArgs e)
         {
+            Microsoft.Win32.SaveFileDialog dialog = new Microsoft.Win32.SaveFileDialog();
+            System.Exception error;
+            if (player != null && dialog.ShowDialog() == true)
+                player.ExportTextReport(dialog.FileName, out error);
         }
 
         private void btnChangeFirstName_Click(object sender, RoutedEventArgs e) => Edit(txbFirstName);

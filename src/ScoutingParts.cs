@@ -4,7 +4,8 @@
  * city lists also get their context menus, the staff list builds its own when opened), a column
  * header click sorts the list by that column (ascending first, reversed on a second click of the
  * same header), the copy entries put the selected names on the clipboard, and a double-click
- * opens the record in the main window (as in the shortlist control). The shortlist
+ * opens the record in the main window (as in the shortlist control), and the history-point entry
+ * takes one of each selected player (as in the shortlist control). The shortlist
  * control: it builds its elements when made, its list is refreshed from the loaded shortlist
  * (whose file becomes the last one read, which its menus act on), its progress events are raised
  * to the progress window, the Load button picks a shortlist file and loads it, and a saved file
@@ -102,9 +103,7 @@ namespace App2
 				MainWindow4.GetInstance().OpenRecord(record);
 		}
 
-		private void MenuNewHistoryPoint_Click(object sender, RoutedEventArgs e)
-		{
-		}
+		private void MenuNewHistoryPoint_Click(object sender, RoutedEventArgs e) => ListViewHelpers.AddHistoryPoints(playersList);
 
 		private void MenuSwapNationalJob_Click(object sender, RoutedEventArgs e)
 		{
@@ -181,9 +180,7 @@ namespace App2
 				MainWindow4.GetInstance().OpenRecord(record);
 		}
 
-		private void MenuNewHistoryPoint_Click(object sender, RoutedEventArgs e)
-		{
-		}
+		private void MenuNewHistoryPoint_Click(object sender, RoutedEventArgs e) => ListViewHelpers.AddHistoryPoints(playersListView);
 	}
 
 	/// <summary>
