@@ -395,14 +395,16 @@ namespace App2
         }
 
         /// <summary>
-        /// Empties the window and loads the game's records again off the window's thread
-        /// (RunLoadOperation), which ends with OnLoadCompleted, through the program's game
-        /// environment, which becomes the window's data context.
+        /// Empties the window, attaches the game afresh in the full application's mode (as the
+        /// mini editor's load does in its own), which becomes the window's data context, and loads
+        /// the game's records again off the window's thread (RunLoadOperation), which ends with
+        /// OnLoadCompleted.
         /// </summary>
         private void ReloadView()
         {
             ResetState();
-            fmDataContext = GameEnvironment.GetInstance();
+            fmDataContext = GameEnvironment.ResetInstance();
+            fmDataContext.Install(SwitchState.On, string.Empty, null, false);
             ThreadPool.QueueUserWorkItem(new WaitCallback(RunLoadOperation));
         }
 
