@@ -91,10 +91,11 @@ namespace App2
         internal static int GetRating(FMRTE_Framework.Scouting.PlayerRating rating) => rating.PotentialRating;
     }
 
-    // The position ratings that the formation panel is seeded from when it is made; a slot.
+    // The position ratings that the formation panel is seeded from when it is made: the filter
+    // windows' panels stand for no player, so the empty record (no address), whose ratings read 0.
     internal sealed class SingletonHolder126
     {
-        internal static Positions Value;
+        internal static Positions Value = new Positions(0);
     }
 
     // The folder that the formation panel's icon files are found under: the process's current one.
