@@ -317,6 +317,22 @@ namespace App2
                 else if (element != this) current.Children.Add((System.Windows.UIElement)element);
                 connector.Connect(firstId + i, element);
             }
+            // The boxes InitializeControls fills under its own names are those Connect wires, where
+            // the code pairs them: the names (capped at their length, edited by their buttons), the
+            // city named in the city box and the nation beside it, the two rating boxes after it;
+            // the position test's box is the goalkeeping toggle, then the other check boxes and
+            // combo boxes in id order; the technical boxes in fill order round attributeTextBox08/10
+            // (ids 67-80), the mental ones (the 14 of ids 106-119), the goalkeeping ones (the 11
+            // after the toggle).
+            textBox01 = txbFirstName; textBox02 = txbLastName; textBox03 = txbCommonName; textBox04 = txbCityOfBirth; comboBox01 = comboBox31;
+            textBox05 = textBox35; textBox06 = textBox36; comboBox02 = comboBox40; comboBox03 = comboBox41;
+            checkBox01 = chkShowGKAttributes; checkBox02 = checkBox99; checkBox03 = checkBox100; checkBox04 = checkBox103; checkBox05 = checkBox104;
+            skillTextBox01 = txbScAlStrongRat; skillTextBox02 = txbScAlMidRat; skillTextBox03 = txbScAlLastRat; skillTextBox04 = txbScAlPeakRat; skillTextBox05 = txbScFrStrongRat;
+            skillTextBox06 = txbScFrPeakRat; skillTextBox07 = txbScGmStrongRat; skillTextBox08 = txbScGmMidRat; skillTextBox09 = txbScGmLastRat; skillTextBox10 = txbScGmPeakRat; skillTextBox11 = txbScTrStrongRat; skillTextBox12 = txbScTrMidRat;
+            statTextBox01 = txbNatOne; statTextBox02 = textBox107; statTextBox03 = txbSecNation; statTextBox04 = textBox109; statTextBox05 = txbThirdNation; statTextBox06 = textBox111; statTextBox07 = txbHairColour;
+            statTextBox08 = txbTrump; statTextBox09 = txbAgent; statTextBox10 = txbCntAddress; statTextBox11 = txbCntCity; statTextBox12 = txbCntPhoneOne; statTextBox13 = txbYouthClub; statTextBox14 = txbYouthClubCountry;
+            knollTextBox01 = txbGestureOne; knollTextBox02 = txbSkillOne; knollTextBox03 = txbSkillTwo; knollTextBox04 = txbSkillThree; knollTextBox05 = txbSkillFour; knollTextBox06 = txbSkillFive;
+            knollTextBox07 = txbNat; knollTextBox08 = txbLP; knollTextBox09 = txbTT; knollTextBox10 = txbLpStrongNat; knollTextBox11 = txbLpContinental;
             foreach (System.Reflection.FieldInfo field in typeof(ComponentConnector).GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic))
             {
                 if (!typeof(System.Windows.Controls.Control).IsAssignableFrom(field.FieldType) || field.FieldType == typeof(ComponentConnector) || field.GetValue(this) != null) continue;
