@@ -54,6 +54,15 @@ namespace App2
                 else if (element != this) current.Children.Add((UIElement)element);
                 connector.Connect(firstId + i, element);
             }
+            // The boxes the binding step fills under their own names are those Connect wires, where
+            // the code pairs them: the save keeps the coaching, tactics (and set-piece) groups in the
+            // one layout and the defending group only in the other, so the layout whose branch binds
+            // attributeTextBox01's group binds the 14 coaching and 7 tactics boxes, the other its 7
+            // defending boxes, in id order.
+            dualTextBox01 = coachingTextBox01; dualTextBox02 = coachingTextBox02; dualTextBox03 = coachingTextBox03; dualTextBox04 = coachingTextBox04; dualTextBox05 = coachingTextBox05; dualTextBox06 = coachingTextBox06; dualTextBox07 = coachingTextBox07;
+            dualTextBox08 = coachingTextBox08; dualTextBox09 = coachingTextBox09; dualTextBox10 = coachingTextBox10; dualTextBox11 = coachingTextBox11; dualTextBox12 = coachingTextBox12; dualTextBox13 = coachingTextBox13; dualTextBox14 = coachingTextBox14;
+            sharedTextBox01 = tacticsTextBox01; sharedTextBox02 = tacticsTextBox02; sharedTextBox03 = tacticsTextBox03; sharedTextBox04 = tacticsTextBox04; sharedTextBox05 = tacticsTextBox05; sharedTextBox06 = tacticsTextBox06; sharedTextBox07 = tacticsTextBox07;
+            instanceTextBox01 = defendingTextBox01; instanceTextBox02 = defendingTextBox02; instanceTextBox03 = defendingTextBox03; instanceTextBox04 = defendingTextBox04; instanceTextBox05 = defendingTextBox05; instanceTextBox06 = defendingTextBox06; instanceTextBox07 = defendingTextBox07;
             foreach (System.Reflection.FieldInfo field in typeof(ConnectedPage).GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic))
             {
                 if (field.FieldType != typeof(TextBox) || field.GetValue(this) != null) continue;
