@@ -1060,6 +1060,16 @@ namespace App2
                 }
                 connector.Connect(firstId + i, element);
             }
+            // The inputs the filters read under their own names are Connect's boxes where the code
+            // pairs them: the staff rules' 54 min/max pairs are the 108 number boxes of the staff
+            // page's three rating grids (17, 18 and 19 labelled rows), the player rules' 62 pairs the
+            // 124 of the player page's three, each row's two boxes in id order; the name boxes are
+            // the one plain text box that heads each page (no button, no currency handler), with the
+            // age pair that both band lists start with after it.
+            PairInputs("minInput", "maxInput", 456, 489, 498, 525, 540, 547, 553, 568, 577, 584, 589, 602);
+            PairInputs("minLevelInput", "maxLevelInput", 159, 186, 201, 222, 235, 262, 277, 292, 302, 319, 329, 336, 341, 344);
+            staffNameTextBox = textBox365; ageMinInput = dataField366; ageMaxInput = dataField367;
+            playerNameTextBox = textBox19; playerAgeMinInput = dataField20; playerAgeMaxInput = dataField21;
             // The inputs no connection id fills: the player rules' and bands' boxes go on the player
             // page, the staff ones on the staff page.
             foreach (System.Reflection.FieldInfo field in typeof(StaffFilterPopup).GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic))
@@ -1071,6 +1081,21 @@ namespace App2
                 ((System.Windows.Controls.Panel)(forPlayers ? detailsTab : membersTab).Content).Children.Add(box);
             }
             Content = new System.Windows.Controls.ScrollViewer { Content = root };
+        }
+
+        // Gives the numbered min and max inputs, in turn, the two boxes of each row of the runs
+        // of connection ids (first and last id of each run).
+        private void PairInputs(string min, string max, params int[] runs)
+        {
+            System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+            int n = 0;
+            for (int r = 0; r < runs.Length; r += 2)
+                for (int id = runs[r]; id < runs[r + 1]; id += 2)
+                {
+                    n++;
+                    typeof(StaffFilterPopup).GetField(min + n.ToString("00"), flags).SetValue(this, typeof(StaffFilterPopup).GetField("dataField" + id, flags).GetValue(this));
+                    typeof(StaffFilterPopup).GetField(max + n.ToString("00"), flags).SetValue(this, typeof(StaffFilterPopup).GetField("dataField" + (id + 1), flags).GetValue(this));
+                }
         }
 
         private static System.Windows.FrameworkElement MakeElement(char kind)
