@@ -1,5 +1,6 @@
 /*
- * Keeps nation and continent transfer-preference controls in two panels. On save, each control
+ * Keeps nation and continent transfer-preference controls in two panels: load puts one control in
+ * them for each preference of the nation at the pointer. On save, each control
  * stores its own preference and a completion message is returned. It also reads a language XML
  * file into a LanguageInfo record, and exposes a collection of such records for binding.
  */
@@ -110,6 +111,28 @@ namespace App2
         #region IScreen Member
 
         internal override int trkId => IntConstants.Get(88016);
+
+        public override void load(uint ptr)
+        {
+            nation = new Nation(ptr);
+            nationPreferences = nation.NationTransferPreferences;
+            continentPreferences = nation.ContinentTransferPreferences;
+            // Loaded runs again each time the tab is shown; the panels are filled afresh.
+            NationPanel.Children.Clear();
+            ContinentPanel.Children.Clear();
+            foreach (NationTransferPreference preference in nationPreferences)
+            {
+                NationTransferWindow control = new NationTransferWindow();
+                control.SetPreference(preference);
+                NationPanel.Children.Add(control);
+            }
+            foreach (ContinentTransferPreference preference in continentPreferences)
+            {
+                ContinentTransferWindow control = new ContinentTransferWindow();
+                control.SetPreference(preference);
+                ContinentPanel.Children.Add(control);
+            }
+        }
 
         /// <summary>
         /// Every child of NationPanel must be a NationTransferWindow and every child of

@@ -6,6 +6,7 @@
  * other records are pointers, read as null where the pointer is zero.
  */
 using App2;
+using FMRTE_Framework.Memory;
 
 namespace FMRTE_Framework.GameObjects
 {
@@ -18,6 +19,10 @@ namespace FMRTE_Framework.GameObjects
         internal const uint Teams = 0x18;
         internal const uint TeamCount = 0x1C;
         internal const uint Tactics = 0x20;
+        internal const uint NationTransferPreferences = 0x60;
+        internal const uint NationTransferPreferenceCount = 0x64;
+        internal const uint ContinentTransferPreferences = 0x68;
+        internal const uint ContinentTransferPreferenceCount = 0x6C;
     }
 
     internal static class Continent_SF
@@ -78,19 +83,33 @@ namespace FMRTE_Framework.GameObjects
     internal static class NationTransferPreference_SF
     {
         internal const uint Nation = 0x08;
+        internal const uint Percent = 0x0C;
+        internal const uint MaxImmigrationPercent = 0x0D;
+        internal const uint PercentArrivedFree = 0x0E;
+        internal const uint AttributeCap = 0x0F;
+        internal const uint Modifier = 0x10;
+        internal const uint TransferFee = 0x14;
+        internal const uint LimitPerPlayer = 0x18;
     }
 
     internal static class ContinentTransferPreference_SF
     {
         internal const uint Continent = 0x08;
+        internal const uint Percent = 0x0C;
+        internal const uint Modifier = 0x10;
     }
 
     /// <summary>
-    /// Reads a record's name, and the record a pointer field links to.
+    /// Reads and writes a record's name, and reads the record a pointer field links to.
     /// </summary>
     internal static class RecordLink
     {
         internal static string Name(uint field) => MemoryAccess.ReadString(FlagSetFactory.CreateFlagSetFromUInt(field), true) ?? "";
+
+        /// <summary>
+        /// Writes text over the text the field points at, in place, capped at the stored length.
+        /// </summary>
+        internal static void WriteName(uint field, string text) => MemoryAccess.WriteString(FlagSetFactory.CreateFlagSetFromUInt(FMRTE.GetGame().ReadUInt(field)), text, Name(field).Length);
 
         internal static T Read<T>(uint field, System.Func<uint, T> make) where T : class
         {
@@ -128,6 +147,14 @@ namespace FMRTE_Framework.GameObjects
         public Team[] Teams => RecordArray.Read(address + Nation_SF.Teams, address + Nation_SF.TeamCount, t => new Team(t));
 
         public TacticalAttributes Tactics => RecordLink.Read(address + Nation_SF.Tactics, t => new TacticalAttributes(t));
+
+        /// <summary>
+        /// The nation's transfer preferences for nations and for continents, which the transfer
+        /// preferences page lists, one control each.
+        /// </summary>
+        public System.Collections.Generic.List<NationTransferPreference> NationTransferPreferences => new System.Collections.Generic.List<NationTransferPreference>(RecordArray.Read(address + Nation_SF.NationTransferPreferences, address + Nation_SF.NationTransferPreferenceCount, p => new NationTransferPreference(p)));
+
+        public System.Collections.Generic.List<ContinentTransferPreference> ContinentTransferPreferences => new System.Collections.Generic.List<ContinentTransferPreference>(RecordArray.Read(address + Nation_SF.ContinentTransferPreferences, address + Nation_SF.ContinentTransferPreferenceCount, p => new ContinentTransferPreference(p)));
     }
 
     internal sealed class Continent : BaseObject
@@ -254,6 +281,33 @@ namespace FMRTE_Framework.GameObjects
             get { return RecordLink.Read(address + NationTransferPreference_SF.Nation, n => new Nation(n)); }
             set { FMRTE.GetGame().WriteUInt(value.Address, address + NationTransferPreference_SF.Nation); }
         }
+
+        /// <summary>
+        /// The record's ID, which the preference controls show and edit in a text box (a two-way
+        /// binding needs a setter).
+        /// </summary>
+        public new int Id
+        {
+            get { return ID; }
+            set { MemoryAccess.WriteInt32(value, At(BaseObject_SF.ID)); }
+        }
+
+        // The shares, limits and modifier the preference controls bind their text boxes to.
+        public byte Percent { get { return MemoryAccess.ReadMemoryByte(At(NationTransferPreference_SF.Percent)); } set { MemoryAccess.WriteMemoryValue(value, At(NationTransferPreference_SF.Percent)); } }
+
+        public byte MaxImmigrationPercent { get { return MemoryAccess.ReadMemoryByte(At(NationTransferPreference_SF.MaxImmigrationPercent)); } set { MemoryAccess.WriteMemoryValue(value, At(NationTransferPreference_SF.MaxImmigrationPercent)); } }
+
+        public byte PercentArrivedFree { get { return MemoryAccess.ReadMemoryByte(At(NationTransferPreference_SF.PercentArrivedFree)); } set { MemoryAccess.WriteMemoryValue(value, At(NationTransferPreference_SF.PercentArrivedFree)); } }
+
+        public byte AttributeCap { get { return MemoryAccess.ReadMemoryByte(At(NationTransferPreference_SF.AttributeCap)); } set { MemoryAccess.WriteMemoryValue(value, At(NationTransferPreference_SF.AttributeCap)); } }
+
+        public float Modifier { get { return MemoryAccess.ReadFloat(At(NationTransferPreference_SF.Modifier)); } set { MemoryAccess.WriteFloat(value, At(NationTransferPreference_SF.Modifier)); } }
+
+        public int TransferFee { get { return MemoryAccess.ReadInt32(At(NationTransferPreference_SF.TransferFee)); } set { MemoryAccess.WriteInt32(value, At(NationTransferPreference_SF.TransferFee)); } }
+
+        public int LimitPerPlayer { get { return MemoryAccess.ReadInt32(At(NationTransferPreference_SF.LimitPerPlayer)); } set { MemoryAccess.WriteInt32(value, At(NationTransferPreference_SF.LimitPerPlayer)); } }
+
+        private PackedCode At(uint field) => FlagSetFactory.CreateFlagSetFromUInt(address + field);
     }
 
     internal sealed class ContinentTransferPreference : BaseObject
@@ -265,5 +319,20 @@ namespace FMRTE_Framework.GameObjects
             get { return RecordLink.Read(address + ContinentTransferPreference_SF.Continent, c => new Continent(c)); }
             set { FMRTE.GetGame().WriteUInt(value.Address, address + ContinentTransferPreference_SF.Continent); }
         }
+
+        /// <summary>
+        /// The record's ID, shown and edited in the control's text box as the nation one's is.
+        /// </summary>
+        public new int Id
+        {
+            get { return ID; }
+            set { MemoryAccess.WriteInt32(value, At(BaseObject_SF.ID)); }
+        }
+
+        public byte Percent { get { return MemoryAccess.ReadMemoryByte(At(ContinentTransferPreference_SF.Percent)); } set { MemoryAccess.WriteMemoryValue(value, At(ContinentTransferPreference_SF.Percent)); } }
+
+        public float Modifier { get { return MemoryAccess.ReadFloat(At(ContinentTransferPreference_SF.Modifier)); } set { MemoryAccess.WriteFloat(value, At(ContinentTransferPreference_SF.Modifier)); } }
+
+        private PackedCode At(uint field) => FlagSetFactory.CreateFlagSetFromUInt(address + field);
     }
 }

@@ -25,6 +25,7 @@ namespace FMRTE_Framework.GameObjects
     {
         internal const uint Nation = 0x0C;
         internal const uint Language = 0x10;
+        internal const uint RegionName = 0x14;
     }
 
     static partial class MediaSource_SF
@@ -70,6 +71,15 @@ namespace FMRTE_Framework.GameObjects
         public Nation Nation => RecordLink.Read(address + LocalRegion_SF.Nation, n => new Nation(n));
 
         public Language Language => RecordLink.Read(address + LocalRegion_SF.Language, l => new Language(l));
+
+        /// <summary>
+        /// The region's text that the region page's description box binds to and writes back.
+        /// </summary>
+        public string RegionName
+        {
+            get { return RecordLink.Name(address + LocalRegion_SF.RegionName); }
+            set { RecordLink.WriteName(address + LocalRegion_SF.RegionName, value); }
+        }
     }
 
     sealed partial class MediaSource

@@ -29,6 +29,16 @@ namespace FMRTE_Framework.GameObjects
     {
         internal const uint Gender = 0x118;
         internal const uint CityOfBirth = 0x11C;
+        internal const uint Height = 0x190;
+        internal const uint Weight = 0x191;
+        internal const uint PosOnField = 0x192;
+        internal const uint IsCaptain = 0x193;
+        internal const uint IsGoalKeeper = 0x194;
+        internal const uint Goals = 0x196;
+        internal const uint RealGoals = 0x198;
+        internal const uint OldBettingID = 0x19C;
+        internal const uint OldCalendarId = 0x1A0;
+        internal const uint Description = 0x1A4;
     }
 
     internal static partial class Team_SF
@@ -195,6 +205,30 @@ namespace FMRTE_Framework.GameObjects
             get { return RecordLink.Read(address + Official_SF.CityOfBirth, c => new City(c)); }
             set { FMRTE.GetGame().WriteUInt(value == null ? 0 : value.Address, address + Official_SF.CityOfBirth); }
         }
+
+        // The fields the person details page's text boxes bind to by name; the flags are numbers
+        // there (0 or 1), as a text box edits them.
+        public byte Height { get { return MemoryAccess.ReadMemoryByte(At(Official_SF.Height)); } set { MemoryAccess.WriteMemoryValue(value, At(Official_SF.Height)); } }
+
+        public byte Weight { get { return MemoryAccess.ReadMemoryByte(At(Official_SF.Weight)); } set { MemoryAccess.WriteMemoryValue(value, At(Official_SF.Weight)); } }
+
+        public byte posOnField { get { return MemoryAccess.ReadMemoryByte(At(Official_SF.PosOnField)); } set { MemoryAccess.WriteMemoryValue(value, At(Official_SF.PosOnField)); } }
+
+        public byte isCaptain { get { return MemoryAccess.ReadMemoryByte(At(Official_SF.IsCaptain)); } set { MemoryAccess.WriteMemoryValue(value, At(Official_SF.IsCaptain)); } }
+
+        public byte isGoalKeeper { get { return MemoryAccess.ReadMemoryByte(At(Official_SF.IsGoalKeeper)); } set { MemoryAccess.WriteMemoryValue(value, At(Official_SF.IsGoalKeeper)); } }
+
+        public short goals { get { return MemoryAccess.ReadShort(At(Official_SF.Goals)); } set { MemoryAccess.WriteShort(value, At(Official_SF.Goals)); } }
+
+        public short realGoals { get { return MemoryAccess.ReadShort(At(Official_SF.RealGoals)); } set { MemoryAccess.WriteShort(value, At(Official_SF.RealGoals)); } }
+
+        public int OldBettingID { get { return MemoryAccess.ReadInt32(At(Official_SF.OldBettingID)); } set { MemoryAccess.WriteInt32(value, At(Official_SF.OldBettingID)); } }
+
+        public int OldCalendarId { get { return MemoryAccess.ReadInt32(At(Official_SF.OldCalendarId)); } set { MemoryAccess.WriteInt32(value, At(Official_SF.OldCalendarId)); } }
+
+        public string Description { get { return RecordLink.Name(address + Official_SF.Description); } set { RecordLink.WriteName(address + Official_SF.Description, value); } }
+
+        private PackedCode At(uint field) => FlagSetFactory.CreateFlagSetFromUInt(address + field);
     }
 
     internal partial class Player

@@ -85,6 +85,18 @@ namespace FMRTE_Framework.GameObjects
         public string NationName => Nation?.Name ?? "";
 
         /// <summary>
+        /// The ID as text, the second name, the nation's name and the current ability (at the
+        /// player's field) under the names the retired people list's columns show.
+        /// </summary>
+        public string ID_String => ID.ToString();
+
+        public string Surname => SecondName;
+
+        public string Nationality => NationName;
+
+        public short CA => MemoryAccess.ReadShort(FlagSetFactory.CreateFlagSetFromUInt(address + Player_SF.CurrentAbility));
+
+        /// <summary>
         /// The ID as the unsigned number the search lists keep for their rows.
         /// </summary>
         public string CommonName

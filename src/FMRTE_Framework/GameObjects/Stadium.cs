@@ -3,7 +3,8 @@
  * for its pitch, state and matches. Each member reads or writes at the record's address plus a
  * field offset from Stadium_SF or StadiumStand_SF; links to the city, the owning club and a nearby
  * stadium are pointers to those records, read as null where the pointer is zero, which leaves the
- * page's link buttons blank. StadiumUpgradeSchedule_SF lays out a scheduled rebuild.
+ * page's link buttons blank. The stadium page binds its text and check boxes to the location,
+ * message, total and match fields by name. StadiumUpgradeSchedule_SF lays out a scheduled rebuild.
  */
 using System;
 using System.Windows.Media;
@@ -34,6 +35,25 @@ namespace FMRTE_Framework.GameObjects
         internal const uint AttendanceOfCapacityPC = 0x3C;
         internal const uint UpgradeSchedule = 0x44;
         internal const uint Capacity = 0x40;
+        internal const uint LocationCode = 0x48;
+        internal const uint LocationID = 0x4C;
+        internal const uint TempID = 0x50;
+        internal const uint SerialNo = 0x54;
+        internal const uint WelcomeMsg = 0x58;
+        internal const uint GoodbyeMsg = 0x5C;
+        internal const uint Description = 0x60;
+        internal const uint CapacityTotal = 0x64;
+        internal const uint SeatsTotal = 0x68;
+        internal const uint ToursHosted = 0x6C;
+        internal const uint SeasonFirstHosted = 0x6E;
+        internal const uint EuroMatchesPlayedInSeason = 0x6F;
+        internal const uint LeagueMatchesPlayedInSeason = 0x70;
+        internal const uint LeagueMatchesPlayedTotal = 0x72;
+        internal const uint CupMatchesPlayedInSeason = 0x74;
+        internal const uint CupMatchesPlayedTotal = 0x76;
+        internal const uint EuroMatchesPlayedTotal = 0x78;
+        internal const uint OtherMatchesPlayedInSeason = 0x79;
+        internal const uint OtherMatchesPlayedTotal = 0x7A;
     }
 
     internal static class StadiumStand_SF
@@ -136,6 +156,50 @@ namespace FMRTE_Framework.GameObjects
         /// The stadium's scheduled rebuild; null when none is scheduled.
         /// </summary>
         public StadiumUpgradeSchedule UpgradeSchedule => RecordLink.Read(address + Stadium_SF.UpgradeSchedule, u => new StadiumUpgradeSchedule(u));
+
+        // The fields the stadium page's boxes bind to by name: texts are pointers to text written
+        // over in place, numbers and check marks lie in the record.
+        public string LocationCode { get { return RecordLink.Name(address + Stadium_SF.LocationCode); } set { RecordLink.WriteName(address + Stadium_SF.LocationCode, value); } }
+
+        public int LocationID { get { return MemoryAccess.ReadInt32(At(address + Stadium_SF.LocationID)); } set { MemoryAccess.WriteInt32(value, At(address + Stadium_SF.LocationID)); } }
+
+        public int TempID { get { return MemoryAccess.ReadInt32(At(address + Stadium_SF.TempID)); } set { MemoryAccess.WriteInt32(value, At(address + Stadium_SF.TempID)); } }
+
+        public int SerialNo { get { return MemoryAccess.ReadInt32(At(address + Stadium_SF.SerialNo)); } set { MemoryAccess.WriteInt32(value, At(address + Stadium_SF.SerialNo)); } }
+
+        public string WelcomeMsg { get { return RecordLink.Name(address + Stadium_SF.WelcomeMsg); } set { RecordLink.WriteName(address + Stadium_SF.WelcomeMsg, value); } }
+
+        public string GoodbyeMsg { get { return RecordLink.Name(address + Stadium_SF.GoodbyeMsg); } set { RecordLink.WriteName(address + Stadium_SF.GoodbyeMsg, value); } }
+
+        public string Description { get { return RecordLink.Name(address + Stadium_SF.Description); } set { RecordLink.WriteName(address + Stadium_SF.Description, value); } }
+
+        public int CapacityTotal { get { return MemoryAccess.ReadInt32(At(address + Stadium_SF.CapacityTotal)); } set { MemoryAccess.WriteInt32(value, At(address + Stadium_SF.CapacityTotal)); } }
+
+        public int SeatsTotal { get { return MemoryAccess.ReadInt32(At(address + Stadium_SF.SeatsTotal)); } set { MemoryAccess.WriteInt32(value, At(address + Stadium_SF.SeatsTotal)); } }
+
+        public short toursHosted { get { return MemoryAccess.ReadShort(At(address + Stadium_SF.ToursHosted)); } set { MemoryAccess.WriteShort(value, At(address + Stadium_SF.ToursHosted)); } }
+
+        public bool SeasonFirstHosted { get { return ReadFlag(Stadium_SF.SeasonFirstHosted); } set { WriteFlag(Stadium_SF.SeasonFirstHosted, value); } }
+
+        public short LeagueMatchesPlayedInSeason { get { return MemoryAccess.ReadShort(At(address + Stadium_SF.LeagueMatchesPlayedInSeason)); } set { MemoryAccess.WriteShort(value, At(address + Stadium_SF.LeagueMatchesPlayedInSeason)); } }
+
+        public short LeagueMatchesPlayedTotal { get { return MemoryAccess.ReadShort(At(address + Stadium_SF.LeagueMatchesPlayedTotal)); } set { MemoryAccess.WriteShort(value, At(address + Stadium_SF.LeagueMatchesPlayedTotal)); } }
+
+        public short CupMatchesPlayedInSeason { get { return MemoryAccess.ReadShort(At(address + Stadium_SF.CupMatchesPlayedInSeason)); } set { MemoryAccess.WriteShort(value, At(address + Stadium_SF.CupMatchesPlayedInSeason)); } }
+
+        public short CupMatchesPlayedTotal { get { return MemoryAccess.ReadShort(At(address + Stadium_SF.CupMatchesPlayedTotal)); } set { MemoryAccess.WriteShort(value, At(address + Stadium_SF.CupMatchesPlayedTotal)); } }
+
+        public bool EuroMatchesPlayedInSeason { get { return ReadFlag(Stadium_SF.EuroMatchesPlayedInSeason); } set { WriteFlag(Stadium_SF.EuroMatchesPlayedInSeason, value); } }
+
+        public bool EuroMatchesPlayedTotal { get { return ReadFlag(Stadium_SF.EuroMatchesPlayedTotal); } set { WriteFlag(Stadium_SF.EuroMatchesPlayedTotal, value); } }
+
+        public bool OtherMatchesPlayedInSeason { get { return ReadFlag(Stadium_SF.OtherMatchesPlayedInSeason); } set { WriteFlag(Stadium_SF.OtherMatchesPlayedInSeason, value); } }
+
+        public bool OtherMatchesPlayedTotal { get { return ReadFlag(Stadium_SF.OtherMatchesPlayedTotal); } set { WriteFlag(Stadium_SF.OtherMatchesPlayedTotal, value); } }
+
+        private bool ReadFlag(uint field) => MemoryAccess.ReadMemoryByte(At(address + field)) != 0;
+
+        private void WriteFlag(uint field, bool value) => MemoryAccess.WriteMemoryValue((byte)(value ? 1 : 0), At(address + field));
     }
 
     internal sealed class StadiumStand : BaseObject

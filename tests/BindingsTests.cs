@@ -1,0 +1,109 @@
+using FMRTE.Stubs;
+using FMRTE_Framework.GameObjects;
+using Xunit;
+
+namespace FMRTE.Tests
+{
+	/// <summary>
+	/// The members the pages bind their boxes to by name, read from the stand-in game and an edit
+	/// written back, through the game objects.
+	/// </summary>
+	[Collection("GameImage")]
+	public class BindingsTests
+	{
+		[Fact]
+		public void AStadiumsBoundFieldsAreReadAndWritten()
+		{
+			GameImage.Load();
+			var stadium = new Stadium(0x00412600);
+			Assert.Equal("RVP", stadium.LocationCode);
+			Assert.Equal(3101, stadium.LocationID);
+			Assert.Equal(32500, stadium.CapacityTotal);
+			Assert.Equal(412, stadium.LeagueMatchesPlayedTotal);
+			Assert.True(stadium.SeasonFirstHosted);
+			Assert.False(stadium.OtherMatchesPlayedTotal);
+
+			stadium.WelcomeMsg = "Hello all";
+			stadium.SerialNo = 78;
+			stadium.OtherMatchesPlayedTotal = true;
+			var again = new Stadium(0x00412600);
+			Assert.Equal("Hello all", again.WelcomeMsg);
+			Assert.Equal(78, again.SerialNo);
+			Assert.True(again.OtherMatchesPlayedTotal);
+			Assert.Equal("Riverside Park", again.getName());
+		}
+
+		[Fact]
+		public void ANationsTransferPreferencesAreListedAndWritten()
+		{
+			GameImage.Load();
+			var nation = new Nation(0x00412400);
+			NationTransferPreference toNation = Assert.Single(nation.NationTransferPreferences);
+			Assert.Equal(301, toNation.Id);
+			Assert.Equal("Arcadia", toNation.Nation.Name);
+			Assert.Equal(40, toNation.Percent);
+			Assert.Equal(1.5f, toNation.Modifier);
+			Assert.Equal(250000, toNation.TransferFee);
+			ContinentTransferPreference toContinent = Assert.Single(nation.ContinentTransferPreferences);
+			Assert.Equal("Europa", toContinent.Continent.Name);
+			Assert.Equal(0.75f, toContinent.Modifier);
+
+			toNation.MaxImmigrationPercent = 20;
+			toNation.Id = 310;
+			toContinent.Percent = 65;
+			Assert.Equal(20, nation.NationTransferPreferences[0].MaxImmigrationPercent);
+			Assert.Equal(310, nation.NationTransferPreferences[0].ID);
+			Assert.Equal(65, nation.ContinentTransferPreferences[0].Percent);
+		}
+
+		[Fact]
+		public void AnOfficialsDetailsAreReadAndTheDescriptionWrittenInPlace()
+		{
+			GameImage.Load();
+			var official = new Official(0x0041E100);
+			Assert.Equal(181, official.Height);
+			Assert.Equal(12, official.goals);
+			Assert.Equal(9001, official.OldBettingID);
+			Assert.Equal("Referee", official.Description);
+
+			official.Description = "Linesman";
+			official.isCaptain = 1;
+			Assert.Equal("Linesma", new Official(0x0041E100).Description);
+			Assert.Equal(1, new Official(0x0041E100).isCaptain);
+		}
+
+		[Fact]
+		public void APersonShowsTheRetiredListsColumns()
+		{
+			GameImage.Load();
+			var person = new Person(0x00410200);
+			Assert.Equal("102", person.ID_String);
+			Assert.Equal("Berg", person.Surname);
+			Assert.Equal("Arcadia", person.Nationality);
+			Assert.Equal(140, person.CA);
+		}
+
+		[Fact]
+		public void APlayersSmallWindowFiguresAreReadAndWritten()
+		{
+			GameImage.Load();
+			var player = new Player(0x00410200);
+			Assert.Equal(1500, player.Gold);
+			Assert.Equal(30, player.Mana);
+			player.CurrentLevel = 8;
+			Assert.Equal(8, new Player(0x00410200).CurrentLevel);
+			Assert.Equal(96, player.Health);
+		}
+
+		[Fact]
+		public void ARegionsTextIsReadAndWritten()
+		{
+			GameImage.Load();
+			var region = new LocalRegion(0x00412880);
+			Assert.Equal("Coastal Lowlands", region.RegionName);
+			region.RegionName = "Coast Land";
+			Assert.Equal("Coast Land", new LocalRegion(0x00412880).RegionName);
+			Assert.Equal("Coast", region.Name);
+		}
+	}
+}
