@@ -1,7 +1,8 @@
 /*
  * Nations, continents and the places inside them as records in the running game's memory: the
  * nation's continent and agreements, a city's local region and weather, a weather's seasons, and
- * the scouting preferences and agreement entries that point at a nation or continent. Each member
+ * the nation's transfer preferences (with their shares and limits) and agreement entries that
+ * point at a nation or continent. Each member
  * reads or writes at the record's address plus a field offset from the kind's _SF class; links to
  * other records are pointers, read as null where the pointer is zero.
  */
