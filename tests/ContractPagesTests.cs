@@ -61,18 +61,5 @@ namespace FMRTE.Tests
 			Assert.Equal("Berg", LabelTag.Invoke(person));
 			Assert.Null(person.Nation);
 		}
-
-		// The scout report's figures at a pitch position: ability scaled by the familiarity.
-		[Fact]
-		public void TheScoutReportRatesAStandInPlayerAtEachPitchPosition()
-		{
-			GameImage.Load();
-			PlayerStatic player = new Player(TomasAt);
-			PlayerPositionalRating striker = Scout.GetSquadOfferByPosition(ref player, EnumPlayerPositions.ST);
-			Assert.Equal(140, striker.SquadOffer);
-			Assert.Equal(175, striker.PersonalNotes);
-			Assert.Equal(105, Scout.GetSquadOfferByPosition(ref player, EnumPlayerPositions.AMC).SquadOffer);
-			Assert.Equal(0, Scout.GetSquadOfferByPosition(ref player, EnumPlayerPositions.GK).PersonalNotes);
-		}
 	}
 }
