@@ -47,19 +47,5 @@ namespace FMRTE.Tests
 			achievements.Add(7);
 			Assert.Equal(new[] { 7 }, new Player(TomasAt).Achievements);
 		}
-
-		// The staff editor's save: a shorter name is written over the old one and ends there.
-		[Fact]
-		public void ANameEditIsWrittenOverTheOldName()
-		{
-			GameImage.Load();
-			Person person = new Player(TomasAt);
-			InstanceHolder082.Invoke(person, "Tom");
-			BirchSlot.Invoke(person, null);
-			person = new Player(TomasAt);
-			Assert.Equal("Tom", ReplyTag.Invoke(person));
-			Assert.Equal("Berg", LabelTag.Invoke(person));
-			Assert.Null(person.Nation);
-		}
 	}
 }

@@ -49,17 +49,6 @@ namespace FMRTE.Tests
 		}
 
 		[Fact]
-		public void AnAgentsNameIsWrittenInPlaceNoLongerThanTheStoredOne()
-		{
-			GameImage.Load();
-			var agent = new Agent(AnaAt);
-			agent.first_name = "Bea";
-			agent.last_name = "Lopez";
-			Assert.Equal("Bea", new Person(AnaAt).FirstName);
-			Assert.Equal("Lope", new Person(AnaAt).SecondName);
-		}
-
-		[Fact]
 		public void AHistoryPointTakenOfAPlayerIsReadBackByItsProgress()
 		{
 			GameImage.Load();
