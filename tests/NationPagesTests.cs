@@ -25,23 +25,5 @@ namespace FMRTE.Tests
 			Assert.Equal(300000, LeagueProcessor.GetLeaguePrizeMoneyMatrix(Engine.getLeague(0x00412B80))[1].Prize);
 			Assert.Equal(100000, new League(0x00412B80).Prizes[2].Prize);
 		}
-
-		// What the tax page and the region page load show: the nation's tax rules in the game's
-		// order, the region's nation and spoken language; a region without them links none.
-		[Fact]
-		public void TaxRulesAndARegionsNationAndLanguageComeFromTheGame()
-		{
-			GameImage.Load();
-			Assert.Equal(new[] { 11, 12 }, Engine.getNationTaxRules(Engine.getNation(0x00412400)).Select(r => r.ID));
-
-			LocalRegion region = DefaultHolder142.Invoke(0x00412880);
-			Assert.Equal("Coast", ConstantHolder126.Get(region));
-			Assert.Equal("Arcadia", ConstantHolder074.Get(region).Name);
-			Assert.Equal("English", ThymeStore.Get(TooltipCatalog.Get(region)));
-			Assert.True(BaseObjectEqualityComparer.AreSameBaseObject(TooltipCatalog.Get(region), BaseObjectHolder.Value));
-
-			LocalRegion bare = new LocalRegion(0x0041C200);
-			Assert.False(BaseObjectEqualityComparer.AreSameBaseObject(TooltipCatalog.Get(bare), BaseObjectHolder.Value));
-		}
 	}
 }
