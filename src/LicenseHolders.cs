@@ -3,8 +3,7 @@
  * name: the generator's empty-slot marker, the WMI object cast, the request kinds, the service's
  * base address (read from the settings), the request texts the client writes, the settings' debug
  * flag and licence-check time, the parts of a licence server's entry and of a check's result. Each
- * passes straight through to the member its name implies and keeps no state. SessionHolder2 is
- * cs0.cs's slot (the no-licence value the check returns), written the same while cs0.cs stays out.
+ * passes straight through to the member its name implies and keeps no state.
  */
 using System;
 using System.Management;

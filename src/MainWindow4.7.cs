@@ -289,7 +289,7 @@ namespace App2
 			{
 			}
 		}
-	
+
 		/// <summary>
 		/// The employer half of the detail panel: the club's name under the person.
 		/// </summary>
@@ -370,5 +370,5 @@ namespace App2
 		{
 			this.OpenEntity(this.ManageButton.Tag, false, "");
 		}
-}
+	}
 }

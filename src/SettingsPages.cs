@@ -42,7 +42,7 @@ namespace App2
 			if (LangComboBox.SelectedValue is string language)
 				config.Language = Path.GetFileName(language);
 			StateHolderHundredSeven.Invoke(config);
-			return "Settings saved.";
+			return FMRTE_Framework.Infrastructure.NORVATEC_Return.SUCCESS;
 		}
 
 		/// <summary>
@@ -219,25 +219,14 @@ namespace App2
 		public static readonly DependencyProperty PropertyNameProperty = DependencyProperty.RegisterAttached("PropertyName", typeof(string), typeof(GridProperties), new PropertyMetadata(null));
 
 		public static readonly DependencyProperty ShowSortGlyphProperty = DependencyProperty.RegisterAttached("ShowSortGlyph", typeof(bool), typeof(GridProperties), new PropertyMetadata(false));
-
-		public static string GetPropertyName(DependencyObject column) => (string)column.GetValue(PropertyNameProperty);
-
-		public static void SetPropertyName(DependencyObject column, string value) => column.SetValue(PropertyNameProperty, value);
-
-		public static bool GetShowSortGlyph(DependencyObject column) => (bool)column.GetValue(ShowSortGlyphProperty);
-
-		public static void SetShowSortGlyph(DependencyObject column, bool value) => column.SetValue(ShowSortGlyphProperty, value);
 	}
 
 	internal sealed partial class ListViewHelpers
 	{
 		/// <summary>
-		/// Notes in the log that the page with that id was saved.
+		/// The save trace, under the name the colour settings page calls it by.
 		/// </summary>
-		internal static void saveclick(int id, PageBase page)
-		{
-			LoggingConfigurator.ReportLogger.Info("Saved page " + id + " (" + page.GetType().Name + ")");
-		}
+		internal static void saveclick(int id, PageBase page) => FMRTE_Framework.FMRTE.FlagPageAsSaved(id, page);
 	}
 
 	internal sealed partial class HotKeyEditorPage

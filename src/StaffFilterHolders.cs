@@ -237,10 +237,6 @@ namespace App2
         // The portraits lie under the program's folder.
         internal static string GetFolder() => AppPaths.AppBaseDirectory;
     }
-    internal sealed partial class SingletonHolder192
-    {
-        // The player link a portrait panel starts from before its load; never set.
-    }
     internal static partial class DuneCrestHolder
     {
         internal static Staff GetStaffByMemoryLocation(uint address) => new Staff(address);
