@@ -765,8 +765,14 @@ namespace App2
         {
         }
 
+        /// <summary>
+        /// A currency box keeps its number without separators and symbols.
+        /// </summary>
         private void textBoxCurrencyValue_TextChanged(object sender, TextChangedEventArgs e)
         {
+            TextBox box = (TextBox)sender;
+            string plain = ListViewHelpers.StripCurrencyText(box.Text);
+            if (plain != box.Text) box.Text = plain;
         }
     }
 }
