@@ -1,6 +1,5 @@
 /*
- * Keeps nation and continent transfer-preference controls in two panels: load puts one control in
- * them for each preference of the nation at the pointer. On save, each control
+ * Keeps nation and continent transfer-preference controls in two panels. On save, each control
  * stores its own preference and a completion message is returned. It also reads a language XML
  * file into a LanguageInfo record, and exposes a collection of such records for binding.
  */

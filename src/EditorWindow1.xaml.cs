@@ -217,7 +217,6 @@ namespace App2
             this.MainTabs.SelectedItem = tab;
         }
         
-    
         /// <summary>
         /// Takes the detail panel off the screen, as nothing is selected after a reset.
         /// </summary>
@@ -226,5 +225,5 @@ namespace App2
             this.DetailsGrid.Visibility = System.Windows.Visibility.Collapsed;
             this.statusPanel.Visibility = System.Windows.Visibility.Collapsed;
         }
-}
+    }
 }

@@ -1,11 +1,11 @@
 /*
  * Runs a settings page with two matching sections, languages and staff entries, each made of a
- * tree of candidates and an ordered list box of hidden entries. load fills both trees,
+ * tree of candidates and an ordered list box of hidden entries. LoadSettings fills both trees,
  * sets the on/off check box from the configuration, then restores the saved lists. AddToIgnoreList
  * moves a tree node into a list by collapsing the node and adding a ListBoxItem that carries the
  * node's Header and Tag, so the tree and the list share those Tag objects. The up/down handlers
  * reorder a list in place, and the remove buttons and the Delete key call RemoveFromIgnoreList.
- * save writes both lists in their current order, plus the flag, back to the configuration,
+ * SaveSettings writes both lists in their current order, plus the flag, back to the configuration,
  * and ReadLanguageInfo separately parses a language XML file into a LanguageInfo.
  */
 using System;

@@ -1,6 +1,6 @@
 /*
  * Lets the user pick languages from a tree of available ones and arrange them in an ordered list.
- * load fills both sides through LoadAvailableLanguages and LoadSelectedLanguages, while
+ * LoadAll fills both sides through LoadAvailableLanguages and LoadSelectedLanguages, while
  * ReadLanguageInfo turns one XML file into a LanguageInfo holding its details. Adding a language
  * hides its tree item and appends a ListBoxItem that carries the same Tag. Together, the tree's
  * visibility and the list's contents track which languages are chosen, and ContainsLanguage

@@ -283,7 +283,7 @@ namespace App2
             if (BaseObjectEqualityComparer.AreSameBaseObject(nationality, BaseObjectHolder.Value))
                 OpenEntity(nationality, false, "");
         }
-    
+
         /// <summary>
         /// Opens a record from another view (a notification's club list) as a favourite opens.
         /// </summary>
@@ -384,5 +384,5 @@ namespace App2
                 e.Handled = true;
             }
         }
-}
+    }
 }

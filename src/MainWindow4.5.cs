@@ -366,7 +366,7 @@ namespace App2
                 LogError(exc, StringTable.Get(76672));
             }
         }
-    
+
         /// <summary>
         /// Reads the page shown, found through the selected tab at each level of nested tabs, again
         /// from the game's memory.
@@ -432,5 +432,5 @@ namespace App2
             RegisterActions();
             BuildContextMenu();
         }
-}
+    }
 }

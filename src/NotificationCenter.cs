@@ -115,8 +115,8 @@ namespace App2
 
         private void LaunchInBackground(object sender, RoutedEventArgs e)
         {
-            // ShellLauncher.RunUpdateCheck runs on a thread-pool thread so the tray menu and UI
-            // thread are not blocked while it works.
+            // ShellLauncher.Launch runs on a thread-pool thread so the tray menu and UI thread are
+            // not blocked while it works.
             BackgroundWorker worker = new BackgroundWorker();
             worker.WorkerSupportsCancellation = true;
             worker.DoWork += delegate(object s, DoWorkEventArgs ex)

@@ -182,11 +182,6 @@ namespace App2
 		internal static System.RuntimeTypeHandle GetTypeHandle() => typeof(FMRTE_GUI.Pages.SkinInfo).TypeHandle;
 	}
 
-	// TeamHolder repeats the one in cs0.cs; keep one copy.
-	internal sealed partial class TeamHolder
-	{
-	}
-
 	// The ignore-list page's construction and the lists it keeps with the configuration.
 	internal sealed class CypressStore
 	{

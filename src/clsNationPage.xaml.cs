@@ -1,9 +1,9 @@
 /*
  * Builds a page's whole control tree in code and fills its selection lists for one nation.
  * InitializeComponent stacks a details panel, three grouped panels, a team grid and a favourites
- * toggle into one root, wiring the team, stadium and favourites handlers. OnLoaded resets
- * TargetNation to NationHolder and load takes the nation at the pointer, which the favourites
- * handler and BindTeams both read, so they need the page to have loaded first. PopulateComboBoxes stores key/value items
+ * toggle into one root, wiring the team, stadium and favourites handlers. OnLoaded takes the
+ * current nation from NationHolder into TargetNation, which the favourites handler and BindTeams
+ * both read, so they need the page to have loaded first. PopulateComboBoxes stores key/value items
  * so each box shows text while SelectedValue yields the key. BindTeams lists the nation's teams
  * and selects the first, which runs the team selection handler.
  */
@@ -22,7 +22,7 @@ namespace App2
   {
     #region Properties
     /// <summary>
-    /// Assigned in OnLoaded and load, and dereferenced without a null check by btnFavorites_Changed and
+    /// Assigned only in OnLoaded, and dereferenced without a null check by btnFavorites_Changed and
     /// BindTeams.
     /// </summary>
     private FMRTE_Framework.GameObjects.Nation TargetNation;
@@ -235,7 +235,7 @@ namespace App2
       FavoritesManager favMgr = FMRTE_Framework.Providers.Factory.Favorites;
 
       // This runs on both Checked and Unchecked, so IsChecked holds the new state here. The state
-      // decides between AddItem and RemoveItem, both under the nation favourites' type.
+      // decides between Add, which also passes the default continent, and Remove.
       if (FavoriteToggleButton.IsChecked.Value)
       {
         //Add to favorites

@@ -12,7 +12,7 @@ namespace App2
 	{
 		internal static System.Windows.Controls.ComboBox Current;
 	}
-	internal sealed partial class TeamHolder
+	internal sealed class TeamHolder
 	{
 		internal static CurrencyEditDialog Current;
 	}
