@@ -3,7 +3,8 @@
  * (ComponentConnector.2.cs) fills in the order of their connection ids (the page root is the page
  * itself), then those its InitializeControls (ComponentConnector.cs) fills and binds under names
  * of their own, which no connection id fills; the flag that marks the elements as made; and its
- * InitializeComponent, which makes the elements, since the page has no markup.
+ * InitializeComponent, which makes the elements, since the page has no markup. ElementLayout lays
+ * out the elements of this page and of the staff page (ConnectedPage), neither of which has markup.
  */
 namespace App2
 {
@@ -300,23 +301,7 @@ namespace App2
         {
             if (isInitialized) return;
             isInitialized = true;
-            System.Windows.Markup.IComponentConnector connector = this;
-            int firstId = IntConstants.Get(91232);
-            System.Windows.Controls.WrapPanel root = new System.Windows.Controls.WrapPanel();
-            System.Windows.Controls.Panel current = root;
-            for (int i = 0; i < ElementKinds.Length; i++)
-            {
-                object element = MakeElement(ElementKinds[i]);
-                if (element is System.Windows.Controls.GroupBox group)
-                {
-                    System.Windows.Controls.WrapPanel panel = new System.Windows.Controls.WrapPanel();
-                    group.Content = panel;
-                    root.Children.Add(group);
-                    current = panel;
-                }
-                else if (element != this) current.Children.Add((System.Windows.UIElement)element);
-                connector.Connect(firstId + i, element);
-            }
+            System.Windows.Controls.WrapPanel root = ElementLayout.Build(this, ElementKinds, IntConstants.Get(91232));
             // The boxes InitializeControls fills under its own names are those Connect wires, where
             // the code pairs them: the names (capped at their length, edited by their buttons), the
             // city named in the city box and the nation beside it, the two rating boxes after it;
@@ -342,12 +327,41 @@ namespace App2
             }
             Content = new System.Windows.Controls.ScrollViewer { Content = root };
         }
+    }
 
-        private object MakeElement(char kind)
+    /// <summary>
+    /// Lays out a page whose markup is missing: its elements are made in connection-id order from
+    /// their kinds and each is handed to the page's Connect as the markup loader would; a group box
+    /// holds the elements after it up to the next one.
+    /// </summary>
+    internal static class ElementLayout
+    {
+        // R the page itself, G grid, O group box, S stack panel, L label, X text box, B button,
+        // C combo box, K check box, D border, M menu, P dock panel, Y toggle button.
+        internal static System.Windows.Controls.WrapPanel Build(System.Windows.Markup.IComponentConnector page, string kinds, int firstId)
+        {
+            System.Windows.Controls.WrapPanel root = new System.Windows.Controls.WrapPanel();
+            System.Windows.Controls.Panel current = root;
+            for (int i = 0; i < kinds.Length; i++)
+            {
+                object element = kinds[i] == 'R' ? page : MakeElement(kinds[i]);
+                if (element is System.Windows.Controls.GroupBox group)
+                {
+                    System.Windows.Controls.WrapPanel panel = new System.Windows.Controls.WrapPanel();
+                    group.Content = panel;
+                    root.Children.Add(group);
+                    current = panel;
+                }
+                else if (element != page) current.Children.Add((System.Windows.UIElement)element);
+                page.Connect(firstId + i, element);
+            }
+            return root;
+        }
+
+        private static object MakeElement(char kind)
         {
             switch (kind)
             {
-                case 'R': return this;
                 case 'O': return new System.Windows.Controls.GroupBox();
                 case 'S': return new System.Windows.Controls.StackPanel();
                 case 'L': return new System.Windows.Controls.Label();
@@ -357,6 +371,7 @@ namespace App2
                 case 'K': return new System.Windows.Controls.CheckBox();
                 case 'D': return new System.Windows.Controls.Border();
                 case 'M': return new System.Windows.Controls.Menu();
+                case 'P': return new System.Windows.Controls.DockPanel();
                 case 'Y': return new System.Windows.Controls.Primitives.ToggleButton();
                 default: return new System.Windows.Controls.Grid();
             }

@@ -37,23 +37,7 @@ namespace App2
         /// </summary>
         public ConnectedPage()
         {
-            System.Windows.Markup.IComponentConnector connector = this;
-            int firstId = IntConstants.Get(104131);
-            WrapPanel root = new WrapPanel();
-            Panel current = root;
-            for (int i = 0; i < ElementKinds.Length; i++)
-            {
-                object element = MakeElement(ElementKinds[i]);
-                if (element is GroupBox group)
-                {
-                    WrapPanel panel = new WrapPanel();
-                    group.Content = panel;
-                    root.Children.Add(group);
-                    current = panel;
-                }
-                else if (element != this) current.Children.Add((UIElement)element);
-                connector.Connect(firstId + i, element);
-            }
+            WrapPanel root = ElementLayout.Build(this, ElementKinds, IntConstants.Get(104131));
             // The boxes the binding step fills under their own names are those Connect wires, where
             // the code pairs them: the save keeps the coaching, tactics (and set-piece) groups in the
             // one layout and the defending group only in the other, so the layout whose branch binds
@@ -71,22 +55,6 @@ namespace App2
                 root.Children.Add(box);
             }
             Content = new ScrollViewer { Content = root };
-        }
-
-        private object MakeElement(char kind)
-        {
-            switch (kind)
-            {
-                case 'R': return this;
-                case 'O': return new GroupBox();
-                case 'X': return new TextBox();
-                case 'B': return new Button();
-                case 'L': return new Label();
-                case 'C': return new ComboBox();
-                case 'P': return new DockPanel();
-                case 'Y': return new System.Windows.Controls.Primitives.ToggleButton();
-                default: return new Grid();
-            }
         }
 
         public override void load(uint ptr)
