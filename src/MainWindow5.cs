@@ -919,19 +919,4 @@ namespace App2
 
         public delegate void LoadDataHandler();
     }
-
-    internal sealed class DispatcherCallbacksFactory
-    {
-        internal static MainWindow5.DispatcherCallbacks Create() => new MainWindow5.DispatcherCallbacks();
-    }
-    internal sealed class CursorCatalog
-    {
-        // TypedException's own Message, which hides the base one.
-        internal static string Invoke(TypedException exception) => exception.Message;
-    }
-    internal sealed class MaskCatalog
-    {
-        // Shows the item for the object the mini editor has open.
-        internal static void Invoke(userAttributeItem item) => item.Show(MainWindow5.currentObject);
-    }
 }

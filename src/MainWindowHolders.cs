@@ -602,4 +602,20 @@ namespace App2
 	{
 		internal static FMRTE_Framework.GameObjects.Club Get(FMRTE_Framework.GameObjects.WageContribution contribution) => contribution.getFooClub();
 	}
+
+	// The mini editor's: its dispatcher callbacks, an error's message and the item shown for the
+	// object it has open.
+	internal sealed class DispatcherCallbacksFactory
+	{
+		internal static MainWindow5.DispatcherCallbacks Create() => new MainWindow5.DispatcherCallbacks();
+	}
+	internal sealed class CursorCatalog
+	{
+		// TypedException's own Message, which hides the base one.
+		internal static string Invoke(TypedException exception) => exception.Message;
+	}
+	internal sealed class MaskCatalog
+	{
+		internal static void Invoke(Mini_FMRTE.userAttributeItem item) => item.Show(MainWindow5.currentObject);
+	}
 }

@@ -1,10 +1,11 @@
 /*
  * The members of people and places that the player editor pages read and write: an agent's names,
  * birth date and nations under the page's own names, an official's name fields, birth date, city
- * of birth, gender and the details the person page binds its boxes to, a player's spoken languages and staff-selection mask, and the relation ID
- * by which relations point at teams, clubs, nations and cities. Each property reads or writes its
- * value at the record's address plus a field offset from the X_SF class of its kind. A name is
- * written in place over the text its field points at, never longer than the stored one.
+ * of birth, gender and the details the person page binds its boxes to, a player's spoken
+ * languages and staff-selection mask, and the relation ID by which relations point at teams,
+ * clubs, nations and cities. Each property reads or writes its value at the record's address plus
+ * a field offset from the X_SF class of its kind. A name is written in place over the text its
+ * field points at, never longer than the stored one.
  */
 using System;
 using System.Linq;
