@@ -760,7 +760,6 @@ namespace App2
     }
     internal sealed partial class ServiceHolder94
     {
-        internal static string cefe06c18297b69e4778931c3a18900a9(Player player) => player.Fullname;
         internal static string Get(Player player) => player.Fullname;
     }
     internal sealed class ProgressHolder13

@@ -144,11 +144,12 @@ namespace App2
                 languageComboBox.Items.Add(TextFormatter.Normalize(StringConcatenator2.ConcatThree(StringTable.Get(135840), i, StringTable.Get(6299))));
         }
 
-        // The link buttons name the linked record (kept in Tag); the change buttons would pick
-        // another one through a record picker, which the first commit lacks: they do nothing yet.
-        private void clkLbl_LocalRegion_Click(object sender, System.Windows.RoutedEventArgs e) { }
+        // The link buttons open the linked record (kept in Tag) in a tab of its own; the change
+        // buttons would pick another one through a record picker, which the first commit lacks:
+        // they do nothing yet.
+        private void clkLbl_LocalRegion_Click(object sender, System.Windows.RoutedEventArgs e) => MainWindow4.GetInstance().OpenRecord(localRegionButton.Tag);
         private void btnChange_LocalRegion_Click(object sender, System.Windows.RoutedEventArgs e) { }
-        private void clkLbl_Weather_Click(object sender, System.Windows.RoutedEventArgs e) { }
+        private void clkLbl_Weather_Click(object sender, System.Windows.RoutedEventArgs e) => MainWindow4.GetInstance().OpenRecord(weatherButton.Tag);
         private void btnChange_Weather_Click(object sender, System.Windows.RoutedEventArgs e) { }
     }
 }

@@ -356,13 +356,14 @@ namespace App2
 		}
 
 
-		// The link buttons name the linked record (kept in Tag); the change buttons would pick
-		// another one through a record picker, which the first commit lacks: they do nothing yet.
-		private void clkLbl_LocationName_Click(object sender, RoutedEventArgs e) { }
+		// The link buttons open the linked record (kept in Tag) in a tab of its own; the change
+		// buttons would pick another one through a record picker, which the first commit lacks:
+		// they do nothing yet.
+		private void clkLbl_LocationName_Click(object sender, RoutedEventArgs e) => MainWindow4.GetInstance().OpenRecord(this.clubLinkButton.Tag);
 		private void btnChangeLocation_Click(object sender, RoutedEventArgs e) { }
-		private void clkLbl_Owner_Click(object sender, RoutedEventArgs e) { }
+		private void clkLbl_Owner_Click(object sender, RoutedEventArgs e) => MainWindow4.GetInstance().OpenRecord(this.ownerLinkButton.Tag);
 		private void btnChangeOwner_Click(object sender, RoutedEventArgs e) { }
-		private void clkLbl_NearbyStadium_Click(object sender, RoutedEventArgs e) { }
+		private void clkLbl_NearbyStadium_Click(object sender, RoutedEventArgs e) => MainWindow4.GetInstance().OpenRecord(this.nearbyStadiumButton.Tag);
 		private void btnNearbyStadium_Click(object sender, RoutedEventArgs e) { }
 	}
 }

@@ -123,10 +123,6 @@ namespace App2
         // The background a group goes back to when it shows no conflict; never set, so none.
         internal static System.Windows.Media.Brush Brush;
     }
-    internal sealed partial class ServiceHolder94
-    {
-        internal static string Invoke(Staff staff) => staff.Fullname;
-    }
     internal sealed class MaskTag
     {
         // Whether the staff member holds a second job (a team at OtherTeam).

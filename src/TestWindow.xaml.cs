@@ -1,6 +1,6 @@
 /*
  * Code-behind for the MainWindow2 page declared in TestWindow.xaml, whose grid holds a single rich
- * text box wired to RichTextBox_TextChanged. The constructor builds that markup, while the load
+ * text box wired to RichTextBox_TextChanged. The constructor builds that markup, while the Load
  * override and the text handler have empty bodies, so edits change only the box's own content.
  */
 using System;
@@ -45,7 +45,7 @@ namespace App2
             InitializeComponent();
         }
         /// <summary>
-        /// Overrides PageBase.load and ignores the ptr argument.
+        /// Overrides PageBase.Load and ignores the ptr argument.
         /// </summary>
         public override void load(UInt32 ptr)
         {
