@@ -736,24 +736,6 @@ namespace App2
 	}
 
 	/// <summary>
-	/// What the user answered in a confirmation: whether it was accepted, and whether the "do not
-	/// ask again" box was ticked.
-	/// </summary>
-	internal sealed partial class DialogOutcome
-	{
-		public bool Accepted;
-	}
-
-	/// <summary>
-	/// Asks or tells the user through the confirmation dialog; a Confirm phase offers Cancel too,
-	/// and a box caption shows the "do not ask again" box.
-	/// </summary>
-	internal static partial class DialogHelper
-	{
-
-	}
-
-	/// <summary>
 	/// Writes the language page's list back to the person at the address: the list's language
 	/// records into the person's array, and the count beside it.
 	/// </summary>
