@@ -6,11 +6,11 @@
  * the clubs' coaching assignments over before the exchange; the getters of a staff member's
  * rating groups, which the pages bind their boxes to (GetValue) and the bulk actions edit; for the
  * job assignment page, its assigner slot, the call that builds it from its markup, the tests of
- * which jobs a staff member holds, his contract, the names of a staff member, a club and a job,
+ * which jobs a staff member holds, his contract, the names of a club and a job,
  * and for the contract page the contract's job, dates and kind of staff, read and written,
- * and the plain background its groups go back to. DualHolder06 repeats the player pages' (issue 11)
- * word for word; ProgressHolder118 adds a contract's club to theirs; Sentinel121 gives a staff
- * member's contract (theirs gives his team). Each passes straight through to the
+ * and the plain background its groups go back to. ProgressHolder118 adds a contract's club to
+ * the player pages'; Sentinel121 gives a staff member's contract (theirs gives a player's).
+ * Each passes straight through to the
  * member its name implies; the slots are never set and stay empty.
  */
 using System.Collections.Generic;
