@@ -741,7 +741,7 @@ namespace App2
 	/// </summary>
 	internal sealed partial class DialogOutcome
 	{
-		public bool Accepted;
+		public bool Accepted => Confirmed;
 	}
 
 	/// <summary>

@@ -193,7 +193,6 @@ namespace App2
 		private readonly string folder;
 		private readonly string fileName;
 
-
 		public string Title => fileName;
 
 		public int Total => players.Count;
@@ -263,7 +262,6 @@ namespace App2
 			ContentRendered += (s, e) => reporter.Cancel();
 		}
 
-
 		private void ShowProgress()
 		{
 			bar.IsIndeterminate = reporter.Indeterminate;
@@ -320,10 +318,6 @@ namespace App2
 				CopyToClipboard(string.Join(", ", list.SelectedItems.Cast<Person>().Select(person => person.Fullname)));
 		}
 
-
-
-
-
 		internal static string AddSelectionToShortlist(ListView list, RoutedEventArgs e) => AddToShortlist(list, e);
 
 		internal static string AddSelectionToNewShortlist(ListView list) => AddToNewShortlist(list);
@@ -351,8 +345,6 @@ namespace App2
 			}
 			return command;
 		}
-
-
 
 		internal static string ApplyClubCommand(ListView list, RoutedEventArgs e) => ApplyCommandToSelection(list, e);
 

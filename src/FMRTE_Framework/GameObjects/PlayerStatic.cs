@@ -18,15 +18,15 @@ namespace FMRTE_Framework.GameObjects
 	internal sealed class PlayerStatic
 	{
 		/// <summary>
-		/// PlayerIN is never stored or checked here. Every read goes through static helpers that
-		/// take it or an object derived from it, so the result for a null player depends entirely
-		/// on those helpers.
-		/// </summary>
-		/// <summary>
 		/// A player's copy, as the scout report takes it where it names the player.
 		/// </summary>
 		public static implicit operator PlayerStatic(Player player) => new PlayerStatic(player);
 
+		/// <summary>
+		/// PlayerIN is never stored or checked here. Every read goes through static helpers that
+		/// take it or an object derived from it, so the result for a null player depends entirely
+		/// on those helpers.
+		/// </summary>
 		public PlayerStatic(Player PlayerIN)
 		{
 			// The seven containers are created before any copy step runs, so every group property
