@@ -10,9 +10,7 @@
  * (whose file becomes the last one read, which its menus act on), its progress events are raised
  * to the progress window, the Load button picks a shortlist file and loads it, and a saved file
  * gets the current time as its last change. The progress window (ExportWindow) starts the
- * reporter's work when shown, follows its progress and closes when it completes; a player export
- * request writes the chosen players to a folder, a text report for a CSV file name and an XML
- * report otherwise.
+ * reporter's work when shown, follows its progress and closes when it completes.
  */
 using System;
 using System.Collections;
@@ -93,9 +91,9 @@ namespace App2
 				SortListView(column, m_lastDirection, playersList);
 		}
 
-		private void MenuCopyName_Click(object sender, RoutedEventArgs e) => ListViewHelpers.CopySelectedNames(playersList);
+		private void MenuCopyName_Click(object sender, RoutedEventArgs e) => ListViewHelpers.CopyNames(playersList);
 
-		private void MenuCopyNameStaff_Click(object sender, RoutedEventArgs e) => ListViewHelpers.CopySelectedNames(staffList);
+		private void MenuCopyNameStaff_Click(object sender, RoutedEventArgs e) => ListViewHelpers.CopyNames(staffList);
 
 		private void listPlayers_PreviewMouseDoubleClick(object sender, MouseButtonEventArgs e)
 		{
@@ -172,7 +170,7 @@ namespace App2
 			}
 		}
 
-		private void MenuCopyName_Click(object sender, RoutedEventArgs e) => ListViewHelpers.CopySelectedNames(playersListView);
+		private void MenuCopyName_Click(object sender, RoutedEventArgs e) => ListViewHelpers.CopyNames(playersListView);
 
 		private void listPlayers_PreviewMouseDoubleClick(object sender, MouseButtonEventArgs e)
 		{
@@ -181,58 +179,6 @@ namespace App2
 		}
 
 		private void MenuNewHistoryPoint_Click(object sender, RoutedEventArgs e) => ListViewHelpers.AddHistoryPoints(playersListView);
-	}
-
-	/// <summary>
-	/// Players to write to a folder under one file name; as a progress reporter, Cancel (the
-	/// reporter's start) writes them one by one.
-	/// </summary>
-	internal sealed partial class PlayerExportRequest : IProgressReporter
-	{
-		private readonly List<Player> players;
-		private readonly string folder;
-		private readonly string fileName;
-
-		public string Title => fileName;
-
-		public int Total => players.Count;
-
-		public int Current { get; private set; }
-
-		public bool Indeterminate => false;
-
-		public string CurrentText { get; private set; }
-
-		public event EventHandler ProgressChanged;
-
-		public event EventHandler ProgressIndeterminateChanged;
-
-		public event EventHandler ProgressTotalChanged;
-
-		public event EventHandler Complete;
-
-		public void Cancel()
-		{
-			bool asText = fileName.EndsWith("csv", StringComparison.OrdinalIgnoreCase);
-			foreach (Player player in players)
-			{
-				string path = Path.Combine(folder, player.ID + "_" + fileName);
-				Exception error;
-				if (asText)
-					player.ExportTextReport(path, out error);
-				else
-					player.ExportXmlReport(path, out error);
-				Current++;
-				CurrentText = path;
-				ProgressChanged?.Invoke(this, EventArgs.Empty);
-			}
-			Complete?.Invoke(this, EventArgs.Empty);
-		}
-
-		public void Reset()
-		{
-			Current = 0;
-		}
 	}
 
 	/// <summary>
@@ -312,45 +258,19 @@ namespace App2
 				view.ItemsSource = (IEnumerable)ItemsFilterApplier.OrderBy(view.ItemsSource.AsQueryable(), direction == ListSortDirection.Ascending ? column : column + " DESC");
 		}
 
-		internal static void CopySelectedNames(ListView list)
-		{
-			if (list.SelectedItems != null && list.SelectedItems.Count > 0)
-				CopyToClipboard(string.Join(", ", list.SelectedItems.Cast<Person>().Select(person => person.Fullname)));
-		}
-
 		internal static string AddSelectionToShortlist(ListView list, RoutedEventArgs e) => AddToShortlist(list, e);
 
 		internal static string AddSelectionToNewShortlist(ListView list) => AddToNewShortlist(list);
 
 		internal static string AddSelectionToExistingShortlist(ListView list) => AddToExistingShortlist(list);
 
-		/// <summary>
-		/// Runs the action group named by the clicked entry's Tag on every selected record: each
-		/// action sets the record's property of that name to its value.
-		/// </summary>
-		internal static string ApplyCommandToSelection(ListView list, RoutedEventArgs e)
-		{
-			string command = (string)((MenuItem)e.Source).Tag;
-			FMRTE_Framework.ActionsCenter.XML.ActionManagerExporter group;
-			if (!FMRTE_Framework.ActionsCenter.ActionManager.AvailablePresets.TryGetValue(command, out group))
-				return command;
-			foreach (object record in list.SelectedItems)
-			{
-				foreach (FMRTE_Framework.ActionsCenter.ActionItem action in group.Actions)
-				{
-					System.Reflection.PropertyInfo property = record.GetType().GetProperty(action.Property);
-					if (property != null && property.CanWrite)
-						property.SetValue(record, Convert.ChangeType(action.Value, property.PropertyType));
-				}
-			}
-			return command;
-		}
+		internal static string ApplyCommandToSelection(ListView list, RoutedEventArgs e) => ApplyCommand(list, e, FMRTE_Framework.ActionsCenter.DestinationType.Player);
 
-		internal static string ApplyClubCommand(ListView list, RoutedEventArgs e) => ApplyCommandToSelection(list, e);
+		internal static string ApplyClubCommand(ListView list, RoutedEventArgs e) => ApplyCommand(list, e, FMRTE_Framework.ActionsCenter.DestinationType.Club);
 
-		internal static string ApplyNationCommand(ListView list, RoutedEventArgs e) => ApplyCommandToSelection(list, e);
+		internal static string ApplyNationCommand(ListView list, RoutedEventArgs e) => ApplyCommand(list, e, FMRTE_Framework.ActionsCenter.DestinationType.Nation);
 
-		internal static string ApplyCityCommand(ListView list, RoutedEventArgs e) => ApplyCommandToSelection(list, e);
+		internal static string ApplyCityCommand(ListView list, RoutedEventArgs e) => ApplyCommand(list, e, FMRTE_Framework.ActionsCenter.DestinationType.City);
 	}
 }
 
