@@ -103,6 +103,8 @@ namespace App2
 
 		private void MenuNewHistoryPoint_Click(object sender, RoutedEventArgs e) => ListViewHelpers.AddHistoryPoints(playersList);
 
+		// The job swap entries are kept in fields and never put on a menu, and the subscription
+		// entries name kinds of subscription the first commit does not hold: they do nothing yet.
 		private void MenuSwapNationalJob_Click(object sender, RoutedEventArgs e)
 		{
 		}
