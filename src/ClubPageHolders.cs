@@ -100,6 +100,10 @@ namespace App2
         internal static int Invoke(BaseObject record) => record.ID;
 
         internal static int GetId(BaseObject record) => record.ID;
+
+        internal static int Call(BaseObject record) => record.ID;
+
+        internal static int Resolve(BaseObject record) => record.ID;
     }
     internal sealed class NationCast
     {
@@ -333,10 +337,6 @@ namespace App2
     internal sealed class DefaultInstanceHolder92
     {
         internal static City Invoke(uint ptr) => new City(ptr);
-    }
-    internal sealed partial class ConstantHolder029
-    {
-        internal static int Call(BaseObject record) => record.ID;
     }
     internal sealed partial class ConstantHolder126
     {
@@ -609,10 +609,6 @@ namespace App2
     internal sealed class DefaultHolder243
     {
         internal static void Invoke(AffiliatedClubsPage2 page) => page.InitializeComponent();
-    }
-    internal sealed partial class ConstantHolder029
-    {
-        internal static int Resolve(BaseObject record) => record.ID;
     }
     internal sealed partial class TextTag
     {
