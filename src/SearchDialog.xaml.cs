@@ -441,7 +441,7 @@ namespace App2
 			ServiceHolder49.Invoke(AppPaths.Configuration, OptionCheckBox4.IsChecked.Value);
 			Registry108.Invoke(AppPaths.Configuration, OptionCheckBox9.IsChecked.Value);
 		}
-	
+
 		/// <summary>
 		/// Enter in the search box starts the search, or stops the one running.
 		/// </summary>
@@ -450,5 +450,5 @@ namespace App2
 			if (e.Key == Key.Enter)
 				StartOrCancelSearch();
 		}
-}
+	}
 }

@@ -127,9 +127,7 @@ namespace FMRTE_Framework.GameObjects
     {
         public Club(uint address) : base(address) { }
 
-        private string Text(uint field) => MemoryAccess.ReadString(FlagSetFactory.CreateFlagSetFromUInt(address + field), true) ?? "";
-
-        public string Name => Text(Club_SF.Name);
+        public string Name => RecordLink.Name(address + Club_SF.Name);
 
         /// <summary>
         /// The name, and the record's address as the link that two club references are compared
@@ -139,9 +137,9 @@ namespace FMRTE_Framework.GameObjects
 
         public uint getLink() => address;
 
-        public string ShortName => Text(Club_SF.ShortName);
+        public string ShortName => RecordLink.Name(address + Club_SF.ShortName);
 
-        public string LongName => Text(Club_SF.LongName);
+        public string LongName => RecordLink.Name(address + Club_SF.LongName);
 
         /// <summary>
         /// The name that tells clubs apart in searches: the long name where the club has one.

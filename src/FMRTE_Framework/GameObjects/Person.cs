@@ -96,9 +96,6 @@ namespace FMRTE_Framework.GameObjects
 
         public short CA => MemoryAccess.ReadShort(FlagSetFactory.CreateFlagSetFromUInt(address + Player_SF.CurrentAbility));
 
-        /// <summary>
-        /// The ID as the unsigned number the search lists keep for their rows.
-        /// </summary>
         public string CommonName
         {
             get { return MemoryAccess.ReadString(FlagSetFactory.CreateFlagSetFromUInt(address + Person_SF.CommonName), true); }

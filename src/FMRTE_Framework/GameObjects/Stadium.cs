@@ -87,12 +87,12 @@ namespace FMRTE_Framework.GameObjects
 
         private DateTime ReadDate(uint field) => FMUtils.ToDateFromFM(FMRTE.GetGame().ReadInt(address + field), FMRTE.GetGame().GetVersion() != FM_Version.FM2015);
 
-        public string getName() => MemoryAccess.ReadString(At(address + Stadium_SF.Name), true) ?? "";
+        public string getName() => RecordLink.Name(address + Stadium_SF.Name);
 
         /// <summary>
         /// Writes over the name in place; the page caps the text at the loaded name's length.
         /// </summary>
-        public void setName(string name) => MemoryAccess.WriteString(At(MemoryAccess.ReadUInt32(At(address + Stadium_SF.Name))), name, getName().Length + 1);
+        public void setName(string name) => RecordLink.WriteName(address + Stadium_SF.Name, name);
 
         public City getCity() => RecordLink.Read(address + Stadium_SF.City, c => new City(c));
 
@@ -208,9 +208,9 @@ namespace FMRTE_Framework.GameObjects
 
         public string Name
         {
-            get { return MemoryAccess.ReadString(FlagSetFactory.CreateFlagSetFromUInt(address + StadiumStand_SF.Name), true) ?? ""; }
+            get { return RecordLink.Name(address + StadiumStand_SF.Name); }
             // The editor's text box writes through here; the new text goes over the old in place.
-            set { MemoryAccess.WriteString(FlagSetFactory.CreateFlagSetFromUInt(MemoryAccess.ReadUInt32(FlagSetFactory.CreateFlagSetFromUInt(address + StadiumStand_SF.Name))), value, Name.Length + 1); }
+            set { RecordLink.WriteName(address + StadiumStand_SF.Name, value); }
         }
 
         public StadiumStandType Type

@@ -34,12 +34,6 @@ namespace FMRTE_GUI.Core.WPFListView
             sortColumns[column] = direction;
         }
 
-        public void ClearSort()
-        {
-            sortColumns.Clear();
-            SortOrder.Clear();
-        }
-
         public abstract int Compare(object x, object y);
     }
 }
