@@ -157,10 +157,4 @@ namespace App2
 			return StringEqualityComparer.AreStringsEqual(SharedSingletonHolderH.Invoke(currency), NameTextBox.Text);
 		}
 	}
-
-	// The dialog's markup loading, here so that it comes into the build with the dialog.
-	internal sealed class DeckCatalog
-	{
-		internal static void Create(CurrencyEditDialog dialog) => dialog.InitializeComponent();
-	}
 }

@@ -4,7 +4,7 @@
  * language the configuration keeps, the slot for a configuration that is not yet there, a
  * currency's parts as the currency dialog reads and sets them, the dialog's empty-currency marker,
  * the setters of a language file's details that the language selection page reads, and that
- * page's markup loading. TextFormatter's two-text Normalize is here too.
+ * page's and the currency dialog's markup loading. TextFormatter's two-text Normalize is here too.
  */
 using FMRTE_Core.Managers;
 using FMRTE_Framework.Settings;
@@ -68,6 +68,11 @@ namespace App2
 	internal sealed class WindowInitializer
 	{
 		internal static void Initialize(LanguageSelectionWindow page) => page.InitializeComponent();
+	}
+
+	internal sealed class DeckCatalog
+	{
+		internal static void Create(CurrencyEditDialog dialog) => dialog.InitializeComponent();
 	}
 
 	// A language file's details, each from its element's attribute: the name element is the one
