@@ -2,9 +2,7 @@
  * The members the tactics pages' own files call but do not hold. The general position page:
  * ClearBindings takes the bindings off its text boxes before load binds them to the position
  * chosen, and its Import and Export buttons read and write the position being edited as a JSON
- * file the user picks. ListViewHelpers.Apply, which a page runs at the start of its save with the
- * key of that save, pushes what the page's text boxes hold into the objects they are bound to, so
- * the save writes what is on the screen.
+ * file the user picks. ListViewHelpers.TextBoxesOf gives the text boxes under an element.
  */
 using System.Collections.Generic;
 using System.IO;
@@ -49,18 +47,6 @@ namespace App2
 
     internal sealed partial class ListViewHelpers
     {
-        internal static void Apply(int key, FrameworkElement page)
-        {
-            foreach (TextBox box in TextBoxesOf(page))
-            {
-                BindingExpression binding = box.GetBindingExpression(TextBox.TextProperty);
-                if (binding != null)
-                {
-                    binding.UpdateSource();
-                }
-            }
-        }
-
         internal static IEnumerable<TextBox> TextBoxesOf(DependencyObject root)
         {
             foreach (object child in LogicalTreeHelper.GetChildren(root))
