@@ -64,15 +64,6 @@ namespace FMRTE_Framework.GameObjects
     internal partial class Person
     {
         /// <summary>
-        /// Writes text over the name the field points at, cut to the stored name's length.
-        /// </summary>
-        protected void WriteName(uint field, string text)
-        {
-            string stored = MemoryAccess.ReadString(FlagSetFactory.CreateFlagSetFromUInt(address + field), true) ?? "";
-            MemoryAccess.WriteString(FlagSetFactory.CreateFlagSetFromUInt(FMRTE.GetGame().ReadUInt(address + field)), text, stored.Length);
-        }
-
-        /// <summary>
         /// The languages the person speaks, read from the game's list each time.
         /// </summary>
         public CappedList<LanguageSpoken> Langs
@@ -100,19 +91,19 @@ namespace FMRTE_Framework.GameObjects
         public string first_name
         {
             get { return FirstName; }
-            set { WriteName(Person_SF.FirstName, value); }
+            set { RecordLink.WriteName(address + Person_SF.FirstName, value); }
         }
 
         public string last_name
         {
             get { return SecondName; }
-            set { WriteName(Person_SF.SecondName, value); }
+            set { RecordLink.WriteName(address + Person_SF.SecondName, value); }
         }
 
         public string common_name
         {
             get { return CommonName; }
-            set { WriteName(Person_SF.CommonName, value); }
+            set { RecordLink.WriteName(address + Person_SF.CommonName, value); }
         }
 
         public DateTime birth_date
@@ -176,19 +167,19 @@ namespace FMRTE_Framework.GameObjects
         public new NameText FirstName
         {
             get { return base.FirstName; }
-            set { WriteName(Person_SF.FirstName, value.Value); }
+            set { RecordLink.WriteName(address + Person_SF.FirstName, value.Value); }
         }
 
         public new NameText LastName
         {
             get { return base.SecondName; }
-            set { WriteName(Person_SF.SecondName, value.Value); }
+            set { RecordLink.WriteName(address + Person_SF.SecondName, value.Value); }
         }
 
         public new NameText CommonName
         {
             get { return base.CommonName; }
-            set { WriteName(Person_SF.CommonName, value.Value); }
+            set { RecordLink.WriteName(address + Person_SF.CommonName, value.Value); }
         }
 
         public new GameDate DateOfBirth => new GameDate(address + Person_SF.DateOfBirth);

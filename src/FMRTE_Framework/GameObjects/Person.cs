@@ -65,13 +65,13 @@ namespace FMRTE_Framework.GameObjects
         public string FirstName
         {
             get { return MemoryAccess.ReadString(FlagSetFactory.CreateFlagSetFromUInt(address + Person_SF.FirstName), true); }
-            set { WriteName(Person_SF.FirstName, value); }
+            set { RecordLink.WriteName(address + Person_SF.FirstName, value); }
         }
 
         public string SecondName
         {
             get { return MemoryAccess.ReadString(FlagSetFactory.CreateFlagSetFromUInt(address + Person_SF.SecondName), true); }
-            set { WriteName(Person_SF.SecondName, value); }
+            set { RecordLink.WriteName(address + Person_SF.SecondName, value); }
         }
 
         /// <summary>
@@ -99,7 +99,7 @@ namespace FMRTE_Framework.GameObjects
         public string CommonName
         {
             get { return MemoryAccess.ReadString(FlagSetFactory.CreateFlagSetFromUInt(address + Person_SF.CommonName), true); }
-            set { WriteName(Person_SF.CommonName, value); }
+            set { RecordLink.WriteName(address + Person_SF.CommonName, value); }
         }
 
 
