@@ -7,8 +7,8 @@ using Newtonsoft.Json;
 
 namespace App2
 {
-	public sealed partial class DynamicXml
-	{
-		private static string ConvertElement(XElement element) => JsonConvert.SerializeXNode(element);
-	}
+    public sealed partial class DynamicXml
+    {
+        private static string ConvertElement(XElement element) => JsonConvert.SerializeXNode(element);
+    }
 }
