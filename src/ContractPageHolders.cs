@@ -114,35 +114,16 @@ namespace App2
         /// </summary>
         internal static void Log(int id, object page) => log.Info(page.GetType().Name + " " + id);
 
-
         /// <summary>
         /// Adds the list's selected players to the shortlist file the clicked menu item names.
         /// </summary>
-        internal static void AddToShortList(ListView list, System.Windows.RoutedEventArgs e)
-        {
-            PlayerShortlistControl.AddPlayersToShortlist((string)((MenuItem)e.Source).Tag, SelectedPlayers(list));
-        }
-
-
+        internal static void AddToShortList(ListView list, System.Windows.RoutedEventArgs e) => MenuPlayerAddToShortList(list, e);
 
         /// <summary>
         /// Runs the clicked command's player actions on the list's selected players: each action
         /// sets the member it names to its value.
         /// </summary>
-        internal static void ApplyCommand(ListView list, System.Windows.RoutedEventArgs e)
-        {
-            FMRTE_Framework.ActionsCenter.XML.ActionManagerExporter group = FMRTE_Framework.ActionsCenter.ActionManager.AvailablePresets[(string)((MenuItem)e.Source).Tag];
-            foreach (FMRTE_Framework.ActionsCenter.ActionItem action in group.Actions)
-            {
-                if (action.Destination != FMRTE_Framework.ActionsCenter.DestinationType.Player)
-                    continue;
-                foreach (Player player in SelectedPlayers(list))
-                {
-                    System.Reflection.PropertyInfo property = player.GetType().GetProperty(action.Property);
-                    property.SetValue(player, Convert.ChangeType(action.Value, property.PropertyType, CultureInfo.InvariantCulture), null);
-                }
-            }
-        }
+        internal static void ApplyCommand(ListView list, System.Windows.RoutedEventArgs e) => ApplyCommand(list, e, FMRTE_Framework.ActionsCenter.DestinationType.Player);
 
         private static List<Player> SelectedPlayers(ListView list)
         {

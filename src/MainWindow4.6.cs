@@ -328,7 +328,7 @@ namespace App2
         }
 
         #endregion
-    
+
         /// <summary>
         /// Once the records are loaded, the background refresh of the loaded data starts
         /// (worker_dataUpdate_DoWork), and so does the polling of the watched values
@@ -342,5 +342,5 @@ namespace App2
             SubscriptionManager.GetInstance().StartWorker();
             Dispatcher.Invoke(new VoidCallback(RebuildFavoritesMenus));
         }
-}
+    }
 }

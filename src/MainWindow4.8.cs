@@ -293,7 +293,7 @@ namespace App2 {
                 LogError(ex);
             }
         }
-    
+
         /// <summary>
         /// Copies the full name of the staff member the selected main tab shows.
         /// </summary>
@@ -303,5 +303,5 @@ namespace App2 {
                 ListViewHelpers.CopyToClipboard(staff.Fullname);
             }
         }
-}
+    }
 }

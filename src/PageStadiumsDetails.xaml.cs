@@ -1,6 +1,6 @@
 /*
  * Backs the stadium details page. OnLoaded takes the stadium being edited from Runtime before
- * running the base load, whose load takes the stadium at the pointer. UpdateTable highlights one stand editor by its index. The building-type
+ * running the base load. UpdateTable highlights one stand editor by its index. The building-type
  * helpers map between the eight layout toggles and PackedCode values, with _finalBuildingType as
  * the shared state.
  */

@@ -200,15 +200,6 @@ namespace App2
 		internal static string ApplyStaffCommand(ListView list, RoutedEventArgs e) => ApplyCommand(list, e, DestinationType.Staff);
 
 		/// <summary>
-		/// Copies the selected people's names, one a line.
-		/// </summary>
-		internal static void CopyNames(ListView list)
-		{
-			if (list.SelectedItems != null && list.SelectedItems.Count > 0)
-				CopyToClipboard(string.Join(Environment.NewLine, list.SelectedItems.OfType<Person>().Select(p => p.Fullname)));
-		}
-
-		/// <summary>
 		/// Takes a history point of each selected player.
 		/// </summary>
 		internal static void AddHistoryPoints(ListView list)
@@ -261,7 +252,7 @@ namespace App2
 		{
 		}
 
-		private void MenuCopyName_Click(object sender, RoutedEventArgs e) => ListViewHelpers.CopyNames(PlayersListView);
+		private void MenuCopyName_Click(object sender, RoutedEventArgs e) => ListViewHelpers.CopySelectedNames(PlayersListView);
 
 		private void MenuNewHistoryPoint_Click(object sender, RoutedEventArgs e) => ListViewHelpers.AddHistoryPoints(PlayersListView);
 	}
@@ -304,7 +295,7 @@ namespace App2
 		{
 		}
 
-		private void MenuCopyName_Click(object sender, RoutedEventArgs e) => ListViewHelpers.CopyNames(PlayerList);
+		private void MenuCopyName_Click(object sender, RoutedEventArgs e) => ListViewHelpers.CopySelectedNames(PlayerList);
 
 		private void MenuNewHistoryPoint_Click(object sender, RoutedEventArgs e) => ListViewHelpers.AddHistoryPoints(PlayerList);
 	}
@@ -392,25 +383,12 @@ namespace FMRTE_Framework.Data
 
 namespace FMRTE_Framework.ActionsCenter
 {
-	using System.Linq;
-	using FMRTE_Framework.ActionsCenter.XML;
-
 	internal static partial class ActionManager
 	{
 		/// <summary>
 		/// The registered commands whose actions aim at the given kind of record, by category.
 		/// </summary>
-		public static Dictionary<string, List<string>> getCommandDict(DestinationType destination)
-		{
-			Dictionary<string, List<string>> commands = new Dictionary<string, List<string>>();
-			foreach (ActionManagerExporter group in AvailablePresets.Values.Where(g => g.Actions != null && g.Actions.Any(a => a.Destination == destination)))
-			{
-				if (!commands.ContainsKey(group.Category ?? ""))
-					commands[group.Category ?? ""] = new List<string>();
-				commands[group.Category ?? ""].Add(group.Command);
-			}
-			return commands;
-		}
+		public static Dictionary<string, List<string>> getCommandDict(DestinationType destination) => GetDefinedActions(destination);
 
 		public static Dictionary<string, List<string>> getCommandsTypes(DestinationType destination) => getCommandDict(destination);
 	}
@@ -985,7 +963,7 @@ namespace App2
 		{
 		}
 
-		private void MenuCopyName_Click(object sender, RoutedEventArgs e) => ListViewHelpers.CopyNames(playersList);
+		private void MenuCopyName_Click(object sender, RoutedEventArgs e) => ListViewHelpers.CopySelectedNames(playersList);
 
 		private void MenuNewHistoryPoint_Click(object sender, RoutedEventArgs e) => ListViewHelpers.AddHistoryPoints(playersList);
 	}

@@ -30,7 +30,7 @@ namespace App2
         }
         public void BindData() {
             Populate();
-            var MissionID = SelectedUnhappiness.MissionID;
+            var MissionID = SelectedUnhappiness.Reason;
             PlayerComboBox.SelectedValue = MissionID;
             //If the ID isn't in the list, the Item hasn't been added to the game
             if (PlayerComboBox.SelectedValue == null || PlayerComboBox.SelectedItem == null)
@@ -46,8 +46,8 @@ namespace App2
             UnhappinessTypeComboBox.SelectedValue = SelectedUnhappiness.Type;
             // A fixed en-US culture and pattern give month/day/four-digit-year text whatever the
             // machine's culture settings are.
-            StartDateTextBox.Text = SelectedUnhappiness.StartTime.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.CreateSpecificCulture("en-US"));
-            EndDateTextBox.Text = SelectedUnhappiness.EndTime.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.CreateSpecificCulture("en-US"));
+            StartDateTextBox.Text = SelectedUnhappiness.InitDate.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.CreateSpecificCulture("en-US"));
+            EndDateTextBox.Text = SelectedUnhappiness.EndDate.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.CreateSpecificCulture("en-US"));
         }
         private void Populate()
         {

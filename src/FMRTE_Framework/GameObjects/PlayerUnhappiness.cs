@@ -44,10 +44,5 @@ namespace FMRTE_Framework.GameObjects
             get => (UnhappinessType) MemoryAccess.ReadSByte(FlagSetFactory.CreateFlagSetFromUInt(CurrentAddress + ByteTable2.ByteValue4));
             set => MemoryAccess.WriteSByte((sbyte) value, FlagSetFactory.CreateFlagSetFromUInt(CurrentAddress + ByteTable2.ByteValue4));
         }
-
-        // The unhappiness editor reads the reason as the mission and the dates as start and end.
-        public short MissionID => Reason;
-        public DateTime StartTime => InitDate;
-        public DateTime EndTime => EndDate;
     }
 }
