@@ -112,12 +112,6 @@ namespace FMRTE_Framework.Settings
 		/// </summary>
 		public bool SearchOption1 { get; set; }
 
-		/// <summary>
-		/// The columns of the club's player list, by member name, in their order.
-		/// </summary>
-		public System.Collections.Generic.List<string> PlayerListColumns { get; set; }
-
-
 		public bool SearchOption2 { get; set; }
 
 		public bool SearchOption3 { get; set; }
@@ -137,10 +131,14 @@ namespace FMRTE_Framework.Settings
 		public bool SearchOption10 { get; set; }
 
 		/// <summary>
+		/// The columns of the club's player list, by member name, in their order.
+		/// </summary>
+		public System.Collections.Generic.List<string> PlayerListColumns { get; set; }
+
+		/// <summary>
 		/// Whether the start-up notice is shown; the notice's "don't show" box turns it off.
 		/// </summary>
 		public bool StartupNotice { get; set; } = true;
-
 
 		public System.Collections.Generic.List<string> PlayerColumns { get; set; } = new System.Collections.Generic.List<string>();
 
@@ -149,6 +147,8 @@ namespace FMRTE_Framework.Settings
 		/// turns it off.
 		/// </summary>
 		public bool AskBeforeLanguageChange { get; set; } = true;
+
+		/// <summary>
 		/// Whether removing a club's affiliation asks first; the question's "don't ask again" box
 		/// turns it off.
 		/// </summary>
