@@ -49,7 +49,7 @@ namespace App2
 			int id;
 			bool byId = int.TryParse(text, out id);
 			List<T> found = new List<T>();
-			foreach (T record in records ?? new List<T>())
+			foreach (T record in records)
 			{
 				if (worker.CancellationPending)
 				{

@@ -1,6 +1,5 @@
 /*
- * A team's squad page under a nation's Teams tab; the main window puts the team's Id in its Tag,
- * which the page's load reads.
+ * A team's squad page under a nation's Teams tab; the main window puts the team's Id in its Tag.
  */
 namespace App2
 {
