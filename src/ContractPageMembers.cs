@@ -197,7 +197,7 @@ namespace App2
         /// </summary>
         private void ResetControls()
         {
-            foreach (TextBox box in Boxes(this.MainGrid))
+            foreach (TextBox box in ListViewHelpers.TextBoxesOf(this.MainGrid))
                 box.Clear();
         }
 
@@ -208,7 +208,7 @@ namespace App2
         private void SetValueForPlayingStats(int key, GroupBox group, sbyte step, byte limit)
         {
             ListViewHelpers.Log(key, this);
-            foreach (TextBox box in Boxes(group))
+            foreach (TextBox box in ListViewHelpers.TextBoxesOf(group))
             {
                 if (sbyte.TryParse(box.Text, out sbyte value) && (step > 0 ? value + step <= limit : value + step >= limit))
                     box.Text = (value + step).ToString();
@@ -221,22 +221,8 @@ namespace App2
         private void ApplyPresetToGroup(int key, GroupBox group, sbyte value)
         {
             ListViewHelpers.Log(key, this);
-            foreach (TextBox box in Boxes(group))
+            foreach (TextBox box in ListViewHelpers.TextBoxesOf(group))
                 box.Text = value.ToString();
-        }
-
-        private static System.Collections.Generic.IEnumerable<TextBox> Boxes(DependencyObject parent)
-        {
-            foreach (object child in LogicalTreeHelper.GetChildren(parent))
-            {
-                if (child is TextBox box)
-                    yield return box;
-                if (child is DependencyObject element)
-                {
-                    foreach (TextBox inner in Boxes(element))
-                        yield return inner;
-                }
-            }
         }
     }
 
@@ -253,13 +239,9 @@ namespace App2
         }
 
         /// <summary>
-        /// Copies the selected players' names, one a line.
+        /// Copies the selected players' names.
         /// </summary>
-        private void MenuCopyName_Click(object sender, RoutedEventArgs e)
-        {
-            if (this.PlayerList.SelectedItems != null && this.PlayerList.SelectedItems.Count > 0)
-                ListViewHelpers.CopyToClipboard(string.Join(System.Environment.NewLine, this.PlayerList.SelectedItems.Cast<FMRTE_Framework.GameObjects.Person>().Select(p => p.Fullname)));
-        }
+        private void MenuCopyName_Click(object sender, RoutedEventArgs e) => ListViewHelpers.CopySelectedNames(this.PlayerList);
 
         /// <summary>
         /// The profile-tracking item: a history point of each selected player.
