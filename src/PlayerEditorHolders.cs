@@ -54,17 +54,6 @@ namespace App2
 	using FMRTE_Framework.ActionsCenter.XML;
 	using FMRTE_Framework.FileIO;
 
-	/// <summary>
-	/// A command that runs an action with its parameter; whether it can run is fixed when it is made.
-	/// </summary>
-	internal sealed partial class RelayCommand : ICommand
-	{
-
-
-
-
-	}
-
 	internal sealed class SharedHolderE
 	{
 		internal static Official FromPointer(uint ptr) => new Official(ptr);
@@ -88,7 +77,6 @@ namespace App2
 	internal sealed partial class NectarCache
 	{
 		internal static List<string> Get(FMRTE_Framework.Settings.Config config) => config.Shortlists;
-
 	}
 
 	internal sealed partial class SingletonHolder66
@@ -122,7 +110,6 @@ namespace App2
 			Binding binding = header.Column.DisplayMemberBinding as Binding;
 			FilterAndSortListView(binding != null ? binding.Path.Path : header.Column.Header as string, direction, list);
 		}
-
 
 		/// <summary>
 		/// Adds the selection to the shortlist file named in the clicked item's Tag.

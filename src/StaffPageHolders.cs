@@ -9,7 +9,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows;
-using System.Windows.Input;
 using FMRTE_Core.Managers;
 using FMRTE_Framework.GameObjects;
 
@@ -120,16 +119,6 @@ namespace App2
     internal sealed partial class MainWindow4
     {
         internal static Freezer freezer = new Freezer();
-    }
-    /// <summary>
-    /// A command that runs the action it is given, always or never as the flag says.
-    /// </summary>
-    internal sealed partial class RelayCommand : ICommand
-    {
-
-
-
-
     }
     internal sealed partial class ListViewHelpers
     {
