@@ -524,11 +524,6 @@ namespace App2
 		internal static void Invoke(System.Windows.Markup.IComponentConnector page) => page.InitializeComponent();
 	}
 
-	internal sealed partial class ListViewHelpers
-	{
-
-	}
-
 	internal sealed partial class PlayerEditorWindow
 	{
 		/// <summary>
@@ -706,16 +701,7 @@ namespace App2
 	/// </summary>
 	internal sealed partial class DialogOutcome
 	{
-		public bool Accepted;
-	}
-
-	/// <summary>
-	/// Asks or tells the user through the confirmation dialog; a Confirm phase offers Cancel too,
-	/// and a box caption shows the "do not ask again" box.
-	/// </summary>
-	internal static partial class DialogHelper
-	{
-
+		public bool Accepted => Confirmed;
 	}
 
 	/// <summary>

@@ -26,15 +26,6 @@ namespace App2
     {
         internal static string GetValue(Person person) => person.CommonName;
     }
-    internal sealed partial class InstanceHolder082
-    {
-    }
-    internal sealed partial class ConstantHolder003
-    {
-    }
-    internal sealed partial class SingletonSixtyNine
-    {
-    }
     internal sealed class SingletonHolder612
     {
         internal static PersonSex GetValue(Staff staff) => staff.Sex;
@@ -50,12 +41,6 @@ namespace App2
     internal sealed class SharedHolder105
     {
         internal static void Invoke(Staff staff, CoachingQualificationsEnum value) => staff.CoachingQualifications = value;
-    }
-    internal sealed partial class ProgressHolder35
-    {
-    }
-    internal sealed partial class BirchSlot
-    {
     }
     internal sealed partial class StateHolderSixtyThree
     {
@@ -90,15 +75,6 @@ namespace App2
     internal static class mgrTitles
     {
         internal const string favBookmarksTeam = FavoriteType.STAFF;
-    }
-    internal sealed partial class SharedHolder040
-    {
-    }
-    internal sealed partial class NoteTag
-    {
-    }
-    internal sealed partial class SingletonThirtyTwo
-    {
     }
     /// <summary>
     /// The staff whose values the user has frozen, by record.
@@ -137,34 +113,10 @@ namespace App2
     {
         internal static System.Windows.Controls.Primitives.ToggleButton Cast(object value) => (System.Windows.Controls.Primitives.ToggleButton)value;
     }
-    // The pages of the staff and player-staff views, as the main window's builders
-    // (StaffManager.xaml.cs) put them in their sections: details, jobs, tactics and tendencies,
-    // portrait, bio, attributes, languages, rating sheet and scout report.
-    internal sealed partial class TypeHandleProviderFive
-    {
-    }
     // The player-staff view's own section: the editor of the player-staff record.
     internal sealed class CommandHandles
     {
         internal static System.RuntimeTypeHandle GetCommandHandle() => typeof(StaffEditorPage).TypeHandle;
-    }
-    internal sealed partial class TypeHandleProviderFour
-    {
-    }
-    internal sealed partial class CE3B316TypeHandle
-    {
-    }
-    internal sealed partial class ReferencedListTypeHandle
-    {
-    }
-    internal sealed partial class ResourceTypeAccess
-    {
-    }
-    internal sealed partial class TypeAccessCf701
-    {
-    }
-    internal sealed partial class ScheduleSlotTypeHandleProvider
-    {
     }
     internal sealed class CedTypeAccess
     {
