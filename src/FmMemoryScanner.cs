@@ -23,7 +23,7 @@ namespace App2
     /// </summary>
     internal sealed class FmMemoryScanner : MemoryScanner
     {
-        private const string Process_Name = "fm.exe";
+        internal const string Process_Name = "fm.exe";
 
         public FmMemoryScanner() { }
 

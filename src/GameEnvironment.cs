@@ -16,11 +16,6 @@ namespace App2
 {
     internal sealed class GameEnvironment
     {
-        /// <summary>
-        /// The game's executable, as FmMemoryScanner names it.
-        /// </summary>
-        private const string GameFile = "fm.exe";
-
         private static GameEnvironment instance;
 
         internal static GameEnvironment GetInstance() => instance ?? (instance = new GameEnvironment());
@@ -54,7 +49,7 @@ namespace App2
         /// </summary>
         internal bool AttachGame()
         {
-            Process game = Process.GetProcessesByName(Path.GetFileNameWithoutExtension(GameFile)).FirstOrDefault();
+            Process game = Process.GetProcessesByName(Path.GetFileNameWithoutExtension(FmMemoryScanner.Process_Name)).FirstOrDefault();
             if (game == null) return false;
             IntPtr handle = NativeMethods.OpenProcess(NativeMethods.ProcessAccess, false, game.Id);
             if (handle == IntPtr.Zero) return false;
