@@ -239,13 +239,9 @@ namespace App2
         }
 
         /// <summary>
-        /// Copies the selected players' names, one a line.
+        /// Copies the selected players' names.
         /// </summary>
-        private void MenuCopyName_Click(object sender, RoutedEventArgs e)
-        {
-            if (this.PlayerList.SelectedItems != null && this.PlayerList.SelectedItems.Count > 0)
-                ListViewHelpers.CopyToClipboard(string.Join(System.Environment.NewLine, this.PlayerList.SelectedItems.Cast<FMRTE_Framework.GameObjects.Person>().Select(p => p.Fullname)));
-        }
+        private void MenuCopyName_Click(object sender, RoutedEventArgs e) => ListViewHelpers.CopyNames(this.PlayerList);
 
         /// <summary>
         /// The profile-tracking item: a history point of each selected player.

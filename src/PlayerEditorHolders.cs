@@ -54,17 +54,6 @@ namespace App2
 	using FMRTE_Framework.ActionsCenter.XML;
 	using FMRTE_Framework.FileIO;
 
-	/// <summary>
-	/// A command that runs an action with its parameter; whether it can run is fixed when it is made.
-	/// </summary>
-	internal sealed partial class RelayCommand : ICommand
-	{
-
-
-
-
-	}
-
 	internal sealed class SharedHolderE
 	{
 		internal static Official FromPointer(uint ptr) => new Official(ptr);
@@ -88,7 +77,6 @@ namespace App2
 	internal sealed partial class NectarCache
 	{
 		internal static List<string> Get(FMRTE_Framework.Settings.Config config) => config.Shortlists;
-
 	}
 
 	internal sealed partial class SingletonHolder66
@@ -122,7 +110,6 @@ namespace App2
 			Binding binding = header.Column.DisplayMemberBinding as Binding;
 			FilterAndSortListView(binding != null ? binding.Path.Path : header.Column.Header as string, direction, list);
 		}
-
 
 		/// <summary>
 		/// Adds the selection to the shortlist file named in the clicked item's Tag.
@@ -392,25 +379,12 @@ namespace FMRTE_Framework.Data
 
 namespace FMRTE_Framework.ActionsCenter
 {
-	using System.Linq;
-	using FMRTE_Framework.ActionsCenter.XML;
-
 	internal static partial class ActionManager
 	{
 		/// <summary>
 		/// The registered commands whose actions aim at the given kind of record, by category.
 		/// </summary>
-		public static Dictionary<string, List<string>> getCommandDict(DestinationType destination)
-		{
-			Dictionary<string, List<string>> commands = new Dictionary<string, List<string>>();
-			foreach (ActionManagerExporter group in AvailablePresets.Values.Where(g => g.Actions != null && g.Actions.Any(a => a.Destination == destination)))
-			{
-				if (!commands.ContainsKey(group.Category ?? ""))
-					commands[group.Category ?? ""] = new List<string>();
-				commands[group.Category ?? ""].Add(group.Command);
-			}
-			return commands;
-		}
+		public static Dictionary<string, List<string>> getCommandDict(DestinationType destination) => GetDefinedActions(destination);
 
 		public static Dictionary<string, List<string>> getCommandsTypes(DestinationType destination) => getCommandDict(destination);
 	}
@@ -557,11 +531,6 @@ namespace App2
 	internal sealed class SingletonHolder103
 	{
 		internal static void Invoke(System.Windows.Markup.IComponentConnector page) => page.InitializeComponent();
-	}
-
-	internal sealed partial class ListViewHelpers
-	{
-
 	}
 
 	internal sealed partial class PlayerEditorWindow

@@ -9,7 +9,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows;
-using System.Windows.Input;
 using FMRTE_Core.Managers;
 using FMRTE_Framework.GameObjects;
 
@@ -27,15 +26,6 @@ namespace App2
     {
         internal static string GetValue(Person person) => person.CommonName;
     }
-    internal sealed partial class InstanceHolder082
-    {
-    }
-    internal sealed partial class ConstantHolder003
-    {
-    }
-    internal sealed partial class SingletonSixtyNine
-    {
-    }
     internal sealed class SingletonHolder612
     {
         internal static PersonSex GetValue(Staff staff) => staff.Sex;
@@ -51,12 +41,6 @@ namespace App2
     internal sealed class SharedHolder105
     {
         internal static void Invoke(Staff staff, CoachingQualificationsEnum value) => staff.CoachingQualifications = value;
-    }
-    internal sealed partial class ProgressHolder35
-    {
-    }
-    internal sealed partial class BirchSlot
-    {
     }
     internal sealed partial class StateHolderSixtyThree
     {
@@ -92,15 +76,6 @@ namespace App2
     {
         internal const string favBookmarksTeam = FavoriteType.STAFF;
     }
-    internal sealed partial class SharedHolder040
-    {
-    }
-    internal sealed partial class NoteTag
-    {
-    }
-    internal sealed partial class SingletonThirtyTwo
-    {
-    }
     /// <summary>
     /// The staff whose values the user has frozen, by record.
     /// </summary>
@@ -121,16 +96,6 @@ namespace App2
     {
         internal static Freezer freezer = new Freezer();
     }
-    /// <summary>
-    /// A command that runs the action it is given, always or never as the flag says.
-    /// </summary>
-    internal sealed partial class RelayCommand : ICommand
-    {
-
-
-
-
-    }
     internal sealed partial class ListViewHelpers
     {
         // A group of boxes shows or hides as the number (a Visibility value) says.
@@ -148,34 +113,10 @@ namespace App2
     {
         internal static System.Windows.Controls.Primitives.ToggleButton Cast(object value) => (System.Windows.Controls.Primitives.ToggleButton)value;
     }
-    // The pages of the staff and player-staff views, as the main window's builders
-    // (StaffManager.xaml.cs) put them in their sections: details, jobs, tactics and tendencies,
-    // portrait, bio, attributes, languages, rating sheet and scout report.
-    internal sealed partial class TypeHandleProviderFive
-    {
-    }
     // The player-staff view's own section: the editor of the player-staff record.
     internal sealed class CommandHandles
     {
         internal static System.RuntimeTypeHandle GetCommandHandle() => typeof(StaffEditorPage).TypeHandle;
-    }
-    internal sealed partial class TypeHandleProviderFour
-    {
-    }
-    internal sealed partial class CE3B316TypeHandle
-    {
-    }
-    internal sealed partial class ReferencedListTypeHandle
-    {
-    }
-    internal sealed partial class ResourceTypeAccess
-    {
-    }
-    internal sealed partial class TypeAccessCf701
-    {
-    }
-    internal sealed partial class ScheduleSlotTypeHandleProvider
-    {
     }
     internal sealed class CedTypeAccess
     {
