@@ -738,6 +738,9 @@ namespace App2
     {
         public bool Confirmed;
         public bool DoNotAskAgain;
+
+        // The language page asks the same answer under this name.
+        public bool Accepted => Confirmed;
     }
 
     /// <summary>

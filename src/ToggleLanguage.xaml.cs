@@ -207,7 +207,7 @@ namespace App2
                     String t = TextFormatter.Normalize("DIALOG_FILE_CAPTION", "Add the selected languages?");
                     String d = TextFormatter.Normalize("DIALOG_MAPPED_CSV", "Do not ask again");
                     DialogOutcome outcome = DialogHelper.ShowDialogWindow(s, t, d, Phase.Confirm);
-                    if (outcome.Confirmed)
+                    if (outcome.Accepted)
                     {
                         a.ForEach(y => _playerLanguages.Add(y));
                         ASMTool.writeInt(this, voffset);
