@@ -1,7 +1,9 @@
 /*
  * A team's squad page under a nation's Teams tab; the main window puts the team's Id in its Tag,
- * which the page's load reads.
+ * which the page's load reads, and the page lists the team's players.
  */
+using FMRTE_Framework.GameObjects;
+
 namespace App2
 {
     internal sealed partial class SquadManagementWindow : PageBase
@@ -9,6 +11,11 @@ namespace App2
         public SquadManagementWindow()
         {
             InitializeComponent();
+        }
+
+        public override void load(uint ptr)
+        {
+            playersList.ItemsSource = new Team(ptr).Players;
         }
     }
 }
