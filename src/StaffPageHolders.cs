@@ -111,6 +111,7 @@ namespace App2
         internal bool IsFrozen(BaseObject record) => frozen.Contains(record.Address);
         internal void Freeze(BaseObject record) => frozen.Add(record.Address);
         internal void Unfreeze(BaseObject record) => frozen.Remove(record.Address);
+        internal IEnumerable<uint> Frozen => frozen;
     }
     internal sealed class FreezerHolder
     {

@@ -1,6 +1,7 @@
 /*
  * The actions manager window (ScreenId.wndActionsManager), which the main window's preset button
- * shows as a dialog (the main window registers its actions again on a true result).
+ * shows as a dialog (the main window registers its actions again on a true result). It lists the
+ * action groups ActionManager keeps, by command.
  */
 namespace FMRTE_GUI
 {
@@ -9,6 +10,7 @@ namespace FMRTE_GUI
         public wndActionsManager()
         {
             InitializeComponent();
+            presetsList.ItemsSource = FMRTE_Framework.ActionsCenter.ActionManager.AvailablePresets;
         }
     }
 }
