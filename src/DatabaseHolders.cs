@@ -16,7 +16,6 @@ namespace App2
 	/// </summary>
 	internal enum StageKind
 	{
-		None = 0
 	}
 
 	/// <summary>

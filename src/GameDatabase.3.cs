@@ -119,7 +119,7 @@ namespace App2
 
                             // Advance both updates scanIndex and decides whether this group stops
                             // here.
-                            if ((scanIndex = scanner.CountSpecifiedObject_MappingOptimized(groupKey, (byte)IntConstants.Get(57268))) > IntConstants.Get(57272))
+                            if ((scanIndex = scanner.Advance(groupKey, (byte)IntConstants.Get(57268))) > IntConstants.Get(57272))
                             {
                                 break;
                             }

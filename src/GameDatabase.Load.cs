@@ -171,7 +171,7 @@ namespace App2
 
         private void HandleLoadFailure()
         {
-            LoggingConfigurator.TraceLogger.Error(string.Format("Roster keys not found: players {0}, staff {1}, clubs {2}", this.entityBase.Config.secondValue, this.entityBase.Config.thirdValue, ClubCountHolder.Invoke(this.entityBase.Output)));
+            LoggingConfigurator.TraceLogger.Error(string.Join(" ", this.entityBase.Config.secondValue, this.entityBase.Config.thirdValue, ClubCountHolder.Invoke(this.entityBase.Output)));
         }
     }
 }

@@ -3,9 +3,11 @@
  * fresh one for each load attempt. AttachGame finds the game's process by its executable's name,
  * opens it for reading and writing, records its module details (base address, end, version text,
  * file name) in a ModuleInfo and attaches it through Attach, the one place where a game is handed
- * to MemoryAccess. Level and ConfigPath hold the loaded save game's number and file, set by the
- * load; once attached, Install chooses the data source the load reads through. BuildDate reads
- * the game's current date from memory, at DatePath, each time it is asked.
+ * to MemoryAccess. Level and ConfigPath hold the loaded save game's number and file; no line of
+ * the program finds them in the game, so they stay 0 and null. Once attached, Install chooses the
+ * data source the load reads through and hands a given loader's records to the memory tools.
+ * BuildDate reads the game's current date from memory, at DatePath (the date keyframe the chosen
+ * source accepted), each time it is asked.
  */
 using System;
 using System.Diagnostics;
@@ -33,13 +35,15 @@ namespace App2
         internal IDataSource DataSource { get; set; }
 
         /// <summary>
-        /// Where the game keeps its current date; the date is read at the path's ChainAddress.
+        /// Where the game keeps its current date: the keyframe that the chosen data source's
+        /// Validate accepted (its layout record's CurrentKeyframe); the date is read at the path's
+        /// ChainAddress.
         /// </summary>
-        internal static DayFirstDate DatePath { get; set; }
+        internal static DayFirstDate DatePath => GetInstance().DataSource?.MemoryAddresses?.CurrentKeyframe;
 
         /// <summary>
-        /// The game's current date, read anew on each use; DateTime.MinValue until a date path is
-        /// known.
+        /// The game's current date, read anew on each use; DateTime.MinValue until a source with a
+        /// date keyframe is chosen.
         /// </summary>
         internal static DateTime BuildDate => DatePath == null ? DateTime.MinValue : MemoryAccess.ReadDateTime(FlagSetFactory.CreateFlagSetFromUInt(DatePath.ChainAddress), DatePath.DaysFirst);
 
@@ -61,7 +65,7 @@ namespace App2
             module.EndPoint = module.Identifier + main.ModuleMemorySize;
             module.VersionDescription = main.FileVersionInfo.FileVersion;
             module.FileName = main.FileName;
-            Attach(module, new ProcessImage(handle, main.ModuleMemorySize));
+            Attach(module, new ProcessImage(handle, module.EndPoint));
             return true;
         }
 
@@ -72,12 +76,20 @@ namespace App2
 
         /// <summary>
         /// Attaches the running game for the mode the caller asks for and records the outcome in
-        /// session, which the windows read to pick their next step.
+        /// session, which the windows read to pick their next step. Once attached, a given
+        /// loader's known records are traced through the game's memory by the memory tools.
         /// </summary>
         internal void Install(SwitchState mode, string path, CurrencyLoader loader, bool reload)
         {
             session = new GameSession(AttachGame() ? SwitchState.On : SwitchState.Off, mode);
-            if (session.GetState() == SwitchState.On) ChooseDataSource(MemoryAccess.CurrentModule, mode);
+            if (session.GetState() != SwitchState.On) return;
+            ChooseDataSource(MemoryAccess.CurrentModule, mode);
+            if (loader == null) return;
+            FmMemoryScanner scanner = FmMemoryScanner.GetInstance();
+            scanner.TracePlayerTransfers(loader.Bid);
+            scanner.TraceDateTransfers(loader.Transfer);
+            scanner.TraceClubTransfers(loader.Membership);
+            scanner.LogDateOffsets(loader.Metadata);
         }
 
         /// <summary>
@@ -104,6 +116,8 @@ namespace App2
         /// </summary>
         internal static void Attach(ModuleInfo module, IMemoryImage image)
         {
+            // The game handle the previous attach opened is let go.
+            if (MemoryAccess.CurrentModule != null && MemoryAccess.CurrentModule.Pointer != IntPtr.Zero) NativeMethods.CloseHandle(MemoryAccess.CurrentModule.Pointer);
             MemoryAccess.Attach(new GameTarget(module, image));
         }
     }
@@ -122,12 +136,5 @@ namespace App2
         internal SwitchState GetState() => state;
 
         internal SwitchState GetMode() => mode;
-    }
-
-    /// <summary>
-    /// The records a window hands to Install along with the game.
-    /// </summary>
-    internal sealed partial class CurrencyLoader
-    {
     }
 }

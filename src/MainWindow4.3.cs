@@ -169,6 +169,13 @@ namespace App2
 
                 favoritesManager = EncoderCatalog.Get();
                 Sentinel046.Invoke(favoritesManager, this);
+
+                // The info menu runs the report of the "Info Methods" (ExportAndOpenReport), under
+                // its dialog's title.
+                MenuItem reportItem = new MenuItem();
+                reportItem.Header = StringTable.GetString(78127);
+                reportItem.Click += (item, args) => ExportAndOpenReport();
+                helpMenu.Items.Add(reportItem);
             }
             catch (Exception ex)
             {

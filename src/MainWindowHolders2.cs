@@ -209,7 +209,7 @@ namespace App2
 		internal DateTime End;
 	}
 
-	internal sealed partial class CurrencyLoader
+	internal sealed class CurrencyLoader
 	{
 		internal SaveMetadata Metadata;
 		internal ContractPeriod Period;

@@ -20,7 +20,8 @@ namespace App2
     internal interface IMemoryImage
     {
         /// <summary>
-        /// The span of the game's main image, which bounds the memory scanner's region walk.
+        /// The end address of the game's main image (its base plus its size), which bounds the
+        /// memory scanner's region walk.
         /// </summary>
         long Length { get; }
 

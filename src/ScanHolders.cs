@@ -41,9 +41,6 @@ namespace App2
 	/// </summary>
 	internal enum ActivityState2 : int
 	{
-		None = 0,
-		Loading = 1,
-		Ready = 2
 	}
 
 	internal static class SableAnchor
@@ -176,11 +173,11 @@ namespace App2
 	}
 
 	/// <summary>
-	/// The shared keyframe list that stands for "no keyframes held".
+	/// The keyframe list that stands for "no keyframes held": null, as every slot starts.
 	/// </summary>
 	internal static class RecordList
 	{
-		internal static readonly List<DayFirstDate> Records = new List<DayFirstDate>();
+		internal static List<DayFirstDate> Records;
 	}
 
 	/// <summary>
@@ -201,6 +198,12 @@ namespace App2
 		{
 			return limitRegions ? QueryRegions((int)lowerBound, (int)UPPER_LIMIT) : QueryRegions((int)lowerBound);
 		}
+
+		/// <summary>
+		/// The squad walk's position after a group key: how many addresses the pointer index holds
+		/// for it.
+		/// </summary>
+		internal int Advance(int key, byte bitSizeMaximumBitsToSearch) => CountSpecifiedObject_MappingOptimized(key, bitSizeMaximumBitsToSearch);
 
 		/// <summary>
 		/// The addresses the pointer index holds for a key, as CountSpecifiedObject_MappingOptimized

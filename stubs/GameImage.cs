@@ -4,8 +4,9 @@
  * (GameEnvironment.Attach), so MemoryAccess reads and writes it instead of a process. Reads past
  * its end stop there; reads and writes wholly outside it fail as a process read of an unmapped
  * address does. Load fills it from the data file GameImage.txt (embedded beside this code): the
- * game's version, save game and current date, values at addresses, and records laid out with the
- * project's own field offsets, the constants of each kind's X_SF class.
+ * game's version, values at addresses (among them the current date, where the data source's date
+ * keyframes point), and records laid out with the project's own field offsets, the constants of
+ * each kind's X_SF class.
  */
 using System;
 using System.Globalization;
@@ -27,7 +28,7 @@ namespace FMRTE.Stubs
 
         internal uint Base { get; }
 
-        public long Length => bytes.Length;
+        public long Length => Base + bytes.Length;
 
         public int Read(uint address, byte[] buffer, int count)
         {
@@ -87,13 +88,7 @@ namespace FMRTE.Stubs
                 switch (w[0])
                 {
                     case "image": image = new GameImage(Number(w[1]), (int)Number(w[2])); image.Attach(w[3]); break;
-                    case "level": GameEnvironment.Level = (int)Number(w[1]); break;
-                    case "config": GameEnvironment.ConfigPath = w[1]; break;
                     case "heap": heap = Number(w[1]); break;
-                    case "date":
-                        GameEnvironment.DatePath = new DayFirstDate(Number(w[1]), FMRTE_Framework.FMRTE.GetGame().GetVersion() != FMRTE_Framework.Memory.FM_Version.FM2015);
-                        heap = Put(Number(w[1]), "date", w[2], heap);
-                        break;
                     case "at": heap = Put(Number(w[1]), w[2], w[3], heap); break;
                     case "record":
                         kind = typeof(GameImage).Assembly.GetType("FMRTE_Framework.GameObjects." + w[1] + "_SF");

@@ -32,12 +32,14 @@ namespace FMRTE.Tests
 		{
 			GameImage.Load();
 			Source source = new Source { MemoryAddresses = new Layouts() };
+			IDataSource chosen = GameEnvironment.GetInstance().DataSource;
 			GameEnvironment.GetInstance().DataSource = source;
 			GameDatabase.Players = null;
 
 			// The table lookup sizes its key array from the hidden tables (0 slots), so the load
 			// stops at its first key, after the lists were emptied.
 			Assert.Throws<IndexOutOfRangeException>(() => GameDatabase.GetInstance().Attach(MemoryScanner.GetInstance()));
+			GameEnvironment.GetInstance().DataSource = chosen;
 			Assert.IsType<TimedLookup>(source.SelectedLoadingMethod);
 			Assert.Empty(GameDatabase.Players);
 

@@ -6,6 +6,26 @@ using Xunit;
 
 namespace FMRTE.Tests
 {
+	/// <summary>
+	/// Loads the stand-in and chooses a data source whose accepted date keyframe is the first its
+	/// defaults lay out, as Validate leaves it on a real load (under the stand-in tables it accepts
+	/// none); Dispose puts the environment's source back.
+	/// </summary>
+	internal sealed class ChosenDate : IDisposable
+	{
+		private readonly IDataSource chosen = GameEnvironment.GetInstance().DataSource;
+
+		internal ChosenDate()
+		{
+			GameImage.Load();
+			ResourceRewriter source = new ResourceRewriter();
+			source.MemoryAddresses.CurrentKeyframe = source.MemoryAddresses.Keyframes[0];
+			GameEnvironment.GetInstance().DataSource = source;
+		}
+
+		public void Dispose() => GameEnvironment.GetInstance().DataSource = chosen;
+	}
+
 	[Collection("GameImage")]
 	public class MemoryTests
 	{
@@ -59,16 +79,28 @@ namespace FMRTE.Tests
 		[Fact]
 		public void GameDatesFollowTheVersionBothWays()
 		{
+			// The stand-in only attaches its image: no date until a load chooses a source.
 			GameImage.Load();
-			Assert.Equal(new DateTime(2015, 7, 1), GameEnvironment.BuildDate);
-			Assert.Equal((181 << 16) | 2015, MemoryAccess.ReadInt32(At(Base + 0x40)));
-			Assert.Equal(new DateTime(2015, 7, 1), MemoryAccess.ReadDateTime(At(Base + 0x40), false));
+			Assert.Equal(DateTime.MinValue, GameEnvironment.BuildDate);
+			using (new ChosenDate())
+				Assert.Equal(new DateTime(2015, 7, 1), GameEnvironment.BuildDate);
+			Assert.Equal((181 << 16) | 2015, MemoryAccess.ReadInt32(At(Base)));
 
 			new GameImage(Base, 0x100).Attach("16.0.0");
 			MemoryAccess.WriteDateTime(new DateTime(2016, 12, 31), At(Base + 0x40));
 			Assert.Equal((2016 << 16) | 365, MemoryAccess.ReadInt32(At(Base + 0x40)));
 			Assert.Equal(new DateTime(2016, 12, 31), FMUtils.ToDateFromFM(MemoryAccess.ReadInt32(At(Base + 0x40)), true));
 			Assert.Equal(DateTime.MinValue, MemoryAccess.ReadMemoryDate(At(Base + 0x80), true));
+		}
+
+		[Fact]
+		public void InstallWithoutAGameLeavesTheSessionOffAndChoosesNoSource()
+		{
+			// No game runs here: the loader's records are not traced, no source is chosen.
+			GameEnvironment environment = new GameEnvironment();
+			environment.Install(SwitchState.On, "", new CurrencyLoader(), false);
+			Assert.Equal(SwitchState.Off, environment.session.GetState());
+			Assert.Null(environment.DataSource);
 		}
 
 		[Fact]

@@ -8,8 +8,13 @@ using Xunit;
 namespace FMRTE.Tests
 {
 	[Collection("GameImage")]
-	public class PeopleTests
+	public class PeopleTests : IDisposable
 	{
+		// The game's current date, as a load chooses it.
+		private readonly ChosenDate date = new ChosenDate();
+
+		public void Dispose() => date.Dispose();
+
 		private const uint PersonAt = 0x00410000, PlayerAt = 0x00410200;
 
 		[Fact]

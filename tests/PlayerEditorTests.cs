@@ -16,8 +16,13 @@ using Xunit;
 namespace FMRTE.Tests
 {
 	[Collection("GameImage")]
-	public class PlayerEditorTests
+	public class PlayerEditorTests : IDisposable
 	{
+		// The game's current date, as a load chooses it.
+		private readonly ChosenDate date = new ChosenDate();
+
+		public void Dispose() => date.Dispose();
+
 		private const uint TomasAt = 0x00410200, AnaAt = 0x00410000;
 
 		[Fact]

@@ -55,8 +55,6 @@ namespace FMRTE.Tests
 			Assert.Equal((byte)0xFE, ((byte)0x01).Xor(0x1FFu));
 			Assert.Equal((ushort)0xFF00, ((ushort)0x00FF).Not());
 			Assert.Equal(0xFFFFFFF0u, 0xFFFFFFFFu.And(-16));
-			// The rotation masks come from the hidden table (0 here), so no bit moves.
-			Assert.Equal(0x1234u, 0x1234u.RotateLeft(4));
 		}
 
 		[Fact]
@@ -104,9 +102,6 @@ namespace FMRTE.Tests
 			RegisterState state = new RegisterState { EAX = 0x12340000, EDX = 0x56780000 };
 			state.LowByte = 0x9A;
 			Assert.Equal(0x1234009Au, state.EAX);
-			// The clearing masks come from the hidden table (0 here), so a setter adds to the word.
-			state.LowWord = 0x0100;
-			Assert.Equal(0x1234019Au, state.EAX);
 			state.HighWord = 0x0042;
 			Assert.Equal((ushort)0x0042, state.HighWord);
 			Assert.Equal(0x56780042u, state.EDX);

@@ -8,15 +8,23 @@ namespace FMRTE.Tests
 		[Fact]
 		public void AttributeMathDividesByTheConfiguredFactorAndWrapsOnScale()
 		{
-			AppPaths.Configuration.AttributeFactor = 5;
-			Assert.Equal((sbyte)15, SignedByteMath.RoundToQuantum(75));
-			// 62 / 5 = 12.4 rounds down; 12.5 would round to even.
-			Assert.Equal((sbyte)12, SignedByteMath.RoundToQuantum(62));
-			// A result not above the floor is replaced by the floor value.
-			Assert.Equal((sbyte)0, SignedByteMath.RoundToQuantum(-20));
-			Assert.Equal((sbyte)100, SignedByteMath.Scale(20));
-			// 30 * 5 = 150 does not fit a signed byte and wraps.
-			Assert.Equal(unchecked((sbyte)150), SignedByteMath.Scale(30));
+			var factor = AppPaths.Configuration.AttributeFactor;
+			try
+			{
+				AppPaths.Configuration.AttributeFactor = 5;
+				Assert.Equal((sbyte)15, SignedByteMath.RoundToQuantum(75));
+				// 62 / 5 = 12.4 rounds down; 12.5 would round to even.
+				Assert.Equal((sbyte)12, SignedByteMath.RoundToQuantum(62));
+				// A result not above the floor is replaced by the floor value.
+				Assert.Equal((sbyte)0, SignedByteMath.RoundToQuantum(-20));
+				Assert.Equal((sbyte)100, SignedByteMath.Scale(20));
+				// 30 * 5 = 150 does not fit a signed byte and wraps.
+				Assert.Equal(unchecked((sbyte)150), SignedByteMath.Scale(30));
+			}
+			finally
+			{
+				AppPaths.Configuration.AttributeFactor = factor;
+			}
 		}
 
 		[Fact]

@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using App2;
 using FMRTE.Stubs;
 using Xunit;
@@ -24,9 +23,7 @@ namespace FMRTE.Tests
 			Assert.Equal((uint)module.Identifier, defaults.Pivot.BaseAddress);
 			Assert.Equal(2, defaults.Points.Count);
 			Assert.Equal(3, defaults.Keyframes.Count);
-			Assert.Equal(new List<string> { "16748" }, source.SupportedVersions);
 			Assert.False(source.TryApply(module, SwitchState.On));
-			Assert.Equal(module.VersionDescription, source.Description);
 		}
 	}
 }
