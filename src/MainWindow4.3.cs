@@ -170,8 +170,8 @@ namespace App2
                 favoritesManager = EncoderCatalog.Get();
                 Sentinel046.Invoke(favoritesManager, this);
 
-                // The info menu runs the report of the "Info Methods" (ExportAndOpenReport), under
-                // its dialog's title.
+                // The info menu runs the window's report (ExportAndOpenReport, of its info
+                // methods) under the title of that report's dialog.
                 MenuItem reportItem = new MenuItem();
                 reportItem.Header = StringTable.GetString(78127);
                 reportItem.Click += (item, args) => ExportAndOpenReport();
