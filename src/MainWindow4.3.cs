@@ -169,6 +169,13 @@ namespace App2
 
                 favoritesManager = EncoderCatalog.Get();
                 Sentinel046.Invoke(favoritesManager, this);
+
+                // The info menu runs the window's report (ExportAndOpenReport, of its info
+                // methods) under the title of that report's dialog.
+                MenuItem reportItem = new MenuItem();
+                reportItem.Header = StringTable.GetString(78127);
+                reportItem.Click += (item, args) => ExportAndOpenReport();
+                helpMenu.Items.Add(reportItem);
             }
             catch (Exception ex)
             {
