@@ -52,11 +52,15 @@ namespace App2
         }
 
         /// <summary>
-        /// The cap is the list's starting capacity.
+        /// The cap is the list's starting capacity, and for a list read from the game the entries
+        /// its array has room for.
         /// </summary>
         internal CappedList(int cap) : base(cap)
         {
+            Cap = cap;
         }
+
+        internal readonly int Cap;
 
         /// <summary>
         /// Leaves item as the only entry, as the language page does when it cuts a list to one.

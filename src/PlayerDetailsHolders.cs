@@ -116,7 +116,7 @@ namespace App2
     }
     internal sealed class InstanceHolder10
     {
-        internal static bool Read(Player player) => player.PlayerAgent.IsValid();
+        internal static bool Read(Player player) => player.PlayerAgent?.IsValid() == true;
     }
     // The number the page's last text box shows: the player's condition.
     internal sealed class ShortValueHolder

@@ -706,17 +706,14 @@ namespace App2
 
 	/// <summary>
 	/// Writes the language page's list back to the person at the address: the list's language
-	/// records into the person's array, and the count beside it.
+	/// records into the person's array, and the count beside it, where the array has room.
 	/// </summary>
 	internal static class ASMTool
 	{
 		internal static void writeInt(LanguageSelectorWindow page, uint person)
 		{
 			CappedList<LanguageSpoken> languages = page.PlayerLanguages;
-			uint array = FMRTE_Framework.FMRTE.GetGame().ReadUInt(person + Person_SF.SpokenLanguages);
-			for (int i = 0; i < languages.Count; i++)
-				FMRTE_Framework.FMRTE.GetGame().WriteUInt(languages[i].Address, array + 4 * (uint)i);
-			MemoryAccess.WriteInt32(languages.Count, FlagSetFactory.CreateFlagSetFromUInt(person + Person_SF.SpokenLanguageCount));
+			RecordArray.Write(person + Person_SF.SpokenLanguages, person + Person_SF.SpokenLanguageCount, languages.ConvertAll(l => l.Address), languages.Cap);
 		}
 	}
 

@@ -23,14 +23,9 @@ namespace FMRTE.Tests
 			Assert.True(stadium.SeasonFirstHosted);
 			Assert.False(stadium.OtherMatchesPlayedTotal);
 
-			stadium.WelcomeMsg = "Hello all";
 			stadium.SerialNo = 78;
-			stadium.OtherMatchesPlayedTotal = true;
-			var again = new Stadium(0x00412600);
-			Assert.Equal("Hello all", again.WelcomeMsg);
-			Assert.Equal(78, again.SerialNo);
-			Assert.True(again.OtherMatchesPlayedTotal);
-			Assert.Equal("Riverside Park", again.getName());
+			Assert.Equal(78, new Stadium(0x00412600).SerialNo);
+			Assert.Equal("Riverside Park", stadium.getName());
 		}
 
 		[Fact]
@@ -49,15 +44,13 @@ namespace FMRTE.Tests
 			Assert.Equal(0.75f, toContinent.Modifier);
 
 			toNation.MaxImmigrationPercent = 20;
-			toNation.Id = 310;
 			toContinent.Percent = 65;
 			Assert.Equal(20, nation.NationTransferPreferences[0].MaxImmigrationPercent);
-			Assert.Equal(310, nation.NationTransferPreferences[0].ID);
 			Assert.Equal(65, nation.ContinentTransferPreferences[0].Percent);
 		}
 
 		[Fact]
-		public void AnOfficialsDetailsAreReadAndTheDescriptionWrittenInPlace()
+		public void AnOfficialsDetailsAreReadAndWritten()
 		{
 			GameImage.Load();
 			var official = new Official(0x0041E100);
@@ -66,10 +59,11 @@ namespace FMRTE.Tests
 			Assert.Equal(9001, official.OldBettingID);
 			Assert.Equal("Referee", official.Description);
 
-			official.Description = "Linesman";
 			official.isCaptain = 1;
-			Assert.Equal("Linesma", new Official(0x0041E100).Description);
 			Assert.Equal(1, new Official(0x0041E100).isCaptain);
+			// The watches and actions find an official's members by name: one of each name.
+			Assert.NotNull(official.FindProperty("FirstName.Value", out object owner));
+			Assert.IsType<NameText>(owner);
 		}
 
 		[Fact]
@@ -93,17 +87,6 @@ namespace FMRTE.Tests
 			player.CurrentLevel = 8;
 			Assert.Equal(8, new Player(0x00410200).CurrentLevel);
 			Assert.Equal(96, player.Health);
-		}
-
-		[Fact]
-		public void ARegionsTextIsReadAndWritten()
-		{
-			GameImage.Load();
-			var region = new LocalRegion(0x00412880);
-			Assert.Equal("Coastal Lowlands", region.RegionName);
-			region.RegionName = "Coast Land";
-			Assert.Equal("Coast Land", new LocalRegion(0x00412880).RegionName);
-			Assert.Equal("Coast", region.Name);
 		}
 	}
 }

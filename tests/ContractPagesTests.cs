@@ -31,12 +31,14 @@ namespace FMRTE.Tests
 			Assert.Equal(2, contract.Clauses.Length);
 			Assert.Equal(15, contract.Clauses[1].Value);
 			Assert.Equal(ClausuleType.Percentage, new Clausule(contract.Clauses[1].Address).Type);
-			// A slot the game keeps no record in gives none, and no editor is added for it.
+			// A slot the game keeps no record in gives none, takes nothing into use, and no editor
+			// is added for it.
 			Assert.Null(contract.createNewClausule());
+			Assert.Equal(2, PoplarStore.Invoke(contract));
 		}
 
 		// The player file's lists are the player's own: refilled as the file is read, they are
-		// what the game holds afterwards.
+		// what the game holds afterwards, as far as the game's array has room.
 		[Fact]
 		public void APlayersListRefilledIsWhatTheGameHolds()
 		{
@@ -46,6 +48,11 @@ namespace FMRTE.Tests
 			achievements.Clear();
 			achievements.Add(7);
 			Assert.Equal(new[] { 7 }, new Player(TomasAt).Achievements);
+			achievements.Add(8);
+			achievements.Add(9);
+			Assert.Equal(new[] { 7, 8 }, achievements);
+			Assert.Equal(new[] { 7, 8 }, new Player(TomasAt).Achievements);
+			Assert.Equal(0, FMRTE_Framework.FMRTE.GetGame().ReadInt(0x0041A108));
 		}
 	}
 }

@@ -58,6 +58,7 @@ namespace FMRTE.Tests
 			Club club = new Club(0x00412000);
 			GameDatabase.Clubs = new List<Club> { club, new Club(0x00412000) };
 			GameDatabase.Players.Add(new Player(0x00410200));
+			GameDatabase.Players.Add(new Player(0x00413000));
 			GameDatabase.Languages.Add(new Language(0x00410840));
 
 			Run("PostLoad", MemoryScanner.GetInstance());

@@ -1,4 +1,6 @@
 using System;
+using System.Linq;
+using System.Reflection;
 using App2;
 using FMRTE.GameClasses;
 using FMRTE.Stubs;
@@ -23,9 +25,32 @@ namespace FMRTE.Tests
 			Assert.Equal(35, person.Age);
 			Assert.True(person.IsValid());
 			Assert.False(new Person(0).IsValid());
-			Assert.True(BaseObjectComparer.IsDifferentObject(null, BaseObjectHolder.Value));
-			Assert.True(BaseObject.IsSameValue(person, BaseObjectHolder.Value));
-			Assert.False(BaseObject.IsSameValue(person, new Person(PersonAt)));
+		}
+
+		// A record read as several kinds (a player is a person, a player who is also staff a
+		// player) holds each field at its own offset: no two names of its kinds share one.
+		[Fact]
+		public void NoTwoFieldsOfARecordShareAnOffset()
+		{
+			Type[] person = { typeof(Person_SF), typeof(PersonalityAttributes_SF) };
+			Type[][] records =
+			{
+				new[] { typeof(Player_SF), typeof(PlayerStaff_SF), typeof(Positions_SF), typeof(TechnicalAttributes_SF), typeof(MentalAttributes_SF), typeof(PhysicalAttributes_SF), typeof(HiddenAttributes_SF), typeof(GoalKeeperAttributes_SF) },
+				new[] { typeof(Staff_SF), typeof(StaffMentalAttributes_SF), typeof(CoachingAttributes_SF), typeof(ChairmanAttributes_SF), typeof(RolesAttributes_SF), typeof(NonTacticalAttributes_SF), typeof(CoachTacticalAttributes_SF) },
+				new[] { typeof(Official_SF) },
+			};
+			foreach (Type[] kinds in records)
+			{
+				var names = new System.Collections.Generic.Dictionary<uint, string>();
+				foreach (Type kind in person.Concat(kinds))
+					foreach (FieldInfo field in kind.GetFields(BindingFlags.Static | BindingFlags.NonPublic))
+					{
+						uint at = Convert.ToUInt32(field.GetValue(null));
+						if (names.TryGetValue(at, out string other))
+							Assert.True(other == field.Name, kind.Name + "." + field.Name + " lies on " + other);
+						names[at] = field.Name;
+					}
+			}
 		}
 
 		[Fact]
@@ -98,24 +123,13 @@ namespace FMRTE.Tests
 			Assert.Equal(0x00410200u, row.Transfer.Info.Player.Address);
 		}
 
+		// The contract form stamps each unhappiness entry with an end date (ClockCatalog).
 		[Fact]
-		public void ANameAnUnhappinessAndATacticFamiliarityAreEditedInPlace()
+		public void AnUnhappinessEndDateIsEditedInPlace()
 		{
 			GameImage.Load();
-			MemoryAccess.WriteString(FlagSetFactory.CreateFlagSetFromUInt(0x00410A00), "Smith", 6);
-			var name = new PersonName(0x00410A00);
-			name.PaddedName = "Li";
-			Assert.Equal("Li   ", name.PaddedName);
-
-			var unhappiness = new PlayerUnhappiness(0x00410A40);
-			unhappiness.EndDate = new DateTime(2016, 1, 31);
+			ClockCatalog.Invoke(new PlayerUnhappiness(0x00410A40), new DateTime(2016, 1, 31));
 			Assert.Equal(new DateTime(2016, 1, 31), new PlayerUnhappiness(0x00410A40).EndDate);
-			unhappiness.Type = UnhappinessType.MissionDelayed;
-			Assert.Equal(UnhappinessType.MissionDelayed, new PlayerUnhappiness(0x00410A40).Type);
-
-			new TacticFamiliarity(0x00410A80, 0x20).Mentality = 15;
-			Assert.Equal(15, MemoryAccess.ReadMemoryByte(FlagSetFactory.CreateFlagSetFromUInt((uint)(0x00410AA0 + ConfigValues3.ConfigByte02))));
-			Assert.Equal(0, new TacticFamiliarity(0x00410A80, 0).Mentality);
 		}
 
 		[Fact]

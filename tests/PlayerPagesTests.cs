@@ -36,8 +36,8 @@ namespace FMRTE.Tests
 			Assert.Equal(TeamB, FMRTE_Framework.FMRTE.GetGame().ReadUInt(TomasAt + Player_SF.Team));
 			Assert.Equal(TeamA, new Player(LuisAt).Team.Address);
 			// Each takes the other's place in his new team's list of players.
-			Assert.Equal(LuisAt, FMRTE_Framework.FMRTE.GetGame().ReadUInt(0x00413100));
-			Assert.Equal(TomasAt, FMRTE_Framework.FMRTE.GetGame().ReadUInt(0x00413110));
+			Assert.Equal(LuisAt, FMRTE_Framework.FMRTE.GetGame().ReadUInt(0x00413200));
+			Assert.Equal(TomasAt, FMRTE_Framework.FMRTE.GetGame().ReadUInt(0x00413210));
 			// Two players of one team: nothing to exchange, nothing reported.
 			Assert.False(new PlayerPair(tomas, new Player(TomasAt)).Apply());
 			Assert.Equal(TeamB, tomas.Team.Address);

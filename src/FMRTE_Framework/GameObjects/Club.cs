@@ -6,6 +6,7 @@
  */
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using App2;
 using FMRTE_Framework.Memory;
 
@@ -79,31 +80,66 @@ namespace FMRTE_Framework.GameObjects
                 items[i] = make(FMRTE.GetGame().ReadUInt(array + 4 * (uint)i));
             return items;
         }
+
+        /// <summary>
+        /// The list as the pages keep it, capped at the entries the game's array was read with.
+        /// </summary>
+        internal static App2.CappedList<T> ReadList<T>(uint arrayField, uint countField, Func<uint, T> make)
+        {
+            T[] items = Read(arrayField, countField, make);
+            App2.CappedList<T> list = new App2.CappedList<T>(items.Length);
+            list.AddRange(items);
+            return list;
+        }
+
+        /// <summary>
+        /// Writes the values (record addresses or numbers) into the record's array and the count
+        /// beside it, only when they fit in room, the entries the array was read with; gives
+        /// whether they were written.
+        /// </summary>
+        internal static bool Write(uint arrayField, uint countField, IList<uint> values, int room)
+        {
+            if (values.Count > room)
+                return false;
+            uint array = FMRTE.GetGame().ReadUInt(arrayField);
+            for (int i = 0; i < values.Count; i++)
+                FMRTE.GetGame().WriteUInt(values[i], array + 4 * (uint)i);
+            MemoryAccess.WriteInt32(values.Count, FlagSetFactory.CreateFlagSetFromUInt(countField));
+            return true;
+        }
     }
 
     /// <summary>
     /// A record's list as read from the game, whose additions and removals can be written back:
-    /// the pointer array is rewritten from the list and the count beside it set to the list's.
+    /// the pointer array is rewritten from the list and the count beside it set to the list's,
+    /// while the list fits in the entries the array was read with.
     /// </summary>
     internal sealed class RecordLinks<T> : List<T> where T : BaseObject
     {
         private readonly uint arrayField;
         private readonly uint countField;
+        private readonly int room;
 
         internal RecordLinks(uint arrayField, uint countField, Func<uint, T> make) : base(RecordArray.Read(arrayField, countField, make))
         {
             this.arrayField = arrayField;
             this.countField = countField;
+            room = Count;
         }
 
         /// <summary>
-        /// Adds item to the list and, when toGame is set, to the record's list in the game.
+        /// Adds item to the list and, when toGame is set, to the record's list in the game; where
+        /// the game's array has no room for it, it is added to neither. Gives whether it was added.
         /// </summary>
-        public void Add(T item, bool toGame)
+        public bool Add(T item, bool toGame)
         {
             Add(item);
-            if (toGame)
-                WriteBack();
+            if (toGame && !WriteBack())
+            {
+                RemoveAt(Count - 1);
+                return false;
+            }
+            return true;
         }
 
         public new bool Remove(T item)
@@ -114,13 +150,7 @@ namespace FMRTE_Framework.GameObjects
             return removed;
         }
 
-        private void WriteBack()
-        {
-            uint array = FMRTE.GetGame().ReadUInt(arrayField);
-            for (int i = 0; i < Count; i++)
-                FMRTE.GetGame().WriteUInt(this[i].Address, array + 4 * (uint)i);
-            MemoryAccess.WriteInt32(Count, FlagSetFactory.CreateFlagSetFromUInt(countField));
-        }
+        private bool WriteBack() => RecordArray.Write(arrayField, countField, ConvertAll(r => r.Address), room);
     }
 
     internal sealed partial class Club : BaseObject
@@ -159,9 +189,9 @@ namespace FMRTE_Framework.GameObjects
 
         /// <summary>
         /// The competition the club's first team plays in, by name, that the club list of a
-        /// notification groups and sorts the clubs by.
+        /// notification groups and sorts the clubs by; none for a club with no team or competition.
         /// </summary>
-        public string Division => Teams[0].Leagues[0].Name;
+        public string Division => Teams.FirstOrDefault()?.Leagues.FirstOrDefault()?.Name;
 
         public uint Level
         {
@@ -182,7 +212,7 @@ namespace FMRTE_Framework.GameObjects
         /// Whether the club's custom kits are switched on in the program's settings, kept in the
         /// settings file (path), and switching them on or off there.
         /// </summary>
-        public bool AreCustomKitsAdded(string path) => AppPaths.Configuration.CustomKitClubs.Contains(ID);
+        public bool AreCustomKitsAdded(string path) => StateHolderHundredThree.LoadConfig(path).CustomKitClubs.Contains(ID);
 
         public void SetCustomKitsAdded(string path, bool added)
         {
@@ -190,7 +220,7 @@ namespace FMRTE_Framework.GameObjects
             config.CustomKitClubs.Remove(ID);
             if (added)
                 config.CustomKitClubs.Add(ID);
-            config.Save();
+            config.Save(path);
         }
 
         public List<KitAndColours> KitsAndColours => new List<KitAndColours>(RecordArray.Read(address + Club_SF.Kits, address + Club_SF.KitCount, k => new KitAndColours(k)));

@@ -41,15 +41,17 @@ namespace FMRTE_Framework.GameObjects
         public int ClauseCapacity => FMRTE.GetGame().ReadInt(address + Contract_SF.ClauseCapacity);
 
         /// <summary>
-        /// Takes the next clause record into use: the count grows by one and the record in that
-        /// slot is given back, or null when the slot holds none.
+        /// Takes the next clause record into use: the record in that slot is given back and the
+        /// count grows by one, or null when the slot holds none and the count stays.
         /// </summary>
         public Clausule createNewClausule()
         {
             int count = getNumClausulas();
             uint clause = FMRTE.GetGame().ReadUInt(FMRTE.GetGame().ReadUInt(address + Contract_SF.Clauses) + 4 * (uint)count);
+            if (clause == 0)
+                return null;
             MemoryAccess.WriteInt32(count + 1, FlagSetFactory.CreateFlagSetFromUInt(address + Contract_SF.ClauseCount));
-            return clause == 0 ? null : new Clausule(clause);
+            return new Clausule(clause);
         }
 
         public Clausule GetNextClausule() => createNewClausule();
@@ -58,20 +60,8 @@ namespace FMRTE_Framework.GameObjects
 
         public CappedList<PlayerUnhappiness> Unhappiness
         {
-            get
-            {
-                PlayerUnhappiness[] entries = RecordArray.Read(address + Contract_SF.Unhappiness, address + Contract_SF.UnhappinessCount, u => new PlayerUnhappiness(u));
-                CappedList<PlayerUnhappiness> list = new CappedList<PlayerUnhappiness>(entries.Length);
-                list.AddRange(entries);
-                return list;
-            }
-            set
-            {
-                uint array = FMRTE.GetGame().ReadUInt(address + Contract_SF.Unhappiness);
-                for (int i = 0; i < value.Count; i++)
-                    FMRTE.GetGame().WriteUInt(value[i].Address, array + 4 * (uint)i);
-                MemoryAccess.WriteInt32(value.Count, FlagSetFactory.CreateFlagSetFromUInt(address + Contract_SF.UnhappinessCount));
-            }
+            get { return RecordArray.ReadList(address + Contract_SF.Unhappiness, address + Contract_SF.UnhappinessCount, u => new PlayerUnhappiness(u)); }
+            set { RecordArray.Write(address + Contract_SF.Unhappiness, address + Contract_SF.UnhappinessCount, value.ConvertAll(u => u.Address), value.Cap); }
         }
     }
 

@@ -273,9 +273,14 @@ namespace FMRTE_Framework.GameObjects
         public Agreement Agreement => RecordLink.Read(address + AgreementInfo_SF.Agreement, a => new Agreement(a));
     }
 
-    internal sealed class NationTransferPreference : BaseObject
+    internal sealed class NationTransferPreference
     {
-        public NationTransferPreference(uint address) : base(address) { }
+        private readonly uint address;
+
+        public NationTransferPreference(uint address)
+        {
+            this.address = address;
+        }
 
         public Nation Nation
         {
@@ -285,11 +290,11 @@ namespace FMRTE_Framework.GameObjects
 
         /// <summary>
         /// The record's ID, which the preference controls show and edit in a text box (a two-way
-        /// binding needs a setter).
+        /// binding needs a setter). A BaseObject's Id is its address, so a preference is none.
         /// </summary>
-        public new int Id
+        public int Id
         {
-            get { return ID; }
+            get { return FMRTE.GetGame().ReadInt(address + BaseObject_SF.ID); }
             set { MemoryAccess.WriteInt32(value, At(BaseObject_SF.ID)); }
         }
 
@@ -311,9 +316,14 @@ namespace FMRTE_Framework.GameObjects
         private PackedCode At(uint field) => FlagSetFactory.CreateFlagSetFromUInt(address + field);
     }
 
-    internal sealed class ContinentTransferPreference : BaseObject
+    internal sealed class ContinentTransferPreference
     {
-        public ContinentTransferPreference(uint address) : base(address) { }
+        private readonly uint address;
+
+        public ContinentTransferPreference(uint address)
+        {
+            this.address = address;
+        }
 
         public Continent Continent
         {
@@ -324,9 +334,9 @@ namespace FMRTE_Framework.GameObjects
         /// <summary>
         /// The record's ID, shown and edited in the control's text box as the nation one's is.
         /// </summary>
-        public new int Id
+        public int Id
         {
-            get { return ID; }
+            get { return FMRTE.GetGame().ReadInt(address + BaseObject_SF.ID); }
             set { MemoryAccess.WriteInt32(value, At(BaseObject_SF.ID)); }
         }
 

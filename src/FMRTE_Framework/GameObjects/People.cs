@@ -19,8 +19,6 @@ namespace FMRTE_Framework.GameObjects
         internal const uint SecondName = Person_SF.SecondName;
         internal const uint DateOfBirth = Person_SF.DateOfBirth;
         internal const uint UniqueId = Person_SF.UniqueId;
-        internal const uint Languages = Person_SF.Languages;
-        internal const uint LanguageCount = Person_SF.LanguageCount;
         internal const uint Job = 0x30;
         internal const uint Team = 0x34;
     }
@@ -117,7 +115,12 @@ namespace FMRTE_Framework.GameObjects
         public uint partnerId => StaffID;
     }
 
-    internal sealed partial class Official : Person
+    /// <summary>
+    /// An official's record begins as a person's (names, birth date, nation at Person_SF offsets),
+    /// but the person details page reads its names as NameText and its birth date as GameDate, so
+    /// it has those members of its own rather than a person's.
+    /// </summary>
+    internal sealed partial class Official : BaseObject
     {
         public Official(uint address) : base(address)
         {

@@ -67,17 +67,7 @@ namespace FMRTE_Framework.GameObjects
         /// <summary>
         /// The languages the person speaks, read from the game's list each time.
         /// </summary>
-        public CappedList<LanguageSpoken> Langs
-        {
-            get
-            {
-                LanguageSpoken[] spoken = RecordArray.Read(address + Person_SF.SpokenLanguages, address + Person_SF.SpokenLanguageCount, l => new LanguageSpoken(l));
-                CappedList<LanguageSpoken> list = new CappedList<LanguageSpoken>(spoken.Length);
-                list.AddRange(spoken);
-                list.SetAddress(address + Person_SF.SpokenLanguages);
-                return list;
-            }
-        }
+        public CappedList<LanguageSpoken> Langs => RecordArray.ReadList(address + Person_SF.SpokenLanguages, address + Person_SF.SpokenLanguageCount, l => new LanguageSpoken(l));
 
         public string CompleteName => FirstName + " " + SecondName;
 
@@ -165,25 +155,38 @@ namespace FMRTE_Framework.GameObjects
 
     internal sealed partial class Official
     {
-        public new NameText FirstName
+        public NameText FirstName
         {
-            get { return base.FirstName; }
+            get { return RecordLink.Name(address + Person_SF.FirstName); }
             set { RecordLink.WriteName(address + Person_SF.FirstName, value.Value); }
         }
 
-        public new NameText LastName
+        public NameText LastName
         {
-            get { return base.SecondName; }
+            get { return RecordLink.Name(address + Person_SF.SecondName); }
             set { RecordLink.WriteName(address + Person_SF.SecondName, value.Value); }
         }
 
-        public new NameText CommonName
+        public NameText CommonName
         {
-            get { return base.CommonName; }
+            get { return RecordLink.Name(address + Person_SF.CommonName); }
             set { RecordLink.WriteName(address + Person_SF.CommonName, value.Value); }
         }
 
-        public new GameDate DateOfBirth => new GameDate(address + Person_SF.DateOfBirth);
+        public GameDate DateOfBirth => new GameDate(address + Person_SF.DateOfBirth);
+
+        /// <summary>
+        /// The common name when the official has one, else first and last name, as a person's.
+        /// </summary>
+        public string Fullname => string.IsNullOrEmpty(CommonName.Value) ? FirstName.Value + " " + LastName.Value : CommonName.Value;
+
+        public override string ToString() => Fullname;
+
+        public Nation Nation
+        {
+            get { return RecordLink.Read(address + Person_SF.Nation, n => new Nation(n)); }
+            set { FMRTE.GetGame().WriteUInt(value == null ? 0 : value.Address, address + Person_SF.Nation); }
+        }
 
         /// <summary>
         /// The code of the official's nation, as the nation list selects it.

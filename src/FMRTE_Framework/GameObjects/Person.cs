@@ -3,7 +3,7 @@
  * share. Each property reads or writes its value at the record's address plus a field offset
  * from Person_SF; the names are pointers to text (written over in place), the birth date is in
  * the game's date format,
- * the personality ratings lie in the record itself, and the languages are a list of records.
+ * the personality ratings lie in the record itself, and the languages are the spoken-language list.
  */
 using System;
 using App2;
@@ -19,8 +19,6 @@ namespace FMRTE_Framework.GameObjects
         internal const uint CommonName = 0x10;
         internal const uint DateOfBirth = 0x14;
         internal const uint UniqueId = 0x18;
-        internal const uint Languages = 0x1C;
-        internal const uint LanguageCount = 0xA0;
         internal const uint Nation = 0xA4;
         internal const uint IsRetired = 0xA8;
     }
@@ -49,9 +47,12 @@ namespace FMRTE_Framework.GameObjects
 
         public uint UniqueId => FMRTE.GetGame().ReadUInt(address + Person_SF.UniqueId);
 
-        public Language[] Languages => RecordArray.Read(address + Person_SF.Languages, address + Person_SF.LanguageCount, l => new Language(l));
+        /// <summary>
+        /// The languages of the person's spoken-language list (Langs), and how many.
+        /// </summary>
+        public Language[] Languages => Langs.ConvertAll(l => l.Language).ToArray();
 
-        public int LanguageCount => FMRTE.GetGame().ReadInt(address + Person_SF.LanguageCount);
+        public int LanguageCount => Langs.Count;
 
         /// <summary>
         /// The person's nation (a link to its record, null where there is none).

@@ -3,6 +3,7 @@
  * injuries, and the rating groups the player pages edit. Each group is a view on the player's own record at the group's offsets.
  */
 using System;
+using System.Linq;
 using App2;
 using FMRTE_Framework.Memory;
 
@@ -24,8 +25,6 @@ namespace FMRTE_Framework.GameObjects
         internal const uint Team = 0x34;
         internal const uint Contract = 0x3C;
         internal const uint City = 0xC4;
-        internal const uint Languages = Person_SF.Languages;
-        internal const uint LanguageCount = Person_SF.LanguageCount;
         internal const uint Date = 0xB0;
         internal const uint Rat = 0xB4;
         internal const uint Form = 0xB6;
@@ -88,18 +87,12 @@ namespace FMRTE_Framework.GameObjects
 
         public static Player GetPlayer(uint address) => new Player(address);
 
-        public Agent PlayerAgent => new Agent(FMRTE.GetGame().ReadUInt(address + Player_SF.Agent));
+        public Agent PlayerAgent => RecordLink.Read(address + Player_SF.Agent, a => new Agent(a));
 
         /// <summary>
         /// The player's injuries, read from the game's list each time.
         /// </summary>
-        public CappedList<PlayerInjury> GetPlayerInjuries()
-        {
-            PlayerInjury[] injuries = RecordArray.Read(address + Player_SF.Injuries, address + Player_SF.InjuryCount, i => new PlayerInjury(i));
-            CappedList<PlayerInjury> list = new CappedList<PlayerInjury>(injuries.Length);
-            list.AddRange(injuries);
-            return list;
-        }
+        public CappedList<PlayerInjury> GetPlayerInjuries() => RecordArray.ReadList(address + Player_SF.Injuries, address + Player_SF.InjuryCount, i => new PlayerInjury(i));
 
         /// <summary>
         /// The team the player plays for; setting it points the player's record at another team.
@@ -115,14 +108,7 @@ namespace FMRTE_Framework.GameObjects
         /// <summary>
         /// The injury of the player's first injury record, or null when the list is empty.
         /// </summary>
-        public Injury Injury
-        {
-            get
-            {
-                PlayerInjury[] injuries = RecordArray.Read(address + Player_SF.Injuries, address + Player_SF.InjuryCount, i => new PlayerInjury(i));
-                return injuries.Length > 0 ? injuries[0].Injury : null;
-            }
-        }
+        public Injury Injury => GetPlayerInjuries().FirstOrDefault()?.Injury;
 
         public City City => RecordLink.Read(address + Player_SF.City, c => new City(c));
 
@@ -274,27 +260,29 @@ namespace FMRTE_Framework.GameObjects
 
     /// <summary>
     /// A record's list of 32-bit values: a pointer to the array and the count beside it. Adding
-    /// to or clearing the list writes the array and the count back to the game.
+    /// to or clearing the list writes the array and the count back to the game; a value the
+    /// game's array has no room for is not added.
     /// </summary>
     internal sealed class GameValueList : System.Collections.ObjectModel.Collection<int>
     {
         private readonly uint arrayField;
         private readonly uint countField;
+        private readonly int room;
 
         internal GameValueList(uint arrayField, uint countField)
         {
             this.arrayField = arrayField;
             this.countField = countField;
-            uint array = FMRTE.GetGame().ReadUInt(arrayField);
-            int count = Math.Max(FMRTE.GetGame().ReadInt(countField), 0);
-            for (int i = 0; i < count; i++)
-                Items.Add(FMRTE.GetGame().ReadInt(array + 4 * (uint)i));
+            foreach (uint value in RecordArray.Read(arrayField, countField, v => v))
+                Items.Add((int)value);
+            room = Count;
         }
 
         protected override void InsertItem(int index, int item)
         {
             base.InsertItem(index, item);
-            WriteBack();
+            if (!WriteBack())
+                base.RemoveItem(index);
         }
 
         protected override void ClearItems()
@@ -303,13 +291,7 @@ namespace FMRTE_Framework.GameObjects
             WriteBack();
         }
 
-        private void WriteBack()
-        {
-            uint array = FMRTE.GetGame().ReadUInt(arrayField);
-            for (int i = 0; i < Count; i++)
-                MemoryAccess.WriteInt32(this[i], FlagSetFactory.CreateFlagSetFromUInt(array + 4 * (uint)i));
-            MemoryAccess.WriteInt32(Count, FlagSetFactory.CreateFlagSetFromUInt(countField));
-        }
+        private bool WriteBack() => RecordArray.Write(arrayField, countField, this.Select(v => (uint)v).ToList(), room);
     }
 
     /// <summary>

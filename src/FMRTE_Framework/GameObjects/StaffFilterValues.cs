@@ -11,14 +11,14 @@ namespace FMRTE_Framework.GameObjects
 {
     internal static partial class Staff_SF
     {
-        internal const uint Salary = 0x100;
-        internal const uint Rating = 0x104;
-        internal const uint Tenure = 0x108;
+        internal const uint Salary = 0x150;
+        internal const uint Rating = 0x154;
+        internal const uint Tenure = 0x158;
         internal const uint Level = 0x10C;
         internal const uint Shift = 0x110;
         internal const uint Wage = 0x11C;
-        internal const uint Hours = 0x120;
-        internal const uint Risk = 0x124;
+        internal const uint Hours = 0x15C;
+        internal const uint Risk = 0x160;
         internal const uint Score = 0x128;
         internal const uint Weight = 0x12C;
         internal const uint Depth = 0x130;
@@ -29,14 +29,14 @@ namespace FMRTE_Framework.GameObjects
 
     internal static partial class PlayerStaff_SF
     {
-        internal const uint Portrait1 = 0x150;
-        internal const uint Portrait3 = 0x154;
-        internal const uint Portrait4 = 0x158;
-        internal const uint Portrait5 = 0x15C;
-        internal const uint Portrait6 = 0x160;
-        internal const uint Portrait7 = 0x164;
-        internal const uint Portrait8 = 0x168;
-        internal const uint Portrait9 = 0x16C;
+        internal const uint Portrait1 = 0x180;
+        internal const uint Portrait3 = 0x184;
+        internal const uint Portrait4 = 0x188;
+        internal const uint Portrait5 = 0x18C;
+        internal const uint Portrait6 = 0x190;
+        internal const uint Portrait7 = 0x194;
+        internal const uint Portrait8 = 0x198;
+        internal const uint Portrait9 = 0x19C;
     }
 
     internal partial class Staff

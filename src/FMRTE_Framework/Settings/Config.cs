@@ -1,7 +1,7 @@
 /*
  * The program's settings, kept as XML in the settings file that AppPaths.SettingsFilePath names.
- * LoadConfig reads the file when it exists and otherwise starts from new settings; Save writes
- * them back.
+ * LoadConfig reads the file (or the one a caller names) when it exists and otherwise starts from
+ * new settings; Save writes them back there.
  */
 using System.IO;
 using System.Xml.Serialization;
@@ -164,9 +164,9 @@ namespace FMRTE_Framework.Settings
 		/// </summary>
 		public System.Collections.Generic.List<int> CustomKitClubs { get; set; } = new System.Collections.Generic.List<int>();
 
-		internal void Save()
+		internal void Save(string path = null)
 		{
-			string path = AppPaths.SettingsFilePath;
+			path = path ?? AppPaths.SettingsFilePath;
 			Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(path)));
 			using (FileStream stream = File.Create(path))
 				new XmlSerializer(typeof(Config)).Serialize(stream, this);
@@ -193,9 +193,9 @@ namespace App2
 {
 	internal sealed class StateHolderHundredThree
 	{
-		internal static FMRTE_Framework.Settings.Config LoadConfig()
+		internal static FMRTE_Framework.Settings.Config LoadConfig(string path = null)
 		{
-			string path = AppPaths.SettingsFilePath;
+			path = path ?? AppPaths.SettingsFilePath;
 			if (!File.Exists(path))
 				return new FMRTE_Framework.Settings.Config();
 			using (FileStream stream = File.OpenRead(path))
