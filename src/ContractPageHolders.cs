@@ -233,11 +233,14 @@ namespace App2
         internal static CappedList<PlayerUnhappiness> Invoke(Contract contract) => contract.Unhappiness;
     }
 
+    /// <summary>
+    /// A copy of the list that keeps its cap, the room of the game's array it was read from.
+    /// </summary>
     internal sealed class IrisBox
     {
         internal static CappedList<PlayerUnhappiness> Invoke(CappedList<PlayerUnhappiness> list)
         {
-            CappedList<PlayerUnhappiness> copy = new CappedList<PlayerUnhappiness>(list.Count);
+            CappedList<PlayerUnhappiness> copy = new CappedList<PlayerUnhappiness>(list.Cap);
             copy.AddRange(list);
             return copy;
         }
