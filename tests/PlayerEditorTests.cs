@@ -1,8 +1,7 @@
 /*
  * The rules the player editor pages rest on, through the stand-in game: a person's relations and
- * spoken languages read from their lists, a club's players found by their teams, an agent's name
- * written in place over the stored one, and a history point taken of a player read back by
- * PlayerProgress.
+ * spoken languages read from their lists, a club's players found by their teams, and a history
+ * point taken of a player read back by PlayerProgress.
  */
 using System;
 using System.IO;
