@@ -1,10 +1,9 @@
 /*
  * The player details page's start and its buttons: load finds the player by the Id in the tab's
  * Tag, fills the nation list and runs the fill pass (InitializeControls), whose last step shows or
- * hides the goalkeeping boxes and names the freeze button's next step; save writes the names and
- * the nation back. The preset buttons put every attribute box of the page at one level of the
- * 1-20 scale (very poor 3, poor 6, average 10, pro 13, international 16, world class 18, legend
- * 20); plus and minus move them up or down by one. Export copies the attribute boxes' values to
+ * hides the goalkeeping boxes and names the freeze button's next step; save writes the names, the
+ * nation and the chosen city back. The preset buttons put every attribute box of the page at the
+ * level the staff editor's same preset reads; plus and minus step them as its buttons do. Export copies the attribute boxes' values to
  * the clipboard, one tab between them, and import puts such a line back into them; the CSV
  * button writes the player's text report (SaveExporter) to the file chosen. The name
  * buttons open their box for editing; the city button takes the loaded city named in its box.
@@ -41,6 +40,7 @@ namespace App2
             if (textBox02.Text != player.SecondName) player.SecondName = textBox02.Text;
             if (textBox03.Text != player.CommonName) player.CommonName = textBox03.Text;
             if (comboBox01.SelectedItem is Nation nation) player.Nation = nation;
+            if (selectedCity != FMRTE_Framework.Data.Data.City_Empty) player.City = selectedCity;
             return "";
         }
 
@@ -70,26 +70,17 @@ namespace App2
             foreach (TextBox box in GoalkeeperBoxes()) box.Visibility = show ? System.Windows.Visibility.Visible : System.Windows.Visibility.Collapsed;
         }
 
-        private void SetRatings(int level)
-        {
-            foreach (TextBox box in AttributeBoxes()) box.Text = level.ToString();
-        }
+        private void SetRatings(int preset) => ListViewHelpers.ApplyPreset(AttributeBoxes(), ListViewHelpers.PresetLevel(preset));
 
-        private void MoveRatings(int step)
-        {
-            foreach (TextBox box in AttributeBoxes())
-                if (int.TryParse(box.Text, out int value)) box.Text = System.Math.Max(1, System.Math.Min(20, value + step)).ToString();
-        }
-
-        private void btnPlayerVeryPoor_Click(object sender, RoutedEventArgs e) => SetRatings(3);
-        private void btnPlayerPoor_Click(object sender, RoutedEventArgs e) => SetRatings(6);
-        private void btnPlayerAverage_Click(object sender, RoutedEventArgs e) => SetRatings(10);
-        private void btnPlayerPro_Click(object sender, RoutedEventArgs e) => SetRatings(13);
-        private void btnPlayerInternational_Click(object sender, RoutedEventArgs e) => SetRatings(16);
-        private void btnPlayerWorldClass_Click(object sender, RoutedEventArgs e) => SetRatings(18);
-        private void btnPlayerLegend_Click(object sender, RoutedEventArgs e) => SetRatings(20);
-        private void btnPlayerPlus_Click(object sender, RoutedEventArgs e) => MoveRatings(1);
-        private void btnPlayerMinus_Click(object sender, RoutedEventArgs e) => MoveRatings(-1);
+        private void btnPlayerVeryPoor_Click(object sender, RoutedEventArgs e) => SetRatings(0);
+        private void btnPlayerPoor_Click(object sender, RoutedEventArgs e) => SetRatings(1);
+        private void btnPlayerAverage_Click(object sender, RoutedEventArgs e) => SetRatings(2);
+        private void btnPlayerPro_Click(object sender, RoutedEventArgs e) => SetRatings(3);
+        private void btnPlayerInternational_Click(object sender, RoutedEventArgs e) => SetRatings(4);
+        private void btnPlayerWorldClass_Click(object sender, RoutedEventArgs e) => SetRatings(5);
+        private void btnPlayerLegend_Click(object sender, RoutedEventArgs e) => SetRatings(6);
+        private void btnPlayerPlus_Click(object sender, RoutedEventArgs e) => ListViewHelpers.MoveValues(AttributeBoxes(), true);
+        private void btnPlayerMinus_Click(object sender, RoutedEventArgs e) => ListViewHelpers.MoveValues(AttributeBoxes(), false);
 
         private void btnExport_Click(object sender, RoutedEventArgs e)
         {
@@ -133,8 +124,8 @@ namespace App2
         private void chkShowGKAttributes_Unchecked(object sender, RoutedEventArgs e) => ShowGoalkeeperBoxes(false);
 
         // The buttons that change the player's club-trained and nation-trained status, his UEFA
-        // registration, his international retirement and his wonderkid potential, and the CSV
-        // export: the game data they change and the export's columns are not in the project yet.
+        // registration, his international retirement and his wonderkid potential: no record member
+        // or other code holds that data, so they do nothing (see the README).
         private void btnMakeCountryGrown_Click(object sender, RoutedEventArgs e)
         {
         }

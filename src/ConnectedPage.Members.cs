@@ -2,9 +2,8 @@
  * The staff page's start and its buttons: the constructor makes the page's elements (its markup is
  * not in the project), load finds the staff member, fills the nation list,
  * binds the boxes and sets which groups show. The preset buttons put every rating box of the page
- * at one level of the 1-20 scale (very poor 3, poor 6, average 10, pro 13, international 16, world
- * class 18, legend 20); plus and minus, like the page's two commands, move every rating box up or
- * down by one. Export copies the rating boxes' values to the clipboard, one tab between them, and
+ * at the level the staff editor's same preset reads; plus and minus, like the page's two commands,
+ * step the rating boxes as its buttons do. Export copies the rating boxes' values to the clipboard, one tab between them, and
  * import puts such a line back into them. The name buttons open their box for editing.
  */
 using System.Collections.Generic;
@@ -81,31 +80,23 @@ namespace App2
                     foreach (TextBox found in TextBoxesUnder(inner)) yield return found;
         }
 
-        private void SetRatings(int level)
-        {
-            foreach (TextBox box in RatingBoxes()) box.Text = level.ToString();
-        }
+        private void SetRatings(int preset) => ListViewHelpers.ApplyPreset(RatingBoxes(), ListViewHelpers.PresetLevel(preset));
 
-        private void MoveRatings(object target, int step)
-        {
-            IEnumerable<TextBox> boxes = target is DependencyObject element ? TextBoxesUnder(element) : RatingBoxes();
-            foreach (TextBox box in boxes)
-                if (int.TryParse(box.Text, out int value)) box.Text = System.Math.Max(1, System.Math.Min(20, value + step)).ToString();
-        }
+        private void MoveRatings(object target, bool up) => ListViewHelpers.MoveValues(target is DependencyObject element ? TextBoxesUnder(element) : RatingBoxes(), up);
 
-        private void OnSelectionChanged(object sender) => MoveRatings(sender, 1);
+        private void OnSelectionChanged(object sender) => MoveRatings(sender, true);
 
-        private void OnStaffChanged(object sender) => MoveRatings(sender, -1);
+        private void OnStaffChanged(object sender) => MoveRatings(sender, false);
 
-        private void btnPlayerVeryPoor_Click(object sender, RoutedEventArgs e) => SetRatings(3);
-        private void btnPlayerPoor_Click(object sender, RoutedEventArgs e) => SetRatings(6);
-        private void btnPlayerAverage_Click(object sender, RoutedEventArgs e) => SetRatings(10);
-        private void btnPlayerPro_Click(object sender, RoutedEventArgs e) => SetRatings(13);
-        private void btnPlayerInternational_Click(object sender, RoutedEventArgs e) => SetRatings(16);
-        private void btnPlayerWorldClass_Click(object sender, RoutedEventArgs e) => SetRatings(18);
-        private void btnPlayerLegend_Click(object sender, RoutedEventArgs e) => SetRatings(20);
-        private void btnPlayerPlus_Click(object sender, RoutedEventArgs e) => MoveRatings(null, 1);
-        private void btnPlayerMinus_Click(object sender, RoutedEventArgs e) => MoveRatings(null, -1);
+        private void btnPlayerVeryPoor_Click(object sender, RoutedEventArgs e) => SetRatings(0);
+        private void btnPlayerPoor_Click(object sender, RoutedEventArgs e) => SetRatings(1);
+        private void btnPlayerAverage_Click(object sender, RoutedEventArgs e) => SetRatings(2);
+        private void btnPlayerPro_Click(object sender, RoutedEventArgs e) => SetRatings(3);
+        private void btnPlayerInternational_Click(object sender, RoutedEventArgs e) => SetRatings(4);
+        private void btnPlayerWorldClass_Click(object sender, RoutedEventArgs e) => SetRatings(5);
+        private void btnPlayerLegend_Click(object sender, RoutedEventArgs e) => SetRatings(6);
+        private void btnPlayerPlus_Click(object sender, RoutedEventArgs e) => MoveRatings(null, true);
+        private void btnPlayerMinus_Click(object sender, RoutedEventArgs e) => MoveRatings(null, false);
 
         private void btnExport_Click(object sender, RoutedEventArgs e)
         {

@@ -1,8 +1,8 @@
 /*
  * Small members that the contract, clause, transfer-proposal, objective, retirement,
  * training-position, staff-editor, scout-report and club-player-list pages call by name: the
- * height text of a player in the user's units, the getters, setters and slots those pages read a
- * record through, and ListViewHelpers' parts they use (the save log, value colouring, the groups'
+ * height text of a player, the getters, setters and slots those pages read a
+ * record through, and ListViewHelpers' parts they use (the save log, value colouring, the presets, the groups'
  * kept visibility, shortlist and command actions on a list's selection). Each passes straight
  * through to the member its name implies, does the work its callers imply, or is a slot.
  */
@@ -19,17 +19,9 @@ namespace App2
     internal static class InternationalisationHelper
     {
         /// <summary>
-        /// The player's height in centimetres, or in feet and inches where the user's region does
-        /// not measure in metres.
+        /// The player's height with the unit the height boxes add (the staff editor's).
         /// </summary>
-        internal static string CreateHeightText(Player player)
-        {
-            int centimetres = player.Height;
-            if (RegionInfo.CurrentRegion.IsMetric)
-                return centimetres + " cm";
-            int inches = (int)Math.Round(centimetres / 2.54);
-            return inches / 12 + "' " + inches % 12 + "\"";
-        }
+        internal static string CreateHeightText(Player player) => player.Height + StringTable.Get(112139);
     }
 
     /// <summary>
@@ -158,19 +150,53 @@ namespace App2
         /// </summary>
         internal static void Register(TextBox box)
         {
-            box.TextChanged += (sender, e) => ColourByValue(box);
-            ColourByValue(box);
+            box.TextChanged += (sender, e) => RatingColours.Colour(box);
+            RatingColours.Colour(box);
         }
 
         /// <summary>
-        /// Colours a box's text by the rating it shows, on the 1 to 20 scale: up to 5 red, from 16
-        /// green, black between; text that is no number keeps its colour.
+        /// Gives every box the preset's value: the staff editor's groups and the player and staff
+        /// pages' rating boxes.
         /// </summary>
-        internal static void ColourByValue(TextBox box)
+        internal static void ApplyPreset(IEnumerable<TextBox> boxes, sbyte value)
         {
-            if (int.TryParse(box.Text, out int value))
-                box.Foreground = value <= 5 ? Brushes.Red : value >= 16 ? Brushes.Green : Brushes.Black;
+            foreach (TextBox box in boxes)
+                box.Text = value.ToString();
         }
+
+        /// <summary>
+        /// Steps each box's value by step, as far as the limit (upwards for a positive step,
+        /// downwards for a negative one); a value already past it stays.
+        /// </summary>
+        internal static void StepValues(IEnumerable<TextBox> boxes, sbyte step, byte limit)
+        {
+            foreach (TextBox box in boxes)
+            {
+                if (sbyte.TryParse(box.Text, out sbyte value) && (step > 0 ? value + step <= limit : value + step >= limit))
+                    box.Text = (value + step).ToString();
+            }
+        }
+
+        // The staff editor's preset buttons (CreatePC_Popup.Controls.cs), very poor to legend: the
+        // key whose value, matched by the configuration, picks the level the next key holds, else
+        // the one after it.
+        private static readonly int[] presetKeys = { 96656, 96608, 96560, 96512, 96464, 96416, 96372 };
+
+        /// <summary>
+        /// The level of a preset (0 very poor to 6 legend) as the staff editor's button of that name
+        /// reads it for its technical groups.
+        /// </summary>
+        internal static sbyte PresetLevel(int preset)
+        {
+            int key = presetKeys[preset];
+            return (sbyte)IntConstants.Get(InstanceHolder77.Invoke(AppPaths.Configuration) == IntConstants.Get(key) ? key + 4 : key + 8);
+        }
+
+        /// <summary>
+        /// The plus or minus button: every box one step, as the staff editor's buttons step its
+        /// technical group.
+        /// </summary>
+        internal static void MoveValues(IEnumerable<TextBox> boxes, bool up) => StepValues(boxes, (sbyte)IntConstants.Get(up ? 96160 : 96264), (byte)IntConstants.Get(up ? 96164 : 96268));
     }
 
     internal sealed class ClausuleHolder

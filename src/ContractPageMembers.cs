@@ -46,7 +46,7 @@ namespace App2
         /// </summary>
         private void TextBoxColoured_LostFocus(object sender, RoutedEventArgs e)
         {
-            ListViewHelpers.ColourByValue((TextBox)sender);
+            RatingColours.Colour(sender);
         }
     }
 
@@ -158,7 +158,7 @@ namespace App2
     {
         private void TextBoxColoured_LostFocus(object sender, RoutedEventArgs e)
         {
-            ListViewHelpers.ColourByValue((TextBox)sender);
+            RatingColours.Colour(sender);
         }
 
         /// <summary>
@@ -166,7 +166,7 @@ namespace App2
         /// </summary>
         private void TextBoxColoured_DataContextChanged(object sender, DependencyPropertyChangedEventArgs e)
         {
-            ListViewHelpers.ColourByValue((TextBox)sender);
+            RatingColours.Colour(sender);
         }
 
         /// <summary>
@@ -208,11 +208,7 @@ namespace App2
         private void SetValueForPlayingStats(int key, GroupBox group, sbyte step, byte limit)
         {
             ListViewHelpers.Log(key, this);
-            foreach (TextBox box in ListViewHelpers.TextBoxesOf(group))
-            {
-                if (sbyte.TryParse(box.Text, out sbyte value) && (step > 0 ? value + step <= limit : value + step >= limit))
-                    box.Text = (value + step).ToString();
-            }
+            ListViewHelpers.StepValues(ListViewHelpers.TextBoxesOf(group), step, limit);
         }
 
         /// <summary>
@@ -221,8 +217,7 @@ namespace App2
         private void ApplyPresetToGroup(int key, GroupBox group, sbyte value)
         {
             ListViewHelpers.Log(key, this);
-            foreach (TextBox box in ListViewHelpers.TextBoxesOf(group))
-                box.Text = value.ToString();
+            ListViewHelpers.ApplyPreset(ListViewHelpers.TextBoxesOf(group), value);
         }
     }
 
@@ -249,11 +244,8 @@ namespace App2
         private void MenuNewHistoryPoint_Click(object sender, RoutedEventArgs e) => ListViewHelpers.AddHistoryPoints(this.PlayerList);
 
         /// <summary>
-        /// A double-click in the list: no code of the list opens a player elsewhere, so it does
-        /// nothing.
+        /// A double-click in the list opens the chosen player in the main window.
         /// </summary>
-        private void listItem_Click(object sender, RoutedEventArgs e)
-        {
-        }
+        private void listItem_Click(object sender, RoutedEventArgs e) => MainWindow4.GetInstance().OpenRecord(this.PlayerList.SelectedItem);
     }
 }

@@ -396,11 +396,23 @@ namespace App2
 	internal static class NodeTag { internal static Team Invoke(Team team) => team; }
 
 	/// <summary>
-	/// The rating the scouting tools hold for a player, if any.
+	/// The player's scouting rating: his best over the general positions, as Scout rates them.
 	/// </summary>
 	internal static class NookHolder
 	{
-		internal static FMRTE_Framework.Scouting.PlayerRating Invoke(Player player) => GameDatabase.PlayerRatings.Find(rating => rating.Player == player);
+		internal static FMRTE_Framework.Scouting.PlayerRating Invoke(Player player)
+		{
+			PlayerStatic copy = new PlayerStatic(player);
+			FMRTE_Framework.Scouting.Scout.initRandAttrIfNot();
+			FMRTE_Framework.Scouting.PlayerRating best = null;
+			foreach (FMRTE_Framework.Scouting.GeneralPosition general in FMRTE_Framework.Scouting.Scout.GeneralPositions)
+			{
+				FMRTE_Framework.Scouting.PlayerRating rating = FMRTE_Framework.Scouting.Scout.calculateRatings(ref copy, general.PositionType);
+				if (best == null || rating.Rating > best.Rating) best = rating;
+			}
+			best.Player = player;
+			return best;
+		}
 	}
 
 	internal static class CoveHolder { internal static Player Get(TransferInfo transfer) => transfer.Player; }

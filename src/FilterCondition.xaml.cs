@@ -37,7 +37,7 @@ namespace App2
 
         public FilterEditor()
         {
-            InitializeComponent();
+            InitializeEditor();
         }
 
         void MnItem_Click(object sender, RoutedEventArgs e)

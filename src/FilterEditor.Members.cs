@@ -12,6 +12,8 @@ namespace App2
 {
     internal sealed partial class FilterEditor : UserControl
     {
+        private void InitializeEditor() => InitializeComponent();
+
         private void btnChangeFilter(object sender, RoutedEventArgs e)
         {
             ContextMenu menu = new ContextMenu();

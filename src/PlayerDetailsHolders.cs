@@ -45,8 +45,7 @@ namespace App2
     }
     internal sealed class NestedValueHolder
     {
-        // The player's entry in the rating list, as NookHolder finds it.
-        internal static PlayerRating Read(Player player) => GameDatabase.PlayerRatings.Find(rating => rating.Player == player);
+        internal static PlayerRating Read(Player player) => NookHolder.Invoke(player);
     }
     internal sealed partial class SharedHolder066
     {

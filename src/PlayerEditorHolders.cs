@@ -244,9 +244,7 @@ namespace App2
 			FilterListView(header.Column.Header as string, sortDirection, PlayersListView);
 		}
 
-		private void listPlayers_PreviewMouseDoubleClick(object sender, MouseButtonEventArgs e)
-		{
-		}
+		private void listPlayers_PreviewMouseDoubleClick(object sender, MouseButtonEventArgs e) => MainWindow4.GetInstance().OpenRecord(PlayersListView.SelectedItem);
 
 		private void MenuCopyName_Click(object sender, RoutedEventArgs e) => ListViewHelpers.CopyNames(PlayersListView);
 
@@ -287,9 +285,7 @@ namespace App2
 
 	internal sealed partial class PlayerListWindow2
 	{
-		private void list1_MouseDoubleClick(object sender, MouseButtonEventArgs e)
-		{
-		}
+		private void list1_MouseDoubleClick(object sender, MouseButtonEventArgs e) => MainWindow4.GetInstance().OpenRecord(PlayerList.SelectedItem);
 
 		private void MenuCopyName_Click(object sender, RoutedEventArgs e) => ListViewHelpers.CopyNames(PlayerList);
 
@@ -896,7 +892,7 @@ namespace App2
 					written++;
 				ExportProgress.Value++;
 			}
-			ResultLabel.Content = written + " / " + request.Players.Count;
+			ResultLabel.Content = written;
 		}
 	}
 
@@ -932,9 +928,7 @@ namespace App2
 			ApplyColumnSort(binding != null ? binding.Path.Path : header.Column.Header as string, _lastDirection, playersList);
 		}
 
-		private void listPlayers_PreviewMouseDoubleClick(object sender, MouseButtonEventArgs e)
-		{
-		}
+		private void listPlayers_PreviewMouseDoubleClick(object sender, MouseButtonEventArgs e) => MainWindow4.GetInstance().OpenRecord(playersList.SelectedItem);
 
 		private void MenuCopyName_Click(object sender, RoutedEventArgs e) => ListViewHelpers.CopyNames(playersList);
 

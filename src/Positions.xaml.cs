@@ -48,8 +48,8 @@ namespace App2
             LeftWingBackIndex = Convert.ToSByte(PositionData.WBL);
             AttackingRightIndex = Convert.ToSByte(PositionData.AMR);
             AttackingLeftIndex = Convert.ToSByte(PositionData.AML);
-            AttackingMidIndex = Convert.ToSByte(PositionData.AMC);
-            ForwardCentreIndex = Convert.ToSByte(PositionData.ST);
+            AttackingMidIndex = Convert.ToSByte(PositionData.AM);
+            ForwardCentreIndex = Convert.ToSByte(PositionData.FC);
             IsReadOnly = false;
             InitializeComponent();
             // InitializeComponent has to run first, because the named Image fields stay null until

@@ -46,7 +46,6 @@ namespace App2
         internal System.Windows.Controls.Label QuaternaryDetailLabel;
         internal System.Windows.Controls.GroupBox SearchGroup;
         internal System.Windows.Controls.TextBox SearchBox;
-        internal System.Windows.Controls.TextBox IdBox;
         
         private bool isInitialized;
         
@@ -260,19 +259,12 @@ namespace App2
         }
         
         /// <summary>
-        /// Only digits may be typed into the Id box, which takes the other staff member's Id.
-        /// </summary>
-        private void IdBox_PreviewTextInput(object sender, System.Windows.Input.TextCompositionEventArgs e) {
-            e.Handled = !uint.TryParse(e.Text, out uint digit);
-        }
-        
-        /// <summary>
-        /// Picks the staff member whose Id is in the Id box as the other side of the job swap, shows
+        /// Picks the staff member whose Id is in the search box as the other side of the job swap, shows
         /// that person and the conflicts again, and marks the page changed for save.
         /// </summary>
         private void btnChangeStaffB_Click(object sender, RoutedEventArgs e) {
             int id;
-            FMRTE_Framework.GameObjects.Staff found = int.TryParse(this.IdBox.Text, out id) ? GameDatabase.Staff.Find(s => s.ID == id) : null;
+            FMRTE_Framework.GameObjects.Staff found = int.TryParse(this.SearchBox.Text, out id) ? GameDatabase.Staff.Find(s => s.ID == id) : null;
             if (found == null) return;
             this.assigner.SecondaryStaff = found;
             this.hasChanges = true;
@@ -419,10 +411,6 @@ namespace App2
             return;
             case 31:
             this.SearchBox = ((System.Windows.Controls.TextBox)(target));
-            return;
-            case 32:
-            this.IdBox = ((System.Windows.Controls.TextBox)(target));
-            this.IdBox.PreviewTextInput += new System.Windows.Input.TextCompositionEventHandler(this.IdBox_PreviewTextInput);
             return;
             }
             this.isInitialized = true;

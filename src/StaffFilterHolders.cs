@@ -11,11 +11,6 @@ using System.Windows;
 using System.Windows.Controls;
 using FMRTE_Framework.GameObjects;
 
-namespace FMRTE_Framework.GameObjects
-{
-
-}
-
 namespace App2
 {
     internal sealed class ThirdDataCaster

@@ -2,7 +2,8 @@
  * The filter pop-up's named elements, which its hand-written Connect (ClubProfileSearch.xaml.cs)
  * fills in the order of their connection ids; the inputs and labels its filters and setup read
  * under their own names (no connection id fills them); the state its two constructors set; and its
- * InitializeComponent, which makes the elements, since the pop-up has no markup.
+ * InitializeComponent, which makes the elements through ElementLayout, since the pop-up has no
+ * markup, and the list that shows a search's results.
  */
 namespace App2
 {
@@ -1008,58 +1009,30 @@ namespace App2
         /// </summary>
         public Priority CurrentTab { get; private set; }
 
-        // The kind of each element in connection-id order: L label, B button, T tab control, R tab
-        // page of the search (player, staff, club), I tab item, G grid, X text box, C combo box,
-        // K check box, F formation panel, O group box, D border, S list box.
+        // The kind of each element in connection-id order, as ElementLayout makes them: L label,
+        // B button, T tab control, E search tab page (player, staff, club), I tab item, G grid,
+        // X text box, C combo box, K check box, F formation panel, O group box, D border, A list box.
         private const string ElementKinds =
-            "LBTRGTIGLLLLLLLLLLLXXXCLKKLKXXXXGXBKLLLLLLXXXXXXLLLLLLXXXXXXFKLLLLXXCXXCLLXBCGLLLLLLGKLDLX" +
+            "LBTEGTIGLLLLLLLLLLLXXXCLKKLKXXXXGXBKLLLLLLXXXXXXLLLLLLXXXXXXFKLLLLXXCXXCLLXBCGLLLLLLGKLDLX" +
             "LXLGKLDLXLXLGKLDLXLXLGKLDXGKLDXGKLDXLLLLLLCCXBDLXLXLDLXLXLDLXLXLLLCCGXXXXXXXXXXXXXXXXXXXXX" +
             "XXXXXXXLLLLLLLLLLLLLLXXXXXXXXXXXXXXXXXXXXXXLLLLLLLLLLLGXXXXXXXXXXXXXXXXXXXXXXXXXXXXLLLLLLL" +
-            "LLLLLLLXXXXXXXXXXXXXXXXLLLLLLLLGXXXXXXXXXXXXXXXXXXLLLLLLLLLXXXXXXXXLLLLXXXXLLGSBBRTGOLLLLL" +
+            "LLLLLLLXXXXXXXXXXXXXXXXLLLLLLLLGXXXXXXXXXXXXXXXXXXLLLLLLLLLXXXXXXXXLLLLXXXXLLGABBETGOLLLLL" +
             "LLLLLXXXCKKXXXXGXBLKLLLLLLXXXXXXLLLLLLXXXXXXLLLLCXBCDLXLXLLLLLLLLLLXXXXXXXXXXXXXXXXXXGLLLL" +
             "LLLLLLXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXLLLLLLLGXXXXXXXXXXXXXXXXXXXXXXXXXXXXLLLLLLLLLLLLLL" +
-            "XXXXXXXXLLLLGXXXXXXXXXXXXXXXXLLLLLLLLXXXXXXXXLLLLXXXXXXXXXXXXXXLLLLLLLRGLLLLLLLLLLLLLLLLLL" +
+            "XXXXXXXXLLLLGXXXXXXXXXXXXXXXXLLLLLLLLXXXXXXXXLLLLXXXXXXXXXXXXXXLLLLLLLEGLLLLLLLLLLLLLLLLLL" +
             "LLXXXCCXXXXXXXXXXXXXXGBXLLLLLLLLXXXXXXXXLLLLLDLXLXLDLXLXLDLXLXLDLXLXLCBB";
 
         /// <summary>
-        /// The pop-up has no markup: its elements are made here in connection-id order and each is
-        /// handed to Connect as the markup loader would. A search tab page holds the elements after
-        /// it; the inputs the filters read under their own names go on the player and staff pages.
+        /// The pop-up has no markup: ElementLayout makes its elements in connection-id order and
+        /// hands each to Connect as the markup loader would. The inputs the filters read under their
+        /// own names go on the player and staff pages; the search's results (the pop-up's
+        /// DataContext) show in one list after the tabs, where a double-click opens a result.
         /// </summary>
         public void InitializeComponent()
         {
             if (_contentLoaded) return;
             _contentLoaded = true;
-            System.Windows.Markup.IComponentConnector connector = this;
-            int firstId = IntConstants.Get(112363);
-            System.Windows.Controls.StackPanel root = new System.Windows.Controls.StackPanel();
-            System.Windows.Controls.Panel current = root;
-            System.Windows.Controls.TabControl searchTabs = null, lastTabs = null;
-            for (int i = 0; i < ElementKinds.Length; i++)
-            {
-                System.Windows.FrameworkElement element = MakeElement(ElementKinds[i]);
-                if (element is System.Windows.Controls.TabItem page)
-                {
-                    System.Windows.Controls.WrapPanel panel = new System.Windows.Controls.WrapPanel();
-                    page.Content = panel;
-                    if (ElementKinds[i] == 'R')
-                    {
-                        searchTabs.Items.Add(page);
-                        current = panel;
-                    }
-                    else lastTabs.Items.Add(page);
-                }
-                else
-                {
-                    current.Children.Add(element);
-                    if (element is System.Windows.Controls.TabControl tabControl)
-                    {
-                        if (searchTabs == null) searchTabs = tabControl;
-                        lastTabs = tabControl;
-                    }
-                }
-                connector.Connect(firstId + i, element);
-            }
+            System.Windows.Controls.WrapPanel root = ElementLayout.Build(this, ElementKinds, IntConstants.Get(112363));
             // The inputs the filters read under their own names are Connect's boxes where the code
             // pairs them: the staff rules' 54 min/max pairs are the 108 number boxes of the staff
             // page's three rating grids (17, 18 and 19 labelled rows), the player rules' 62 pairs the
@@ -1080,6 +1053,10 @@ namespace App2
                 bool forPlayers = field.Name.StartsWith("player") || field.Name.Contains("LevelInput");
                 ((System.Windows.Controls.Panel)(forPlayers ? detailsTab : membersTab).Content).Children.Add(box);
             }
+            System.Windows.Controls.ListBox results = new System.Windows.Controls.ListBox();
+            results.SetBinding(System.Windows.Controls.ItemsControl.ItemsSourceProperty, new System.Windows.Data.Binding());
+            results.MouseDoubleClick += (sender, e) => { if (results.SelectedItem != null) MainWindow4.GetInstance().OpenRecord(results.SelectedItem); };
+            root.Children.Add(results);
             Content = new System.Windows.Controls.ScrollViewer { Content = root };
         }
 
@@ -1096,26 +1073,6 @@ namespace App2
                     typeof(StaffFilterPopup).GetField(min + n.ToString("00"), flags).SetValue(this, typeof(StaffFilterPopup).GetField("dataField" + id, flags).GetValue(this));
                     typeof(StaffFilterPopup).GetField(max + n.ToString("00"), flags).SetValue(this, typeof(StaffFilterPopup).GetField("dataField" + (id + 1), flags).GetValue(this));
                 }
-        }
-
-        private static System.Windows.FrameworkElement MakeElement(char kind)
-        {
-            switch (kind)
-            {
-                case 'L': return new System.Windows.Controls.Label();
-                case 'B': return new System.Windows.Controls.Button();
-                case 'T': return new System.Windows.Controls.TabControl();
-                case 'R':
-                case 'I': return new System.Windows.Controls.TabItem();
-                case 'X': return new System.Windows.Controls.TextBox();
-                case 'C': return new System.Windows.Controls.ComboBox();
-                case 'K': return new System.Windows.Controls.CheckBox();
-                case 'F': return new FormationPanel();
-                case 'O': return new System.Windows.Controls.GroupBox();
-                case 'D': return new System.Windows.Controls.Border();
-                case 'S': return new System.Windows.Controls.ListBox();
-                default: return new System.Windows.Controls.Grid();
-            }
         }
     }
 }

@@ -5,7 +5,7 @@
  * coaching, chairman, roles, non-tactical, tactical, then personality, whose last three are
  * StaffFilterPopup.4.cs's), the player rules the player's groups in the player page's order
  * (technical, mental, physical, goalkeeping, hidden, personality). A search gathers the game
- * database's records, keeps those its tab's checks pass and shows them as the pop-up's data.
+ * database's records, keeps those its tab's checks pass and shows them in the pop-up's result list.
  * The select buttons look up the league, team or club named in the box beside them.
  */
 using System.Collections.Generic;

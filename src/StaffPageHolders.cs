@@ -131,9 +131,11 @@ namespace App2
     {
         internal static System.RuntimeTypeHandle GetTypeHandle() => typeof(StaffTendencyEditor).TypeHandle;
     }
+    // The staff view's bio: the person's details page, which loads any person by the Id (the
+    // player page finds only players).
     internal sealed class CfD2TypeHandleProvider
     {
-        internal static System.RuntimeTypeHandle GetTypeHandle() => typeof(PlayerPage).TypeHandle;
+        internal static System.RuntimeTypeHandle GetTypeHandle() => typeof(PersonDetailsPage).TypeHandle;
     }
     internal sealed class SourceProfileTypeProvider
     {
@@ -145,18 +147,12 @@ namespace App2
     {
         internal static System.RuntimeTypeHandle GetTypeHandle() => typeof(PersonDetailsPage).TypeHandle;
     }
-    internal sealed partial class Marker65
-    {
-        // The address of the person's personality record; the personality attributes section
-        // shows for a person with one.
-    }
     internal sealed class ExperienceReader
     {
         internal static int Invoke(Staff staff) => staff.Tenure;
     }
     internal sealed partial class OpacityHolder
     {
-        // The person's retirement record, null while he has none.
-        internal static Retire Invoke(Person person) => GameDatabase.Retirements?.Find(r => r.Person.Address == person.Address);
+        internal static Retire Invoke(Person person) => GetRetire(person);
     }
 }

@@ -107,6 +107,23 @@ namespace App2
                 MainWindow4.LogError(e);
             }
         }
+
+        /// <summary>
+        /// Writes the four chosen ratings and each block's chosen tendency back to the staff member.
+        /// </summary>
+        public override string save()
+        {
+            if (staff == null) return string.Empty;
+            if (PrimaryComboBox.SelectedValue is byte aggressive) staff.aggressive = aggressive;
+            if (SecondaryComboBox.SelectedValue is byte defence) staff.defence = defence;
+            if (TertiaryComboBox.SelectedValue is byte positioning) staff.positioning = positioning;
+            if (QuaternaryComboBox.SelectedValue is byte sharp) staff.sharp = sharp;
+            List<Tendency> tendencies = new List<Tendency>();
+            foreach (TendencyEditor block in TendencyPanel.Children)
+                tendencies.Add(block.TendencyBox.SelectedValue is byte chosen ? (Tendency)chosen : block.CurrentTendency);
+            staff.tendencies = tendencies;
+            return string.Empty;
+        }
         #endregion
 
         #region private method

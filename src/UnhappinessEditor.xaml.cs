@@ -30,7 +30,7 @@ namespace App2
         }
         public void BindData() {
             Populate();
-            var MissionID = SelectedUnhappiness.Reason;
+            var MissionID = SelectedUnhappiness.MissionID;
             PlayerComboBox.SelectedValue = MissionID;
             //If the ID isn't in the list, the Item hasn't been added to the game
             if (PlayerComboBox.SelectedValue == null || PlayerComboBox.SelectedItem == null)
@@ -46,8 +46,8 @@ namespace App2
             UnhappinessTypeComboBox.SelectedValue = SelectedUnhappiness.Type;
             // A fixed en-US culture and pattern give month/day/four-digit-year text whatever the
             // machine's culture settings are.
-            StartDateTextBox.Text = SelectedUnhappiness.InitDate.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.CreateSpecificCulture("en-US"));
-            EndDateTextBox.Text = SelectedUnhappiness.EndDate.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.CreateSpecificCulture("en-US"));
+            StartDateTextBox.Text = SelectedUnhappiness.StartTime.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.CreateSpecificCulture("en-US"));
+            EndDateTextBox.Text = SelectedUnhappiness.EndTime.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.CreateSpecificCulture("en-US"));
         }
         private void Populate()
         {
@@ -75,8 +75,16 @@ namespace App2
             UnhappinessTypeComboBox.SelectedValuePath = "Key";
         }
 
+        /// <summary>
+        /// A choice in either list goes to the record: the kinds list's to its type, the mission
+        /// list's to its mission.
+        /// </summary>
         private void cmbType_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
+            if (sender == UnhappinessTypeComboBox && UnhappinessTypeComboBox.SelectedValue is UnhappinessType type)
+                SelectedUnhappiness.Type = type;
+            else if (sender == PlayerComboBox && PlayerComboBox.SelectedValue is short mission)
+                SelectedUnhappiness.MissionID = mission;
         }
     }
 }

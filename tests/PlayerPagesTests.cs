@@ -28,6 +28,21 @@ namespace FMRTE.Tests
 		}
 
 		[Fact]
+		public void TheRosterRatesAPlayerByHisBestScoutRatingWithoutARatingList()
+		{
+			// The roster's rating test takes the player's scouting rating, worked out (as Scout
+			// rates him) at his best general position; no list of ratings has to be filled first.
+			GameImage.Load();
+			Player tomas = new Player(TomasAt);
+			var copy = new PlayerStatic(tomas);
+			Scout.initRandAttrIfNot();
+			int best = 0;
+			foreach (GeneralPosition general in Scout.GeneralPositions)
+				best = System.Math.Max(best, Scout.calculateRatings(ref copy, general.PositionType).Rating);
+			Assert.Equal(best > 0, new RosterLoader.Selectors().HasHighRating(tomas));
+		}
+
+		[Fact]
 		public void ASwapGivesEachPlayerTheOthersTeamInMemory()
 		{
 			GameImage.Load();

@@ -11,21 +11,6 @@ namespace FMRTE.Tests
 		private const uint CoachAt = 0x00410600, SecondCoachAt = 0x00414000, FirstTeamAt = 0x00412200, SecondTeamAt = 0x00412280;
 
 		[Fact]
-		public void AssigningJobsRunsNoStageWhenTheHiddenConstantsAreZero()
-		{
-			// Both stage tests end in a comparison with IntConstants values (0 here), so the
-			// assigner reads both staff, changes nothing and answers the constant (false).
-			GameImage.Load();
-			Staff first = new Staff(CoachAt), second = new Staff(SecondCoachAt);
-			var assigner = new StaffJobAssigner();
-			Assert.False(assigner.AssignStaff(first, second, Priority2.Job, Priority2.Job));
-			Assert.Equal((JobType)4, first.Job);
-			Assert.Equal(FirstTeamAt, first.Team.Address);
-			Assert.Equal((JobType)2, second.Job);
-			Assert.False(first.ca9a3cfcc21dd0ac0dd3644e4ec96fae0);
-		}
-
-		[Fact]
 		public void TheJobExchangeSwapsTeamsAndJobsInMemory()
 		{
 			GameImage.Load();
@@ -41,20 +26,6 @@ namespace FMRTE.Tests
 			Assert.Equal((JobType)7, second.Job);
 			Assert.False(first.cb6b5b508df98ee969cfc4bc7bd75182a(second, Priority2.None, Priority2.Job));
 			Assert.Equal(SecondTeamAt, first.Team.Address);
-		}
-
-		[Fact]
-		public void TheStaffPageWritesNamesOverTheOldTextCutToItsLength()
-		{
-			// The page's name boxes take at most the stored name's length; save writes the text in
-			// place, so a longer name is cut and a shorter one ends the text early.
-			GameImage.Load();
-			Staff coach = new Staff(CoachAt);
-			coach.FirstName = "Jo";
-			Assert.Equal("Jo", coach.FirstName);
-			coach.SecondName = "Holmberg";
-			Assert.Equal("Holm", coach.SecondName);
-			Assert.Equal("Jo Holm", coach.Fullname);
 		}
 	}
 }

@@ -124,7 +124,11 @@ namespace FMRTE_Framework.GameObjects
             }
         }
 
-        public City City => RecordLink.Read(address + Player_SF.City, c => new City(c));
+        public City City
+        {
+            get { return RecordLink.Read(address + Player_SF.City, c => new City(c)); }
+            set { FMRTE.GetGame().WriteUInt(value == null ? 0 : value.Address, address + Player_SF.City); }
+        }
 
         public Transfer Transfer => new Transfer(FMRTE.GetGame().ReadUInt(address + Player_SF.Transfer));
 

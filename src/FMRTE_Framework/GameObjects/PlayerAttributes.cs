@@ -123,6 +123,10 @@ namespace FMRTE_Framework.GameObjects
             get { return MemoryAccess.ReadSByte(FlagSetFactory.CreateFlagSetFromUInt(address + Positions_SF.ST)); }
             set { MemoryAccess.WriteSByte(value, FlagSetFactory.CreateFlagSetFromUInt(address + Positions_SF.ST)); }
         }
+
+        // The position view's other names of the attacking midfielder's and the striker's ratings.
+        public sbyte AM => AMC;
+        public sbyte FC => ST;
     }
 
     internal static class GoalKeeperAttributes_SF

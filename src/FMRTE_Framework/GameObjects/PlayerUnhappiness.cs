@@ -44,5 +44,10 @@ namespace FMRTE_Framework.GameObjects
             get => (UnhappinessType) MemoryAccess.ReadSByte(FlagSetFactory.CreateFlagSetFromUInt(CurrentAddress + ByteTable2.ByteValue4));
             set => MemoryAccess.WriteSByte((sbyte) value, FlagSetFactory.CreateFlagSetFromUInt(CurrentAddress + ByteTable2.ByteValue4));
         }
+
+        // The unhappiness editor's names of the reason (its mission) and of the two dates.
+        public short MissionID { get => Reason; set => Reason = value; }
+        public DateTime StartTime => InitDate;
+        public DateTime EndTime => EndDate;
     }
 }

@@ -20,13 +20,33 @@ namespace FMRTE_Framework.GameObjects
 
     internal partial class Staff
     {
-        public byte aggressive => MemoryAccess.ReadMemoryByte(FlagSetFactory.CreateFlagSetFromUInt(address + Staff_SF.Aggressive));
-        public byte defence => MemoryAccess.ReadMemoryByte(FlagSetFactory.CreateFlagSetFromUInt(address + Staff_SF.Defence));
-        public byte positioning => MemoryAccess.ReadMemoryByte(FlagSetFactory.CreateFlagSetFromUInt(address + Staff_SF.Positioning));
-        public byte sharp => MemoryAccess.ReadMemoryByte(FlagSetFactory.CreateFlagSetFromUInt(address + Staff_SF.Sharp));
+        public byte aggressive
+        {
+            get { return MemoryAccess.ReadMemoryByte(FlagSetFactory.CreateFlagSetFromUInt(address + Staff_SF.Aggressive)); }
+            set { MemoryAccess.WriteMemoryValue(value, FlagSetFactory.CreateFlagSetFromUInt(address + Staff_SF.Aggressive)); }
+        }
+
+        public byte defence
+        {
+            get { return MemoryAccess.ReadMemoryByte(FlagSetFactory.CreateFlagSetFromUInt(address + Staff_SF.Defence)); }
+            set { MemoryAccess.WriteMemoryValue(value, FlagSetFactory.CreateFlagSetFromUInt(address + Staff_SF.Defence)); }
+        }
+
+        public byte positioning
+        {
+            get { return MemoryAccess.ReadMemoryByte(FlagSetFactory.CreateFlagSetFromUInt(address + Staff_SF.Positioning)); }
+            set { MemoryAccess.WriteMemoryValue(value, FlagSetFactory.CreateFlagSetFromUInt(address + Staff_SF.Positioning)); }
+        }
+
+        public byte sharp
+        {
+            get { return MemoryAccess.ReadMemoryByte(FlagSetFactory.CreateFlagSetFromUInt(address + Staff_SF.Sharp)); }
+            set { MemoryAccess.WriteMemoryValue(value, FlagSetFactory.CreateFlagSetFromUInt(address + Staff_SF.Sharp)); }
+        }
 
         /// <summary>
-        /// The tendencies in the array's order.
+        /// The tendencies in the array's order; a list written back replaces them in place, one
+        /// byte each from the first.
         /// </summary>
         public List<Tendency> tendencies
         {
@@ -38,6 +58,12 @@ namespace FMRTE_Framework.GameObjects
                 for (int i = 0; i < count; i++)
                     list.Add((Tendency)MemoryAccess.ReadMemoryByte(FlagSetFactory.CreateFlagSetFromUInt(array + (uint)i)));
                 return list;
+            }
+            set
+            {
+                uint array = FMRTE.GetGame().ReadUInt(address + Staff_SF.Tendencies);
+                for (int i = 0; i < value.Count; i++)
+                    MemoryAccess.WriteMemoryValue((byte)value[i], FlagSetFactory.CreateFlagSetFromUInt(array + (uint)i));
             }
         }
     }
