@@ -8,9 +8,7 @@
  */
 using System;
 using System.Collections.Generic;
-using System.Globalization;
 using System.Windows.Controls;
-using System.Windows.Media;
 using FMRTE_Framework.GameObjects;
 using FMRTE_Framework.Helpers;
 
