@@ -386,7 +386,7 @@ namespace App2
 
         private void btnLoadGame_Click(object sender, RoutedEventArgs e)
         {
-            ReloadView();
+            ShowCurrentView();
         }
 
         private void btnCurrentScreen_Click(object sender, RoutedEventArgs e)

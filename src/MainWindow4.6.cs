@@ -332,14 +332,18 @@ namespace App2
         /// <summary>
         /// Once the records are loaded, the background refresh of the loaded data starts
         /// (worker_dataUpdate_DoWork), and so does the polling of the watched values
-        /// (SubscriptionManager); the favourites menus are built for the loaded save game.
+        /// (SubscriptionManager), unless an earlier load's polling still runs; the favourites
+        /// menus are built for the loaded save game.
         /// </summary>
         private void OnLoadCompleted()
         {
-            System.ComponentModel.BackgroundWorker dataUpdateWorker = new System.ComponentModel.BackgroundWorker();
-            dataUpdateWorker.DoWork += new System.ComponentModel.DoWorkEventHandler(worker_dataUpdate_DoWork);
-            dataUpdateWorker.RunWorkerAsync();
-            SubscriptionManager.GetInstance().StartWorker();
+            if (!SubscriptionManager.GetInstance().IsWorkerBusy())
+            {
+                System.ComponentModel.BackgroundWorker dataUpdateWorker = new System.ComponentModel.BackgroundWorker();
+                dataUpdateWorker.DoWork += new System.ComponentModel.DoWorkEventHandler(worker_dataUpdate_DoWork);
+                dataUpdateWorker.RunWorkerAsync();
+                SubscriptionManager.GetInstance().StartWorker();
+            }
             Dispatcher.Invoke(new VoidCallback(RebuildFavoritesMenus));
         }
     }

@@ -123,7 +123,9 @@ namespace App2
         private System.ComponentModel.BackgroundWorker exportWorker;
         private System.ComponentModel.BackgroundWorker startupNoticesWorker;
         private System.ComponentModel.BackgroundWorker fmrteUpdateWorker;
-        private GameEnvironment fmDataContext;
+        // Before the first load the window's game is not attached, in the full application's mode
+        // that ReloadView installs, so ShowCurrentView can read its session.
+        private GameEnvironment fmDataContext = new GameEnvironment { session = new GameSession(SwitchState.Off, SwitchState.On) };
         private FMRTE_Framework.BackupManager.BackupManager backupManager;
         private static string buildV;
         private string lastMessage;
