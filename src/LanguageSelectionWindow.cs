@@ -261,19 +261,12 @@ namespace App2 {
             this.AvailableTree.Items.Clear();
             this.SelectedLanguages.Items.Clear();
             this.languageCollection.Clear();
-            string folder = global::System.IO.Path.Combine(global::System.AppDomain.CurrentDomain.BaseDirectory, StringTable.Get(167467));
-            if (!global::System.IO.Directory.Exists(folder)) {
-                return;
-            }
-            foreach (string file in global::System.IO.Directory.GetFiles(folder)) {
-                global::App2.LanguageSelectionWindow.LanguageInfo info = this.ReadLanguageInfo(file);
-                if (info != null) {
-                    this.languageCollection.Add(info);
-                    global::System.Windows.Controls.TreeViewItem treeItem = new global::System.Windows.Controls.TreeViewItem();
-                    treeItem.Header = info.LangName;
-                    treeItem.Tag = info;
-                    this.AvailableTree.Items.Add(treeItem);
-                }
+            foreach (global::App2.LanguageSelectionWindow.LanguageInfo info in global::App2.SettingsWindow.ReadLanguageFiles<global::App2.LanguageSelectionWindow.LanguageInfo>(this.ReadLanguageInfo)) {
+                this.languageCollection.Add(info);
+                global::System.Windows.Controls.TreeViewItem treeItem = new global::System.Windows.Controls.TreeViewItem();
+                treeItem.Header = info.LangName;
+                treeItem.Tag = info;
+                this.AvailableTree.Items.Add(treeItem);
             }
         }
 

@@ -308,28 +308,34 @@ namespace App2
         internal static bool Invoke(this SingletonHolder452 marker, LicenseManager manager) => (object)manager.CheckStoredLicense(false, out string sMessage) != (object)SessionHolder2.Current;
     }
 
+    // The confirm dialog's setters; the shell launcher's dialogs call them Set.
     internal sealed class ClubKitsLoader
     {
         internal static void Invoke(ConfirmDialog dialog, string title) => dialog.SetTitle = title;
+        internal static void Set(ConfirmDialog dialog, string title) => Invoke(dialog, title);
     }
 
     internal sealed class KitInfoTextSetter
     {
         internal static void Invoke(ConfirmDialog dialog, string text) => dialog.SetText = text;
+        internal static void Set(ConfirmDialog dialog, string text) => Invoke(dialog, text);
     }
 
     internal sealed class SharedInstanceHolder97
     {
         internal static void Invoke(ConfirmDialog dialog, string caption) => dialog.SetOKButtonText = caption;
+        internal static void Set(ConfirmDialog dialog, string caption) => Invoke(dialog, caption);
     }
 
     internal sealed class KitInfoOptionSetter
     {
         internal static void Invoke(ConfirmDialog dialog, bool show) => dialog.EnableOKButton = show;
+        internal static void Set(ConfirmDialog dialog, bool show) => Invoke(dialog, show);
     }
 
     internal sealed class ProgressHolder
     {
         internal static void Invoke(ConfirmDialog dialog, bool show) => dialog.EnableCancelButton = show;
+        internal static void Set(ConfirmDialog dialog, bool show) => Invoke(dialog, show);
     }
 }

@@ -235,7 +235,7 @@ namespace App2
             DateTime now = DateTime.Now;
             if ((now.Subtract(lastUpdateCheck).Days < IntConstants.Get(75788)) == (IntConstants.Get(75792) != 0))
             {
-                ShellLauncher.RunUpdateCheck(IntConstants.Get(75796) != 0, PayloadHolder.Value);
+                ShellLauncher.Run(IntConstants.Get(75796) != 0, PayloadHolder.Value);
             }
         }
 

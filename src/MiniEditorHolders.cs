@@ -22,7 +22,8 @@ namespace App2
         // Writes the settings out, so the settings file exists before they are read back.
         internal static void Invoke(FMRTE_Framework.Settings.Config config) => config.Save();
 
-        internal static void Get(FMRTE_Framework.Settings.Config config) => Invoke(config);
+        // Loads the settings when there are none yet (the currency label asks with none).
+        internal static void Get(FMRTE_Framework.Settings.Config config) => AppPaths.Configuration = StateHolderHundredThree.LoadConfig();
     }
     internal sealed class ObjectArrayLength
     {

@@ -1,7 +1,8 @@
 /*
  * The members that the settings pages and the main window's theme loading call and that their
- * files lack: the settings page's loading from the configuration and saving back, its skin
- * choice and currency label, the update check it starts, the shortcut editor's change notice and
+ * files lack: the settings page's loading from the configuration and saving back, its language
+ * files (the one reading of the languages folder, which every language page asks) and skin
+ * files, its skin choice and currency label, the update check it starts, the shortcut editor's change notice and
  * its add and remove buttons, the ignore-list page's trees and lists, the language page's choice
  * of language file, the league colour page's stage choice and results grid, the language slot's
  * click, the grid columns' attached sort details, and the main window's keeping of the theme it
@@ -13,6 +14,7 @@ using System.ComponentModel;
 using System.IO;
 using System.Windows;
 using System.Windows.Controls;
+using System.Xml;
 using FMRTE_Framework.Settings;
 
 namespace App2
@@ -23,7 +25,12 @@ namespace App2
 		{
 			InitComboDistUtils();
 			InitComboStrings();
+			LangCollection.Clear();
+			foreach (LanguageInfo info in ReadLanguageFiles(ReadLanguageInfo))
+				LangCollection.Add(info);
 			FillLanguageCmb();
+			string skins = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, FixedDirs.css);
+			SkinComboBox.ItemsSource = Directory.Exists(skins) ? Directory.GetFiles(skins, "*.xml") : new string[0];
 			Clear();
 			Clear_Action();
 			FillCurrencyText();
@@ -67,21 +74,81 @@ namespace App2
 		{
 			CurrencyManagerButton.Content = CurrencyHelper.FormatValue(true);
 		}
+
+		/// <summary>
+		/// Each file of the languages folder that this page's language box names, read by the
+		/// reader of the page asking; files it cannot read (null) are left out.
+		/// </summary>
+		internal static List<T> ReadLanguageFiles<T>(Func<string, T> read) where T : class
+		{
+			List<T> infos = new List<T>();
+			string folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, StringTable.Get(167467));
+			if (Directory.Exists(folder))
+			{
+				foreach (string file in Directory.GetFiles(folder))
+				{
+					T info = read(file);
+					if (info != null)
+						infos.Add(info);
+				}
+			}
+			return infos;
+		}
+
+		/// <summary>
+		/// A language file's details, read as the language selection page reads them: after the
+		/// first language element, each later element's value attribute, the name element being
+		/// the one this page's language box shows; null without that element or on a read error.
+		/// </summary>
+		private static LanguageInfo ReadLanguageInfo(string file)
+		{
+			try
+			{
+				using (XmlTextReader reader = new XmlTextReader(file) { XmlResolver = null })
+				{
+					LanguageInfo info = null;
+					while (reader.Read())
+					{
+						if (reader.NodeType != XmlNodeType.Element)
+							continue;
+						if (info == null)
+						{
+							if (reader.Name == StringTable.Get(108414))
+								info = new LanguageInfo { FileName = file };
+							continue;
+						}
+						string value = reader.GetAttribute(StringTable.Get(15230));
+						if (reader.Name == StringTable.Get(108431)) info.Author = value;
+						else if (reader.Name == StringTable.Get(50803)) info.Version = value;
+						else if (reader.Name == StringTable.Get(108452)) info.Contact = value;
+						else if (reader.Name == StringTable.Get(108467)) info.LangName = value;
+						else if (reader.Name == StringTable.Get(108484)) info.Description = value;
+					}
+					return info;
+				}
+			}
+			catch (Exception ex)
+			{
+				LoggingConfigurator.ReportLogger.Error(ex);
+				return null;
+			}
+		}
 	}
 
 	internal static partial class ShellLauncher
 	{
 		/// <summary>
-		/// Asks the online service for the newest version and keeps its answer, and when the check
-		/// ran, with the configuration; a refused or failed check keeps only the time. The page
-		/// given, if any, then shows the new state.
+		/// Asks the online service (at its address) for the newest version and keeps its answer,
+		/// and when the check ran, with the configuration; a refused or failed check keeps only
+		/// the time. The page given, if any, then shows the new state. The main window's start
+		/// calls it Run, the tray menu Launch.
 		/// </summary>
 		internal static void RunUpdateCheck(bool refresh, IToggleable page)
 		{
 			Config config = AppPaths.Configuration;
 			try
 			{
-				config.LatestVersion = new ApiClient().Get("version").ToString();
+				config.LatestVersion = new ApiClient().Get(string.Empty).ToString();
 			}
 			catch (Exception ex)
 			{
@@ -91,6 +158,10 @@ namespace App2
 			StateHolderHundredSeven.Invoke(config);
 			page?.SetFlags(refresh, false);
 		}
+
+		internal static void Run(bool refresh, IToggleable page) => RunUpdateCheck(refresh, page);
+
+		internal static void Launch(bool refresh, IToggleable page) => RunUpdateCheck(refresh, page);
 	}
 
 	internal sealed partial class IgnoreListPage
@@ -104,17 +175,10 @@ namespace App2
 			AvailableTree.Items.Clear();
 			SelectedList.Items.Clear();
 			LangCollection.Clear();
-			string folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, StringTable.Get(167467));
-			if (!Directory.Exists(folder))
-				return;
-			foreach (string file in Directory.GetFiles(folder))
+			foreach (LanguageInfo info in SettingsWindow.ReadLanguageFiles<LanguageInfo>(ReadLanguageInfo))
 			{
-				LanguageInfo info = ReadLanguageInfo(file);
-				if (info != null)
-				{
-					LangCollection.Add(info);
-					AvailableTree.Items.Add(new TreeViewItem { Header = info.LangName, Tag = info });
-				}
+				LangCollection.Add(info);
+				AvailableTree.Items.Add(new TreeViewItem { Header = info.LangName, Tag = info });
 			}
 		}
 
@@ -264,16 +328,8 @@ namespace App2
 		private static void SetLangFile(int index, LanguagePage page)
 		{
 			page.LangCollection.Clear();
-			string folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, StringTable.Get(167467));
-			if (Directory.Exists(folder))
-			{
-				foreach (string file in Directory.GetFiles(folder))
-				{
-					LanguageInfo info = page.ReadLangData(file);
-					if (info != null)
-						page.LangCollection.Add(info);
-				}
-			}
+			foreach (LanguageInfo info in SettingsWindow.ReadLanguageFiles<LanguageInfo>(page.ReadLangData))
+				page.LangCollection.Add(info);
 			if (index >= 0 && index < page.LangCollection.Count)
 				AppPaths.Configuration.Language = Path.GetFileName(page.LangCollection[index].FileName);
 		}

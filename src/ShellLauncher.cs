@@ -52,7 +52,7 @@ namespace App2
 			internal object ShowReportDialog(object state)
 			{
 				ConfirmDialog dialog = new ConfirmDialog();
-				ClubKitsLoader.Invoke(dialog, StringTable.Get(183649));
+				ClubKitsLoader.Set(dialog, StringTable.Get(183649));
 				ConfirmDialog textTarget = dialog;
 				// The array length and every slot index come from constants, so the joined text
 				// follows index order, not the order of these lines.
@@ -63,11 +63,11 @@ namespace App2
 				parts[IntConstants.Get(117867)] = Environment.NewLine;
 				parts[IntConstants.Get(117871)] = Environment.NewLine;
 				parts[IntConstants.Get(117875)] = StringTable.Get(183768);
-				KitInfoTextSetter.Invoke(textTarget, StringConcatenator.ConcatenateStrings(parts));
+				KitInfoTextSetter.Set(textTarget, StringConcatenator.ConcatenateStrings(parts));
 				dialog.Height = IntConstants.GetDouble(117879);
-				SharedInstanceHolder97.Invoke(dialog, StringTable.Get(71315));
-				KitInfoOptionSetter.Invoke(dialog, IntConstants.Get(117887) != 0);
-				ProgressHolder.Invoke(dialog, IntConstants.Get(117891) != 0);
+				SharedInstanceHolder97.Set(dialog, StringTable.Get(71315));
+				KitInfoOptionSetter.Set(dialog, IntConstants.Get(117887) != 0);
+				ProgressHolder.Set(dialog, IntConstants.Get(117891) != 0);
 				// ShowDialog blocks until the window closes, so this callback returns only after
 				// the user dismisses it.
 				dialog.ShowDialog();
@@ -82,7 +82,7 @@ namespace App2
 			internal object ShowWarningDialog(object state)
 			{
 				ConfirmDialog dialog = new ConfirmDialog();
-				ClubKitsLoader.Invoke(dialog, StringTable.Get(184106));
+				ClubKitsLoader.Set(dialog, StringTable.Get(184106));
 				ConfirmDialog textTarget = dialog;
 				string[] parts = StringArrayFactory.CreateStringArray(IntConstants.Get(117895));
 				parts[IntConstants.Get(117899)] = StringTable.Get(184173);
@@ -91,11 +91,11 @@ namespace App2
 				parts[IntConstants.Get(117911)] = Environment.NewLine;
 				parts[IntConstants.Get(117915)] = Environment.NewLine;
 				parts[IntConstants.Get(117919)] = StringTable.Get(184288);
-				KitInfoTextSetter.Invoke(textTarget, StringConcatenator.ConcatenateStrings(parts));
+				KitInfoTextSetter.Set(textTarget, StringConcatenator.ConcatenateStrings(parts));
 				dialog.Height = IntConstants.GetDouble(117923);
-				SharedInstanceHolder97.Invoke(dialog, StringTable.Get(71315));
-				KitInfoOptionSetter.Invoke(dialog, IntConstants.Get(117931) != 0);
-				ProgressHolder.Invoke(dialog, IntConstants.Get(117935) != 0);
+				SharedInstanceHolder97.Set(dialog, StringTable.Get(71315));
+				KitInfoOptionSetter.Set(dialog, IntConstants.Get(117931) != 0);
+				ProgressHolder.Set(dialog, IntConstants.Get(117935) != 0);
 				dialog.ShowDialog();
 				dialog = SettingsHolder.Settings;
 				return ObjectHolder.Value;
@@ -108,12 +108,12 @@ namespace App2
 			internal object ShowFormattedDialog(object state)
 			{
 				ConfirmDialog dialog = new ConfirmDialog();
-				ClubKitsLoader.Invoke(dialog, StringTable.Get(184594));
-				KitInfoTextSetter.Invoke(dialog, StringJoiner2.JoinFour(StringTable.Get(184655), Environment.NewLine, Environment.NewLine, StringTable.Get(184785)));
+				ClubKitsLoader.Set(dialog, StringTable.Get(184594));
+				KitInfoTextSetter.Set(dialog, StringJoiner2.JoinFour(StringTable.Get(184655), Environment.NewLine, Environment.NewLine, StringTable.Get(184785)));
 				dialog.Height = IntConstants.GetDouble(117939);
-				SharedInstanceHolder97.Invoke(dialog, StringTable.Get(71315));
-				KitInfoOptionSetter.Invoke(dialog, IntConstants.Get(117947) != 0);
-				ProgressHolder.Invoke(dialog, IntConstants.Get(117951) != 0);
+				SharedInstanceHolder97.Set(dialog, StringTable.Get(71315));
+				KitInfoOptionSetter.Set(dialog, IntConstants.Get(117947) != 0);
+				ProgressHolder.Set(dialog, IntConstants.Get(117951) != 0);
 				dialog.ShowDialog();
 				dialog = SettingsHolder.Settings;
 				return ObjectHolder.Value;

@@ -43,16 +43,40 @@ namespace FMRTE.Tests
 				Assert.Equal("Q", CurrencyHelper.FormatValue());
 				// The wage unit's suffix is the untranslated default text (hidden table: "42226").
 				Assert.Equal("Q" + StringTable.Get(16705) + StringTable.Get(42226), CurrencyHelper.FormatValue(true));
-				// The chosen currency is kept with the settings as Save writes them.
-				var serializer = new System.Xml.Serialization.XmlSerializer(typeof(FMRTE_Framework.Settings.Config));
-				var text = new StringWriter();
-				serializer.Serialize(text, config);
-				var read = (FMRTE_Framework.Settings.Config)serializer.Deserialize(new StringReader(text.ToString()));
-				Assert.Equal(2.5, read.Currency.Value);
 			}
 			finally
 			{
 				config.Currency = before;
+			}
+		}
+
+		[Fact]
+		public void TheSettingsAreSavedAndLoadedBackAndWithNoneTheCurrencyLabelLoadsThem()
+		{
+			var config = AppPaths.Configuration;
+			var before = config.Currency;
+			string path = AppPaths.SettingsFilePath;
+			byte[] kept = File.Exists(path) ? File.ReadAllBytes(path) : null;
+			try
+			{
+				config.Currency = new Currency { Symbol = "Q", Value = 2.5 };
+				config.Save();
+				Assert.Equal(2.5, StateHolderHundredThree.LoadConfig().Currency.Value);
+				// With no settings file the load gives a new Config; the label with no settings loads.
+				File.Delete(path);
+				Assert.Null(StateHolderHundredThree.LoadConfig().Currency);
+				AppPaths.Configuration = null;
+				CurrencyHelper.FormatValue(true);
+				Assert.NotNull(AppPaths.Configuration);
+			}
+			finally
+			{
+				AppPaths.Configuration = config;
+				config.Currency = before;
+				if (kept != null)
+					File.WriteAllBytes(path, kept);
+				else
+					File.Delete(path);
 			}
 		}
 
