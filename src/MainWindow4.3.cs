@@ -342,11 +342,11 @@ namespace App2
         }
 
         /// <summary>
-        /// Shows the running build, as Window_Loaded read it, in the footer.
+        /// The running build, as Window_Loaded read it, is shown by the version label and the
+        /// title that it sets next; the footer is the detail panel's, so nothing more is shown.
         /// </summary>
         private void UpdateVersionInfo()
         {
-            footerLabel.Content = buildV;
         }
 
         /// <summary>

@@ -368,20 +368,11 @@ namespace App2
         }
 
         /// <summary>
-        /// Reads the page shown, found through the selected tab at each level of nested tabs, again
-        /// from the game's memory.
+        /// Reads the page shown (Registry29) again from the game's memory.
         /// </summary>
         private void btnRefresh_Click(object sender, RoutedEventArgs e)
         {
-            object content = MainTabs;
-            while (content is TabControl tabs)
-            {
-                content = (tabs.SelectedItem as TabItem)?.Content;
-            }
-            if (content is PageBase page)
-            {
-                page.OnLoaded();
-            }
+            Registry29.Resolve(this)?.OnLoaded();
         }
 
         private void btnLoadGame_Click(object sender, RoutedEventArgs e)

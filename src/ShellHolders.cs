@@ -1,6 +1,6 @@
 /*
- * Holders of the main window. The icon holders set the icon kind of a tab it builds on the tab
- * itself, so the tab carries it from then on. The casters turn the objects its Connect is given
+ * Holders of the main window. The icon holders take the icon kind of a tab it builds; the
+ * project has none of the tabs' icon art and nothing reads the kind, so it is not kept. The casters turn the objects its Connect is given
  * (and the sources of its menu clicks) into the element types; a wrong type throws
  * InvalidCastException. The save holder has the page the main window shows write its edits back
  * and notes the change for the next backup.
@@ -11,36 +11,22 @@ namespace App2
     {
         internal static void Invoke(FileTabItem tab, FileTabItem.IconKind kind)
         {
-            tab.Kind = kind;
         }
 
-        internal static void SetIcon(FileTabItem tab, FileTabItem.IconKind kind)
-        {
-            Invoke(tab, kind);
-        }
+        internal static void SetIcon(FileTabItem tab, FileTabItem.IconKind kind) => Invoke(tab, kind);
 
-        internal static void ApplyIcon(FileTabItem tab, FileTabItem.IconKind kind)
-        {
-            Invoke(tab, kind);
-        }
+        internal static void ApplyIcon(FileTabItem tab, FileTabItem.IconKind kind) => Invoke(tab, kind);
     }
 
     internal sealed class NectarAnchor
     {
-        internal static void Invoke(FileTabItem tab, FileTabItem.IconKind kind)
+        internal static void Invoke(FileTabItem tab, FileTabItem.IconKind kind) => InstanceHolder32.Invoke(tab, kind);
+
+        internal static void SetKind(FileTabItem tab, FileTabItem.TabKind kind)
         {
-            tab.Kind = kind;
         }
 
-        internal static void SetKind(FileTabItem tab, FileTabItem.IconKind kind)
-        {
-            Invoke(tab, kind);
-        }
-
-        internal static void ApplyIcon(FileTabItem tab, FileTabItem.IconKind kind)
-        {
-            Invoke(tab, kind);
-        }
+        internal static void ApplyIcon(FileTabItem tab, FileTabItem.IconKind kind) => Invoke(tab, kind);
     }
 
     internal sealed class ResetHelper
@@ -122,15 +108,13 @@ namespace App2
     }
 
     /// <summary>
-    /// The pop-up windows held open; a pop-up leaves it when it closes or hides.
+    /// Where a pop-up is taken off when it closes or hides; nothing keeps the pop-ups held open,
+    /// so there is nothing to take it off.
     /// </summary>
     internal sealed class ConstantHolder073
     {
-        internal static readonly System.Collections.Generic.List<System.Windows.Window> Value = new System.Collections.Generic.List<System.Windows.Window>();
-
         internal static void Remove(System.Windows.Window window)
         {
-            Value.Remove(window);
         }
     }
 
@@ -150,19 +134,14 @@ namespace App2
         private static class SharedInstanceHolder0440
         {
             /// <summary>
-            /// The save button: the page shown in the main window, found through the selected tab
-            /// at each level of nested tabs, writes its edits back, the text it gives goes to the
-            /// window's status label, and the change is noted for the next backup, titled by the
-            /// page's screen (SetBackupTitle).
+            /// The save button: the page shown in the main window (Registry29) writes its edits
+            /// back, the text it gives goes to the window's status label, and the change is noted
+            /// for the next backup, titled by the page's screen (SetBackupTitle).
             /// </summary>
             internal static void Marker(MainWindow4 window, object sender, System.Windows.RoutedEventArgs e)
             {
-                object content = window.MainTabs;
-                while (content is System.Windows.Controls.TabControl tabs)
-                {
-                    content = (tabs.SelectedItem as System.Windows.Controls.TabItem)?.Content;
-                }
-                if (content is PageBase page)
+                PageBase page = Registry29.Resolve(window);
+                if (page != null)
                 {
                     window.TertiaryLabel.Content = page.save();
                     window.SetBackupTitle();

@@ -2,8 +2,8 @@
  * The shell's small types. PageBase is the base of every editor page: the main window puts a
  * record's Id (its address) in the page's Tag, and when the page is shown load(ptr) fills it from that record;
  * when it is taken off, ReleaseResources runs. save() writes the edits back and returns the text
- * to show; trkId names the page. IconTabItem and FileTabItem are the main window's tabs, each
- * carrying the kind of icon set on it. IEntityDetailView is the main window's view of the records
+ * to show; trkId names the page. IconTabItem and FileTabItem are the main window's tabs, with the
+ * kinds of icon and of file their builders name. IEntityDetailView is the main window's view of the records
  * it shows.
  */
 using System.Windows;
@@ -96,7 +96,6 @@ namespace App2
         internal enum IconKind
         {
             None,
-            Shortlist,
             Search,
             Player,
             Staff,
@@ -113,7 +112,13 @@ namespace App2
             Envelope
         }
 
-        internal IconKind Kind { get; set; }
+        /// <summary>
+        /// The kind of file a tab shows (the shortlist tabs).
+        /// </summary>
+        internal enum TabKind
+        {
+            Shortlist
+        }
     }
 
     internal sealed class IconTabItem : FileTabItem
