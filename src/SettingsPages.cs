@@ -2,11 +2,11 @@
  * The members that the settings pages and the main window's theme loading call and that their
  * files lack: the settings page's loading from the configuration and saving back, its language
  * files (the one reading of the languages folder, which every language page asks) and skin
- * files, its skin choice and currency label, the update check it starts, the shortcut editor's change notice and
- * its add and remove buttons, the ignore-list page's trees and lists, the language page's choice
- * of language file, the league colour page's stage choice and results grid, the language slot's
- * click, the grid columns' attached sort details, and the main window's keeping of the theme it
- * loads.
+ * files, its skin choice and currency label, the update check it starts, the shortcut editor's
+ * change notice and its add and remove buttons, the ignore-list page's trees and lists, the
+ * language page's choice of language file, the league colour page's stage choice and results
+ * grid, the language slot's click, the grid columns' attached sort details, and the main
+ * window's keeping of the theme it loads.
  */
 using System;
 using System.Collections.Generic;
