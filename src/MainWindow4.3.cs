@@ -242,7 +242,7 @@ namespace App2
             DateTime now = DateTime.Now;
             if ((now.Subtract(lastUpdateCheck).Days < IntConstants.Get(75788)) == (IntConstants.Get(75792) != 0))
             {
-                ShellLauncher.RunUpdateCheck(IntConstants.Get(75796) != 0, PayloadHolder.Value);
+                ShellLauncher.Run(IntConstants.Get(75796) != 0, PayloadHolder.Value);
             }
         }
 
@@ -349,11 +349,11 @@ namespace App2
         }
 
         /// <summary>
-        /// Shows the running build, as Window_Loaded read it, in the footer.
+        /// The running build, as Window_Loaded read it, is shown by the version label and the
+        /// title that it sets next; the footer is the detail panel's, so nothing more is shown.
         /// </summary>
         private void UpdateVersionInfo()
         {
-            footerLabel.Content = buildV;
         }
 
         /// <summary>
