@@ -93,9 +93,15 @@ namespace App2 {
 			continentComboBox.SelectedValuePath = StringTable.Get(6631);
 		}
 
-		// The link button names the award's competition (kept in Tag); the change button would pick
-		// another one through a record picker, which the first commit lacks: they do nothing yet.
-		private void clkLbl_Competition_Click(object sender, System.Windows.RoutedEventArgs e) { }
-		private void btnChangeCompetition_Click(object sender, System.Windows.RoutedEventArgs e) { }
+		// The link button opens the award's competition (kept in Tag); the change button picks
+		// another one, which save writes.
+		private void clkLbl_Competition_Click(object sender, System.Windows.RoutedEventArgs e) => MainWindow4.GetInstance().OpenRecord(competitionButton.Tag);
+		private void btnChangeCompetition_Click(object sender, System.Windows.RoutedEventArgs e) {
+			uint? picked = SearchWindow.Pick(SearchWindow.ResultKind.Competition);
+			if (picked == null) return;
+			_awardId = picked.Value;
+			competitionButton.Tag = DefaultHolder37.Create(_awardId);
+			competitionButton.Content = DefaultSingletonHolder08.Get(DefaultHolder37.Create(_awardId));
+		}
     }
 }

@@ -596,11 +596,22 @@ namespace App2
     internal sealed partial class ContributionEditor
     {
         // The row's grid takes clicks; nothing in the first commit acts on them. The change
-        // buttons would pick another player or club through a record picker, which the first
-        // commit lacks: they do nothing yet.
+        // buttons pick another player or club, which SaveChanges writes.
         private void Grid_MouseLeftButtonDown(object sender, System.Windows.Input.MouseButtonEventArgs e) { }
-        private void btnChangePlayer_Click(object sender, System.Windows.RoutedEventArgs e) { }
-        private void btnChangeClub_Click(object sender, System.Windows.RoutedEventArgs e) { }
+        private void btnChangePlayer_Click(object sender, System.Windows.RoutedEventArgs e)
+        {
+            uint? picked = SearchWindow.Pick(SearchWindow.ResultKind.Player);
+            if (picked == null) return;
+            participant = new Player(picked.Value);
+            ContributionLabel.Content = PlayerManager.getLabel(participant);
+        }
+        private void btnChangeClub_Click(object sender, System.Windows.RoutedEventArgs e)
+        {
+            uint? picked = SearchWindow.Pick(SearchWindow.ResultKind.Club);
+            if (picked == null) return;
+            thisClub = new Club(picked.Value);
+            ClubLabel.Content = thisClub.getName();
+        }
     }
 }
 

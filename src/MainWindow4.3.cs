@@ -310,26 +310,55 @@ namespace App2
             else if (entity is Agent) BuildStaffTab(entity);
             else if (entity is Official) BuildOfficialTab(entity);
             else if (entity is Club club) BuildClubTabs(club);
+            else if (entity is League league) BuildLeagueTabs(league);
             if (MainTabs.Items.Count > count)
                 MainTabs.SelectedIndex = MainTabs.Items.Count - 1;
         }
 
         /// <summary>
         /// A club's tab: one inner tab per page that loads a club, each page and its tab holding
-        /// the club's Id and headed by the page's trkId; the outer tab, headed by the club's name,
-        /// holds the Club itself. There is no club icon, so it takes the stadium's.
+        /// the club's Id; the outer tab, headed by the club's name, holds the Club itself. There is
+        /// no club icon, so it takes the stadium's.
         /// </summary>
         private void BuildClubTabs(Club club)
         {
             TabControl clubTabs = new TabControl { Style = tabStyle };
             foreach (PageBase page in new PageBase[] { new TeamSettingsPage(), new PlayerListWindow(), new AffiliatedClubsPage(), new AffiliatedClubsPage2(), new ClubWageContributionsPage(), new ClubEditor(), new KitColourWindow(), new TacticsEditorWindow() })
-            {
-                page.Tag = club.Id;
-                clubTabs.Items.Add(new TabItem { Header = page.trkId, Content = page, Tag = club.Id });
-            }
+                AddRecordPage(clubTabs, page, club.Id);
             IconTabItem clubTab = new IconTabItem { Header = DualHolder06.Invoke(club), Content = clubTabs, Tag = club };
             InstanceHolder32.Invoke(clubTab, IconTabItem.IconStadium);
             MainTabs.Items.Add(clubTab);
+        }
+
+        /// <summary>
+        /// A competition's tab, built as the club's: its colours and dates page and its prize page
+        /// hold the league's Id, and the coefficient editor shows the season the league spans; the
+        /// outer tab, headed by the league's name, holds the League, whose colours the details
+        /// panel then shows.
+        /// </summary>
+        private void BuildLeagueTabs(League league)
+        {
+            TabControl leagueTabs = new TabControl { Style = tabStyle };
+            foreach (PageBase page in new PageBase[] { new ColorSettingsPage(), new PrizeMoneyPage() })
+                AddRecordPage(leagueTabs, page, league.Id);
+            CoefficientEditor coefficient = new CoefficientEditor();
+            coefficient.LoadCoefficient((uint)league.End.Year, league.Begin.Year, league.End.Year);
+            leagueTabs.Items.Add(new TabItem { Header = coefficient.TitleLabel.Content, Content = coefficient });
+            MainTabs.Items.Add(new IconTabItem { Header = league.Name, Content = leagueTabs, Tag = league });
+        }
+
+        /// <summary>
+        /// A page of a record's tab: the page and its tab hold the record's Id. The kit and tactics
+        /// pages are headed as the nation's tab heads them; the other pages have no heading text
+        /// in the program, so they are headed by their trkId.
+        /// </summary>
+        private static void AddRecordPage(TabControl tabs, PageBase page, uint id)
+        {
+            page.Tag = id;
+            object header = page is KitColourWindow ? TextFormatter.Normalize(StringTable.GetString(66428))
+                : page is TacticsEditorWindow ? TextFormatter.Normalize(StringTable.GetString(66863), StringTable.GetString(22944))
+                : (object)page.trkId;
+            tabs.Items.Add(new TabItem { Header = header, Content = page, Tag = id });
         }
 
         /// <summary>

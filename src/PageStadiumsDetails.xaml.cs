@@ -48,11 +48,20 @@ namespace App2
 		}
 
 		/// <summary>
-		/// Takes the stadium at ptr as the one being edited.
+		/// Takes the stadium at ptr as the one being edited and puts one editor per stand, indexed
+		/// in the stadium's order, into StandButtonsPanel.
 		/// </summary>
 		public override void load(uint ptr)
 		{
 			_stadiumDetails = new Stadium(ptr);
+			StandButtonsPanel.Children.Clear();
+			StadiumStand[] stands = _stadiumDetails.Stands;
+			for (int i = 0; i < stands.Length; i++)
+			{
+				StadiumStandEditor editor = new StadiumStandEditor { Stand = stands[i], Index = i };
+				editor.BindStandData();
+				StandButtonsPanel.Children.Add(editor);
+			}
 		}
 
 		private void Page_Unloaded(object sender, RoutedEventArgs e)

@@ -145,11 +145,24 @@ namespace App2
         }
 
         // The link buttons open the linked record (kept in Tag) in a tab of its own; the change
-        // buttons would pick another one through a record picker, which the first commit lacks:
-        // they do nothing yet.
+        // buttons pick another one, which save writes.
         private void clkLbl_LocalRegion_Click(object sender, System.Windows.RoutedEventArgs e) => MainWindow4.GetInstance().OpenRecord(localRegionButton.Tag);
-        private void btnChange_LocalRegion_Click(object sender, System.Windows.RoutedEventArgs e) { }
+        private void btnChange_LocalRegion_Click(object sender, System.Windows.RoutedEventArgs e)
+        {
+            uint? picked = SearchWindow.Pick(SearchWindow.ResultKind.Region);
+            if (picked == null) return;
+            pendingRegionId = picked.Value;
+            localRegionButton.Tag = DefaultHolder142.Invoke(pendingRegionId);
+            localRegionButton.Content = ConstantHolder126.Call(DefaultHolder142.Invoke(pendingRegionId));
+        }
         private void clkLbl_Weather_Click(object sender, System.Windows.RoutedEventArgs e) => MainWindow4.GetInstance().OpenRecord(weatherButton.Tag);
-        private void btnChange_Weather_Click(object sender, System.Windows.RoutedEventArgs e) { }
+        private void btnChange_Weather_Click(object sender, System.Windows.RoutedEventArgs e)
+        {
+            uint? picked = SearchWindow.Pick(SearchWindow.ResultKind.Weather);
+            if (picked == null) return;
+            pendingWeatherId = picked.Value;
+            weatherButton.Tag = PrismSlot.Invoke(pendingWeatherId);
+            weatherButton.Content = StateHolderEightyNine.Call(PrismSlot.Invoke(pendingWeatherId));
+        }
     }
 }

@@ -177,6 +177,21 @@ namespace App2
                 case ResultKind.Team:
                     found.AddRange(GameDatabase.Teams.FindAll(new TeamFilter { Pattern = text, Window = this }.MatchesTeam));
                     break;
+                case ResultKind.City:
+                    found.AddRange(GameDatabase.Cities.FindAll(city => MatchesPattern(city.Name, text)));
+                    break;
+                case ResultKind.Stadium:
+                    found.AddRange(GameDatabase.Stadiums.FindAll(stadium => MatchesPattern(stadium.getName(), text)));
+                    break;
+                case ResultKind.Competition:
+                    found.AddRange(GameDatabase.Leagues.FindAll(league => MatchesPattern(league.Name, text)));
+                    break;
+                case ResultKind.Region:
+                    found.AddRange(GameDatabase.LocalRegions.FindAll(region => MatchesPattern(region.Name, text)));
+                    break;
+                case ResultKind.Weather:
+                    found.AddRange(GameDatabase.WeatherConditions.FindAll(weather => MatchesPattern(weather.Name, text)));
+                    break;
             }
 
             this.resultIds = found.ConvertAll(item => item.Id);
@@ -199,6 +214,17 @@ namespace App2
                 return true;
             }
             return false;
+        }
+
+        /// <summary>
+        /// The record picker of the pages' change buttons: the dialog searches the kind given and
+        /// gives the Id (the record's address) of the row picked, or null when none was picked.
+        /// </summary>
+        internal static uint? Pick(ResultKind kind)
+        {
+            SearchWindow picker = new SearchWindow { resultKind = kind };
+            picker.ShowDialog();
+            return picker.selectedItem as uint?;
         }
 
         /// <summary>
@@ -411,6 +437,11 @@ namespace App2
             Academy,
             Youth,
             Reserve,
+            City,
+            Stadium,
+            Competition,
+            Region,
+            Weather,
             Unknown
         }
 

@@ -357,13 +357,33 @@ namespace App2
 
 
 		// The link buttons open the linked record (kept in Tag) in a tab of its own; the change
-		// buttons would pick another one through a record picker, which the first commit lacks:
-		// they do nothing yet.
+		// buttons pick another one, which save writes.
 		private void clkLbl_LocationName_Click(object sender, RoutedEventArgs e) => MainWindow4.GetInstance().OpenRecord(this.clubLinkButton.Tag);
-		private void btnChangeLocation_Click(object sender, RoutedEventArgs e) { }
+		private void btnChangeLocation_Click(object sender, RoutedEventArgs e)
+		{
+			uint? picked = SearchWindow.Pick(SearchWindow.ResultKind.City);
+			if (picked == null) return;
+			this.city = new City(picked.Value);
+			this.clubLinkButton.Content = this.city.getName();
+			this.clubLinkButton.Tag = this.city;
+		}
 		private void clkLbl_Owner_Click(object sender, RoutedEventArgs e) => MainWindow4.GetInstance().OpenRecord(this.ownerLinkButton.Tag);
-		private void btnChangeOwner_Click(object sender, RoutedEventArgs e) { }
+		private void btnChangeOwner_Click(object sender, RoutedEventArgs e)
+		{
+			uint? picked = SearchWindow.Pick(SearchWindow.ResultKind.Club);
+			if (picked == null) return;
+			this.curClub = new Club(picked.Value);
+			this.ownerLinkButton.Content = this.curClub.getName();
+			this.ownerLinkButton.Tag = this.curClub;
+		}
 		private void clkLbl_NearbyStadium_Click(object sender, RoutedEventArgs e) => MainWindow4.GetInstance().OpenRecord(this.nearbyStadiumButton.Tag);
-		private void btnNearbyStadium_Click(object sender, RoutedEventArgs e) { }
+		private void btnNearbyStadium_Click(object sender, RoutedEventArgs e)
+		{
+			uint? picked = SearchWindow.Pick(SearchWindow.ResultKind.Stadium);
+			if (picked == null) return;
+			this.nearbyStadium = new Stadium(picked.Value);
+			this.nearbyStadiumButton.Content = this.nearbyStadium.getName();
+			this.nearbyStadiumButton.Tag = this.nearbyStadium;
+		}
 	}
 }

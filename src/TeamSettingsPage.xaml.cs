@@ -158,12 +158,18 @@ namespace App2
             }
         }
 
-        // The link buttons name the linked record (kept in Tag); the change button would pick
-        // another one through a record picker, which the first commit lacks: they do nothing yet.
-        private void clkLbl_StadiumName_Click(object sender, RoutedEventArgs e) { }
-        private void btnChangeStadium_Click(object sender, RoutedEventArgs e) { }
-        private void clkLbl_Opponent_Click(object sender, RoutedEventArgs e) { }
-        private void clkLbl_League_Click(object sender, RoutedEventArgs e) { }
+        // The link buttons open the linked record (kept in Tag); the change button picks another
+        // stadium for the selected team.
+        private void clkLbl_StadiumName_Click(object sender, RoutedEventArgs e) => MainWindow4.GetInstance().OpenRecord(stadiumNameButton.Tag);
+        private void btnChangeStadium_Click(object sender, RoutedEventArgs e)
+        {
+            uint? picked = SearchWindow.Pick(SearchWindow.ResultKind.Stadium);
+            if (picked == null || selectedTeam == null) return;
+            selectedTeam.Stadium = new Stadium(picked.Value);
+            FillPage();
+        }
+        private void clkLbl_Opponent_Click(object sender, RoutedEventArgs e) => MainWindow4.GetInstance().OpenRecord(opponentButton.Tag);
+        private void clkLbl_League_Click(object sender, RoutedEventArgs e) => MainWindow4.GetInstance().OpenRecord(leagueButton.Tag);
 
         private void btnFavorites_Changed(object sender, RoutedEventArgs e)
         {

@@ -307,24 +307,19 @@ namespace App2
     }
 
     /// <summary>
-    /// Puts the stadium's name in the name box, to be edited there.
+    /// Opens the stadium the button shows.
     /// </summary>
-    private void clkLbl_StadiumName_Click(object sender, RoutedEventArgs e)
-    {
-      Stadium stadium = StadiumNameButton.Tag as Stadium;
-      if (stadium != null)
-        StadiumNameTextBox.Text = stadium.getName();
-    }
+    private void clkLbl_StadiumName_Click(object sender, RoutedEventArgs e) => MainWindow4.GetInstance().OpenRecord(StadiumNameButton.Tag);
 
     /// <summary>
-    /// Writes the name box to the stadium's name in the game and shows it on the button.
+    /// Picks another stadium for the selected team and shows it on the button.
     /// </summary>
     private void btnChangeStadium_Click(object sender, RoutedEventArgs e)
     {
-      Stadium stadium = StadiumNameButton.Tag as Stadium;
-      if (stadium != null)
+      uint? picked = SearchWindow.Pick(SearchWindow.ResultKind.Stadium);
+      if (picked != null && TeamComboBox.SelectedItem is KeyValuePair<Team, String> item)
       {
-        stadium.setName(StadiumNameTextBox.Text);
+        item.Key.Stadium = new Stadium(picked.Value);
         BindStadium();
       }
     }

@@ -207,7 +207,11 @@ namespace FMRTE_Framework.GameObjects
         /// </summary>
         public string Name => Club.Name;
 
-        public Stadium Stadium => RecordLink.Read(address + Team_SF.Stadium, s => new Stadium(s));
+        public Stadium Stadium
+        {
+            get { return RecordLink.Read(address + Team_SF.Stadium, s => new Stadium(s)); }
+            set { FMRTE.GetGame().WriteUInt(value == null ? 0 : value.Address, address + Team_SF.Stadium); }
+        }
 
         public League[] Leagues => RecordArray.Read(address + Team_SF.Leagues, address + Team_SF.LeagueCount, l => new League(l));
 
