@@ -13,17 +13,21 @@ namespace FMRTE.Tests
 		private const uint TomasAt = 0x00410200, LuisAt = 0x00413000, TeamA = 0x00412200, TeamB = 0x00412280;
 
 		[Fact]
-		public void AStandInPlayerIsRatedAtEachGeneralPosition()
+		public void APlayerIsRatedByTheGeneralPositionsWeights()
 		{
 			GameImage.Load();
 			Scout.GeneralPositions = null;
 			var player = new PlayerStatic(new Player(TomasAt));
-			PlayerRating striker = Scout.calculateRatings(ref player, EnumPlayerGeneralPositions.strikers);
-			Assert.NotNull(Scout.GeneralPositions);
-			Assert.Equal(140, striker.Rating);
-			Assert.Equal(175, striker.PotentialRating);
-			// AMC 15 of 20: three quarters of his ability; the attacking midfield takes the best of AML, AMC, AMR.
-			Assert.Equal(105, Scout.calculateRatings(ref player, EnumPlayerGeneralPositions.attacking_midfielders).Rating);
+			// Nothing weighted yet: no rating.
+			Assert.Equal(0, Scout.calculateRatings(ref player, EnumPlayerGeneralPositions.strikers).Rating);
+			// The weights as the general position page writes them: finishing three times, pace once.
+			GeneralPosition striker = Scout.GeneralPositions.Find(g => g.PositionType == EnumPlayerGeneralPositions.strikers);
+			striker.TechnicalAttributes.Finishing = 3;
+			striker.PhysicalAttributes.Pace = 1;
+			// Tomas: finishing 17, pace 16, ability 140 of a potential 175.
+			PlayerRating rating = Scout.calculateRatings(ref player, EnumPlayerGeneralPositions.strikers);
+			Assert.Equal((3 * 17 + 16) / 4, rating.Rating);
+			Assert.Equal(16 * 175 / 140, rating.PotentialRating);
 			Assert.Equal(0, Scout.calculateRatings(ref player, EnumPlayerGeneralPositions.goalkeeper).Rating);
 		}
 

@@ -1,10 +1,10 @@
 /*
- * Rates a player at the general pitch positions. Each general position covers one or more of the
- * player's pitch positions; the player's familiarity there is the best of his position ratings
- * (1 to 20) over those pitch positions. A rating scales the player's current ability and his
- * potential ability by that familiarity, so a player rated 20 at a position keeps his full
- * ability there and a player rated 10 keeps half. The list of general positions is built once and
- * shared by the rating pages.
+ * Rates a player at the general positions. Each general position holds the attribute groups a
+ * player copy has (PlayerStatic), which the general position page edits: each of its values is
+ * how much that attribute counts at the position. A player's rating there is his attributes
+ * averaged with those weights, on the attributes' own scale; his potential rating is that figure
+ * scaled by his potential ability over his current ability. The list of general positions is
+ * built once and shared by the rating pages.
  */
 using System.Collections.Generic;
 using App2;
@@ -13,19 +13,16 @@ using FMRTE_Framework.GameObjects;
 namespace FMRTE_Framework.Scouting
 {
     /// <summary>
-    /// One general position and the pitch positions it covers.
+    /// One general position.
     /// </summary>
     internal sealed partial class GeneralPosition
     {
-        public GeneralPosition(EnumPlayerGeneralPositions positionType, params EnumPlayerPositions[] pitchPositions)
+        public GeneralPosition(EnumPlayerGeneralPositions positionType)
         {
             PositionType = positionType;
-            PitchPositions = pitchPositions;
         }
 
         public EnumPlayerGeneralPositions PositionType { get; set; }
-
-        public EnumPlayerPositions[] PitchPositions { get; set; }
     }
 
     /// <summary>
@@ -61,47 +58,64 @@ namespace FMRTE_Framework.Scouting
         {
             GeneralPositions = new List<GeneralPosition>
             {
-                new GeneralPosition(EnumPlayerGeneralPositions.goalkeeper, EnumPlayerPositions.GK),
-                new GeneralPosition(EnumPlayerGeneralPositions.centre_backs, EnumPlayerPositions.DC, EnumPlayerPositions.SW),
-                new GeneralPosition(EnumPlayerGeneralPositions.left_fullback, EnumPlayerPositions.DL),
-                new GeneralPosition(EnumPlayerGeneralPositions.right_fullback, EnumPlayerPositions.DR),
-                new GeneralPosition(EnumPlayerGeneralPositions.wing_backs, EnumPlayerPositions.WBL, EnumPlayerPositions.WBR),
-                new GeneralPosition(EnumPlayerGeneralPositions.defensive_midfielders, EnumPlayerPositions.DMC),
-                new GeneralPosition(EnumPlayerGeneralPositions.central_midfielders, EnumPlayerPositions.MC),
-                new GeneralPosition(EnumPlayerGeneralPositions.left_midfielders, EnumPlayerPositions.ML, EnumPlayerPositions.AML),
-                new GeneralPosition(EnumPlayerGeneralPositions.right_midfielders, EnumPlayerPositions.MR, EnumPlayerPositions.AMR),
-                new GeneralPosition(EnumPlayerGeneralPositions.attacking_midfielders, EnumPlayerPositions.AML, EnumPlayerPositions.AMC, EnumPlayerPositions.AMR),
-                new GeneralPosition(EnumPlayerGeneralPositions.centre_attacking_midfielders, EnumPlayerPositions.AMC),
-                new GeneralPosition(EnumPlayerGeneralPositions.strikers, EnumPlayerPositions.ST)
+                new GeneralPosition(EnumPlayerGeneralPositions.goalkeeper),
+                new GeneralPosition(EnumPlayerGeneralPositions.centre_backs),
+                new GeneralPosition(EnumPlayerGeneralPositions.left_fullback),
+                new GeneralPosition(EnumPlayerGeneralPositions.right_fullback),
+                new GeneralPosition(EnumPlayerGeneralPositions.wing_backs),
+                new GeneralPosition(EnumPlayerGeneralPositions.defensive_midfielders),
+                new GeneralPosition(EnumPlayerGeneralPositions.central_midfielders),
+                new GeneralPosition(EnumPlayerGeneralPositions.left_midfielders),
+                new GeneralPosition(EnumPlayerGeneralPositions.right_midfielders),
+                new GeneralPosition(EnumPlayerGeneralPositions.attacking_midfielders),
+                new GeneralPosition(EnumPlayerGeneralPositions.centre_attacking_midfielders),
+                new GeneralPosition(EnumPlayerGeneralPositions.strikers)
             };
         }
 
         /// <summary>
-        /// The player's rating at the general position; a position not in the list rates 0.
+        /// The player's rating at the general position: his attributes weighted by the position's
+        /// (none weighted, or a position not in the list, rates 0).
         /// </summary>
         public static PlayerRating calculateRatings(ref PlayerStatic player, EnumPlayerGeneralPositions position)
         {
             initRandAttrIfNot();
             GeneralPosition general = GeneralPositions.Find(g => g.PositionType == position);
-            int familiarity = 0;
+            int total = 0, weights = 0;
             if (general != null)
             {
-                foreach (EnumPlayerPositions pitchPosition in general.PitchPositions)
-                {
-                    familiarity = System.Math.Max(familiarity, Familiarity(player.Positions, pitchPosition));
-                }
+                Weigh(player.TechnicalAttributes, general.TechnicalAttributes, ref total, ref weights);
+                Weigh(player.MentalAttributes, general.MentalAttributes, ref total, ref weights);
+                Weigh(player.PhysicalAttributes, general.PhysicalAttributes, ref total, ref weights);
+                Weigh(player.PersonalityAttributes, general.PersonalityAttributes, ref total, ref weights);
+                Weigh(player.HiddenAttributes, general.HiddenAttributes, ref total, ref weights);
+                Weigh(player.GoalKeeperAttributes, general.GoalKeeperAttributes, ref total, ref weights);
             }
+            int rating = weights > 0 ? total / weights : 0;
             return new PlayerRating
             {
                 Position = position,
-                Rating = player.CurrentAbility * familiarity / 20,
-                PotentialRating = player.PotentialAbility * familiarity / 20
+                Rating = rating,
+                PotentialRating = player.CurrentAbility > 0 ? rating * player.PotentialAbility / player.CurrentAbility : rating
             };
         }
 
         /// <summary>
+        /// Adds each of the player's attributes in one group times the position's weight for it.
+        /// </summary>
+        private static void Weigh(object attributes, object positionWeights, ref int total, ref int weights)
+        {
+            foreach (System.Reflection.PropertyInfo attribute in positionWeights.GetType().GetProperties())
+            {
+                int weight = (sbyte)attribute.GetValue(positionWeights);
+                total += weight * (sbyte)attribute.GetValue(attributes);
+                weights += weight;
+            }
+        }
+
+        /// <summary>
         /// The player's figures at one pitch position: his current and his potential ability
-        /// scaled by how familiar he is with the position, as calculateRatings scales them.
+        /// scaled by how familiar he is with the position (1 to 20).
         /// </summary>
         public static PlayerPositionalRating GetSquadOfferByPosition(ref PlayerStatic player, EnumPlayerPositions position)
         {
