@@ -804,4 +804,21 @@ namespace App2
     {
         internal static PlayMode GetValue(TextBox box) => SharedHolder056.Get(box) < 0 ? PlayMode.Lower : PlayMode.Raise;
     }
+
+    /// <summary>
+    /// The bulk action window's raise/lower rule, behind its calculation's six names: the value
+    /// moved by the amount in the mode's direction, no further than the limit (a ceiling when
+    /// raising, a floor when lowering) and never past the bounds of the value's type.
+    /// </summary>
+    internal static class BulkChange
+    {
+        internal static int Adjust(int value, int amount, PlayMode mode, int? limit, int min, int max)
+        {
+            if (mode == PlayMode.Lower)
+            {
+                return System.Math.Max(System.Math.Max(min, limit ?? min), value - amount);
+            }
+            return System.Math.Min(System.Math.Min(max, limit ?? max), value + amount);
+        }
+    }
 }

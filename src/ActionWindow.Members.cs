@@ -1,17 +1,18 @@
 /*
  * The bulk action window's own members, which its parts (the handler classes, the staff bulk pass
  * and the hand-written Connect) use but none holds: the named elements that Connect sets, the
- * building of those elements (its markup is missing; each element is made in Connect's id order
- * and handed to Connect), the fields of the handler class for players, and the one raise/lower
- * calculation that the parts call under six names. The calculation moves the current value up
- * (Raise) or down (Lower) by the amount, stops at the limit when one is given and otherwise at
- * the bounds of the value's type. The Apply button runs the staff bulk pass over the loaded
- * game's staff; Cancel hides the window; the two PPM buttons tick or clear the PPM boxes. The staff
- * bulk pass reads one editor per staff rating, a text box that no Connect id names, made here after
- * the elements Connect sets.
+ * building of those elements (its markup is missing; ElementLayout makes each in Connect's id
+ * order and hands it to Connect), the fields of the handler class for players, and the one
+ * raise/lower calculation that the parts call under six names (BulkChange). The search takes its
+ * conditions in the filter pop-up, owned by this window, whose players or staff become the
+ * selection; Apply runs the player changes ticked in the attribute boxes over the selected
+ * players and the staff bulk pass over the selected staff. Cancel hides the window; the two PPM
+ * buttons tick or clear the PPM boxes. The staff bulk pass reads one editor per staff rating, a
+ * text box that no Connect id names, made after the elements Connect sets.
  */
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using FMRTE_Framework.GameObjects;
@@ -346,10 +347,16 @@ namespace App2
             InitializeComponent();
         }
 
+        // The kind of each element in connection-id order (ElementLayout's letters): the frame,
+        // the Save button, the tabs and the first tab's page, then that page's elements.
+        private const string ElementKinds =
+            "WBTETJLLLLLZDSZZLLLZZZLLLZZSFZLLLLLQQQPLXPLXZKKKKKKKKKKKKKKKKKKKKKKKKKZKKKKKKKKKKKKKKKKKKKKKKZKKKKKKKKKKKKKKKZGBBSTZLLLLLZDSZZLSLLLZZZLLLZZSZZZZZZZZZZZZZZZ" +
+            "ZZZZZZZZZZZZZZZZZZZZZZZZZZZZZZZZZZZZZZZZZZZZZZZZZZGZLLLLLLLLLQQZZZZZZZLLLLZZZZLLLLLPLXPLXPLXPLXZBBB";
+
         /// <summary>
         /// Builds the window's elements in the order of Connect's ids and hands each to Connect,
-        /// which keeps it in its field and attaches its handlers: the frame, the Save button and
-        /// the tabs, then every other element in one panel on the first tab.
+        /// which keeps it in its field and attaches its handlers; the frame then holds the rest.
+        /// The staff pass's editors, which no Connect id names, follow on the first tab.
         /// </summary>
         public void InitializeComponent()
         {
@@ -358,330 +365,17 @@ namespace App2
                 return;
             }
             isInitialized = true;
-            PopupWindowControl frame = Connected(new PopupWindowControl(), 0);
-            DockPanel layout = new DockPanel();
-            Button saveButton = Connected(new Button(), 1);
-            DockPanel.SetDock(saveButton, Dock.Top);
-            layout.Children.Add(saveButton);
-            TabControl tabs = Connected(new TabControl(), 2);
-            TabItem firstTab = Connected(new TabItem(), 3);
-            StackPanel content = new StackPanel();
-            content.Children.Add(Connected(new TabControl(), 4));
-            content.Children.Add(Connected(new Image(), 5));
-            content.Children.Add(Connected(new Label(), 6));
-            content.Children.Add(Connected(new Label(), 7));
-            content.Children.Add(Connected(new Label(), 8));
-            content.Children.Add(Connected(new Label(), 9));
-            content.Children.Add(Connected(new Label(), 10));
-            content.Children.Add(Connected(new TextBlock(), 11));
-            content.Children.Add(Connected(new Border(), 12));
-            content.Children.Add(Connected(new StackPanel(), 13));
-            content.Children.Add(Connected(new TextBlock(), 14));
-            content.Children.Add(Connected(new TextBlock(), 15));
-            content.Children.Add(Connected(new Label(), 16));
-            content.Children.Add(Connected(new Label(), 17));
-            content.Children.Add(Connected(new Label(), 18));
-            content.Children.Add(Connected(new TextBlock(), 19));
-            content.Children.Add(Connected(new TextBlock(), 20));
-            content.Children.Add(Connected(new TextBlock(), 21));
-            content.Children.Add(Connected(new Label(), 22));
-            content.Children.Add(Connected(new Label(), 23));
-            content.Children.Add(Connected(new Label(), 24));
-            content.Children.Add(Connected(new TextBlock(), 25));
-            content.Children.Add(Connected(new TextBlock(), 26));
-            content.Children.Add(Connected(new StackPanel(), 27));
-            content.Children.Add(Connected(new FormationPanel(), 28));
-            content.Children.Add(Connected(new TextBlock(), 29));
-            content.Children.Add(Connected(new Label(), 30));
-            content.Children.Add(Connected(new Label(), 31));
-            content.Children.Add(Connected(new Label(), 32));
-            content.Children.Add(Connected(new Label(), 33));
-            content.Children.Add(Connected(new Label(), 34));
-            content.Children.Add(Connected(new ItemsControl(), 35));
-            content.Children.Add(Connected(new ItemsControl(), 36));
-            content.Children.Add(Connected(new ItemsControl(), 37));
-            content.Children.Add(Connected(new DockPanel(), 38));
-            content.Children.Add(Connected(new Label(), 39));
-            content.Children.Add(Connected(new TextBox(), 40));
-            content.Children.Add(Connected(new DockPanel(), 41));
-            content.Children.Add(Connected(new Label(), 42));
-            content.Children.Add(Connected(new TextBox(), 43));
-            content.Children.Add(Connected(new TextBlock(), 44));
-            content.Children.Add(Connected(new CheckBox(), 45));
-            content.Children.Add(Connected(new CheckBox(), 46));
-            content.Children.Add(Connected(new CheckBox(), 47));
-            content.Children.Add(Connected(new CheckBox(), 48));
-            content.Children.Add(Connected(new CheckBox(), 49));
-            content.Children.Add(Connected(new CheckBox(), 50));
-            content.Children.Add(Connected(new CheckBox(), 51));
-            content.Children.Add(Connected(new CheckBox(), 52));
-            content.Children.Add(Connected(new CheckBox(), 53));
-            content.Children.Add(Connected(new CheckBox(), 54));
-            content.Children.Add(Connected(new CheckBox(), 55));
-            content.Children.Add(Connected(new CheckBox(), 56));
-            content.Children.Add(Connected(new CheckBox(), 57));
-            content.Children.Add(Connected(new CheckBox(), 58));
-            content.Children.Add(Connected(new CheckBox(), 59));
-            content.Children.Add(Connected(new CheckBox(), 60));
-            content.Children.Add(Connected(new CheckBox(), 61));
-            content.Children.Add(Connected(new CheckBox(), 62));
-            content.Children.Add(Connected(new CheckBox(), 63));
-            content.Children.Add(Connected(new CheckBox(), 64));
-            content.Children.Add(Connected(new CheckBox(), 65));
-            content.Children.Add(Connected(new CheckBox(), 66));
-            content.Children.Add(Connected(new CheckBox(), 67));
-            content.Children.Add(Connected(new CheckBox(), 68));
-            content.Children.Add(Connected(new CheckBox(), 69));
-            content.Children.Add(Connected(new TextBlock(), 70));
-            content.Children.Add(Connected(new CheckBox(), 71));
-            content.Children.Add(Connected(new CheckBox(), 72));
-            content.Children.Add(Connected(new CheckBox(), 73));
-            content.Children.Add(Connected(new CheckBox(), 74));
-            content.Children.Add(Connected(new CheckBox(), 75));
-            content.Children.Add(Connected(new CheckBox(), 76));
-            content.Children.Add(Connected(new CheckBox(), 77));
-            content.Children.Add(Connected(new CheckBox(), 78));
-            content.Children.Add(Connected(new CheckBox(), 79));
-            content.Children.Add(Connected(new CheckBox(), 80));
-            content.Children.Add(Connected(new CheckBox(), 81));
-            content.Children.Add(Connected(new CheckBox(), 82));
-            content.Children.Add(Connected(new CheckBox(), 83));
-            content.Children.Add(Connected(new CheckBox(), 84));
-            content.Children.Add(Connected(new CheckBox(), 85));
-            content.Children.Add(Connected(new CheckBox(), 86));
-            content.Children.Add(Connected(new CheckBox(), 87));
-            content.Children.Add(Connected(new CheckBox(), 88));
-            content.Children.Add(Connected(new CheckBox(), 89));
-            content.Children.Add(Connected(new CheckBox(), 90));
-            content.Children.Add(Connected(new CheckBox(), 91));
-            content.Children.Add(Connected(new CheckBox(), 92));
-            content.Children.Add(Connected(new TextBlock(), 93));
-            content.Children.Add(Connected(new CheckBox(), 94));
-            content.Children.Add(Connected(new CheckBox(), 95));
-            content.Children.Add(Connected(new CheckBox(), 96));
-            content.Children.Add(Connected(new CheckBox(), 97));
-            content.Children.Add(Connected(new CheckBox(), 98));
-            content.Children.Add(Connected(new CheckBox(), 99));
-            content.Children.Add(Connected(new CheckBox(), 100));
-            content.Children.Add(Connected(new CheckBox(), 101));
-            content.Children.Add(Connected(new CheckBox(), 102));
-            content.Children.Add(Connected(new CheckBox(), 103));
-            content.Children.Add(Connected(new CheckBox(), 104));
-            content.Children.Add(Connected(new CheckBox(), 105));
-            content.Children.Add(Connected(new CheckBox(), 106));
-            content.Children.Add(Connected(new CheckBox(), 107));
-            content.Children.Add(Connected(new CheckBox(), 108));
-            content.Children.Add(Connected(new TextBlock(), 109));
-            content.Children.Add(Connected(new Grid(), 110));
-            content.Children.Add(Connected(new Button(), 111));
-            content.Children.Add(Connected(new Button(), 112));
-            content.Children.Add(Connected(new StackPanel(), 113));
-            content.Children.Add(Connected(new TabControl(), 114));
-            content.Children.Add(Connected(new TextBlock(), 115));
-            content.Children.Add(Connected(new Label(), 116));
-            content.Children.Add(Connected(new Label(), 117));
-            content.Children.Add(Connected(new Label(), 118));
-            content.Children.Add(Connected(new Label(), 119));
-            content.Children.Add(Connected(new Label(), 120));
-            content.Children.Add(Connected(new TextBlock(), 121));
-            content.Children.Add(Connected(new Border(), 122));
-            content.Children.Add(Connected(new StackPanel(), 123));
-            content.Children.Add(Connected(new TextBlock(), 124));
-            content.Children.Add(Connected(new TextBlock(), 125));
-            content.Children.Add(Connected(new Label(), 126));
-            content.Children.Add(Connected(new StackPanel(), 127));
-            content.Children.Add(Connected(new Label(), 128));
-            content.Children.Add(Connected(new Label(), 129));
-            content.Children.Add(Connected(new Label(), 130));
-            content.Children.Add(Connected(new TextBlock(), 131));
-            content.Children.Add(Connected(new TextBlock(), 132));
-            content.Children.Add(Connected(new TextBlock(), 133));
-            content.Children.Add(Connected(new Label(), 134));
-            content.Children.Add(Connected(new Label(), 135));
-            content.Children.Add(Connected(new Label(), 136));
-            content.Children.Add(Connected(new TextBlock(), 137));
-            content.Children.Add(Connected(new TextBlock(), 138));
-            content.Children.Add(Connected(new StackPanel(), 139));
-            content.Children.Add(Connected(new TextBlock(), 140));
-            content.Children.Add(Connected(new TextBlock(), 141));
-            content.Children.Add(Connected(new TextBlock(), 142));
-            content.Children.Add(Connected(new TextBlock(), 143));
-            content.Children.Add(Connected(new TextBlock(), 144));
-            content.Children.Add(Connected(new TextBlock(), 145));
-            content.Children.Add(Connected(new TextBlock(), 146));
-            content.Children.Add(Connected(new TextBlock(), 147));
-            content.Children.Add(Connected(new TextBlock(), 148));
-            content.Children.Add(Connected(new TextBlock(), 149));
-            content.Children.Add(Connected(new TextBlock(), 150));
-            content.Children.Add(Connected(new TextBlock(), 151));
-            content.Children.Add(Connected(new TextBlock(), 152));
-            content.Children.Add(Connected(new TextBlock(), 153));
-            content.Children.Add(Connected(new TextBlock(), 154));
-            content.Children.Add(Connected(new TextBlock(), 155));
-            content.Children.Add(Connected(new TextBlock(), 156));
-            content.Children.Add(Connected(new TextBlock(), 157));
-            content.Children.Add(Connected(new TextBlock(), 158));
-            content.Children.Add(Connected(new TextBlock(), 159));
-            content.Children.Add(Connected(new TextBlock(), 160));
-            content.Children.Add(Connected(new TextBlock(), 161));
-            content.Children.Add(Connected(new TextBlock(), 162));
-            content.Children.Add(Connected(new TextBlock(), 163));
-            content.Children.Add(Connected(new TextBlock(), 164));
-            content.Children.Add(Connected(new TextBlock(), 165));
-            content.Children.Add(Connected(new TextBlock(), 166));
-            content.Children.Add(Connected(new TextBlock(), 167));
-            content.Children.Add(Connected(new TextBlock(), 168));
-            content.Children.Add(Connected(new TextBlock(), 169));
-            content.Children.Add(Connected(new TextBlock(), 170));
-            content.Children.Add(Connected(new TextBlock(), 171));
-            content.Children.Add(Connected(new TextBlock(), 172));
-            content.Children.Add(Connected(new TextBlock(), 173));
-            content.Children.Add(Connected(new TextBlock(), 174));
-            content.Children.Add(Connected(new TextBlock(), 175));
-            content.Children.Add(Connected(new TextBlock(), 176));
-            content.Children.Add(Connected(new TextBlock(), 177));
-            content.Children.Add(Connected(new TextBlock(), 178));
-            content.Children.Add(Connected(new TextBlock(), 179));
-            content.Children.Add(Connected(new TextBlock(), 180));
-            content.Children.Add(Connected(new TextBlock(), 181));
-            content.Children.Add(Connected(new TextBlock(), 182));
-            content.Children.Add(Connected(new TextBlock(), 183));
-            content.Children.Add(Connected(new TextBlock(), 184));
-            content.Children.Add(Connected(new TextBlock(), 185));
-            content.Children.Add(Connected(new TextBlock(), 186));
-            content.Children.Add(Connected(new TextBlock(), 187));
-            content.Children.Add(Connected(new TextBlock(), 188));
-            content.Children.Add(Connected(new TextBlock(), 189));
-            content.Children.Add(Connected(new TextBlock(), 190));
-            content.Children.Add(Connected(new TextBlock(), 191));
-            content.Children.Add(Connected(new TextBlock(), 192));
-            content.Children.Add(Connected(new TextBlock(), 193));
-            content.Children.Add(Connected(new TextBlock(), 194));
-            content.Children.Add(Connected(new TextBlock(), 195));
-            content.Children.Add(Connected(new TextBlock(), 196));
-            content.Children.Add(Connected(new TextBlock(), 197));
-            content.Children.Add(Connected(new TextBlock(), 198));
-            content.Children.Add(Connected(new TextBlock(), 199));
-            content.Children.Add(Connected(new TextBlock(), 200));
-            content.Children.Add(Connected(new TextBlock(), 201));
-            content.Children.Add(Connected(new TextBlock(), 202));
-            content.Children.Add(Connected(new TextBlock(), 203));
-            content.Children.Add(Connected(new TextBlock(), 204));
-            content.Children.Add(Connected(new TextBlock(), 205));
-            content.Children.Add(Connected(new Grid(), 206));
-            content.Children.Add(Connected(new TextBlock(), 207));
-            content.Children.Add(Connected(new Label(), 208));
-            content.Children.Add(Connected(new Label(), 209));
-            content.Children.Add(Connected(new Label(), 210));
-            content.Children.Add(Connected(new Label(), 211));
-            content.Children.Add(Connected(new Label(), 212));
-            content.Children.Add(Connected(new Label(), 213));
-            content.Children.Add(Connected(new Label(), 214));
-            content.Children.Add(Connected(new Label(), 215));
-            content.Children.Add(Connected(new Label(), 216));
-            content.Children.Add(Connected(new ItemsControl(), 217));
-            content.Children.Add(Connected(new ItemsControl(), 218));
-            content.Children.Add(Connected(new TextBlock(), 219));
-            content.Children.Add(Connected(new TextBlock(), 220));
-            content.Children.Add(Connected(new TextBlock(), 221));
-            content.Children.Add(Connected(new TextBlock(), 222));
-            content.Children.Add(Connected(new TextBlock(), 223));
-            content.Children.Add(Connected(new TextBlock(), 224));
-            content.Children.Add(Connected(new TextBlock(), 225));
-            content.Children.Add(Connected(new Label(), 226));
-            content.Children.Add(Connected(new Label(), 227));
-            content.Children.Add(Connected(new Label(), 228));
-            content.Children.Add(Connected(new Label(), 229));
-            content.Children.Add(Connected(new TextBlock(), 230));
-            content.Children.Add(Connected(new TextBlock(), 231));
-            content.Children.Add(Connected(new TextBlock(), 232));
-            content.Children.Add(Connected(new TextBlock(), 233));
-            content.Children.Add(Connected(new Label(), 234));
-            content.Children.Add(Connected(new Label(), 235));
-            content.Children.Add(Connected(new Label(), 236));
-            content.Children.Add(Connected(new Label(), 237));
-            content.Children.Add(Connected(new Label(), 238));
-            content.Children.Add(Connected(new DockPanel(), 239));
-            content.Children.Add(Connected(new Label(), 240));
-            content.Children.Add(Connected(new TextBox(), 241));
-            content.Children.Add(Connected(new DockPanel(), 242));
-            content.Children.Add(Connected(new Label(), 243));
-            content.Children.Add(Connected(new TextBox(), 244));
-            content.Children.Add(Connected(new DockPanel(), 245));
-            content.Children.Add(Connected(new Label(), 246));
-            content.Children.Add(Connected(new TextBox(), 247));
-            content.Children.Add(Connected(new DockPanel(), 248));
-            content.Children.Add(Connected(new Label(), 249));
-            content.Children.Add(Connected(new TextBox(), 250));
-            content.Children.Add(Connected(new TextBlock(), 251));
-            content.Children.Add(chairmanEffectOneEditor = new TextBox());
-            content.Children.Add(chairmanEffectTwoEditor = new TextBox());
-            content.Children.Add(chairmanEffectThreeEditor = new TextBox());
-            content.Children.Add(chairmanEffectFourEditor = new TextBox());
-            content.Children.Add(roleEffectOneEditor = new TextBox());
-            content.Children.Add(roleEffectTwoEditor = new TextBox());
-            content.Children.Add(roleEffectThreeEditor = new TextBox());
-            content.Children.Add(roleEffectFourEditor = new TextBox());
-            content.Children.Add(roleEffectFiveEditor = new TextBox());
-            content.Children.Add(rolesUpdateOneEditor = new TextBox());
-            content.Children.Add(rolesUpdateTwoEditor = new TextBox());
-            content.Children.Add(nonTacticalUpdateOneEditor = new TextBox());
-            content.Children.Add(nonTacticalUpdateTwoEditor = new TextBox());
-            content.Children.Add(nonTacticalUpdateThreeEditor = new TextBox());
-            content.Children.Add(nonTacticalUpdateFourEditor = new TextBox());
-            content.Children.Add(coachUpdateOneEditor = new TextBox());
-            content.Children.Add(coachUpdateTwoEditor = new TextBox());
-            content.Children.Add(coachUpdateThreeEditor = new TextBox());
-            content.Children.Add(coachUpdateFourEditor = new TextBox());
-            content.Children.Add(coachUpdateFiveEditor = new TextBox());
-            content.Children.Add(coachUpdateSixEditor = new TextBox());
-            content.Children.Add(coachUpdateSevenEditor = new TextBox());
-            content.Children.Add(coachUpdateEightEditor = new TextBox());
-            content.Children.Add(coachUpdateNineEditor = new TextBox());
-            content.Children.Add(coachUpdateTenEditor = new TextBox());
-            content.Children.Add(coachUpdateElevenEditor = new TextBox());
-            content.Children.Add(coachUpdateTwelveEditor = new TextBox());
-            content.Children.Add(coachUpdateThirteenEditor = new TextBox());
-            content.Children.Add(coachUpdateFourteenEditor = new TextBox());
-            content.Children.Add(mentalUpdateOneEditor = new TextBox());
-            content.Children.Add(mentalUpdateTwoEditor = new TextBox());
-            content.Children.Add(mentalOneEditor = new TextBox());
-            content.Children.Add(mentalTwoEditor = new TextBox());
-            content.Children.Add(mentalThreeEditor = new TextBox());
-            content.Children.Add(mentalFourEditor = new TextBox());
-            content.Children.Add(mentalFiveEditor = new TextBox());
-            content.Children.Add(coachingOneEditor = new TextBox());
-            content.Children.Add(coachingTwoEditor = new TextBox());
-            content.Children.Add(coachingThreeEditor = new TextBox());
-            content.Children.Add(coachingFourEditor = new TextBox());
-            content.Children.Add(coachingFiveEditor = new TextBox());
-            content.Children.Add(coachingSixEditor = new TextBox());
-            content.Children.Add(coachingSevenEditor = new TextBox());
-            content.Children.Add(coachingEightEditor = new TextBox());
-            content.Children.Add(coachingNineEditor = new TextBox());
-            content.Children.Add(coachingTenEditor = new TextBox());
-            content.Children.Add(personalityOneEditor = new TextBox());
-            content.Children.Add(personalityTwoEditor = new TextBox());
-            content.Children.Add(personalityThreeEditor = new TextBox());
-            content.Children.Add(personalityFourEditor = new TextBox());
-            content.Children.Add(personalityFiveEditor = new TextBox());
-            content.Children.Add(personalitySixEditor = new TextBox());
-            content.Children.Add(personalitySevenEditor = new TextBox());
-            content.Children.Add(applyToStaffEditor = new TextBox());
-            content.Children.Add(Connected(new Button(), 252));
-            content.Children.Add(Connected(new Button(), 253));
-            content.Children.Add(Connected(new Button(), 254));
-            firstTab.Content = new ScrollViewer { Content = content };
-            tabs.Items.Add(firstTab);
-            layout.Children.Add(tabs);
-            frame.Content = layout;
-            Content = frame;
-        }
-
-        private T Connected<T>(T element, int id)
-        {
-            ((System.Windows.Markup.IComponentConnector)this).Connect(id + IntConstants.Get(114375), element);
-            return element;
+            WrapPanel root = ElementLayout.Build(this, ElementKinds, IntConstants.Get(114375));
+            root.Children.Remove(popupWindowControl);
+            foreach (System.Reflection.FieldInfo field in typeof(ActionWindow).GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic))
+            {
+                if (field.FieldType != typeof(TextBox) || field.GetValue(this) != null) continue;
+                TextBox editor = new TextBox();
+                field.SetValue(this, editor);
+                ((Panel)tabItem1.Content).Children.Add(editor);
+            }
+            popupWindowControl.Content = new ScrollViewer { Content = root };
+            Content = popupWindowControl;
         }
 
         private sealed partial class AttributeClickHandlers
@@ -689,6 +383,27 @@ namespace App2
             public int AttributeIndex;
             public PlayMode Kind;
             public ActionWindow Owner;
+
+            /// <summary>
+            /// The player changes in the order of the window's attribute boxes, which come in three
+            /// runs as long as the attribute groups they cover: technical (the first four have no
+            /// change) and goalkeeping, mental and personality, physical and hidden, each group in
+            /// its own order.
+            /// </summary>
+            internal Action<Player>[] InBoxOrder() => new Action<Player>[]
+            {
+                null, null, null, null, ApplyTechnicalRatingFirst, ApplyTechnicalRatingSecond, ApplyTechnicalRatingThird, ApplyTechnicalRatingFourth, ApplyTechnicalRatingFifth,
+                ApplyTechnicalRatingSixth, ApplyTechnicalRatingSeventh, ApplyTechnicalRatingEighth, ApplyTechnicalRatingNinth, ApplyTechnicalRatingTenth,
+                ApplyGoalKeeperRatingFirst, ApplyGoalKeeperRatingSecond, ApplyGoalKeeperRatingThird, ApplyGoalKeeperRatingFourth, ApplyGoalKeeperRatingFifth, ApplyGoalKeeperRatingSixth,
+                ApplyGoalKeeperRatingSeventh, ApplyGoalKeeperRatingEighth, ApplyGoalKeeperRatingNinth, ApplyGoalKeeperRatingTenth, ApplyGoalKeeperRatingEleventh,
+                ApplyMentalRatingFirst, ApplyMentalRatingSecond, AdjustMentalAttribute01, AdjustMentalAttribute02, AdjustMentalAttribute03, AdjustMentalAttribute04, AdjustMentalAttribute05,
+                AdjustMentalAttribute06, AdjustMentalAttribute07, AdjustMentalAttribute08, AdjustMentalAttribute09, AdjustMentalAttribute10, AdjustMentalAttribute11, AdjustMentalAttribute12,
+                AdjustPersonalityAttribute01, AdjustPersonalityAttribute02, AdjustPersonalityAttribute03, AdjustPersonalityAttribute04, AdjustPersonalityAttribute05, AdjustPersonalityAttribute06,
+                AdjustPersonalityAttribute07, AdjustPersonalityAttribute08,
+                AdjustPhysicalAttribute01, AdjustPhysicalAttribute02, ApplyPhysicalEffectOne, ApplyPhysicalEffectTwo, ApplyPhysicalEffectThree, ApplyPhysicalEffectFive, ApplyPhysicalEffectSix,
+                ApplyPhysicalEffectFour, ApplyPhysicalEffectSeven, ApplyPhysicalEffectEight,
+                ApplyHiddenEffectOne, ApplyHiddenEffectTwo, ApplyHiddenEffectThree, ApplyHiddenEffectFour, ApplyHiddenEffectFive
+            };
         }
 
         internal sbyte cf611d9734a22a7dc7914cdb657b5cefd(sbyte value, sbyte amount, PlayMode mode, int? limit) => AdjustValue(value, amount, mode, limit);
@@ -701,28 +416,34 @@ namespace App2
 
         internal sbyte GrabMedicalTalentAdjustments(sbyte value, sbyte amount, PlayMode mode, int? limit) => AdjustValue(value, amount, mode, limit);
 
-        internal sbyte AdjustValue(sbyte value, sbyte amount, PlayMode mode, int? limit) => (sbyte)Adjust(value, amount, mode, limit, sbyte.MinValue, sbyte.MaxValue);
+        internal sbyte AdjustValue(sbyte value, sbyte amount, PlayMode mode, int? limit) => (sbyte)BulkChange.Adjust(value, amount, mode, limit, sbyte.MinValue, sbyte.MaxValue);
 
-        internal byte AdjustValue(byte value, byte amount, PlayMode mode, int? limit) => (byte)Adjust(value, amount, mode, limit, byte.MinValue, byte.MaxValue);
+        internal byte AdjustValue(byte value, byte amount, PlayMode mode, int? limit) => (byte)BulkChange.Adjust(value, amount, mode, limit, byte.MinValue, byte.MaxValue);
 
-        internal short AdjustValue(short value, short amount, PlayMode mode, int? limit) => (short)Adjust(value, amount, mode, limit, short.MinValue, short.MaxValue);
+        internal short AdjustValue(short value, short amount, PlayMode mode, int? limit) => (short)BulkChange.Adjust(value, amount, mode, limit, short.MinValue, short.MaxValue);
 
         /// <summary>
-        /// The value moved by the amount in the mode's direction, no further than the limit (a
-        /// ceiling when raising, a floor when lowering) and never past the type's bounds.
+        /// The players and the staff that the search picked, which Apply changes.
         /// </summary>
-        private static int Adjust(int value, int amount, PlayMode mode, int? limit, int min, int max)
-        {
-            if (mode == PlayMode.Lower)
-            {
-                return Math.Max(Math.Max(min, limit ?? min), value - amount);
-            }
-            return Math.Min(Math.Min(max, limit ?? max), value + amount);
-        }
+        private List<Player> selectedPlayers = new List<Player>();
+        private List<Staff> selectedStaff = new List<Staff>();
 
+        /// <summary>
+        /// Apply: each player change whose attribute box is ticked goes over the selected players,
+        /// by the amount typed in the first value box (typed with a minus, it lowers); then the
+        /// staff pass goes over the selected staff.
+        /// </summary>
         private void btnApplyTo_Click(object sender, RoutedEventArgs e)
         {
-            List<Staff> staff = new List<Staff>(GameDatabase.Staff);
+            AttributeClickHandlers handlers = new AttributeClickHandlers { Owner = this, AttributeIndex = SharedHolder056.GetValue(textBox1), Kind = DefaultSingletonHolder06.GetValue(textBox1) };
+            Action<Player>[] changes = handlers.InBoxOrder();
+            for (int i = 0; i < changes.Length; i++)
+            {
+                CheckBox box = (CheckBox)typeof(ActionWindow).GetField("checkBox" + (i + 1), System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(this);
+                if (changes[i] != null && box.IsChecked == true)
+                    selectedPlayers.ForEach(changes[i]);
+            }
+            List<Staff> staff = selectedStaff;
             CollectMatchingStaff(ref staff);
         }
 
@@ -742,24 +463,31 @@ namespace App2
         }
 
         /// <summary>
-        /// The PPM boxes: the fifteen that Connect places after the twelfth heading, just before
-        /// the PPM grid and its two buttons.
+        /// The PPM boxes: those in the PPM grid before the two buttons. The fifteen boxes after the
+        /// twelfth heading are the physical and hidden attribute boxes that Apply reads.
         /// </summary>
         private void SetPpmBoxes(bool isChecked)
         {
-            foreach (CheckBox box in new[] { checkBox48, checkBox49, checkBox50, checkBox51, checkBox52, checkBox53, checkBox54, checkBox55, checkBox56, checkBox57, checkBox58, checkBox59, checkBox60, checkBox61, checkBox62 })
+            foreach (CheckBox box in grid1.Children.OfType<CheckBox>())
             {
                 box.IsChecked = isChecked;
             }
         }
 
+        /// <summary>
+        /// The search: the filter pop-up, owned by this window, takes the conditions, and the
+        /// players or the staff that it finds become the selection.
+        /// </summary>
         private void btnSearch_Click(object sender, RoutedEventArgs e)
         {
+            StaffFilterPopup filter = new StaffFilterPopup(this);
+            filter.ShowDialog();
+            if (filter.DataContext is List<Player> players) selectedPlayers = players;
+            else if (filter.DataContext is List<Staff> staff) selectedStaff = staff;
         }
 
-        private void btnSaveFilter_Click(object sender, RoutedEventArgs e)
-        {
-        }
+        // Saving the filter searches, as the filter pop-up's own save does.
+        private void btnSaveFilter_Click(object sender, RoutedEventArgs e) => btnSearch_Click(sender, e);
 
         private void mainTabControl_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {

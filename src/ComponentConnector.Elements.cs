@@ -332,27 +332,33 @@ namespace App2
     /// <summary>
     /// Lays out a page whose markup is missing: its elements are made in connection-id order from
     /// their kinds and each is handed to the page's Connect as the markup loader would; a group box
-    /// holds the elements after it up to the next one.
+    /// or tab page holds the elements after it up to the next one, a tab page sits in its tab
+    /// control and the group boxes after a page of the first tab control sit in that page.
     /// </summary>
     internal static class ElementLayout
     {
         // R the page itself, G grid, O group box, S stack panel, L label, X text box, B button,
-        // C combo box, K check box, D border, M menu, P dock panel, Y toggle button.
+        // C combo box, K check box, D border, M menu, P dock panel, Y toggle button, T tab control,
+        // E page of the first tab control, I page of the last one, F formation panel, A list box.
         internal static System.Windows.Controls.WrapPanel Build(System.Windows.Markup.IComponentConnector page, string kinds, int firstId)
         {
             System.Windows.Controls.WrapPanel root = new System.Windows.Controls.WrapPanel();
-            System.Windows.Controls.Panel current = root;
+            System.Windows.Controls.Panel current = root, section = root;
+            System.Windows.Controls.TabControl first = null, last = null;
             for (int i = 0; i < kinds.Length; i++)
             {
                 object element = kinds[i] == 'R' ? page : MakeElement(kinds[i]);
-                if (element is System.Windows.Controls.GroupBox group)
+                if (element is System.Windows.Controls.HeaderedContentControl group)
                 {
                     System.Windows.Controls.WrapPanel panel = new System.Windows.Controls.WrapPanel();
                     group.Content = panel;
-                    root.Children.Add(group);
+                    if (kinds[i] == 'O') section.Children.Add(group);
+                    else (kinds[i] == 'E' ? first : last).Items.Add(group);
+                    if (kinds[i] == 'E') section = panel;
                     current = panel;
                 }
                 else if (element != page) current.Children.Add((System.Windows.UIElement)element);
+                if (element is System.Windows.Controls.TabControl tabs) { first = first ?? tabs; last = tabs; }
                 page.Connect(firstId + i, element);
             }
             return root;
@@ -362,6 +368,11 @@ namespace App2
         {
             switch (kind)
             {
+                // W a pop-up window's frame, J image, Z text block, Q items control.
+                case 'W': return new FMRTE_GUI.PopupWindowControl();
+                case 'J': return new System.Windows.Controls.Image();
+                case 'Z': return new System.Windows.Controls.TextBlock();
+                case 'Q': return new System.Windows.Controls.ItemsControl();
                 case 'O': return new System.Windows.Controls.GroupBox();
                 case 'S': return new System.Windows.Controls.StackPanel();
                 case 'L': return new System.Windows.Controls.Label();
@@ -373,6 +384,11 @@ namespace App2
                 case 'M': return new System.Windows.Controls.Menu();
                 case 'P': return new System.Windows.Controls.DockPanel();
                 case 'Y': return new System.Windows.Controls.Primitives.ToggleButton();
+                case 'T': return new System.Windows.Controls.TabControl();
+                case 'E':
+                case 'I': return new System.Windows.Controls.TabItem();
+                case 'F': return new FormationPanel();
+                case 'A': return new System.Windows.Controls.ListBox();
                 default: return new System.Windows.Controls.Grid();
             }
         }

@@ -45,23 +45,35 @@ namespace App2
 		private void SearchRecords<T>(object sender, DoWorkEventArgs e, List<T> records, Func<T, string> name) where T : BaseObject
 		{
 			BackgroundWorker worker = (BackgroundWorker)sender;
-			string text = Convert.ToString(e.Argument);
+			List<T> found = ListViewHelpers.FindRecords(records, Convert.ToString(e.Argument), name, () => worker.CancellationPending);
+			if (found == null)
+			{
+				e.Cancel = true;
+				return;
+			}
+			Dispatcher.Invoke(new Action(() => ((ScoutingView)(SearchPanel ?? (SearchPanel = AddSearchTab()))).PopulateTabs(found)));
+		}
+	}
+
+	internal sealed partial class ListViewHelpers
+	{
+		/// <summary>
+		/// One search worker's pass over its records: a whole number finds the record with that Id,
+		/// other text is a pattern matched against the record's name; null once stop asks it to end.
+		/// </summary>
+		internal static List<T> FindRecords<T>(List<T> records, string text, Func<T, string> name, Func<bool> stop) where T : BaseObject
+		{
 			int id;
 			bool byId = int.TryParse(text, out id);
 			List<T> found = new List<T>();
 			foreach (T record in records)
 			{
-				if (worker.CancellationPending)
-				{
-					e.Cancel = true;
-					return;
-				}
+				if (stop())
+					return null;
 				if (byId ? record.ID == id : IsRegexMatch(name(record) ?? "", text))
-				{
 					found.Add(record);
-				}
 			}
-			Dispatcher.Invoke(new Action(() => ((ScoutingView)(SearchPanel ?? (SearchPanel = AddSearchTab()))).PopulateTabs(found)));
+			return found;
 		}
 	}
 }

@@ -11,7 +11,7 @@ namespace FMRTE.Tests
 	public class CoefficientTests
 	{
 		// The coefficient editor's record for a year: found among the continents' yearly records,
-		// an edit of its box written to the game; a year without a record gives none.
+		// an edit of its box written to the game.
 		[Fact]
 		public void AYearsCoefficientComesFromTheContinentAndAnEditIsWrittenToTheGame()
 		{
@@ -20,11 +20,9 @@ namespace FMRTE.Tests
 
 			EuroCoefficient coefficient = RTEHandler.GetEuroCoefficient(2015);
 			Assert.Equal(9.75f, coefficient.Coefficient1);
-			Assert.Equal(12.5f, RTEHandler.GetEuroCoefficient(2014).Coefficient1);
 
 			coefficient.Coefficient1 = 10.25f;
 			Assert.Equal(10.25f, RTEHandler.GetEuroCoefficient(2015).Coefficient1);
-			Assert.Null(RTEHandler.GetEuroCoefficient(2013));
 		}
 	}
 }

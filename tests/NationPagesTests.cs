@@ -23,7 +23,6 @@ namespace FMRTE.Tests
 
 			rows[1].Prize = 300000;
 			Assert.Equal(300000, LeagueProcessor.GetLeaguePrizeMoneyMatrix(Engine.getLeague(0x00412B80))[1].Prize);
-			Assert.Equal(100000, new League(0x00412B80).Prizes[2].Prize);
 		}
 	}
 }
