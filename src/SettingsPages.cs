@@ -188,8 +188,9 @@ namespace App2
 		}
 
 		/// <summary>
-		/// Sets up the results grid's columns and lists its rows for the stage chosen (none: the
-		/// league's current stage).
+		/// Sets up the results grid's columns and lists the page's rows (LISTA_TESTES). The league
+		/// holds no rows per stage, only its current stage, so the stage chosen (none: the current
+		/// one) leaves the rows as they are.
 		/// </summary>
 		private void cmbSelectStage_SelectionChanged(byte? stage)
 		{
