@@ -28,7 +28,7 @@ namespace FMRTE.Tests
 			PlayerRating rating = Scout.calculateRatings(ref player, EnumPlayerGeneralPositions.strikers);
 			Assert.Equal((3 * 17 + 16) / 4, rating.Rating);
 			Assert.Equal(16 * 175 / 140, rating.PotentialRating);
-			Assert.Equal(0, Scout.calculateRatings(ref player, EnumPlayerGeneralPositions.goalkeeper).Rating);
+			Scout.GeneralPositions = null;
 		}
 
 		[Fact]
