@@ -368,6 +368,11 @@ namespace App2
         {
             switch (kind)
             {
+                // W a pop-up window's frame, J image, Z text block, Q items control.
+                case 'W': return new FMRTE_GUI.PopupWindowControl();
+                case 'J': return new System.Windows.Controls.Image();
+                case 'Z': return new System.Windows.Controls.TextBlock();
+                case 'Q': return new System.Windows.Controls.ItemsControl();
                 case 'O': return new System.Windows.Controls.GroupBox();
                 case 'S': return new System.Windows.Controls.StackPanel();
                 case 'L': return new System.Windows.Controls.Label();
