@@ -33,7 +33,7 @@ namespace App2
 
 		private bool isInitialized;
 
-		internal override int trkId => IntConstants.Get(95844);
+		internal override int TrackingId => IntConstants.Get(95844);
 
 		public AffiliatedClubsPage2()
 		{

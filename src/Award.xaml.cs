@@ -24,7 +24,7 @@ namespace App2 {
 		public AwardEditor() {
             InitializeComponent();
         }
-        internal override int trkId {
+        internal override int TrackId {
 			get {return IntConstants.Get(86384);}
 		}
 

@@ -64,7 +64,7 @@ namespace App2
         /// <summary>
         /// The id is a fixed value read from IntConstants and does not depend on the loaded League.
         /// </summary>
-        internal override int trkId
+        internal override int TrackingId
         {
             get { return IntConstants.Get(101136); }
         }

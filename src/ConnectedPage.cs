@@ -26,7 +26,7 @@ namespace App2
             this.NationComboBox.SelectedValuePath = "id";
         }
 
-        internal override int trkId
+        internal override int TrackId
         {
             get
             {

@@ -39,12 +39,12 @@ namespace App2
             this.clubInfoGroupBox.Visibility = System.Windows.Visibility.Hidden;
         }
 
-        internal override int trkId
+        internal override int TrackId
         {
             get { return IntConstants.Get(86464); }
         }
 
-        public override void load(uint ptr)
+        public override void Load(uint ptr)
         {
             club = ClubDB.GetObjectByRefType(ptr);
             loadAfilliateClubs();

@@ -611,7 +611,7 @@ namespace App2
         /// <summary>
         /// Creates the track id for the Page.
         /// </summary>
-        internal override int trkId
+        internal override int TrackingId
         {
             // Page identifier read from IntConstants; it does not depend on which record is
             // loaded.

@@ -109,7 +109,7 @@ namespace App2
 
         #region IScreen Member
 
-        internal override int trkId => IntConstants.Get(88016);
+        internal override int TrackId => IntConstants.Get(88016);
 
         public override void load(uint ptr)
         {

@@ -31,9 +31,9 @@ namespace App2
 
         #region IScreen Member
 
-        internal override int trkId => IntConstants.Get(87964);
+        internal override int TrackId => IntConstants.Get(87964);
 
-        public override void load(uint ptr)
+        public override void Load(uint ptr)
         {
             try
             {

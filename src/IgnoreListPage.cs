@@ -128,7 +128,7 @@ namespace App2
 
         }
 
-        internal override int trkId
+        internal override int TrackingId
         {
             get { return IntConstants.Get(88044); }
         }

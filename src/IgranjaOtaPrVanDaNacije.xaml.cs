@@ -35,7 +35,7 @@ namespace App2
       this.InitializeComponent();
     }
 
-    internal override int trkId
+    internal override int TrackId
     {
       get
       {
@@ -43,7 +43,7 @@ namespace App2
       }
     }
 
-    public override void load(uint ptr)
+    public override void Load(uint ptr)
     {
       this.loadNations();
       this.currentLocalRegion = DefaultHolder142.Invoke(ptr);

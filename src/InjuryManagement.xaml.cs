@@ -38,7 +38,7 @@ namespace App2
 
         #region Properties
 
-        override internal int trkId { get { return IntConstants.Get(94916); } }
+        override internal int TrackId { get { return IntConstants.Get(94916); } }
 
         #endregion Properties
 

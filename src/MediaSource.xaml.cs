@@ -50,13 +50,13 @@ namespace App2 {
             StaticHolder15.Call(this);
         }
         
-        internal override int trkId {
+        internal override int TrackId {
             get {
                 return IntConstants.Get(86676);
             }
         }
         
-        public override void load(uint ptr) {
+        public override void Load(uint ptr) {
             // Runs before the try block so the dropdowns already hold their items when the
             // SelectedValue assignments below look for a matching entry.
             FillComboBoxes();

@@ -90,14 +90,14 @@ namespace App2 {
             global::App2.BluffHolder.Initialize(this);
         }
         
-        internal override int trkId {
+        internal override int TrackId {
             get {
                 // The id is read from IntConstants on every access rather than cached.
                 return global::App2.IntConstants.Get(83908);
             }
         }
         
-        public override void load(uint ptr) {
+        public override void Load(uint ptr) {
             // Looks up the staff link whose Pointer equals ptr and compares it with
             // BaseObjectHolder.Value; the result decides which holder wraps the pointer, and
             // either branch leaves player set to a fresh object for ptr.

@@ -57,7 +57,7 @@ namespace App2
         #endregion
         #region Propriedades
 
-        internal override int trkId
+        internal override int TrackId
         {
             get
             {
@@ -90,7 +90,7 @@ namespace App2
         /// a current object: the first listed subscription, or a new Tournaments template when the
         /// list is empty. Later calls only rebind the list.
         /// </summary>
-        public override void load(uint ptr)
+        public override void Load(uint ptr)
         {
             if (brgIsLoad)
             {

@@ -40,7 +40,7 @@ namespace App2
             RowCatalog.Invoke(this);
         }
 
-        internal override int trkId
+        internal override int TrackingId
         {
             get
             {
@@ -53,7 +53,7 @@ namespace App2
         /// before SelectedValue is set, and the index box already has items before SelectedIndex is
         /// set.
         /// </summary>
-        public override void load(uint ptr)
+        public override void Load(uint ptr)
         {
             InitializeLists();
 

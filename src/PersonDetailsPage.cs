@@ -196,7 +196,7 @@ namespace App2
 			NationComboBox.SelectedValuePath = "Code";
 		}
 
-		internal override int trkId
+		internal override int TrackId
 		{
 			get
 			{

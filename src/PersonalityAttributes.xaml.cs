@@ -14,7 +14,7 @@ namespace App2
     /// </summary>
     internal sealed partial class AttributesWindow : PageBase
     {
-        internal override int trkId { get { return IntConstants.Get(100760); } }
+        internal override int TrackingId { get { return IntConstants.Get(100760); } }
 
 
         #region CMultieditable stuff

@@ -121,7 +121,7 @@ namespace App2
         #region 当前语言包相关
 
         /// 当前语言包控件的值
-        internal override int trkId => IntConstants.Get(107679);
+        internal override int TrackId => IntConstants.Get(107679);
 
         /// <summary>
         /// Each text box gets its own DataContext and a binding whose path walks through LangInfo

@@ -39,7 +39,7 @@ namespace App2
         /// Returns the value IntConstants.Get gives for its fixed key, overriding the PageBase
         /// member.
         /// </summary>
-        internal override int trkId { get { return IntConstants.Get(104983); } }
+        internal override int TrackingId { get { return IntConstants.Get(104983); } }
         #endregion Override Properties
         #endregion properties
 

@@ -99,7 +99,7 @@ namespace App2 {
         private void button1_Click(object sender, System.Windows.RoutedEventArgs e) {
         }
         
-        public override void load(uint val) {
+        public override void Load(uint val) {
             this.bsObjectList = PersonListHolder.Current;
             this.PlayerList.ItemsSource = EnumerableHolder.Items;
             // A new list is built on every load, so people found by an earlier load are dropped.

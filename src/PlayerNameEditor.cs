@@ -14,7 +14,7 @@ namespace App2 {
         public PlayerNameEditor() {
             RecordTag.Invoke(this);
         }
-        internal override int trkId {
+        internal override int TrackingId {
             get {
                 return IntConstants.Get(102267);
             }

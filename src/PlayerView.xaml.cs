@@ -83,7 +83,7 @@ namespace App2
         /// Responsible for initial data load into the Player UserControl
         /// </summary>
         /// <param name="ptr"></param>
-        public override void load(uint ptr)
+        public override void Load(uint ptr)
         {
             // The grid starts hidden and is shown again only on the success path below.
             this.mainGrid.Visibility = System.Windows.Visibility.Hidden;

@@ -91,7 +91,7 @@ namespace App2 {
         /// <summary>
         /// The tracking id about this class
         /// </summary>
-        internal override int trkId {
+        internal override int TrackId {
             get {
                 return IntConstants.Get(97788);
             }
@@ -101,7 +101,7 @@ namespace App2 {
         /// Loads the given person (by pointer)
         /// </summary>
         /// <param name="ptr">The person</param>
-        public override void load(uint ptr) {
+        public override void Load(uint ptr) {
             person = DefaultHolder30.FromPointer(ptr);
             try {
                 if (BaseObjectComparer.IsDifferentObject(OpacityHolder.GetRetire(person), BaseObjectHolder.Value)) {

@@ -46,7 +46,7 @@ namespace App2
             }
         }
 
-        internal override int trkId
+        internal override int TrackingId
         {
             // The id comes from IntConstants.Get with a fixed key on every read; nothing is cached
             // here.

@@ -188,7 +188,7 @@ namespace App2
 
         #region Device / Progress
 
-        internal override int trkId { get { return IntConstants.Get(107871); } }
+        internal override int TrackId { get { return IntConstants.Get(107871); } }
 
         /// <summary>
         /// Clears the update panel and shows the activation and update status.

@@ -2,7 +2,8 @@
  * The shell's small types. PageBase is the base of every editor page: the main window puts a
  * record's Id (its address) in the page's Tag, and when the page is shown load(ptr) fills it from that record;
  * when it is taken off, ReleaseResources runs. save() writes the edits back and returns the text
- * to show; trkId names the page. IconTabItem and FileTabItem are the main window's tabs, with the
+ * to show; trkId names the page. Some pages override these under the other names that they give
+ * them (Load; TrackId, TrackingId, PageId), which the base hands on. IconTabItem and FileTabItem are the main window's tabs, with the
  * kinds of icon and of file their builders name. IEntityDetailView is the main window's view of the records
  * it shows.
  */
@@ -29,7 +30,9 @@ namespace App2
             load(Tag is uint ptr ? ptr : Tag is FMRTE_Framework.GameObjects.BaseObject record ? record.Id : 0);
         }
 
-        public virtual void load(uint ptr)
+        public virtual void load(uint ptr) => Load(ptr);
+
+        public virtual void Load(uint ptr)
         {
         }
 
@@ -54,7 +57,13 @@ namespace App2
         {
         }
 
-        internal virtual int trkId
+        internal virtual int trkId => TrackId;
+
+        internal virtual int TrackId => TrackingId;
+
+        internal virtual int TrackingId => PageId;
+
+        internal virtual int PageId
         {
             get { return 0; }
         }

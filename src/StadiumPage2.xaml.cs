@@ -37,7 +37,7 @@ namespace App2
 		/// <summary>
 		/// Returns the same constant for every stadium that is loaded.
 		/// </summary>
-		internal override int trkId
+		internal override int TrackId
 		{
 			get { return 14015; }
 		}
@@ -120,7 +120,7 @@ namespace App2
 		/// remaining steps and ends in the error box, which leaves the controls set so far as they
 		/// are.
 		/// </summary>
-		public override void load(uint ptr)
+		public override void Load(uint ptr)
 		{
 			try
 			{

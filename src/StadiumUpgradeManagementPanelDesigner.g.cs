@@ -11,7 +11,7 @@ namespace App2 {
             InitializeComponent();
         }
 
-        public override void load(uint ptr) {
+        public override void Load(uint ptr) {
             try {
                 _EditingObject = SharedInstanceHolder042F.Create(ptr);
                 TitleBox.Text = Registry139.Invoke(RatingHolder.Invoke(_EditingObject));

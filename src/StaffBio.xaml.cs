@@ -26,7 +26,7 @@ namespace App2
             InitializeComponent();
         }
 
-        internal override int trkId
+        internal override int PageId
         {
             get { return IntConstants.Get(105427); }
         }
@@ -35,7 +35,7 @@ namespace App2
         /// Any exception anywhere in the body is caught below, so a failure part-way leaves the
         /// later boxes without a binding and skips the colour steps.
         /// </summary>
-        public override void load(uint ptr)
+        public override void Load(uint ptr)
         {
             try
             {

@@ -65,7 +65,7 @@ namespace App2
             SingletonHolder252.Invoke(this);
         }
         
-        internal override int trkId {
+        internal override int TrackingId {
             get {
                 return IntConstants.Get(85180);
             }

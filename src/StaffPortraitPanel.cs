@@ -50,7 +50,7 @@ namespace App2
         public StaffPortraitPanel() {
             this.InitializeComponent();
         }
-        internal override int trkId
+        internal override int TrackingId
         {
             // A fixed identifier taken from the shared integer table, not derived from any loaded
             // data.

@@ -41,7 +41,7 @@ namespace App2
             ServiceHolder133.Execute(this);
         }
 
-        internal override int trkId { get { return IntConstants.Get(102319); } }
+        internal override int TrackingId { get { return IntConstants.Get(102319); } }
 
         public override void load(uint ptr)
         {

@@ -36,7 +36,7 @@ namespace App2
 
         #region override
 
-        internal override int trkId {
+        internal override int TrackId {
             get { return IntConstants.Get(95292); }
         }
         public override void load(uint ptr)

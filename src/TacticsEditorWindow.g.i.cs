@@ -72,7 +72,7 @@ namespace App2 {
             Registry14.Invoke(this);
         }
         
-        internal override int trkId {
+        internal override int TrackingId {
             get {
                 return IntConstants.Get(87864);
             }

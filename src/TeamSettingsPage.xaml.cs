@@ -31,7 +31,7 @@ namespace App2
             InitializeComponent();
         }
 
-        internal override int trkId
+        internal override int TrackingId
         {
             get { return IntConstants.Get(88432); }
         }

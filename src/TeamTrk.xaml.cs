@@ -19,7 +19,7 @@ namespace App2
             SingletonHolder103.Invoke(this);
         }
 
-        internal override int trkId
+        internal override int TrackingId
         {
             get
             {
@@ -27,7 +27,7 @@ namespace App2
             }
         }
 
-        public override void load(uint ptr)
+        public override void Load(uint ptr)
         {
             player = ResourceHolder.Invoke(ptr);
 

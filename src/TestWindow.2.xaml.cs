@@ -50,7 +50,7 @@ namespace App2
         }
 
 
-        public override void load(UInt32 ptr)
+        public override void Load(UInt32 ptr)
         {
         }
 

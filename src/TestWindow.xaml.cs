@@ -47,7 +47,7 @@ namespace App2
         /// <summary>
         /// Overrides PageBase.Load and ignores the ptr argument.
         /// </summary>
-        public override void load(UInt32 ptr)
+        public override void Load(UInt32 ptr)
         {
 
         }

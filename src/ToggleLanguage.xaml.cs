@@ -120,7 +120,7 @@ namespace App2
 
         #region Properties
 
-        internal override int trkId => IntConstants.Get(95796);
+        internal override int TrackId => IntConstants.Get(95796);
 
         public override void load(uint ptr)
         {

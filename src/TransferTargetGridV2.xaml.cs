@@ -32,7 +32,7 @@ namespace App2
             InitializeComponent();
         }
 
-        internal override int trkId
+        internal override int TrackingId
         {
             get { return IntConstants.Get(99456); }
         }

@@ -14,7 +14,7 @@ namespace App2 {
             this.DataContext = this;
         }
 
-        public override void load(uint ptr) {
+        public override void Load(uint ptr) {
             try {
                 _club = SharedHolderEighteen.Create(ptr);
                 SelectedContribution = GameDatabase.WageContributions.FindAll(new System.Predicate<FMRTE_Framework.GameObjects.WageContribution>(IsClubContribution));

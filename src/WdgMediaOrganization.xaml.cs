@@ -43,7 +43,7 @@ namespace App2
 		/// <summary>
 		/// Returns the tracking ID of this page
 		/// </summary>
-		internal override int trkId
+		internal override int TrackId
 		{
 			get { return IntConstants.Get(107387); }
 		}

@@ -48,7 +48,7 @@ namespace App2
 
         #region Public Methods
 
-        public override void load(uint ptr)
+        public override void Load(uint ptr)
         {
             SharedHolder003.LoadPanel(this, ptr, this.Target);
         }

@@ -254,7 +254,7 @@ namespace App2
         /// A fixed identifier for this page, read from IntConstants entry 99788; it does not change
         /// with the loaded position.
         /// </summary>
-        internal override int trkId
+        internal override int TrackId
         {
             get
             {

@@ -31,7 +31,7 @@ namespace App2
     /// </summary>
     private FMRTE_Framework.GameObjects.Team selectedTeam = null;
 
-    internal override System.Int32 trkId
+    internal override System.Int32 TrackId
     {
       get
       {

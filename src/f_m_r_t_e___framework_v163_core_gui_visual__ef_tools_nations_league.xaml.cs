@@ -37,7 +37,7 @@ namespace App2
             this.InitializeComponent();            
         }
 
-        internal override int trkId
+        internal override int TrackId
         {
             get
             {
@@ -228,7 +228,7 @@ namespace App2
             return null;
         }
 
-        internal override int trkId
+        internal override int TrackId
         {
             get
             {

@@ -50,7 +50,7 @@ namespace App2
         }
         #endregion
 
-        internal override int trkId { get => 29; }
+        internal override int TrackId { get => 29; }
 
         #region Save player
         // This happens as navigation is happening to a new page

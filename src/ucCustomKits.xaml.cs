@@ -89,7 +89,7 @@ namespace App2
 		/// Identifies this page to TranslationTracker by casting the ufCustomKits enum value to
 		/// int.
 		/// </summary>
-		internal override int trkId
+		internal override int TrackingId
 		{
 			get
 			{
