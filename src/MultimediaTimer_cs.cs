@@ -152,7 +152,7 @@ namespace App2
     }
     internal sealed class FMActionCaster
     {
-        internal static FMRTE_Framework.ActionsCenter.ActionItem CastToFMAction(object value) => (FMRTE_Framework.ActionsCenter.ActionItem)value;
+        internal static FMRTE_Framework.ActionsCenter.FMAction CastToFMAction(object value) => (FMRTE_Framework.ActionsCenter.FMAction)value;
     }
     internal sealed class ActionRecordCaster
     {

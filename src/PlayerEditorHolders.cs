@@ -170,7 +170,7 @@ namespace App2
 			if (command == null || !ActionManager.AvailablePresets.TryGetValue(command, out group))
 				return "";
 			foreach (BaseObject record in list.SelectedItems.OfType<BaseObject>())
-				foreach (ActionItem action in group.Actions.Where(a => a.Destination == destination))
+				foreach (FMAction action in group.Actions.Where(a => a.Destination == destination))
 				{
 					object owner;
 					System.Reflection.PropertyInfo property = record.FindProperty(action.Property, out owner);

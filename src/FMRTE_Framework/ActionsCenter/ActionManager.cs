@@ -36,7 +36,7 @@ namespace FMRTE_Framework.ActionsCenter
 	/// <summary>
 	/// One action: the record kind, the member it works on and the two texts that go with it.
 	/// </summary>
-	public class ActionItem
+	public class FMAction
 	{
 		public DestinationType Destination { get; set; }
 
@@ -47,7 +47,7 @@ namespace FMRTE_Framework.ActionsCenter
 		public string Argument { get; set; }
 	}
 
-	public class ActionList : List<ActionItem>
+	public class ActionList : List<FMAction>
 	{
 	}
 
@@ -106,9 +106,9 @@ namespace FMRTE_Framework.ActionsCenter
 			return presets.ContainsKey(command);
 		}
 
-		public static ActionItem buildMenu(DestinationType destination, string property, string value, string argument)
+		public static FMAction buildMenu(DestinationType destination, string property, string value, string argument)
 		{
-			return new ActionItem { Destination = destination, Property = property, Value = value, Argument = argument };
+			return new FMAction { Destination = destination, Property = property, Value = value, Argument = argument };
 		}
 
 		public static ActionManagerExporter buildMenuGroup(string command, string category, bool registered, ActionList actions)
@@ -126,7 +126,7 @@ namespace FMRTE_Framework.ActionsCenter
 			ActionManagerExporter group;
 			if (command == null || !presets.TryGetValue(command, out group))
 				return;
-			foreach (ActionItem action in group.Actions)
+			foreach (FMAction action in group.Actions)
 			{
 				foreach (object record in Records(action.Destination))
 				{
