@@ -119,6 +119,11 @@ namespace App2
 			}
 		}
 
+		/// <summary>
+		/// The name the subscription page groups its list by: the translated event type.
+		/// </summary>
+		public string TYPE => EventTypeTranslated;
+
 		public bool Subscribed
 		{
 			get

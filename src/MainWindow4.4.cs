@@ -78,11 +78,11 @@ namespace App2
                 // repeated rebuilds never register this window twice for change alerts.
                 if (favoritesManager == null)
                 {
-                    favoritesManager = FavoritesManager.getInstance();
+                    favoritesManager = FavoritesManager.CreateInstance();
                     //when the custom favorites are updated on disk, this window gets notified
-                    favoritesManager.Callback = this;
+                    favoritesManager.AddSubscriberToChangeFavoritesAlert(this);
                 }
-                FavoritesSaveGame saveGame = favoritesManager.GetCurrentSaveFavorites();
+                FavoritesSaveGame saveGame = favoritesManager.GetSaveGame();
                 // On the first call each submenu is created and appended to favoritesMenu in the
                 // order player, staff, club, nation. Later calls only clear the children, so no
                 // duplicate submenus or stale entries build up.
@@ -192,9 +192,7 @@ namespace App2
         {
             RebuildFavoritesMenus();
             //loads the updated custom favorites into memory
-            favoritesManager.Save();
-            favoritesManager = FavoritesManager.Load();
-            favoritesManager.Callback = this;
+            favoritesManager.LoadFavoritesFromFileOnMemory();
         }
 
         /// <summary>

@@ -121,7 +121,7 @@ namespace App2
             worker.WorkerSupportsCancellation = true;
             worker.DoWork += delegate(object s, DoWorkEventArgs ex)
             {
-                ShellLauncher.RunUpdateCheck(IntConstants.Get(119015) != 0, null);
+                ShellLauncher.Launch(IntConstants.Get(119015) != 0, null);
             };
             worker.RunWorkerAsync();
         }

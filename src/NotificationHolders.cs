@@ -105,6 +105,14 @@ namespace App2
 		internal static string GetMessage(ClubRecord notification) => notification.Message;
 	}
 
+	internal static partial class ShellLauncher
+	{
+		/// <summary>
+		/// The update check as the notification centre's tray menu starts it.
+		/// </summary>
+		internal static void Launch(bool refresh, IToggleable page) => RunUpdateCheck(refresh, page);
+	}
+
 	/// <summary>
 	/// The layout the notification centre makes with its tray icon; it keeps nothing yet.
 	/// </summary>

@@ -287,8 +287,8 @@ namespace App2
 
         /// <summary>
         /// A new grouped view is built on every call and replaces the list's ItemsSource. Group
-        /// names come from each subscription's EventTypeTranslated property and are shown by the
-        /// XAML group header. SetGridItemSource takes precedence: it selects _currentObject, and
+        /// names come from each subscription's TYPE property and are shown by the XAML group
+        /// header. SetGridItemSource takes precedence: it selects _currentObject, and
         /// selectedObjects is then ignored.
         /// </summary>
         private void LoadSubscrivedEventObject(IEnumerable<EventSubscription> selectedObjects = null, bool SetGridItemSource = false)
@@ -296,8 +296,8 @@ namespace App2
             if (_objects == null)
                 _objects = SubscriptionManager.GetInstance();
             CollectionViewSource collectionViewSource = new CollectionViewSource();
-            collectionViewSource.Source = _objects.SubscrivedEvents;
-            collectionViewSource.GroupDescriptions.Add(new PropertyGroupDescription("EventTypeTranslated"));
+            collectionViewSource.Source = _objects.Subscriptions;
+            collectionViewSource.GroupDescriptions.Add(new PropertyGroupDescription("TYPE"));
             this.subscribedEventsList.ItemsSource = collectionViewSource.View;
             if (!SetGridItemSource && selectedObjects != null && selectedObjects.Count() > 0)
             {

@@ -162,7 +162,7 @@ namespace App2
 			ReadOnlyCollection<ValueWatch> usedMatches = this.Properties;
 
 			return usedMatches
-				.GroupBy(p => p.ObjectID)
+				.GroupBy(p => p.MatchID)
 				.Select(g => new { MatchID = g.Key, Count = g.Count() })
 				.Count();
 		}
@@ -172,7 +172,7 @@ namespace App2
 			ReadOnlyCollection<ValueWatch> usedMatches = this.Properties;
 			if (usedMatches.Count > 0)
 			{
-				return usedMatches[0].ObjectID;
+				return usedMatches[0].MatchID;
 			}
 			// An empty condition list gives -1.
 			return -1;
@@ -192,7 +192,7 @@ namespace App2
 			ReadOnlyCollection<ValueWatch> usedMatches = this.Properties;
 
 			return usedMatches
-				.GroupBy(p => p.PropertyFullPath)
+				.GroupBy(p => p.Variable)
 				.Select(g => new { VarName = g.Key, Count = g.Count() })
 				.Count();
 		}

@@ -28,6 +28,11 @@ namespace App2
 
 		public ReadOnlyCollection<EventSubscription> SubscrivedEvents => _events.AsReadOnly();
 
+		/// <summary>
+		/// The list as the subscription page binds it.
+		/// </summary>
+		public ReadOnlyCollection<EventSubscription> Subscriptions => SubscrivedEvents;
+
 		public SubscriptionManager()
 		{
 			_events = EntryListHolder2.Value;

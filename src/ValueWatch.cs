@@ -38,6 +38,13 @@ namespace App2
 
 		public string PropertyFullPath { get; set; }
 
+		/// <summary>
+		/// The names the subscription's counts read the watched record's ID and path by.
+		/// </summary>
+		public int MatchID => ObjectID;
+
+		public string Variable => PropertyFullPath;
+
 		public NotificationManager.ValueChangeType ChangeType { get; set; }
 
 		public NotificationManager.AttributeTriggerKind TriggerKind { get; set; }

@@ -43,6 +43,27 @@ namespace FMRTE_Core.Managers
             return _instance;
         }
 
+        /// <summary>
+        /// The names the main window's favourites menus use: the shared manager, its subscriber,
+        /// the current savegame's favourites, and the write and read back after every change.
+        /// </summary>
+        internal static FavoritesManager CreateInstance() => getInstance();
+
+        internal void AddSubscriberToChangeFavoritesAlert(IFavoriteItemUpdated window) => Callback = window;
+
+        public FavoritesSaveGame GetSaveGame() => GetCurrentSaveFavorites();
+
+        /// <summary>
+        /// Writes the favourites to their file and reads them back into this manager, which stays
+        /// the shared one and keeps its subscriber.
+        /// </summary>
+        internal void LoadFavoritesFromFileOnMemory()
+        {
+            Save();
+            SaveGames = Load().SaveGames;
+            _instance = this;
+        }
+
         [XmlArray("Savegames"), XmlArrayItem(typeof(FavoritesSaveGame), ElementName = "Savegame")]
         public List<FavoritesSaveGame> SaveGames
         {
