@@ -1,8 +1,8 @@
 /*
  * The rest of LicenseManager. ProcessLicense checks a licence text: its License and Hash parts
  * must be there, the signature over everything before the Hash part must verify against the
- * pinned certificate, the MachineID must be this machine's key and the licence's days from its
- * LicenseDate must not have run out; a licence that passes is stored. The stored licence is
+ * pinned certificate, the MachineID must be this machine's key and the licence must not have run
+ * out by the expire date the store (LicenseManager3) computes; a licence that passes is stored. The stored licence is
  * checked the same way by ExecuteCheck and ValidateLicense. The workers that StartReporting,
  * StartSync and ScheduleCheck start post to the licence servers or the given address and tell
  * their callback what came back. ShowDialogWithFlags is the gate the main window's tools (and,
@@ -11,7 +11,6 @@
  */
 using System;
 using System.Collections.Generic;
-using System.Globalization;
 
 namespace App2
 {
@@ -41,9 +40,9 @@ namespace App2
             string sData = ExtractBetween(sLicense, "License");
             string sSignature = ExtractBetween(sLicense, "Hash");
             if (sData == null || sSignature == null)
-                return Refuse(result, "The licence is incomplete.");
+                return Refuse(result);
             if (!string.IsNullOrEmpty(sLicenseKey) && sData != sLicenseKey)
-                return Refuse(result, "The licence is for another key.");
+                return Refuse(result);
             string sSigned = sLicense.Substring(0, sLicense.IndexOf(StringTable.Get(15376) + "Hash" + StringTable.Get(15379), StringComparison.OrdinalIgnoreCase));
             bool bVerified = false;
             try
@@ -56,29 +55,29 @@ namespace App2
                 result.Details = ex.Message;
             }
             if (!bVerified)
-                return Refuse(result, "The licence's signature does not verify.");
+                return Refuse(result);
             if (ExtractBetween(sLicense, "MachineID") != MachineKeyGenerator.GetInstance().GetMachineKey(StringTable.Get(15308), ""))
-                return Refuse(result, "The licence is for another machine.");
+                return Refuse(result);
             if (HasExpired(sLicense, DateTime.Now))
-                return Refuse(result, "The licence has expired.");
+                return Refuse(result);
             result.Status = Verified;
-            result.Message = "The licence is valid.";
             return result;
         }
 
         /// <summary>
-        /// A licence without a readable date or number of days counts as run out.
+        /// The store's expiry rule (LicenseManager3's expire date); a licence whose expire date
+        /// does not read counts as run out.
         /// </summary>
         private bool HasExpired(string sLicense, DateTime dtNow)
         {
-            int? iDays = ExtractNumber(sLicense, "Days");
-            DateTime dtIssued;
-            if (iDays == null || !DateTime.TryParse(ExtractBetween(sLicense, "LicenseDate"), CultureInfo.InvariantCulture, DateTimeStyles.None, out dtIssued))
-                return true;
-            return dtNow > dtIssued.AddDays(iDays.Value);
+            DateTime dtExpires;
+            return !LicenseManager3.GetInstance().TryGetExpireDate(sLicense, out dtExpires) || dtNow > dtExpires;
         }
 
-        private static OperationResult Refuse(OperationResult result, string sMessage)
+        /// <summary>
+        /// The code hides its refusal texts, so a refusal carries only the message it is given.
+        /// </summary>
+        private static OperationResult Refuse(OperationResult result, string sMessage = null)
         {
             result.Status = Refused;
             result.Message = sMessage;
@@ -97,7 +96,7 @@ namespace App2
             string sLicense = store.GetLicenseText();
             if (sLicense == null)
             {
-                sMessage = store.LastErrorException != null ? store.LastErrorException.Message : "No licence is stored.";
+                sMessage = store.LastErrorException?.Message;
                 return SessionHolder2.Current;
             }
             OperationResult result = VerifyLicense("", sLicense);
@@ -110,7 +109,7 @@ namespace App2
         /// </summary>
         private string PostToServers(string sPostData)
         {
-            Exception lastError = new Exception("No licence server answered.");
+            Exception lastError = new Exception(StringTable.Get(16343));
             foreach (UrlBuilder fSettings in fsSettings)
             {
                 try

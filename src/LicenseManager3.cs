@@ -251,6 +251,24 @@ namespace App2
             return date.ToString("yyyy/MM/dd", culture);
         }
         /// <summary>
+        /// The expire date ComputeExpireDate gives for a licence text, read back in the culture it
+        /// is written in; false when the licence's date does not read.
+        /// </summary>
+        internal bool TryGetExpireDate(string text, out DateTime expires)
+        {
+            try
+            {
+                expires = DateTime.Parse(ComputeExpireDate(text), new System.Globalization.CultureInfo("fa-IR", true));
+                return true;
+            }
+            catch (Exception)
+            {
+                expires = DateTime.MinValue;
+                return false;
+            }
+        }
+
+        /// <summary>
         /// Returns the full decoded licence text kept in Status, or null before a successful parse.
         /// </summary>
         internal string GetLicenseText()

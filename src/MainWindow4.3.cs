@@ -10,6 +10,8 @@ using System.Windows.Threading;
 using FMRTE_Core.Managers;
 using FMRTE_Core;
 using FMRTE_Framework.GameObjects;
+// The licence store the loaded handler installs (WorkData) is the welcome window.
+using WorkData = App2.WelcomeWindow;
 
 namespace App2
 {
@@ -142,7 +144,7 @@ namespace App2
                 Sentinel136.Invoke(AppPaths.Configuration);
 
                 SharedHolderTwentyFour.Get(this, LicenseManager.GetInstance());
-                StaticHolder06.Get(this).SetLicenseStore(new WelcomeWindow());
+                StaticHolder06.Get(this).SetLicenseStore(new WorkData());
                 volumeSlider.Value = SharedHolder093.Invoke(AppPaths.Configuration);
                 SecondaryLabel.Content = "";
                 StatusLabel2.Content = "";

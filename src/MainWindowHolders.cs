@@ -11,14 +11,17 @@ namespace App2
 {
 	/// <summary>
 	/// The kinds a favourite is filed under (FavoriteItem.Type), which the favourites menus sort
-	/// by; the manager compares them ignoring case.
+	/// by; the manager compares them ignoring case. Taken where the first commit takes them: the
+	/// club page files clubs under 3629, and the main window's own favourite tests
+	/// (DelegateCache) test 3618, 3629 and 156957 in its menus' order, player, club, nation; the
+	/// staff page files staff under mgrTitles.favBookmarksTeam.
 	/// </summary>
 	internal static class FavoriteType
 	{
-		internal const string PLAYER = "Player";
-		internal const string STAFF = "Staff";
-		internal const string CLUB = "Club";
-		internal const string NATION = "Nation";
+		internal static readonly string PLAYER = StringTable.Get(3618);
+		internal static readonly string STAFF = mgrTitles.favBookmarksTeam;
+		internal static readonly string CLUB = StringTable.Get(3629);
+		internal static readonly string NATION = StringTable.Get(156957);
 	}
 
 	/// <summary>

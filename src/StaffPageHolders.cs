@@ -70,11 +70,12 @@ namespace App2
         internal static string GetNationName(Nation nation) => nation.Name;
     }
     /// <summary>
-    /// The kinds the staff page files its favourites under.
+    /// The kinds the staff page files its favourites under. The titles table that holds them is
+    /// not in the project, so, as with the stand-in tables, an entry gives its key as text.
     /// </summary>
     internal static class mgrTitles
     {
-        internal const string favBookmarksTeam = FavoriteType.STAFF;
+        internal static readonly string favBookmarksTeam = nameof(favBookmarksTeam);
     }
     /// <summary>
     /// The staff whose values the user has frozen, by record.

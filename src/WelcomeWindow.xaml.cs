@@ -37,6 +37,8 @@ namespace App2
     private void Window_Closing(object sender, System.ComponentModel.CancelEventArgs e)
     {
       Sentinel118.Showup(this, IntConstants.Get(74064) != 0);
+      // A closed window cannot be shown again, so a fresh one takes its place as the store.
+      this.Activate();
     }
 
     #endregion Constructors

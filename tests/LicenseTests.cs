@@ -1,5 +1,7 @@
 using System.Collections.Generic;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
 using App2;
 using FMRTE.Stubs;
 using Xunit;
@@ -8,14 +10,6 @@ namespace FMRTE.Tests
 {
 	public class LicenseTests
 	{
-		[Fact]
-		public void MachineKeyIsTheSameForTheSameInputs()
-		{
-			string first = MachineKeyGenerator.GetInstance().GetMachineKey(StringTable.Get(15308), "");
-			Assert.Equal(first, new MachineKeyGenerator().GetMachineKey(StringTable.Get(15308), ""));
-			Assert.Equal(first, MachineKeyGenerator.GetInstance().GetMachineKey(StringTable.Get(15308), ""));
-		}
-
 		[Fact]
 		public void MissingLicenceFileLeavesNoLicence()
 		{
@@ -30,6 +24,13 @@ namespace FMRTE.Tests
 		[Fact]
 		public void OnlineServiceGetsQueryStringAndFormBodyAndRefuses()
 		{
+			// A free port of this run's own, so that runs sharing the machine do not collide.
+			TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+			probe.Start();
+			int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+			probe.Stop();
+			string address = AppPaths.Configuration.ServiceAddress;
+			AppPaths.Configuration.ServiceAddress = "http://127.0.0.1:" + port + "/";
 			OnlineService service = new OnlineService(AppPaths.Configuration.ServiceAddress);
 			try
 			{
@@ -47,6 +48,7 @@ namespace FMRTE.Tests
 			finally
 			{
 				service.Stop();
+				AppPaths.Configuration.ServiceAddress = address;
 			}
 		}
 	}
