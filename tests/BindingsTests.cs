@@ -84,18 +84,6 @@ namespace FMRTE.Tests
 		}
 
 		[Fact]
-		public void APlayersSmallWindowFiguresAreReadAndWritten()
-		{
-			GameImage.Load();
-			var player = new Player(0x00410200);
-			Assert.Equal(1500, player.Gold);
-			Assert.Equal(30, player.Mana);
-			player.CurrentLevel = 8;
-			Assert.Equal(8, new Player(0x00410200).CurrentLevel);
-			Assert.Equal(96, player.Health);
-		}
-
-		[Fact]
 		public void ARegionsTextIsReadAndWritten()
 		{
 			GameImage.Load();

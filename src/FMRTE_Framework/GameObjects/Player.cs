@@ -50,12 +50,6 @@ namespace FMRTE_Framework.GameObjects
         internal const uint InterestIDCount = 0x16C;
         internal const uint ReserveRoles = 0x170;
         internal const uint ReserveRoleCount = 0x174;
-        internal const uint Gold = 0x1B0;
-        internal const uint WeaponEquiped = 0x1B4;
-        internal const uint CurrentEXP = 0x1B8;
-        internal const uint CurrentEXPToLevelUp = 0x1BC;
-        internal const uint CurrentLevel = 0x1C0;
-        internal const uint Mana = 0x1C2;
     }
 
     internal partial class Player : Person
@@ -247,19 +241,6 @@ namespace FMRTE_Framework.GameObjects
             get { return MemoryAccess.ReadShort(FlagSetFactory.CreateFlagSetFromUInt(address + Player_SF.Health)); }
             set { MemoryAccess.WriteShort(value, FlagSetFactory.CreateFlagSetFromUInt(address + Player_SF.Health)); }
         }
-
-        // The other figures the small stats window's boxes bind to by name.
-        public int Gold { get { return MemoryAccess.ReadInt32(FlagSetFactory.CreateFlagSetFromUInt(address + Player_SF.Gold)); } set { MemoryAccess.WriteInt32(value, FlagSetFactory.CreateFlagSetFromUInt(address + Player_SF.Gold)); } }
-
-        public int WeaponEquiped { get { return MemoryAccess.ReadInt32(FlagSetFactory.CreateFlagSetFromUInt(address + Player_SF.WeaponEquiped)); } set { MemoryAccess.WriteInt32(value, FlagSetFactory.CreateFlagSetFromUInt(address + Player_SF.WeaponEquiped)); } }
-
-        public int CurrentEXP { get { return MemoryAccess.ReadInt32(FlagSetFactory.CreateFlagSetFromUInt(address + Player_SF.CurrentEXP)); } set { MemoryAccess.WriteInt32(value, FlagSetFactory.CreateFlagSetFromUInt(address + Player_SF.CurrentEXP)); } }
-
-        public int CurrentEXPToLevelUp { get { return MemoryAccess.ReadInt32(FlagSetFactory.CreateFlagSetFromUInt(address + Player_SF.CurrentEXPToLevelUp)); } set { MemoryAccess.WriteInt32(value, FlagSetFactory.CreateFlagSetFromUInt(address + Player_SF.CurrentEXPToLevelUp)); } }
-
-        public short CurrentLevel { get { return MemoryAccess.ReadShort(FlagSetFactory.CreateFlagSetFromUInt(address + Player_SF.CurrentLevel)); } set { MemoryAccess.WriteShort(value, FlagSetFactory.CreateFlagSetFromUInt(address + Player_SF.CurrentLevel)); } }
-
-        public short Mana { get { return MemoryAccess.ReadShort(FlagSetFactory.CreateFlagSetFromUInt(address + Player_SF.Mana)); } set { MemoryAccess.WriteShort(value, FlagSetFactory.CreateFlagSetFromUInt(address + Player_SF.Mana)); } }
 
         /// <summary>
         /// Positions keeps one rating per position under the position's own name; a position it
