@@ -145,6 +145,7 @@ namespace App2
 
                 SharedHolderTwentyFour.Get(this, LicenseManager.GetInstance());
                 StaticHolder06.Get(this).SetLicenseStore(new WorkData());
+                FMRTE_Framework.ActionsCenter.ActionManager.OpenRecords = OpenTabRecords;
                 volumeSlider.Value = SharedHolder093.Invoke(AppPaths.Configuration);
                 SecondaryLabel.Content = "";
                 StatusLabel2.Content = "";

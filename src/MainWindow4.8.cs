@@ -224,6 +224,16 @@ namespace App2 {
         }
         
         /// <summary>
+        /// The record the open tab holds (a player's, staff member's or club's outer tab holds the
+        /// record itself), which the menu commands and the shortcuts act on.
+        /// </summary>
+        private System.Collections.Generic.IEnumerable<FMRTE_Framework.GameObjects.BaseObject> OpenTabRecords() {
+            if ((this.MainTabs.SelectedItem as System.Windows.Controls.TabItem)?.Tag is FMRTE_Framework.GameObjects.BaseObject record) {
+                yield return record;
+            }
+        }
+        
+        /// <summary>
         /// Menu order is: copy name, separator, the two swap-job items, then a separator and the
         /// commands submenu only if any actions are returned. Any failure, for example FindResource
         /// not finding the style key, is logged and leaves the menu only partly built.

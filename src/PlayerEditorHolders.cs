@@ -165,19 +165,7 @@ namespace App2
 		/// </summary>
 		private static string ApplyCommand(ListView list, RoutedEventArgs e, DestinationType destination)
 		{
-			string command = (e.Source as FrameworkElement)?.Tag as string;
-			ActionManagerExporter group;
-			if (command == null || !ActionManager.AvailablePresets.TryGetValue(command, out group))
-				return "";
-			foreach (BaseObject record in list.SelectedItems.OfType<BaseObject>())
-				foreach (FMAction action in group.Actions.Where(a => a.Destination == destination))
-				{
-					object owner;
-					System.Reflection.PropertyInfo property = record.FindProperty(action.Property, out owner);
-					if (property != null && property.CanWrite)
-						property.SetValue(owner, Convert.ChangeType(action.Value, property.PropertyType), null);
-				}
-			return command;
+			return ActionManager.Run((e.Source as FrameworkElement)?.Tag as string, destination, list.SelectedItems.OfType<BaseObject>());
 		}
 
 		internal static string ApplyPlayerCommand(ListView list, RoutedEventArgs e) => ApplyCommand(list, e, DestinationType.Player);

@@ -57,25 +57,27 @@ namespace FMRTE.Tests
 		}
 
 		[Fact]
-		public void AHotKeyRunsItsPresetOnTheLoadedRecords()
+		public void AHotKeyRunsItsPresetOnTheOpenRecord()
 		{
 			GameImage.Load();
-			var players = GameDatabase.Players;
-			GameDatabase.Players = new List<Player> { new Player(PlayerAt), new Player(0x00413000) };
+			Player open = new Player(PlayerAt), other = new Player(0x00413000);
+			ActionManager.LoadActions(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName()));
+			var actions = new ActionList { ActionManager.buildMenu(DestinationType.Player, "Health", "100", "") };
+			ActionManager.AddActionsToMenu("menu", ActionManager.buildMenuGroup("heal", "cat", true, actions));
+			// As the main window gives it: the record of its open tab.
+			ActionManager.OpenRecords = () => new BaseObject[] { open };
 			try
 			{
-				ActionManager.LoadActions(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName()));
-				var actions = new ActionList { ActionManager.buildMenu(DestinationType.Player, "Health", "100", "") };
-				ActionManager.AddActionsToMenu("menu", ActionManager.buildMenuGroup("heal", "cat", true, actions));
 				HotKeyStorage.OnHotKeyPressed(new HotKey { Command = "other" });
 				Assert.Equal(96, new Player(PlayerAt).Health);
 				HotKeyStorage.OnHotKeyPressed(new HotKey { Command = "heal" });
 				Assert.Equal(100, new Player(PlayerAt).Health);
-				Assert.Equal(100, new Player(0x00413000).Health);
+				Assert.NotEqual(100, other.Health);
 			}
 			finally
 			{
-				GameDatabase.Players = players;
+				ActionManager.OpenRecords = null;
+				GameImage.Load();
 			}
 		}
 	}

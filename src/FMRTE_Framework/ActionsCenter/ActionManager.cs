@@ -7,14 +7,13 @@
  * by its command (a hot key or a menu).
  */
 using System;
-using System.Collections;
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.IO;
 using System.Reflection;
 using System.Xml.Serialization;
 using App2;
 using FMRTE_Framework.ActionsCenter.XML;
+using FMRTE_Framework.GameObjects;
 
 namespace FMRTE_Framework.ActionsCenter
 {
@@ -86,20 +85,7 @@ namespace FMRTE_Framework.ActionsCenter
 		/// The commands of the groups that hold an action for the destination, under each
 		/// group's category.
 		/// </summary>
-		public static Dictionary<string, List<string>> GetDestinationsList(DestinationType destination)
-		{
-			Dictionary<string, List<string>> commands = new Dictionary<string, List<string>>();
-			foreach (ActionManagerExporter group in presets.Values)
-			{
-				if (group.Actions.Exists(action => action.Destination == destination))
-				{
-					if (!commands.ContainsKey(group.Category))
-						commands[group.Category] = new List<string>();
-					commands[group.Category].Add(group.Command);
-				}
-			}
-			return commands;
-		}
+		public static Dictionary<string, List<string>> GetDestinationsList(DestinationType destination) => GetDefinedActions(destination);
 
 		public static bool ContainsKey(string command)
 		{
@@ -117,37 +103,51 @@ namespace FMRTE_Framework.ActionsCenter
 		}
 
 		/// <summary>
-		/// Runs the group kept under the command (a shortcut's or a menu's): each action sets the
-		/// member it names to its value on every loaded record of its kind. A command with no group
-		/// runs nothing.
+		/// The records a shortcut's or the main window's menu command acts on: the main window
+		/// sets it to give the record of its open tab.
+		/// </summary>
+		internal static Func<IEnumerable<BaseObject>> OpenRecords;
+
+		/// <summary>
+		/// Runs the group kept under the command (a shortcut's or the main window's menu) on the
+		/// main window's open record. A command with no group runs nothing.
 		/// </summary>
 		public static void c790086e2a096e17d8cf7f1ebec5412c0(string command)
 		{
-			ActionManagerExporter group;
-			if (command == null || !presets.TryGetValue(command, out group))
-				return;
-			foreach (FMAction action in group.Actions)
-			{
-				foreach (object record in Records(action.Destination))
-				{
-					PropertyInfo member = record.GetType().GetProperty(action.Property);
-					if (member != null && member.CanWrite)
-						member.SetValue(record, TypeDescriptor.GetConverter(member.PropertyType).ConvertFromInvariantString(action.Value));
-				}
-			}
+			if (OpenRecords != null)
+				foreach (BaseObject record in OpenRecords())
+					Run(command, Destination(record), new[] { record });
 		}
 
-		private static IEnumerable Records(DestinationType destination)
+		private static DestinationType Destination(BaseObject record)
 		{
-			switch (destination)
-			{
-				case DestinationType.Player: return (IEnumerable)GameDatabase.Players ?? new object[0];
-				case DestinationType.Staff: return (IEnumerable)GameDatabase.Staff ?? new object[0];
-				case DestinationType.Club: return (IEnumerable)GameDatabase.Clubs ?? new object[0];
-				case DestinationType.City: return (IEnumerable)GameDatabase.Cities ?? new object[0];
-				case DestinationType.Nation: return (IEnumerable)GameDatabase.Nations ?? new object[0];
-				default: return new object[0];
-			}
+			if (record is Player) return DestinationType.Player;
+			if (record is Staff) return DestinationType.Staff;
+			if (record is Club) return DestinationType.Club;
+			if (record is City) return DestinationType.City;
+			if (record is Nation) return DestinationType.Nation;
+			return DestinationType.FMRedit;
+		}
+
+		/// <summary>
+		/// Runs the group kept under the command on the given records: each of its actions for
+		/// the destination sets the member its path names to the action's value. Gives the
+		/// command, or "" when no group is kept under it.
+		/// </summary>
+		internal static string Run(string command, DestinationType destination, IEnumerable<BaseObject> records)
+		{
+			ActionManagerExporter group;
+			if (command == null || !presets.TryGetValue(command, out group))
+				return "";
+			foreach (BaseObject record in records)
+				foreach (FMAction action in group.Actions.FindAll(a => a.Destination == destination))
+				{
+					object owner;
+					PropertyInfo property = record.FindProperty(action.Property, out owner);
+					if (property != null && property.CanWrite)
+						property.SetValue(owner, Convert.ChangeType(action.Value, property.PropertyType), null);
+				}
+			return command;
 		}
 
 		/// <summary>
