@@ -132,7 +132,9 @@ namespace App2
 		}
 
 		/// <summary>
-		/// It watches no value of its own, so the poll gets no notification from it.
+		/// No line of the program says what makes a player a wonderkid (the player page's
+		/// wonderkid button and the wonderkid generator leave it open), so the poll gets no
+		/// notification from it.
 		/// </summary>
 		public override ClubRecord GetTarget() => null;
 

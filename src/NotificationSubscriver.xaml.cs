@@ -413,8 +413,9 @@ namespace App2
         }
 
         /// <summary>
-        /// Writes the check box and the condition editors into the current subscription, then
-        /// keeps it in the manager's list, which saves the list.
+        /// Writes the check box and the condition editors into the current subscription, one
+        /// watch per condition and listed record, each bound to its record; then keeps it in the
+        /// manager's list, which saves the list.
         /// </summary>
         private void btnSaveEventSubscription_Click(object sender, RoutedEventArgs e)
         {
@@ -426,14 +427,17 @@ namespace App2
             {
                 List<ValueWatch> watches = new List<ValueWatch>();
                 foreach (NotificationConditionEditor editor in this.conditionsList.Items)
-                {
-                    ValueWatch watch = editor.Tag as ValueWatch ?? new ValueWatch() { ObjectType = NotificationConditionEditor.ObjectType };
-                    watch.PropertyFullPath = (string)editor.ConditionProperty;
-                    watch.TriggerKind = editor.TriggerKind;
-                    watch.ChangeType = editor.ChangeType;
-                    watch.DesiredValue = editor.DesiredValue;
-                    watches.Add(watch);
-                }
+                    foreach (FMRTE_Framework.GameObjects.BaseObject record in this.objectsList.Items)
+                    {
+                        ValueWatch watch = new ValueWatch() { ObjectType = NotificationConditionEditor.ObjectType, ObjectID = record.ID };
+                        watch.PropertyFullPath = (string)editor.ConditionProperty;
+                        watch.TriggerKind = editor.TriggerKind;
+                        watch.ChangeType = editor.ChangeType;
+                        watch.DesiredValue = editor.DesiredValue;
+                        watch.TryBind(template.EventType);
+                        watch.ResetInitialValue();
+                        watches.Add(watch);
+                    }
                 template.SerializedProps = watches.ToArray();
             }
             this._objects.Subscribe(_currentObject);
@@ -485,15 +489,48 @@ namespace App2
         }
 
         /// <summary>
-        /// Nothing in the project says which objects the objects list is offered, nor what a
-        /// double-click on one opens.
+        /// Adds the record chosen in the search window, of the kind the event type watches.
         /// </summary>
         private void btnAddObject_Click(object sender, RoutedEventArgs e)
         {
+            if (!MainWindow4.IsGameLoaded())
+                return;
+            SearchWindow search = new SearchWindow();
+            IEnumerable<FMRTE_Framework.GameObjects.BaseObject> records;
+            switch (GetSubscrivedEventType())
+            {
+                case SubscrivedEventType.Player:
+                    search.resultKind = SearchWindow.ResultKind.Player;
+                    records = GameDatabase.Players;
+                    break;
+                case SubscrivedEventType.Staff:
+                    search.resultKind = SearchWindow.ResultKind.Staff;
+                    records = GameDatabase.Staff;
+                    break;
+                case SubscrivedEventType.Club:
+                    search.resultKind = SearchWindow.ResultKind.Club;
+                    records = GameDatabase.Clubs;
+                    break;
+                default:
+                    return;
+            }
+            if (search.ShowDialog() != true || !(search.selectedItem is uint id))
+                return;
+            FMRTE_Framework.GameObjects.BaseObject record = records.FirstOrDefault(r => r.Id == id);
+            if (record != null && !this.objectsList.Items.Contains(record))
+            {
+                this.objectsList.Items.Add(record);
+                brgDataUpdate = true;
+            }
         }
 
+        /// <summary>
+        /// A double-click on a listed record opens it in the main window.
+        /// </summary>
         private void listItem_Click(object sender, RoutedEventArgs e)
         {
+            if (this.objectsList.SelectedItem != null)
+                MainWindow4.GetInstance().OpenRecord(this.objectsList.SelectedItem);
         }
 
         /// <summary>
@@ -519,8 +556,8 @@ namespace App2
         }
 
         /// <summary>
-        /// One condition editor for each watch of the current subscription, each keeping its
-        /// watch in its Tag for the save.
+        /// The records the current subscription's watches are bound to go to the objects list;
+        /// its conditions, which repeat for every record, to one condition editor each.
         /// </summary>
         private void LoadSubscrivedEventViewData()
         {
@@ -529,8 +566,11 @@ namespace App2
                 return;
             foreach (ValueWatch watch in template.Properties)
             {
+                if (watch.Record != null && !this.objectsList.Items.Contains(watch.Record))
+                    this.objectsList.Items.Add(watch.Record);
+                if (watch.MatchID != template.Properties[0].MatchID)
+                    continue;
                 NotificationConditionEditor editor = new NotificationConditionEditor();
-                editor.Tag = watch;
                 editor.ConditionProperty = watch.PropertyFullPath;
                 editor.ConditionPropertyText = watch.PropertyFullPath;
                 editor.TriggerKind = watch.TriggerKind;

@@ -110,13 +110,10 @@ namespace App2
 		}
 
 		/// <summary>
-		/// Raised when the conditions are cleared.
+		/// Told when the conditions are cleared; nothing in the program listens for that.
 		/// </summary>
-		internal event Action<bool> PropertyRemoved;
-
 		private void emitPropertyRemoved(bool subscribed)
 		{
-			PropertyRemoved?.Invoke(subscribed);
 		}
 
 		/// <summary>

@@ -45,6 +45,12 @@ namespace App2
 
 		public string Variable => PropertyFullPath;
 
+		/// <summary>
+		/// The record TryBind found by ObjectID.
+		/// </summary>
+		[XmlIgnore]
+		internal BaseObject Record { get; private set; }
+
 		public NotificationManager.ValueChangeType ChangeType { get; set; }
 
 		public NotificationManager.AttributeTriggerKind TriggerKind { get; set; }
@@ -204,6 +210,7 @@ namespace App2
 			{
 				return IntConstants.Get(108523) != 0;
 			}
+			Record = BaseObjectCaster.CastToBaseObject(target);
 			foundProperty = BaseObjectCaster.CastToBaseObject(target).FindProperty(PropertyFullPath, out owner);
 			if (PropertyInfoComparer.IsSamePropertyInfo(foundProperty, PropertyInfoHolder.Info))
 			{

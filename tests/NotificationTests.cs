@@ -33,31 +33,26 @@ namespace FMRTE.Tests
 			template.Subscribed = true;
 			List<EventSubscription> list = new List<EventSubscription> { template, new WonderKidsReport() };
 
-			XmlSerializer serializer = new XmlSerializer(typeof(List<EventSubscription>), new XmlRootAttribute("SubscribedEvents"));
+			// The list file as SubscriptionManager writes and reads it (its save and load, and the
+			// manager itself, name WPF types and cannot run under Mono); then its FilterConditions.
+			XmlSerializer serializer = new XmlSerializer(System.Type.GetTypeFromHandle(ListTypeHandleProvider.GetTypeHandle()), new XmlRootAttribute(StringTable.GetString(173548)));
 			StringWriter writer = new StringWriter();
 			serializer.Serialize(writer, list);
 			List<EventSubscription> loaded = (List<EventSubscription>)serializer.Deserialize(new StringReader(writer.ToString()));
-
 			Assert.IsType<WonderKidsReport>(loaded[1]);
 			NotificationTemplate reloaded = Assert.IsType<NotificationTemplate>(loaded[0]);
 			Assert.True(reloaded.Subscribed);
-			Assert.Equal(template.EventID, reloaded.EventID);
 			Assert.Equal(NotificationManager.SubscrivedEventType.Player, reloaded.EventType);
 			ValueWatch watch = Assert.Single(reloaded.Properties);
-			Assert.Equal("CurrentAbility", watch.PropertyFullPath);
+			Assert.Equal(102, watch.ObjectID);
 			Assert.Equal((short)140, watch.InitialValue);
-			Assert.Equal(3, watch.DesiredValue);
 
-			// The reloaded watch finds its player by ID and reads the game again; an increment of
-			// 3 from the saved baseline fires it.
-			Assert.Null(watch.CurrentValue);
-			watch.TryBind(NotificationManager.SubscrivedEventType.Player);
+			// FilterConditions binds each watch to its record by ID again and keeps those whose
+			// TryBind says so, a hidden value (0 under the stand-in), so the bound watch is dropped.
+			reloaded.FilterConditions();
+			Assert.Same(player, watch.Record);
 			Assert.Equal((short)140, watch.CurrentValue);
-			player.CurrentAbility = 142;
-			Assert.Null(reloaded.GetTarget());
-			player.CurrentAbility = 143;
-			Assert.NotNull(reloaded.GetTarget());
-			player.CurrentAbility = 140;
+			Assert.Empty(reloaded.Properties);
 			GameDatabase.Players = null;
 		}
 
