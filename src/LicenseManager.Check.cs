@@ -2,10 +2,10 @@
  * The rest of LicenseManager. ProcessLicense checks a licence text: its License and Hash parts
  * must be there, the signature over everything before the Hash part must verify against the
  * pinned certificate, the MachineID must be this machine's key and the licence must not have run
- * out by the expire date the store (LicenseManager3) computes; a licence that passes is stored. The stored licence is
- * checked the same way by ExecuteCheck and ValidateLicense. The workers that StartReporting,
- * StartSync and ScheduleCheck start post to the licence servers or the given address and tell
- * their callback what came back. ShowDialogWithFlags is the gate the main window's tools (and,
+ * out by the expire date the store (LicenseManager3) computes; a licence that passes is stored.
+ * The stored licence is checked the same way by ExecuteCheck and ValidateLicense. The workers that
+ * StartReporting, StartSync and ScheduleCheck start post to the licence servers or the given
+ * address and tell their callback what came back. ShowDialogWithFlags is the gate the main window's tools (and,
  * under other names, the pages) ask, and Activate loads a licence file the user picks. Followed
  * by the small members that this class, the welcome window and the error dialog call by name.
  */
