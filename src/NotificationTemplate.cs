@@ -110,13 +110,10 @@ namespace App2
 		}
 
 		/// <summary>
-		/// Raised when the conditions are cleared.
+		/// Told when the conditions are cleared; nothing in the program listens for that.
 		/// </summary>
-		internal event Action<bool> PropertyRemoved;
-
 		private void emitPropertyRemoved(bool subscribed)
 		{
-			PropertyRemoved?.Invoke(subscribed);
 		}
 
 		/// <summary>
@@ -162,7 +159,7 @@ namespace App2
 			ReadOnlyCollection<ValueWatch> usedMatches = this.Properties;
 
 			return usedMatches
-				.GroupBy(p => p.ObjectID)
+				.GroupBy(p => p.MatchID)
 				.Select(g => new { MatchID = g.Key, Count = g.Count() })
 				.Count();
 		}
@@ -172,7 +169,7 @@ namespace App2
 			ReadOnlyCollection<ValueWatch> usedMatches = this.Properties;
 			if (usedMatches.Count > 0)
 			{
-				return usedMatches[0].ObjectID;
+				return usedMatches[0].MatchID;
 			}
 			// An empty condition list gives -1.
 			return -1;
@@ -192,7 +189,7 @@ namespace App2
 			ReadOnlyCollection<ValueWatch> usedMatches = this.Properties;
 
 			return usedMatches
-				.GroupBy(p => p.PropertyFullPath)
+				.GroupBy(p => p.Variable)
 				.Select(g => new { VarName = g.Key, Count = g.Count() })
 				.Count();
 		}

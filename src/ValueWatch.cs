@@ -38,6 +38,19 @@ namespace App2
 
 		public string PropertyFullPath { get; set; }
 
+		/// <summary>
+		/// The names the subscription's counts read the watched record's ID and path by.
+		/// </summary>
+		public int MatchID => ObjectID;
+
+		public string Variable => PropertyFullPath;
+
+		/// <summary>
+		/// The record TryBind found by ObjectID.
+		/// </summary>
+		[XmlIgnore]
+		internal BaseObject Record { get; private set; }
+
 		public NotificationManager.ValueChangeType ChangeType { get; set; }
 
 		public NotificationManager.AttributeTriggerKind TriggerKind { get; set; }
@@ -197,6 +210,7 @@ namespace App2
 			{
 				return IntConstants.Get(108523) != 0;
 			}
+			Record = BaseObjectCaster.CastToBaseObject(target);
 			foundProperty = BaseObjectCaster.CastToBaseObject(target).FindProperty(PropertyFullPath, out owner);
 			if (PropertyInfoComparer.IsSamePropertyInfo(foundProperty, PropertyInfoHolder.Info))
 			{

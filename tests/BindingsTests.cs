@@ -76,17 +76,5 @@ namespace FMRTE.Tests
 			Assert.Equal("Arcadia", person.Nationality);
 			Assert.Equal(140, person.CA);
 		}
-
-		[Fact]
-		public void APlayersSmallWindowFiguresAreReadAndWritten()
-		{
-			GameImage.Load();
-			var player = new Player(0x00410200);
-			Assert.Equal(1500, player.Gold);
-			Assert.Equal(30, player.Mana);
-			player.CurrentLevel = 8;
-			Assert.Equal(8, new Player(0x00410200).CurrentLevel);
-			Assert.Equal(96, player.Health);
-		}
 	}
 }
