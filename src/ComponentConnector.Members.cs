@@ -82,21 +82,9 @@ namespace App2
         private void btnPlayerPlus_Click(object sender, RoutedEventArgs e) => ListViewHelpers.MoveValues(AttributeBoxes(), true);
         private void btnPlayerMinus_Click(object sender, RoutedEventArgs e) => ListViewHelpers.MoveValues(AttributeBoxes(), false);
 
-        private void btnExport_Click(object sender, RoutedEventArgs e)
-        {
-            Clipboard.SetText(string.Join("\t", AttributeBoxes().Select(b => b.Text)));
-        }
+        private void btnExport_Click(object sender, RoutedEventArgs e) => ListViewHelpers.CopyValues(AttributeBoxes());
 
-        private void btnImport_Click(object sender, RoutedEventArgs e)
-        {
-            string[] values = Clipboard.GetText().Split('\t');
-            int i = 0;
-            foreach (TextBox box in AttributeBoxes())
-            {
-                if (i >= values.Length) break;
-                box.Text = values[i++].Trim();
-            }
-        }
+        private void btnImport_Click(object sender, RoutedEventArgs e) => ListViewHelpers.PasteValues(AttributeBoxes());
 
         private void btnCopyID_Click(object sender, RoutedEventArgs e) => Clipboard.SetText(player.ID.ToString());
 
@@ -154,15 +142,9 @@ namespace App2
                 player.ExportTextReport(dialog.FileName, out error);
         }
 
-        private void btnChangeFirstName_Click(object sender, RoutedEventArgs e) => Edit(txbFirstName);
-        private void btnChangeLastName_Click(object sender, RoutedEventArgs e) => Edit(txbLastName);
-        private void btnChangeCommonName_Click(object sender, RoutedEventArgs e) => Edit(txbCommonName);
-
-        private static void Edit(TextBox box)
-        {
-            box.Focus();
-            box.SelectAll();
-        }
+        private void btnChangeFirstName_Click(object sender, RoutedEventArgs e) => ListViewHelpers.Edit(txbFirstName);
+        private void btnChangeLastName_Click(object sender, RoutedEventArgs e) => ListViewHelpers.Edit(txbLastName);
+        private void btnChangeCommonName_Click(object sender, RoutedEventArgs e) => ListViewHelpers.Edit(txbCommonName);
 
         /// <summary>
         /// Takes the loaded city whose name is in the box as the selected city.

@@ -98,31 +98,13 @@ namespace App2
         private void btnPlayerPlus_Click(object sender, RoutedEventArgs e) => MoveRatings(null, true);
         private void btnPlayerMinus_Click(object sender, RoutedEventArgs e) => MoveRatings(null, false);
 
-        private void btnExport_Click(object sender, RoutedEventArgs e)
-        {
-            Clipboard.SetText(string.Join("\t", RatingBoxes().Select(b => b.Text)));
-        }
+        private void btnExport_Click(object sender, RoutedEventArgs e) => ListViewHelpers.CopyValues(RatingBoxes());
 
-        private void btnImport_Click(object sender, RoutedEventArgs e)
-        {
-            string[] values = Clipboard.GetText().Split('\t');
-            int i = 0;
-            foreach (TextBox box in RatingBoxes())
-            {
-                if (i >= values.Length) break;
-                box.Text = values[i++].Trim();
-            }
-        }
+        private void btnImport_Click(object sender, RoutedEventArgs e) => ListViewHelpers.PasteValues(RatingBoxes());
 
-        private void btnChangeFirstName_Click(object sender, RoutedEventArgs e) => Edit(firstNameTextBox);
-        private void btnChangeLastName_Click(object sender, RoutedEventArgs e) => Edit(lastNameTextBox);
-        private void btnChangeCommonName_Click(object sender, RoutedEventArgs e) => Edit(commonNameTextBox);
-
-        private static void Edit(TextBox box)
-        {
-            box.Focus();
-            box.SelectAll();
-        }
+        private void btnChangeFirstName_Click(object sender, RoutedEventArgs e) => ListViewHelpers.Edit(firstNameTextBox);
+        private void btnChangeLastName_Click(object sender, RoutedEventArgs e) => ListViewHelpers.Edit(lastNameTextBox);
+        private void btnChangeCommonName_Click(object sender, RoutedEventArgs e) => ListViewHelpers.Edit(commonNameTextBox);
 
         // The number boxes take digits only.
         private void PositiveOnly_TextInput(object sender, TextCompositionEventArgs e)

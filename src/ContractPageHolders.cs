@@ -2,7 +2,8 @@
  * Small members that the contract, clause, transfer-proposal, objective, retirement,
  * training-position, staff-editor, scout-report and club-player-list pages call by name: the
  * height text of a player, the getters, setters and slots those pages read a
- * record through, and ListViewHelpers' parts they use (the save log, value colouring, the presets, the groups'
+ * record through, and ListViewHelpers' parts they use (the save log, value colouring, the presets,
+ * the rating boxes' export and import, the name boxes' edit, the groups'
  * kept visibility, shortlist and command actions on a list's selection). Each passes straight
  * through to the member its name implies, does the work its callers imply, or is a slot.
  */
@@ -195,6 +196,32 @@ namespace App2
         /// technical group.
         /// </summary>
         internal static void MoveValues(IEnumerable<TextBox> boxes, bool up) => StepValues(boxes, (sbyte)IntConstants.Get(up ? 96160 : 96264), (byte)IntConstants.Get(up ? 96164 : 96268));
+
+        /// <summary>
+        /// The player and staff pages' export button: the boxes' values, tab-separated, to the
+        /// clipboard; the import button puts them back into the boxes in turn.
+        /// </summary>
+        internal static void CopyValues(IEnumerable<TextBox> boxes) => System.Windows.Clipboard.SetText(string.Join("\t", System.Linq.Enumerable.Select(boxes, b => b.Text)));
+
+        internal static void PasteValues(IEnumerable<TextBox> boxes)
+        {
+            string[] values = System.Windows.Clipboard.GetText().Split('\t');
+            int i = 0;
+            foreach (TextBox box in boxes)
+            {
+                if (i >= values.Length) break;
+                box.Text = values[i++].Trim();
+            }
+        }
+
+        /// <summary>
+        /// A name's change button: its box takes the focus with its text selected.
+        /// </summary>
+        internal static void Edit(TextBox box)
+        {
+            box.Focus();
+            box.SelectAll();
+        }
     }
 
     internal sealed class ClausuleHolder
