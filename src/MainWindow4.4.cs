@@ -125,46 +125,46 @@ namespace App2
                 playerFavoritesMenu.Header = StringTable.Get(72516);
                 // Favourites whose type is none of the four handled here never appear in any
                 // submenu.
-                List<FavoriteItem> list = saveGame.Items.FindAll(fav => string.Equals(fav.Type, FavoriteType.PLAYER, StringComparison.InvariantCultureIgnoreCase));
+                List<FavoriteItem> list = saveGame.favorites.FindAll(fav => fav.type == FavoriteType.PLAYER);
                 foreach (FavoriteItem item in list)
                 {
                     // The favourite's Id is stored in Tag, which the click handler reads back to
-                    // find the record. The name serves only as the visible label.
+                    // find the record. The description serves only as the visible label.
                     MenuItem item2 = new MenuItem {
-                        Header = item.Name,
+                        Header = item.description,
                         Tag = item.ID
                     };
                     item2.AddHandler(MenuItem.ClickEvent, new RoutedEventHandler(CustomFavoriteClicked_Player));
                     playerFavoritesMenu.Items.Add(item2);
                 }
                 staffFavoritesMenu.Header = StringTable.Get(4894);
-                List<FavoriteItem> list2 = saveGame.Items.FindAll(fav => string.Equals(fav.Type, FavoriteType.STAFF, StringComparison.InvariantCultureIgnoreCase));
+                List<FavoriteItem> list2 = saveGame.favorites.FindAll(fav => fav.type == FavoriteType.STAFF);
                 foreach (FavoriteItem item3 in list2)
                 {
                     MenuItem item4 = new MenuItem {
-                        Header = item3.Name,
+                        Header = item3.description,
                         Tag = item3.ID
                     };
                     item4.AddHandler(MenuItem.ClickEvent, new RoutedEventHandler(CustomFavoriteClicked_Staff));
                     staffFavoritesMenu.Items.Add(item4);
                 }
                 clubFavoritesMenu.Header = StringTable.Get(29931);
-                List<FavoriteItem> list3 = saveGame.Items.FindAll(fav => string.Equals(fav.Type, FavoriteType.CLUB, StringComparison.InvariantCultureIgnoreCase));
+                List<FavoriteItem> list3 = saveGame.favorites.FindAll(fav => fav.type == FavoriteType.CLUB);
                 foreach (FavoriteItem item5 in list3)
                 {
                     MenuItem item6 = new MenuItem {
-                        Header = item5.Name,
+                        Header = item5.description,
                         Tag = item5.ID
                     };
                     item6.AddHandler(MenuItem.ClickEvent, new RoutedEventHandler(CustomFavoriteClicked_Club));
                     clubFavoritesMenu.Items.Add(item6);
                 }
                 nationFavoritesMenu.Header = StringTable.Get(29942);
-                List<FavoriteItem> list4 = saveGame.Items.FindAll(fav => string.Equals(fav.Type, FavoriteType.NATION, StringComparison.InvariantCultureIgnoreCase));
+                List<FavoriteItem> list4 = saveGame.favorites.FindAll(fav => fav.type == FavoriteType.NATION);
                 foreach (FavoriteItem item7 in list4)
                 {
                     MenuItem item8 = new MenuItem {
-                        Header = item7.Name,
+                        Header = item7.description,
                         Tag = item7.ID
                     };
                     item8.AddHandler(MenuItem.ClickEvent, new RoutedEventHandler(CustomFavoriteClicked_Nation));

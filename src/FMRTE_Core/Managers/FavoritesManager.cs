@@ -218,6 +218,10 @@ namespace FMRTE_Core.Managers
         [XmlArrayItem(typeof(FavoriteItem), ElementName = "item")]
         public List<FavoriteItem> Items { get; set; }
 
+        // The main window's menus read the items as favorites.
+        [XmlIgnore]
+        public List<FavoriteItem> favorites => Items;
+
         public void AddItem(int id, string type, string name)
         {
             if (this.Items == null)
@@ -286,6 +290,11 @@ namespace FMRTE_Core.Managers
 
         [XmlAttribute("type")]
         public string Type { get; set; }
+
+        // The main window's menus read the type and the name shown as type and description.
+        public string type => Type;
+
+        public string description => Name;
 
         public override string ToString()
         {
