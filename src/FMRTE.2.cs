@@ -75,13 +75,16 @@ namespace App2 {
     }
     /// <summary>
     /// The values are fixed at 0, 1 and 2. An unassigned field of this type, or
-    /// default(RegistrationState), is Unknown because Unknown is 0. Casting an int such as 3 still
-    /// succeeds but yields a value with no name, and Enum.IsDefined reports false for it.
+    /// default(RegistrationState), is First because First is 0. Casting an int such as 3 still
+    /// succeeds but yields a value with no name, and Enum.IsDefined reports false for it. The
+    /// exceptions name the first two Unknown and CountryLoad.
     /// </summary>
     internal enum RegistrationState {
-        Unknown = 0,
-        CountryLoad = 1,
+        First = 0,
+        Second = 1,
         Third = 2,
+        Unknown = First,
+        CountryLoad = Second,
     }
     /// <summary>
     /// Holds one shared TableHeader reference. Replacing it affects every reader that looks up
