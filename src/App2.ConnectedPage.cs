@@ -13,7 +13,7 @@ namespace App2 {
     /// </summary>
     internal sealed partial class ConnectedPage : PageBase, System.Windows.Markup.IComponentConnector {
 
-        public override string save() {
+        public override string Save() {
             
             #line 352 "..\..\Controls\DialogsManagement\StaffDetail.xaml"
             bool a = false;

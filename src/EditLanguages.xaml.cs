@@ -138,7 +138,7 @@ namespace App2
         /// ContinentPanel a ContinentTransferWindow, because each foreach casts its children and
         /// throws otherwise. Nation preferences save before continent preferences.
         /// </summary>
-        public override string save()
+        public override string Save()
         {
             foreach (NationTransferWindow control in NationPanel.Children)
                 control.SavePreference();

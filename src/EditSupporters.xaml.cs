@@ -59,7 +59,7 @@ namespace App2
             }
         }
 
-        public override string save()
+        public override string Save()
         {
             // Passes this page together with the SupportersProfile component selector, then
             // returns the normalized MemorySaveComplete text.

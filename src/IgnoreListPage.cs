@@ -137,7 +137,7 @@ namespace App2
         /// The trees are filled before LoadSelections because RestoreIgnoreList receives them; an
         /// exception at any step skips the remaining steps and shows its message.
         /// </summary>
-        public override void load(uint ptr)
+        public override void LoadSettings(uint ptr)
         {
             try
             {
@@ -184,7 +184,7 @@ namespace App2
         /// a definite value (a null three-state value is skipped), then calls
         /// StateHolderHundredSeven on the configuration.
         /// </summary>
-        public override string save()
+        public override string SaveSettings()
         {
             BorderCatalog.Invoke(AppPaths.Configuration, BuildIgnoreList(SelectedList));
             ServiceHolder52.Invoke(AppPaths.Configuration, BuildIgnoreList(StaffSelectedList));

@@ -122,7 +122,7 @@ namespace App2 {
             }
         }
 
-        internal override int trkId {
+        internal override int ResourceKey {
             get {
                 return IntConstants.Get(104743);
             }
@@ -132,7 +132,7 @@ namespace App2 {
         /// Available languages load first; if that throws, the selected list is not loaded, and any
         /// error is shown in a message box instead of propagating.
         /// </summary>
-        public override void load(uint ptr) {
+        public override void LoadAll(uint ptr) {
             try {
                 LoadAvailableLanguages();
 

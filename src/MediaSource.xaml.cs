@@ -84,7 +84,7 @@ namespace App2 {
             }
         }
         
-        public override string save() {
+        public override string Save() {
             // Nothing is written unless serverState is the same base object as
             // BaseObjectHolder.Value. In every case the method still returns the normalized table
             // string at the end.

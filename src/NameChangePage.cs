@@ -119,7 +119,7 @@ namespace App2 {
             }
         }
         
-        public override string save() {
+        public override string Save() {
             // The flag is turned into 0 or 1 and compared with a constant; on a mismatch Save
             // skips the swap and falls to the final empty-string return.
             if(((hasChanges ? 1 : 0) == global::App2.IntConstants.Get(83916))) {

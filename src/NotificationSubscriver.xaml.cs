@@ -119,7 +119,7 @@ namespace App2
         /// Runs the same path as the Save button, with null sender and args, and always returns an
         /// empty string.
         /// </summary>
-        public override string save()
+        public override string Save()
         {
             btnSaveEventSubscription_Click(null, null);
             return "";

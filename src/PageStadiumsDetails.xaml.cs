@@ -39,12 +39,12 @@ namespace App2
 		#endregion
 		
 		#region Events
-		public override void OnLoaded()
+		public override void LoadDetails()
 		{
 			// Assigned before the base load so the stadium is in place when that load runs.
 			_stadiumDetails = Runtime.CurrentEdit;
 
-			base.OnLoaded();
+			base.LoadDetails();
 		}
 
 		/// <summary>

@@ -95,7 +95,7 @@ namespace App2
             }
         }
 
-        public override string save()
+        public override string Save()
         {
             // Writes happen only when the loaded city is the same base object as
             // BaseObjectHolder.Value; otherwise Save changes nothing and only returns the message

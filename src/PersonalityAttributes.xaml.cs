@@ -19,7 +19,7 @@ namespace App2
 
         #region CMultieditable stuff
 
-        public override string save()
+        public override string Save()
         {
             // Every child of the grid must be a RelationEditorControl, or the foreach cast throws.
             foreach (RelationEditorControl editor in attributeGrid.Children)

@@ -129,7 +129,7 @@ namespace App2
         /// writes every keystroke back to the source instead of waiting for focus to leave the box.
         /// A path that does not resolve does not throw in WPF; the box just stays empty.
         /// </summary>
-        public override void load(uint ptr)
+        public override void BindControls(uint ptr)
         {
             try
             {
@@ -262,7 +262,7 @@ namespace App2
         /// from TextFormatter.Normalize is returned. There is no exception handling here, so a
         /// failure in either call reaches the caller before any text is returned.
         /// </summary>
-        public override string save()
+        public override string SaveLanguage()
         {
             SetLangFile(IntConstants.Get(107755), this);
             GeneratorConfig.SaveLangList();

@@ -74,7 +74,7 @@ namespace App2
             }
         }
 
-        internal override int trkId
+        internal override int ViewId
         {
             get { return IntConstants.Get(87588); }
         }

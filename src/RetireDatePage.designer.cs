@@ -120,7 +120,7 @@ namespace App2 {
         /// <summary>
         /// Saves the changes of the current person.
         /// </summary>
-        public override string save() {
+        public override string Save() {
             ListViewHelpers.Log(IntConstants.Get(97800), this);
             System.DateTime dt;
             if (System.DateTime.TryParse(this.RetireDateTextBox.Text, System.Globalization.CultureInfo.CreateSpecificCulture(StringTable.Get(3432)), (System.Globalization.DateTimeStyles)IntConstants.Get(97804), out dt)) {

@@ -2,8 +2,11 @@
  * The shell's small types. PageBase is the base of every editor page: the main window puts a
  * record's Id (its address) in the page's Tag, and when the page is shown load(ptr) fills it from that record;
  * when it is taken off, ReleaseResources runs. save() writes the edits back and returns the text
- * to show; trkId names the page. Some pages override these under the other names that they give
- * them (Load; TrackId, TrackingId, PageId), which the base hands on. IconTabItem and FileTabItem are the main window's tabs, with the
+ * to show; trkId names the page. Pages override these under the other names that they give
+ * them (the loading: LoadDetails, InitializeData, Reset; load: Load, LoadSettings, LoadAll,
+ * BindControls, LoadScoutData, LoadClub; save: Save, SaveSettings, SaveLanguage; trkId: TrackId,
+ * TrackingId, PageId, ResourceKey, ViewId, ComponentId), each of which the base hands on to the
+ * next. IconTabItem and FileTabItem are the main window's tabs, with the
  * kinds of icon and of file their builders name. IEntityDetailView is the main window's view of the records
  * it shows.
  */
@@ -25,14 +28,30 @@ namespace App2
         /// that keep the record itself) loads its Id; a page without either (the settings pages)
         /// loads with 0.
         /// </summary>
-        public virtual void OnLoaded()
+        public virtual void OnLoaded() => LoadDetails();
+
+        public virtual void LoadDetails() => InitializeData();
+
+        public virtual void InitializeData() => Reset();
+
+        public virtual void Reset()
         {
             load(Tag is uint ptr ? ptr : Tag is FMRTE_Framework.GameObjects.BaseObject record ? record.Id : 0);
         }
 
         public virtual void load(uint ptr) => Load(ptr);
 
-        public virtual void Load(uint ptr)
+        public virtual void Load(uint ptr) => LoadSettings(ptr);
+
+        public virtual void LoadSettings(uint ptr) => LoadAll(ptr);
+
+        public virtual void LoadAll(uint ptr) => BindControls(ptr);
+
+        public virtual void BindControls(uint ptr) => LoadScoutData(ptr);
+
+        public virtual void LoadScoutData(uint ptr) => LoadClub(ptr);
+
+        public virtual void LoadClub(uint ptr)
         {
         }
 
@@ -44,7 +63,13 @@ namespace App2
         {
         }
 
-        public virtual string save()
+        public virtual string save() => Save();
+
+        public virtual string Save() => SaveSettings();
+
+        public virtual string SaveSettings() => SaveLanguage();
+
+        public virtual string SaveLanguage()
         {
             return "";
         }
@@ -63,7 +88,13 @@ namespace App2
 
         internal virtual int TrackingId => PageId;
 
-        internal virtual int PageId
+        internal virtual int PageId => ResourceKey;
+
+        internal virtual int ResourceKey => ViewId;
+
+        internal virtual int ViewId => ComponentId;
+
+        internal virtual int ComponentId
         {
             get { return 0; }
         }

@@ -251,7 +251,7 @@ namespace App2
 		/// whether or not the writes succeed. The empty catch means the first exception silently
 		/// skips every write after it.
 		/// </summary>
-		public override string save()
+		public override string Save()
 		{
 			DateTime date;
 			// This value is put into the same reset state that the constructor gives colour, and

@@ -31,7 +31,7 @@ namespace App2 {
             }
         }
 
-        public override string save() {
+        public override string Save() {
             try {
                 ListViewHelpers.Apply(IntConstants.Get(83716), this);
                 System.DateTime date;
@@ -46,9 +46,9 @@ namespace App2 {
             return TextFormatter.Normalize(StringTable.Get(106946));
         }
 
-        public override void OnLoaded() {
+        public override void Reset() {
             _EditingObject = StadiumUpgradeCache.Schedule;
-            base.OnLoaded();
+            base.Reset();
         }
     }
 }

@@ -116,10 +116,10 @@ namespace App2
 
         }
 
-        public override void OnLoaded()
+        public override void InitializeData()
         {
             SelectedClub = ClubHolder3.Item;
-            base.OnLoaded();
+            base.InitializeData();
         }
 
         private void Page_Unloaded(object sender, RoutedEventArgs e)

@@ -37,7 +37,7 @@ namespace App2
         /// <summary>
         /// Save never writes to the player and always returns the same string.
         /// </summary>
-        public override string save()
+        public override string Save()
         {
             ListViewHelpers.Notify(IntConstants.Get(92608), this);
 

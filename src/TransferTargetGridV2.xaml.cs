@@ -37,7 +37,7 @@ namespace App2
             get { return IntConstants.Get(99456); }
         }
 
-        public override void load(uint ptr)
+        public override void LoadScoutData(uint ptr)
         {
             try
             {

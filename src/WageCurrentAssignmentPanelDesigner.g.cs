@@ -24,7 +24,7 @@ namespace App2 {
             }
         }
 
-        public override string save() {
+        public override string Save() {
             foreach (ContributionEditor editor in ItemsGrid.Children) {
                 editor.SaveChanges();
             }

@@ -42,7 +42,7 @@ namespace App2
 
         #region Internal Properties
 
-        internal override int trkId => IntConstants.Get(95356);
+        internal override int ComponentId => IntConstants.Get(95356);
 
         #endregion Internal Properties
 
@@ -53,7 +53,7 @@ namespace App2
             SharedHolder003.LoadPanel(this, ptr, this.Target);
         }
 
-        public override string save()
+        public override string Save()
         {
             try
             {

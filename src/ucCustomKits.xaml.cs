@@ -101,7 +101,7 @@ namespace App2
 		/// Errors at any step, including building the Club from ptr, are shown in a message box
 		/// with the stack trace instead of being thrown.
 		/// </summary>
-		public override void load(uint ptr)
+		public override void LoadClub(uint ptr)
 		{
 			try
 			{
