@@ -502,6 +502,9 @@ namespace App2
             string plain = ListViewHelpers.StripCurrencyText(box.Text);
             if (plain != box.Text) box.Text = plain;
         }
+
+        // The main window shows the window through PopupWindow's ShowWindow.
+        public new void ShowWindow() => base.ShowWindow();
     }
 }
 

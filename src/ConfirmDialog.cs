@@ -102,5 +102,12 @@ namespace App2
 					DontShowCheckBox.Visibility = (System.Windows.Visibility)IntConstants.Get(112943);
 			}
 		}
+
+		// The names the custom-kits instructions set.
+		public string Message { set { SetText = value; } }
+		public bool ShowOkButton { set { EnableOKButton = value; } }
+		public bool ShowCancelButton { set { EnableCancelButton = value; } }
+		public bool ShowDoNotShowAgain { set { EnableCheckBox = value; } }
+		public string OkButtonText { set { SetOKButtonText = value; } }
 	}
 }

@@ -155,7 +155,7 @@ namespace App2
             CountButton.Content = count.ToString();
         }
 
-        internal void ResetState()
+        private void ResetState()
         {
             // Errors are shown to the user and logged but not rethrown, so the window can stay
             // partly reset.
@@ -217,6 +217,9 @@ namespace App2
             this.MainTabs.SelectedItem = tab;
         }
         
+        // The name the opening screen resets the window by.
+        internal void Reset() => ResetState();
+
         /// <summary>
         /// Takes the detail panel off the screen, as nothing is selected after a reset.
         /// </summary>

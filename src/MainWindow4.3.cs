@@ -100,7 +100,7 @@ namespace App2
         }
         private static void HandleUnhandledException(Exception error)
         {
-            var state = new ErrorDialog();
+            var state = new ErrorState();
             state.Error = error;
             DispatcherOperation dispatcherMethod = System.Windows.Application.Current.Dispatcher.BeginInvoke((DispatcherPriority)IntConstants.Get(75648), new DispatcherOperationCallback(state.ShowError), ObjectHolder.Value);
             LogError(state.Error);

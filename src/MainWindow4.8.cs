@@ -37,9 +37,9 @@ namespace App2 {
                 // empty, so an unfilled slot adds nothing to the text rather than failing.
                 label.Content = ((object)(string.Concat(parts)));
                 // The object returned by c7692098f04fb52d20fcb235204a58ee4 for the agent is used
-                // four times: for ShowNationInfo, for SelectButton's caption
+                // four times: for cb85650a63cdbead99d13995251ab44b9, for SelectButton's caption
                 // and Tag, and for the photo.
-                this.ShowNationInfo(c7692098f04fb52d20fcb235204a58ee4.cefe06c18297b69e4778931c3a18900a9(agent));
+                this.cb85650a63cdbead99d13995251ab44b9(c7692098f04fb52d20fcb235204a58ee4.cefe06c18297b69e4778931c3a18900a9(agent));
                 this.SelectButton.Content = ((object)(DualHolder06.cefe06c18297b69e4778931c3a18900a9(c7692098f04fb52d20fcb235204a58ee4.cefe06c18297b69e4778931c3a18900a9(agent))));
                 this.SelectButton.Tag = ((object)(c7692098f04fb52d20fcb235204a58ee4.cefe06c18297b69e4778931c3a18900a9(agent)));
                 // The photo is reset to ImageCache.Image before LoadPhoto runs, so the previous
@@ -74,18 +74,18 @@ namespace App2 {
                 parts[IntConstants.Get(77816)] = TextFormatter.Normalize(StringTable.cb063e64f6b522abe1318a66a59ec7f3b(81867));
                 parts[IntConstants.Get(77820)] = StringTable.cb063e64f6b522abe1318a66a59ec7f3b(19486);
                 label.Content = ((object)(string.Concat(parts)));
-                // In this branch the caption, the Tag and the ShowClubInfo
+                // In this branch the caption, the Tag and the c50e2607f314b51c3630d35785e94225d
                 // call all use the same ProgressHolder118 result, and
-                // ShowNationInfo is not called.
+                // cb85650a63cdbead99d13995251ab44b9 is not called.
                 if (Sentinel080.cefe06c18297b69e4778931c3a18900a9(gamer)) {
                     this.ManageButton.Content = ((object)(ServiceHolder12.cefe06c18297b69e4778931c3a18900a9(ProgressHolder118.cefe06c18297b69e4778931c3a18900a9(Sentinel121.cefe06c18297b69e4778931c3a18900a9(gamer)))));
                     this.ManageButton.Tag = ((object)(ProgressHolder118.cefe06c18297b69e4778931c3a18900a9(Sentinel121.cefe06c18297b69e4778931c3a18900a9(gamer))));
-                    this.ShowClubInfo(ProgressHolder118.cefe06c18297b69e4778931c3a18900a9(Sentinel121.cefe06c18297b69e4778931c3a18900a9(gamer)));
+                    this.c50e2607f314b51c3630d35785e94225d(ProgressHolder118.cefe06c18297b69e4778931c3a18900a9(Sentinel121.cefe06c18297b69e4778931c3a18900a9(gamer)));
                 }
                 else {
                     // Only the else path passes StateHolderSixtyThree's result to
-                    // ShowNationInfo, before the ManageButton checks below.
-                    this.ShowNationInfo(StateHolderSixtyThree.cefe06c18297b69e4778931c3a18900a9(gamer));
+                    // cb85650a63cdbead99d13995251ab44b9, before the ManageButton checks below.
+                    this.cb85650a63cdbead99d13995251ab44b9(StateHolderSixtyThree.cefe06c18297b69e4778931c3a18900a9(gamer));
                     // SingletonHolder513 is tested before JadeSlot, so when both compare as the
                     // same base object as BaseObjectHolder.Value, only the first branch's caption
                     // and Tag are used.
@@ -160,7 +160,7 @@ namespace App2 {
                 FMRTE_Framework.GameObjects.Nation nation = NationTryCaster.TryCast(tab.Tag);
                 this.StatusLabel.Content = ((object)(DualHolder06.cefe06c18297b69e4778931c3a18900a9(nation)));
                 SharedHolderEighteen.c7b3d4b8209eb30b9e9eaccddd3480ffd(nation.c48db5a7083b781b2026a905364de377b);
-                this.ShowNationInfo(nation);
+                this.cb85650a63cdbead99d13995251ab44b9(nation);
                 this.statusPanel.Visibility = ((System.Windows.Visibility)(IntConstants.Get(77884)));
                 this.SelectButton.Content = ((object)(StaticHolder39.cefe06c18297b69e4778931c3a18900a9(SelectorHolder.cefe06c18297b69e4778931c3a18900a9(nation))));
                 this.SelectButton.Tag = ObjectHolder.Value;
@@ -189,11 +189,11 @@ namespace App2 {
         /// <summary>
         /// The MenuItem's Tag must hold a boxed uint. Unboxing any other type, even an int, throws
         /// InvalidCastException, and there is no catch here. The gamer is loaded by id through
-        /// ServiceHolder134 and then opened via OpenEntity.
+        /// ServiceHolder134 and then opened via cfce3c4ae501f92fb7fae1e321ad0bd53.
         /// </summary>
         private void FavoriteMenuShowGamerProfile(object sender, System.Windows.RoutedEventArgs e) {
             uint id = ((uint)(MenuItemCaster.ToMenuItem(e.Source).Tag));
-            this.OpenEntity(ServiceHolder134.c7b3d4b8209eb30b9e9eaccddd3480ffd(id), IntConstants.Get(78008) != 0, "");
+            this.cfce3c4ae501f92fb7fae1e321ad0bd53(ServiceHolder134.c7b3d4b8209eb30b9e9eaccddd3480ffd(id), IntConstants.Get(78008) != 0, "");
         }
         
         /// <summary>
@@ -202,7 +202,7 @@ namespace App2 {
         /// </summary>
         private void FavoriteMenuShowNation(object sender, System.Windows.RoutedEventArgs e) {
             uint id = ((uint)(MenuItemCaster.ToMenuItem(e.Source).Tag));
-            this.OpenEntity(NationLoader.c7b3d4b8209eb30b9e9eaccddd3480ffd(id), IntConstants.Get(78012) != 0, "");
+            this.cfce3c4ae501f92fb7fae1e321ad0bd53(NationLoader.c7b3d4b8209eb30b9e9eaccddd3480ffd(id), IntConstants.Get(78012) != 0, "");
         }
         
         /// <summary>
@@ -210,7 +210,7 @@ namespace App2 {
         /// </summary>
         private void FavoriteMenuShowClub(object sender, System.Windows.RoutedEventArgs e) {
             uint id = ((uint)(MenuItemCaster.ToMenuItem(e.Source).Tag));
-            this.OpenEntity(SharedHolderEighteen.c7b3d4b8209eb30b9e9eaccddd3480ffd(id), IntConstants.Get(78016) != 0, "");
+            this.cfce3c4ae501f92fb7fae1e321ad0bd53(SharedHolderEighteen.c7b3d4b8209eb30b9e9eaccddd3480ffd(id), IntConstants.Get(78016) != 0, "");
         }
         
         /// <summary>
@@ -222,6 +222,13 @@ namespace App2 {
             string command = StringCaster.ToString(MenuItemCaster.ToMenuItem(e.Source).Tag);
             FMRTE_Framework.ActionsCenter.ActionManager.c790086e2a096e17d8cf7f1ebec5412c0(command);
         }
+        
+        // The first commit's names for the detail panel's club and nation halves, for OpenEntity
+        // and for the command handler.
+        private void cb85650a63cdbead99d13995251ab44b9(FMRTE_Framework.GameObjects.Nation nation) => this.ShowNationInfo(nation);
+        private void c50e2607f314b51c3630d35785e94225d(FMRTE_Framework.GameObjects.Club club) => this.ShowClubInfo(club);
+        private void cfce3c4ae501f92fb7fae1e321ad0bd53(object entity, bool compact, string section) => this.OpenEntity(entity, compact, section);
+        private void MenuPlayerApplyCommand(object sender, System.Windows.RoutedEventArgs e) => this.MenuPlayerRunCommand(sender, e);
         
         /// <summary>
         /// The record the open tab holds (a player's, staff member's or club's outer tab holds the
@@ -256,7 +263,7 @@ namespace App2 {
                 this.staffContextMenu.Items.Add(((object)(this.swapClubJobMenuItem)));
                 // Returns action command names grouped by group name for the destination type
                 // chosen by the IntConstants value.
-                System.Collections.Generic.Dictionary<string, System.Collections.Generic.List<string>> actions = FMRTE_Framework.ActionsCenter.ActionManager.getCommandDict(((FMRTE_Framework.ActionsCenter.DestinationType)(IntConstants.Get(78020))));
+                System.Collections.Generic.Dictionary<string, System.Collections.Generic.List<string>> actions = FMRTE_Framework.ActionsCenter.ActionManager.c014a597243feeefb68ac00d54fb3ae90(((FMRTE_Framework.ActionsCenter.DestinationType)(IntConstants.Get(78020))));
                 // The commands submenu is built only when the group count is greater than the
                 // IntConstants threshold. Otherwise neither it nor its separator is added.
                 if (actions.Count > IntConstants.Get(78024)) {
@@ -279,11 +286,11 @@ namespace App2 {
                                         System.Windows.Controls.MenuItem commandItem = new System.Windows.Controls.MenuItem();
                                         // The caption is a normalised prefix followed by the
                                         // command, while Tag keeps the bare command text.
-                                        // MenuPlayerRunCommand therefore receives the command
+                                        // MenuPlayerApplyCommand therefore receives the command
                                         // without the prefix.
                                         commandItem.Header = ((object)(StringConcatenation.Concatenate(TextFormatter.Normalize(StringTable.cb063e64f6b522abe1318a66a59ec7f3b(59617)), command)));
                                         commandItem.Tag = ((object)(command));
-                                        commandItem.AddHandler(System.Windows.Controls.MenuItem.ClickEvent, new System.Windows.RoutedEventHandler(this.MenuPlayerRunCommand));
+                                        commandItem.AddHandler(System.Windows.Controls.MenuItem.ClickEvent, new System.Windows.RoutedEventHandler(this.MenuPlayerApplyCommand));
                                         groupItem.Items.Add(((object)(commandItem)));
                                     }
                                 }

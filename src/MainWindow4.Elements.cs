@@ -18,6 +18,8 @@ namespace App2
         internal System.Windows.Controls.Image headerImage3;
         internal System.Windows.Controls.Canvas backgroundCanvas;
         internal System.Windows.Controls.Canvas overlayCanvas;
+        // The name the pop-up windows give the overlay.
+        internal System.Windows.Controls.Canvas grdOverlay => overlayCanvas;
         internal System.Windows.Controls.Label StatusLabel;
         internal System.Windows.Controls.Grid DetailsGrid;
         internal System.Windows.Controls.Grid playerInfoGrid;

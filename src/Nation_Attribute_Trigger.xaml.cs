@@ -13,7 +13,7 @@ using System.Windows.Input;
 using FMRTE_Framework.GameObjects;
 using FMRTE_Framework.GameObjectManipulation;
 using FMRTE_Framework.Filesystem;
-using static FMRTE_GUI.Pages.NotificationManager;
+using FMRTE_GUI.Pages.NotificationManager;
 using FMRTE_GUI.Pages;
 
 namespace App2

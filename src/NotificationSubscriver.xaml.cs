@@ -8,7 +8,7 @@
  * these methods: brgDataUpdate marks unsaved edits, and brgViewOnly is raised around programmatic
  * combo-box changes.
  */
-using static FMRTE_GUI.Pages.NotificationManager;
+using FMRTE_GUI.Pages.NotificationManager;
 using System;
 using System.Collections.Generic;
 using System.Linq;

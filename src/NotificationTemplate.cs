@@ -13,7 +13,7 @@ using System.Linq;
 using System.Xml.Serialization;
 using FMRTE_Framework;
 using FMRTE_Framework.GameObjects;
-using static FMRTE_GUI.Pages.NotificationManager;
+using FMRTE_GUI.Pages.NotificationManager;
 using FMRTE_Utils;
 
 namespace App2

@@ -46,6 +46,9 @@ namespace App2
         private sealed class ErrorState
         {
             public Exception Error;
+
+            // HandleUnhandledException queues this; the window's ErrorDialog shows the error.
+            internal object ShowError(object state) => new ErrorDialog { Error = Error }.ShowError(state);
         }
 
         /// <summary>
@@ -136,7 +139,7 @@ namespace App2
             /// </summary>
             internal object ShowEditDialog(object state)
             {
-                MainWindow4.GetInstance().ResetState();
+                MainWindow4.GetInstance().Reset();
                 GameDatabase.LoadState = (StageKind)IntConstants.Get(118411);
                 ConfirmDialog dialog = new ConfirmDialog();
                 ClubKitsLoader.Invoke(dialog, StringTable.Get(187340));

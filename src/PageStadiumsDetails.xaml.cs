@@ -11,6 +11,8 @@ using System.Windows.Controls.Primitives;
 using System.Windows.Media;
 using FMRTE_Framework;
 using FMRTE_Framework.GameObjects;
+// The stadium the page edits.
+using StadiumDetails = FMRTE_Framework.GameObjects.Stadium;
 
 namespace App2
 {
@@ -20,7 +22,7 @@ namespace App2
 	internal sealed partial class StadiumPage : PageBase
 	{
 		#region Fields
-		Stadium _stadiumDetails;
+		StadiumDetails _stadiumDetails;
 		static SolidColorBrush BackgroundColorOver = (SolidColorBrush)Application.Current.TryFindResource("SystemAltLowColor");
 		#endregion
 		

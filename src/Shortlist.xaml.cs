@@ -181,7 +181,8 @@ namespace App2
 		/// </summary>
 		public void SelectSource(string innerHtmlText)
 		{
-			_filename = _innerHtmlText = innerHtmlText;
+			_innerHtmlText = innerHtmlText;
+			_filename = innerHtmlText;
 			_title = StringTable.Get(36599) + innerHtmlText;
 			_currentText = StringTable.Get(159037);
 			ExportWindow w = new ExportWindow(this);

@@ -15,6 +15,8 @@ using System.Windows.Controls;
 using System.Windows.Media;
 using FMRTE_Framework.GameObjects;
 using FMRTE_Framework.GameObjects.Enums;
+// The owner club the page keeps.
+using AbstractClub = FMRTE_Framework.GameObjects.Club;
 using System.Collections.Generic;
 
 namespace App2
@@ -31,7 +33,7 @@ namespace App2
 		/// in the constructor and filled again on every Load.
 		/// </summary>
 		private City city;
-		private Club curClub;
+		private AbstractClub curClub;
 		private Stadium nearbyStadium;
 
 		/// <summary>
@@ -78,40 +80,40 @@ namespace App2
 			this.pitchTypeComboBox.Items.Add(new KeyValuePair<PitchType, string>(PitchType.POOR, TextFormatter.Normalize(PitchType.POOR.ToString())));
 			this.pitchTypeComboBox.Items.Add(new KeyValuePair<PitchType, string>(PitchType.VERYPOOR, TextFormatter.Normalize(PitchType.VERYPOOR.ToString())));
 			this.pitchTypeComboBox.Items.Add(new KeyValuePair<PitchType, string>(PitchType.TERRIBLE, TextFormatter.Normalize(PitchType.TERRIBLE.ToString())));
-			this.pitchTypeComboBox.DisplayMemberPath = "Value";
-			this.pitchTypeComboBox.SelectedValuePath = "Key";
+			this.pitchTypeComboBox.DisplayMemberPath = "value";
+			this.pitchTypeComboBox.SelectedValuePath = "key";
 			this.deteriorationRateComboBox.Items.Clear();
 			// These labels pass an extra "N" argument to TextFormatter.Normalize, unlike the pitch
 			// type labels above, which use only the enum name.
 			this.deteriorationRateComboBox.Items.Add(new KeyValuePair<PitchDeteriorationRate, string>(PitchDeteriorationRate.NONE, TextFormatter.Normalize(PitchDeteriorationRate.NONE.ToString(), "N")));
 			this.deteriorationRateComboBox.Items.Add(new KeyValuePair<PitchDeteriorationRate, string>(PitchDeteriorationRate.SLOW, TextFormatter.Normalize(PitchDeteriorationRate.SLOW.ToString(), "N")));
 			this.deteriorationRateComboBox.Items.Add(new KeyValuePair<PitchDeteriorationRate, string>(PitchDeteriorationRate.SLOWEST, TextFormatter.Normalize(PitchDeteriorationRate.SLOWEST.ToString(), "N")));
-			this.deteriorationRateComboBox.DisplayMemberPath = "Value";
-			this.deteriorationRateComboBox.SelectedValuePath = "Key";
+			this.deteriorationRateComboBox.DisplayMemberPath = "value";
+			this.deteriorationRateComboBox.SelectedValuePath = "key";
 			this.stadiumStateComboBox.Items.Clear();
 			this.stadiumStateComboBox.Items.Add(new KeyValuePair<StadiumState, string>(StadiumState.OK, TextFormatter.Normalize(StadiumState.OK.ToString(), "N")));
 			this.stadiumStateComboBox.Items.Add(new KeyValuePair<StadiumState, string>(StadiumState.EXPANDING, TextFormatter.Normalize(StadiumState.EXPANDING.ToString(), "N")));
 			this.stadiumStateComboBox.Items.Add(new KeyValuePair<StadiumState, string>(StadiumState.RECONSTRUCTED, TextFormatter.Normalize(StadiumState.RECONSTRUCTED.ToString(), "N")));
 			this.stadiumStateComboBox.Items.Add(new KeyValuePair<StadiumState, string>(StadiumState.DAMAGEDPC, TextFormatter.Normalize(StadiumState.DAMAGEDPC.ToString(), "N")));
 			this.stadiumStateComboBox.Items.Add(new KeyValuePair<StadiumState, string>(StadiumState.HIGHLYDAMAGED, TextFormatter.Normalize(StadiumState.HIGHLYDAMAGED.ToString(), "N")));
-			this.stadiumStateComboBox.DisplayMemberPath = "Value";
-			this.stadiumStateComboBox.SelectedValuePath = "Key";
+			this.stadiumStateComboBox.DisplayMemberPath = "value";
+			this.stadiumStateComboBox.SelectedValuePath = "key";
 			this.primaryMatchesComboBox.Items.Clear();
 			this.primaryMatchesComboBox.Items.Add(new KeyValuePair<StadiumMatches, string>(StadiumMatches.FIRST, TextFormatter.Normalize(StadiumMatches.FIRST.ToString(), "N")));
 			this.primaryMatchesComboBox.Items.Add(new KeyValuePair<StadiumMatches, string>(StadiumMatches.SECOND, TextFormatter.Normalize(StadiumMatches.SECOND.ToString(), "N")));
 			this.primaryMatchesComboBox.Items.Add(new KeyValuePair<StadiumMatches, string>(StadiumMatches.CUP, TextFormatter.Normalize(StadiumMatches.CUP.ToString(), "N")));
 			this.primaryMatchesComboBox.Items.Add(new KeyValuePair<StadiumMatches, string>(StadiumMatches.EURO, TextFormatter.Normalize(StadiumMatches.EURO.ToString(), "N")));
 			this.primaryMatchesComboBox.Items.Add(new KeyValuePair<StadiumMatches, string>(StadiumMatches.OTHER, TextFormatter.Normalize(StadiumMatches.OTHER.ToString(), "N")));
-			this.primaryMatchesComboBox.DisplayMemberPath = "Value";
-			this.primaryMatchesComboBox.SelectedValuePath = "Key";
+			this.primaryMatchesComboBox.DisplayMemberPath = "value";
+			this.primaryMatchesComboBox.SelectedValuePath = "key";
 			this.secondaryMatchesComboBox.Items.Clear();
 			this.secondaryMatchesComboBox.Items.Add(new KeyValuePair<StadiumMatches, string>(StadiumMatches.FIRST, TextFormatter.Normalize(StadiumMatches.FIRST.ToString(), "N")));
 			this.secondaryMatchesComboBox.Items.Add(new KeyValuePair<StadiumMatches, string>(StadiumMatches.SECOND, TextFormatter.Normalize(StadiumMatches.SECOND.ToString(), "N")));
 			this.secondaryMatchesComboBox.Items.Add(new KeyValuePair<StadiumMatches, string>(StadiumMatches.CUP, TextFormatter.Normalize(StadiumMatches.CUP.ToString(), "N")));
 			this.secondaryMatchesComboBox.Items.Add(new KeyValuePair<StadiumMatches, string>(StadiumMatches.EURO, TextFormatter.Normalize(StadiumMatches.EURO.ToString(), "N")));
 			this.secondaryMatchesComboBox.Items.Add(new KeyValuePair<StadiumMatches, string>(StadiumMatches.OTHER, TextFormatter.Normalize(StadiumMatches.OTHER.ToString(), "N")));
-			this.secondaryMatchesComboBox.DisplayMemberPath = "Value";
-			this.secondaryMatchesComboBox.SelectedValuePath = "Key";
+			this.secondaryMatchesComboBox.DisplayMemberPath = "value";
+			this.secondaryMatchesComboBox.SelectedValuePath = "key";
 		}
 
 		/// <summary>
@@ -355,6 +357,17 @@ namespace App2
 			seatColourButton.Background = new System.Windows.Media.SolidColorBrush(this.colour);
 		}
 
+
+		/// <summary>
+		/// An item of the enum combo boxes: the enum value and its label, under the names their
+		/// SelectedValuePath and DisplayMemberPath give.
+		/// </summary>
+		private sealed class KeyValuePair<TKey, TValue>
+		{
+			public KeyValuePair(TKey key, TValue value) { this.key = key; this.value = value; }
+			public TKey key { get; }
+			public TValue value { get; }
+		}
 
 		// The link buttons open the linked record (kept in Tag) in a tab of its own; the change
 		// buttons pick another one, which save writes.

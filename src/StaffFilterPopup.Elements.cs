@@ -9,6 +9,8 @@ namespace App2
 {
     internal sealed partial class StaffFilterPopup : FMRTE_GUI.PopupWindow, System.Windows.Markup.IComponentConnector
     {
+        // The main window shows the pop-up through PopupWindow's ShowWindow.
+        public new void ShowWindow() => base.ShowWindow();
         internal System.Windows.Controls.Label label0;
         internal System.Windows.Controls.Button saveFilterButton;
         internal System.Windows.Controls.TabControl SearchTabs;

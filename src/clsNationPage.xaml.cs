@@ -239,12 +239,12 @@ namespace App2
       if (FavoriteToggleButton.IsChecked.Value)
       {
         //Add to favorites
-        favMgr.AddItem(TargetNation.ID, FavoriteType.NATION, TargetNation.Name);
+        favMgr.Add(TargetNation.ID, TargetNation.Name, TargetNation.DefaultContinent);
       }
       else
       {
         //Remove from favorites
-        favMgr.RemoveItem(TargetNation.ID, FavoriteType.NATION);
+        favMgr.Remove(TargetNation.ID, TargetNation.Name);
       }
     }
 

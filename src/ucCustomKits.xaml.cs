@@ -849,11 +849,11 @@ namespace App2
 
 			ConfirmDialog dialog = new ConfirmDialog();
 			dialog.Title = "Custom kits";
-			dialog.SetText = instructions.ToString();
-			dialog.EnableOKButton = true;
-			dialog.EnableCancelButton = false;
-			dialog.EnableCheckBox = false;
-			dialog.SetOKButtonText = "OK";
+			dialog.Message = instructions.ToString();
+			dialog.ShowOkButton = true;
+			dialog.ShowCancelButton = false;
+			dialog.ShowDoNotShowAgain = false;
+			dialog.OkButtonText = "OK";
 			dialog.Height = 400;
 			dialog.Width = 600;
 

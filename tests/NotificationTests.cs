@@ -5,6 +5,7 @@ using App2;
 using FMRTE.Stubs;
 using FMRTE_Framework.GameObjects;
 using FMRTE_GUI.Pages;
+using NotificationManager = FMRTE_GUI.Pages.NotificationManager;
 using Xunit;
 
 namespace FMRTE.Tests

@@ -1,6 +1,6 @@
 /*
  * Base class for pop-up windows. Each pop-up is owned by the main window from construction. While
- * a flag read in the constructor is set, it changes the visibility of the main window's overlayCanvas
+ * a flag read in the constructor is set, it changes the visibility of the main window's grdOverlay
  * when it activates and again in HideOverlay. ShowWindow and HideOverlay reattach it to that owner
  * and detach it again. Closing or hiding removes it from ConstantHolder073.
  */
@@ -15,7 +15,7 @@ namespace FMRTE_GUI
     public class PopupWindow : Window
     {
         /// <summary>
-        /// Assigned last in the constructor; every change to overlayCanvas is skipped while it is
+        /// Assigned last in the constructor; every change to grdOverlay is skipped while it is
         /// false.
         /// </summary>
         private bool _SetOverlayVisibility;
@@ -48,7 +48,7 @@ namespace FMRTE_GUI
             base.OnActivated(e);
             if (_SetOverlayVisibility)
             {
-                MainWindow4.GetInstance().overlayCanvas.Visibility = (System.Windows.Visibility)IntConstants.Get(74036);
+                MainWindow4.GetInstance().grdOverlay.Visibility = (System.Windows.Visibility)IntConstants.Get(74036);
             }
         }
 
@@ -64,11 +64,11 @@ namespace FMRTE_GUI
             Owner = null;
 		    if (_SetOverlayVisibility)
             {
-                MainWindow4.GetInstance().overlayCanvas.Visibility = (System.Windows.Visibility)IntConstants.Get(74040);
+                MainWindow4.GetInstance().grdOverlay.Visibility = (System.Windows.Visibility)IntConstants.Get(74040);
             }
         }
 
-        public void ShowWindow()
+        protected void ShowWindow()
         {
             Owner = _PreviousOwner;
             Show();

@@ -180,6 +180,11 @@ namespace FMRTE_Core.Managers
                 return false;
         }
 
+        // The nation page's names: its nation is added (with its continent) and removed as a
+        // nation favourite.
+        internal bool Add(int id, string name, FMRTE_Framework.GameObjects.Continent continent) => AddItem(id, App2.FavoriteType.NATION, name);
+        internal bool Remove(int id, string name) => RemoveItem(id, App2.FavoriteType.NATION);
+
         public bool HasItem(int id, string type)
         {
             // Even a lookup creates an empty entry for a level not seen before, which Save then

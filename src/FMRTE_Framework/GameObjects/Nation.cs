@@ -139,6 +139,7 @@ namespace FMRTE_Framework.GameObjects
         public int id => ID;
 
         public Continent Continent => RecordLink.Read(address + Nation_SF.Continent, c => new Continent(c));
+        public Continent DefaultContinent => Continent;
 
         public Agreement[] Agreements => RecordArray.Read(address + Nation_SF.Agreements, address + Nation_SF.AgreementCount, a => new Agreement(a));
 
