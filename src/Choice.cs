@@ -17,5 +17,8 @@ namespace App2
         First,
         Second,
         Third,
+        Addresses = First,
+        Pointers = Second,
+        Chains = Third,
     }
 }

@@ -66,6 +66,7 @@ namespace App2
 		internal ObjectLayout Nations => Top;
 		internal ObjectLayout Continents => Right;
 		internal ExtendedObjectLayout ManagerState => Config;
+		internal PointerPath BaseOffset => Origin;
 	}
 
 	/// <summary>

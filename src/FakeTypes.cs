@@ -46,6 +46,7 @@ namespace App2
         {
             return new PackedCode(value);
         }
+        public static implicit operator PackedCode(uint value) => FromUInt32(value);
 
         [System.Runtime.CompilerServices.SpecialName]
         public static PackedCode FromInt32(int value)

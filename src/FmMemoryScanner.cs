@@ -23,7 +23,8 @@ namespace App2
     /// </summary>
     internal sealed class FmMemoryScanner : MemoryScanner
     {
-        internal const string Process_Name = "fm.exe";
+        private const string Process_Name = "fm.exe";
+        internal const string ProcessName = Process_Name;
 
         public FmMemoryScanner() { }
 
@@ -58,14 +59,14 @@ namespace App2
                 StringBuilder logBuilder = new StringBuilder();
                 logBuilder.AppendLine(StringTable.Get(24744));
                 logBuilder.AppendLine(StringConcatenation.Concatenate(StringTable.Get(24857), new MachineKeyGenerator().GetMachineKey(StringTable.Get(15308), "")));
-                logBuilder.AppendLine(StringJoiner.JoinThreeStrings(StringTable.Get(24886), Environment.NewLine, MachineKeyGenerator.Format(StringTable.Get(24911), AgateBox.Value)));
-                logBuilder.AppendLine(StringJoiner.JoinThreeStrings(StringTable.Get(24942), Environment.NewLine, MachineKeyGenerator.Format(StringTable.Get(24967), AgateBox.Value)));
-                logBuilder.AppendLine(StringJoiner.JoinThreeStrings(StringTable.Get(25010), Environment.NewLine, MachineKeyGenerator.Format(StringTable.Get(25035), AgateBox.Value)));
-                logBuilder.AppendLine(StringJoiner.JoinThreeStrings(StringTable.Get(25066), Environment.NewLine, MachineKeyGenerator.Format(StringTable.Get(25079), AgateBox.Value)));
+                logBuilder.AppendLine(StringJoiner.JoinThreeStrings(StringTable.Get(24886), Environment.NewLine, MachineKeyGenerator.ReadSetting(StringTable.Get(24911), AgateBox.Value)));
+                logBuilder.AppendLine(StringJoiner.JoinThreeStrings(StringTable.Get(24942), Environment.NewLine, MachineKeyGenerator.ReadSetting(StringTable.Get(24967), AgateBox.Value)));
+                logBuilder.AppendLine(StringJoiner.JoinThreeStrings(StringTable.Get(25010), Environment.NewLine, MachineKeyGenerator.ReadSetting(StringTable.Get(25035), AgateBox.Value)));
+                logBuilder.AppendLine(StringJoiner.JoinThreeStrings(StringTable.Get(25066), Environment.NewLine, MachineKeyGenerator.ReadSetting(StringTable.Get(25079), AgateBox.Value)));
                 LoggingConfigurator.TraceLogger.Debug(logBuilder);
                 // Regions is filled before IsInitialized is set. A caller that sees the flag set
                 // therefore never meets an empty region list from this path.
-                mInstance.Regions = mInstance.CollectRegions(IntConstants.Get(54332) != 0, (long)IntConstants.Get(54336));
+                mInstance.Regions = mInstance.ScanRegions(IntConstants.Get(54332) != 0, (long)IntConstants.Get(54336));
                 mInstance.IsInitialized = IntConstants.Get(54340) != 0;
             }
 
@@ -88,7 +89,7 @@ namespace App2
 
             // The player's person-record address is the value searched for, so each hit is a place
             // in memory that stores a pointer to this person.
-            uint personAddress = player.PersonAddress;
+            uint personAddress = player.PersonMemoryAddress;
             LoggingConfigurator.TraceLogger.Debug(StringTable.Get(25680));
 
             try

@@ -33,6 +33,10 @@ namespace App2
             Load(SharedHolderTwentyOne.Get(GameEnvironment.GetInstance()));
         }
 
+        internal void LoadData(MemoryScanner scanner) => Attach(scanner);
+
+        private CappedList<T> ReadList<T>(PointerPath path, string name, int maxCount = -1, bool reportProgress = true, bool verbose = false) where T : BaseObject => CreateObjectList<T>(path, name, maxCount, reportProgress, verbose);
+
         /// <summary>
         /// The table lookup runs first, as the source's loading method: it finds the tables whose
         /// addresses the record pass reads clubs and teams from. ParseDatabase then hands the

@@ -53,7 +53,7 @@ namespace App2
         /// </summary>
         internal bool AttachGame()
         {
-            Process game = Process.GetProcessesByName(Path.GetFileNameWithoutExtension(FmMemoryScanner.Process_Name)).FirstOrDefault();
+            Process game = Process.GetProcessesByName(Path.GetFileNameWithoutExtension(FmMemoryScanner.ProcessName)).FirstOrDefault();
             if (game == null) return false;
             IntPtr handle = NativeMethods.OpenProcess(NativeMethods.ProcessAccess, false, game.Id);
             if (handle == IntPtr.Zero) return false;

@@ -13,6 +13,7 @@ using System.Linq;
 using System.Windows.Controls;
 using System.Windows;
 using FMRTE_Framework.GameObjects;
+using BaseNationality = FMRTE_Framework.GameObjects.BaseObject;
 using System.Reflection;
 using System.ComponentModel;
 using System.Globalization;
@@ -249,8 +250,8 @@ namespace App2
 
         /// <summary>
         /// Plain visible properties are added as name strings. A property whose type derives from
-        /// BaseObject is added as a nested List&lt;object&gt; of "name.child" strings instead.
-        /// Children that derive from BaseObject themselves are skipped, so grouping goes one
+        /// BaseNationality is added as a nested List&lt;object&gt; of "name.child" strings instead.
+        /// Children that derive from BaseNationality themselves are skipped, so grouping goes one
         /// level deep, and empty groups are dropped.
         /// </summary>
         internal static List<object> CollectPropertyValues(Type t, Type[] propertiesToRemove = null, bool parentOnly = false, string parentName = "")
@@ -273,14 +274,14 @@ namespace App2
                 var preProps = GetPropertyValuesRemoveUnwanted(prop.PropertyType, propertiesToRemove);
                 List<object> hasChild = new List<object>();
 
-                if (type.IsSubclassOf(typeof(BaseObject)))
+                if (type.IsSubclassOf(typeof(BaseNationality)))
                 {
 
                     foreach (PropertyInfo childProp in preProps)
                     {
                         if (parentOnly == true && childProp.PropertyType.IsClass == false) continue;
                         if (IsPropertyValueVisible(childProp) == false) continue;
-                        if (childProp.PropertyType.IsSubclassOf(typeof(BaseObject))) continue;
+                        if (childProp.PropertyType.IsSubclassOf(typeof(BaseNationality))) continue;
 
                         hasChild.Add(name + "." + ResolveName(childProp));
                     }
@@ -329,13 +330,13 @@ namespace App2
             foreach (ShowInGUI att in attributes)
             {
                 // An explicit ShowInGUI attribute with Visable false hides the property even if it
-                // is a BaseObject subtype.
+                // is a BaseNationality subtype.
                 if (att.Visable == false) return false;
             }
 
-            // BaseObject subtypes count as visible even when read-only. Any other property
+            // BaseNationality subtypes count as visible even when read-only. Any other property
             // must have both a getter and a setter and must not contain "Get" in its name.
-            if (prop.PropertyType.IsSubclassOf(typeof(BaseObject))) return true;
+            if (prop.PropertyType.IsSubclassOf(typeof(BaseNationality))) return true;
 
             if (prop.CanWrite == false || prop.CanRead == false || prop.Name.Contains("Get")) return false;
 

@@ -243,6 +243,7 @@ namespace App2 {
         {
             return GetInstance().QueryWmiProperty(category, property);
         }
+        internal static string ReadSetting(string category, string property) => Format(category, property);
         private string QueryWmiProperty(string category, string property)
         {
             try

@@ -228,7 +228,7 @@ namespace App2
         private void BuildInjuryTab(object item)
         {
             FMRTE_Framework.GameObjects.Injury injury = InjuryCast.ToInjury(item);
-            uint injuryId = (uint)injury.Id;
+            uint injuryId = injury.Id;
             InjuryDetailsWindow detailsWindow = new InjuryDetailsWindow();
             IconTabItem injuryTab;
             IconTabItem newTab = new IconTabItem();

@@ -168,7 +168,7 @@ namespace App2
                     // Dispatcher.Invoke blocks until the window's thread has run the refresh.
                     GameDatabase.GetInstance().IsEnabled = IntConstants.Get(77008) != 0;
                     Dispatcher.Invoke(new VoidCallback(UpdateStatusLabels));
-                    GameDatabase.GetInstance().Attach(scanner);
+                    GameDatabase.GetInstance().LoadData(scanner);
                 }
                 catch (Exception ex)
                 {

@@ -67,7 +67,7 @@ namespace App2
             var expected = round * IntConstants.Get(60188);
             // The bulk read starts round bytes below module base plus base offset and asks for
             // round times a second constant, reporting the actual count in bytesRead.
-            var buffer = MemoryAccess.ReadBytes(LongToNumericConverter.FromLong(MemoryAccess.Module.BaseAddress + UIntConverter.ToUInt(SingletonHolderAu.GetMemoryInfo(this.dataSource).Origin) - round), (uint)(round * IntConstants.Get(60192)), out bytesRead);
+            var buffer = MemoryAccess.ReadBytes(LongToNumericConverter.FromLong(MemoryAccess.Module.BaseAddress + UIntConverter.ToUInt(SingletonHolderAu.GetMemoryInfo(this.dataSource).BaseOffset) - round), (uint)(round * IntConstants.Get(60192)), out bytesRead);
             // When the bulk-read outcome matches the constant, the buffer is replaced and filled
             // one byte at a time instead.
             if ((bytesRead == expected ? 1 : 0) == IntConstants.Get(60196))
@@ -75,7 +75,7 @@ namespace App2
                 buffer = ByteArrayFactory.CreateByteArray(round * IntConstants.Get(60200));
                 // This fallback start subtracts expected divided by a constant, not round, so its
                 // window can differ from the bulk read's.
-                var start = MemoryAccess.Module.BaseAddress + UIntConverter.ToUInt(SingletonHolderAu.GetMemoryInfo(this.dataSource).Origin) - expected / IntConstants.Get(60204);
+                var start = MemoryAccess.Module.BaseAddress + UIntConverter.ToUInt(SingletonHolderAu.GetMemoryInfo(this.dataSource).BaseOffset) - expected / IntConstants.Get(60204);
                 for (var position = IntConstants.Get(60208); position < expected; position += IntConstants.Get(60220))
                 {
                     buffer[position] = MemoryAccess.ReadByte(LongToNumericConverter.FromLong(start + position));
@@ -95,7 +95,7 @@ namespace App2
             var address = -round;
             for (var index = IntConstants.Get(60224); index < buffer.Length; index += IntConstants.Get(60232))
             {
-                dumps.Add(new ByteDump { Offset = address, Value = buffer[index] });
+                dumps.Add(new ByteDump { Address = address, Content = buffer[index] });
                 address += IntConstants.Get(60228);
             }
             // The raw bytes and the JSON record list are written separately; Delete later reads
@@ -179,7 +179,7 @@ namespace App2
                 // the loop may stop early once the flag reaches the break constant.
                 for (var index = IntConstants.Get(60304); index < otherCount; index += IntConstants.Get(60316))
                 {
-                    otherStable = (!otherStable ? IntConstants.Get(60308) : (otherByte.Value == otherDumps[index][position].Value ? 1 : 0)) != 0;
+                    otherStable = (!otherStable ? IntConstants.Get(60308) : (otherByte.Content == otherDumps[index][position].Content ? 1 : 0)) != 0;
                     if ((otherStable ? 1 : 0) == IntConstants.Get(60312))
                     {
                         break;
@@ -188,7 +188,7 @@ namespace App2
 
                 for (var index = IntConstants.Get(60320); index < editorCount; index += IntConstants.Get(60332))
                 {
-                    editorStable = (!editorStable ? IntConstants.Get(60324) : (editorByte.Value == editorDumps[index][position].Value ? 1 : 0)) != 0;
+                    editorStable = (!editorStable ? IntConstants.Get(60324) : (editorByte.Content == editorDumps[index][position].Content ? 1 : 0)) != 0;
                     if ((editorStable ? 1 : 0) == IntConstants.Get(60328))
                     {
                         break;
@@ -199,7 +199,7 @@ namespace App2
                 // skip the position.
                 for (var index = IntConstants.Get(60336); index < playerCount; index += IntConstants.Get(60348))
                 {
-                    playerStable = (!playerStable ? IntConstants.Get(60340) : (playerByte.Value == playerDumps[index][position].Value ? 1 : 0)) != 0;
+                    playerStable = (!playerStable ? IntConstants.Get(60340) : (playerByte.Content == playerDumps[index][position].Content ? 1 : 0)) != 0;
                     if ((playerStable ? 1 : 0) == IntConstants.Get(60344))
                     {
                         break;
@@ -209,17 +209,17 @@ namespace App2
                 // When both the other and editor groups are consistent, whether their reference
                 // bytes are equal, compared with a constant, decides whether the position is
                 // recorded.
-                if ((!(otherStable & editorStable) ? IntConstants.Get(60356) : ((otherByte.Value == editorByte.Value ? 1 : 0) == IntConstants.Get(60352) ? 1 : 0)) != 0)
+                if ((!(otherStable & editorStable) ? IntConstants.Get(60356) : ((otherByte.Content == editorByte.Content ? 1 : 0) == IntConstants.Get(60352) ? 1 : 0)) != 0)
                 {
                     // The address is taken from the editor record, so the report depends on all
                     // groups using the same address layout.
-                    matches.Add(new { Address = editorByte.Offset, Value1 = editorByte.Value, Value2 = otherByte.Value });
+                    matches.Add(new { Address = editorByte.Address, Value1 = editorByte.Content, Value2 = otherByte.Content });
                     int playerDiffers;
                     // A player candidate needs a consistent player group whose byte differs from
                     // the other group's byte.
-                    if (playerStable && playerByte != null && playerByte.Value != otherByte.Value)
+                    if (playerStable && playerByte != null && playerByte.Content != otherByte.Content)
                     {
-                        playerDiffers = (playerByte.Value == editorByte.Value ? 1 : 0) == IntConstants.Get(60360) ? 1 : 0;
+                        playerDiffers = (playerByte.Content == editorByte.Content ? 1 : 0) == IntConstants.Get(60360) ? 1 : 0;
                     }
                     else
                     {
@@ -227,7 +227,7 @@ namespace App2
                     }
                     if (playerDiffers != 0)
                     {
-                        playerMatches.Add(new { Address = editorByte.Offset, Value1 = editorByte.Value, Value2 = otherByte.Value, ValueP = playerByte.Value });
+                        playerMatches.Add(new { Address = editorByte.Address, Value1 = editorByte.Content, Value2 = otherByte.Content, ValueP = playerByte.Content });
                     }
                 }
             }
@@ -269,7 +269,7 @@ namespace App2
                     var offset = (int)type.GetProperty("Address").GetValue(match, null);
                     // The absolute value adds the base offset to the relative offset without the
                     // module base, for example base offset 4096 with offset -3 gives 4093.
-                    long absolute = UIntConverter.ToUInt(SingletonHolderAu.GetMemoryInfo(this.dataSource).Origin) + offset;
+                    long absolute = UIntConverter.ToUInt(SingletonHolderAu.GetMemoryInfo(this.dataSource).BaseOffset) + offset;
                     var value1 = (byte)type.GetProperty("Value1").GetValue(match, null);
                     var value2 = (byte)type.GetProperty("Value2").GetValue(match, null);
 
@@ -291,7 +291,7 @@ namespace App2
                     var offset = (int)type.GetProperty("Address").GetValue(match, null);
                     // Uses the same base-offset arithmetic as the first list, so both report
                     // sections share one address scale.
-                    long absolute = UIntConverter.ToUInt(SingletonHolderAu.GetMemoryInfo(this.dataSource).Origin) + offset;
+                    long absolute = UIntConverter.ToUInt(SingletonHolderAu.GetMemoryInfo(this.dataSource).BaseOffset) + offset;
                     var value1 = (byte)type.GetProperty("Value1").GetValue(match, null);
                     var value2 = (byte)type.GetProperty("Value2").GetValue(match, null);
                     var valueP = (byte)type.GetProperty("ValueP").GetValue(match, null);

@@ -1,7 +1,7 @@
 /*
  * Static ServiceRetirement slot shared by all callers; null until something assigns it.
  */
-using FMRTEService;
+using NORVATECService;
 
 namespace App2
 {

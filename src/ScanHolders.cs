@@ -199,6 +199,8 @@ namespace App2
 			return limitRegions ? QueryRegions((int)lowerBound, (int)UPPER_LIMIT) : QueryRegions((int)lowerBound);
 		}
 
+		internal List<MemoryRegion> ScanRegions(bool limitRegions, long lowerBound) => CollectRegions(limitRegions, lowerBound);
+
 		/// <summary>
 		/// The squad walk's position after a group key: how many addresses the pointer index holds
 		/// for it.

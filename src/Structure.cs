@@ -135,7 +135,7 @@ namespace App2
         /// </summary>
         public static implicit operator PackedCode(PointerPath Pointer)
         {
-            return PackedCode.FromUInt32(Pointer.ChainAddress);
+            return Pointer.ChainAddress;
         }
         public static implicit operator uint(PointerPath Pointer)
         {

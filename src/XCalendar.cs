@@ -2,7 +2,7 @@
  * Declares sealed classes that each expose one static field, letting any code in the assembly
  * store and later read back one club, standing, contract, transfer, agent, backup, tree item,
  * button or list. All these fields start null, and nothing here sets or clears them. Also defines
- * an activity state and a struct shaped like the native window-class record.
+ * a two-value activity state and a struct shaped like the native window-class record.
  */
 using System;
 using System.Collections.Generic;
@@ -25,13 +25,14 @@ namespace App2
     /// <summary>
     /// Inactive is declared first and so has the value 0, which makes it the default for an unset
     /// ActivityState.
+    /// Started and Completed are the database load's names for Active and Inactive.
     /// </summary>
     internal enum ActivityState
     {
         Inactive,
-        Active,
-        Started,
-        Completed
+        Started = Active,
+        Completed = Inactive,
+        Active
     }
     internal sealed class TacticFamiliarityArrayHolder
     {

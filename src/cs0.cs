@@ -42,7 +42,7 @@ namespace App2
 	}
 	internal sealed class PresetListHolder
 	{
-		internal static System.Collections.Generic.List<FMRTEService.ServicePreset> Current;
+		internal static System.Collections.Generic.List<NORVATECService.ServicePreset> Current;
 	}
 	internal sealed class BonusListHolder
 	{

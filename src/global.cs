@@ -54,8 +54,8 @@ namespace App2
 		First = 0,
 		Second = 1,
 		Third = 2,
-		Fourth = 3,
 		Confirm = 4,
-		Question = 4
+		Question = 4,
+		Fourth = 3
 	}
 }

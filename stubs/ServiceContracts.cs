@@ -1,7 +1,7 @@
 /*
  * Stand-in for the online service's data contracts (the service is not had here; its server's
- * stand-in is OnlineService.cs). Only the contract types that slots in the build name, with no
- * members, since nothing in the build reads one.
+ * stand-in is OnlineService.cs). Only the contract types that slots in the build name, under the
+ * namespace each slot names, with no members, since nothing in the build reads one.
  */
 namespace FMRTEService
 {
@@ -21,14 +21,6 @@ namespace FMRTEService
 	{
 	}
 
-	internal sealed class ServiceRetirement
-	{
-	}
-
-	internal sealed class ServicePreset
-	{
-	}
-
 	internal sealed class ServiceTeamBasic
 	{
 	}
@@ -38,6 +30,17 @@ namespace FMRTEService
 	}
 
 	internal sealed class ServicePlayerTechnicalAttributes
+	{
+	}
+}
+
+namespace NORVATECService
+{
+	internal sealed class ServiceRetirement
+	{
+	}
+
+	internal sealed class ServicePreset
 	{
 	}
 }

@@ -38,6 +38,7 @@ namespace FMRTE_Framework.GameObjects
         /// The record's address under the names the database load and the staff editor read.
         /// </summary>
         public uint PersonAddress => address;
+        public uint PersonMemoryAddress => address;
 
         public uint pointer => address;
         /// <summary>

@@ -10,6 +10,8 @@ namespace FMRTE_Framework.DataManagment.MemoryDumper
     {
         public byte Value { get; set; }
         public int Offset { get; set; }
+        [Newtonsoft.Json.JsonIgnore] public int Address { get => Offset; set => Offset = value; }
+        [Newtonsoft.Json.JsonIgnore] public byte Content { get => Value; set => Value = value; }
 
         /// <summary>
         /// Value 255 at offset 16 prints as "FF:  00000010".
