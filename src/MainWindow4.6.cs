@@ -16,6 +16,8 @@ using System.Text;
 using System.Windows;
 using System.Windows.Markup;
 using System.Windows.Threading;
+// The backup title names the shown page's screen as BackupReason.
+using BackupReason = App2.ScreenId;
 
 namespace App2
 {
@@ -230,7 +232,7 @@ namespace App2
                 if (StateHolderThirtyNine.Invoke(Registry29.Resolve(this)) <= IntConstants.Get(77180))
                     title = StringTable.GetString(81705);
                 else
-                    title = CultureInfo.CurrentCulture.TextInfo.ToTitleCase(((ScreenId)StateHolderThirtyNine.Invoke(Registry29.Resolve(this))).ToString().Replace(StringTable.GetString(23139), StringTable.GetString(16705)));
+                    title = CultureInfo.CurrentCulture.TextInfo.ToTitleCase(((BackupReason)StateHolderThirtyNine.Invoke(Registry29.Resolve(this))).ToString().Replace(StringTable.GetString(23139), StringTable.GetString(16705)));
 
                 // Any failure while building or registering the title is swallowed, and then no
                 // change is recorded.

@@ -7,6 +7,9 @@
  * null on a type mismatch, while the CastTo members throw InvalidCastException. The PackedCode
  * members pass straight through to PackedCode's own static methods and add no logic of their own.
  */
+// The page that TypeHandleProviderFive gives.
+using TypeHandleTargetFive = App2.ComponentConnector;
+
 namespace App2
 {
     internal sealed class WonderKidXmlFormatCaster
@@ -172,7 +175,7 @@ namespace App2
     }
     internal sealed class ViewModelCaster
     {
-        internal static ComponentConnector CastToViewModel(object value) => (ComponentConnector)value;
+        internal static TypeHandleTargetFive CastToViewModel(object value) => (TypeHandleTargetFive)value;
     }
     internal sealed class ControlStateCaster
     {
