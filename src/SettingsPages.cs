@@ -30,7 +30,7 @@ namespace App2
 				LangCollection.Add(info);
 			FillLanguageCmb();
 			string skins = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, FixedDirs.css);
-			SkinComboBox.ItemsSource = Directory.Exists(skins) ? Directory.GetFiles(skins, "*.xml") : new string[0];
+			SkinComboBox.ItemsSource = Directory.Exists(skins) ? Directory.GetFiles(skins) : new string[0];
 			Clear();
 			Clear_Action();
 			FillCurrencyText();
