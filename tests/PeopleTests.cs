@@ -33,16 +33,16 @@ namespace FMRTE.Tests
 		}
 
 		// A record read as several kinds (a player is a person, a player who is also staff a
-		// player) holds each field at its own offset: no two names of its kinds share one.
+		// player, and the person details page reads any of them as an official) holds each field
+		// at its own offset: no two names of its kinds share one.
 		[Fact]
 		public void NoTwoFieldsOfARecordShareAnOffset()
 		{
-			Type[] person = { typeof(Person_SF), typeof(PersonalityAttributes_SF) };
+			Type[] person = { typeof(Person_SF), typeof(PersonalityAttributes_SF), typeof(Official_SF) };
 			Type[][] records =
 			{
 				new[] { typeof(Player_SF), typeof(PlayerStaff_SF), typeof(Positions_SF), typeof(TechnicalAttributes_SF), typeof(MentalAttributes_SF), typeof(PhysicalAttributes_SF), typeof(HiddenAttributes_SF), typeof(GoalKeeperAttributes_SF) },
 				new[] { typeof(Staff_SF), typeof(StaffMentalAttributes_SF), typeof(CoachingAttributes_SF), typeof(ChairmanAttributes_SF), typeof(RolesAttributes_SF), typeof(NonTacticalAttributes_SF), typeof(CoachTacticalAttributes_SF) },
-				new[] { typeof(Official_SF) },
 			};
 			foreach (Type[] kinds in records)
 			{

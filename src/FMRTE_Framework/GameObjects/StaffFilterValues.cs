@@ -16,7 +16,7 @@ namespace FMRTE_Framework.GameObjects
         internal const uint Tenure = 0x158;
         internal const uint Level = 0x10C;
         internal const uint Shift = 0x110;
-        internal const uint Wage = 0x11C;
+        internal const uint Wage = 0x164;
         internal const uint Hours = 0x15C;
         internal const uint Risk = 0x160;
         internal const uint Score = 0x128;
@@ -29,14 +29,14 @@ namespace FMRTE_Framework.GameObjects
 
     internal static partial class PlayerStaff_SF
     {
-        internal const uint Portrait1 = 0x180;
-        internal const uint Portrait3 = 0x184;
-        internal const uint Portrait4 = 0x188;
-        internal const uint Portrait5 = 0x18C;
-        internal const uint Portrait6 = 0x190;
-        internal const uint Portrait7 = 0x194;
-        internal const uint Portrait8 = 0x198;
-        internal const uint Portrait9 = 0x19C;
+        internal const uint Portrait1 = 0x1B0;
+        internal const uint Portrait3 = 0x1B4;
+        internal const uint Portrait4 = 0x1B8;
+        internal const uint Portrait5 = 0x1BC;
+        internal const uint Portrait6 = 0x1C0;
+        internal const uint Portrait7 = 0x1C4;
+        internal const uint Portrait8 = 0x1C8;
+        internal const uint Portrait9 = 0x1CC;
     }
 
     internal partial class Staff
