@@ -69,20 +69,12 @@ namespace App2
         private IEnumerable<TextBox> RatingBoxes()
         {
             GroupBox[] groups = { technicalSkillsGroup, attackingSkillsGroup, physicalSkillsGroup, passingSkillsGroup, defendingSkillsGroup, mentalSkillsGroup, goalkeepingSkillsGroup, tacticsGroup, fitnessGroup, setPieceSkillsGroup, coachingGroup };
-            return groups.Where(g => g != null).SelectMany(g => TextBoxesUnder(g));
-        }
-
-        private static IEnumerable<TextBox> TextBoxesUnder(DependencyObject element)
-        {
-            if (element is TextBox box) yield return box;
-            foreach (object child in LogicalTreeHelper.GetChildren(element))
-                if (child is DependencyObject inner)
-                    foreach (TextBox found in TextBoxesUnder(inner)) yield return found;
+            return groups.Where(g => g != null).SelectMany(g => ListViewHelpers.TextBoxesOf(g));
         }
 
         private void SetRatings(int preset) => ListViewHelpers.ApplyPreset(RatingBoxes(), ListViewHelpers.PresetLevel(preset));
 
-        private void MoveRatings(object target, bool up) => ListViewHelpers.MoveValues(target is DependencyObject element ? TextBoxesUnder(element) : RatingBoxes(), up);
+        private void MoveRatings(object target, bool up) => ListViewHelpers.MoveValues(target is DependencyObject element ? ListViewHelpers.TextBoxesOf(element) : RatingBoxes(), up);
 
         private void OnSelectionChanged(object sender) => MoveRatings(sender, true);
 

@@ -37,13 +37,13 @@ namespace FMRTE.Tests
 			// The roster's rating test takes the player's scouting rating, worked out (as Scout
 			// rates him) at his best general position; no list of ratings has to be filled first.
 			GameImage.Load();
+			Scout.GeneralPositions = null;
 			Player tomas = new Player(TomasAt);
-			var copy = new PlayerStatic(tomas);
-			Scout.initRandAttrIfNot();
-			int best = 0;
-			foreach (GeneralPosition general in Scout.GeneralPositions)
-				best = System.Math.Max(best, Scout.calculateRatings(ref copy, general.PositionType).Rating);
-			Assert.Equal(best > 0, new RosterLoader.Selectors().HasHighRating(tomas));
+			Assert.False(new RosterLoader.Selectors().HasHighRating(tomas));
+			// Weighted only at the last general position (strikers): his best rating is above 0.
+			Scout.GeneralPositions.Find(g => g.PositionType == EnumPlayerGeneralPositions.strikers).TechnicalAttributes.Finishing = 1;
+			Assert.True(new RosterLoader.Selectors().HasHighRating(tomas));
+			Scout.GeneralPositions = null;
 		}
 
 		[Fact]
