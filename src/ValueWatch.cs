@@ -46,7 +46,7 @@ namespace App2
 		public string Variable => PropertyFullPath;
 
 		/// <summary>
-		/// The record TryBind found by ObjectID.
+		/// The record TryBind bound the watch to, found by ObjectID.
 		/// </summary>
 		[XmlIgnore]
 		internal BaseObject Record { get; private set; }
@@ -210,12 +210,12 @@ namespace App2
 			{
 				return IntConstants.Get(108523) != 0;
 			}
-			Record = BaseObjectCaster.CastToBaseObject(target);
 			foundProperty = BaseObjectCaster.CastToBaseObject(target).FindProperty(PropertyFullPath, out owner);
 			if (PropertyInfoComparer.IsSamePropertyInfo(foundProperty, PropertyInfoHolder.Info))
 			{
 				return IntConstants.Get(108527) != 0;
 			}
+			Record = BaseObjectCaster.CastToBaseObject(target);
 			targetObject = owner;
 			property = foundProperty;
 			ObjectType = target.GetType();
