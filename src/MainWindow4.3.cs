@@ -174,9 +174,11 @@ namespace App2
                 Sentinel046.Invoke(favoritesManager, this);
 
                 // The info menu runs the window's report (ExportAndOpenReport, of its info
-                // methods) under the title of that report's dialog.
-                MenuItem reportItem = new MenuItem();
+                // methods) under the title of that report's dialog, once a load has ended
+                // (OnLoadCompleted enables it): its traces look in the loaded records.
+                reportItem = new MenuItem();
                 reportItem.Header = StringTable.GetString(78127);
+                reportItem.IsEnabled = false;
                 reportItem.Click += (item, args) => ExportAndOpenReport();
                 helpMenu.Items.Add(reportItem);
             }

@@ -332,12 +332,18 @@ namespace App2
         #endregion
 
         /// <summary>
-        /// Once the records are loaded, the background refresh of the loaded data starts
-        /// (worker_dataUpdate_DoWork), and so does the polling of the watched values
-        /// (SubscriptionManager), unless an earlier load's polling still runs; the favourites
-        /// menus are built for the loaded save game.
+        /// Once the records are loaded, on the window's thread (the subscriptions' notification
+        /// centre builds its tray menus when first made), the background refresh of the loaded
+        /// data starts (worker_dataUpdate_DoWork), and so does the polling of the watched values
+        /// (SubscriptionManager), unless an earlier load's polling still runs; the info menu's
+        /// report is enabled and the favourites menus are built for the loaded save game.
         /// </summary>
         private void OnLoadCompleted()
+        {
+            Dispatcher.Invoke(new VoidCallback(StartRefreshAndPolling));
+        }
+
+        private void StartRefreshAndPolling()
         {
             if (!SubscriptionManager.GetInstance().IsWorkerBusy())
             {
@@ -346,7 +352,8 @@ namespace App2
                 dataUpdateWorker.RunWorkerAsync();
                 SubscriptionManager.GetInstance().StartWorker();
             }
-            Dispatcher.Invoke(new VoidCallback(RebuildFavoritesMenus));
+            if (reportItem != null) reportItem.IsEnabled = true;
+            RebuildFavoritesMenus();
         }
     }
 }

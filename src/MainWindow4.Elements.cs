@@ -134,6 +134,8 @@ namespace App2
         private bool transparencyRequested;
         private uint isPlayerMode;
         internal bool gameAttached;
+        // The info menu's report, which a load's end enables.
+        private System.Windows.Controls.MenuItem reportItem;
         private System.Windows.Controls.UserControl SearchPanel;
         internal LicenseManager licenseManager;
         private FMRTE_GUI.wndActionsManager actionsWindow;

@@ -318,6 +318,27 @@ namespace App2
 
 		#endregion Methods
 
+		/// <summary>
+		/// A player subscription as the search list's menu adds it: switched on and subscribed,
+		/// one watch per player on the member at path, resolved on that player, waiting for the
+		/// change given, measured against the value desired gives for that player.
+		/// </summary>
+		internal static NotificationTemplate ForPlayers(IEnumerable<Player> players, string path, ValueChangeType changeType, Func<Player, object> desired)
+		{
+			NotificationTemplate template = new NotificationTemplate(SubscrivedEventType.Player);
+			foreach (Player player in players)
+			{
+				object owner;
+				System.Reflection.PropertyInfo property = player.FindProperty(path, out owner);
+				ValueWatch watch = new ValueWatch(path, owner, property, player.ID, typeof(Player), changeType, AttributeTriggerKind.None);
+				watch.DesiredValue = desired(player);
+				template._properties.Add(watch);
+			}
+			template.Enabled = true;
+			template.Subscribed = true;
+			return template;
+		}
+
 		internal void FilterConditions()
 		{
 			this._isDescriptionOutdated = true;

@@ -4,8 +4,9 @@
  * city lists also get their context menus, the staff list builds its own when opened), a column
  * header click sorts the list by that column (ascending first, reversed on a second click of the
  * same header), the copy entries put the selected names on the clipboard, and a double-click
- * opens the record in the main window (as in the shortlist control), and the history-point entry
- * takes one of each selected player (as in the shortlist control). The shortlist
+ * opens the record in the main window (as in the shortlist control), the history-point entry
+ * takes one of each selected player (as in the shortlist control), and the subscription entries
+ * subscribe the selected players to a player subscription (NotificationTemplate.ForPlayers). The shortlist
  * control: it builds its elements when made, its list is refreshed from the loaded shortlist
  * (whose file becomes the last one read, which its menus act on), its progress events are raised
  * to the progress window, the Load button picks a shortlist file and loads it, and a saved file
@@ -103,8 +104,7 @@ namespace App2
 
 		private void MenuNewHistoryPoint_Click(object sender, RoutedEventArgs e) => ListViewHelpers.AddHistoryPoints(playersList);
 
-		// The job swap entries are kept in fields and never put on a menu, and the subscription
-		// entries name kinds of subscription the first commit does not hold: they do nothing yet.
+		// The job swap entries are kept in fields and never put on a menu: they do nothing yet.
 		private void MenuSwapNationalJob_Click(object sender, RoutedEventArgs e)
 		{
 		}
@@ -113,20 +113,23 @@ namespace App2
 		{
 		}
 
+		// The subscription entries each subscribe the selected players to one player
+		// subscription, a watch per player. The contract's end date is a date, and a watch
+		// compares whole numbers only (ValueWatch.ConvertToInt), so that entry adds none.
 		private void MenuAddPlayerSubscription_ContractEnds(object sender, RoutedEventArgs e)
 		{
 		}
 
-		private void MenuAddPlayerSubscription_NewClubsInterested(object sender, RoutedEventArgs e)
-		{
-		}
+		private void MenuAddPlayerSubscription_NewClubsInterested(object sender, RoutedEventArgs e) => SubscribeSelectedPlayers("InterestIDCount", FMRTE_GUI.Pages.NotificationManager.ValueChangeType.HasIncreased, player => 0);
 
-		private void MenuAddPlayerSubscription_IsUnhappy(object sender, RoutedEventArgs e)
-		{
-		}
+		private void MenuAddPlayerSubscription_IsUnhappy(object sender, RoutedEventArgs e) => SubscribeSelectedPlayers("Contract.UnhappinessCount", FMRTE_GUI.Pages.NotificationManager.ValueChangeType.GreaterThan, player => 1);
 
-		private void MenuAddPlayerSubscription_ReachesPA(object sender, RoutedEventArgs e)
+		private void MenuAddPlayerSubscription_ReachesPA(object sender, RoutedEventArgs e) => SubscribeSelectedPlayers("CurrentAbility", FMRTE_GUI.Pages.NotificationManager.ValueChangeType.GreaterThan, player => (int)player.PotentialAbility);
+
+		private void SubscribeSelectedPlayers(string path, FMRTE_GUI.Pages.NotificationManager.ValueChangeType changeType, Func<Player, object> desired)
 		{
+			if (playersList.SelectedItems.Count > 0)
+				SubscriptionManager.GetInstance().Subscribe(NotificationTemplate.ForPlayers(playersList.SelectedItems.OfType<Player>(), path, changeType, desired));
 		}
 	}
 

@@ -234,7 +234,9 @@ namespace App2
     }
     internal static partial class DuneCrestHolder
     {
-        internal static Staff GetStaffByMemoryLocation(uint address) => new Staff(address);
+        // A player who is also staff lies at his player record's address: his staff record is
+        // the one that record links.
+        internal static Staff GetStaffByMemoryLocation(uint address) => new Staff(GameDatabase.PlayerStaffLinks.Find(link => link.Id == address)?.StaffID ?? address);
     }
     internal sealed partial class ListViewHelpers
     {

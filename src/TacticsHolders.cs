@@ -4,12 +4,15 @@
  * from duty to attribute tags, which the builders then fill in place. For the tactical
  * preferences page: the tactics record of a club or a nation and its four settings.
  * For the general position page: a general position's kind and its attribute groups, the
- * scouting list loaded on demand, and the slot the page compares that list with.
- * Each passes straight through to the member its name implies and keeps no state.
+ * scouting list loaded on demand, the slot the page compares that list with, and the save that
+ * writes the edited list to its file (DefaultHolder25). The others pass straight through to the
+ * member their name implies and keep no state.
  */
 using System.Collections.Generic;
+using System.IO;
 using FMRTE_Framework.GameObjects;
 using FMRTE_Framework.Scouting;
+using Newtonsoft.Json;
 
 namespace App2
 {
@@ -86,12 +89,24 @@ namespace App2
     }
 
     /// <summary>
-    /// After an edit is put back in Scout's list: the ratings read that list itself, so the edit
-    /// is in force once the list holds its positions.
+    /// After an edit is put back in Scout's list: the list is written to the positions file,
+    /// which Scout reads back at the next start; false when it could not be written.
     /// </summary>
     internal static class DefaultHolder25
     {
-        internal static bool Invoke() => Scout.GeneralPositions != null && Scout.GeneralPositions.Count > 0;
+        internal static bool Invoke()
+        {
+            try
+            {
+                Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(Scout.PositionsFilePath)));
+                File.WriteAllText(Scout.PositionsFilePath, JsonConvert.SerializeObject(Scout.GeneralPositions, Formatting.Indented));
+                return true;
+            }
+            catch (IOException)
+            {
+                return false;
+            }
+        }
     }
 
     internal static class StateHolderHundred

@@ -78,5 +78,20 @@ namespace FMRTE.Tests
 			player.CurrentAbility = 140;
 			GameDatabase.Players = null;
 		}
+
+		// The players list's "unhappy" entry: a subscribed player subscription whose watch, on the
+		// player's contract, fires once an unhappiness is on the contract's list in the game.
+		[Fact]
+		public void AListMenuSubscriptionFiresOnItsPlayersChange()
+		{
+			GameImage.Load();
+			NotificationTemplate template = NotificationTemplate.ForPlayers(new[] { new Player(0x00410200) }, "Contract.UnhappinessCount", NotificationManager.ValueChangeType.GreaterThan, player => 1);
+			Assert.True(SharedSingletonHolderF.Evaluate(template));
+			Assert.Equal(102, Assert.Single(template.Properties).ObjectID);
+			Assert.Null(template.GetTarget());
+
+			MemoryAccess.WriteInt32(1, FlagSetFactory.CreateFlagSetFromUInt(0x0041A000 + Contract_SF.UnhappinessCount));
+			Assert.NotNull(template.GetTarget());
+		}
 	}
 }

@@ -31,6 +31,28 @@ namespace FMRTE.Tests
 			Scout.GeneralPositions = null;
 		}
 
+		// The general position page's save keeps Scout's list in the positions file; with no list
+		// yet (the next start), Scout reads those weights back.
+		[Fact]
+		public void SavedGeneralPositionsAreReadBackAtTheNextStart()
+		{
+			Scout.GeneralPositions = null;
+			Scout.initRandAttrIfNot();
+			Scout.GeneralPositions.Find(g => g.PositionType == EnumPlayerGeneralPositions.strikers).TechnicalAttributes.Finishing = 3;
+			try
+			{
+				Assert.True(DefaultHolder25.Invoke());
+				Scout.GeneralPositions = null;
+				Scout.initRandAttrIfNot();
+				Assert.Equal((sbyte)3, Scout.GeneralPositions.Find(g => g.PositionType == EnumPlayerGeneralPositions.strikers).TechnicalAttributes.Finishing);
+			}
+			finally
+			{
+				System.IO.File.Delete(Scout.PositionsFilePath);
+				Scout.GeneralPositions = null;
+			}
+		}
+
 		[Fact]
 		public void TheRosterRatesAPlayerByHisBestScoutRatingWithoutARatingList()
 		{

@@ -63,6 +63,11 @@ namespace FMRTE_Framework.GameObjects
             get { return RecordArray.ReadList(address + Contract_SF.Unhappiness, address + Contract_SF.UnhappinessCount, u => new PlayerUnhappiness(u)); }
             set { RecordArray.Write(address + Contract_SF.Unhappiness, address + Contract_SF.UnhappinessCount, value.ConvertAll(u => u.Address), value.Cap); }
         }
+
+        /// <summary>
+        /// How many entries the unhappiness list holds now, as a list-menu subscription watches it.
+        /// </summary>
+        public int UnhappinessCount => FMRTE.GetGame().ReadInt(address + Contract_SF.UnhappinessCount);
     }
 
     internal sealed class Clausule : BaseObject

@@ -69,6 +69,11 @@ namespace FMRTE_Framework.GameObjects
 
         public string Name => RecordLink.Name(address + League_SF.Name);
 
+        /// <summary>
+        /// The name, as the record picker lists it.
+        /// </summary>
+        public override string ToString() => Name;
+
         public DateTime Begin
         {
             get { return FMUtils.ToDateFromFM(FMRTE.GetGame().ReadInt(address + League_SF.Begin), DaysFirst); }

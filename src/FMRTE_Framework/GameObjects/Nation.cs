@@ -201,6 +201,11 @@ namespace FMRTE_Framework.GameObjects
 
         public string Name => RecordLink.Name(address + City_SF.Name);
 
+        /// <summary>
+        /// The name, as the record picker lists it.
+        /// </summary>
+        public override string ToString() => Name;
+
         public string getName() => Name;
 
         public LocalRegion LocalRegion => RecordLink.Read(address + City_SF.LocalRegion, r => new LocalRegion(r));
@@ -231,6 +236,11 @@ namespace FMRTE_Framework.GameObjects
         public LocalRegion(uint address) : base(address) { }
 
         public string Name => RecordLink.Name(address + LocalRegion_SF.Name);
+
+        /// <summary>
+        /// The name, as the record picker lists it.
+        /// </summary>
+        public override string ToString() => Name;
     }
 
     internal sealed class Weather : BaseObject
@@ -238,6 +248,11 @@ namespace FMRTE_Framework.GameObjects
         public Weather(uint address) : base(address) { }
 
         public string Name => RecordLink.Name(address + Weather_SF.Name);
+
+        /// <summary>
+        /// The name, as the record picker lists it.
+        /// </summary>
+        public override string ToString() => Name;
 
         /// <summary>
         /// The weather's seasons, each with its own page on the weather tab.

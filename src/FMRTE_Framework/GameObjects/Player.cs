@@ -221,6 +221,11 @@ namespace FMRTE_Framework.GameObjects
 
         public GameValueList InterestIDs => new GameValueList(address + Player_SF.InterestIDs, address + Player_SF.InterestIDCount);
 
+        /// <summary>
+        /// How many entries the interest list holds now, as a list-menu subscription watches it.
+        /// </summary>
+        public int InterestIDCount => FMRTE.GetGame().ReadInt(address + Player_SF.InterestIDCount);
+
         public GameValueList ReserveRoles => new GameValueList(address + Player_SF.ReserveRoles, address + Player_SF.ReserveRoleCount);
 
         /// <summary>

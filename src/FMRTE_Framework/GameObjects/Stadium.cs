@@ -90,6 +90,11 @@ namespace FMRTE_Framework.GameObjects
         public string getName() => RecordLink.Name(address + Stadium_SF.Name);
 
         /// <summary>
+        /// The name, as the record picker lists it.
+        /// </summary>
+        public override string ToString() => getName();
+
+        /// <summary>
         /// Writes over the name in place; the page caps the text at the loaded name's length.
         /// </summary>
         public void setName(string name) => RecordLink.WriteName(address + Stadium_SF.Name, name);

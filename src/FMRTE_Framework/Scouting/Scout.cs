@@ -4,10 +4,13 @@
  * how much that attribute counts at the position. A player's rating there is his attributes
  * averaged with those weights, on the attributes' own scale; his potential rating is that figure
  * scaled by his potential ability over his current ability. The list of general positions is
- * built once and shared by the rating pages.
+ * built once and shared by the rating pages: read back from the positions file beside the
+ * program's settings, where the general position page's save keeps it, when that file is there.
  */
 using System.Collections.Generic;
+using System.IO;
 using App2;
+using Newtonsoft.Json;
 using FMRTE_Framework.GameObjects;
 
 namespace FMRTE_Framework.Scouting
@@ -46,11 +49,20 @@ namespace FMRTE_Framework.Scouting
         /// </summary>
         public static List<GeneralPosition> GeneralPositions;
 
+        /// <summary>
+        /// The file the edited positions are kept in, in the JSON form of the general position
+        /// page's import and export, beside the program's settings file.
+        /// </summary>
+        internal static string PositionsFilePath => Path.Combine(Path.GetDirectoryName(AppPaths.SettingsFilePath), "GeneralPositions.json");
+
         public static void initRandAttrIfNot()
         {
             if (GeneralPositions == null)
             {
-                ResetCachedGeneralPositions();
+                if (File.Exists(PositionsFilePath))
+                    GeneralPositions = JsonConvert.DeserializeObject<List<GeneralPosition>>(File.ReadAllText(PositionsFilePath));
+                else
+                    ResetCachedGeneralPositions();
             }
         }
 
