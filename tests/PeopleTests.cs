@@ -32,9 +32,26 @@ namespace FMRTE.Tests
 			Assert.False(new Person(0).IsValid());
 		}
 
+		// What the getters read of a record in zeroed memory: each read's address and width.
+		private sealed class Reads : IMemoryImage
+		{
+			internal readonly System.Collections.Generic.List<Tuple<uint, int>> Seen = new System.Collections.Generic.List<Tuple<uint, int>>();
+
+			public long Length => uint.MaxValue;
+
+			public int Read(uint address, byte[] buffer, int count)
+			{
+				Seen.Add(Tuple.Create(address, count));
+				return count;
+			}
+
+			public bool Write(uint address, byte[] buffer) => true;
+		}
+
 		// A record read as several kinds (a player is a person, a player who is also staff a
 		// player, and the person details page reads any of them as an official) holds each field
-		// at its own offset: no two names of its kinds share one.
+		// in its own bytes: no two names of its kinds share one. A field is as wide as the widest
+		// read those kinds' getters make at its offset (1 byte when none reads it).
 		[Fact]
 		public void NoTwoFieldsOfARecordShareAnOffset()
 		{
@@ -44,17 +61,38 @@ namespace FMRTE.Tests
 				new[] { typeof(Player_SF), typeof(PlayerStaff_SF), typeof(Positions_SF), typeof(TechnicalAttributes_SF), typeof(MentalAttributes_SF), typeof(PhysicalAttributes_SF), typeof(HiddenAttributes_SF), typeof(GoalKeeperAttributes_SF) },
 				new[] { typeof(Staff_SF), typeof(StaffMentalAttributes_SF), typeof(CoachingAttributes_SF), typeof(ChairmanAttributes_SF), typeof(RolesAttributes_SF), typeof(NonTacticalAttributes_SF), typeof(CoachTacticalAttributes_SF) },
 			};
-			foreach (Type[] kinds in records)
+			var reads = new Reads();
+			var clashes = new System.Collections.Generic.List<string>();
+			GameEnvironment.Attach(MemoryAccess.CurrentModule, reads);
+			try
 			{
-				var names = new System.Collections.Generic.Dictionary<uint, string>();
-				foreach (Type kind in person.Concat(kinds))
-					foreach (FieldInfo field in kind.GetFields(BindingFlags.Static | BindingFlags.NonPublic))
+				foreach (Type[] kinds in records)
+				{
+					reads.Seen.Clear();
+					foreach (Type kind in person.Concat(kinds))
+					{
+						object record = Activator.CreateInstance(kind.Assembly.GetType(kind.FullName.Remove(kind.FullName.Length - 3)), PlayerAt);
+						foreach (PropertyInfo property in record.GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance))
+							try { if (property.GetIndexParameters().Length == 0) property.GetValue(record); } catch (Exception) { }
+					}
+					FieldInfo[] fields = person.Concat(kinds).SelectMany(k => k.GetFields(BindingFlags.Static | BindingFlags.NonPublic)).ToArray();
+					foreach (FieldInfo field in fields)
 					{
 						uint at = Convert.ToUInt32(field.GetValue(null));
-						if (names.TryGetValue(at, out string other))
-							Assert.True(other == field.Name, kind.Name + "." + field.Name + " lies on " + other);
-						names[at] = field.Name;
+						int width = reads.Seen.Where(r => r.Item1 == PlayerAt + at).Select(r => r.Item2).DefaultIfEmpty(1).Max();
+						foreach (FieldInfo other in fields)
+						{
+							uint from = Convert.ToUInt32(other.GetValue(null));
+							if (other.Name != field.Name && from >= at && from < at + width)
+								clashes.Add(field.DeclaringType.Name + "." + field.Name + " (" + width + " bytes) covers " + other.DeclaringType.Name + "." + other.Name);
+						}
 					}
+				}
+				Assert.True(clashes.Count == 0, string.Join("; ", clashes.Distinct()));
+			}
+			finally
+			{
+				GameImage.Load();
 			}
 		}
 

@@ -24,7 +24,6 @@ namespace FMRTE_Framework.GameObjects
         internal const uint InjuryCount = 0x30;
         internal const uint Team = 0x34;
         internal const uint Contract = 0x3C;
-        internal const uint City = 0xC4;
         internal const uint Date = 0xB0;
         internal const uint Rat = 0xB4;
         internal const uint Form = 0xB6;
@@ -34,7 +33,7 @@ namespace FMRTE_Framework.GameObjects
         internal const uint TeamID = 0xBE;
         internal const uint LocID = 0xBF;
         internal const uint Health = 0xC0;
-        internal const uint Height = 0x13C;
+        internal const uint Height = Official_SF.Height;
         internal const uint Achievements = 0x140;
         internal const uint AchievementCount = 0x144;
         internal const uint PreviousLocIDs = 0x148;
@@ -106,8 +105,8 @@ namespace FMRTE_Framework.GameObjects
 
         public City City
         {
-            get { return RecordLink.Read(address + Player_SF.City, c => new City(c)); }
-            set { FMRTE.GetGame().WriteUInt(value == null ? 0 : value.Address, address + Player_SF.City); }
+            get { return RecordLink.Read(address + Official_SF.CityOfBirth, c => new City(c)); }
+            set { FMRTE.GetGame().WriteUInt(value == null ? 0 : value.Address, address + Official_SF.CityOfBirth); }
         }
 
         public Transfer Transfer => new Transfer(FMRTE.GetGame().ReadUInt(address + Player_SF.Transfer));

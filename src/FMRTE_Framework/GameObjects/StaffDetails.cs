@@ -1,7 +1,8 @@
 /*
  * What the staff page shows and edits of a staff member beside his names and birth date: his sex
- * and coaching qualifications (one byte each in the staff record, at offsets from Staff_SF) and
- * the ID of his nation, which the page's nation filter compares.
+ * (the byte the person details page reads as an official's gender, at Official_SF.Gender), his
+ * coaching qualifications (one byte in the staff record, at an offset from Staff_SF) and the ID
+ * of his nation, which the page's nation filter compares.
  */
 using App2;
 
@@ -17,7 +18,6 @@ namespace FMRTE_Framework.GameObjects
 
     internal static partial class Staff_SF
     {
-        internal const uint Sex = 0x14C;
         internal const uint CoachingQualifications = 0x14D;
     }
 
@@ -25,8 +25,8 @@ namespace FMRTE_Framework.GameObjects
     {
         public PersonSex Sex
         {
-            get { return (PersonSex)MemoryAccess.ReadMemoryByte(FlagSetFactory.CreateFlagSetFromUInt(address + Staff_SF.Sex)); }
-            set { MemoryAccess.WriteMemoryValue((byte)value, FlagSetFactory.CreateFlagSetFromUInt(address + Staff_SF.Sex)); }
+            get { return (PersonSex)MemoryAccess.ReadMemoryByte(FlagSetFactory.CreateFlagSetFromUInt(address + Official_SF.Gender)); }
+            set { MemoryAccess.WriteMemoryValue((byte)value, FlagSetFactory.CreateFlagSetFromUInt(address + Official_SF.Gender)); }
         }
 
         public CoachingQualificationsEnum CoachingQualifications
