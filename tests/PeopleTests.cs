@@ -61,6 +61,7 @@ namespace FMRTE.Tests
 				new[] { typeof(Player_SF), typeof(PlayerStaff_SF), typeof(Positions_SF), typeof(TechnicalAttributes_SF), typeof(MentalAttributes_SF), typeof(PhysicalAttributes_SF), typeof(HiddenAttributes_SF), typeof(GoalKeeperAttributes_SF) },
 				new[] { typeof(Staff_SF), typeof(StaffMentalAttributes_SF), typeof(CoachingAttributes_SF), typeof(ChairmanAttributes_SF), typeof(RolesAttributes_SF), typeof(NonTacticalAttributes_SF), typeof(CoachTacticalAttributes_SF) },
 			};
+			GameImage.Load();
 			var reads = new Reads();
 			var clashes = new System.Collections.Generic.List<string>();
 			GameEnvironment.Attach(MemoryAccess.CurrentModule, reads);
