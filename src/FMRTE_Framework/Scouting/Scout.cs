@@ -10,8 +10,8 @@
 using System.Collections.Generic;
 using System.IO;
 using App2;
-using Newtonsoft.Json;
 using FMRTE_Framework.GameObjects;
+using Newtonsoft.Json;
 
 namespace FMRTE_Framework.Scouting
 {
