@@ -38,7 +38,7 @@ namespace App2
         private ICommand _decreaseAttributesCommand;
         /// <summary>
         /// A new list is built on each load that finds links and is bound as the ItemsSource; when
-        /// the club has no links, the earlier list stays bound.
+        /// the club has no links, no list is bound.
         /// </summary>
         private List<AffiliationFlag> _htmAff;
 
@@ -60,9 +60,10 @@ namespace App2
                 framePtr = ptr;
                 currentClub = obtClub(ptr);
                 UpdateFormations();
-                // Items can be cleared only while no ItemsSource is bound, because WPF throws on
-                // Items.Clear otherwise.
-                if (listAffClubs.ItemsSource == null) listAffClubs.Items.Clear();
+                // The bound source is released first, because WPF throws on Items.Clear while an
+                // ItemsSource is bound.
+                listAffClubs.ItemsSource = null;
+                listAffClubs.Items.Clear();
                 #region Parente Principal & Base
                 if (getAffLinks(currentClub).Count > 0)
                 {
@@ -163,8 +164,14 @@ namespace App2
                     newAff.Background = new SolidColorBrush(Colors.White);
                     newAff.Background.Opacity = 0.2;
                 }
-                // Adding straight to Items throws while an ItemsSource is bound, and the catch
-                // then shows the error message.
+                // Adding straight to Items throws while an ItemsSource is bound, so bound rows are
+                // moved into Items first.
+                if (listAffClubs.ItemsSource != null)
+                {
+                    var boundRows = listAffClubs.ItemsSource.Cast<object>().ToList();
+                    listAffClubs.ItemsSource = null;
+                    foreach (var row in boundRows) listAffClubs.Items.Add(row);
+                }
                 listAffClubs.Items.Add(newAff);
             }
             catch (Exception ex)
