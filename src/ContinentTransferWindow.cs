@@ -94,7 +94,7 @@ namespace App2
                 return;
             }
             isInitialized = true;
-            System.Uri resourceLocater = new System.Uri("/FMRTE;component/Views/ChangeMilitaryPreferences/ContinentTransferPreferenceUseC" +
+            System.Uri resourceLocater = new System.Uri("/FMRTE;component/Views/ChangeMilitaryPreferences/ContinentTransferPreferenceUserC" +
                     "ontrol.xaml", System.UriKind.Relative);
             
             #line 1 "..\..\..\Views\ChangeMilitaryPreferences\ContinentTransferPreferenceUserControl.xaml"
