@@ -59,6 +59,7 @@ namespace App2
                 {
                     ClubsList.ItemsSource = _theTransfers;
                 }
+                else ClubsList.ItemsSource = null;
             }
             catch(Exception) { }
         }
