@@ -161,7 +161,7 @@ namespace App2
 					string r24 = ((string)(r23));
 					if (CompareFolders(r21, r24))
 					{
-						r20 = ((Assembly)(t_assemblies[r24]));
+						r20 = ((Assembly)(t_assemblies[r21]));
 						if (r20 != null)
 						{
 							return r20;
