@@ -62,8 +62,8 @@ namespace FMRTE_Framework.ActionsCenter.XML
 			get
 			{
 				// Category is always read back in upper case under the current culture; with no
-				// category set, this throws NullReferenceException, also while serializing.
-				return this._category.ToUpper();
+				// category set, it reads back as null.
+				return this._category == null ? null : this._category.ToUpper();
 			}
 			set
 			{
