@@ -57,7 +57,7 @@ namespace FMRTE_Framework.FileIO
             {
                 // Fields are read in exactly the order WritePlayerFile writes them, and the Player
                 // passed in is filled and returned.
-                player.Date = new DateTime(br.ReadInt64());
+                player.Date = DateTime.FromBinary(br.ReadInt64());
                 player.Rat = br.ReadInt16();
                 player.Form = br.ReadInt16();
                 player.TeamID = br.ReadByte();
