@@ -54,6 +54,7 @@ namespace FMRTE_GUI
 
         protected override void OnClosed(EventArgs e)
         {
+            base.OnClosed(e);
             ConstantHolder073.Remove(this);
         }
 
