@@ -2,7 +2,7 @@
  * Fills the operator combo box with choices suited to DataType and sizes the value controls, then
  * later turns what the user entered into typed values alongside the chosen operator. Both methods
  * read the shared DataType and value-control fields, so these must be set to matching controls
- * before FillCompareOperators runs and before ReadFilterValues is called. Numeric types read both
+ * before FillCompareOperators runs and before ReadFilterValues is called. Numeric and date types read both
  * controls so a range can have two bounds; every other type reads only the primary control and
  * leaves the second value null. Menu item clicks pass the item's Tag on to ChangeFilter.
  */
@@ -151,7 +151,7 @@ namespace App2
         {
             firstValue = null;
             secondValue = null;
-            // secondValue is filled only by the numeric cases; every other case returns it as
+            // secondValue is filled only by the numeric and date cases; every other case returns it as
             // null.
             switch (DataType)
             {
@@ -206,6 +206,7 @@ namespace App2
                     // SelectedDate is a nullable DateTime, so when no date is picked the boxed
                     // value is null.
                     firstValue = (PrimaryValueControl as DatePicker).SelectedDate;
+                    secondValue = (SecondaryValueControl as DatePicker).SelectedDate;
                     break;
 
                 case FilterDataType.Club:
