@@ -61,9 +61,10 @@ namespace App2
         {
             LanguageInfo info = new LanguageInfo();
             info.FileName = fileName;
+            XmlTextReader reader = null;
             try
             {
-                XmlTextReader reader = new XmlTextReader(fileName);
+                reader = new XmlTextReader(fileName);
                 // A null resolver keeps the reader from fetching external resources such as DTD
                 // references.
                 reader.XmlResolver = null;
@@ -124,6 +125,13 @@ namespace App2
                 // callers must handle null.
                 MessageBoxResult result = System.Windows.MessageBox.Show(ex.Message);
                 return null;
+            }
+            finally
+            {
+                if (reader != null)
+                {
+                    reader.Close();
+                }
             }
 
         }
