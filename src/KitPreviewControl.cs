@@ -107,7 +107,7 @@ namespace App2 {
         /// sourceColour.
         /// </summary>
         public ImageSource RecolourImage(ImageSource imageSource, List<Color> sourceColour, List<Color> newColour, int threshold) {
-            BitmapSource convertedImage = (BitmapSource)imageSource;
+            BitmapSource convertedImage = new FormatConvertedBitmap((BitmapSource)imageSource, PixelFormats.Bgra32, null, 0);
             convertedImage.Freeze();
             int size = convertedImage.PixelWidth * convertedImage.PixelHeight * convertedImage.Format.BitsPerPixel;
             pixels = new byte[size];
