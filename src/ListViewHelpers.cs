@@ -196,11 +196,14 @@ namespace App2
         {
             bool val = false;
             // With any modType other than 16, a sign character makes the text fail at once. With
-            // 16, the text goes on to the digit check below.
+            // 16, one leading sign is allowed and the rest goes on to the digit check below.
             if ((str.Contains(NumberFormatInfo.CurrentInfo.NegativeSign) || str.Contains(NumberFormatInfo.CurrentInfo.PositiveSign)) && modType != 16)
                 return val;
             else
             {
+                string sign = str.StartsWith(NumberFormatInfo.CurrentInfo.NegativeSign, StringComparison.Ordinal) ? NumberFormatInfo.CurrentInfo.NegativeSign
+                    : str.StartsWith(NumberFormatInfo.CurrentInfo.PositiveSign, StringComparison.Ordinal) ? NumberFormatInfo.CurrentInfo.PositiveSign : "";
+                if (modType == 16) str = str.Substring(sign.Length);
                 int length = str.Length;
                 val = length > 0;
                 for (int i = 0; i < length; ++i)
@@ -366,6 +369,7 @@ namespace App2
             foreach (var name in propNameArray)
             {
                 val = type.GetProperty(name);
+                if (val == null) return null;
                 type = val.PropertyType;
             }
 

@@ -62,7 +62,7 @@ namespace FMRTE.Tests
 			Assert.False(ListViewHelpers.IsLocalizedNumeric(""));
 			Assert.True(ListViewHelpers.IsSignedNumeric("42", 0));
 			Assert.False(ListViewHelpers.IsSignedNumeric("-42", 0));
-			Assert.False(ListViewHelpers.IsSignedNumeric("-42", 16));
+			Assert.True(ListViewHelpers.IsSignedNumeric("-42", 16));
 			Assert.False(ListViewHelpers.IsDigitsOnly("4a"));
 			Assert.Equal(12500, ListViewHelpers.ParseNullableInt("12,500"));
 			Assert.Null(ListViewHelpers.ParseNullableInt("abc"));
