@@ -208,8 +208,10 @@ namespace App2
 
                     // The executable path is cut from Environment.CommandLine, starting at a
                     // constant index and ending at the first occurrence of a constant character
-                    // searched from another constant offset, less a constant.
-                    string fileName = Environment.CommandLine.Substring(IntConstants.Get(76416), Environment.CommandLine.IndexOf((char)IntConstants.Get(76420), IntConstants.Get(76424)) - IntConstants.Get(76428));
+                    // searched from another constant offset, less a constant; when that character
+                    // is absent, the current process's main module path is used instead.
+                    int pathEnd = Environment.CommandLine.IndexOf((char)IntConstants.Get(76420), IntConstants.Get(76424));
+                    string fileName = pathEnd < 0 ? Process.GetCurrentProcess().MainModule.FileName : Environment.CommandLine.Substring(IntConstants.Get(76416), pathEnd - IntConstants.Get(76428));
                     ProcessStartInfo processStartInfo = new ProcessStartInfo();
                     processStartInfo.Verb = StringTable.Get(76049);
                     processStartInfo.FileName = fileName;
