@@ -272,7 +272,7 @@ namespace App2
                     && !playersWorker.IsBusy && !staffWorker.IsBusy
                     && !citiesWorker.IsBusy && !competitionsWorker.IsBusy
                     && !injuriesWorker.IsBusy && !leagueWorker.IsBusy
-                    && !officialsWorker.IsBusy
+                    && !officialsWorker.IsBusy && !nationsWorker.IsBusy
                     && !fixtureWorker.IsBusy
                     && !agentsWorker.IsBusy
                     && !awardsWorker.IsBusy
@@ -315,9 +315,9 @@ namespace App2
                     awardsWorker.CancelAsync();
                     exportWorker.CancelAsync();
 
-                    // The retry runs the idle test again, so the loaders restart only once every
-                    // checked worker has stopped.
-                    ToggleBackgroundWorkers(value);
+                    // The retry is queued on the dispatcher and runs the idle test again, so the
+                    // loaders restart only once every checked worker has stopped.
+                    Dispatcher.BeginInvoke(DispatcherPriority.Background, new Action(() => ToggleBackgroundWorkers(value)));
                 }
             }
             catch (Exception ex)
