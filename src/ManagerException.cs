@@ -26,16 +26,16 @@ namespace App2
             this._code = IntConstants.Get(63568);
         }
 
-        public ManagerException(string message, Mode mode)
+        public ManagerException(string message, Mode mode) : base(message)
         {
-            // Kept only in _message: the base Exception is built without it, so code holding this
-            // as an Exception reads the framework's default Message, not this text.
+            // Kept in _message and passed to the base Exception, so code holding this
+            // as an Exception reads this text as its Message.
             this._message = message;
             this._type = mode;
             this._code = IntConstants.Get(63572);
         }
 
-        public ManagerException(string message, Mode mode, int code)
+        public ManagerException(string message, Mode mode, int code) : base(message)
         {
             this._message = message;
             this._type = mode;
