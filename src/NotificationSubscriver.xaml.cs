@@ -188,6 +188,9 @@ namespace App2
                 case SubscrivedEventType.Staff:
                     _currentObject = new NotificationTemplate(SubscrivedEventType.Staff);
                     break;
+                case SubscrivedEventType.Tournaments:
+                    _currentObject = new NotificationTemplate(SubscrivedEventType.Tournaments);
+                    break;
                 case SubscrivedEventType.Wonderkids:
                     _currentObject = new WonderKidsReport();
                     break;
