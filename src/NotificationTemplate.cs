@@ -202,6 +202,7 @@ namespace App2
 
 			_itemNumber = "" + numLabels;
 			_subscribedWhat = "";
+			_itemName = "";
 
 			// The singular or plural variable noun depends only on the number of distinct
 			// variables, not on how many targets there are.
