@@ -48,9 +48,10 @@ namespace App2
                 FileName = fileName
             };
 
+            XmlTextReader reader = null;
             try
             {
-                var reader = new XmlTextReader(fileName);
+                reader = new XmlTextReader(fileName);
                 // With no resolver, the reader does not fetch external resources such as DTDs or
                 // entities that the file refers to.
                 reader.XmlResolver = null;
@@ -113,6 +114,10 @@ namespace App2
                 // being thrown, and the caller sees only null.
                 MessageBox.Show(ex.Message);
                 return null;
+            }
+            finally
+            {
+                reader?.Close();
             }
         }
 
