@@ -1,7 +1,7 @@
 /*
  * Shows the players matched to one club in a sortable ListView and wires the actions offered on
  * them. Load builds a Club from a pointer, filters the game database's players through
- * isPlayerOrStaffWanted, and reveals the grid only once more than one player matched. The context
+ * isPlayerOrStaffWanted, and reveals the grid only once at least one player matched. The context
  * menu built by createPlayerDataGridContextMenu and the bottom buttons act on the current
  * selection: copying IDs to the clipboard, shortlist and command actions handed to
  * ListViewHelpers, and CSV or XML export through a modal ExportWindow. Dragging a column header
@@ -90,9 +90,9 @@ namespace App2
             // Must precede FindAll, since the predicate passed to it reads m_activeClub.ClubId.
             m_activeClub = new Club(ptr);
             m_lstPlayers = GameDatabase.Players.FindAll(new Predicate<Player>(isPlayerOrStaffWanted));
-            // Count > 1 means zero or exactly one match leaves the grid hidden and skips
+            // Count > 0 means zero matches leave the grid hidden and skip
             // SetPlayerRelatedViewLogic.
-            if(m_lstPlayers != null && m_lstPlayers.Count > 1)
+            if(m_lstPlayers != null && m_lstPlayers.Count > 0)
             {
                 SetPlayerRelatedViewLogic();
                 this.mainGrid.Visibility = System.Windows.Visibility.Visible;
