@@ -98,10 +98,11 @@ namespace App2
         internal static Positions Value = new Positions(0);
     }
 
-    // The folder that the formation panel's icon files are found under: the process's current one.
+    // The folder that the formation panel's icon files are found under: the process's current one,
+    // ending in a separator, as its caller appends the file's relative path straight onto it.
     internal sealed class FileOperations
     {
-        internal static string GetCurrentDirectory() => System.IO.Directory.GetCurrentDirectory();
+        internal static string GetCurrentDirectory() => System.IO.Directory.GetCurrentDirectory() + System.IO.Path.DirectorySeparatorChar;
     }
 }
 

@@ -204,7 +204,7 @@ namespace App2
         private void DisplayPosition(FMRTE_Framework.GameObjects.EnumPlayerPositions ep, sbyte pos)
         {
             // The file path is built by plain string concatenation onto this directory and each
-            // Uri is marked relative.
+            // Uri accepts either a relative or an absolute path.
             String _path = FileOperations.GetCurrentDirectory();
             System.Windows.Media.Imaging.BitmapImage src = new System.Windows.Media.Imaging.BitmapImage();
             // BeginInit and EndInit bracket the UriSource assignment so the BitmapImage takes its
@@ -214,15 +214,15 @@ namespace App2
             // Poor.png and 5 Appalling.png. The single | evaluates both comparisons but gives the
             // same result as || here.
             if (pos == 0)
-                src.UriSource = new Uri(_path + "Images\\GoodPosition1.png", UriKind.Relative);
+                src.UriSource = new Uri(_path + "Images\\GoodPosition1.png", UriKind.RelativeOrAbsolute);
             else if (pos == 1 | pos == 2)
-                src.UriSource = new Uri(_path + "Images\\standard.png", UriKind.Relative);
+                src.UriSource = new Uri(_path + "Images\\standard.png", UriKind.RelativeOrAbsolute);
             else if (pos == 3)
-                src.UriSource = new Uri(_path + "Images\\new.png", UriKind.Relative);
+                src.UriSource = new Uri(_path + "Images\\new.png", UriKind.RelativeOrAbsolute);
             else if (pos == 4)
-                src.UriSource = new Uri(_path + "Images\\Poor.png", UriKind.Relative);
+                src.UriSource = new Uri(_path + "Images\\Poor.png", UriKind.RelativeOrAbsolute);
             else if (pos == 5)
-                src.UriSource = new Uri(_path + "Images\\Appalling.png", UriKind.Relative);
+                src.UriSource = new Uri(_path + "Images\\Appalling.png", UriKind.RelativeOrAbsolute);
             src.EndInit();
 
             // Both FS and TS draw into ForwardImage; a position with no case leaves every icon as
