@@ -149,15 +149,22 @@ namespace App2
                 PlayerRating maxRaring = FMRTE_Framework.Scouting.Scout.calculateRatings(ref psTmp, position);
                 // Each display receives the wing-back value only when it is greater than the
                 // strikers value from the same getter. For example, with 14 against 12 the display
-                // is set to 14. With 10 against 12 no call is made, and the display keeps whatever
-                // it held for wing_backs before.
+                // is set to 14. With 10 against 12 the display is set to the strikers value, 12.
                 if (SharedInstanceHolder48.GetRating(maxRaring) > SharedInstanceHolder48.GetRating(playerrating))
                 {
                     rating_CG1.setGeneralRating(position, SharedInstanceHolder48.GetRating(maxRaring));
                 }
+                else
+                {
+                    rating_CG1.setGeneralRating(position, SharedInstanceHolder48.GetRating(playerrating));
+                }
                 if (SharedHolder066.GetRating(maxRaring) > SharedHolder066.GetRating(playerrating))
                 {
                     rating_CG2.setGeneralRating(position, SharedHolder066.GetRating(maxRaring));
+                }
+                else
+                {
+                    rating_CG2.setGeneralRating(position, SharedHolder066.GetRating(playerrating));
                 }
                 // The text boxes always show the wing-back values, whatever the comparisons above
                 // decided.
