@@ -28,7 +28,7 @@ namespace App2
             NationComboBox.ItemsSource = null;
             NationComboBox.Items.Clear();
             NationComboBox.ItemsSource = GameDatabase.Nations.OrderBy(n => n.ToString()).ToList();
-            NationComboBox.DisplayMemberPath = "Nation";
+            NationComboBox.DisplayMemberPath = string.Empty;
             NationComboBox.SelectedValuePath = "Id";
         }
 
