@@ -221,10 +221,12 @@ namespace App2
 		{
 			try
 			{
-				// The worker fields are built and wired here, before anything below reads them.
+				// The worker fields are built and wired here on first use, before anything below
+				// reads them.
 				// CreateWorkers catches its own exceptions, so after a failure this method still
 				// goes on with the fields that were assigned.
-				CreateWorkers();
+				if (clubsWorker == null)
+					CreateWorkers();
 
 				// RunWorkerAsync throws InvalidOperationException on a worker that is already
 				// running, so the workers are started only when none of the listed ones reports
@@ -233,6 +235,7 @@ namespace App2
 					&& !(playersWorker.IsBusy)
 					&& !(staffWorker.IsBusy)
 					&& !(citiesWorker.IsBusy)
+					&& !(nationsWorker.IsBusy)
 					&& !(competitionsWorker.IsBusy)
 					&& !(injuriesWorker.IsBusy)
 					&& !(leagueWorker.IsBusy)
