@@ -108,6 +108,8 @@ namespace App2
         {
             BitmapSource bitmapsource = (BitmapSource)InImage;
             bitmapsource.Freeze();
+            bitmapsource = new FormatConvertedBitmap(bitmapsource, PixelFormats.Bgra32, null, 0);
+            bitmapsource.Freeze();
             // The stride passed to CopyPixels and Create below is PixelWidth times BitsPerPixel,
             // the same factor used here, so the buffer length equals stride times height.
             int length = bitmapsource.PixelWidth * bitmapsource.PixelHeight * bitmapsource.Format.BitsPerPixel;
