@@ -359,6 +359,9 @@ namespace App2
 		public static void AddPlayerToShortlist(string filename, FMRTE_Framework.GameObjects.Player player)
 		{
 			var tempL = ReadShortlistStorage(filename);
+			if (tempL == null) {
+				return;
+			}
 			tempL.Add(player);
 			SavePlayers(filename, ReadShortlistName(filename), tempL);
 		}
@@ -366,6 +369,9 @@ namespace App2
 		public static void AddPlayersToShortlist(string filename, System.Collections.Generic.List<FMRTE_Framework.GameObjects.Player> players)
 		{
 			var tempL = ReadShortlistStorage(filename);
+			if (tempL == null) {
+				return;
+			}
 			foreach (var item in players) {
 				tempL.Add(item);
 			}
@@ -422,7 +428,7 @@ namespace App2
 		/// <summary>
 		/// Repeats the extension check from LoadPlayers so that static callers such as
 		/// AddPlayerToShortlist get the same routing. For the other extension, the stream is passed
-		/// on still at offset 0.
+		/// on past the header, as SavePlayers writes every shortlist with the header and the level.
 		/// </summary>
 		private static System.Collections.Generic.List<FMRTE_Framework.GameObjects.Player> ReadShortlistStorage(string filename)
 		{
@@ -436,6 +442,7 @@ namespace App2
 					return ReadSingleShortlistFile(filename);
 				}
 				var reader = new System.IO.FileStream(filename, System.IO.FileMode.Open, System.IO.FileAccess.Read);
+				reader.Seek(ShortlistFileHeader.Length, System.IO.SeekOrigin.Begin);
 				return ReadShortlistFromAStream(reader);
 			}
 			catch (System.Exception ex) {
@@ -446,8 +453,8 @@ namespace App2
 
 		/// <summary>
 		/// Owns the stream and closes it after the read succeeds. After the header bytes it reads a
-		/// 32-bit name length and then length × 2 bytes of UTF-16 name. It then jumps to absolute
-		/// offset 40 for a 32-bit player count, followed by that many 32-bit IDs. Example: a count
+		/// 32-bit name length and then length × 2 bytes of UTF-16 name. It then skips 24 padding
+		/// bytes to a 32-bit player count, followed by that many 32-bit IDs. Example: a count
 		/// of 2 with the bytes 05 00 00 00 0A 00 00 00 gives the IDs 5 and 10.
 		/// </summary>
 		private static System.Collections.Generic.List<FMRTE_Framework.GameObjects.Player> ReadShortlistFromAStream(System.IO.FileStream reader)
@@ -465,7 +472,7 @@ namespace App2
 				byte[] nameBytes = new byte[nameLength * sizeof(char)];
 				reader.Read(nameBytes, 0, nameLength * sizeof(char));
 				shortlistName = System.Text.Encoding.Unicode.GetString(nameBytes);
-				reader.Seek(40, System.IO.SeekOrigin.Begin);
+				reader.Seek(24, System.IO.SeekOrigin.Current);
 				countBytes = new byte[4];
 				reader.Read(countBytes, 0, 4);
 				int playerCount = System.BitConverter.ToInt32(countBytes, 0);
@@ -596,8 +603,8 @@ namespace App2
 		}
 
 		/// <summary>
-		/// Reads the same length-prefixed UTF-16 name that ReadShortlistFromAStream reads, right
-		/// after the header bytes. It returns an empty string when the file does not exist or when
+		/// Reads the same length-prefixed UTF-16 name that ReadShortlistFromAStream reads, after
+		/// the header bytes and the level value. It returns an empty string when the file does not exist or when
 		/// any step throws, and callers treat that empty string as meaning there is no usable
 		/// shortlist.
 		/// </summary>
@@ -614,6 +621,8 @@ namespace App2
 					int nameLength = 0;
 					string shortlistName = "";
 					countBytes = new byte[4];
+					// The first value after the header is the level; the name length follows it.
+					reader.Read(countBytes, 0, 4);
 					reader.Read(countBytes, 0, 4);
 					nameLength = System.BitConverter.ToInt32(countBytes, 0);
 					countBytes = new byte[nameLength * sizeof(char)];
@@ -631,7 +640,8 @@ namespace App2
 		}
 
 		/// <summary>
-		/// Reads the 32-bit value at absolute offset 36 without parsing anything before it. It
+		/// Reads the title length at offset 8, then the 32-bit value at offset 36 plus the title
+		/// bytes. It
 		/// returns 0 for a missing file and for any failure.
 		/// </summary>
 		public static int ReadPlayerCount(string filename)
@@ -642,7 +652,9 @@ namespace App2
 				{
 					System.IO.FileStream reader = new System.IO.FileStream(filename, System.IO.FileMode.Open, System.IO.FileAccess.Read);
 					byte[] countBytes = new byte[4];
-					reader.Seek(36, System.IO.SeekOrigin.Begin);
+					reader.Seek(8, System.IO.SeekOrigin.Begin);
+					reader.Read(countBytes, 0, 4);
+					reader.Seek(36 + System.BitConverter.ToInt32(countBytes, 0) * sizeof(char), System.IO.SeekOrigin.Begin);
 					reader.Read(countBytes, 0, 4);
 					int playerCount = System.BitConverter.ToInt32(countBytes, 0);
 					reader.Close();
