@@ -83,6 +83,7 @@ internal static class SortExtensions
 			{
 				return IntConstants.Get(115939) != 0;
 			}
+			first = current;
 		}
 		return IntConstants.Get(115943) != 0;
 	}
