@@ -250,8 +250,8 @@ namespace App2
 
 		/// <summary>
 		/// Writes the unbound edits onto the stadium and always returns the normalized page name,
-		/// whether or not the writes succeed. The empty catch means the first exception silently
-		/// skips every write after it.
+		/// whether or not the writes succeed. The first exception skips every write after it and
+		/// is reported in an error box and the log.
 		/// </summary>
 		public override string Save()
 		{
@@ -318,9 +318,12 @@ namespace App2
 					this.stadiumMain.setSeatColour(this.colour);
 				}
 			}
-			catch
-			{ }
-			// Returned after both success and a silent failure.
+			catch (Exception e)
+			{
+				System.Windows.MessageBox.Show(e.Message, CommonStrings.getSingleton().Error, System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Error);
+				MainWindow4.LogError(e);
+			}
+			// Returned after both success and a reported failure.
 			return TextFormatter.Normalize(FrameworkPageNames.BUILDING);
 		}
 
