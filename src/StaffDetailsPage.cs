@@ -124,8 +124,8 @@ namespace App2
         }
         
         private void ShowSecondaryStaff() {
-            this.TertiaryGroup.Visibility = System.Windows.Visibility.Visible;
-            this.QuaternaryGroup.Visibility = System.Windows.Visibility.Visible;
+            this.TertiaryGroup.Visibility = System.Windows.Visibility.Collapsed;
+            this.QuaternaryGroup.Visibility = System.Windows.Visibility.Collapsed;
             this.StatusValue.Content = string.Empty;
             if (BaseObjectEqualityComparer.AreSameBaseObject(this.assigner.SecondaryStaff, BaseObjectHolder.Value))
             {
