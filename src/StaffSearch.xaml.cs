@@ -108,7 +108,7 @@ namespace App2
             }
 
             // SelectedValue is the byte Key of the chosen pair.
-            TokenCatalog.Invoke(Sentinel121.Invoke(currentRecord), (byte)AccessLevelComboBox.SelectedValue);
+            if (Sentinel080.Invoke(currentRecord) && AccessLevelComboBox.SelectedValue != null) TokenCatalog.Invoke(Sentinel121.Invoke(currentRecord), (byte)AccessLevelComboBox.SelectedValue);
             
             return TextFormatter.Normalize("Staff");
         }
