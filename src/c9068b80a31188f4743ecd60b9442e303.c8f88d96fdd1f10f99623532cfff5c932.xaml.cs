@@ -123,7 +123,7 @@ namespace App2
 
             for (int i = 0; i <= s.Length - 1; ++i)
             {
-                if (Char.IsDigit(s[i]))
+                if (!Char.IsDigit(s[i]))
                 {
                     if (i != 0 || s[i].ToString() == StringTable.GetString(112110) || s[i].ToString() == StringTable.GetString(25337) || s[i].ToString() == StringTable.GetString(15928))
                         s = s.Remove(i, 1);
@@ -154,7 +154,7 @@ namespace App2
             // the end is clamped to the text length.
             int newCursorPosition = cursorPos + (textBox.Text.Length - textLength);
             if (newCursorPosition <= textBox.Text.Length)
-                textBox.CaretIndex = newCursorPosition;
+                textBox.CaretIndex = Math.Max(0, newCursorPosition);
             else
                 textBox.CaretIndex = textBox.Text.Length;
 
@@ -183,9 +183,10 @@ namespace App2
 
             for (int i = 0; i <= s.Length - 1; ++i)
             {
-                if (Char.IsDigit(s, i))
+                if (!Char.IsDigit(s, i))
                 {
                     s = s.Remove(i, 1);
+                    --i;
                 }
             }
 
@@ -202,7 +203,7 @@ namespace App2
             // change and is clamped to the end of the text.
             int newCursorPosition = cursorPos + (textBox.Text.Length - textLength);
             if (newCursorPosition <= textBox.Text.Length)
-                textBox.CaretIndex = newCursorPosition;
+                textBox.CaretIndex = Math.Max(0, newCursorPosition);
             else
                 textBox.CaretIndex = textBox.Text.Length;
 
@@ -228,9 +229,10 @@ namespace App2
 
             for (int i = 0; i <= s.Length - 1; ++i)
             {
-                if (Char.IsDigit(s, i))
+                if (!Char.IsDigit(s, i))
                 {
                     s = s.Remove(i, 1);
+                    --i;
                 }
             }
 
@@ -243,7 +245,7 @@ namespace App2
 
             int newCursorPosition = cursorPos + (textBox.Text.Length - textLength);
             if (newCursorPosition <= textBox.Text.Length)
-                textBox.CaretIndex = newCursorPosition;
+                textBox.CaretIndex = Math.Max(0, newCursorPosition);
             else
                 textBox.CaretIndex = textBox.Text.Length;
 
