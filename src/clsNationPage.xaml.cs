@@ -278,11 +278,10 @@ namespace App2
           if (lblTeam == "")
             lblTeam = TextFormatter.Normalize("&nbsp;");
 
-          // Every item's text starts with the nation's name, not the team's, so items differ only
-          // by this suffix.
+          // Every item's text starts with the team's name, followed by this suffix.
           if (lblTeam.Length > 0)
-            sLbl = String.Concat(TargetNation.Name, " ", lblTeam);
-          else sLbl = TargetNation.Name;
+            sLbl = String.Concat(t.Name, " ", lblTeam);
+          else sLbl = t.Name;
 
           // The Team object is the key, so SelectedValue returns the team itself.
           idx = TeamComboBox.Items.Add(new KeyValuePair<Team, String>(t, sLbl));
