@@ -56,14 +56,14 @@ namespace App2
         // This happens as navigation is happening to a new page
         public override string save()
         {
-            // Each name is written only when it differs ignoring case, so changing "smith" to
-            // "Smith" leaves the stored name as it was.
+            // Each name is written only when it differs, so changing "smith" to
+            // "Smith" stores the new name.
             log("In save for " + this);
-            if (!FirstNameTextBox.Text.Equals(agent.first_name, StringComparison.OrdinalIgnoreCase))
+            if (!FirstNameTextBox.Text.Equals(agent.first_name, StringComparison.Ordinal))
                 agent.first_name = FirstNameTextBox.Text;
-            if (!LastNameTextBox.Text.Equals(agent.last_name, StringComparison.OrdinalIgnoreCase))
+            if (!LastNameTextBox.Text.Equals(agent.last_name, StringComparison.Ordinal))
                 agent.last_name = LastNameTextBox.Text;
-            if (!CommonNameTextBox.Text.Equals(agent.common_name, StringComparison.OrdinalIgnoreCase))
+            if (!CommonNameTextBox.Text.Equals(agent.common_name, StringComparison.Ordinal))
                 agent.common_name = CommonNameTextBox.Text;
             DateTime parsedDate;
             // en-GB parsing puts the day first, so "03/04/1990" becomes 3 April 1990; text that
