@@ -543,9 +543,9 @@ namespace App2
 			// Matches each pixel against oldColor entries in order. The first entry within
 			// distance on all three channels is replaced by the newColor entry at the same index.
 			// newColor needs at least as many entries as oldColor, or indexing it throws.
-			BitmapSource bmp = (BitmapSource)src;
+			BitmapSource bmp = new FormatConvertedBitmap((BitmapSource)src, PixelFormats.Bgra32, null, 0);
 
-			int len = (bmp.PixelWidth * bmp.PixelHeight) * bmp.Format.BitsPerPixel;
+			int len = (bmp.PixelWidth * bmp.PixelHeight) * 4;
 
 			bmp.Freeze();
 			data = new byte[len];
@@ -554,7 +554,7 @@ namespace App2
 			{
 				bmp.CopyPixels(
 					data,
-					(bmp.PixelWidth * bmp.Format.BitsPerPixel),
+					(bmp.PixelWidth * 4),
 					0);
 			}
 			catch (Exception exc)
@@ -605,7 +605,7 @@ namespace App2
 				null,
 				data,
 				(bmp.PixelWidth *
-				 bmp.Format.BitsPerPixel));
+				 4));
 			src = _resultSource;
 			_resultSource.Freeze();
 			bmp = null;
