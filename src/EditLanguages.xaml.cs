@@ -59,7 +59,7 @@ namespace App2
             v.FileName = path;
             try
             {
-                XmlTextReader reader = new XmlTextReader(path);
+                using XmlTextReader reader = new XmlTextReader(path);
                 // A null resolver keeps the reader from fetching external resources, such as DTDs,
                 // that the file refers to.
                 reader.XmlResolver = null;

@@ -57,7 +57,7 @@ namespace App2
             y.FileName = path;
             try
             {
-                XmlTextReader xtr = new XmlTextReader(path);
+                using XmlTextReader xtr = new XmlTextReader(path);
                 // A null resolver keeps the reader from fetching external resources named in the
                 // file.
                 xtr.XmlResolver = null;

@@ -176,7 +176,7 @@ namespace App2
             ld.FileName = filename;
             try
             {
-                var reader = new XmlTextReader(filename);
+                using var reader = new XmlTextReader(filename);
                 // With XmlResolver set to null, the reader does not resolve external resources the
                 // file names, such as a DTD.
                 reader.XmlResolver = null;
