@@ -294,15 +294,15 @@ namespace App2
 			if (selectedCity != FMRTE_Framework.Data.Data.City_Empty)
 				CurrentRecord.CityOfBirth = selectedCity;
 
-			// Names are compared ignoring case, so an edit that only changes letter case, such as
-			// "smith" to "Smith", is not written.
-			if (FirstNameTextBox.Text.Equals(CurrentRecord.FirstName.Value, StringComparison.OrdinalIgnoreCase) == false)
+			// Each name is written only when it differs, so changing "smith" to "Smith" stores the
+			// new name.
+			if (FirstNameTextBox.Text.Equals(CurrentRecord.FirstName.Value, StringComparison.Ordinal) == false)
 				CurrentRecord.FirstName = FirstNameTextBox.Text;
 
-			if (LastNameTextBox.Text.Equals(CurrentRecord.LastName.Value, StringComparison.OrdinalIgnoreCase) == false)
+			if (LastNameTextBox.Text.Equals(CurrentRecord.LastName.Value, StringComparison.Ordinal) == false)
 				CurrentRecord.LastName = LastNameTextBox.Text;
 
-			if (CommonNameTextBox.Text.Equals(CurrentRecord.CommonName.Value, StringComparison.OrdinalIgnoreCase) == false)
+			if (CommonNameTextBox.Text.Equals(CurrentRecord.CommonName.Value, StringComparison.Ordinal) == false)
 				CurrentRecord.CommonName = CommonNameTextBox.Text;
 
 			// SUCCESS is returned on every path that completes.
