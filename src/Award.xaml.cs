@@ -53,9 +53,9 @@ namespace App2 {
 
 				// SelectedValue is matched against each listed nation's SelectedValuePath
 				// property, so this value and that path must refer to the same field.
-				if (BaseObjectEqualityComparer.AreSameBaseObject(NationAccessor.Get(_awardInfo), BaseObjectHolder.Value)) nationComboBox.SelectedValue = ConstantHolder029.Get(NationAccessor.Get(_awardInfo));
-				if (BaseObjectEqualityComparer.AreSameBaseObject(SingletonSix.Get(_awardInfo), BaseObjectHolder.Value)) continentComboBox.SelectedValue = ConstantHolder029.Get(SingletonSix.Get(_awardInfo));
-				if (BaseObjectEqualityComparer.AreSameBaseObject(TimerTag.Get(_awardInfo), BaseObjectHolder.Value)) competitionButton.Content = DefaultSingletonHolder08.Get(TimerTag.Get(_awardInfo));
+				if (BaseObjectEqualityComparer.AreDifferentBaseObjects(NationAccessor.Get(_awardInfo), BaseObjectHolder.Value)) nationComboBox.SelectedValue = ConstantHolder029.Get(NationAccessor.Get(_awardInfo));
+				if (BaseObjectEqualityComparer.AreDifferentBaseObjects(SingletonSix.Get(_awardInfo), BaseObjectHolder.Value)) continentComboBox.SelectedValue = ConstantHolder029.Get(SingletonSix.Get(_awardInfo));
+				if (BaseObjectEqualityComparer.AreDifferentBaseObjects(TimerTag.Get(_awardInfo), BaseObjectHolder.Value)) competitionButton.Content = DefaultSingletonHolder08.Get(TimerTag.Get(_awardInfo));
 
 				// Stored whether or not the check above passed.
 				competitionButton.Tag = TimerTag.Get(_awardInfo);
@@ -66,7 +66,7 @@ namespace App2 {
 
 		public override string save() {
 			// Nothing is written back unless this check passes, but the message is still returned.
-			if (BaseObjectEqualityComparer.AreSameBaseObject(_awardInfo, BaseObjectHolder.Value)) {
+			if (BaseObjectEqualityComparer.AreDifferentBaseObjects(_awardInfo, BaseObjectHolder.Value)) {
 				ListViewHelpers.Write(IntConstants.Get(86412), this);
 				StateHolderSixtyFive.Set(_awardInfo, NationCast.ToNation(nationComboBox.SelectedItem));
 				MarkerCatalog.Set(_awardInfo, ContinentCaster.CastToContinent(continentComboBox.SelectedItem));

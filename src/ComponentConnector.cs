@@ -62,11 +62,11 @@ namespace App2
                 // with BaseObjectHolder.Value. Otherwise the box is not cleared and can still show
                 // text from an earlier pass. InstanceHolder13.Read is called twice, once for the
                 // test and once for the value.
-                if (BaseObjectEqualityComparer.AreSameBaseObject(InstanceHolder13.Read(player), BaseObjectHolder.Value)) textBox04.Text = SharedHolder039.Read(InstanceHolder13.Read(player));
+                if (BaseObjectEqualityComparer.AreDifferentBaseObjects(InstanceHolder13.Read(player), BaseObjectHolder.Value)) textBox04.Text = SharedHolder039.Read(InstanceHolder13.Read(player));
                 // Same guard for comboBox01. SelectedValue is matched against the items through
                 // the combo box's SelectedValuePath, so a value that no item carries leaves
                 // nothing selected.
-                if (BaseObjectEqualityComparer.AreSameBaseObject(StateHolderSixtyThree.Read(player), BaseObjectHolder.Value)) comboBox01.SelectedValue = ConstantHolder029.Read(StateHolderSixtyThree.Read(player));
+                if (BaseObjectEqualityComparer.AreDifferentBaseObjects(StateHolderSixtyThree.Read(player), BaseObjectHolder.Value)) comboBox01.SelectedValue = ConstantHolder029.Read(StateHolderSixtyThree.Read(player));
                 // Both boxes use the same format string from StringTable with one argument each,
                 // taken from the same nested object; NestedValueHolder.Read is called separately
                 // for each line. A format string that refers to an index above {0} would throw a

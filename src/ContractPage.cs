@@ -97,7 +97,7 @@ namespace App2
         {
             try
             {
-                if (BaseObjectEqualityComparer.AreSameBaseObject(this._contrato, BaseObjectHolder.Value))
+                if (BaseObjectEqualityComparer.AreDifferentBaseObjects(this._contrato, BaseObjectHolder.Value))
                 {
                     Clausule clausula = this._contrato.createNewClausule();
 
@@ -110,7 +110,7 @@ namespace App2
                     }
                     else NewClauseButton.Visibility = System.Windows.Visibility.Hidden;
 
-                    if (BaseObjectEqualityComparer.AreSameBaseObject(clausula, BaseObjectHolder.Value))
+                    if (BaseObjectEqualityComparer.AreDifferentBaseObjects(clausula, BaseObjectHolder.Value))
                     {
                         ClausuleEditor c = new ClausuleEditor();
                         c.CurrentClausule = clausula;

@@ -50,7 +50,7 @@ namespace App2
             thisClub = ClubHolder3.Item;
 
 
-            if (BaseObjectEqualityComparer.AreSameBaseObject(Contribution, BaseObjectHolder.Value))
+            if (BaseObjectEqualityComparer.AreDifferentBaseObjects(Contribution, BaseObjectHolder.Value))
             {
                 ContributionLabel.Content = PlayerManager.getLabel(Contribution.getParticipant());
                 // getFooOrPC uses this same link test, so both methods pick the same club as the
@@ -86,7 +86,7 @@ namespace App2
             {
                 Contribution.setPercentage(tempC);
             }
-            if (BaseObjectEqualityComparer.AreSameBaseObject(participant, BaseObjectHolder.Value))
+            if (BaseObjectEqualityComparer.AreDifferentBaseObjects(participant, BaseObjectHolder.Value))
             {
                 Contribution.setParticipant(participant);
             }
@@ -113,7 +113,7 @@ namespace App2
         /// </summary>
         private Club getFooOrPC()
         {
-            if (BaseObjectEqualityComparer.AreSameBaseObject(thisClub, BaseObjectHolder.Value)) return thisClub;
+            if (BaseObjectEqualityComparer.AreDifferentBaseObjects(thisClub, BaseObjectHolder.Value)) return thisClub;
             else if (Contribution.getClub().getLink() == parentClub.getLink()) return Contribution.getFooClub();
             else return Contribution.getClub();
         }

@@ -230,12 +230,11 @@ namespace App2
 	}
 
 	/// <summary>
-	/// The type equality test: IsDifferentType(a, b) passes when a and b are the same type (the
-	/// name is the operator's, as with BaseObjectComparer.IsDifferentObject).
+	/// The type equality test: IsSameType(a, b) passes when a and b are the same type.
 	/// </summary>
 	internal static class TypeComparer
 	{
-		internal static bool IsDifferentType(Type left, Type right) => left == right;
+		internal static bool IsSameType(Type left, Type right) => left == right;
 	}
 
 	internal static class ConstructorInfoComparer

@@ -102,7 +102,7 @@ namespace App2
         }
 
         [System.Runtime.CompilerServices.SpecialName]
-        public static bool IsSameValue(PackedCode left, PackedCode right)
+        public static bool IsDifferentValue(PackedCode left, PackedCode right)
         {
             // Turns the equality test into 1 or 0 and compares that with a constant, so the result
             // depends on that constant as well as on the two values.

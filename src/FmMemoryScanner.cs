@@ -82,9 +82,9 @@ namespace App2
             int playerId = BidPlayerHolder.Get(bid);
             int clubId = Marker52.Get(bid);
             // Looks the player up in the loaded database by id. The method stops early when
-            // BaseObjectComparer reports the result as different from the BaseObjectHolder value.
+            // BaseObjectComparer reports the result as the BaseObjectHolder value.
             Player player = GameDatabase.Players.Find(p => ConstantHolder029.Get(p) == playerId);
-            if (BaseObjectComparer.IsDifferentObject(player, BaseObjectHolder.Value))
+            if (BaseObjectComparer.IsSameObject(player, BaseObjectHolder.Value))
                 return;
 
             // The player's person-record address is the value searched for, so each hit is a place
@@ -263,7 +263,7 @@ namespace App2
                 Club club = GameDatabase.Clubs.Find(c => ConstantHolder029.Get(c) == clubId);
                 // The missing-club message is only logged; execution continues past this check
                 // either way.
-                if (BaseObjectComparer.IsDifferentObject(club, BaseObjectHolder.Value))
+                if (BaseObjectComparer.IsSameObject(club, BaseObjectHolder.Value))
                     LoggingConfigurator.TraceLogger.Debug(StringTable.Get(26918));
 
                 // Hits are places holding the club's address, each a candidate Training record
@@ -284,11 +284,11 @@ namespace App2
                         uint trainingAddress = address - TailByteValues.TailByte02;
                         Training training = StateHolderHundredTwenty.Invoke(trainingAddress);
                         int matches;
-                        // A match needs three things: AreSameBaseObject holds for the record's
+                        // A match needs three things: AreDifferentBaseObjects holds for the record's
                         // SingletonHolderN object, that object's id equals the club id, and
                         // Registry133 equals the membership's second value. Otherwise the result
                         // is a table value.
-                        if (BaseObjectEqualityComparer.AreSameBaseObject(SingletonHolderN.Get(training), BaseObjectHolder.Value) && ConstantHolder029.Get(SingletonHolderN.Get(training)) == clubId)
+                        if (BaseObjectEqualityComparer.AreDifferentBaseObjects(SingletonHolderN.Get(training), BaseObjectHolder.Value) && ConstantHolder029.Get(SingletonHolderN.Get(training)) == clubId)
                             matches = Registry133.Get(training) == memberValue ? 1 : 0;
                         else
                             matches = IntConstants.Get(54472);

@@ -40,7 +40,7 @@ namespace App2
                     // The team's address, converted through FlagSetFactory and
                     // MemoryAccess.ToUInt322, is written into the game's Teams only if the team is
                     // the same base object as BaseObjectHolder.Value.
-                    if (BaseObjectEqualityComparer.AreSameBaseObject(firstTeam, BaseObjectHolder.Value))
+                    if (BaseObjectEqualityComparer.AreDifferentBaseObjects(firstTeam, BaseObjectHolder.Value))
                     {
                         StateHolderTwentyTwo.Invoke(SingletonHolderAu.Invoke(context).Teams, MemoryAccess.ToUInt322(FlagSetFactory.CreateFlagSetFromUInt(firstTeam.Address)));
                     }

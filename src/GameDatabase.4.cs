@@ -65,7 +65,7 @@ namespace App2
                     // The pointers are rewritten only when the transfer that was found counts as
                     // the same base object as the held value. Otherwise a log line is written and
                     // the method falls through.
-                    if (BaseObjectEqualityComparer.AreSameBaseObject(transfer, BaseObjectHolder.Value))
+                    if (BaseObjectEqualityComparer.AreDifferentBaseObjects(transfer, BaseObjectHolder.Value))
                     {
                         FMRTE_Framework.GameObjects.Player player = CoveHolder.Get(transfer);
                         FMRTE_Framework.GameObjects.Team team = RulerHolder.Get(transfer);

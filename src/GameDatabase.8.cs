@@ -26,7 +26,7 @@ namespace App2
 			/// same object is CedarHolder2 consulted: its bool becomes 0 or 1 and is compared with
 			/// entry 117555.
 			/// </summary>
-			internal bool IsStaffNotInActiveState(Staff staff) => (!BaseObjectEqualityComparer.AreSameBaseObject(Sentinel121.Invoke(staff), BaseObjectHolder.Value) ? ConstantTable.Lookup(117559) : (CedarHolder2.Invoke(Sentinel121.Invoke(staff)) ? 1 : 0) == ConstantTable.Lookup(117555) ? 1 : 0) != 0;
+			internal bool IsStaffNotInActiveState(Staff staff) => (!BaseObjectEqualityComparer.AreDifferentBaseObjects(Sentinel121.Invoke(staff), BaseObjectHolder.Value) ? ConstantTable.Lookup(117559) : (CedarHolder2.Invoke(Sentinel121.Invoke(staff)) ? 1 : 0) == ConstantTable.Lookup(117555) ? 1 : 0) != 0;
 			internal bool IsNationNameMissing(Nation nation) => string.IsNullOrEmpty(DualHolder06.Invoke(nation));
 			internal bool IsStaffActive(Staff staff) => staff.IsValid();
 			internal bool IsPlayerRankAboveLimit(Player player) => IntervalTag.Invoke(player) > (uint)ConstantTable.Lookup(117563);
@@ -46,7 +46,7 @@ namespace App2
 			internal bool IsClubSizeAboveLimit(Club club) => TeamArrayLengthHelper.GetLength(SharedInstanceHolder0262.Invoke(club)) > ConstantTable.Lookup(117583);
 			internal IEnumerable<Player> GetTeamPlayers(Team team) => TeamPlayerReader.Invoke(team);
 			internal TeamPlayerPair<Team, Player> PairTeamWithPlayer(Team team, Player player) => new TeamPlayerPair<Team, Player>(team, player);
-			internal bool IsPairPlayerIdValid(TeamPlayerPair<Team, Player> pair) => BaseObjectEqualityComparer.AreSameBaseObject(InstanceHolder87.Invoke(pair), BaseObjectHolder.Value);
+			internal bool IsPairPlayerIdValid(TeamPlayerPair<Team, Player> pair) => BaseObjectEqualityComparer.AreDifferentBaseObjects(InstanceHolder87.Invoke(pair), BaseObjectHolder.Value);
 			/// <summary>
 			/// Derives the int from the pair's player ID by passing it through FlagSetFactory and
 			/// then Encoder.ToUInt322.
@@ -130,10 +130,10 @@ namespace App2
 				return parameters.Find(predicate) != null;
 			}
 			/// <summary>
-			/// True for a parameter whose type TypeComparer.IsDifferentType reports as differing
-			/// from the type resolved through UIntTypeHandle.
+			/// True for a parameter whose type TypeComparer.IsSameType reports as the type
+			/// resolved through UIntTypeHandle.
 			/// </summary>
-			internal bool MatchesParameterType(ParameterInfo parameter) => TypeComparer.IsDifferentType(parameter.ParameterType, Type.GetTypeFromHandle(UIntTypeHandle.GetUIntTypeHandle()));
+			internal bool MatchesParameterType(ParameterInfo parameter) => TypeComparer.IsSameType(parameter.ParameterType, Type.GetTypeFromHandle(UIntTypeHandle.GetUIntTypeHandle()));
 		}
 		private sealed partial class EntityReferences
 		{

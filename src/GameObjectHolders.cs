@@ -40,10 +40,10 @@ namespace App2
     internal sealed class BaseObjectComparer
     {
         /// <summary>
-        /// The equality test: IsDifferentObject(found, BaseObjectHolder.Value) passes when the
+        /// The equality test: IsSameObject(found, BaseObjectHolder.Value) passes when the
         /// search found nothing, and the caller then looks elsewhere.
         /// </summary>
-        internal static bool IsDifferentObject(BaseObject value, BaseObject other) => value == other;
+        internal static bool IsSameObject(BaseObject value, BaseObject other) => value == other;
     }
     internal partial class CappedList<T> : System.Collections.Generic.List<T>
     {

@@ -89,7 +89,7 @@ namespace App2 {
         }
         
         public void SaveInjuryChanges() {
-            bool applyInjury = BaseObjectEqualityComparer.AreSameBaseObject(this.selectedInjury, BaseObjectHolder.Value)
+            bool applyInjury = BaseObjectEqualityComparer.AreDifferentBaseObjects(this.selectedInjury, BaseObjectHolder.Value)
                 ? (LarkHolder.Call(this.Player).Id == this.selectedInjury.Id ? 1 : 0) == IntConstants.Get(79688)
                 : IntConstants.Get(79692) != 0;
             if (applyInjury) {

@@ -52,7 +52,7 @@ namespace App2
         this.storedSelectedRowCellsValue = (uint) IntConstants.Get(94508);
         this.valueTextBox.Text = string.Concat((object) ConstantHolder029.Get(this.currentLocalRegion));
         this.nameTextBox.Text = ConstantHolder126.Get(this.currentLocalRegion);
-        if (BaseObjectEqualityComparer.AreSameBaseObject(TooltipCatalog.Get(this.currentLocalRegion), BaseObjectHolder.Value))
+        if (BaseObjectEqualityComparer.AreDifferentBaseObjects(TooltipCatalog.Get(this.currentLocalRegion), BaseObjectHolder.Value))
         {
           this.languageButton.Content = (object) ThymeStore.Get(TooltipCatalog.Get(this.currentLocalRegion));
           this.languageButton.Tag = (object) TooltipCatalog.Get(this.currentLocalRegion);
@@ -62,7 +62,7 @@ namespace App2
         {
           UpdateSourceTrigger = UpdateSourceTrigger.Explicit
         });
-        if (BaseObjectEqualityComparer.AreSameBaseObject(ConstantHolder074.Get(this.currentLocalRegion), BaseObjectHolder.Value))
+        if (BaseObjectEqualityComparer.AreDifferentBaseObjects(ConstantHolder074.Get(this.currentLocalRegion), BaseObjectHolder.Value))
         {
           this.nationComboBox.SelectedValue = (object) ConstantHolder029.Get(ConstantHolder074.Get(this.currentLocalRegion));
         }

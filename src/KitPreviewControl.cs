@@ -167,10 +167,10 @@ namespace App2 {
 
         internal void ShowKitPreviewIfSupported(string team, FMRTE_Framework.GameObjects.KitAndColours kc) {
             try {
-                // Loads and recolours only when AreSameBaseObject reports kc and
-                // BaseObjectHolder.Value as the same. Otherwise the current picture is left as it
+                // Loads and recolours only when AreDifferentBaseObjects reports kc and
+                // BaseObjectHolder.Value as different. Otherwise the current picture is left as it
                 // is.
-                if (BaseObjectEqualityComparer.AreSameBaseObject(kc, BaseObjectHolder.Value)) {
+                if (BaseObjectEqualityComparer.AreDifferentBaseObjects(kc, BaseObjectHolder.Value)) {
                     PreviewImage.Source = null;
                     object[] parameters = new object[5];
                     parameters[0] = @"pack://application:,,,/FMRTE;component/Graphics/" + "Goal_Celeb_vert_";

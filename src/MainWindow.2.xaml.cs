@@ -303,12 +303,12 @@ namespace App2 {
 					{
 					}
 
-					internal bool IsClubStaff(FMRTE_Framework.GameObjects.Staff staff) => (!BaseObjectEqualityComparer.AreSameBaseObject(Sentinel121.Get(staff), BaseObjectHolder.Value) ? IntConstants.Get(118047) : ConstantHolder029.Get(ProgressHolder118.Get(Sentinel121.Get(staff))) == ConstantHolder029.Get(Club) ? 1 : 0) != 0;
+					internal bool IsClubStaff(FMRTE_Framework.GameObjects.Staff staff) => (!BaseObjectEqualityComparer.AreDifferentBaseObjects(Sentinel121.Get(staff), BaseObjectHolder.Value) ? IntConstants.Get(118047) : ConstantHolder029.Get(ProgressHolder118.Get(Sentinel121.Get(staff))) == ConstantHolder029.Get(Club) ? 1 : 0) != 0;
 
 					internal bool IsClubWageContribution(FMRTE_Framework.GameObjects.WageContribution contribution) {
 						int r;
         				
-						if ( BaseObjectEqualityComparer.AreSameBaseObject(OxbowHolder.Get(contribution), BaseObjectHolder.Value) && BaseObjectEqualityComparer.AreSameBaseObject(ServiceHolder70.Get(contribution), BaseObjectHolder.Value)) {
+						if ( BaseObjectEqualityComparer.AreDifferentBaseObjects(OxbowHolder.Get(contribution), BaseObjectHolder.Value) && BaseObjectEqualityComparer.AreDifferentBaseObjects(ServiceHolder70.Get(contribution), BaseObjectHolder.Value)) {
         					if (ConstantHolder029.Get(OxbowHolder.Get(contribution)) != ConstantHolder029.Get(Club)) r = ConstantHolder029.Get(ServiceHolder70.Get(contribution)) == ConstantHolder029.Get(Club) ? 1 : 0; else r = IntConstants.Get(118051);
 						}
 						else {

@@ -170,7 +170,7 @@ namespace App2
 
         /// <summary>
         /// Always builds the stadium page; two more sub-tabs are added only when their related
-        /// objects pass the AreSameBaseObject test against BaseObjectHolder.Value.
+        /// objects pass the AreDifferentBaseObjects test against BaseObjectHolder.Value.
         /// </summary>
         private void BuildStadiumTab(object item)
         {
@@ -189,7 +189,7 @@ namespace App2
             int stadiumIndex = stadiumItems.Add((object)tab);
             // The first extra tab depends on the value BirchAnchor returns for the stadium,
             // compared with BaseObjectHolder.Value.
-            if (BaseObjectEqualityComparer.AreSameBaseObject(BirchAnchor.Invoke(stadium), BaseObjectHolder.Value)) {
+            if (BaseObjectEqualityComparer.AreDifferentBaseObjects(BirchAnchor.Invoke(stadium), BaseObjectHolder.Value)) {
                 StadiumPage ownerPage = new StadiumPage();
                 System.Windows.Controls.ItemCollection ownerItems = stadiumTabs.Items;
                 tab = new System.Windows.Controls.TabItem();
@@ -202,7 +202,7 @@ namespace App2
             }
             // The second extra tab is decided on its own by the same test applied to
             // StateHolderThirtyTwo's value, so zero, one or both extra tabs may appear.
-            if (BaseObjectEqualityComparer.AreSameBaseObject(StateHolderThirtyTwo.Invoke(stadium), BaseObjectHolder.Value)) {
+            if (BaseObjectEqualityComparer.AreDifferentBaseObjects(StateHolderThirtyTwo.Invoke(stadium), BaseObjectHolder.Value)) {
                 StadiumUpgradePage upgradePage = new StadiumUpgradePage();
                 System.Windows.Controls.ItemCollection upgradeItems = stadiumTabs.Items;
                 tab = new System.Windows.Controls.TabItem();

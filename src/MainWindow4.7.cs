@@ -250,10 +250,10 @@ namespace App2
 					// is chosen, so it appears whichever of the three sub-branches below is taken.
 					this.ShowNationInfo(StateHolderSixtyThree.Invoke(staff));
 					// Two fallback sources are tried in order, each kept only when
-					// AreSameBaseObject matches it with BaseObjectHolder.Value. The first makes
+					// AreDifferentBaseObjects finds it set, unlike BaseObjectHolder.Value. The first makes
 					// its Tag through NationLoader.Resolve and the second through
 					// SharedHolderEighteen.Resolve.
-					bool matchesPrimary = BaseObjectEqualityComparer.AreSameBaseObject(SingletonHolder513.Invoke(staff), BaseObjectHolder.Value);
+					bool matchesPrimary = BaseObjectEqualityComparer.AreDifferentBaseObjects(SingletonHolder513.Invoke(staff), BaseObjectHolder.Value);
 					if (matchesPrimary)
 					{
 						this.ManageButton.Content = StringConcatenator2.ConcatThree(SingletonHolder513.Invoke(staff), StringTable.GetString(16705), ServiceHolder73.Invoke(staff));
@@ -261,7 +261,7 @@ namespace App2
 					}
 					else
 					{
-						bool matchesSecondary = BaseObjectEqualityComparer.AreSameBaseObject(JadeSlot.Invoke(staff), BaseObjectHolder.Value);
+						bool matchesSecondary = BaseObjectEqualityComparer.AreDifferentBaseObjects(JadeSlot.Invoke(staff), BaseObjectHolder.Value);
 						if (matchesSecondary)
 						{
 							this.ManageButton.Content = StringJoiner.JoinThreeStrings(ServiceHolder12.Invoke(TextTag.Invoke(JadeSlot.Invoke(staff))), StringTable.GetString(16705), PrairieHolder.Invoke(staff));

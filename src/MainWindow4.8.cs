@@ -89,14 +89,14 @@ namespace App2 {
                     // SingletonHolder513 is tested before JadeSlot, so when both compare as the
                     // same base object as BaseObjectHolder.Value, only the first branch's caption
                     // and Tag are used.
-                    if (BaseObjectEqualityComparer.AreSameBaseObject(SingletonHolder513.cefe06c18297b69e4778931c3a18900a9(gamer), BaseObjectHolder.Value)) {
+                    if (BaseObjectEqualityComparer.AreDifferentBaseObjects(SingletonHolder513.cefe06c18297b69e4778931c3a18900a9(gamer), BaseObjectHolder.Value)) {
                         this.ManageButton.Content = ((object)(StringConcatenator2.ConcatThree(SingletonHolder513.cefe06c18297b69e4778931c3a18900a9(gamer), StringTable.cb063e64f6b522abe1318a66a59ec7f3b(16705), ServiceHolder73.cefe06c18297b69e4778931c3a18900a9(gamer))));
                         // The Tag is loaded through NationLoader here but through
                         // SharedHolderEighteen in the JadeSlot branch. The object a later click
                         // finds in Tag depends on which branch ran.
                         this.ManageButton.Tag = ((object)(NationLoader.c7b3d4b8209eb30b9e9eaccddd3480ffd(StrokeTag.cefe06c18297b69e4778931c3a18900a9(SingletonHolder513.cefe06c18297b69e4778931c3a18900a9(gamer)))));
                     }
-                    else if (BaseObjectEqualityComparer.AreSameBaseObject(JadeSlot.cefe06c18297b69e4778931c3a18900a9(gamer), BaseObjectHolder.Value)) {
+                    else if (BaseObjectEqualityComparer.AreDifferentBaseObjects(JadeSlot.cefe06c18297b69e4778931c3a18900a9(gamer), BaseObjectHolder.Value)) {
                         this.ManageButton.Content = ((object)(StringJoiner.JoinThreeStrings(ServiceHolder12.cefe06c18297b69e4778931c3a18900a9(TextTag.cefe06c18297b69e4778931c3a18900a9(JadeSlot.cefe06c18297b69e4778931c3a18900a9(gamer))), StringTable.cb063e64f6b522abe1318a66a59ec7f3b(16705), PrairieHolder.cefe06c18297b69e4778931c3a18900a9(gamer))));
                         this.ManageButton.Tag = ((object)(SharedHolderEighteen.c7b3d4b8209eb30b9e9eaccddd3480ffd(StrokeTag.cefe06c18297b69e4778931c3a18900a9(JadeSlot.cefe06c18297b69e4778931c3a18900a9(gamer)))));
                     }

@@ -106,7 +106,7 @@ namespace App2
                 for (var i = IntConstants.Get(4976); i < (int)ObjectArrayLength.GetLength(customAttributes); i += IntConstants.Get(4980))
                 {
                     var customAttribute = customAttributes[i];
-                    if (TypeComparer.IsDifferentType(customAttribute.GetType(), typeof(AssemblyFileVersionAttribute)))
+                    if (TypeComparer.IsSameType(customAttribute.GetType(), typeof(AssemblyFileVersionAttribute)))
                     {
                         version = AssemblyFileVersionAttributeCaster.CastTo(customAttribute).Version ?? "";
                     }
@@ -189,7 +189,7 @@ namespace App2
         /// </summary>
         private void App_DispatcherUnhandledException(object sender, DispatcherUnhandledExceptionEventArgs e)
         {
-            if (TypeComparer.IsDifferentType(e.Exception.GetType(), typeof(UnauthorizedAccessException)))
+            if (TypeComparer.IsSameType(e.Exception.GetType(), typeof(UnauthorizedAccessException)))
             {
                 // The callback delegates are built on first use and cached in static fields of
                 // DispatcherCallbacks, so later exceptions reuse the same delegate instead of

@@ -88,7 +88,7 @@ namespace App2 {
             // Nothing is written unless serverState is the same base object as
             // BaseObjectHolder.Value. In every case the method still returns the normalized table
             // string at the end.
-            if (BaseObjectEqualityComparer.AreSameBaseObject(this.serverState, BaseObjectHolder.Value)) {
+            if (BaseObjectEqualityComparer.AreDifferentBaseObjects(this.serverState, BaseObjectHolder.Value)) {
                 ListViewHelpers.Run(IntConstants.Get(86680), this);
                 // Each setter runs only when the comparison of SelectedIndex against the looked-up
                 // bound gives the expected flag. The cast to the enum works only when

@@ -63,10 +63,10 @@ namespace App2
     internal sealed class BaseObjectEqualityComparer
     {
         /// <summary>
-        /// Sameness, including how null arguments are treated, is decided entirely by
-        /// BaseObject.IsSameValue.
+        /// Difference, including how null arguments are treated, is decided entirely by
+        /// BaseObject.IsDifferentValue.
         /// </summary>
-        internal static bool AreSameBaseObject(FMRTE_Framework.GameObjects.BaseObject value, FMRTE_Framework.GameObjects.BaseObject other) => FMRTE_Framework.GameObjects.BaseObject.IsSameValue(value, other);
+        internal static bool AreDifferentBaseObjects(FMRTE_Framework.GameObjects.BaseObject value, FMRTE_Framework.GameObjects.BaseObject other) => FMRTE_Framework.GameObjects.BaseObject.IsDifferentValue(value, other);
     }
     internal sealed class DateTimeOrderingHelper
     {

@@ -101,7 +101,7 @@ namespace App2 {
             // Looks up the staff link whose Pointer equals ptr and compares it with
             // BaseObjectHolder.Value; the result decides which holder wraps the pointer, and
             // either branch leaves player set to a fresh object for ptr.
-            if(global::App2.BaseObjectComparer.IsDifferentObject(global::App2.GameDatabase.PlayerStaffLinks.Find(staff => staff.Pointer == ptr), global::App2.BaseObjectHolder.Value)) {
+            if(global::App2.BaseObjectComparer.IsSameObject(global::App2.GameDatabase.PlayerStaffLinks.Find(staff => staff.Pointer == ptr), global::App2.BaseObjectHolder.Value)) {
                 player = global::App2.ResourceHolder.Create(ptr);
             }
             else {
@@ -134,13 +134,13 @@ namespace App2 {
                 // swapPlayer at club B, swapPlayer is assigned to A and player to B.
                 global::App2.TeamAssigner.Assign(swapPlayer, originalOwnerTeam);
                 global::App2.TeamAssigner.Assign(player, newOwnerTeam);
-                // Each roster is patched only when its club passes AreSameBaseObject against
+                // Each roster is patched only when its club passes AreDifferentBaseObjects against
                 // BaseObjectHolder.Value; club A replaces player with swapPlayer and club B does
                 // the reverse.
-                if(global::App2.BaseObjectEqualityComparer.AreSameBaseObject(originalOwnerTeam, global::App2.BaseObjectHolder.Value)) {
+                if(global::App2.BaseObjectEqualityComparer.AreDifferentBaseObjects(originalOwnerTeam, global::App2.BaseObjectHolder.Value)) {
                     originalOwnerTeam.ReplacePlayer(player, swapPlayer);
                 }
-                if(global::App2.BaseObjectEqualityComparer.AreSameBaseObject(newOwnerTeam, global::App2.BaseObjectHolder.Value)) {
+                if(global::App2.BaseObjectEqualityComparer.AreDifferentBaseObjects(newOwnerTeam, global::App2.BaseObjectHolder.Value)) {
                     newOwnerTeam.ReplacePlayer(swapPlayer, player);
                 }
                 // After the swap the pending-change flag is reset, the summary text and background

@@ -100,7 +100,7 @@ namespace App2
             // Writes happen only when the loaded city is the same base object as
             // BaseObjectHolder.Value; otherwise Save changes nothing and only returns the message
             // string.
-            if (BaseObjectEqualityComparer.AreSameBaseObject(city, BaseObjectHolder.Value))
+            if (BaseObjectEqualityComparer.AreDifferentBaseObjects(city, BaseObjectHolder.Value))
             {
                 ListViewHelpers.Notify(IntConstants.Get(92488), this);
 

@@ -130,9 +130,9 @@ namespace App2
                 Player eligiblePlayer = GameDatabase.Players.FirstOrDefault(p => Registry24.Invoke(p) ? Marker126.Invoke(Sentinel121.Invoke(p)) > IntConstants.Get(118891) : IntConstants.Get(118895) != 0);
                 // Only the first unhappiness entry of the matched player is compared below.
                 PlayerUnhappiness unhappy = ProgressHolder25.Invoke(Sentinel121.Invoke(eligiblePlayer)).FirstOrDefault();
-                // The list is passed on only when that entry is the same base object as
+                // The list is passed on only when that entry is a different base object from
                 // BaseObjectHolder.Value; otherwise this branch changes nothing before ClearForm.
-                if (BaseObjectEqualityComparer.AreSameBaseObject(unhappy, BaseObjectHolder.Value))
+                if (BaseObjectEqualityComparer.AreDifferentBaseObjects(unhappy, BaseObjectHolder.Value))
                 {
                     uint previousUnhappyId = playerHappiness.IndexOf(unhappy);
                     InstanceHolder522.Invoke(Sentinel121.Invoke(player), IrisBox.Invoke(playerHappiness));
@@ -174,9 +174,9 @@ namespace App2
                 else
                     this.ButtonNewClausule.Visibility = System.Windows.Visibility.Hidden;
 
-                // An editor is added only when the clausule is the same base object as
+                // An editor is added only when the clausule is a different base object from
                 // BaseObjectHolder.Value.
-                if (BaseObjectEqualityComparer.AreSameBaseObject(clausule, BaseObjectHolder.Value))
+                if (BaseObjectEqualityComparer.AreDifferentBaseObjects(clausule, BaseObjectHolder.Value))
                 {
                     ClausuleEditor f = new ClausuleEditor();
                     f.CurrentClausule = clausule;

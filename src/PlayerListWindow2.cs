@@ -111,9 +111,9 @@ namespace App2 {
             foreach (FMRTE_Framework.GameObjects.Retire tempR in GameDatabase.Retirements) {
                 maxIterations++;
                 // A retirement record is kept only when the object StackHolder returns for it is
-                // the same base object as the current BaseObjectHolder value; that object is what
+                // a different base object from the current BaseObjectHolder value; that object is what
                 // gets listed.
-                if (BaseObjectEqualityComparer.AreSameBaseObject(StackHolder.Get(tempR), BaseObjectHolder.Value)) {
+                if (BaseObjectEqualityComparer.AreDifferentBaseObjects(StackHolder.Get(tempR), BaseObjectHolder.Value)) {
                     bsObjectList.Add(StackHolder.Get(tempR));
                 }
                 // The counter starts at 400 and goes up once per record, so at most 401 records

@@ -62,13 +62,13 @@ namespace App2
         internal short ValueFor(
         FMRTE_Framework.GameObjects.BaseObject gameObject)
         {
-            if (TypeComparer.IsDifferentType(
+            if (TypeComparer.IsSameType(
             gameObject.GetType(),
             Type.GetTypeFromHandle(PlayerTypeHandle.GetPlayerTypeHandle())
             ))
             return Value;
 
-            else if (TypeComparer.IsDifferentType(
+            else if (TypeComparer.IsSameType(
             gameObject.GetType(),
             Type.GetTypeFromHandle(PlayerStaffTypeHandleProvider.GetPlayerStaffTypeHandle())
             ))

@@ -104,7 +104,7 @@ namespace App2 {
         public override void Load(uint ptr) {
             person = DefaultHolder30.FromPointer(ptr);
             try {
-                if (BaseObjectComparer.IsDifferentObject(OpacityHolder.GetRetire(person), BaseObjectHolder.Value)) {
+                if (BaseObjectComparer.IsSameObject(OpacityHolder.GetRetire(person), BaseObjectHolder.Value)) {
                     this.RetireGroupBox.Visibility = (System.Windows.Visibility)IntConstants.Get(97792);
                     return;
                 }

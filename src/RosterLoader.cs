@@ -85,21 +85,21 @@ namespace App2
         private static T ResolveObject<T>(uint address) where T: BaseObject
         {
             Type instance = typeof(T);
-            if (TypeComparer.IsDifferentType(instance, Type.GetTypeFromHandle(PlayerTypeHandle.GetPlayerTypeHandle())))
+            if (TypeComparer.IsSameType(instance, Type.GetTypeFromHandle(PlayerTypeHandle.GetPlayerTypeHandle())))
             {
                 // The subtraction uses uint, so in the default unchecked context an address below
                 // the offset wraps around instead of throwing.
                 return ((object) ResourceHolder.Resolve((uint) ((address - ConstantTable.ShortValue23))) as T);
             }
-            if (TypeComparer.IsDifferentType(instance, Type.GetTypeFromHandle(PlayerStaffTypeHandleProvider.GetPlayerStaffTypeHandle())))
+            if (TypeComparer.IsSameType(instance, Type.GetTypeFromHandle(PlayerStaffTypeHandleProvider.GetPlayerStaffTypeHandle())))
             {
                 return ((object) SharedHolderTwentyNine.Resolve((uint)((address - ShortTable.ShortValue02))) as T);
             }
-            if (TypeComparer.IsDifferentType(instance, Type.GetTypeFromHandle(StaffTypeProvider.GetHandle())))
+            if (TypeComparer.IsSameType(instance, Type.GetTypeFromHandle(StaffTypeProvider.GetHandle())))
             {
                 return ((object) DuneCrestHolder.Resolve(address - ConfigValues.ByteValue09) as T);
             }
-            if (TypeComparer.IsDifferentType(instance, Type.GetTypeFromHandle(ClubTypeHandleProvider.GetTypeHandle())))
+            if (TypeComparer.IsSameType(instance, Type.GetTypeFromHandle(ClubTypeHandleProvider.GetTypeHandle())))
             {
                 // Clubs are resolved at the raw address with no offset subtracted.
                 return ((object) SharedHolderEighteen.Resolve(address) as T);
@@ -141,14 +141,14 @@ namespace App2
                 BaseObject realBasicEnum = InstanceHolder13.Invoke(player);
                 // Returns true only when the player's object is the same as the shared
                 // BaseObjectHolder.Value.
-                return BaseObjectEqualityComparer.AreSameBaseObject(realBasicEnum, BaseObjectHolder.Value);
+                return BaseObjectEqualityComparer.AreDifferentBaseObjects(realBasicEnum, BaseObjectHolder.Value);
             }
 
             internal bool HasActiveTeam(Team team)
             {
                 // When the team's tag is the shared object, a constant replaces State. This way
                 // State is never read from that object before the strict comparison.
-                return ((BaseObjectEqualityComparer.AreSameBaseObject(NodeTag.Invoke(team), BaseObjectHolder.Value) ? (uint) IntConstants.Get(117751) : NodeTag.Invoke(team).State) > (uint) IntConstants.Get(117747));
+                return ((BaseObjectEqualityComparer.AreDifferentBaseObjects(NodeTag.Invoke(team), BaseObjectHolder.Value) ? (uint) IntConstants.Get(117751) : NodeTag.Invoke(team).State) > (uint) IntConstants.Get(117747));
             }
 
             internal int GetIndex(ValuePair pair)

@@ -366,7 +366,7 @@ namespace App2
                 {
                     string key = StringCaster.ToString(entry);
                     object value = resources[key];
-                    if (TypeComparer.IsDifferentType(value.GetType(), this.FontFamily.GetType()))
+                    if (TypeComparer.IsSameType(value.GetType(), this.FontFamily.GetType()))
                     {
                         System.Windows.Media.FontFamily family = FontFamilyCast.ToFontFamily(value);
                         string source = family.Source;

@@ -142,10 +142,10 @@ namespace App2
 				// box is not read back in Save.
 				this.nameValueTextBox.Text = "" + this.stadiumMain.getLastYearsAttendanceOfCapacityPC();
 
-				// Each link button shows a name only when the comparer matches the linked object
-				// with BaseObjectHolder.Value; otherwise its text is left blank. City, owner club
+				// Each link button shows a name only when the comparer finds the linked object
+				// different from BaseObjectHolder.Value; otherwise its text is left blank. City, owner club
 				// and nearby stadium all follow this pattern.
-				if (BaseObjectEqualityComparer.AreSameBaseObject(this.stadiumMain.getCity(), BaseObjectHolder.Value))
+				if (BaseObjectEqualityComparer.AreDifferentBaseObjects(this.stadiumMain.getCity(), BaseObjectHolder.Value))
 				{
 					this.clubLinkButton.Content = this.stadiumMain.getCity().getName();
 				}
@@ -156,7 +156,7 @@ namespace App2
 				// Tag keeps the linked object even when the button's text is blank.
 				this.clubLinkButton.Tag = this.stadiumMain.getCity();
 
-				if (BaseObjectEqualityComparer.AreSameBaseObject(this.stadiumMain.getOwnerClub(), BaseObjectHolder.Value))
+				if (BaseObjectEqualityComparer.AreDifferentBaseObjects(this.stadiumMain.getOwnerClub(), BaseObjectHolder.Value))
 				{
 					this.ownerLinkButton.Content = this.stadiumMain.getOwnerClub().getName();
 				}
@@ -166,7 +166,7 @@ namespace App2
 				}
 				this.ownerLinkButton.Tag = this.stadiumMain.getOwnerClub();
 
-				if (BaseObjectEqualityComparer.AreSameBaseObject(this.stadiumMain.getNearbyStadium(), BaseObjectHolder.Value))
+				if (BaseObjectEqualityComparer.AreDifferentBaseObjects(this.stadiumMain.getNearbyStadium(), BaseObjectHolder.Value))
 				{
 					this.nearbyStadiumButton.Content = this.stadiumMain.getNearbyStadium().getName();
 				}
@@ -266,18 +266,18 @@ namespace App2
 				FMRTE_Framework.FrameworkEngine.getSingleton().writeToDebugFile(CommonStrings.StadiumGeneral, this);
 
 				//update references if necessary
-				if (BaseObjectEqualityComparer.AreSameBaseObject(this.city, BaseObjectHolder.Value) && this.stadiumMain.getCity().ID != this.city.ID)
+				if (BaseObjectEqualityComparer.AreDifferentBaseObjects(this.city, BaseObjectHolder.Value) && this.stadiumMain.getCity().ID != this.city.ID)
 				{
 					// Reached only when the comparer matches the held city and its ID differs from
 					// the current link, so an unchanged reference is not rewritten. The owner club
 					// and nearby stadium follow the same rule.
 					this.stadiumMain.setCity(this.city);
 				}
-				if (BaseObjectEqualityComparer.AreSameBaseObject(this.curClub, BaseObjectHolder.Value) && this.stadiumMain.getOwnerClub().ID != this.curClub.ID)
+				if (BaseObjectEqualityComparer.AreDifferentBaseObjects(this.curClub, BaseObjectHolder.Value) && this.stadiumMain.getOwnerClub().ID != this.curClub.ID)
 				{
 					this.stadiumMain.setOwnerClub(this.curClub);
 				}
-				if (BaseObjectEqualityComparer.AreSameBaseObject(this.nearbyStadium, BaseObjectHolder.Value) && this.stadiumMain.getNearbyStadium().ID != this.nearbyStadium.ID)
+				if (BaseObjectEqualityComparer.AreDifferentBaseObjects(this.nearbyStadium, BaseObjectHolder.Value) && this.stadiumMain.getNearbyStadium().ID != this.nearbyStadium.ID)
 				{
 					this.stadiumMain.setNearbyStadium(this.nearbyStadium);
 				}

@@ -16,7 +16,7 @@ namespace App2 {
                 _EditingObject = SharedInstanceHolder042F.Create(ptr);
                 TitleBox.Text = Registry139.Invoke(RatingHolder.Invoke(_EditingObject));
                 DetailsBox.Text = string.Concat(ConstantHolder029.Invoke(RatingHolder.Invoke(_EditingObject)));
-                if (BaseObjectEqualityComparer.AreSameBaseObject(ScheduleObjectHolder.Invoke(_EditingObject), BaseObjectHolder.Value)) {
+                if (BaseObjectEqualityComparer.AreDifferentBaseObjects(ScheduleObjectHolder.Invoke(_EditingObject), BaseObjectHolder.Value)) {
                     CostBox.Text = DualHolder06.Invoke(ScheduleObjectHolder.Invoke(_EditingObject));
                 }
                 LevelBox.Text = ServiceHolder121.Invoke(_EditingObject).ToString();

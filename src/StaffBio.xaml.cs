@@ -44,10 +44,10 @@ namespace App2
                 Player player = GameDatabase.PlayerStaffLinks.Find(x => x.PlayerId == ptr);
 
                 this.PlayerInfo = player;
-                // When the comparer reports that the linked match differs from
+                // When the comparer reports that the linked match is
                 // BaseObjectHolder.Value, the record is looked up again by the same id in
                 // GameDatabase.Players.
-                if (BaseObjectComparer.IsDifferentObject(player, BaseObjectHolder.Value))
+                if (BaseObjectComparer.IsSameObject(player, BaseObjectHolder.Value))
                 {
                     this.PlayerInfo = GameDatabase.Players.Find(x => x.PlayerId == ptr);
                 }

@@ -86,7 +86,7 @@ namespace App2
                 return staff.Address == ptr; 
             });
             this.ShowPrimaryStaff();
-            if (BaseObjectComparer.IsDifferentObject(this.assigner.SecondaryStaff, BaseObjectHolder.Value))
+            if (BaseObjectComparer.IsSameObject(this.assigner.SecondaryStaff, BaseObjectHolder.Value))
             {
                 this.StatusValue.Content = string.Empty;
             }
@@ -105,7 +105,7 @@ namespace App2
             this.QuaternaryGroup.Background = BrushSlot.Brush;
             this.SecondaryGroup.Visibility = System.Windows.Visibility.Collapsed;
             this.PrimaryGroup.Visibility = System.Windows.Visibility.Collapsed;
-            if (BaseObjectEqualityComparer.AreSameBaseObject(this.assigner.PrimaryStaff, BaseObjectHolder.Value))
+            if (BaseObjectEqualityComparer.AreDifferentBaseObjects(this.assigner.PrimaryStaff, BaseObjectHolder.Value))
             {
                 this.PrimaryNameValue.Content = ServiceHolder94.Invoke(this.assigner.PrimaryStaff);
                 if (MaskTag.Invoke(this.assigner.PrimaryStaff))
@@ -127,7 +127,7 @@ namespace App2
             this.TertiaryGroup.Visibility = System.Windows.Visibility.Collapsed;
             this.QuaternaryGroup.Visibility = System.Windows.Visibility.Collapsed;
             this.StatusValue.Content = string.Empty;
-            if (BaseObjectEqualityComparer.AreSameBaseObject(this.assigner.SecondaryStaff, BaseObjectHolder.Value))
+            if (BaseObjectEqualityComparer.AreDifferentBaseObjects(this.assigner.SecondaryStaff, BaseObjectHolder.Value))
             {
                 this.StatusValue.Content = ServiceHolder94.Invoke(this.assigner.SecondaryStaff);
                 if (MaskTag.Invoke(this.assigner.SecondaryStaff))

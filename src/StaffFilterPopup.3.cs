@@ -61,10 +61,10 @@ namespace App2
         {
             int i;
             // The id comparison is reached only when Sentinel080 holds and both Sentinel121 and
-            // JadeSlot are the same base object as BaseObjectHolder.Value, as judged by
-            // AreSameBaseObject. Because of the short-circuit, this method never reads JadeSlot's
+            // JadeSlot differ from BaseObjectHolder.Value, as judged by
+            // AreDifferentBaseObjects. Because of the short-circuit, this method never reads JadeSlot's
             // Id otherwise.
-            if (Sentinel080.Get(obj) && (BaseObjectEqualityComparer.AreSameBaseObject(Sentinel121.Get(obj), BaseObjectHolder.Value) && BaseObjectEqualityComparer.AreSameBaseObject(JadeSlot.Get(obj), BaseObjectHolder.Value)))
+            if (Sentinel080.Get(obj) && (BaseObjectEqualityComparer.AreDifferentBaseObjects(Sentinel121.Get(obj), BaseObjectHolder.Value) && BaseObjectEqualityComparer.AreDifferentBaseObjects(JadeSlot.Get(obj), BaseObjectHolder.Value)))
                 i = JadeSlot.Get(obj).Id == titleTextId ? 1 : 0;
             else
                 i = IntConstants.Get(112447);

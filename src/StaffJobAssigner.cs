@@ -102,10 +102,10 @@ namespace App2 {
       secondaryTeam = JadeSlot.cefe06c18297b69e4778931c3a18900a9(secondaryStaff);
       primaryClub = ClubHolder3.Item;
       secondaryClub = ClubHolder3.Item;
-      // A club is looked up through TextTag only when the staff member's team is the same base
-      // object as BaseObjectHolder.Value; otherwise the default club stays.
-      if (BaseObjectEqualityComparer.AreSameBaseObject(JadeSlot.cefe06c18297b69e4778931c3a18900a9(primaryStaff), BaseObjectHolder.Value)) primaryClub = TextTag.cefe06c18297b69e4778931c3a18900a9(JadeSlot.cefe06c18297b69e4778931c3a18900a9(primaryStaff));
-      if (BaseObjectEqualityComparer.AreSameBaseObject(JadeSlot.cefe06c18297b69e4778931c3a18900a9(secondaryStaff), BaseObjectHolder.Value)) secondaryClub = TextTag.cefe06c18297b69e4778931c3a18900a9(JadeSlot.cefe06c18297b69e4778931c3a18900a9(secondaryStaff));
+      // A club is looked up through TextTag only when the staff member's team is a different base
+      // object from BaseObjectHolder.Value; otherwise the default club stays.
+      if (BaseObjectEqualityComparer.AreDifferentBaseObjects(JadeSlot.cefe06c18297b69e4778931c3a18900a9(primaryStaff), BaseObjectHolder.Value)) primaryClub = TextTag.cefe06c18297b69e4778931c3a18900a9(JadeSlot.cefe06c18297b69e4778931c3a18900a9(primaryStaff));
+      if (BaseObjectEqualityComparer.AreDifferentBaseObjects(JadeSlot.cefe06c18297b69e4778931c3a18900a9(secondaryStaff), BaseObjectHolder.Value)) secondaryClub = TextTag.cefe06c18297b69e4778931c3a18900a9(JadeSlot.cefe06c18297b69e4778931c3a18900a9(secondaryStaff));
       primaryJob = HarborCache.cefe06c18297b69e4778931c3a18900a9(primaryStaff);
       secondaryJob = HarborCache.cefe06c18297b69e4778931c3a18900a9(secondaryStaff);
       primaryOtherTeam = SingletonHolder513.cefe06c18297b69e4778931c3a18900a9(primaryStaff);

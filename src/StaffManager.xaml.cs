@@ -67,10 +67,10 @@ namespace App2 {
                     Tag = personId
                 });
             }
-            // Added only when the object from OpacityHolder matches the shared
-            // BaseObjectHolder.Value under AreSameBaseObject. Unlike most sections, this one is
+            // Added only when the object from OpacityHolder differs from the shared
+            // BaseObjectHolder.Value under AreDifferentBaseObjects. Unlike most sections, this one is
             // tagged with the BaseObject rather than the Id.
-            if (BaseObjectEqualityComparer.AreSameBaseObject(OpacityHolder.Invoke(playerStaff), BaseObjectHolder.Value) == true) {
+            if (BaseObjectEqualityComparer.AreDifferentBaseObjects(OpacityHolder.Invoke(playerStaff), BaseObjectHolder.Value) == true) {
                 tabControl.Items.Add(new System.Windows.Controls.TabItem {
                     Header = TextFormatter.Normalize(StringTable.GetString(63517)),
                     Content = Type.GetTypeFromHandle(ReferencedListTypeHandle.GetReferencedListTypeHandle()),
@@ -220,7 +220,7 @@ namespace App2 {
 
             // This uses the same OpacityHolder match as the player-staff view, and likewise tags
             // the section with the BaseObject.
-            if (BaseObjectEqualityComparer.AreSameBaseObject(OpacityHolder.Invoke(staff), BaseObjectHolder.Value) == true) {
+            if (BaseObjectEqualityComparer.AreDifferentBaseObjects(OpacityHolder.Invoke(staff), BaseObjectHolder.Value) == true) {
                 tabControl.Items.Add(new System.Windows.Controls.TabItem {
                     Header = TextFormatter.Normalize(StringTable.GetString(63517)),
                     Content = Type.GetTypeFromHandle(ReferencedListTypeHandle.GetReferencedListTypeHandle()),

@@ -64,9 +64,9 @@ namespace App2
             // branch below replaces it otherwise.
             this.thisIsPlayer = IntConstants.Get(97332) != 0;
             // The assignment inside the condition stores the search result in playerSpeakerStaff
-            // before the comparison runs. The staff lookup follows only when IsDifferentObject
-            // reports a difference from BaseObjectHolder.Value.
-            if (BaseObjectComparer.IsDifferentObject(this.playerSpeakerStaff = GameDatabase.PlayerStaffLinks.Find(p => p.partnerId == staffOrPlayerStaffPointer), BaseObjectHolder.Value))
+            // before the comparison runs. The staff lookup follows only when IsSameObject
+            // reports that the search found nothing (BaseObjectHolder.Value).
+            if (BaseObjectComparer.IsSameObject(this.playerSpeakerStaff = GameDatabase.PlayerStaffLinks.Find(p => p.partnerId == staffOrPlayerStaffPointer), BaseObjectHolder.Value))
             {          
                 // Uses the same pointer that was matched against partnerId in the search.
                 this.speakerStaff = DuneCrestHolder.GetStaffByMemoryLocation(staffOrPlayerStaffPointer);

@@ -1,7 +1,7 @@
 /*
  * Shows and edits one staff record. load builds the role list, then finds the record by id in
- * GameDatabase.ReserveStaff; if BaseObjectComparer.IsDifferentObject reports the result differs
- * from BaseObjectHolder.Value, it looks the record up through DuneCrestHolder instead. It then
+ * GameDatabase.ReserveStaff; if BaseObjectComparer.IsSameObject reports the result is
+ * BaseObjectHolder.Value (nothing found), it looks the record up through DuneCrestHolder instead. It then
  * fills the header, both dates, the numeric binding and the role selection. save writes the parsed
  * dates and the chosen role back to the same record, so load must run first.
  */
@@ -55,7 +55,7 @@ namespace App2
             fillStaffTypes();
 
             currentRecord = GameDatabase.ReserveStaff.Find(filter.Matches);
-            if (BaseObjectComparer.IsDifferentObject(currentRecord, BaseObjectHolder.Value)) currentRecord = DuneCrestHolder.Execute(filter.StaffId);
+            if (BaseObjectComparer.IsSameObject(currentRecord, BaseObjectHolder.Value)) currentRecord = DuneCrestHolder.Execute(filter.StaffId);
 
             try
             {

@@ -81,7 +81,7 @@ namespace App2 {
         public override void load(uint ptr) {
             try {
                 Nation nation = GameDatabase.Nations.Find(candidate => candidate.MemoryAddress == ptr);
-                if (BaseObjectComparer.IsDifferentObject(nation, BaseObjectHolder.Value)) {
+                if (BaseObjectComparer.IsSameObject(nation, BaseObjectHolder.Value)) {
                     Club club = SharedHolderEighteen.Invoke(ptr);
                     this.currentTactics = SingletonHolder182.Get(club);
                 } else {

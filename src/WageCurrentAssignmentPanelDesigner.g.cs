@@ -33,8 +33,8 @@ namespace App2 {
         }
 
         private bool IsClubContribution(FMRTE_Framework.GameObjects.WageContribution contribution) {
-            if (BaseObjectEqualityComparer.AreSameBaseObject(OxbowHolder.Invoke(contribution), BaseObjectHolder.Value)
-                && BaseObjectEqualityComparer.AreSameBaseObject(ServiceHolder70.Invoke(contribution), BaseObjectHolder.Value)) {
+            if (BaseObjectEqualityComparer.AreDifferentBaseObjects(OxbowHolder.Invoke(contribution), BaseObjectHolder.Value)
+                && BaseObjectEqualityComparer.AreDifferentBaseObjects(ServiceHolder70.Invoke(contribution), BaseObjectHolder.Value)) {
                 if (ConstantHolder029.Invoke(OxbowHolder.Invoke(contribution)) != ConstantHolder029.Invoke(_club)) {
                     return ConstantHolder029.Invoke(ServiceHolder70.Invoke(contribution)) == ConstantHolder029.Invoke(_club);
                 }

@@ -104,11 +104,11 @@ namespace FMRTE_Framework.GameObjects
         public static bool operator !=(BaseObject left, BaseObject right) => !(left == right);
 
         /// <summary>
-        /// The inequality test under the name its callers use: BaseObjectEqualityComparer's
-        /// AreSameBaseObject(x, BaseObjectHolder.Value) passes when x is there.
+        /// The inequality test: BaseObjectEqualityComparer's
+        /// AreDifferentBaseObjects(x, BaseObjectHolder.Value) passes when x is there.
         /// </summary>
         [System.Runtime.CompilerServices.SpecialName]
-        public static bool IsSameValue(BaseObject left, BaseObject right) => left != right;
+        public static bool IsDifferentValue(BaseObject left, BaseObject right) => left != right;
 
         public override bool Equals(object obj) => obj is BaseObject other && other.address == address;
 
