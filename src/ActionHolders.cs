@@ -23,7 +23,7 @@ namespace App2
 
     internal static class c78a1b83999c14f6b4653309a9377457d
     {
-        internal static sbyte cefe06c18297b69e4778931c3a18900a9(TechnicalAttributes group) => group.Tackling;
+        internal static sbyte Fetch(TechnicalAttributes group) => group.Tackling;
     }
 
     internal static class CellTag
@@ -33,22 +33,22 @@ namespace App2
 
     internal static class cfd509ed90f83e0c49d5f15e165a31b9d
     {
-        internal static sbyte cefe06c18297b69e4778931c3a18900a9(GoalKeeperAttributes group) => group.TendencyToPunch;
+        internal static sbyte Fetch(GoalKeeperAttributes group) => group.TendencyToPunch;
     }
 
     internal static class ClipartHolder
     {
-        internal static void cefe06c18297b69e4778931c3a18900a9(NonTacticalAttributes group, sbyte value) => group.SquadRotation = value;
+        internal static void Write(NonTacticalAttributes group, sbyte value) => group.SquadRotation = value;
     }
 
     internal static class CoachIndexConverterThree
     {
-        internal static sbyte cefe06c18297b69e4778931c3a18900a9(CoachTacticalAttributes group) => group.Flexibility;
+        internal static sbyte Fetch(CoachTacticalAttributes group) => group.Flexibility;
     }
 
     internal static class CoachIndexConverterTwo
     {
-        internal static sbyte cefe06c18297b69e4778931c3a18900a9(CoachTacticalAttributes group) => group.Depth;
+        internal static sbyte Fetch(CoachTacticalAttributes group) => group.Depth;
     }
 
     internal static class CoachingFourWriter
@@ -63,22 +63,22 @@ namespace App2
 
     internal static class CoachWriterEight
     {
-        internal static void cefe06c18297b69e4778931c3a18900a9(CoachTacticalAttributes group, sbyte value) => group.Offside = value;
+        internal static void Write(CoachTacticalAttributes group, sbyte value) => group.Offside = value;
     }
 
     internal static class CoachWriterFive
     {
-        internal static void cefe06c18297b69e4778931c3a18900a9(CoachTacticalAttributes group, sbyte value) => group.Flexibility = value;
+        internal static void Write(CoachTacticalAttributes group, sbyte value) => group.Flexibility = value;
     }
 
     internal static class CoachWriterSeven
     {
-        internal static void cefe06c18297b69e4778931c3a18900a9(CoachTacticalAttributes group, sbyte value) => group.Marking = value;
+        internal static void Write(CoachTacticalAttributes group, sbyte value) => group.Marking = value;
     }
 
     internal static class CoachWriterTwelve
     {
-        internal static void cefe06c18297b69e4778931c3a18900a9(CoachTacticalAttributes group, sbyte value) => group.UseOfPlaymaker = value;
+        internal static void Write(CoachTacticalAttributes group, sbyte value) => group.UseOfPlaymaker = value;
     }
 
     internal static class ColorHolder
@@ -88,7 +88,7 @@ namespace App2
 
     internal static class ConstantHolder010
     {
-        internal static sbyte cefe06c18297b69e4778931c3a18900a9(CoachTacticalAttributes group) => group.Attacking;
+        internal static sbyte Fetch(CoachTacticalAttributes group) => group.Attacking;
     }
 
     internal static class ConstantHolder032
@@ -98,7 +98,7 @@ namespace App2
 
     internal static class ConstantHolder053
     {
-        internal static void cefe06c18297b69e4778931c3a18900a9(CoachTacticalAttributes group, sbyte value) => group.SittingBack = value;
+        internal static void Write(CoachTacticalAttributes group, sbyte value) => group.SittingBack = value;
     }
 
     internal static class ConstantHolder092
@@ -153,7 +153,7 @@ namespace App2
 
     internal static class FjordSlot
     {
-        internal static void cefe06c18297b69e4778931c3a18900a9(TechnicalAttributes group, sbyte value) => group.Freekicks = value;
+        internal static void Write(TechnicalAttributes group, sbyte value) => group.Freekicks = value;
     }
 
     internal static class FooterHolder
@@ -163,7 +163,7 @@ namespace App2
 
     internal static class GridCatalog
     {
-        internal static void cefe06c18297b69e4778931c3a18900a9(NonTacticalAttributes group, sbyte value) => group.MindGames = value;
+        internal static void Write(NonTacticalAttributes group, sbyte value) => group.MindGames = value;
     }
 
     internal static class HeathHolder
@@ -208,17 +208,17 @@ namespace App2
 
     internal static class InstanceHolder71
     {
-        internal static sbyte cefe06c18297b69e4778931c3a18900a9(CoachTacticalAttributes group) => group.FreeRoles;
+        internal static sbyte Fetch(CoachTacticalAttributes group) => group.FreeRoles;
     }
 
     internal static class LanternHolder2
     {
-        internal static void cefe06c18297b69e4778931c3a18900a9(MentalAttributes group, sbyte value) => group.Aggression = value;
+        internal static void Write(MentalAttributes group, sbyte value) => group.Aggression = value;
     }
 
     internal static class LintelHolder
     {
-        internal static sbyte cefe06c18297b69e4778931c3a18900a9(CoachTacticalAttributes group) => group.UseOfPlaymaker;
+        internal static sbyte Fetch(CoachTacticalAttributes group) => group.UseOfPlaymaker;
     }
 
     internal static class Marker102
@@ -238,7 +238,7 @@ namespace App2
 
     internal static class Marker45
     {
-        internal static sbyte cefe06c18297b69e4778931c3a18900a9(CoachTacticalAttributes group) => group.Marking;
+        internal static sbyte Fetch(CoachTacticalAttributes group) => group.Marking;
     }
 
     internal static class Marker84
@@ -263,7 +263,7 @@ namespace App2
 
     internal static class NonTacticalSlotConverterTwo
     {
-        internal static sbyte cefe06c18297b69e4778931c3a18900a9(NonTacticalAttributes group) => group.MindGames;
+        internal static sbyte Fetch(NonTacticalAttributes group) => group.MindGames;
     }
 
     internal static class PrinterCatalog
@@ -273,7 +273,7 @@ namespace App2
 
     internal static class ProfileHolder
     {
-        internal static void cefe06c18297b69e4778931c3a18900a9(RolesAttributes group, sbyte value) => group.Attacking = value;
+        internal static void Write(RolesAttributes group, sbyte value) => group.Attacking = value;
     }
 
     internal static class ProgressHolder12
@@ -283,7 +283,7 @@ namespace App2
 
     internal static class ProgressHolder17
     {
-        internal static sbyte cefe06c18297b69e4778931c3a18900a9(RolesAttributes group) => group.Attacking;
+        internal static sbyte Fetch(RolesAttributes group) => group.Attacking;
     }
 
     internal static class ProgressHolder23
@@ -298,7 +298,7 @@ namespace App2
 
     internal static class ProgressHolder75
     {
-        internal static sbyte cefe06c18297b69e4778931c3a18900a9(NonTacticalAttributes group) => group.HardnessOfTraining;
+        internal static sbyte Fetch(NonTacticalAttributes group) => group.HardnessOfTraining;
     }
 
     internal static class QuartzAnchor
@@ -343,12 +343,12 @@ namespace App2
 
     internal static class Registry50
     {
-        internal static void cefe06c18297b69e4778931c3a18900a9(GoalKeeperAttributes group, sbyte value) => group.Handling = value;
+        internal static void Write(GoalKeeperAttributes group, sbyte value) => group.Handling = value;
     }
 
     internal static class Registry79
     {
-        internal static sbyte cefe06c18297b69e4778931c3a18900a9(CoachTacticalAttributes group) => group.Directness;
+        internal static sbyte Fetch(CoachTacticalAttributes group) => group.Directness;
     }
 
     internal static class Registry90
@@ -358,7 +358,7 @@ namespace App2
 
     internal static class RoleIndexConverter
     {
-        internal static sbyte cefe06c18297b69e4778931c3a18900a9(RolesAttributes group) => group.Defending;
+        internal static sbyte Fetch(RolesAttributes group) => group.Defending;
     }
 
     internal static class RulerCatalog
@@ -368,7 +368,7 @@ namespace App2
 
     internal static class SeasonTag
     {
-        internal static sbyte cefe06c18297b69e4778931c3a18900a9(CoachTacticalAttributes group) => group.UseOfSubstitutes;
+        internal static sbyte Fetch(CoachTacticalAttributes group) => group.UseOfSubstitutes;
     }
 
     internal static class Sentinel004
@@ -378,22 +378,22 @@ namespace App2
 
     internal static class Sentinel056
     {
-        internal static void cefe06c18297b69e4778931c3a18900a9(CoachTacticalAttributes group, sbyte value) => group.Pressing = value;
+        internal static void Write(CoachTacticalAttributes group, sbyte value) => group.Pressing = value;
     }
 
     internal static class Sentinel102
     {
-        internal static void cefe06c18297b69e4778931c3a18900a9(CoachTacticalAttributes group, sbyte value) => group.UseOfSubstitutes = value;
+        internal static void Write(CoachTacticalAttributes group, sbyte value) => group.UseOfSubstitutes = value;
     }
 
     internal static class Sentinel106
     {
-        internal static void cefe06c18297b69e4778931c3a18900a9(CoachTacticalAttributes group, sbyte value) => group.Directness = value;
+        internal static void Write(CoachTacticalAttributes group, sbyte value) => group.Directness = value;
     }
 
     internal static class Sentinel114
     {
-        internal static void cefe06c18297b69e4778931c3a18900a9(GoalKeeperAttributes group, sbyte value) => group.TendencyToPunch = value;
+        internal static void Write(GoalKeeperAttributes group, sbyte value) => group.TendencyToPunch = value;
     }
 
     internal static class Sentinel138
@@ -403,7 +403,7 @@ namespace App2
 
     internal sealed partial class ServiceHolder124
     {
-        internal static void cefe06c18297b69e4778931c3a18900a9(CoachTacticalAttributes group, sbyte value) => group.Attacking = value;
+        internal static void Write(CoachTacticalAttributes group, sbyte value) => group.Attacking = value;
     }
 
     internal sealed partial class ServiceHolder136
@@ -418,12 +418,12 @@ namespace App2
 
     internal sealed partial class ServiceHolder41
     {
-        internal static sbyte cefe06c18297b69e4778931c3a18900a9(CoachTacticalAttributes group) => group.SittingBack;
+        internal static sbyte Fetch(CoachTacticalAttributes group) => group.SittingBack;
     }
 
     internal sealed partial class ServiceHolder53
     {
-        internal static sbyte cefe06c18297b69e4778931c3a18900a9(GoalKeeperAttributes group) => group.Throwing;
+        internal static sbyte Fetch(GoalKeeperAttributes group) => group.Throwing;
     }
 
     internal sealed partial class ServiceHolder58
@@ -433,7 +433,7 @@ namespace App2
 
     internal sealed partial class ServiceHolder61
     {
-        internal static void cefe06c18297b69e4778931c3a18900a9(CoachTacticalAttributes group, sbyte value) => group.Flamboyance = value;
+        internal static void Write(CoachTacticalAttributes group, sbyte value) => group.Flamboyance = value;
     }
 
     internal sealed partial class ServiceHolder67
@@ -443,12 +443,12 @@ namespace App2
 
     internal sealed partial class ServiceHolder76
     {
-        internal static void cefe06c18297b69e4778931c3a18900a9(GoalKeeperAttributes group, sbyte value) => group.RushingOut = value;
+        internal static void Write(GoalKeeperAttributes group, sbyte value) => group.RushingOut = value;
     }
 
     internal sealed partial class ServiceHolder83
     {
-        internal static sbyte cefe06c18297b69e4778931c3a18900a9(CoachTacticalAttributes group) => group.Width;
+        internal static sbyte Fetch(CoachTacticalAttributes group) => group.Width;
     }
 
     internal static class SharedHolder002
@@ -458,7 +458,7 @@ namespace App2
 
     internal static class SharedHolder018
     {
-        internal static void cefe06c18297b69e4778931c3a18900a9(RolesAttributes group, sbyte value) => group.Defending = value;
+        internal static void Write(RolesAttributes group, sbyte value) => group.Defending = value;
     }
 
     internal static class SharedHolder032
@@ -468,7 +468,7 @@ namespace App2
 
     internal static class SharedHolder054
     {
-        internal static void cefe06c18297b69e4778931c3a18900a9(TechnicalAttributes group, sbyte value) => group.Technique = value;
+        internal static void Write(TechnicalAttributes group, sbyte value) => group.Technique = value;
     }
 
     internal static class SharedHolder068
@@ -478,17 +478,17 @@ namespace App2
 
     internal static class SharedHolder070
     {
-        internal static void cefe06c18297b69e4778931c3a18900a9(MentalAttributes group, sbyte value) => group.Anticipation = value;
+        internal static void Write(MentalAttributes group, sbyte value) => group.Anticipation = value;
     }
 
     internal static class SharedHolder088
     {
-        internal static void cefe06c18297b69e4778931c3a18900a9(GoalKeeperAttributes group, sbyte value) => group.Throwing = value;
+        internal static void Write(GoalKeeperAttributes group, sbyte value) => group.Throwing = value;
     }
 
     internal static class SharedHolder11
     {
-        internal static void cefe06c18297b69e4778931c3a18900a9(StaffMentalAttributes group, sbyte value) => group.Adaptability = value;
+        internal static void Write(StaffMentalAttributes group, sbyte value) => group.Adaptability = value;
     }
 
     internal static class SharedHolder17
@@ -503,7 +503,7 @@ namespace App2
 
     internal static class SharedHolder37
     {
-        internal static sbyte cefe06c18297b69e4778931c3a18900a9(StaffMentalAttributes group) => group.Determination;
+        internal static sbyte Fetch(StaffMentalAttributes group) => group.Determination;
     }
 
     internal static class SharedHolder39
@@ -513,27 +513,27 @@ namespace App2
 
     internal static class SharedHolder46
     {
-        internal static void cefe06c18297b69e4778931c3a18900a9(TechnicalAttributes group, sbyte value) => group.LongShots = value;
+        internal static void Write(TechnicalAttributes group, sbyte value) => group.LongShots = value;
     }
 
     internal static class SharedHolder72
     {
-        internal static void cefe06c18297b69e4778931c3a18900a9(GoalKeeperAttributes group, sbyte value) => group.Eccentricity = value;
+        internal static void Write(GoalKeeperAttributes group, sbyte value) => group.Eccentricity = value;
     }
 
     internal static class SharedInstanceHolder0248
     {
-        internal static void cefe06c18297b69e4778931c3a18900a9(TechnicalAttributes group, sbyte value) => group.Tackling = value;
+        internal static void Write(TechnicalAttributes group, sbyte value) => group.Tackling = value;
     }
 
     internal static class SharedInstanceHolder0307
     {
-        internal static void cefe06c18297b69e4778931c3a18900a9(GoalKeeperAttributes group, sbyte value) => group.AerialAbility = value;
+        internal static void Write(GoalKeeperAttributes group, sbyte value) => group.AerialAbility = value;
     }
 
     internal static class SharedInstanceHolder08
     {
-        internal static void cefe06c18297b69e4778931c3a18900a9(TechnicalAttributes group, sbyte value) => group.FirstTouch = value;
+        internal static void Write(TechnicalAttributes group, sbyte value) => group.FirstTouch = value;
     }
 
     internal static class SharedInstanceHolder124
@@ -558,17 +558,17 @@ namespace App2
 
     internal static class SharedInstanceHolder89
     {
-        internal static sbyte cefe06c18297b69e4778931c3a18900a9(CoachTacticalAttributes group) => group.Offside;
+        internal static sbyte Fetch(CoachTacticalAttributes group) => group.Offside;
     }
 
     internal static class SingletonFiftyEight
     {
-        internal static void cefe06c18297b69e4778931c3a18900a9(GoalKeeperAttributes group, sbyte value) => group.Kicking = value;
+        internal static void Write(GoalKeeperAttributes group, sbyte value) => group.Kicking = value;
     }
 
     internal static class SingletonFiftyThree
     {
-        internal static sbyte cefe06c18297b69e4778931c3a18900a9(CoachTacticalAttributes group) => group.Flamboyance;
+        internal static sbyte Fetch(CoachTacticalAttributes group) => group.Flamboyance;
     }
 
     internal static class SingletonFiftyTwo
@@ -583,17 +583,17 @@ namespace App2
 
     internal static class SingletonHolder032
     {
-        internal static sbyte cefe06c18297b69e4778931c3a18900a9(CoachTacticalAttributes group) => group.Tempo;
+        internal static sbyte Fetch(CoachTacticalAttributes group) => group.Tempo;
     }
 
     internal static class SingletonHolder052
     {
-        internal static void cefe06c18297b69e4778931c3a18900a9(CoachTacticalAttributes group, sbyte value) => group.Width = value;
+        internal static void Write(CoachTacticalAttributes group, sbyte value) => group.Width = value;
     }
 
     internal static class SingletonHolder116
     {
-        internal static void cefe06c18297b69e4778931c3a18900a9(TechnicalAttributes group, sbyte value) => group.PenaltyTaking = value;
+        internal static void Write(TechnicalAttributes group, sbyte value) => group.PenaltyTaking = value;
     }
 
     internal static class SingletonHolder12
@@ -603,17 +603,17 @@ namespace App2
 
     internal static class SingletonHolder141
     {
-        internal static void cefe06c18297b69e4778931c3a18900a9(TechnicalAttributes group, sbyte value) => group.Heading = value;
+        internal static void Write(TechnicalAttributes group, sbyte value) => group.Heading = value;
     }
 
     internal static class SingletonHolder153
     {
-        internal static void cefe06c18297b69e4778931c3a18900a9(CoachTacticalAttributes group, sbyte value) => group.Tempo = value;
+        internal static void Write(CoachTacticalAttributes group, sbyte value) => group.Tempo = value;
     }
 
     internal static class SingletonHolder223
     {
-        internal static void cefe06c18297b69e4778931c3a18900a9(NonTacticalAttributes group, sbyte value) => group.BuyingPlayers = value;
+        internal static void Write(NonTacticalAttributes group, sbyte value) => group.BuyingPlayers = value;
     }
 
     internal static class SingletonHolder312
@@ -623,12 +623,12 @@ namespace App2
 
     internal static class SingletonHolder372
     {
-        internal static void cefe06c18297b69e4778931c3a18900a9(CoachTacticalAttributes group, sbyte value) => group.FreeRoles = value;
+        internal static void Write(CoachTacticalAttributes group, sbyte value) => group.FreeRoles = value;
     }
 
     internal static class SingletonHolder38
     {
-        internal static void cefe06c18297b69e4778931c3a18900a9(GoalKeeperAttributes group, sbyte value) => group.OneOnOnes = value;
+        internal static void Write(GoalKeeperAttributes group, sbyte value) => group.OneOnOnes = value;
     }
 
     internal static class SingletonHolder49
@@ -638,7 +638,7 @@ namespace App2
 
     internal static class SingletonHolder503
     {
-        internal static void cefe06c18297b69e4778931c3a18900a9(GoalKeeperAttributes group, sbyte value) => group.Reflexes = value;
+        internal static void Write(GoalKeeperAttributes group, sbyte value) => group.Reflexes = value;
     }
 
     internal static class SingletonHolder59
@@ -648,7 +648,7 @@ namespace App2
 
     internal static class SingletonHolder723
     {
-        internal static sbyte cefe06c18297b69e4778931c3a18900a9(NonTacticalAttributes group) => group.SquadRotation;
+        internal static sbyte Fetch(NonTacticalAttributes group) => group.SquadRotation;
     }
 
     internal static class SingletonHolder78
@@ -683,22 +683,22 @@ namespace App2
 
     internal static class SingletonHolderO
     {
-        internal static void cefe06c18297b69e4778931c3a18900a9(TechnicalAttributes group, sbyte value) => group.Passing = value;
+        internal static void Write(TechnicalAttributes group, sbyte value) => group.Passing = value;
     }
 
     internal static class SingletonSeventyNine
     {
-        internal static void cefe06c18297b69e4778931c3a18900a9(NonTacticalAttributes group, sbyte value) => group.HardnessOfTraining = value;
+        internal static void Write(NonTacticalAttributes group, sbyte value) => group.HardnessOfTraining = value;
     }
 
     internal static class SingletonSeventySix
     {
-        internal static sbyte cefe06c18297b69e4778931c3a18900a9(NonTacticalAttributes group) => group.BuyingPlayers;
+        internal static sbyte Fetch(NonTacticalAttributes group) => group.BuyingPlayers;
     }
 
     internal static class SingletonTwentyEight
     {
-        internal static void cefe06c18297b69e4778931c3a18900a9(TechnicalAttributes group, sbyte value) => group.Marking = value;
+        internal static void Write(TechnicalAttributes group, sbyte value) => group.Marking = value;
     }
 
     internal static class StaffAccessPath41
@@ -718,22 +718,22 @@ namespace App2
 
     internal static class StateHolderHundredThirteen
     {
-        internal static void cefe06c18297b69e4778931c3a18900a9(GoalKeeperAttributes group, sbyte value) => group.CommandOfArea = value;
+        internal static void Write(GoalKeeperAttributes group, sbyte value) => group.CommandOfArea = value;
     }
 
     internal static class StateHolderSeventyEight
     {
-        internal static void cefe06c18297b69e4778931c3a18900a9(CoachTacticalAttributes group, sbyte value) => group.Depth = value;
+        internal static void Write(CoachTacticalAttributes group, sbyte value) => group.Depth = value;
     }
 
     internal static class StateHolderSix
     {
-        internal static void cefe06c18297b69e4778931c3a18900a9(TechnicalAttributes group, sbyte value) => group.LongThrows = value;
+        internal static void Write(TechnicalAttributes group, sbyte value) => group.LongThrows = value;
     }
 
     internal static class StateHolderThirtyFour
     {
-        internal static void cefe06c18297b69e4778931c3a18900a9(StaffMentalAttributes group, sbyte value) => group.Determination = value;
+        internal static void Write(StaffMentalAttributes group, sbyte value) => group.Determination = value;
     }
 
     internal static class StateHolderTwo
@@ -758,17 +758,17 @@ namespace App2
 
     internal static class StaticHolder61
     {
-        internal static void cefe06c18297b69e4778931c3a18900a9(GoalKeeperAttributes group, sbyte value) => group.Communication = value;
+        internal static void Write(GoalKeeperAttributes group, sbyte value) => group.Communication = value;
     }
 
     internal static class TimerRegistry
     {
-        internal static sbyte cefe06c18297b69e4778931c3a18900a9(StaffMentalAttributes group) => group.Adaptability;
+        internal static sbyte Fetch(StaffMentalAttributes group) => group.Adaptability;
     }
 
     internal static class TimeTag
     {
-        internal static sbyte cefe06c18297b69e4778931c3a18900a9(CoachTacticalAttributes group) => group.Pressing;
+        internal static sbyte Fetch(CoachTacticalAttributes group) => group.Pressing;
     }
 
     internal static class ValveCatalog

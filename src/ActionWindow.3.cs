@@ -19,11 +19,11 @@ namespace App2 {
             internal void ApplyRolesUpdateOne(FMRTE_Framework.GameObjects.Staff staff) {
                 // The group reference from this first getter call is the one the final write
                 // targets. The current value is read through a second call of the same getter.
-                FMRTE_Framework.GameObjects.RolesAttributes coachRoles = SingletonSeventyFour.cefe06c18297b69e4778931c3a18900a9(staff);
+                FMRTE_Framework.GameObjects.RolesAttributes coachRoles = SingletonSeventyFour.Fetch(staff);
                 ActionWindow window = Owner;
                 // The attribute's present value is the starting point that the window's
                 // computation adjusts.
-                sbyte rating = RoleIndexConverter.cefe06c18297b69e4778931c3a18900a9(SingletonSeventyFour.cefe06c18297b69e4778931c3a18900a9(staff));
+                sbyte rating = RoleIndexConverter.Fetch(SingletonSeventyFour.Fetch(staff));
                 // Amount reaches the computation as an sbyte, so only -128 to 127 can arrive. In
                 // the default unchecked context a wider integer such as 200 arrives as -56.
                 sbyte priority = (sbyte)Amount;
@@ -36,16 +36,16 @@ namespace App2 {
                 // Arguments run left to right: coachRoles is already captured, then the window
                 // computes the new value, and only after that does SharedHolder018 store it. If
                 // the computation throws, nothing is written.
-                SharedHolder018.cefe06c18297b69e4778931c3a18900a9(coachRoles, window.cf611d9734a22a7dc7914cdb657b5cefd(rating, priority, t, optional));
+                SharedHolder018.Write(coachRoles, window.cf611d9734a22a7dc7914cdb657b5cefd(rating, priority, t, optional));
             }
             /// <summary>
             /// Same flow as the first roles handler, but it reads through ProgressHolder17 and
             /// writes through ProfileHolder, on the same RolesAttributes group.
             /// </summary>
             internal void ApplyRolesUpdateTwo(FMRTE_Framework.GameObjects.Staff staff) {
-                FMRTE_Framework.GameObjects.RolesAttributes coachRoles = SingletonSeventyFour.cefe06c18297b69e4778931c3a18900a9(staff);
+                FMRTE_Framework.GameObjects.RolesAttributes coachRoles = SingletonSeventyFour.Fetch(staff);
                 ActionWindow window = Owner;
-                sbyte rating = ProgressHolder17.cefe06c18297b69e4778931c3a18900a9(SingletonSeventyFour.cefe06c18297b69e4778931c3a18900a9(staff));
+                sbyte rating = ProgressHolder17.Fetch(SingletonSeventyFour.Fetch(staff));
                 // Amount is re-read on each call, so an amount changed between two handler calls
                 // takes effect on the second.
                 sbyte priority = (sbyte)Amount;
@@ -54,7 +54,7 @@ namespace App2 {
                 NullableIntResetter.ResetToDefault(ref optional);
                 // The write goes into the group fetched at the start, not into a freshly fetched
                 // one.
-                ProfileHolder.cefe06c18297b69e4778931c3a18900a9(coachRoles, window.cf611d9734a22a7dc7914cdb657b5cefd(rating, priority, t, optional));
+                ProfileHolder.Write(coachRoles, window.cf611d9734a22a7dc7914cdb657b5cefd(rating, priority, t, optional));
             }
             /// <summary>
             /// Non-tactical handlers get their group from AshStore. This one reads through
@@ -63,60 +63,60 @@ namespace App2 {
             internal void ApplyNonTacticalUpdateOne(FMRTE_Framework.GameObjects.Staff staff) {
                 // AshStore is called here and again inside the read expression, and only this
                 // first reference receives the write.
-                FMRTE_Framework.GameObjects.NonTacticalAttributes nonTacticalAttributes = AshStore.cefe06c18297b69e4778931c3a18900a9(staff);
+                FMRTE_Framework.GameObjects.NonTacticalAttributes nonTacticalAttributes = AshStore.Fetch(staff);
                 ActionWindow window = Owner;
-                sbyte rating = SingletonSeventySix.cefe06c18297b69e4778931c3a18900a9(AshStore.cefe06c18297b69e4778931c3a18900a9(staff));
+                sbyte rating = SingletonSeventySix.Fetch(AshStore.Fetch(staff));
                 sbyte priority = (sbyte)Amount;
                 PlayMode t = Focus;
                 System.Nullable<int> optional = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref optional);
                 // The computed value and the group are passed together, so the writer decides
                 // which field of nonTacticalAttributes changes.
-                SingletonHolder223.cefe06c18297b69e4778931c3a18900a9(nonTacticalAttributes, window.cf611d9734a22a7dc7914cdb657b5cefd(rating, priority, t, optional));
+                SingletonHolder223.Write(nonTacticalAttributes, window.cf611d9734a22a7dc7914cdb657b5cefd(rating, priority, t, optional));
             }
             /// <summary>
             /// Reads through ProgressHolder75 and writes through SingletonSeventyNine on the
             /// non-tactical group.
             /// </summary>
             internal void ApplyNonTacticalUpdateTwo(FMRTE_Framework.GameObjects.Staff staff) {
-                FMRTE_Framework.GameObjects.NonTacticalAttributes nonTacticalAttributes = AshStore.cefe06c18297b69e4778931c3a18900a9(staff);
+                FMRTE_Framework.GameObjects.NonTacticalAttributes nonTacticalAttributes = AshStore.Fetch(staff);
                 // Owner is captured first, and the new value comes from an instance method on that
                 // window. The owner must therefore be set before any handler runs.
                 ActionWindow window = Owner;
-                sbyte rating = ProgressHolder75.cefe06c18297b69e4778931c3a18900a9(AshStore.cefe06c18297b69e4778931c3a18900a9(staff));
+                sbyte rating = ProgressHolder75.Fetch(AshStore.Fetch(staff));
                 sbyte priority = (sbyte)Amount;
                 PlayMode t = Focus;
                 System.Nullable<int> optional = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref optional);
-                SingletonSeventyNine.cefe06c18297b69e4778931c3a18900a9(nonTacticalAttributes, window.cf611d9734a22a7dc7914cdb657b5cefd(rating, priority, t, optional));
+                SingletonSeventyNine.Write(nonTacticalAttributes, window.cf611d9734a22a7dc7914cdb657b5cefd(rating, priority, t, optional));
             }
             /// <summary>
             /// Reads through NonTacticalSlotConverterTwo and writes through GridCatalog on the
             /// non-tactical group.
             /// </summary>
             internal void ApplyNonTacticalUpdateThree(FMRTE_Framework.GameObjects.Staff staff) {
-                FMRTE_Framework.GameObjects.NonTacticalAttributes nonTacticalAttributes = AshStore.cefe06c18297b69e4778931c3a18900a9(staff);
+                FMRTE_Framework.GameObjects.NonTacticalAttributes nonTacticalAttributes = AshStore.Fetch(staff);
                 ActionWindow window = Owner;
-                sbyte rating = NonTacticalSlotConverterTwo.cefe06c18297b69e4778931c3a18900a9(AshStore.cefe06c18297b69e4778931c3a18900a9(staff));
+                sbyte rating = NonTacticalSlotConverterTwo.Fetch(AshStore.Fetch(staff));
                 sbyte priority = (sbyte)Amount;
                 PlayMode t = Focus;
                 System.Nullable<int> optional = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref optional);
-                GridCatalog.cefe06c18297b69e4778931c3a18900a9(nonTacticalAttributes, window.cf611d9734a22a7dc7914cdb657b5cefd(rating, priority, t, optional));
+                GridCatalog.Write(nonTacticalAttributes, window.cf611d9734a22a7dc7914cdb657b5cefd(rating, priority, t, optional));
             }
             /// <summary>
             /// Reads through SingletonHolder723 and writes through ClipartHolder on the
             /// non-tactical group.
             /// </summary>
             internal void ApplyNonTacticalUpdateFour(FMRTE_Framework.GameObjects.Staff staff) {
-                FMRTE_Framework.GameObjects.NonTacticalAttributes nonTacticalAttributes = AshStore.cefe06c18297b69e4778931c3a18900a9(staff);
+                FMRTE_Framework.GameObjects.NonTacticalAttributes nonTacticalAttributes = AshStore.Fetch(staff);
                 ActionWindow window = Owner;
-                sbyte rating = SingletonHolder723.cefe06c18297b69e4778931c3a18900a9(AshStore.cefe06c18297b69e4778931c3a18900a9(staff));
+                sbyte rating = SingletonHolder723.Fetch(AshStore.Fetch(staff));
                 sbyte priority = (sbyte)Amount;
                 PlayMode t = Focus;
                 System.Nullable<int> optional = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref optional);
-                ClipartHolder.cefe06c18297b69e4778931c3a18900a9(nonTacticalAttributes, window.cf611d9734a22a7dc7914cdb657b5cefd(rating, priority, t, optional));
+                ClipartHolder.Write(nonTacticalAttributes, window.cf611d9734a22a7dc7914cdb657b5cefd(rating, priority, t, optional));
             }
             /// <summary>
             /// Coach tactical handlers get their group from DualHolder08. This one reads through
@@ -125,216 +125,216 @@ namespace App2 {
             internal void ApplyCoachUpdateOne(FMRTE_Framework.GameObjects.Staff staff) {
                 // The same getter is called again for the read, and the write targets this
                 // captured reference.
-                FMRTE_Framework.GameObjects.CoachTacticalAttributes tacticalAttributes = DualHolder08.cefe06c18297b69e4778931c3a18900a9(staff);
+                FMRTE_Framework.GameObjects.CoachTacticalAttributes tacticalAttributes = DualHolder08.Fetch(staff);
                 ActionWindow window = Owner;
-                sbyte rating = ConstantHolder010.cefe06c18297b69e4778931c3a18900a9(DualHolder08.cefe06c18297b69e4778931c3a18900a9(staff));
+                sbyte rating = ConstantHolder010.Fetch(DualHolder08.Fetch(staff));
                 sbyte priority = (sbyte)Amount;
                 PlayMode t = Focus;
                 System.Nullable<int> optional = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref optional);
-                ServiceHolder124.cefe06c18297b69e4778931c3a18900a9(tacticalAttributes, window.cf611d9734a22a7dc7914cdb657b5cefd(rating, priority, t, optional));
+                ServiceHolder124.Write(tacticalAttributes, window.cf611d9734a22a7dc7914cdb657b5cefd(rating, priority, t, optional));
             }
             /// <summary>
             /// Reads through CoachIndexConverterTwo and writes through StateHolderSeventyEight.
             /// </summary>
             internal void ApplyCoachUpdateTwo(FMRTE_Framework.GameObjects.Staff staff) {
-                FMRTE_Framework.GameObjects.CoachTacticalAttributes tacticalAttributes = DualHolder08.cefe06c18297b69e4778931c3a18900a9(staff);
+                FMRTE_Framework.GameObjects.CoachTacticalAttributes tacticalAttributes = DualHolder08.Fetch(staff);
                 ActionWindow window = Owner;
-                sbyte rating = CoachIndexConverterTwo.cefe06c18297b69e4778931c3a18900a9(DualHolder08.cefe06c18297b69e4778931c3a18900a9(staff));
+                sbyte rating = CoachIndexConverterTwo.Fetch(DualHolder08.Fetch(staff));
                 sbyte priority = (sbyte)Amount;
                 PlayMode t = Focus;
                 System.Nullable<int> optional = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref optional);
-                StateHolderSeventyEight.cefe06c18297b69e4778931c3a18900a9(tacticalAttributes, window.cf611d9734a22a7dc7914cdb657b5cefd(rating, priority, t, optional));
+                StateHolderSeventyEight.Write(tacticalAttributes, window.cf611d9734a22a7dc7914cdb657b5cefd(rating, priority, t, optional));
             }
             /// <summary>
             /// Reads through Registry79 and writes through Sentinel106.
             /// </summary>
             internal void ApplyCoachUpdateThree(FMRTE_Framework.GameObjects.Staff staff) {
-                FMRTE_Framework.GameObjects.CoachTacticalAttributes tacticalAttributes = DualHolder08.cefe06c18297b69e4778931c3a18900a9(staff);
+                FMRTE_Framework.GameObjects.CoachTacticalAttributes tacticalAttributes = DualHolder08.Fetch(staff);
                 ActionWindow window = Owner;
-                sbyte rating = Registry79.cefe06c18297b69e4778931c3a18900a9(DualHolder08.cefe06c18297b69e4778931c3a18900a9(staff));
+                sbyte rating = Registry79.Fetch(DualHolder08.Fetch(staff));
                 sbyte priority = (sbyte)Amount;
                 PlayMode t = Focus;
                 System.Nullable<int> optional = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref optional);
-                Sentinel106.cefe06c18297b69e4778931c3a18900a9(tacticalAttributes, window.cf611d9734a22a7dc7914cdb657b5cefd(rating, priority, t, optional));
+                Sentinel106.Write(tacticalAttributes, window.cf611d9734a22a7dc7914cdb657b5cefd(rating, priority, t, optional));
             }
             /// <summary>
             /// Reads through SingletonFiftyThree and writes through ServiceHolder61.
             /// </summary>
             internal void ApplyCoachUpdateFour(FMRTE_Framework.GameObjects.Staff staff) {
-                FMRTE_Framework.GameObjects.CoachTacticalAttributes tacticalAttributes = DualHolder08.cefe06c18297b69e4778931c3a18900a9(staff);
+                FMRTE_Framework.GameObjects.CoachTacticalAttributes tacticalAttributes = DualHolder08.Fetch(staff);
                 ActionWindow window = Owner;
-                sbyte rating = SingletonFiftyThree.cefe06c18297b69e4778931c3a18900a9(DualHolder08.cefe06c18297b69e4778931c3a18900a9(staff));
+                sbyte rating = SingletonFiftyThree.Fetch(DualHolder08.Fetch(staff));
                 sbyte priority = (sbyte)Amount;
                 PlayMode t = Focus;
                 System.Nullable<int> optional = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref optional);
-                ServiceHolder61.cefe06c18297b69e4778931c3a18900a9(tacticalAttributes, window.cf611d9734a22a7dc7914cdb657b5cefd(rating, priority, t, optional));
+                ServiceHolder61.Write(tacticalAttributes, window.cf611d9734a22a7dc7914cdb657b5cefd(rating, priority, t, optional));
             }
             /// <summary>
             /// Reads through CoachIndexConverterThree and writes through CoachWriterFive.
             /// </summary>
             internal void ApplyCoachUpdateFive(FMRTE_Framework.GameObjects.Staff staff) {
-                FMRTE_Framework.GameObjects.CoachTacticalAttributes tacticalAttributes = DualHolder08.cefe06c18297b69e4778931c3a18900a9(staff);
+                FMRTE_Framework.GameObjects.CoachTacticalAttributes tacticalAttributes = DualHolder08.Fetch(staff);
                 ActionWindow window = Owner;
-                sbyte rating = CoachIndexConverterThree.cefe06c18297b69e4778931c3a18900a9(DualHolder08.cefe06c18297b69e4778931c3a18900a9(staff));
+                sbyte rating = CoachIndexConverterThree.Fetch(DualHolder08.Fetch(staff));
                 sbyte priority = (sbyte)Amount;
                 PlayMode t = Focus;
                 System.Nullable<int> optional = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref optional);
-                CoachWriterFive.cefe06c18297b69e4778931c3a18900a9(tacticalAttributes, window.cf611d9734a22a7dc7914cdb657b5cefd(rating, priority, t, optional));
+                CoachWriterFive.Write(tacticalAttributes, window.cf611d9734a22a7dc7914cdb657b5cefd(rating, priority, t, optional));
             }
             /// <summary>
             /// Reads through InstanceHolder71 and writes through SingletonHolder372.
             /// </summary>
             internal void ApplyCoachUpdateSix(FMRTE_Framework.GameObjects.Staff staff) {
-                FMRTE_Framework.GameObjects.CoachTacticalAttributes tacticalAttributes = DualHolder08.cefe06c18297b69e4778931c3a18900a9(staff);
+                FMRTE_Framework.GameObjects.CoachTacticalAttributes tacticalAttributes = DualHolder08.Fetch(staff);
                 ActionWindow window = Owner;
-                sbyte rating = InstanceHolder71.cefe06c18297b69e4778931c3a18900a9(DualHolder08.cefe06c18297b69e4778931c3a18900a9(staff));
+                sbyte rating = InstanceHolder71.Fetch(DualHolder08.Fetch(staff));
                 sbyte priority = (sbyte)Amount;
                 PlayMode t = Focus;
                 System.Nullable<int> optional = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref optional);
-                SingletonHolder372.cefe06c18297b69e4778931c3a18900a9(tacticalAttributes, window.cf611d9734a22a7dc7914cdb657b5cefd(rating, priority, t, optional));
+                SingletonHolder372.Write(tacticalAttributes, window.cf611d9734a22a7dc7914cdb657b5cefd(rating, priority, t, optional));
             }
             /// <summary>
             /// Reads through Marker45 and writes through CoachWriterSeven.
             /// </summary>
             internal void ApplyCoachUpdateSeven(FMRTE_Framework.GameObjects.Staff staff) {
-                FMRTE_Framework.GameObjects.CoachTacticalAttributes tacticalAttributes = DualHolder08.cefe06c18297b69e4778931c3a18900a9(staff);
+                FMRTE_Framework.GameObjects.CoachTacticalAttributes tacticalAttributes = DualHolder08.Fetch(staff);
                 ActionWindow window = Owner;
-                sbyte rating = Marker45.cefe06c18297b69e4778931c3a18900a9(DualHolder08.cefe06c18297b69e4778931c3a18900a9(staff));
+                sbyte rating = Marker45.Fetch(DualHolder08.Fetch(staff));
                 sbyte priority = (sbyte)Amount;
                 PlayMode t = Focus;
                 System.Nullable<int> optional = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref optional);
-                CoachWriterSeven.cefe06c18297b69e4778931c3a18900a9(tacticalAttributes, window.cf611d9734a22a7dc7914cdb657b5cefd(rating, priority, t, optional));
+                CoachWriterSeven.Write(tacticalAttributes, window.cf611d9734a22a7dc7914cdb657b5cefd(rating, priority, t, optional));
             }
             /// <summary>
             /// Reads through SharedInstanceHolder89 and writes through CoachWriterEight.
             /// </summary>
             internal void ApplyCoachUpdateEight(FMRTE_Framework.GameObjects.Staff staff) {
-                FMRTE_Framework.GameObjects.CoachTacticalAttributes tacticalAttributes = DualHolder08.cefe06c18297b69e4778931c3a18900a9(staff);
+                FMRTE_Framework.GameObjects.CoachTacticalAttributes tacticalAttributes = DualHolder08.Fetch(staff);
                 ActionWindow window = Owner;
-                sbyte rating = SharedInstanceHolder89.cefe06c18297b69e4778931c3a18900a9(DualHolder08.cefe06c18297b69e4778931c3a18900a9(staff));
+                sbyte rating = SharedInstanceHolder89.Fetch(DualHolder08.Fetch(staff));
                 sbyte priority = (sbyte)Amount;
                 PlayMode t = Focus;
                 System.Nullable<int> optional = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref optional);
-                CoachWriterEight.cefe06c18297b69e4778931c3a18900a9(tacticalAttributes, window.cf611d9734a22a7dc7914cdb657b5cefd(rating, priority, t, optional));
+                CoachWriterEight.Write(tacticalAttributes, window.cf611d9734a22a7dc7914cdb657b5cefd(rating, priority, t, optional));
             }
             /// <summary>
             /// Reads through TimeTag and writes through Sentinel056.
             /// </summary>
             internal void ApplyCoachUpdateNine(FMRTE_Framework.GameObjects.Staff staff) {
-                FMRTE_Framework.GameObjects.CoachTacticalAttributes tacticalAttributes = DualHolder08.cefe06c18297b69e4778931c3a18900a9(staff);
+                FMRTE_Framework.GameObjects.CoachTacticalAttributes tacticalAttributes = DualHolder08.Fetch(staff);
                 ActionWindow window = Owner;
-                sbyte rating = TimeTag.cefe06c18297b69e4778931c3a18900a9(DualHolder08.cefe06c18297b69e4778931c3a18900a9(staff));
+                sbyte rating = TimeTag.Fetch(DualHolder08.Fetch(staff));
                 sbyte priority = (sbyte)Amount;
                 PlayMode t = Focus;
                 System.Nullable<int> optional = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref optional);
-                Sentinel056.cefe06c18297b69e4778931c3a18900a9(tacticalAttributes, window.cf611d9734a22a7dc7914cdb657b5cefd(rating, priority, t, optional));
+                Sentinel056.Write(tacticalAttributes, window.cf611d9734a22a7dc7914cdb657b5cefd(rating, priority, t, optional));
             }
             /// <summary>
             /// Reads through ServiceHolder41 and writes through ConstantHolder053.
             /// </summary>
             internal void ApplyCoachUpdateTen(FMRTE_Framework.GameObjects.Staff staff) {
-                FMRTE_Framework.GameObjects.CoachTacticalAttributes tacticalAttributes = DualHolder08.cefe06c18297b69e4778931c3a18900a9(staff);
+                FMRTE_Framework.GameObjects.CoachTacticalAttributes tacticalAttributes = DualHolder08.Fetch(staff);
                 ActionWindow window = Owner;
-                sbyte rating = ServiceHolder41.cefe06c18297b69e4778931c3a18900a9(DualHolder08.cefe06c18297b69e4778931c3a18900a9(staff));
+                sbyte rating = ServiceHolder41.Fetch(DualHolder08.Fetch(staff));
                 sbyte priority = (sbyte)Amount;
                 PlayMode t = Focus;
                 System.Nullable<int> optional = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref optional);
-                ConstantHolder053.cefe06c18297b69e4778931c3a18900a9(tacticalAttributes, window.cf611d9734a22a7dc7914cdb657b5cefd(rating, priority, t, optional));
+                ConstantHolder053.Write(tacticalAttributes, window.cf611d9734a22a7dc7914cdb657b5cefd(rating, priority, t, optional));
             }
             /// <summary>
             /// Reads through SingletonHolder032 and writes through SingletonHolder153.
             /// </summary>
             internal void ApplyCoachUpdateEleven(FMRTE_Framework.GameObjects.Staff staff) {
-                FMRTE_Framework.GameObjects.CoachTacticalAttributes tacticalAttributes = DualHolder08.cefe06c18297b69e4778931c3a18900a9(staff);
+                FMRTE_Framework.GameObjects.CoachTacticalAttributes tacticalAttributes = DualHolder08.Fetch(staff);
                 ActionWindow window = Owner;
-                sbyte rating = SingletonHolder032.cefe06c18297b69e4778931c3a18900a9(DualHolder08.cefe06c18297b69e4778931c3a18900a9(staff));
+                sbyte rating = SingletonHolder032.Fetch(DualHolder08.Fetch(staff));
                 sbyte priority = (sbyte)Amount;
                 PlayMode t = Focus;
                 System.Nullable<int> optional = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref optional);
-                SingletonHolder153.cefe06c18297b69e4778931c3a18900a9(tacticalAttributes, window.cf611d9734a22a7dc7914cdb657b5cefd(rating, priority, t, optional));
+                SingletonHolder153.Write(tacticalAttributes, window.cf611d9734a22a7dc7914cdb657b5cefd(rating, priority, t, optional));
             }
             /// <summary>
             /// Reads through LintelHolder and writes through CoachWriterTwelve.
             /// </summary>
             internal void ApplyCoachUpdateTwelve(FMRTE_Framework.GameObjects.Staff staff) {
-                FMRTE_Framework.GameObjects.CoachTacticalAttributes tacticalAttributes = DualHolder08.cefe06c18297b69e4778931c3a18900a9(staff);
+                FMRTE_Framework.GameObjects.CoachTacticalAttributes tacticalAttributes = DualHolder08.Fetch(staff);
                 ActionWindow window = Owner;
-                sbyte rating = LintelHolder.cefe06c18297b69e4778931c3a18900a9(DualHolder08.cefe06c18297b69e4778931c3a18900a9(staff));
+                sbyte rating = LintelHolder.Fetch(DualHolder08.Fetch(staff));
                 sbyte priority = (sbyte)Amount;
                 PlayMode t = Focus;
                 System.Nullable<int> optional = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref optional);
-                CoachWriterTwelve.cefe06c18297b69e4778931c3a18900a9(tacticalAttributes, window.cf611d9734a22a7dc7914cdb657b5cefd(rating, priority, t, optional));
+                CoachWriterTwelve.Write(tacticalAttributes, window.cf611d9734a22a7dc7914cdb657b5cefd(rating, priority, t, optional));
             }
             /// <summary>
             /// Reads through SeasonTag and writes through Sentinel102.
             /// </summary>
             internal void ApplyCoachUpdateThirteen(FMRTE_Framework.GameObjects.Staff staff) {
-                FMRTE_Framework.GameObjects.CoachTacticalAttributes tacticalAttributes = DualHolder08.cefe06c18297b69e4778931c3a18900a9(staff);
+                FMRTE_Framework.GameObjects.CoachTacticalAttributes tacticalAttributes = DualHolder08.Fetch(staff);
                 ActionWindow window = Owner;
-                sbyte rating = SeasonTag.cefe06c18297b69e4778931c3a18900a9(DualHolder08.cefe06c18297b69e4778931c3a18900a9(staff));
+                sbyte rating = SeasonTag.Fetch(DualHolder08.Fetch(staff));
                 sbyte priority = (sbyte)Amount;
                 PlayMode t = Focus;
                 System.Nullable<int> optional = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref optional);
-                Sentinel102.cefe06c18297b69e4778931c3a18900a9(tacticalAttributes, window.cf611d9734a22a7dc7914cdb657b5cefd(rating, priority, t, optional));
+                Sentinel102.Write(tacticalAttributes, window.cf611d9734a22a7dc7914cdb657b5cefd(rating, priority, t, optional));
             }
             /// <summary>
             /// Reads through ServiceHolder83 and writes through SingletonHolder052, the last of the
             /// coach tactical pairs.
             /// </summary>
             internal void ApplyCoachUpdateFourteen(FMRTE_Framework.GameObjects.Staff staff) {
-                FMRTE_Framework.GameObjects.CoachTacticalAttributes tacticalAttributes = DualHolder08.cefe06c18297b69e4778931c3a18900a9(staff);
+                FMRTE_Framework.GameObjects.CoachTacticalAttributes tacticalAttributes = DualHolder08.Fetch(staff);
                 ActionWindow window = Owner;
-                sbyte rating = ServiceHolder83.cefe06c18297b69e4778931c3a18900a9(DualHolder08.cefe06c18297b69e4778931c3a18900a9(staff));
+                sbyte rating = ServiceHolder83.Fetch(DualHolder08.Fetch(staff));
                 sbyte priority = (sbyte)Amount;
                 PlayMode t = Focus;
                 System.Nullable<int> optional = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref optional);
-                SingletonHolder052.cefe06c18297b69e4778931c3a18900a9(tacticalAttributes, window.cf611d9734a22a7dc7914cdb657b5cefd(rating, priority, t, optional));
+                SingletonHolder052.Write(tacticalAttributes, window.cf611d9734a22a7dc7914cdb657b5cefd(rating, priority, t, optional));
             }
             /// <summary>
             /// Mental handlers get their group from SharedHolder074. This one reads through
             /// TimerRegistry and writes through SharedHolder11.
             /// </summary>
             internal void ApplyMentalUpdateOne(FMRTE_Framework.GameObjects.Staff staff) {
-                FMRTE_Framework.GameObjects.StaffMentalAttributes staffmentalAttributes = SharedHolder074.cefe06c18297b69e4778931c3a18900a9(staff);
+                FMRTE_Framework.GameObjects.StaffMentalAttributes staffmentalAttributes = SharedHolder074.Fetch(staff);
                 ActionWindow window = Owner;
-                sbyte rating = TimerRegistry.cefe06c18297b69e4778931c3a18900a9(SharedHolder074.cefe06c18297b69e4778931c3a18900a9(staff));
+                sbyte rating = TimerRegistry.Fetch(SharedHolder074.Fetch(staff));
                 // The same cast rule applies here: only -128 to 127 reaches the computation.
                 sbyte priority = (sbyte)Amount;
                 PlayMode t = Focus;
                 System.Nullable<int> optional = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref optional);
                 // As in every handler, the store runs only after the computation returns.
-                SharedHolder11.cefe06c18297b69e4778931c3a18900a9(staffmentalAttributes, window.cf611d9734a22a7dc7914cdb657b5cefd(rating, priority, t, optional));
+                SharedHolder11.Write(staffmentalAttributes, window.cf611d9734a22a7dc7914cdb657b5cefd(rating, priority, t, optional));
             }
             /// <summary>
             /// Reads through SharedHolder37 and writes through StateHolderThirtyFour on the mental
             /// group.
             /// </summary>
             internal void ApplyMentalUpdateTwo(FMRTE_Framework.GameObjects.Staff staff) {
-                FMRTE_Framework.GameObjects.StaffMentalAttributes staffmentalAttributes = SharedHolder074.cefe06c18297b69e4778931c3a18900a9(staff);
+                FMRTE_Framework.GameObjects.StaffMentalAttributes staffmentalAttributes = SharedHolder074.Fetch(staff);
                 ActionWindow window = Owner;
-                sbyte rating = SharedHolder37.cefe06c18297b69e4778931c3a18900a9(SharedHolder074.cefe06c18297b69e4778931c3a18900a9(staff));
+                sbyte rating = SharedHolder37.Fetch(SharedHolder074.Fetch(staff));
                 sbyte priority = (sbyte)Amount;
                 PlayMode t = Focus;
                 System.Nullable<int> optional = default(System.Nullable<int>);
                 // The optional argument is rebuilt on every call, so nothing left by a previous
                 // handler's ResetToDefault carries over.
                 NullableIntResetter.ResetToDefault(ref optional);
-                StateHolderThirtyFour.cefe06c18297b69e4778931c3a18900a9(staffmentalAttributes, window.cf611d9734a22a7dc7914cdb657b5cefd(rating, priority, t, optional));
+                StateHolderThirtyFour.Write(staffmentalAttributes, window.cf611d9734a22a7dc7914cdb657b5cefd(rating, priority, t, optional));
             }
         }
     }

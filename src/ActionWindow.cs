@@ -27,14 +27,14 @@ namespace App2 {
             internal void ApplyTechnicalRatingFirst(FMRTE_Framework.GameObjects.Player player) {
                 // This group is the write target. The read on the next line calls the same
                 // accessor again on the same player, so the accessor runs twice per handler.
-                FMRTE_Framework.GameObjects.TechnicalAttributes attributes = PlayerSkillList.cefe06c18297b69e4778931c3a18900a9(player);
+                FMRTE_Framework.GameObjects.TechnicalAttributes attributes = PlayerSkillList.Fetch(player);
                 // The computation is an instance method of the owning window. If Owner is null,
                 // the computation call below throws NullReferenceException and the setter is never
                 // reached.
                 ActionWindow window = this.Owner;
                 // No cast is needed here, so the getter returns sbyte or a type with an implicit
                 // conversion to it; the computation receives a value in -128..127.
-                sbyte currentValue = SharedInstanceHolder28.cefe06c18297b69e4778931c3a18900a9(PlayerSkillList.cefe06c18297b69e4778931c3a18900a9(player));
+                sbyte currentValue = SharedInstanceHolder28.Fetch(PlayerSkillList.Fetch(player));
                 // An explicit narrowing cast. In an unchecked context, an AttributeIndex outside
                 // -128..127 wraps instead of failing: 200 arrives as -56, while 5 stays 5.
                 sbyte index = ((sbyte)(this.AttributeIndex));
@@ -49,7 +49,7 @@ namespace App2 {
                 NullableIntResetter.ResetToDefault(ref limit);
                 // The computed value goes straight to the setter with no comparison or clamping in
                 // this method. The setter runs even when the result equals the old rating.
-                SharedInstanceHolder08.cefe06c18297b69e4778931c3a18900a9(attributes, window.cf611d9734a22a7dc7914cdb657b5cefd(currentValue, index, mode, limit));
+                SharedInstanceHolder08.Write(attributes, window.cf611d9734a22a7dc7914cdb657b5cefd(currentValue, index, mode, limit));
             }
 
             /// <summary>
@@ -58,14 +58,14 @@ namespace App2 {
             /// rating slot.
             /// </summary>
             internal void ApplyTechnicalRatingSecond(FMRTE_Framework.GameObjects.Player player) {
-                FMRTE_Framework.GameObjects.TechnicalAttributes attributes = PlayerSkillList.cefe06c18297b69e4778931c3a18900a9(player);
+                FMRTE_Framework.GameObjects.TechnicalAttributes attributes = PlayerSkillList.Fetch(player);
                 ActionWindow window = this.Owner;
-                sbyte currentValue = TreeHolder.cefe06c18297b69e4778931c3a18900a9(PlayerSkillList.cefe06c18297b69e4778931c3a18900a9(player));
+                sbyte currentValue = TreeHolder.Fetch(PlayerSkillList.Fetch(player));
                 sbyte index = ((sbyte)(this.AttributeIndex));
                 PlayMode mode = this.Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref limit);
-                FjordSlot.cefe06c18297b69e4778931c3a18900a9(attributes, window.cf611d9734a22a7dc7914cdb657b5cefd(currentValue, index, mode, limit));
+                FjordSlot.Write(attributes, window.cf611d9734a22a7dc7914cdb657b5cefd(currentValue, index, mode, limit));
             }
             
             /// <summary>
@@ -74,14 +74,14 @@ namespace App2 {
             /// rebuilding the handler.
             /// </summary>
             internal void ApplyTechnicalRatingThird(FMRTE_Framework.GameObjects.Player player) {
-                FMRTE_Framework.GameObjects.TechnicalAttributes attributes = PlayerSkillList.cefe06c18297b69e4778931c3a18900a9(player);
+                FMRTE_Framework.GameObjects.TechnicalAttributes attributes = PlayerSkillList.Fetch(player);
                 ActionWindow window = this.Owner;
-                sbyte currentValue = StaticHolder31.cefe06c18297b69e4778931c3a18900a9(PlayerSkillList.cefe06c18297b69e4778931c3a18900a9(player));
+                sbyte currentValue = StaticHolder31.Fetch(PlayerSkillList.Fetch(player));
                 sbyte index = ((sbyte)(this.AttributeIndex));
                 PlayMode mode = this.Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref limit);
-                SingletonHolder141.cefe06c18297b69e4778931c3a18900a9(attributes, window.cf611d9734a22a7dc7914cdb657b5cefd(currentValue, index, mode, limit));
+                SingletonHolder141.Write(attributes, window.cf611d9734a22a7dc7914cdb657b5cefd(currentValue, index, mode, limit));
             }
             
             /// <summary>
@@ -89,14 +89,14 @@ namespace App2 {
             /// returns nothing, so a caller can't tell from it what value was written.
             /// </summary>
             internal void ApplyTechnicalRatingFourth(FMRTE_Framework.GameObjects.Player player) {
-                FMRTE_Framework.GameObjects.TechnicalAttributes attributes = PlayerSkillList.cefe06c18297b69e4778931c3a18900a9(player);
+                FMRTE_Framework.GameObjects.TechnicalAttributes attributes = PlayerSkillList.Fetch(player);
                 ActionWindow window = this.Owner;
-                sbyte currentValue = SingletonThirtySix.cefe06c18297b69e4778931c3a18900a9(PlayerSkillList.cefe06c18297b69e4778931c3a18900a9(player));
+                sbyte currentValue = SingletonThirtySix.Fetch(PlayerSkillList.Fetch(player));
                 sbyte index = ((sbyte)(this.AttributeIndex));
                 PlayMode mode = this.Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref limit);
-                SharedHolder46.cefe06c18297b69e4778931c3a18900a9(attributes, window.cf611d9734a22a7dc7914cdb657b5cefd(currentValue, index, mode, limit));
+                SharedHolder46.Write(attributes, window.cf611d9734a22a7dc7914cdb657b5cefd(currentValue, index, mode, limit));
             }
             
             /// <summary>
@@ -105,14 +105,14 @@ namespace App2 {
             /// to whoever invoked the handler.
             /// </summary>
             internal void ApplyTechnicalRatingFifth(FMRTE_Framework.GameObjects.Player player) {
-                FMRTE_Framework.GameObjects.TechnicalAttributes attributes = PlayerSkillList.cefe06c18297b69e4778931c3a18900a9(player);
+                FMRTE_Framework.GameObjects.TechnicalAttributes attributes = PlayerSkillList.Fetch(player);
                 ActionWindow window = this.Owner;
-                sbyte currentValue = FilterHolder.cefe06c18297b69e4778931c3a18900a9(PlayerSkillList.cefe06c18297b69e4778931c3a18900a9(player));
+                sbyte currentValue = FilterHolder.Fetch(PlayerSkillList.Fetch(player));
                 sbyte index = ((sbyte)(this.AttributeIndex));
                 PlayMode mode = this.Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref limit);
-                StateHolderSix.cefe06c18297b69e4778931c3a18900a9(attributes, window.cf611d9734a22a7dc7914cdb657b5cefd(currentValue, index, mode, limit));
+                StateHolderSix.Write(attributes, window.cf611d9734a22a7dc7914cdb657b5cefd(currentValue, index, mode, limit));
             }
             
             /// <summary>
@@ -120,14 +120,14 @@ namespace App2 {
             /// argument isn't checked here and goes as is to the group accessor.
             /// </summary>
             internal void ApplyTechnicalRatingSixth(FMRTE_Framework.GameObjects.Player player) {
-                FMRTE_Framework.GameObjects.TechnicalAttributes attributes = PlayerSkillList.cefe06c18297b69e4778931c3a18900a9(player);
+                FMRTE_Framework.GameObjects.TechnicalAttributes attributes = PlayerSkillList.Fetch(player);
                 ActionWindow window = this.Owner;
-                sbyte currentValue = EstuaryHolder2.cefe06c18297b69e4778931c3a18900a9(PlayerSkillList.cefe06c18297b69e4778931c3a18900a9(player));
+                sbyte currentValue = EstuaryHolder2.Fetch(PlayerSkillList.Fetch(player));
                 sbyte index = ((sbyte)(this.AttributeIndex));
                 PlayMode mode = this.Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref limit);
-                SingletonTwentyEight.cefe06c18297b69e4778931c3a18900a9(attributes, window.cf611d9734a22a7dc7914cdb657b5cefd(currentValue, index, mode, limit));
+                SingletonTwentyEight.Write(attributes, window.cf611d9734a22a7dc7914cdb657b5cefd(currentValue, index, mode, limit));
             }
             
             /// <summary>
@@ -136,14 +136,14 @@ namespace App2 {
             /// computation, the limit or the setter.
             /// </summary>
             internal void ApplyTechnicalRatingSeventh(FMRTE_Framework.GameObjects.Player player) {
-                FMRTE_Framework.GameObjects.TechnicalAttributes attributes = PlayerSkillList.cefe06c18297b69e4778931c3a18900a9(player);
+                FMRTE_Framework.GameObjects.TechnicalAttributes attributes = PlayerSkillList.Fetch(player);
                 ActionWindow window = this.Owner;
-                sbyte currentValue = StateHolderFiftySeven.cefe06c18297b69e4778931c3a18900a9(PlayerSkillList.cefe06c18297b69e4778931c3a18900a9(player));
+                sbyte currentValue = StateHolderFiftySeven.Fetch(PlayerSkillList.Fetch(player));
                 sbyte index = ((sbyte)(this.AttributeIndex));
                 PlayMode mode = this.Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref limit);
-                SingletonHolderO.cefe06c18297b69e4778931c3a18900a9(attributes, window.cf611d9734a22a7dc7914cdb657b5cefd(currentValue, index, mode, limit));
+                SingletonHolderO.Write(attributes, window.cf611d9734a22a7dc7914cdb657b5cefd(currentValue, index, mode, limit));
             }
             
             /// <summary>
@@ -152,14 +152,14 @@ namespace App2 {
             /// starting from that player's own current value.
             /// </summary>
             internal void ApplyTechnicalRatingEighth(FMRTE_Framework.GameObjects.Player player) {
-                FMRTE_Framework.GameObjects.TechnicalAttributes attributes = PlayerSkillList.cefe06c18297b69e4778931c3a18900a9(player);
+                FMRTE_Framework.GameObjects.TechnicalAttributes attributes = PlayerSkillList.Fetch(player);
                 ActionWindow window = this.Owner;
-                sbyte currentValue = Marker75.cefe06c18297b69e4778931c3a18900a9(PlayerSkillList.cefe06c18297b69e4778931c3a18900a9(player));
+                sbyte currentValue = Marker75.Fetch(PlayerSkillList.Fetch(player));
                 sbyte index = ((sbyte)(this.AttributeIndex));
                 PlayMode mode = this.Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref limit);
-                SingletonHolder116.cefe06c18297b69e4778931c3a18900a9(attributes, window.cf611d9734a22a7dc7914cdb657b5cefd(currentValue, index, mode, limit));
+                SingletonHolder116.Write(attributes, window.cf611d9734a22a7dc7914cdb657b5cefd(currentValue, index, mode, limit));
             }
             
             /// <summary>
@@ -168,14 +168,14 @@ namespace App2 {
             /// is why the read wraps its argument in the group accessor.
             /// </summary>
             internal void ApplyTechnicalRatingNinth(FMRTE_Framework.GameObjects.Player player) {
-                FMRTE_Framework.GameObjects.TechnicalAttributes attributes = PlayerSkillList.cefe06c18297b69e4778931c3a18900a9(player);
+                FMRTE_Framework.GameObjects.TechnicalAttributes attributes = PlayerSkillList.Fetch(player);
                 ActionWindow window = this.Owner;
-                sbyte currentValue = c78a1b83999c14f6b4653309a9377457d.cefe06c18297b69e4778931c3a18900a9(PlayerSkillList.cefe06c18297b69e4778931c3a18900a9(player));
+                sbyte currentValue = c78a1b83999c14f6b4653309a9377457d.Fetch(PlayerSkillList.Fetch(player));
                 sbyte index = ((sbyte)(this.AttributeIndex));
                 PlayMode mode = this.Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref limit);
-                SharedInstanceHolder0248.cefe06c18297b69e4778931c3a18900a9(attributes, window.cf611d9734a22a7dc7914cdb657b5cefd(currentValue, index, mode, limit));
+                SharedInstanceHolder0248.Write(attributes, window.cf611d9734a22a7dc7914cdb657b5cefd(currentValue, index, mode, limit));
             }
             
             /// <summary>
@@ -183,14 +183,14 @@ namespace App2 {
             /// last of the ten technical handlers.
             /// </summary>
             internal void ApplyTechnicalRatingTenth(FMRTE_Framework.GameObjects.Player player) {
-                FMRTE_Framework.GameObjects.TechnicalAttributes attributes = PlayerSkillList.cefe06c18297b69e4778931c3a18900a9(player);
+                FMRTE_Framework.GameObjects.TechnicalAttributes attributes = PlayerSkillList.Fetch(player);
                 ActionWindow window = this.Owner;
-                sbyte currentValue = SharedInstanceHolder46.cefe06c18297b69e4778931c3a18900a9(PlayerSkillList.cefe06c18297b69e4778931c3a18900a9(player));
+                sbyte currentValue = SharedInstanceHolder46.Fetch(PlayerSkillList.Fetch(player));
                 sbyte index = ((sbyte)(this.AttributeIndex));
                 PlayMode mode = this.Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref limit);
-                SharedHolder054.cefe06c18297b69e4778931c3a18900a9(attributes, window.cf611d9734a22a7dc7914cdb657b5cefd(currentValue, index, mode, limit));
+                SharedHolder054.Write(attributes, window.cf611d9734a22a7dc7914cdb657b5cefd(currentValue, index, mode, limit));
             }
             
             /// <summary>
@@ -199,14 +199,14 @@ namespace App2 {
             /// receiving that group rather than a technical one.
             /// </summary>
             internal void ApplyGoalKeeperRatingFirst(FMRTE_Framework.GameObjects.Player player) {
-                FMRTE_Framework.GameObjects.GoalKeeperAttributes attributes = KnollHolder2.cefe06c18297b69e4778931c3a18900a9(player);
+                FMRTE_Framework.GameObjects.GoalKeeperAttributes attributes = KnollHolder2.Fetch(player);
                 ActionWindow window = this.Owner;
-                sbyte currentValue = GorgeHolder.cefe06c18297b69e4778931c3a18900a9(KnollHolder2.cefe06c18297b69e4778931c3a18900a9(player));
+                sbyte currentValue = GorgeHolder.Fetch(KnollHolder2.Fetch(player));
                 sbyte index = ((sbyte)(this.AttributeIndex));
                 PlayMode mode = this.Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref limit);
-                SharedInstanceHolder0307.cefe06c18297b69e4778931c3a18900a9(attributes, window.cf611d9734a22a7dc7914cdb657b5cefd(currentValue, index, mode, limit));
+                SharedInstanceHolder0307.Write(attributes, window.cf611d9734a22a7dc7914cdb657b5cefd(currentValue, index, mode, limit));
             }
             
             /// <summary>
@@ -215,14 +215,14 @@ namespace App2 {
             /// only the value, index, mode and limit, never which rating the value came from.
             /// </summary>
             internal void ApplyGoalKeeperRatingSecond(FMRTE_Framework.GameObjects.Player player) {
-                FMRTE_Framework.GameObjects.GoalKeeperAttributes attributes = KnollHolder2.cefe06c18297b69e4778931c3a18900a9(player);
+                FMRTE_Framework.GameObjects.GoalKeeperAttributes attributes = KnollHolder2.Fetch(player);
                 ActionWindow window = this.Owner;
-                sbyte currentValue = SharedInstanceHolder038C.cefe06c18297b69e4778931c3a18900a9(KnollHolder2.cefe06c18297b69e4778931c3a18900a9(player));
+                sbyte currentValue = SharedInstanceHolder038C.Fetch(KnollHolder2.Fetch(player));
                 sbyte index = ((sbyte)(this.AttributeIndex));
                 PlayMode mode = this.Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref limit);
-                StateHolderHundredThirteen.cefe06c18297b69e4778931c3a18900a9(attributes, window.cf611d9734a22a7dc7914cdb657b5cefd(currentValue, index, mode, limit));
+                StateHolderHundredThirteen.Write(attributes, window.cf611d9734a22a7dc7914cdb657b5cefd(currentValue, index, mode, limit));
             }
             
             /// <summary>
@@ -231,14 +231,14 @@ namespace App2 {
             /// this one.
             /// </summary>
             internal void ApplyGoalKeeperRatingThird(FMRTE_Framework.GameObjects.Player player) {
-                FMRTE_Framework.GameObjects.GoalKeeperAttributes attributes = KnollHolder2.cefe06c18297b69e4778931c3a18900a9(player);
+                FMRTE_Framework.GameObjects.GoalKeeperAttributes attributes = KnollHolder2.Fetch(player);
                 ActionWindow window = this.Owner;
-                sbyte currentValue = Marker12.cefe06c18297b69e4778931c3a18900a9(KnollHolder2.cefe06c18297b69e4778931c3a18900a9(player));
+                sbyte currentValue = Marker12.Fetch(KnollHolder2.Fetch(player));
                 sbyte index = ((sbyte)(this.AttributeIndex));
                 PlayMode mode = this.Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref limit);
-                StaticHolder61.cefe06c18297b69e4778931c3a18900a9(attributes, window.cf611d9734a22a7dc7914cdb657b5cefd(currentValue, index, mode, limit));
+                StaticHolder61.Write(attributes, window.cf611d9734a22a7dc7914cdb657b5cefd(currentValue, index, mode, limit));
             }
             
             /// <summary>
@@ -247,14 +247,14 @@ namespace App2 {
             /// different one.
             /// </summary>
             internal void ApplyGoalKeeperRatingFourth(FMRTE_Framework.GameObjects.Player player) {
-                FMRTE_Framework.GameObjects.GoalKeeperAttributes attributes = KnollHolder2.cefe06c18297b69e4778931c3a18900a9(player);
+                FMRTE_Framework.GameObjects.GoalKeeperAttributes attributes = KnollHolder2.Fetch(player);
                 ActionWindow window = this.Owner;
-                sbyte currentValue = SocketCatalog.cefe06c18297b69e4778931c3a18900a9(KnollHolder2.cefe06c18297b69e4778931c3a18900a9(player));
+                sbyte currentValue = SocketCatalog.Fetch(KnollHolder2.Fetch(player));
                 sbyte index = ((sbyte)(this.AttributeIndex));
                 PlayMode mode = this.Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref limit);
-                SharedHolder72.cefe06c18297b69e4778931c3a18900a9(attributes, window.cf611d9734a22a7dc7914cdb657b5cefd(currentValue, index, mode, limit));
+                SharedHolder72.Write(attributes, window.cf611d9734a22a7dc7914cdb657b5cefd(currentValue, index, mode, limit));
             }
             
             /// <summary>
@@ -263,14 +263,14 @@ namespace App2 {
             /// when it is called.
             /// </summary>
             internal void ApplyGoalKeeperRatingFifth(FMRTE_Framework.GameObjects.Player player) {
-                FMRTE_Framework.GameObjects.GoalKeeperAttributes attributes = KnollHolder2.cefe06c18297b69e4778931c3a18900a9(player);
+                FMRTE_Framework.GameObjects.GoalKeeperAttributes attributes = KnollHolder2.Fetch(player);
                 ActionWindow window = this.Owner;
-                sbyte currentValue = SingletonHolderAd.cefe06c18297b69e4778931c3a18900a9(KnollHolder2.cefe06c18297b69e4778931c3a18900a9(player));
+                sbyte currentValue = SingletonHolderAd.Fetch(KnollHolder2.Fetch(player));
                 sbyte index = ((sbyte)(this.AttributeIndex));
                 PlayMode mode = this.Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref limit);
-                Registry50.cefe06c18297b69e4778931c3a18900a9(attributes, window.cf611d9734a22a7dc7914cdb657b5cefd(currentValue, index, mode, limit));
+                Registry50.Write(attributes, window.cf611d9734a22a7dc7914cdb657b5cefd(currentValue, index, mode, limit));
             }
             
             /// <summary>
@@ -279,14 +279,14 @@ namespace App2 {
             /// needed, the group accessor.
             /// </summary>
             internal void ApplyGoalKeeperRatingSixth(FMRTE_Framework.GameObjects.Player player) {
-                FMRTE_Framework.GameObjects.GoalKeeperAttributes attributes = KnollHolder2.cefe06c18297b69e4778931c3a18900a9(player);
+                FMRTE_Framework.GameObjects.GoalKeeperAttributes attributes = KnollHolder2.Fetch(player);
                 ActionWindow window = this.Owner;
-                sbyte currentValue = InstanceHolder17.cefe06c18297b69e4778931c3a18900a9(KnollHolder2.cefe06c18297b69e4778931c3a18900a9(player));
+                sbyte currentValue = InstanceHolder17.Fetch(KnollHolder2.Fetch(player));
                 sbyte index = ((sbyte)(this.AttributeIndex));
                 PlayMode mode = this.Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref limit);
-                SingletonFiftyEight.cefe06c18297b69e4778931c3a18900a9(attributes, window.cf611d9734a22a7dc7914cdb657b5cefd(currentValue, index, mode, limit));
+                SingletonFiftyEight.Write(attributes, window.cf611d9734a22a7dc7914cdb657b5cefd(currentValue, index, mode, limit));
             }
             
             /// <summary>
@@ -295,14 +295,14 @@ namespace App2 {
             /// whichever rating is clicked.
             /// </summary>
             internal void ApplyGoalKeeperRatingSeventh(FMRTE_Framework.GameObjects.Player player) {
-                FMRTE_Framework.GameObjects.GoalKeeperAttributes attributes = KnollHolder2.cefe06c18297b69e4778931c3a18900a9(player);
+                FMRTE_Framework.GameObjects.GoalKeeperAttributes attributes = KnollHolder2.Fetch(player);
                 ActionWindow window = this.Owner;
-                sbyte currentValue = SingletonSixtySix.cefe06c18297b69e4778931c3a18900a9(KnollHolder2.cefe06c18297b69e4778931c3a18900a9(player));
+                sbyte currentValue = SingletonSixtySix.Fetch(KnollHolder2.Fetch(player));
                 sbyte index = ((sbyte)(this.AttributeIndex));
                 PlayMode mode = this.Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref limit);
-                SingletonHolder38.cefe06c18297b69e4778931c3a18900a9(attributes, window.cf611d9734a22a7dc7914cdb657b5cefd(currentValue, index, mode, limit));
+                SingletonHolder38.Write(attributes, window.cf611d9734a22a7dc7914cdb657b5cefd(currentValue, index, mode, limit));
             }
             
             /// <summary>
@@ -311,14 +311,14 @@ namespace App2 {
             /// computation and the write.
             /// </summary>
             internal void ApplyGoalKeeperRatingEighth(FMRTE_Framework.GameObjects.Player player) {
-                FMRTE_Framework.GameObjects.GoalKeeperAttributes attributes = KnollHolder2.cefe06c18297b69e4778931c3a18900a9(player);
+                FMRTE_Framework.GameObjects.GoalKeeperAttributes attributes = KnollHolder2.Fetch(player);
                 ActionWindow window = this.Owner;
-                sbyte currentValue = SingletonHolder17.cefe06c18297b69e4778931c3a18900a9(KnollHolder2.cefe06c18297b69e4778931c3a18900a9(player));
+                sbyte currentValue = SingletonHolder17.Fetch(KnollHolder2.Fetch(player));
                 sbyte index = ((sbyte)(this.AttributeIndex));
                 PlayMode mode = this.Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref limit);
-                SingletonHolder503.cefe06c18297b69e4778931c3a18900a9(attributes, window.cf611d9734a22a7dc7914cdb657b5cefd(currentValue, index, mode, limit));
+                SingletonHolder503.Write(attributes, window.cf611d9734a22a7dc7914cdb657b5cefd(currentValue, index, mode, limit));
             }
             
             /// <summary>
@@ -326,14 +326,14 @@ namespace App2 {
             /// both go through KnollHolder2 on the same player.
             /// </summary>
             internal void ApplyGoalKeeperRatingNinth(FMRTE_Framework.GameObjects.Player player) {
-                FMRTE_Framework.GameObjects.GoalKeeperAttributes attributes = KnollHolder2.cefe06c18297b69e4778931c3a18900a9(player);
+                FMRTE_Framework.GameObjects.GoalKeeperAttributes attributes = KnollHolder2.Fetch(player);
                 ActionWindow window = this.Owner;
-                sbyte currentValue = TrunkTag.cefe06c18297b69e4778931c3a18900a9(KnollHolder2.cefe06c18297b69e4778931c3a18900a9(player));
+                sbyte currentValue = TrunkTag.Fetch(KnollHolder2.Fetch(player));
                 sbyte index = ((sbyte)(this.AttributeIndex));
                 PlayMode mode = this.Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref limit);
-                ServiceHolder76.cefe06c18297b69e4778931c3a18900a9(attributes, window.cf611d9734a22a7dc7914cdb657b5cefd(currentValue, index, mode, limit));
+                ServiceHolder76.Write(attributes, window.cf611d9734a22a7dc7914cdb657b5cefd(currentValue, index, mode, limit));
             }
             
             /// <summary>
@@ -341,14 +341,14 @@ namespace App2 {
             /// following the same read, compute and write order.
             /// </summary>
             internal void ApplyGoalKeeperRatingTenth(FMRTE_Framework.GameObjects.Player player) {
-                FMRTE_Framework.GameObjects.GoalKeeperAttributes attributes = KnollHolder2.cefe06c18297b69e4778931c3a18900a9(player);
+                FMRTE_Framework.GameObjects.GoalKeeperAttributes attributes = KnollHolder2.Fetch(player);
                 ActionWindow window = this.Owner;
-                sbyte currentValue = cfd509ed90f83e0c49d5f15e165a31b9d.cefe06c18297b69e4778931c3a18900a9(KnollHolder2.cefe06c18297b69e4778931c3a18900a9(player));
+                sbyte currentValue = cfd509ed90f83e0c49d5f15e165a31b9d.Fetch(KnollHolder2.Fetch(player));
                 sbyte index = ((sbyte)(this.AttributeIndex));
                 PlayMode mode = this.Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref limit);
-                Sentinel114.cefe06c18297b69e4778931c3a18900a9(attributes, window.cf611d9734a22a7dc7914cdb657b5cefd(currentValue, index, mode, limit));
+                Sentinel114.Write(attributes, window.cf611d9734a22a7dc7914cdb657b5cefd(currentValue, index, mode, limit));
             }
             
             /// <summary>
@@ -356,14 +356,14 @@ namespace App2 {
             /// eleventh goalkeeping handler, one more than the technical set.
             /// </summary>
             internal void ApplyGoalKeeperRatingEleventh(FMRTE_Framework.GameObjects.Player player) {
-                FMRTE_Framework.GameObjects.GoalKeeperAttributes attributes = KnollHolder2.cefe06c18297b69e4778931c3a18900a9(player);
+                FMRTE_Framework.GameObjects.GoalKeeperAttributes attributes = KnollHolder2.Fetch(player);
                 ActionWindow window = this.Owner;
-                sbyte currentValue = ServiceHolder53.cefe06c18297b69e4778931c3a18900a9(KnollHolder2.cefe06c18297b69e4778931c3a18900a9(player));
+                sbyte currentValue = ServiceHolder53.Fetch(KnollHolder2.Fetch(player));
                 sbyte index = ((sbyte)(this.AttributeIndex));
                 PlayMode mode = this.Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref limit);
-                SharedHolder088.cefe06c18297b69e4778931c3a18900a9(attributes, window.cf611d9734a22a7dc7914cdb657b5cefd(currentValue, index, mode, limit));
+                SharedHolder088.Write(attributes, window.cf611d9734a22a7dc7914cdb657b5cefd(currentValue, index, mode, limit));
             }
             
             /// <summary>
@@ -371,14 +371,14 @@ namespace App2 {
             /// SharedInstanceHolder0297 reads and LanternHolder2 writes.
             /// </summary>
             internal void ApplyMentalRatingFirst(FMRTE_Framework.GameObjects.Player player) {
-                FMRTE_Framework.GameObjects.MentalAttributes attributes = SingletonHolder292.cefe06c18297b69e4778931c3a18900a9(player);
+                FMRTE_Framework.GameObjects.MentalAttributes attributes = SingletonHolder292.Fetch(player);
                 ActionWindow window = this.Owner;
-                sbyte currentValue = SharedInstanceHolder0297.cefe06c18297b69e4778931c3a18900a9(SingletonHolder292.cefe06c18297b69e4778931c3a18900a9(player));
+                sbyte currentValue = SharedInstanceHolder0297.Fetch(SingletonHolder292.Fetch(player));
                 sbyte index = ((sbyte)(this.AttributeIndex));
                 PlayMode mode = this.Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref limit);
-                LanternHolder2.cefe06c18297b69e4778931c3a18900a9(attributes, window.cf611d9734a22a7dc7914cdb657b5cefd(currentValue, index, mode, limit));
+                LanternHolder2.Write(attributes, window.cf611d9734a22a7dc7914cdb657b5cefd(currentValue, index, mode, limit));
             }
             
             /// <summary>
@@ -387,14 +387,14 @@ namespace App2 {
             /// handling as all the others.
             /// </summary>
             internal void ApplyMentalRatingSecond(FMRTE_Framework.GameObjects.Player player) {
-                FMRTE_Framework.GameObjects.MentalAttributes attributes = SingletonHolder292.cefe06c18297b69e4778931c3a18900a9(player);
+                FMRTE_Framework.GameObjects.MentalAttributes attributes = SingletonHolder292.Fetch(player);
                 ActionWindow window = this.Owner;
-                sbyte currentValue = SharedHolder092.cefe06c18297b69e4778931c3a18900a9(SingletonHolder292.cefe06c18297b69e4778931c3a18900a9(player));
+                sbyte currentValue = SharedHolder092.Fetch(SingletonHolder292.Fetch(player));
                 sbyte index = ((sbyte)(this.AttributeIndex));
                 PlayMode mode = this.Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref limit);
-                SharedHolder070.cefe06c18297b69e4778931c3a18900a9(attributes, window.cf611d9734a22a7dc7914cdb657b5cefd(currentValue, index, mode, limit));
+                SharedHolder070.Write(attributes, window.cf611d9734a22a7dc7914cdb657b5cefd(currentValue, index, mode, limit));
             }
         }
     }

@@ -27,9 +27,9 @@ namespace App2 {
                 // agree, or an assignment throws IndexOutOfRangeException and the rest of the
                 // update is skipped.
                 object[] parts = ObjectArrayFactory.CreateObjectArray(IntConstants.Get(77760));
-                parts[IntConstants.Get(77764)] = Marker85.cefe06c18297b69e4778931c3a18900a9(agent);
+                parts[IntConstants.Get(77764)] = Marker85.Fetch(agent);
                 parts[IntConstants.Get(77768)] = StringTable.cb063e64f6b522abe1318a66a59ec7f3b(20084);
-                parts[IntConstants.Get(77772)] = (object)SingletonHolder1022.cefe06c18297b69e4778931c3a18900a9(agent);
+                parts[IntConstants.Get(77772)] = (object)SingletonHolder1022.Fetch(agent);
                 parts[IntConstants.Get(77776)] = StringTable.cb063e64f6b522abe1318a66a59ec7f3b(16705);
                 parts[IntConstants.Get(77780)] = TextFormatter.Normalize(StringTable.cb063e64f6b522abe1318a66a59ec7f3b(81867));
                 parts[IntConstants.Get(77784)] = StringTable.cb063e64f6b522abe1318a66a59ec7f3b(19486);
@@ -39,13 +39,13 @@ namespace App2 {
                 // The object returned by c7692098f04fb52d20fcb235204a58ee4 for the agent is used
                 // four times: for cb85650a63cdbead99d13995251ab44b9, for SelectButton's caption
                 // and Tag, and for the photo.
-                this.cb85650a63cdbead99d13995251ab44b9(c7692098f04fb52d20fcb235204a58ee4.cefe06c18297b69e4778931c3a18900a9(agent));
-                this.SelectButton.Content = ((object)(DualHolder06.cefe06c18297b69e4778931c3a18900a9(c7692098f04fb52d20fcb235204a58ee4.cefe06c18297b69e4778931c3a18900a9(agent))));
-                this.SelectButton.Tag = ((object)(c7692098f04fb52d20fcb235204a58ee4.cefe06c18297b69e4778931c3a18900a9(agent)));
+                this.cb85650a63cdbead99d13995251ab44b9(c7692098f04fb52d20fcb235204a58ee4.Fetch(agent));
+                this.SelectButton.Content = ((object)(DualHolder06.Fetch(c7692098f04fb52d20fcb235204a58ee4.Fetch(agent))));
+                this.SelectButton.Tag = ((object)(c7692098f04fb52d20fcb235204a58ee4.Fetch(agent)));
                 // The photo is reset to ImageCache.Image before LoadPhoto runs, so the previous
                 // favourite's picture is not left showing while the new one is requested.
                 this.PhotoImage.Source = ImageCache.Image;
-                this.LoadPhoto(ConstantHolder029.cefe06c18297b69e4778931c3a18900a9(c7692098f04fb52d20fcb235204a58ee4.cefe06c18297b69e4778931c3a18900a9(agent)));
+                this.LoadPhoto(ConstantHolder029.Fetch(c7692098f04fb52d20fcb235204a58ee4.Fetch(agent)));
                 this.PhotoImage.Visibility = ((System.Windows.Visibility)(IntConstants.Get(77788)));
                 this.ManageButton.Content = ((object)(TextFormatter.Normalize(StringTable.cb063e64f6b522abe1318a66a59ec7f3b(82092))));
                 // An agent has no ManageButton target. ObjectHolder.Value is the same Tag that the
@@ -67,9 +67,9 @@ namespace App2 {
                 FMRTE_Framework.GameObjects.Gamer gamer = GamerCast.Cast(tab.Tag);
                 System.Windows.Controls.Label label = this.StatusLabel;
                 object[] parts = ObjectArrayFactory.CreateObjectArray(IntConstants.Get(77796));
-                parts[IntConstants.Get(77800)] = ServiceHolder94.cefe06c18297b69e4778931c3a18900a9(gamer);
+                parts[IntConstants.Get(77800)] = ServiceHolder94.Fetch(gamer);
                 parts[IntConstants.Get(77804)] = StringTable.cb063e64f6b522abe1318a66a59ec7f3b(20084);
-                parts[IntConstants.Get(77808)] = (object)InstanceHolder152.cefe06c18297b69e4778931c3a18900a9(gamer);
+                parts[IntConstants.Get(77808)] = (object)InstanceHolder152.Fetch(gamer);
                 parts[IntConstants.Get(77812)] = StringTable.cb063e64f6b522abe1318a66a59ec7f3b(16705);
                 parts[IntConstants.Get(77816)] = TextFormatter.Normalize(StringTable.cb063e64f6b522abe1318a66a59ec7f3b(81867));
                 parts[IntConstants.Get(77820)] = StringTable.cb063e64f6b522abe1318a66a59ec7f3b(19486);
@@ -77,28 +77,28 @@ namespace App2 {
                 // In this branch the caption, the Tag and the c50e2607f314b51c3630d35785e94225d
                 // call all use the same ProgressHolder118 result, and
                 // cb85650a63cdbead99d13995251ab44b9 is not called.
-                if (Sentinel080.cefe06c18297b69e4778931c3a18900a9(gamer)) {
-                    this.ManageButton.Content = ((object)(ServiceHolder12.cefe06c18297b69e4778931c3a18900a9(ProgressHolder118.cefe06c18297b69e4778931c3a18900a9(Sentinel121.cefe06c18297b69e4778931c3a18900a9(gamer)))));
-                    this.ManageButton.Tag = ((object)(ProgressHolder118.cefe06c18297b69e4778931c3a18900a9(Sentinel121.cefe06c18297b69e4778931c3a18900a9(gamer))));
-                    this.c50e2607f314b51c3630d35785e94225d(ProgressHolder118.cefe06c18297b69e4778931c3a18900a9(Sentinel121.cefe06c18297b69e4778931c3a18900a9(gamer)));
+                if (Sentinel080.Fetch(gamer)) {
+                    this.ManageButton.Content = ((object)(ServiceHolder12.Fetch(ProgressHolder118.Fetch(Sentinel121.Fetch(gamer)))));
+                    this.ManageButton.Tag = ((object)(ProgressHolder118.Fetch(Sentinel121.Fetch(gamer))));
+                    this.c50e2607f314b51c3630d35785e94225d(ProgressHolder118.Fetch(Sentinel121.Fetch(gamer)));
                 }
                 else {
                     // Only the else path passes StateHolderSixtyThree's result to
                     // cb85650a63cdbead99d13995251ab44b9, before the ManageButton checks below.
-                    this.cb85650a63cdbead99d13995251ab44b9(StateHolderSixtyThree.cefe06c18297b69e4778931c3a18900a9(gamer));
+                    this.cb85650a63cdbead99d13995251ab44b9(StateHolderSixtyThree.Fetch(gamer));
                     // SingletonHolder513 is tested before JadeSlot, so when both compare as the
                     // same base object as BaseObjectHolder.Value, only the first branch's caption
                     // and Tag are used.
-                    if (BaseObjectEqualityComparer.AreSameBaseObject(SingletonHolder513.cefe06c18297b69e4778931c3a18900a9(gamer), BaseObjectHolder.Value)) {
-                        this.ManageButton.Content = ((object)(StringConcatenator2.ConcatThree(SingletonHolder513.cefe06c18297b69e4778931c3a18900a9(gamer), StringTable.cb063e64f6b522abe1318a66a59ec7f3b(16705), ServiceHolder73.cefe06c18297b69e4778931c3a18900a9(gamer))));
+                    if (BaseObjectEqualityComparer.AreSameBaseObject(SingletonHolder513.Fetch(gamer), BaseObjectHolder.Value)) {
+                        this.ManageButton.Content = ((object)(StringConcatenator2.ConcatThree(SingletonHolder513.Fetch(gamer), StringTable.cb063e64f6b522abe1318a66a59ec7f3b(16705), ServiceHolder73.Fetch(gamer))));
                         // The Tag is loaded through NationLoader here but through
                         // SharedHolderEighteen in the JadeSlot branch. The object a later click
                         // finds in Tag depends on which branch ran.
-                        this.ManageButton.Tag = ((object)(NationLoader.c7b3d4b8209eb30b9e9eaccddd3480ffd(StrokeTag.cefe06c18297b69e4778931c3a18900a9(SingletonHolder513.cefe06c18297b69e4778931c3a18900a9(gamer)))));
+                        this.ManageButton.Tag = ((object)(NationLoader.c7b3d4b8209eb30b9e9eaccddd3480ffd(StrokeTag.Fetch(SingletonHolder513.Fetch(gamer)))));
                     }
-                    else if (BaseObjectEqualityComparer.AreSameBaseObject(JadeSlot.cefe06c18297b69e4778931c3a18900a9(gamer), BaseObjectHolder.Value)) {
-                        this.ManageButton.Content = ((object)(StringJoiner.JoinThreeStrings(ServiceHolder12.cefe06c18297b69e4778931c3a18900a9(TextTag.cefe06c18297b69e4778931c3a18900a9(JadeSlot.cefe06c18297b69e4778931c3a18900a9(gamer))), StringTable.cb063e64f6b522abe1318a66a59ec7f3b(16705), PrairieHolder.cefe06c18297b69e4778931c3a18900a9(gamer))));
-                        this.ManageButton.Tag = ((object)(SharedHolderEighteen.c7b3d4b8209eb30b9e9eaccddd3480ffd(StrokeTag.cefe06c18297b69e4778931c3a18900a9(JadeSlot.cefe06c18297b69e4778931c3a18900a9(gamer)))));
+                    else if (BaseObjectEqualityComparer.AreSameBaseObject(JadeSlot.Fetch(gamer), BaseObjectHolder.Value)) {
+                        this.ManageButton.Content = ((object)(StringJoiner.JoinThreeStrings(ServiceHolder12.Fetch(TextTag.Fetch(JadeSlot.Fetch(gamer))), StringTable.cb063e64f6b522abe1318a66a59ec7f3b(16705), PrairieHolder.Fetch(gamer))));
+                        this.ManageButton.Tag = ((object)(SharedHolderEighteen.c7b3d4b8209eb30b9e9eaccddd3480ffd(StrokeTag.Fetch(JadeSlot.Fetch(gamer)))));
                     }
                     else {
                         this.ManageButton.Content = ((object)(TextFormatter.Normalize(StringTable.cb063e64f6b522abe1318a66a59ec7f3b(82011))));
@@ -107,10 +107,10 @@ namespace App2 {
                 }
                 // SelectButton is set after the branching and always uses
                 // StateHolderSixtyThree(gamer), whichever ManageButton branch was taken.
-                this.SelectButton.Content = ((object)(DualHolder06.cefe06c18297b69e4778931c3a18900a9(StateHolderSixtyThree.cefe06c18297b69e4778931c3a18900a9(gamer))));
-                this.SelectButton.Tag = ((object)(StateHolderSixtyThree.cefe06c18297b69e4778931c3a18900a9(gamer)));
+                this.SelectButton.Content = ((object)(DualHolder06.Fetch(StateHolderSixtyThree.Fetch(gamer))));
+                this.SelectButton.Tag = ((object)(StateHolderSixtyThree.Fetch(gamer)));
                 this.PhotoImage.Source = ImageCache.Image;
-                this.LoadPhoto(ConstantHolder029.cefe06c18297b69e4778931c3a18900a9(StateHolderSixtyThree.cefe06c18297b69e4778931c3a18900a9(gamer)));
+                this.LoadPhoto(ConstantHolder029.Fetch(StateHolderSixtyThree.Fetch(gamer)));
                 this.PhotoImage.Visibility = ((System.Windows.Visibility)(IntConstants.Get(77824)));
                 this.DetailsGrid.Visibility = ((System.Windows.Visibility)(IntConstants.Get(77828)));
             }
@@ -131,12 +131,12 @@ namespace App2 {
                 this.DetailsGrid.Visibility = ((System.Windows.Visibility)(IntConstants.Get(77844)));
                 this.extraPanel.Visibility = ((System.Windows.Visibility)(IntConstants.Get(77848)));
                 this.statusPanel.Visibility = ((System.Windows.Visibility)(IntConstants.Get(77852)));
-                System.Windows.Media.SolidColorBrush backgroundBrush = new System.Windows.Media.SolidColorBrush(SharedHolder112.cefe06c18297b69e4778931c3a18900a9(league));
+                System.Windows.Media.SolidColorBrush backgroundBrush = new System.Windows.Media.SolidColorBrush(SharedHolder112.Fetch(league));
                 // Freezing makes each brush read-only. This lets WPF skip change tracking, and the
                 // single foreground brush can be shared by the four controls below.
                 backgroundBrush.Freeze();
                 this.backgroundCanvas.Background = ((System.Windows.Media.Brush)(backgroundBrush));
-                System.Windows.Media.SolidColorBrush foregroundBrush = new System.Windows.Media.SolidColorBrush(SharedHolder45.cefe06c18297b69e4778931c3a18900a9(league));
+                System.Windows.Media.SolidColorBrush foregroundBrush = new System.Windows.Media.SolidColorBrush(SharedHolder45.Fetch(league));
                 foregroundBrush.Freeze();
                 this.ManageButton.Foreground = ((System.Windows.Media.Brush)(foregroundBrush));
                 this.StatusLabel.Foreground = ((System.Windows.Media.Brush)(foregroundBrush));
@@ -158,21 +158,21 @@ namespace App2 {
                 // If tab.Tag does not hold a usable Nation, the first member access below throws.
                 // The catch logs it, and the panel keeps whatever was already shown.
                 FMRTE_Framework.GameObjects.Nation nation = NationTryCaster.TryCast(tab.Tag);
-                this.StatusLabel.Content = ((object)(DualHolder06.cefe06c18297b69e4778931c3a18900a9(nation)));
+                this.StatusLabel.Content = ((object)(DualHolder06.Fetch(nation)));
                 SharedHolderEighteen.c7b3d4b8209eb30b9e9eaccddd3480ffd(nation.c48db5a7083b781b2026a905364de377b);
                 this.cb85650a63cdbead99d13995251ab44b9(nation);
                 this.statusPanel.Visibility = ((System.Windows.Visibility)(IntConstants.Get(77884)));
-                this.SelectButton.Content = ((object)(StaticHolder39.cefe06c18297b69e4778931c3a18900a9(SelectorHolder.cefe06c18297b69e4778931c3a18900a9(nation))));
+                this.SelectButton.Content = ((object)(StaticHolder39.Fetch(SelectorHolder.Fetch(nation))));
                 this.SelectButton.Tag = ObjectHolder.Value;
                 this.PhotoImage.Source = ImageCache.Image;
-                this.LoadPhoto(ConstantHolder029.cefe06c18297b69e4778931c3a18900a9(nation));
+                this.LoadPhoto(ConstantHolder029.Fetch(nation));
                 this.PhotoImage.Visibility = ((System.Windows.Visibility)(IntConstants.Get(77888)));
                 // The tested text, the shown text and the Tag each come from a separate lookup
                 // with its own IntConstants index. All three follow whichever entries those
                 // indices resolve to.
-                if (StringInequalityComparer.IsNotSameString(DefaultSingletonHolder08.cefe06c18297b69e4778931c3a18900a9(SharedSingletonHolderE.cefe06c18297b69e4778931c3a18900a9(SharedInstanceHolder0262.cefe06c18297b69e4778931c3a18900a9(nation)[IntConstants.Get(77892)])), "")) {
-                    this.ManageButton.Content = ((object)(DefaultSingletonHolder08.cefe06c18297b69e4778931c3a18900a9(SharedSingletonHolderE.cefe06c18297b69e4778931c3a18900a9(SharedInstanceHolder0262.cefe06c18297b69e4778931c3a18900a9(nation)[IntConstants.Get(77896)]))));
-                    this.ManageButton.Tag = ((object)(SharedSingletonHolderE.cefe06c18297b69e4778931c3a18900a9(SharedInstanceHolder0262.cefe06c18297b69e4778931c3a18900a9(nation)[IntConstants.Get(77900)])));
+                if (StringInequalityComparer.IsNotSameString(DefaultSingletonHolder08.Fetch(SharedSingletonHolderE.Fetch(SharedInstanceHolder0262.Fetch(nation)[IntConstants.Get(77892)])), "")) {
+                    this.ManageButton.Content = ((object)(DefaultSingletonHolder08.Fetch(SharedSingletonHolderE.Fetch(SharedInstanceHolder0262.Fetch(nation)[IntConstants.Get(77896)]))));
+                    this.ManageButton.Tag = ((object)(SharedSingletonHolderE.Fetch(SharedInstanceHolder0262.Fetch(nation)[IntConstants.Get(77900)])));
                 }
                 else {
                     // When the test fails, ManageButton gets a fixed caption and the shared

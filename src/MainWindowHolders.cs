@@ -58,28 +58,28 @@ namespace App2
 	internal sealed partial class StateHolderSixtyThree
 	{
 		internal static FMRTE_Framework.GameObjects.Nation Invoke(FMRTE_Framework.GameObjects.Person person) => Get(person);
-		internal static FMRTE_Framework.GameObjects.Nation cefe06c18297b69e4778931c3a18900a9(FMRTE_Framework.GameObjects.Person person) => Get(person);
+		internal static FMRTE_Framework.GameObjects.Nation Fetch(FMRTE_Framework.GameObjects.Person person) => Get(person);
 	}
 
 	internal sealed partial class DualHolder06
 	{
-		internal static string cefe06c18297b69e4778931c3a18900a9(FMRTE_Framework.GameObjects.Nation nation) => Get(nation);
+		internal static string Fetch(FMRTE_Framework.GameObjects.Nation nation) => Get(nation);
 	}
 
 	internal sealed partial class ConstantHolder029
 	{
-		internal static int cefe06c18297b69e4778931c3a18900a9(FMRTE_Framework.GameObjects.BaseObject record) => Get(record);
+		internal static int Fetch(FMRTE_Framework.GameObjects.BaseObject record) => Get(record);
 	}
 
 	internal sealed partial class ServiceHolder94
 	{
 		internal static string Invoke(FMRTE_Framework.GameObjects.Person person) => person.Fullname;
-		internal static string cefe06c18297b69e4778931c3a18900a9(FMRTE_Framework.GameObjects.Person person) => person.Fullname;
+		internal static string Fetch(FMRTE_Framework.GameObjects.Person person) => person.Fullname;
 	}
 
 	internal sealed partial class ServiceHolder12
 	{
-		internal static string Invoke(FMRTE_Framework.GameObjects.Club club) => cefe06c18297b69e4778931c3a18900a9(club);
+		internal static string Invoke(FMRTE_Framework.GameObjects.Club club) => Fetch(club);
 	}
 
 	internal sealed class SolidBrushCaster
@@ -196,7 +196,7 @@ namespace App2
 	// award's year and a player's transfer.
 	internal sealed partial class Sentinel080
 	{
-		internal static bool cefe06c18297b69e4778931c3a18900a9(FMRTE_Framework.GameObjects.Staff staff) => Get(staff);
+		internal static bool Fetch(FMRTE_Framework.GameObjects.Staff staff) => Get(staff);
 	}
 
 	internal sealed partial class JadeSlot
@@ -207,13 +207,13 @@ namespace App2
 	internal sealed partial class ProgressHolder118
 	{
 		internal static FMRTE_Framework.GameObjects.Club Get(FMRTE_Framework.GameObjects.Contract contract) => Invoke(contract);
-		internal static FMRTE_Framework.GameObjects.Club cefe06c18297b69e4778931c3a18900a9(FMRTE_Framework.GameObjects.Contract contract) => Invoke(contract);
+		internal static FMRTE_Framework.GameObjects.Club Fetch(FMRTE_Framework.GameObjects.Contract contract) => Invoke(contract);
 	}
 
 	internal sealed class StrokeTag
 	{
 		internal static uint Invoke(FMRTE_Framework.GameObjects.Team team) => team.Club.Address;
-		internal static uint cefe06c18297b69e4778931c3a18900a9(FMRTE_Framework.GameObjects.Team team) => team.Club.Address;
+		internal static uint Fetch(FMRTE_Framework.GameObjects.Team team) => team.Club.Address;
 	}
 
 	internal static partial class SharedHolderEighteen
@@ -229,17 +229,17 @@ namespace App2
 
 	internal static partial class SelectorHolder
 	{
-		internal static FMRTE_Framework.GameObjects.Continent cefe06c18297b69e4778931c3a18900a9(FMRTE_Framework.GameObjects.Nation nation) => nation.Continent;
+		internal static FMRTE_Framework.GameObjects.Continent Fetch(FMRTE_Framework.GameObjects.Nation nation) => nation.Continent;
 	}
 
 	internal sealed partial class StaticHolder39
 	{
-		internal static string cefe06c18297b69e4778931c3a18900a9(FMRTE_Framework.GameObjects.Continent continent) => Get(continent);
+		internal static string Fetch(FMRTE_Framework.GameObjects.Continent continent) => Get(continent);
 	}
 
 	internal sealed partial class DefaultSingletonHolder08
 	{
-		internal static string cefe06c18297b69e4778931c3a18900a9(FMRTE_Framework.GameObjects.League league) => Get(league);
+		internal static string Fetch(FMRTE_Framework.GameObjects.League league) => Get(league);
 	}
 
 	internal sealed partial class DefaultHolder342
@@ -249,7 +249,7 @@ namespace App2
 
 	internal sealed partial class ProgressHolder119
 	{
-		internal static FMRTE_Framework.GameObjects.Transfer Invoke(FMRTE_Framework.GameObjects.Player player) => cefe06c18297b69e4778931c3a18900a9(player);
+		internal static FMRTE_Framework.GameObjects.Transfer Invoke(FMRTE_Framework.GameObjects.Player player) => Fetch(player);
 	}
 
 	// The main window's settings as it writes them on closing and reads them on start: its
@@ -412,7 +412,7 @@ namespace App2
 	internal sealed class PrairieHolder
 	{
 		internal static string Invoke(FMRTE_Framework.GameObjects.Staff staff) => staff.Job.ToString();
-		internal static string cefe06c18297b69e4778931c3a18900a9(FMRTE_Framework.GameObjects.Staff staff) => staff.Job.ToString();
+		internal static string Fetch(FMRTE_Framework.GameObjects.Staff staff) => staff.Job.ToString();
 	}
 
 	internal sealed class SingletonHolderBa
@@ -423,12 +423,12 @@ namespace App2
 	internal sealed class Marker85
 	{
 		internal static string Invoke(FMRTE_Framework.GameObjects.Agent agent) => agent.Fullname;
-		internal static string cefe06c18297b69e4778931c3a18900a9(FMRTE_Framework.GameObjects.Agent agent) => agent.Fullname;
+		internal static string Fetch(FMRTE_Framework.GameObjects.Agent agent) => agent.Fullname;
 	}
 
 	internal sealed class c7692098f04fb52d20fcb235204a58ee4
 	{
-		internal static FMRTE_Framework.GameObjects.Nation cefe06c18297b69e4778931c3a18900a9(FMRTE_Framework.GameObjects.Agent agent) => agent.Nation;
+		internal static FMRTE_Framework.GameObjects.Nation Fetch(FMRTE_Framework.GameObjects.Agent agent) => agent.Nation;
 	}
 
 	internal sealed partial class SharedHolder039
@@ -463,18 +463,18 @@ namespace App2
 
 	internal sealed class SharedHolder112
 	{
-		internal static System.Windows.Media.Color cefe06c18297b69e4778931c3a18900a9(FMRTE_Framework.GameObjects.League league) => league.BackgroundColor;
+		internal static System.Windows.Media.Color Fetch(FMRTE_Framework.GameObjects.League league) => league.BackgroundColor;
 	}
 
 	internal sealed class SharedHolder45
 	{
-		internal static System.Windows.Media.Color cefe06c18297b69e4778931c3a18900a9(FMRTE_Framework.GameObjects.League league) => league.ForegroundColor;
+		internal static System.Windows.Media.Color Fetch(FMRTE_Framework.GameObjects.League league) => league.ForegroundColor;
 	}
 
 	internal static partial class SharedInstanceHolder0262
 	{
 		internal static FMRTE_Framework.GameObjects.Team[] Invoke(FMRTE_Framework.GameObjects.Nation nation) => nation.Teams;
-		internal static FMRTE_Framework.GameObjects.Team[] cefe06c18297b69e4778931c3a18900a9(FMRTE_Framework.GameObjects.Nation nation) => nation.Teams;
+		internal static FMRTE_Framework.GameObjects.Team[] Fetch(FMRTE_Framework.GameObjects.Nation nation) => nation.Teams;
 	}
 
 
@@ -563,12 +563,12 @@ namespace App2
 	// second job, and a gamer at an address.
 	internal sealed partial class Sentinel121
 	{
-		internal static FMRTE_Framework.GameObjects.Contract cefe06c18297b69e4778931c3a18900a9(FMRTE_Framework.GameObjects.Staff staff) => Get(staff);
+		internal static FMRTE_Framework.GameObjects.Contract Fetch(FMRTE_Framework.GameObjects.Staff staff) => Get(staff);
 	}
 
 	internal sealed partial class ServiceHolder73
 	{
-		internal static string cefe06c18297b69e4778931c3a18900a9(FMRTE_Framework.GameObjects.Staff staff) => Invoke(staff);
+		internal static string Fetch(FMRTE_Framework.GameObjects.Staff staff) => Invoke(staff);
 	}
 
 	internal sealed partial class ServiceHolder134

@@ -90,23 +90,23 @@ namespace App2
 	// The detail panel's age after a person's name.
 	internal sealed class SingletonHolder1022
 	{
-		internal static int cefe06c18297b69e4778931c3a18900a9(Agent agent) => agent.Age;
+		internal static int Fetch(Agent agent) => agent.Age;
 	}
 
 	internal sealed partial class InstanceHolder152
 	{
-		internal static int cefe06c18297b69e4778931c3a18900a9(Staff staff) => staff.Age;
+		internal static int Fetch(Staff staff) => staff.Age;
 	}
 
 	// A nation's team's club, which the detail panel's manage button shows and opens.
 	internal sealed class SharedSingletonHolderE
 	{
-		internal static Club cefe06c18297b69e4778931c3a18900a9(Team team) => team.Club;
+		internal static Club Fetch(Team team) => team.Club;
 	}
 
 	internal sealed partial class DefaultSingletonHolder08
 	{
-		internal static string cefe06c18297b69e4778931c3a18900a9(Club club) => club.Name;
+		internal static string Fetch(Club club) => club.Name;
 	}
 
 	// A squad page gets its team's Id in its Tag, which its load reads.

@@ -183,7 +183,7 @@ namespace App2
     }
     internal sealed partial class KnollHolder2
     {
-        internal static GoalKeeperAttributes cefe06c18297b69e4778931c3a18900a9(Player player) => Invoke(player);
+        internal static GoalKeeperAttributes Fetch(Player player) => Invoke(player);
         internal static GoalKeeperAttributes Invoke(Player player) => player.GoalKeeperAttributes;
         internal static GoalKeeperAttributes Get(Player player) => player.GoalKeeperAttributes;
     }
@@ -193,7 +193,7 @@ namespace App2
     }
     internal sealed class GorgeHolder
     {
-        internal static sbyte cefe06c18297b69e4778931c3a18900a9(GoalKeeperAttributes group) => Invoke(group);
+        internal static sbyte Fetch(GoalKeeperAttributes group) => Invoke(group);
         internal static sbyte Invoke(GoalKeeperAttributes group) => group.AerialAbility;
     }
     internal sealed class InstanceHolder042
@@ -202,7 +202,7 @@ namespace App2
     }
     internal sealed class SharedInstanceHolder038C
     {
-        internal static sbyte cefe06c18297b69e4778931c3a18900a9(GoalKeeperAttributes group) => Invoke(group);
+        internal static sbyte Fetch(GoalKeeperAttributes group) => Invoke(group);
         internal static sbyte Invoke(GoalKeeperAttributes group) => group.CommandOfArea;
     }
     internal sealed class InstanceHolder139
@@ -211,7 +211,7 @@ namespace App2
     }
     internal sealed class Marker12
     {
-        internal static sbyte cefe06c18297b69e4778931c3a18900a9(GoalKeeperAttributes group) => Invoke(group);
+        internal static sbyte Fetch(GoalKeeperAttributes group) => Invoke(group);
         internal static sbyte Invoke(GoalKeeperAttributes group) => group.Communication;
     }
     internal sealed partial class ServiceHolder34
@@ -220,7 +220,7 @@ namespace App2
     }
     internal sealed class SocketCatalog
     {
-        internal static sbyte cefe06c18297b69e4778931c3a18900a9(GoalKeeperAttributes group) => Invoke(group);
+        internal static sbyte Fetch(GoalKeeperAttributes group) => Invoke(group);
         internal static sbyte Invoke(GoalKeeperAttributes group) => group.Eccentricity;
     }
     internal sealed class ProgressHolder111
@@ -229,7 +229,7 @@ namespace App2
     }
     internal sealed class SingletonHolderAd
     {
-        internal static sbyte cefe06c18297b69e4778931c3a18900a9(GoalKeeperAttributes group) => Invoke(group);
+        internal static sbyte Fetch(GoalKeeperAttributes group) => Invoke(group);
         internal static sbyte Invoke(GoalKeeperAttributes group) => group.Handling;
     }
     internal sealed class SharedInstanceHolder09
@@ -238,7 +238,7 @@ namespace App2
     }
     internal sealed class InstanceHolder17
     {
-        internal static sbyte cefe06c18297b69e4778931c3a18900a9(GoalKeeperAttributes group) => Invoke(group);
+        internal static sbyte Fetch(GoalKeeperAttributes group) => Invoke(group);
         internal static sbyte Invoke(GoalKeeperAttributes group) => group.Kicking;
     }
     internal sealed class SingletonSixtyFive
@@ -247,7 +247,7 @@ namespace App2
     }
     internal sealed class SingletonSixtySix
     {
-        internal static sbyte cefe06c18297b69e4778931c3a18900a9(GoalKeeperAttributes group) => Invoke(group);
+        internal static sbyte Fetch(GoalKeeperAttributes group) => Invoke(group);
         internal static sbyte Invoke(GoalKeeperAttributes group) => group.OneOnOnes;
     }
     internal sealed class StateHolderThirtySix
@@ -256,7 +256,7 @@ namespace App2
     }
     internal sealed class SingletonHolder17
     {
-        internal static sbyte cefe06c18297b69e4778931c3a18900a9(GoalKeeperAttributes group) => Invoke(group);
+        internal static sbyte Fetch(GoalKeeperAttributes group) => Invoke(group);
         internal static sbyte Invoke(GoalKeeperAttributes group) => group.Reflexes;
     }
     internal sealed class WidgetCatalog
@@ -265,7 +265,7 @@ namespace App2
     }
     internal sealed class TrunkTag
     {
-        internal static sbyte cefe06c18297b69e4778931c3a18900a9(GoalKeeperAttributes group) => Invoke(group);
+        internal static sbyte Fetch(GoalKeeperAttributes group) => Invoke(group);
         internal static sbyte Invoke(GoalKeeperAttributes group) => group.RushingOut;
     }
     internal sealed class HarborHolder3
@@ -290,7 +290,7 @@ namespace App2
     }
     internal sealed partial class PlayerSkillList
     {
-        internal static TechnicalAttributes cefe06c18297b69e4778931c3a18900a9(Player player) => Invoke(player);
+        internal static TechnicalAttributes Fetch(Player player) => Invoke(player);
         internal static TechnicalAttributes Invoke(Player player) => player.TechnicalAttributes;
         internal static TechnicalAttributes Get(Player player) => player.TechnicalAttributes;
     }
@@ -332,7 +332,7 @@ namespace App2
     }
     internal sealed class SharedInstanceHolder28
     {
-        internal static sbyte cefe06c18297b69e4778931c3a18900a9(TechnicalAttributes group) => Invoke(group);
+        internal static sbyte Fetch(TechnicalAttributes group) => Invoke(group);
         internal static sbyte Invoke(TechnicalAttributes group) => group.FirstTouch;
     }
     internal sealed class Sentinel105
@@ -341,7 +341,7 @@ namespace App2
     }
     internal sealed class TreeHolder
     {
-        internal static sbyte cefe06c18297b69e4778931c3a18900a9(TechnicalAttributes group) => Invoke(group);
+        internal static sbyte Fetch(TechnicalAttributes group) => Invoke(group);
         internal static sbyte Invoke(TechnicalAttributes group) => group.Freekicks;
     }
     internal sealed class StaticHolder12
@@ -350,7 +350,7 @@ namespace App2
     }
     internal sealed class StaticHolder31
     {
-        internal static sbyte cefe06c18297b69e4778931c3a18900a9(TechnicalAttributes group) => Invoke(group);
+        internal static sbyte Fetch(TechnicalAttributes group) => Invoke(group);
         internal static sbyte Invoke(TechnicalAttributes group) => group.Heading;
     }
     internal sealed class Accessor12
@@ -359,7 +359,7 @@ namespace App2
     }
     internal sealed class SingletonThirtySix
     {
-        internal static sbyte cefe06c18297b69e4778931c3a18900a9(TechnicalAttributes group) => Invoke(group);
+        internal static sbyte Fetch(TechnicalAttributes group) => Invoke(group);
         internal static sbyte Invoke(TechnicalAttributes group) => group.LongShots;
     }
     internal sealed class SharedHolder097
@@ -368,7 +368,7 @@ namespace App2
     }
     internal sealed class FilterHolder
     {
-        internal static sbyte cefe06c18297b69e4778931c3a18900a9(TechnicalAttributes group) => Invoke(group);
+        internal static sbyte Fetch(TechnicalAttributes group) => Invoke(group);
         internal static sbyte Invoke(TechnicalAttributes group) => group.LongThrows;
     }
     internal sealed class SharedInstanceHolder0393
@@ -377,7 +377,7 @@ namespace App2
     }
     internal sealed class EstuaryHolder2
     {
-        internal static sbyte cefe06c18297b69e4778931c3a18900a9(TechnicalAttributes group) => Invoke(group);
+        internal static sbyte Fetch(TechnicalAttributes group) => Invoke(group);
         internal static sbyte Invoke(TechnicalAttributes group) => group.Marking;
     }
     internal sealed class OutlineTag
@@ -386,7 +386,7 @@ namespace App2
     }
     internal sealed class StateHolderFiftySeven
     {
-        internal static sbyte cefe06c18297b69e4778931c3a18900a9(TechnicalAttributes group) => Invoke(group);
+        internal static sbyte Fetch(TechnicalAttributes group) => Invoke(group);
         internal static sbyte Invoke(TechnicalAttributes group) => group.Passing;
     }
     internal sealed class SharedInstanceHolder103
@@ -395,7 +395,7 @@ namespace App2
     }
     internal sealed class Marker75
     {
-        internal static sbyte cefe06c18297b69e4778931c3a18900a9(TechnicalAttributes group) => Invoke(group);
+        internal static sbyte Fetch(TechnicalAttributes group) => Invoke(group);
         internal static sbyte Invoke(TechnicalAttributes group) => group.PenaltyTaking;
     }
     internal sealed class InstanceHolder54
@@ -412,7 +412,7 @@ namespace App2
     }
     internal sealed class SharedInstanceHolder46
     {
-        internal static sbyte cefe06c18297b69e4778931c3a18900a9(TechnicalAttributes group) => Invoke(group);
+        internal static sbyte Fetch(TechnicalAttributes group) => Invoke(group);
         internal static sbyte Invoke(TechnicalAttributes group) => group.Technique;
     }
     internal sealed class SingletonHolder109
@@ -470,7 +470,7 @@ namespace App2
     }
     internal sealed partial class SingletonHolder292
     {
-        internal static MentalAttributes cefe06c18297b69e4778931c3a18900a9(Player player) => Invoke(player);
+        internal static MentalAttributes Fetch(Player player) => Invoke(player);
         internal static MentalAttributes Invoke(Player player) => player.MentalAttributes;
         internal static MentalAttributes Get(Player player) => player.MentalAttributes;
     }
@@ -480,7 +480,7 @@ namespace App2
     }
     internal sealed class SharedInstanceHolder0297
     {
-        internal static sbyte cefe06c18297b69e4778931c3a18900a9(MentalAttributes group) => Invoke(group);
+        internal static sbyte Fetch(MentalAttributes group) => Invoke(group);
         internal static sbyte Invoke(MentalAttributes group) => group.Aggression;
     }
     internal sealed class SingletonHolder57
@@ -489,7 +489,7 @@ namespace App2
     }
     internal sealed class SharedHolder092
     {
-        internal static sbyte cefe06c18297b69e4778931c3a18900a9(MentalAttributes group) => Invoke(group);
+        internal static sbyte Fetch(MentalAttributes group) => Invoke(group);
         internal static sbyte Invoke(MentalAttributes group) => group.Anticipation;
     }
     internal sealed class Accessor15
@@ -756,7 +756,7 @@ namespace App2
     }
     internal sealed partial class ProgressHolder119
     {
-        internal static Transfer cefe06c18297b69e4778931c3a18900a9(Player player) => player.Transfer;
+        internal static Transfer Fetch(Player player) => player.Transfer;
     }
     internal sealed partial class ServiceHolder94
     {
@@ -764,43 +764,43 @@ namespace App2
     }
     internal sealed class ProgressHolder13
     {
-        internal static TransferInfo cefe06c18297b69e4778931c3a18900a9(Transfer transfer) => transfer.Info;
+        internal static TransferInfo Fetch(Transfer transfer) => transfer.Info;
     }
     internal sealed class ConstantHolder082
     {
-        internal static TransferDate cefe06c18297b69e4778931c3a18900a9(Transfer transfer) => transfer.Date;
+        internal static TransferDate Fetch(Transfer transfer) => transfer.Date;
     }
     internal sealed partial class SharedInstanceHolder03ED
     {
-        internal static Team cefe06c18297b69e4778931c3a18900a9(TransferInfo info) => info.From;
+        internal static Team Fetch(TransferInfo info) => info.From;
     }
     internal sealed partial class RulerHolder
     {
-        internal static Team cefe06c18297b69e4778931c3a18900a9(TransferInfo info) => info.To;
+        internal static Team Fetch(TransferInfo info) => info.To;
         internal static Team Get(TransferInfo info) => info.To;
         internal static Team Invoke(TransferInfo info) => info.To;
     }
     internal sealed class YarrowCache
     {
-        internal static int cefe06c18297b69e4778931c3a18900a9(TransferInfo info) => info.Fee;
+        internal static int Fetch(TransferInfo info) => info.Fee;
     }
     internal sealed class InstanceHolder462
     {
-        internal static TransferType cefe06c18297b69e4778931c3a18900a9(TransferInfo info) => info.Type;
+        internal static TransferType Fetch(TransferInfo info) => info.Type;
     }
     internal sealed class ProgressHolder109
     {
-        internal static System.DateTime cefe06c18297b69e4778931c3a18900a9(TransferDate date) => date.Date;
+        internal static System.DateTime Fetch(TransferDate date) => date.Date;
     }
     internal sealed partial class TextTag
     {
-        internal static Club cefe06c18297b69e4778931c3a18900a9(Team team) => team.Club;
+        internal static Club Fetch(Team team) => team.Club;
         internal static Club Get(Team team) => team.Club;
         internal static Club Invoke(Team team) => team.Club;
     }
     internal sealed partial class ServiceHolder12
     {
-        internal static string cefe06c18297b69e4778931c3a18900a9(Club club) => club.ShortName;
+        internal static string Fetch(Club club) => club.ShortName;
     }
     internal sealed class DefaultHolder164
     {

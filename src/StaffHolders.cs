@@ -40,21 +40,21 @@ namespace App2
     }
     internal sealed partial class JadeSlot
     {
-        internal static Team cefe06c18297b69e4778931c3a18900a9(Staff staff) => staff.Team;
+        internal static Team Fetch(Staff staff) => staff.Team;
         internal static Team Get(Staff staff) => staff.Team;
     }
     internal sealed class HarborCache
     {
-        internal static JobType cefe06c18297b69e4778931c3a18900a9(Staff staff) => staff.Job;
+        internal static JobType Fetch(Staff staff) => staff.Job;
     }
     internal sealed class SingletonHolder513
     {
-        internal static Team cefe06c18297b69e4778931c3a18900a9(Staff staff) => staff.OtherTeam;
+        internal static Team Fetch(Staff staff) => staff.OtherTeam;
         internal static Team Invoke(Staff staff) => staff.OtherTeam;
     }
     internal sealed class DecoderCatalog
     {
-        internal static JobType cefe06c18297b69e4778931c3a18900a9(Staff staff) => staff.Role;
+        internal static JobType Fetch(Staff staff) => staff.Role;
     }
     internal sealed class GamerTryCast
     {
@@ -62,21 +62,21 @@ namespace App2
     }
     internal sealed partial class ServiceHolder45
     {
-        internal static void cefe06c18297b69e4778931c3a18900a9(Staff staff, JobType job) => staff.Job = job;
+        internal static void Write(Staff staff, JobType job) => staff.Job = job;
     }
     internal sealed class cbed995415bbe001b86f1688f434d19fb
     {
-        internal static void cefe06c18297b69e4778931c3a18900a9(Staff staff, JobType role) => staff.Role = role;
+        internal static void Write(Staff staff, JobType role) => staff.Role = role;
     }
     internal sealed class cb9dd3174c5b2700bf17e904e98f5d81d
     {
-        internal static Staff cefe06c18297b69e4778931c3a18900a9(CoachesAssignment assignment) => assignment.Staff;
+        internal static Staff Fetch(CoachesAssignment assignment) => assignment.Staff;
     }
     internal sealed class SharedHolder074
     {
         internal static StaffMentalAttributes GetValue(Staff staff) => staff.MentalAttributes;
         internal static StaffMentalAttributes Invoke(Staff staff) => staff.MentalAttributes;
-        internal static StaffMentalAttributes cefe06c18297b69e4778931c3a18900a9(Staff staff) => staff.MentalAttributes;
+        internal static StaffMentalAttributes Fetch(Staff staff) => staff.MentalAttributes;
     }
     internal sealed class DraftCatalog
     {
@@ -92,17 +92,17 @@ namespace App2
     {
         internal static RolesAttributes GetValue(Staff staff) => staff.RolesAttributes;
         internal static RolesAttributes Invoke(Staff staff) => staff.RolesAttributes;
-        internal static RolesAttributes cefe06c18297b69e4778931c3a18900a9(Staff staff) => staff.RolesAttributes;
+        internal static RolesAttributes Fetch(Staff staff) => staff.RolesAttributes;
     }
     internal sealed class AshStore
     {
         internal static NonTacticalAttributes GetValue(Staff staff) => staff.NonTacticalAttributes;
-        internal static NonTacticalAttributes cefe06c18297b69e4778931c3a18900a9(Staff staff) => staff.NonTacticalAttributes;
+        internal static NonTacticalAttributes Fetch(Staff staff) => staff.NonTacticalAttributes;
     }
     internal sealed class DualHolder08
     {
         internal static CoachTacticalAttributes GetValue(Staff staff) => staff.CoachTacticalAttributes;
-        internal static CoachTacticalAttributes cefe06c18297b69e4778931c3a18900a9(Staff staff) => staff.CoachTacticalAttributes;
+        internal static CoachTacticalAttributes Fetch(Staff staff) => staff.CoachTacticalAttributes;
     }
     internal sealed class ItemSource
     {

@@ -98,20 +98,20 @@ namespace App2 {
       this.secondaryFlag = secondaryFlag;
       // Team, job, other team and role are read before any exchange so they can serve as the
       // expected values after it.
-      primaryTeam = JadeSlot.cefe06c18297b69e4778931c3a18900a9(primaryStaff);
-      secondaryTeam = JadeSlot.cefe06c18297b69e4778931c3a18900a9(secondaryStaff);
+      primaryTeam = JadeSlot.Fetch(primaryStaff);
+      secondaryTeam = JadeSlot.Fetch(secondaryStaff);
       primaryClub = ClubHolder3.Item;
       secondaryClub = ClubHolder3.Item;
       // A club is looked up through TextTag only when the staff member's team is the same base
       // object as BaseObjectHolder.Value; otherwise the default club stays.
-      if (BaseObjectEqualityComparer.AreSameBaseObject(JadeSlot.cefe06c18297b69e4778931c3a18900a9(primaryStaff), BaseObjectHolder.Value)) primaryClub = TextTag.cefe06c18297b69e4778931c3a18900a9(JadeSlot.cefe06c18297b69e4778931c3a18900a9(primaryStaff));
-      if (BaseObjectEqualityComparer.AreSameBaseObject(JadeSlot.cefe06c18297b69e4778931c3a18900a9(secondaryStaff), BaseObjectHolder.Value)) secondaryClub = TextTag.cefe06c18297b69e4778931c3a18900a9(JadeSlot.cefe06c18297b69e4778931c3a18900a9(secondaryStaff));
-      primaryJob = HarborCache.cefe06c18297b69e4778931c3a18900a9(primaryStaff);
-      secondaryJob = HarborCache.cefe06c18297b69e4778931c3a18900a9(secondaryStaff);
-      primaryOtherTeam = SingletonHolder513.cefe06c18297b69e4778931c3a18900a9(primaryStaff);
-      secondaryOtherTeam = SingletonHolder513.cefe06c18297b69e4778931c3a18900a9(secondaryStaff);
-      primaryRole = DecoderCatalog.cefe06c18297b69e4778931c3a18900a9(primaryStaff);
-      secondaryRole = DecoderCatalog.cefe06c18297b69e4778931c3a18900a9(secondaryStaff);
+      if (BaseObjectEqualityComparer.AreSameBaseObject(JadeSlot.Fetch(primaryStaff), BaseObjectHolder.Value)) primaryClub = TextTag.Fetch(JadeSlot.Fetch(primaryStaff));
+      if (BaseObjectEqualityComparer.AreSameBaseObject(JadeSlot.Fetch(secondaryStaff), BaseObjectHolder.Value)) secondaryClub = TextTag.Fetch(JadeSlot.Fetch(secondaryStaff));
+      primaryJob = HarborCache.Fetch(primaryStaff);
+      secondaryJob = HarborCache.Fetch(secondaryStaff);
+      primaryOtherTeam = SingletonHolder513.Fetch(primaryStaff);
+      secondaryOtherTeam = SingletonHolder513.Fetch(secondaryStaff);
+      primaryRole = DecoderCatalog.Fetch(primaryStaff);
+      secondaryRole = DecoderCatalog.Fetch(secondaryStaff);
       // The check applies only if either staff member passes GamerTryCast.TryCast; otherwise the
       // result is a fixed constant. With a match it depends on primaryJob and secondaryJob, ending
       // in an unsigned comparison of secondaryJob, and any nonzero result throws before anything
@@ -132,8 +132,8 @@ namespace App2 {
         // The job each staff member holds now is compared with the other's job captured earlier;
         // when the 1 or 0 result equals the constant, the saved job is passed to ServiceHolder45
         // for that staff member.
-        if ((HarborCache.cefe06c18297b69e4778931c3a18900a9(primaryStaff) == secondaryJob ? 1 : 0) == IntConstants.Get(63612)) ServiceHolder45.cefe06c18297b69e4778931c3a18900a9(primaryStaff, secondaryJob);
-        if ((HarborCache.cefe06c18297b69e4778931c3a18900a9(secondaryStaff) == primaryJob ? 1 : 0) == IntConstants.Get(63616)) ServiceHolder45.cefe06c18297b69e4778931c3a18900a9(secondaryStaff, primaryJob);
+        if ((HarborCache.Fetch(primaryStaff) == secondaryJob ? 1 : 0) == IntConstants.Get(63612)) ServiceHolder45.Write(primaryStaff, secondaryJob);
+        if ((HarborCache.Fetch(secondaryStaff) == primaryJob ? 1 : 0) == IntConstants.Get(63616)) ServiceHolder45.Write(secondaryStaff, primaryJob);
       }
 
       // The second stage repeats the same exchange call with the same flags, but its test uses
@@ -145,8 +145,8 @@ namespace App2 {
         secondaryStaff.c1629e244c0136e35acc866137620b49a();
         // Same pattern as the job stage, comparing against the captured roles and passing the
         // saved role on when the result matches.
-        if ((DecoderCatalog.cefe06c18297b69e4778931c3a18900a9(primaryStaff) == secondaryRole ? 1 : 0) == IntConstants.Get(63640)) cbed995415bbe001b86f1688f434d19fb.cefe06c18297b69e4778931c3a18900a9(primaryStaff, secondaryRole);
-        if ((DecoderCatalog.cefe06c18297b69e4778931c3a18900a9(secondaryStaff) == primaryRole ? 1 : 0) == IntConstants.Get(63644)) cbed995415bbe001b86f1688f434d19fb.cefe06c18297b69e4778931c3a18900a9(secondaryStaff, primaryRole);
+        if ((DecoderCatalog.Fetch(primaryStaff) == secondaryRole ? 1 : 0) == IntConstants.Get(63640)) cbed995415bbe001b86f1688f434d19fb.Write(primaryStaff, secondaryRole);
+        if ((DecoderCatalog.Fetch(secondaryStaff) == primaryRole ? 1 : 0) == IntConstants.Get(63644)) cbed995415bbe001b86f1688f434d19fb.Write(secondaryStaff, primaryRole);
       }
 
       // Three fields on the primary staff only are set from constants once both stages are done,
@@ -162,11 +162,11 @@ namespace App2 {
     /// assignment with the same field on the primary staff.
     /// </summary>
     private bool MatchesPrimary(FMRTE_Framework.GameObjects.CoachesAssignment assignment) {
-      return cb9dd3174c5b2700bf17e904e98f5d81d.cefe06c18297b69e4778931c3a18900a9(assignment).c48db5a7083b781b2026a905364de377b == primaryStaff.c48db5a7083b781b2026a905364de377b;
+      return cb9dd3174c5b2700bf17e904e98f5d81d.Fetch(assignment).c48db5a7083b781b2026a905364de377b == primaryStaff.c48db5a7083b781b2026a905364de377b;
     }
 
     private bool MatchesSecondary(FMRTE_Framework.GameObjects.CoachesAssignment assignment) {
-      return cb9dd3174c5b2700bf17e904e98f5d81d.cefe06c18297b69e4778931c3a18900a9(assignment).c48db5a7083b781b2026a905364de377b == secondaryStaff.c48db5a7083b781b2026a905364de377b;
+      return cb9dd3174c5b2700bf17e904e98f5d81d.Fetch(assignment).c48db5a7083b781b2026a905364de377b == secondaryStaff.c48db5a7083b781b2026a905364de377b;
     }
 
     /// <summary>
@@ -180,11 +180,11 @@ namespace App2 {
       public Predicate<FMRTE_Framework.GameObjects.CoachesAssignment> SecondaryMatch;
 
       internal bool MatchesPrimary(FMRTE_Framework.GameObjects.CoachesAssignment assignment) {
-        return cb9dd3174c5b2700bf17e904e98f5d81d.cefe06c18297b69e4778931c3a18900a9(assignment).c48db5a7083b781b2026a905364de377b == PrimaryStaff.c48db5a7083b781b2026a905364de377b;
+        return cb9dd3174c5b2700bf17e904e98f5d81d.Fetch(assignment).c48db5a7083b781b2026a905364de377b == PrimaryStaff.c48db5a7083b781b2026a905364de377b;
       }
 
       internal bool MatchesSecondary(FMRTE_Framework.GameObjects.CoachesAssignment assignment) {
-        return cb9dd3174c5b2700bf17e904e98f5d81d.cefe06c18297b69e4778931c3a18900a9(assignment).c48db5a7083b781b2026a905364de377b == SecondaryStaff.c48db5a7083b781b2026a905364de377b;
+        return cb9dd3174c5b2700bf17e904e98f5d81d.Fetch(assignment).c48db5a7083b781b2026a905364de377b == SecondaryStaff.c48db5a7083b781b2026a905364de377b;
       }
     }
   }
