@@ -255,14 +255,14 @@ namespace App2
         internal DayFirstDate(uint address) : base(address)
         {
             // Passes this instance and a default flag taken from a constant to
-            // InstanceHolder108.c7b3d4b8209eb30b9e9eaccddd3480ffd, as the two-argument constructor
+            // InstanceHolder108.Write, as the two-argument constructor
             // does with the caller's flag.
-            InstanceHolder108.c7b3d4b8209eb30b9e9eaccddd3480ffd(this, IntConstants.Get(17196) != 0);
+            InstanceHolder108.Write(this, IntConstants.Get(17196) != 0);
         }
 
         internal DayFirstDate(uint address, bool daysFirst) : base(address)
         {
-            InstanceHolder108.c7b3d4b8209eb30b9e9eaccddd3480ffd(this, daysFirst);
+            InstanceHolder108.Write(this, daysFirst);
         }
 
         internal bool DaysFirst

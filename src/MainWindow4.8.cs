@@ -94,11 +94,11 @@ namespace App2 {
                         // The Tag is loaded through NationLoader here but through
                         // SharedHolderEighteen in the JadeSlot branch. The object a later click
                         // finds in Tag depends on which branch ran.
-                        this.ManageButton.Tag = ((object)(NationLoader.c7b3d4b8209eb30b9e9eaccddd3480ffd(StrokeTag.Fetch(SingletonHolder513.Fetch(gamer)))));
+                        this.ManageButton.Tag = ((object)(NationLoader.FromAddress(StrokeTag.Fetch(SingletonHolder513.Fetch(gamer)))));
                     }
                     else if (BaseObjectEqualityComparer.AreSameBaseObject(JadeSlot.Fetch(gamer), BaseObjectHolder.Value)) {
                         this.ManageButton.Content = ((object)(StringJoiner.JoinThreeStrings(ServiceHolder12.Fetch(TextTag.Fetch(JadeSlot.Fetch(gamer))), StringTable.cb063e64f6b522abe1318a66a59ec7f3b(16705), PrairieHolder.Fetch(gamer))));
-                        this.ManageButton.Tag = ((object)(SharedHolderEighteen.c7b3d4b8209eb30b9e9eaccddd3480ffd(StrokeTag.Fetch(JadeSlot.Fetch(gamer)))));
+                        this.ManageButton.Tag = ((object)(SharedHolderEighteen.FromAddress(StrokeTag.Fetch(JadeSlot.Fetch(gamer)))));
                     }
                     else {
                         this.ManageButton.Content = ((object)(TextFormatter.Normalize(StringTable.cb063e64f6b522abe1318a66a59ec7f3b(82011))));
@@ -159,7 +159,7 @@ namespace App2 {
                 // The catch logs it, and the panel keeps whatever was already shown.
                 FMRTE_Framework.GameObjects.Nation nation = NationTryCaster.TryCast(tab.Tag);
                 this.StatusLabel.Content = ((object)(DualHolder06.Fetch(nation)));
-                SharedHolderEighteen.c7b3d4b8209eb30b9e9eaccddd3480ffd(nation.c48db5a7083b781b2026a905364de377b);
+                SharedHolderEighteen.FromAddress(nation.c48db5a7083b781b2026a905364de377b);
                 this.cb85650a63cdbead99d13995251ab44b9(nation);
                 this.statusPanel.Visibility = ((System.Windows.Visibility)(IntConstants.Get(77884)));
                 this.SelectButton.Content = ((object)(StaticHolder39.Fetch(SelectorHolder.Fetch(nation))));
@@ -193,7 +193,7 @@ namespace App2 {
         /// </summary>
         private void FavoriteMenuShowGamerProfile(object sender, System.Windows.RoutedEventArgs e) {
             uint id = ((uint)(MenuItemCaster.ToMenuItem(e.Source).Tag));
-            this.cfce3c4ae501f92fb7fae1e321ad0bd53(ServiceHolder134.c7b3d4b8209eb30b9e9eaccddd3480ffd(id), IntConstants.Get(78008) != 0, "");
+            this.cfce3c4ae501f92fb7fae1e321ad0bd53(ServiceHolder134.FromAddress(id), IntConstants.Get(78008) != 0, "");
         }
         
         /// <summary>
@@ -202,7 +202,7 @@ namespace App2 {
         /// </summary>
         private void FavoriteMenuShowNation(object sender, System.Windows.RoutedEventArgs e) {
             uint id = ((uint)(MenuItemCaster.ToMenuItem(e.Source).Tag));
-            this.cfce3c4ae501f92fb7fae1e321ad0bd53(NationLoader.c7b3d4b8209eb30b9e9eaccddd3480ffd(id), IntConstants.Get(78012) != 0, "");
+            this.cfce3c4ae501f92fb7fae1e321ad0bd53(NationLoader.FromAddress(id), IntConstants.Get(78012) != 0, "");
         }
         
         /// <summary>
@@ -210,7 +210,7 @@ namespace App2 {
         /// </summary>
         private void FavoriteMenuShowClub(object sender, System.Windows.RoutedEventArgs e) {
             uint id = ((uint)(MenuItemCaster.ToMenuItem(e.Source).Tag));
-            this.cfce3c4ae501f92fb7fae1e321ad0bd53(SharedHolderEighteen.c7b3d4b8209eb30b9e9eaccddd3480ffd(id), IntConstants.Get(78016) != 0, "");
+            this.cfce3c4ae501f92fb7fae1e321ad0bd53(SharedHolderEighteen.FromAddress(id), IntConstants.Get(78016) != 0, "");
         }
         
         /// <summary>

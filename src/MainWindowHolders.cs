@@ -218,13 +218,13 @@ namespace App2
 
 	internal static partial class SharedHolderEighteen
 	{
-		internal static FMRTE_Framework.GameObjects.Club c7b3d4b8209eb30b9e9eaccddd3480ffd(uint ptr) => Invoke(ptr);
+		internal static FMRTE_Framework.GameObjects.Club FromAddress(uint ptr) => Invoke(ptr);
 	}
 
 	internal sealed partial class NationLoader
 	{
 		internal static FMRTE_Framework.GameObjects.Nation Resolve(uint ptr) => new FMRTE_Framework.GameObjects.Nation(ptr);
-		internal static FMRTE_Framework.GameObjects.Nation c7b3d4b8209eb30b9e9eaccddd3480ffd(uint ptr) => Resolve(ptr);
+		internal static FMRTE_Framework.GameObjects.Nation FromAddress(uint ptr) => Resolve(ptr);
 	}
 
 	internal static partial class SelectorHolder
@@ -573,7 +573,7 @@ namespace App2
 
 	internal sealed partial class ServiceHolder134
 	{
-		internal static FMRTE_Framework.GameObjects.Gamer c7b3d4b8209eb30b9e9eaccddd3480ffd(uint address) => Get(address);
+		internal static FMRTE_Framework.GameObjects.Gamer FromAddress(uint address) => Get(address);
 	}
 
 	/// <summary>

@@ -34,7 +34,7 @@ namespace App2
     }
     internal sealed class InstanceHolder108
     {
-        internal static void c7b3d4b8209eb30b9e9eaccddd3480ffd(DayFirstDate date, bool daysFirst)
+        internal static void Write(DayFirstDate date, bool daysFirst)
         {
             date.DaysFirst = daysFirst;
         }

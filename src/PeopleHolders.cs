@@ -804,31 +804,31 @@ namespace App2
     }
     internal sealed class DefaultHolder164
     {
-        internal static void c7b3d4b8209eb30b9e9eaccddd3480ffd(TransferRow row, string value) => row.DisplayedName = value;
+        internal static void Write(TransferRow row, string value) => row.DisplayedName = value;
     }
     internal sealed class OnyxAnchor
     {
-        internal static void c7b3d4b8209eb30b9e9eaccddd3480ffd(TransferRow row, uint value) => row.PlayerAdd = value;
+        internal static void Write(TransferRow row, uint value) => row.PlayerAdd = value;
     }
     internal sealed class CairnHolder
     {
-        internal static void c7b3d4b8209eb30b9e9eaccddd3480ffd(TransferRow row, string value) => row.SellerTeam = value;
+        internal static void Write(TransferRow row, string value) => row.SellerTeam = value;
     }
     internal sealed class SharedHolderAb
     {
-        internal static void c7b3d4b8209eb30b9e9eaccddd3480ffd(TransferRow row, string value) => row.BuyerTeam = value;
+        internal static void Write(TransferRow row, string value) => row.BuyerTeam = value;
     }
     internal sealed class DumperCatalog
     {
-        internal static void c7b3d4b8209eb30b9e9eaccddd3480ffd(TransferRow row, System.DateTime value) => row.Date = value;
+        internal static void Write(TransferRow row, System.DateTime value) => row.Date = value;
     }
     internal sealed class DefaultHolder05
     {
-        internal static void c7b3d4b8209eb30b9e9eaccddd3480ffd(TransferRow row, int value) => row.Value = value;
+        internal static void Write(TransferRow row, int value) => row.Value = value;
     }
     internal sealed class DefaultHolder12
     {
-        internal static void c7b3d4b8209eb30b9e9eaccddd3480ffd(TransferRow row, string value) => row.TransferType = value;
+        internal static void Write(TransferRow row, string value) => row.TransferType = value;
     }
     internal sealed partial class TransferRow
     {

@@ -71,22 +71,22 @@ namespace App2 {
         /// setters don't.
         /// </summary>
         internal void RefreshDerivedFields() {
-            DefaultHolder164.c7b3d4b8209eb30b9e9eaccddd3480ffd(this, ServiceHolder94.Fetch(this.player));
+            DefaultHolder164.Write(this, ServiceHolder94.Fetch(this.player));
 
-            OnyxAnchor.c7b3d4b8209eb30b9e9eaccddd3480ffd(this, this.player.c48db5a7083b781b2026a905364de377b);
+            OnyxAnchor.Write(this, this.player.c48db5a7083b781b2026a905364de377b);
 
             // This line and the next run the same chain on the transfer, differing only in the
             // middle step, and turn the final result into a string with ToString before passing it
             // on.
-            CairnHolder.c7b3d4b8209eb30b9e9eaccddd3480ffd(this, ServiceHolder12.Fetch(TextTag.Fetch(SharedInstanceHolder03ED.Fetch(ProgressHolder13.Fetch(this.transfer)))).ToString());
+            CairnHolder.Write(this, ServiceHolder12.Fetch(TextTag.Fetch(SharedInstanceHolder03ED.Fetch(ProgressHolder13.Fetch(this.transfer)))).ToString());
 
-            SharedHolderAb.c7b3d4b8209eb30b9e9eaccddd3480ffd(this, ServiceHolder12.Fetch(TextTag.Fetch(RulerHolder.Fetch(ProgressHolder13.Fetch(this.transfer)))).ToString());
+            SharedHolderAb.Write(this, ServiceHolder12.Fetch(TextTag.Fetch(RulerHolder.Fetch(ProgressHolder13.Fetch(this.transfer)))).ToString());
 
-            DumperCatalog.c7b3d4b8209eb30b9e9eaccddd3480ffd(this, ProgressHolder109.Fetch(ConstantHolder082.Fetch(this.transfer)));
+            DumperCatalog.Write(this, ProgressHolder109.Fetch(ConstantHolder082.Fetch(this.transfer)));
 
-            DefaultHolder05.c7b3d4b8209eb30b9e9eaccddd3480ffd(this, YarrowCache.Fetch(ProgressHolder13.Fetch(this.transfer)));
+            DefaultHolder05.Write(this, YarrowCache.Fetch(ProgressHolder13.Fetch(this.transfer)));
 
-            DefaultHolder12.c7b3d4b8209eb30b9e9eaccddd3480ffd(this, InstanceHolder462.Fetch(ProgressHolder13.Fetch(this.transfer)).ToString());
+            DefaultHolder12.Write(this, InstanceHolder462.Fetch(ProgressHolder13.Fetch(this.transfer)).ToString());
         }
 
         public string DisplayedName {
