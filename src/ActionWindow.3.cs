@@ -3,7 +3,7 @@
  * attribute group from the staff: roles, non-tactical, coach tactical or mental. It then reads the
  * current sbyte value of one attribute from that group. That value goes, together with the
  * context's Amount and Focus and an optional int, to the owning window's
- * cf611d9734a22a7dc7914cdb657b5cefd. A writer helper then stores that call's result back into the
+ * AdjustRating. A writer helper then stores that call's result back into the
  * group. The handlers share no state of their own and read Owner, Amount and Focus fresh on every
  * call, so changing those between calls changes later results.
  */
@@ -36,7 +36,7 @@ namespace App2 {
                 // Arguments run left to right: coachRoles is already captured, then the window
                 // computes the new value, and only after that does SharedHolder018 store it. If
                 // the computation throws, nothing is written.
-                SharedHolder018.Write(coachRoles, window.cf611d9734a22a7dc7914cdb657b5cefd(rating, priority, t, optional));
+                SharedHolder018.Write(coachRoles, window.AdjustRating(rating, priority, t, optional));
             }
             /// <summary>
             /// Same flow as the first roles handler, but it reads through ProgressHolder17 and
@@ -54,7 +54,7 @@ namespace App2 {
                 NullableIntResetter.ResetToDefault(ref optional);
                 // The write goes into the group fetched at the start, not into a freshly fetched
                 // one.
-                ProfileHolder.Write(coachRoles, window.cf611d9734a22a7dc7914cdb657b5cefd(rating, priority, t, optional));
+                ProfileHolder.Write(coachRoles, window.AdjustRating(rating, priority, t, optional));
             }
             /// <summary>
             /// Non-tactical handlers get their group from AshStore. This one reads through
@@ -72,7 +72,7 @@ namespace App2 {
                 NullableIntResetter.ResetToDefault(ref optional);
                 // The computed value and the group are passed together, so the writer decides
                 // which field of nonTacticalAttributes changes.
-                SingletonHolder223.Write(nonTacticalAttributes, window.cf611d9734a22a7dc7914cdb657b5cefd(rating, priority, t, optional));
+                SingletonHolder223.Write(nonTacticalAttributes, window.AdjustRating(rating, priority, t, optional));
             }
             /// <summary>
             /// Reads through ProgressHolder75 and writes through SingletonSeventyNine on the
@@ -88,7 +88,7 @@ namespace App2 {
                 PlayMode t = Focus;
                 System.Nullable<int> optional = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref optional);
-                SingletonSeventyNine.Write(nonTacticalAttributes, window.cf611d9734a22a7dc7914cdb657b5cefd(rating, priority, t, optional));
+                SingletonSeventyNine.Write(nonTacticalAttributes, window.AdjustRating(rating, priority, t, optional));
             }
             /// <summary>
             /// Reads through NonTacticalSlotConverterTwo and writes through GridCatalog on the
@@ -102,7 +102,7 @@ namespace App2 {
                 PlayMode t = Focus;
                 System.Nullable<int> optional = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref optional);
-                GridCatalog.Write(nonTacticalAttributes, window.cf611d9734a22a7dc7914cdb657b5cefd(rating, priority, t, optional));
+                GridCatalog.Write(nonTacticalAttributes, window.AdjustRating(rating, priority, t, optional));
             }
             /// <summary>
             /// Reads through SingletonHolder723 and writes through ClipartHolder on the
@@ -116,7 +116,7 @@ namespace App2 {
                 PlayMode t = Focus;
                 System.Nullable<int> optional = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref optional);
-                ClipartHolder.Write(nonTacticalAttributes, window.cf611d9734a22a7dc7914cdb657b5cefd(rating, priority, t, optional));
+                ClipartHolder.Write(nonTacticalAttributes, window.AdjustRating(rating, priority, t, optional));
             }
             /// <summary>
             /// Coach tactical handlers get their group from DualHolder08. This one reads through
@@ -132,7 +132,7 @@ namespace App2 {
                 PlayMode t = Focus;
                 System.Nullable<int> optional = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref optional);
-                ServiceHolder124.Write(tacticalAttributes, window.cf611d9734a22a7dc7914cdb657b5cefd(rating, priority, t, optional));
+                ServiceHolder124.Write(tacticalAttributes, window.AdjustRating(rating, priority, t, optional));
             }
             /// <summary>
             /// Reads through CoachIndexConverterTwo and writes through StateHolderSeventyEight.
@@ -145,7 +145,7 @@ namespace App2 {
                 PlayMode t = Focus;
                 System.Nullable<int> optional = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref optional);
-                StateHolderSeventyEight.Write(tacticalAttributes, window.cf611d9734a22a7dc7914cdb657b5cefd(rating, priority, t, optional));
+                StateHolderSeventyEight.Write(tacticalAttributes, window.AdjustRating(rating, priority, t, optional));
             }
             /// <summary>
             /// Reads through Registry79 and writes through Sentinel106.
@@ -158,7 +158,7 @@ namespace App2 {
                 PlayMode t = Focus;
                 System.Nullable<int> optional = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref optional);
-                Sentinel106.Write(tacticalAttributes, window.cf611d9734a22a7dc7914cdb657b5cefd(rating, priority, t, optional));
+                Sentinel106.Write(tacticalAttributes, window.AdjustRating(rating, priority, t, optional));
             }
             /// <summary>
             /// Reads through SingletonFiftyThree and writes through ServiceHolder61.
@@ -171,7 +171,7 @@ namespace App2 {
                 PlayMode t = Focus;
                 System.Nullable<int> optional = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref optional);
-                ServiceHolder61.Write(tacticalAttributes, window.cf611d9734a22a7dc7914cdb657b5cefd(rating, priority, t, optional));
+                ServiceHolder61.Write(tacticalAttributes, window.AdjustRating(rating, priority, t, optional));
             }
             /// <summary>
             /// Reads through CoachIndexConverterThree and writes through CoachWriterFive.
@@ -184,7 +184,7 @@ namespace App2 {
                 PlayMode t = Focus;
                 System.Nullable<int> optional = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref optional);
-                CoachWriterFive.Write(tacticalAttributes, window.cf611d9734a22a7dc7914cdb657b5cefd(rating, priority, t, optional));
+                CoachWriterFive.Write(tacticalAttributes, window.AdjustRating(rating, priority, t, optional));
             }
             /// <summary>
             /// Reads through InstanceHolder71 and writes through SingletonHolder372.
@@ -197,7 +197,7 @@ namespace App2 {
                 PlayMode t = Focus;
                 System.Nullable<int> optional = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref optional);
-                SingletonHolder372.Write(tacticalAttributes, window.cf611d9734a22a7dc7914cdb657b5cefd(rating, priority, t, optional));
+                SingletonHolder372.Write(tacticalAttributes, window.AdjustRating(rating, priority, t, optional));
             }
             /// <summary>
             /// Reads through Marker45 and writes through CoachWriterSeven.
@@ -210,7 +210,7 @@ namespace App2 {
                 PlayMode t = Focus;
                 System.Nullable<int> optional = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref optional);
-                CoachWriterSeven.Write(tacticalAttributes, window.cf611d9734a22a7dc7914cdb657b5cefd(rating, priority, t, optional));
+                CoachWriterSeven.Write(tacticalAttributes, window.AdjustRating(rating, priority, t, optional));
             }
             /// <summary>
             /// Reads through SharedInstanceHolder89 and writes through CoachWriterEight.
@@ -223,7 +223,7 @@ namespace App2 {
                 PlayMode t = Focus;
                 System.Nullable<int> optional = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref optional);
-                CoachWriterEight.Write(tacticalAttributes, window.cf611d9734a22a7dc7914cdb657b5cefd(rating, priority, t, optional));
+                CoachWriterEight.Write(tacticalAttributes, window.AdjustRating(rating, priority, t, optional));
             }
             /// <summary>
             /// Reads through TimeTag and writes through Sentinel056.
@@ -236,7 +236,7 @@ namespace App2 {
                 PlayMode t = Focus;
                 System.Nullable<int> optional = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref optional);
-                Sentinel056.Write(tacticalAttributes, window.cf611d9734a22a7dc7914cdb657b5cefd(rating, priority, t, optional));
+                Sentinel056.Write(tacticalAttributes, window.AdjustRating(rating, priority, t, optional));
             }
             /// <summary>
             /// Reads through ServiceHolder41 and writes through ConstantHolder053.
@@ -249,7 +249,7 @@ namespace App2 {
                 PlayMode t = Focus;
                 System.Nullable<int> optional = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref optional);
-                ConstantHolder053.Write(tacticalAttributes, window.cf611d9734a22a7dc7914cdb657b5cefd(rating, priority, t, optional));
+                ConstantHolder053.Write(tacticalAttributes, window.AdjustRating(rating, priority, t, optional));
             }
             /// <summary>
             /// Reads through SingletonHolder032 and writes through SingletonHolder153.
@@ -262,7 +262,7 @@ namespace App2 {
                 PlayMode t = Focus;
                 System.Nullable<int> optional = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref optional);
-                SingletonHolder153.Write(tacticalAttributes, window.cf611d9734a22a7dc7914cdb657b5cefd(rating, priority, t, optional));
+                SingletonHolder153.Write(tacticalAttributes, window.AdjustRating(rating, priority, t, optional));
             }
             /// <summary>
             /// Reads through LintelHolder and writes through CoachWriterTwelve.
@@ -275,7 +275,7 @@ namespace App2 {
                 PlayMode t = Focus;
                 System.Nullable<int> optional = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref optional);
-                CoachWriterTwelve.Write(tacticalAttributes, window.cf611d9734a22a7dc7914cdb657b5cefd(rating, priority, t, optional));
+                CoachWriterTwelve.Write(tacticalAttributes, window.AdjustRating(rating, priority, t, optional));
             }
             /// <summary>
             /// Reads through SeasonTag and writes through Sentinel102.
@@ -288,7 +288,7 @@ namespace App2 {
                 PlayMode t = Focus;
                 System.Nullable<int> optional = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref optional);
-                Sentinel102.Write(tacticalAttributes, window.cf611d9734a22a7dc7914cdb657b5cefd(rating, priority, t, optional));
+                Sentinel102.Write(tacticalAttributes, window.AdjustRating(rating, priority, t, optional));
             }
             /// <summary>
             /// Reads through ServiceHolder83 and writes through SingletonHolder052, the last of the
@@ -302,7 +302,7 @@ namespace App2 {
                 PlayMode t = Focus;
                 System.Nullable<int> optional = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref optional);
-                SingletonHolder052.Write(tacticalAttributes, window.cf611d9734a22a7dc7914cdb657b5cefd(rating, priority, t, optional));
+                SingletonHolder052.Write(tacticalAttributes, window.AdjustRating(rating, priority, t, optional));
             }
             /// <summary>
             /// Mental handlers get their group from SharedHolder074. This one reads through
@@ -318,7 +318,7 @@ namespace App2 {
                 System.Nullable<int> optional = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref optional);
                 // As in every handler, the store runs only after the computation returns.
-                SharedHolder11.Write(staffmentalAttributes, window.cf611d9734a22a7dc7914cdb657b5cefd(rating, priority, t, optional));
+                SharedHolder11.Write(staffmentalAttributes, window.AdjustRating(rating, priority, t, optional));
             }
             /// <summary>
             /// Reads through SharedHolder37 and writes through StateHolderThirtyFour on the mental
@@ -334,7 +334,7 @@ namespace App2 {
                 // The optional argument is rebuilt on every call, so nothing left by a previous
                 // handler's ResetToDefault carries over.
                 NullableIntResetter.ResetToDefault(ref optional);
-                StateHolderThirtyFour.Write(staffmentalAttributes, window.cf611d9734a22a7dc7914cdb657b5cefd(rating, priority, t, optional));
+                StateHolderThirtyFour.Write(staffmentalAttributes, window.AdjustRating(rating, priority, t, optional));
             }
         }
     }

@@ -406,7 +406,7 @@ namespace App2
             };
         }
 
-        internal sbyte cf611d9734a22a7dc7914cdb657b5cefd(sbyte value, sbyte amount, PlayMode mode, int? limit) => AdjustValue(value, amount, mode, limit);
+        internal sbyte AdjustRating(sbyte value, sbyte amount, PlayMode mode, int? limit) => AdjustValue(value, amount, mode, limit);
 
         internal sbyte CalculateAttributeValue(sbyte value, sbyte amount, PlayMode mode, int? limit) => AdjustValue(value, amount, mode, limit);
 

@@ -2,7 +2,7 @@
  * Applies one edit to a single player rating, with one handler per rating. Each handler fetches
  * the player's technical, goalkeeping or mental rating group and reads the current sbyte value
  * through a getter holder. It passes that value, with the handler's AttributeIndex, its Kind and a
- * nullable limit, to the owning ActionWindow's cf611d9734a22a7dc7914cdb657b5cefd, then writes the
+ * nullable limit, to the owning ActionWindow's AdjustRating, then writes the
  * result back through a paired setter holder. The handlers keep no state of their own and rely on
  * the Owner, AttributeIndex and Kind members of AttributeClickHandlers. Which rating a handler
  * edits depends only on its getter and setter pair. Warning 1591 (missing XML comments) is turned
@@ -49,7 +49,7 @@ namespace App2 {
                 NullableIntResetter.ResetToDefault(ref limit);
                 // The computed value goes straight to the setter with no comparison or clamping in
                 // this method. The setter runs even when the result equals the old rating.
-                SharedInstanceHolder08.Write(attributes, window.cf611d9734a22a7dc7914cdb657b5cefd(currentValue, index, mode, limit));
+                SharedInstanceHolder08.Write(attributes, window.AdjustRating(currentValue, index, mode, limit));
             }
 
             /// <summary>
@@ -65,7 +65,7 @@ namespace App2 {
                 PlayMode mode = this.Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref limit);
-                FjordSlot.Write(attributes, window.cf611d9734a22a7dc7914cdb657b5cefd(currentValue, index, mode, limit));
+                FjordSlot.Write(attributes, window.AdjustRating(currentValue, index, mode, limit));
             }
             
             /// <summary>
@@ -81,7 +81,7 @@ namespace App2 {
                 PlayMode mode = this.Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref limit);
-                SingletonHolder141.Write(attributes, window.cf611d9734a22a7dc7914cdb657b5cefd(currentValue, index, mode, limit));
+                SingletonHolder141.Write(attributes, window.AdjustRating(currentValue, index, mode, limit));
             }
             
             /// <summary>
@@ -96,7 +96,7 @@ namespace App2 {
                 PlayMode mode = this.Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref limit);
-                SharedHolder46.Write(attributes, window.cf611d9734a22a7dc7914cdb657b5cefd(currentValue, index, mode, limit));
+                SharedHolder46.Write(attributes, window.AdjustRating(currentValue, index, mode, limit));
             }
             
             /// <summary>
@@ -112,7 +112,7 @@ namespace App2 {
                 PlayMode mode = this.Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref limit);
-                StateHolderSix.Write(attributes, window.cf611d9734a22a7dc7914cdb657b5cefd(currentValue, index, mode, limit));
+                StateHolderSix.Write(attributes, window.AdjustRating(currentValue, index, mode, limit));
             }
             
             /// <summary>
@@ -127,7 +127,7 @@ namespace App2 {
                 PlayMode mode = this.Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref limit);
-                SingletonTwentyEight.Write(attributes, window.cf611d9734a22a7dc7914cdb657b5cefd(currentValue, index, mode, limit));
+                SingletonTwentyEight.Write(attributes, window.AdjustRating(currentValue, index, mode, limit));
             }
             
             /// <summary>
@@ -143,7 +143,7 @@ namespace App2 {
                 PlayMode mode = this.Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref limit);
-                SingletonHolderO.Write(attributes, window.cf611d9734a22a7dc7914cdb657b5cefd(currentValue, index, mode, limit));
+                SingletonHolderO.Write(attributes, window.AdjustRating(currentValue, index, mode, limit));
             }
             
             /// <summary>
@@ -159,7 +159,7 @@ namespace App2 {
                 PlayMode mode = this.Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref limit);
-                SingletonHolder116.Write(attributes, window.cf611d9734a22a7dc7914cdb657b5cefd(currentValue, index, mode, limit));
+                SingletonHolder116.Write(attributes, window.AdjustRating(currentValue, index, mode, limit));
             }
             
             /// <summary>
@@ -175,7 +175,7 @@ namespace App2 {
                 PlayMode mode = this.Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref limit);
-                SharedInstanceHolder0248.Write(attributes, window.cf611d9734a22a7dc7914cdb657b5cefd(currentValue, index, mode, limit));
+                SharedInstanceHolder0248.Write(attributes, window.AdjustRating(currentValue, index, mode, limit));
             }
             
             /// <summary>
@@ -190,7 +190,7 @@ namespace App2 {
                 PlayMode mode = this.Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref limit);
-                SharedHolder054.Write(attributes, window.cf611d9734a22a7dc7914cdb657b5cefd(currentValue, index, mode, limit));
+                SharedHolder054.Write(attributes, window.AdjustRating(currentValue, index, mode, limit));
             }
             
             /// <summary>
@@ -206,7 +206,7 @@ namespace App2 {
                 PlayMode mode = this.Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref limit);
-                SharedInstanceHolder0307.Write(attributes, window.cf611d9734a22a7dc7914cdb657b5cefd(currentValue, index, mode, limit));
+                SharedInstanceHolder0307.Write(attributes, window.AdjustRating(currentValue, index, mode, limit));
             }
             
             /// <summary>
@@ -222,7 +222,7 @@ namespace App2 {
                 PlayMode mode = this.Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref limit);
-                StateHolderHundredThirteen.Write(attributes, window.cf611d9734a22a7dc7914cdb657b5cefd(currentValue, index, mode, limit));
+                StateHolderHundredThirteen.Write(attributes, window.AdjustRating(currentValue, index, mode, limit));
             }
             
             /// <summary>
@@ -238,7 +238,7 @@ namespace App2 {
                 PlayMode mode = this.Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref limit);
-                StaticHolder61.Write(attributes, window.cf611d9734a22a7dc7914cdb657b5cefd(currentValue, index, mode, limit));
+                StaticHolder61.Write(attributes, window.AdjustRating(currentValue, index, mode, limit));
             }
             
             /// <summary>
@@ -254,7 +254,7 @@ namespace App2 {
                 PlayMode mode = this.Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref limit);
-                SharedHolder72.Write(attributes, window.cf611d9734a22a7dc7914cdb657b5cefd(currentValue, index, mode, limit));
+                SharedHolder72.Write(attributes, window.AdjustRating(currentValue, index, mode, limit));
             }
             
             /// <summary>
@@ -270,7 +270,7 @@ namespace App2 {
                 PlayMode mode = this.Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref limit);
-                Registry50.Write(attributes, window.cf611d9734a22a7dc7914cdb657b5cefd(currentValue, index, mode, limit));
+                Registry50.Write(attributes, window.AdjustRating(currentValue, index, mode, limit));
             }
             
             /// <summary>
@@ -286,7 +286,7 @@ namespace App2 {
                 PlayMode mode = this.Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref limit);
-                SingletonFiftyEight.Write(attributes, window.cf611d9734a22a7dc7914cdb657b5cefd(currentValue, index, mode, limit));
+                SingletonFiftyEight.Write(attributes, window.AdjustRating(currentValue, index, mode, limit));
             }
             
             /// <summary>
@@ -302,7 +302,7 @@ namespace App2 {
                 PlayMode mode = this.Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref limit);
-                SingletonHolder38.Write(attributes, window.cf611d9734a22a7dc7914cdb657b5cefd(currentValue, index, mode, limit));
+                SingletonHolder38.Write(attributes, window.AdjustRating(currentValue, index, mode, limit));
             }
             
             /// <summary>
@@ -318,7 +318,7 @@ namespace App2 {
                 PlayMode mode = this.Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref limit);
-                SingletonHolder503.Write(attributes, window.cf611d9734a22a7dc7914cdb657b5cefd(currentValue, index, mode, limit));
+                SingletonHolder503.Write(attributes, window.AdjustRating(currentValue, index, mode, limit));
             }
             
             /// <summary>
@@ -333,7 +333,7 @@ namespace App2 {
                 PlayMode mode = this.Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref limit);
-                ServiceHolder76.Write(attributes, window.cf611d9734a22a7dc7914cdb657b5cefd(currentValue, index, mode, limit));
+                ServiceHolder76.Write(attributes, window.AdjustRating(currentValue, index, mode, limit));
             }
             
             /// <summary>
@@ -348,7 +348,7 @@ namespace App2 {
                 PlayMode mode = this.Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref limit);
-                Sentinel114.Write(attributes, window.cf611d9734a22a7dc7914cdb657b5cefd(currentValue, index, mode, limit));
+                Sentinel114.Write(attributes, window.AdjustRating(currentValue, index, mode, limit));
             }
             
             /// <summary>
@@ -363,7 +363,7 @@ namespace App2 {
                 PlayMode mode = this.Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref limit);
-                SharedHolder088.Write(attributes, window.cf611d9734a22a7dc7914cdb657b5cefd(currentValue, index, mode, limit));
+                SharedHolder088.Write(attributes, window.AdjustRating(currentValue, index, mode, limit));
             }
             
             /// <summary>
@@ -378,7 +378,7 @@ namespace App2 {
                 PlayMode mode = this.Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref limit);
-                LanternHolder2.Write(attributes, window.cf611d9734a22a7dc7914cdb657b5cefd(currentValue, index, mode, limit));
+                LanternHolder2.Write(attributes, window.AdjustRating(currentValue, index, mode, limit));
             }
             
             /// <summary>
@@ -394,7 +394,7 @@ namespace App2 {
                 PlayMode mode = this.Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref limit);
-                SharedHolder070.Write(attributes, window.cf611d9734a22a7dc7914cdb657b5cefd(currentValue, index, mode, limit));
+                SharedHolder070.Write(attributes, window.AdjustRating(currentValue, index, mode, limit));
             }
         }
     }
