@@ -126,9 +126,9 @@ namespace App2 {
       if ((! ((int) primaryFlag != 0 && (int) primaryFlag != IntConstants.Get(63600) && (int) secondaryFlag != 0) ? IntConstants.Get(63608) : (int) secondaryFlag == IntConstants.Get(63604) ? 1 : 0) != 0) {
         BeforeJobSwap();
         // Both records are refreshed right after the exchange so the job read next reflects it.
-        bool swapped = primaryStaff.cb6b5b508df98ee969cfc4bc7bd75182a(secondaryStaff, primaryFlag, secondaryFlag);
-        primaryStaff.c1629e244c0136e35acc866137620b49a();
-        secondaryStaff.c1629e244c0136e35acc866137620b49a();
+        bool swapped = primaryStaff.ExchangeJobs(secondaryStaff, primaryFlag, secondaryFlag);
+        primaryStaff.Refresh();
+        secondaryStaff.Refresh();
         // The job each staff member holds now is compared with the other's job captured earlier;
         // when the 1 or 0 result equals the constant, the saved job is passed to ServiceHolder45
         // for that staff member.
@@ -140,9 +140,9 @@ namespace App2 {
       // other constants and its follow-up works on roles instead of jobs.
       if ((! ((int) primaryFlag != IntConstants.Get(63620) && (int) primaryFlag != IntConstants.Get(63624) && (int) secondaryFlag != IntConstants.Get(63628)) ? IntConstants.Get(63636) : (int) secondaryFlag == IntConstants.Get(63632) ? 1 : 0) != 0) {
         BeforeRoleSwap();
-        primaryStaff.cb6b5b508df98ee969cfc4bc7bd75182a(secondaryStaff, primaryFlag, secondaryFlag);
-        primaryStaff.c1629e244c0136e35acc866137620b49a();
-        secondaryStaff.c1629e244c0136e35acc866137620b49a();
+        primaryStaff.ExchangeJobs(secondaryStaff, primaryFlag, secondaryFlag);
+        primaryStaff.Refresh();
+        secondaryStaff.Refresh();
         // Same pattern as the job stage, comparing against the captured roles and passing the
         // saved role on when the result matches.
         if ((DecoderCatalog.Fetch(primaryStaff) == secondaryRole ? 1 : 0) == IntConstants.Get(63640)) cbed995415bbe001b86f1688f434d19fb.Write(primaryStaff, secondaryRole);

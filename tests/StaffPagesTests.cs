@@ -15,16 +15,16 @@ namespace FMRTE.Tests
 		{
 			GameImage.Load();
 			Staff first = new Staff(CoachAt), second = new Staff(SecondCoachAt);
-			Assert.True(first.cb6b5b508df98ee969cfc4bc7bd75182a(second, Priority2.Job, Priority2.Role));
+			Assert.True(first.ExchangeJobs(second, Priority2.Job, Priority2.Role));
 			Assert.Equal((JobType)7, first.Job);
 			Assert.Equal(FirstTeamAt, first.Team.Address);
 			Assert.Equal((JobType)4, second.Role);
 			Assert.Equal(FirstTeamAt, second.OtherTeam.Address);
-			Assert.True(first.cb6b5b508df98ee969cfc4bc7bd75182a(second, Priority2.Job, Priority2.Job));
+			Assert.True(first.ExchangeJobs(second, Priority2.Job, Priority2.Job));
 			Assert.Equal(SecondTeamAt, first.Team.Address);
 			Assert.Equal((JobType)2, first.Job);
 			Assert.Equal((JobType)7, second.Job);
-			Assert.False(first.cb6b5b508df98ee969cfc4bc7bd75182a(second, Priority2.None, Priority2.Job));
+			Assert.False(first.ExchangeJobs(second, Priority2.None, Priority2.Job));
 			Assert.Equal(SecondTeamAt, first.Team.Address);
 		}
 	}

@@ -121,7 +121,7 @@ namespace FMRTE_Framework.GameObjects
         /// Exchanges this staff member's job named by mine with the other's job named by theirs:
         /// the team pointers and job bytes change places. Gives false when either flag names no job.
         /// </summary>
-        internal bool cb6b5b508df98ee969cfc4bc7bd75182a(Staff other, Priority2 mine, Priority2 theirs)
+        internal bool ExchangeJobs(Staff other, Priority2 mine, Priority2 theirs)
         {
             if (mine == Priority2.None || theirs == Priority2.None) return false;
             JobFields(mine, out uint myTeam, out uint myJob);
@@ -141,7 +141,7 @@ namespace FMRTE_Framework.GameObjects
         /// Called after an exchange. The record keeps no copy of its fields (every property reads
         /// the game's memory), so there is nothing held over to reload.
         /// </summary>
-        internal void c1629e244c0136e35acc866137620b49a()
+        internal void Refresh()
         {
         }
     }
