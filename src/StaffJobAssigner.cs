@@ -151,9 +151,9 @@ namespace App2 {
 
       // Three fields on the primary staff only are set from constants once both stages are done,
       // and the return value is also a constant, so it does not depend on the exchange outcome.
-      primaryStaff.ca9a3cfcc21dd0ac0dd3644e4ec96fae0 = IntConstants.Get(63648) != 0;
-      primaryStaff.cc847fae9e74ed2d686d86fb8331a957d = IntConstants.Get(63652) != 0;
-      primaryStaff.cd4ec2e25c3afc82a66aab85a72ff9d29 = IntConstants.Get(63656) != 0;
+      primaryStaff.AssignmentFlag1 = IntConstants.Get(63648) != 0;
+      primaryStaff.AssignmentFlag2 = IntConstants.Get(63652) != 0;
+      primaryStaff.AssignmentFlag3 = IntConstants.Get(63656) != 0;
       return IntConstants.Get(63660) != 0;
     }
 

@@ -91,9 +91,9 @@ namespace FMRTE_Framework.GameObjects
     internal partial class Staff
     {
         // Set by the job assigner once an assignment is done; nothing else reads them here.
-        internal bool ca9a3cfcc21dd0ac0dd3644e4ec96fae0;
-        internal bool cc847fae9e74ed2d686d86fb8331a957d;
-        internal bool cd4ec2e25c3afc82a66aab85a72ff9d29;
+        internal bool AssignmentFlag1;
+        internal bool AssignmentFlag2;
+        internal bool AssignmentFlag3;
 
         internal uint c48db5a7083b781b2026a905364de377b => address;
 
