@@ -159,7 +159,7 @@ namespace App2 {
                 // The catch logs it, and the panel keeps whatever was already shown.
                 FMRTE_Framework.GameObjects.Nation nation = NationTryCaster.TryCast(tab.Tag);
                 this.StatusLabel.Content = ((object)(DualHolder06.Fetch(nation)));
-                SharedHolderEighteen.FromAddress(nation.c48db5a7083b781b2026a905364de377b);
+                SharedHolderEighteen.FromAddress(nation.RecordAddress);
                 this.cb85650a63cdbead99d13995251ab44b9(nation);
                 this.statusPanel.Visibility = ((System.Windows.Visibility)(IntConstants.Get(77884)));
                 this.SelectButton.Content = ((object)(StaticHolder39.Fetch(SelectorHolder.Fetch(nation))));

@@ -158,15 +158,15 @@ namespace App2 {
     }
 
     /// <summary>
-    /// Compares the c48db5a7083b781b2026a905364de377b field of the object returned for the
+    /// Compares the RecordAddress field of the object returned for the
     /// assignment with the same field on the primary staff.
     /// </summary>
     private bool MatchesPrimary(FMRTE_Framework.GameObjects.CoachesAssignment assignment) {
-      return cb9dd3174c5b2700bf17e904e98f5d81d.Fetch(assignment).c48db5a7083b781b2026a905364de377b == primaryStaff.c48db5a7083b781b2026a905364de377b;
+      return cb9dd3174c5b2700bf17e904e98f5d81d.Fetch(assignment).RecordAddress == primaryStaff.RecordAddress;
     }
 
     private bool MatchesSecondary(FMRTE_Framework.GameObjects.CoachesAssignment assignment) {
-      return cb9dd3174c5b2700bf17e904e98f5d81d.Fetch(assignment).c48db5a7083b781b2026a905364de377b == secondaryStaff.c48db5a7083b781b2026a905364de377b;
+      return cb9dd3174c5b2700bf17e904e98f5d81d.Fetch(assignment).RecordAddress == secondaryStaff.RecordAddress;
     }
 
     /// <summary>
@@ -180,11 +180,11 @@ namespace App2 {
       public Predicate<FMRTE_Framework.GameObjects.CoachesAssignment> SecondaryMatch;
 
       internal bool MatchesPrimary(FMRTE_Framework.GameObjects.CoachesAssignment assignment) {
-        return cb9dd3174c5b2700bf17e904e98f5d81d.Fetch(assignment).c48db5a7083b781b2026a905364de377b == PrimaryStaff.c48db5a7083b781b2026a905364de377b;
+        return cb9dd3174c5b2700bf17e904e98f5d81d.Fetch(assignment).RecordAddress == PrimaryStaff.RecordAddress;
       }
 
       internal bool MatchesSecondary(FMRTE_Framework.GameObjects.CoachesAssignment assignment) {
-        return cb9dd3174c5b2700bf17e904e98f5d81d.Fetch(assignment).c48db5a7083b781b2026a905364de377b == SecondaryStaff.c48db5a7083b781b2026a905364de377b;
+        return cb9dd3174c5b2700bf17e904e98f5d81d.Fetch(assignment).RecordAddress == SecondaryStaff.RecordAddress;
       }
     }
   }

@@ -73,7 +73,7 @@ namespace App2 {
         internal void RefreshDerivedFields() {
             DefaultHolder164.Write(this, ServiceHolder94.Fetch(this.player));
 
-            OnyxAnchor.Write(this, this.player.c48db5a7083b781b2026a905364de377b);
+            OnyxAnchor.Write(this, this.player.RecordAddress);
 
             // This line and the next run the same chain on the transfer, differing only in the
             // middle step, and turn the final result into a string with ToString before passing it

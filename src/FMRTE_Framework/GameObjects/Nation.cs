@@ -125,7 +125,7 @@ namespace FMRTE_Framework.GameObjects
 
         public string Name => RecordLink.Name(address + Nation_SF.Name);
 
-        internal uint c48db5a7083b781b2026a905364de377b => address;
+        internal uint RecordAddress => address;
 
         /// <summary>
         /// The name that tells nations apart in searches.

@@ -71,7 +71,7 @@ namespace FMRTE_Framework.GameObjects
         /// <summary>
         /// The player's address, under the name TransferRow reads it by.
         /// </summary>
-        internal uint c48db5a7083b781b2026a905364de377b => address;
+        internal uint RecordAddress => address;
 
         /// <summary>
         /// The record's address, which the pages look players up by.

@@ -95,7 +95,7 @@ namespace FMRTE_Framework.GameObjects
         internal bool AssignmentFlag2;
         internal bool AssignmentFlag3;
 
-        internal uint c48db5a7083b781b2026a905364de377b => address;
+        internal uint RecordAddress => address;
 
         // The record as the pages are given it (its address) and find it by.
         internal uint recordId => address;
