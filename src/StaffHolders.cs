@@ -64,11 +64,11 @@ namespace App2
     {
         internal static void Write(Staff staff, JobType job) => staff.Job = job;
     }
-    internal sealed class cbed995415bbe001b86f1688f434d19fb
+    internal sealed class StaffRoleSetter
     {
         internal static void Write(Staff staff, JobType role) => staff.Role = role;
     }
-    internal sealed class cb9dd3174c5b2700bf17e904e98f5d81d
+    internal sealed class AssignmentStaffReader
     {
         internal static Staff Fetch(CoachesAssignment assignment) => assignment.Staff;
     }

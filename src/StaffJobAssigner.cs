@@ -145,8 +145,8 @@ namespace App2 {
         secondaryStaff.Refresh();
         // Same pattern as the job stage, comparing against the captured roles and passing the
         // saved role on when the result matches.
-        if ((DecoderCatalog.Fetch(primaryStaff) == secondaryRole ? 1 : 0) == IntConstants.Get(63640)) cbed995415bbe001b86f1688f434d19fb.Write(primaryStaff, secondaryRole);
-        if ((DecoderCatalog.Fetch(secondaryStaff) == primaryRole ? 1 : 0) == IntConstants.Get(63644)) cbed995415bbe001b86f1688f434d19fb.Write(secondaryStaff, primaryRole);
+        if ((DecoderCatalog.Fetch(primaryStaff) == secondaryRole ? 1 : 0) == IntConstants.Get(63640)) StaffRoleSetter.Write(primaryStaff, secondaryRole);
+        if ((DecoderCatalog.Fetch(secondaryStaff) == primaryRole ? 1 : 0) == IntConstants.Get(63644)) StaffRoleSetter.Write(secondaryStaff, primaryRole);
       }
 
       // Three fields on the primary staff only are set from constants once both stages are done,
@@ -162,11 +162,11 @@ namespace App2 {
     /// assignment with the same field on the primary staff.
     /// </summary>
     private bool MatchesPrimary(FMRTE_Framework.GameObjects.CoachesAssignment assignment) {
-      return cb9dd3174c5b2700bf17e904e98f5d81d.Fetch(assignment).RecordAddress == primaryStaff.RecordAddress;
+      return AssignmentStaffReader.Fetch(assignment).RecordAddress == primaryStaff.RecordAddress;
     }
 
     private bool MatchesSecondary(FMRTE_Framework.GameObjects.CoachesAssignment assignment) {
-      return cb9dd3174c5b2700bf17e904e98f5d81d.Fetch(assignment).RecordAddress == secondaryStaff.RecordAddress;
+      return AssignmentStaffReader.Fetch(assignment).RecordAddress == secondaryStaff.RecordAddress;
     }
 
     /// <summary>
@@ -180,11 +180,11 @@ namespace App2 {
       public Predicate<FMRTE_Framework.GameObjects.CoachesAssignment> SecondaryMatch;
 
       internal bool MatchesPrimary(FMRTE_Framework.GameObjects.CoachesAssignment assignment) {
-        return cb9dd3174c5b2700bf17e904e98f5d81d.Fetch(assignment).RecordAddress == PrimaryStaff.RecordAddress;
+        return AssignmentStaffReader.Fetch(assignment).RecordAddress == PrimaryStaff.RecordAddress;
       }
 
       internal bool MatchesSecondary(FMRTE_Framework.GameObjects.CoachesAssignment assignment) {
-        return cb9dd3174c5b2700bf17e904e98f5d81d.Fetch(assignment).RecordAddress == SecondaryStaff.RecordAddress;
+        return AssignmentStaffReader.Fetch(assignment).RecordAddress == SecondaryStaff.RecordAddress;
       }
     }
   }
