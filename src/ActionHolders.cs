@@ -21,7 +21,7 @@ namespace App2
         internal static sbyte Invoke(ChairmanAttributes group) => group.Patience;
     }
 
-    internal static class c78a1b83999c14f6b4653309a9377457d
+    internal static class TacklingRatingReader
     {
         internal static sbyte Fetch(TechnicalAttributes group) => group.Tackling;
     }
@@ -31,7 +31,7 @@ namespace App2
         internal static void Invoke(PersonalityAttributes group, sbyte value) => group.Ambition = value;
     }
 
-    internal static class cfd509ed90f83e0c49d5f15e165a31b9d
+    internal static class TendencyToPunchRatingReader
     {
         internal static sbyte Fetch(GoalKeeperAttributes group) => group.TendencyToPunch;
     }

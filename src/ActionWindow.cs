@@ -163,14 +163,14 @@ namespace App2 {
             }
             
             /// <summary>
-            /// Reads through c78a1b83999c14f6b4653309a9377457d and writes through
+            /// Reads through TacklingRatingReader and writes through
             /// SharedInstanceHolder0248. Both take the rating group rather than the player, which
             /// is why the read wraps its argument in the group accessor.
             /// </summary>
             internal void ApplyTechnicalRatingNinth(FMRTE_Framework.GameObjects.Player player) {
                 FMRTE_Framework.GameObjects.TechnicalAttributes attributes = PlayerSkillList.Fetch(player);
                 ActionWindow window = this.Owner;
-                sbyte currentValue = c78a1b83999c14f6b4653309a9377457d.Fetch(PlayerSkillList.Fetch(player));
+                sbyte currentValue = TacklingRatingReader.Fetch(PlayerSkillList.Fetch(player));
                 sbyte index = ((sbyte)(this.AttributeIndex));
                 PlayMode mode = this.Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);
@@ -337,13 +337,13 @@ namespace App2 {
             }
             
             /// <summary>
-            /// Reads through cfd509ed90f83e0c49d5f15e165a31b9d and writes through Sentinel114,
+            /// Reads through TendencyToPunchRatingReader and writes through Sentinel114,
             /// following the same read, compute and write order.
             /// </summary>
             internal void ApplyGoalKeeperRatingTenth(FMRTE_Framework.GameObjects.Player player) {
                 FMRTE_Framework.GameObjects.GoalKeeperAttributes attributes = KnollHolder2.Fetch(player);
                 ActionWindow window = this.Owner;
-                sbyte currentValue = cfd509ed90f83e0c49d5f15e165a31b9d.Fetch(KnollHolder2.Fetch(player));
+                sbyte currentValue = TendencyToPunchRatingReader.Fetch(KnollHolder2.Fetch(player));
                 sbyte index = ((sbyte)(this.AttributeIndex));
                 PlayMode mode = this.Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);
