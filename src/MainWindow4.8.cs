@@ -215,12 +215,12 @@ namespace App2 {
         
         /// <summary>
         /// Passes the MenuItem's Tag, converted by StringCaster, to ActionManager's
-        /// c790086e2a096e17d8cf7f1ebec5412c0 as the command to run. No other context from the
+        /// RunCommand as the command to run. No other context from the
         /// window is passed.
         /// </summary>
         private void MenuPlayerRunCommand(object sender, System.Windows.RoutedEventArgs e) {
             string command = StringCaster.ToString(MenuItemCaster.ToMenuItem(e.Source).Tag);
-            FMRTE_Framework.ActionsCenter.ActionManager.c790086e2a096e17d8cf7f1ebec5412c0(command);
+            FMRTE_Framework.ActionsCenter.ActionManager.RunCommand(command);
         }
         
         // The first commit's names for the detail panel's club and nation halves, for OpenEntity
@@ -263,7 +263,7 @@ namespace App2 {
                 this.staffContextMenu.Items.Add(((object)(this.swapClubJobMenuItem)));
                 // Returns action command names grouped by group name for the destination type
                 // chosen by the IntConstants value.
-                System.Collections.Generic.Dictionary<string, System.Collections.Generic.List<string>> actions = FMRTE_Framework.ActionsCenter.ActionManager.c014a597243feeefb68ac00d54fb3ae90(((FMRTE_Framework.ActionsCenter.DestinationType)(IntConstants.Get(78020))));
+                System.Collections.Generic.Dictionary<string, System.Collections.Generic.List<string>> actions = FMRTE_Framework.ActionsCenter.ActionManager.GetCommandGroups(((FMRTE_Framework.ActionsCenter.DestinationType)(IntConstants.Get(78020))));
                 // The commands submenu is built only when the group count is greater than the
                 // IntConstants threshold. Otherwise neither it nor its separator is added.
                 if (actions.Count > IntConstants.Get(78024)) {

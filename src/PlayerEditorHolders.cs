@@ -372,7 +372,7 @@ namespace FMRTE_Framework.ActionsCenter
 
 		public static Dictionary<string, List<string>> getCommandsTypes(DestinationType destination) => getCommandDict(destination);
 
-		public static Dictionary<string, List<string>> c014a597243feeefb68ac00d54fb3ae90(DestinationType destination) => getCommandDict(destination);
+		public static Dictionary<string, List<string>> GetCommandGroups(DestinationType destination) => getCommandDict(destination);
 	}
 }
 

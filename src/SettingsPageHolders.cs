@@ -18,7 +18,7 @@ namespace App2
 		/// </summary>
 		internal static void OnHotKeyPressed(HotKey hotKey)
 		{
-			ActionManager.c790086e2a096e17d8cf7f1ebec5412c0(hotKey.Command);
+			ActionManager.RunCommand(hotKey.Command);
 		}
 	}
 

@@ -112,7 +112,7 @@ namespace FMRTE_Framework.ActionsCenter
 		/// Runs the group kept under the command (a shortcut's or the main window's menu) on the
 		/// main window's open record. A command with no group runs nothing.
 		/// </summary>
-		public static void c790086e2a096e17d8cf7f1ebec5412c0(string command)
+		public static void RunCommand(string command)
 		{
 			if (OpenRecords != null)
 				foreach (BaseObject record in OpenRecords())
