@@ -45,9 +45,9 @@ namespace App2
                     // Descending order uses the same column string with a suffix from the string
                     // table appended, and ArrayHolder.Current is passed along either way.
                     if (dirn == ListSortDirection.Ascending)
-                        lsvw.ItemsSource = ItemsFilterApplier.c0c7f57e8a6cdfabc734a74d0cf00ef64(lsvw.ItemsSource.AsQueryable(), csort, ArrayHolder.Current);
+                        lsvw.ItemsSource = ItemsFilterApplier.Sort(lsvw.ItemsSource.AsQueryable(), csort, ArrayHolder.Current);
                     else
-                        lsvw.ItemsSource = ItemsFilterApplier.c0c7f57e8a6cdfabc734a74d0cf00ef64(lsvw.ItemsSource.AsQueryable(), csort + StringTable.cb063e64f6b522abe1318a66a59ec7f3b(42969), ArrayHolder.Current);
+                        lsvw.ItemsSource = ItemsFilterApplier.Sort(lsvw.ItemsSource.AsQueryable(), csort + StringTable.cb063e64f6b522abe1318a66a59ec7f3b(42969), ArrayHolder.Current);
                 }
             }
             catch (Exception ex)

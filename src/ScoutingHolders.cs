@@ -16,7 +16,7 @@ namespace App2
             return DynamicQueryableExtensions.OrderBy(source, ordering, values);
         }
 
-        internal static IQueryable c0c7f57e8a6cdfabc734a74d0cf00ef64(IQueryable source, string ordering, params object[] values)
+        internal static IQueryable Sort(IQueryable source, string ordering, params object[] values)
         {
             return DynamicQueryableExtensions.OrderBy(source, ordering, values);
         }
