@@ -37,9 +37,9 @@ namespace App2 {
                 // empty, so an unfilled slot adds nothing to the text rather than failing.
                 label.Content = ((object)(string.Concat(parts)));
                 // The object returned by c7692098f04fb52d20fcb235204a58ee4 for the agent is used
-                // four times: for cb85650a63cdbead99d13995251ab44b9, for SelectButton's caption
+                // four times: for ShowNation, for SelectButton's caption
                 // and Tag, and for the photo.
-                this.cb85650a63cdbead99d13995251ab44b9(c7692098f04fb52d20fcb235204a58ee4.Fetch(agent));
+                this.ShowNation(c7692098f04fb52d20fcb235204a58ee4.Fetch(agent));
                 this.SelectButton.Content = ((object)(DualHolder06.Fetch(c7692098f04fb52d20fcb235204a58ee4.Fetch(agent))));
                 this.SelectButton.Tag = ((object)(c7692098f04fb52d20fcb235204a58ee4.Fetch(agent)));
                 // The photo is reset to ImageCache.Image before LoadPhoto runs, so the previous
@@ -74,18 +74,18 @@ namespace App2 {
                 parts[IntConstants.Get(77816)] = TextFormatter.Normalize(StringTable.cb063e64f6b522abe1318a66a59ec7f3b(81867));
                 parts[IntConstants.Get(77820)] = StringTable.cb063e64f6b522abe1318a66a59ec7f3b(19486);
                 label.Content = ((object)(string.Concat(parts)));
-                // In this branch the caption, the Tag and the c50e2607f314b51c3630d35785e94225d
+                // In this branch the caption, the Tag and the ShowClub
                 // call all use the same ProgressHolder118 result, and
-                // cb85650a63cdbead99d13995251ab44b9 is not called.
+                // ShowNation is not called.
                 if (Sentinel080.Fetch(gamer)) {
                     this.ManageButton.Content = ((object)(ServiceHolder12.Fetch(ProgressHolder118.Fetch(Sentinel121.Fetch(gamer)))));
                     this.ManageButton.Tag = ((object)(ProgressHolder118.Fetch(Sentinel121.Fetch(gamer))));
-                    this.c50e2607f314b51c3630d35785e94225d(ProgressHolder118.Fetch(Sentinel121.Fetch(gamer)));
+                    this.ShowClub(ProgressHolder118.Fetch(Sentinel121.Fetch(gamer)));
                 }
                 else {
                     // Only the else path passes StateHolderSixtyThree's result to
-                    // cb85650a63cdbead99d13995251ab44b9, before the ManageButton checks below.
-                    this.cb85650a63cdbead99d13995251ab44b9(StateHolderSixtyThree.Fetch(gamer));
+                    // ShowNation, before the ManageButton checks below.
+                    this.ShowNation(StateHolderSixtyThree.Fetch(gamer));
                     // SingletonHolder513 is tested before JadeSlot, so when both compare as the
                     // same base object as BaseObjectHolder.Value, only the first branch's caption
                     // and Tag are used.
@@ -160,7 +160,7 @@ namespace App2 {
                 FMRTE_Framework.GameObjects.Nation nation = NationTryCaster.TryCast(tab.Tag);
                 this.StatusLabel.Content = ((object)(DualHolder06.Fetch(nation)));
                 SharedHolderEighteen.FromAddress(nation.RecordAddress);
-                this.cb85650a63cdbead99d13995251ab44b9(nation);
+                this.ShowNation(nation);
                 this.statusPanel.Visibility = ((System.Windows.Visibility)(IntConstants.Get(77884)));
                 this.SelectButton.Content = ((object)(StaticHolder39.Fetch(SelectorHolder.Fetch(nation))));
                 this.SelectButton.Tag = ObjectHolder.Value;
@@ -189,11 +189,11 @@ namespace App2 {
         /// <summary>
         /// The MenuItem's Tag must hold a boxed uint. Unboxing any other type, even an int, throws
         /// InvalidCastException, and there is no catch here. The gamer is loaded by id through
-        /// ServiceHolder134 and then opened via cfce3c4ae501f92fb7fae1e321ad0bd53.
+        /// ServiceHolder134 and then opened via OpenInTab.
         /// </summary>
         private void FavoriteMenuShowGamerProfile(object sender, System.Windows.RoutedEventArgs e) {
             uint id = ((uint)(MenuItemCaster.ToMenuItem(e.Source).Tag));
-            this.cfce3c4ae501f92fb7fae1e321ad0bd53(ServiceHolder134.FromAddress(id), IntConstants.Get(78008) != 0, "");
+            this.OpenInTab(ServiceHolder134.FromAddress(id), IntConstants.Get(78008) != 0, "");
         }
         
         /// <summary>
@@ -202,7 +202,7 @@ namespace App2 {
         /// </summary>
         private void FavoriteMenuShowNation(object sender, System.Windows.RoutedEventArgs e) {
             uint id = ((uint)(MenuItemCaster.ToMenuItem(e.Source).Tag));
-            this.cfce3c4ae501f92fb7fae1e321ad0bd53(NationLoader.FromAddress(id), IntConstants.Get(78012) != 0, "");
+            this.OpenInTab(NationLoader.FromAddress(id), IntConstants.Get(78012) != 0, "");
         }
         
         /// <summary>
@@ -210,7 +210,7 @@ namespace App2 {
         /// </summary>
         private void FavoriteMenuShowClub(object sender, System.Windows.RoutedEventArgs e) {
             uint id = ((uint)(MenuItemCaster.ToMenuItem(e.Source).Tag));
-            this.cfce3c4ae501f92fb7fae1e321ad0bd53(SharedHolderEighteen.FromAddress(id), IntConstants.Get(78016) != 0, "");
+            this.OpenInTab(SharedHolderEighteen.FromAddress(id), IntConstants.Get(78016) != 0, "");
         }
         
         /// <summary>
@@ -223,11 +223,11 @@ namespace App2 {
             FMRTE_Framework.ActionsCenter.ActionManager.RunCommand(command);
         }
         
-        // The first commit's names for the detail panel's club and nation halves, for OpenEntity
+        // Other names for the detail panel's club and nation halves, for OpenEntity
         // and for the command handler.
-        private void cb85650a63cdbead99d13995251ab44b9(FMRTE_Framework.GameObjects.Nation nation) => this.ShowNationInfo(nation);
-        private void c50e2607f314b51c3630d35785e94225d(FMRTE_Framework.GameObjects.Club club) => this.ShowClubInfo(club);
-        private void cfce3c4ae501f92fb7fae1e321ad0bd53(object entity, bool compact, string section) => this.OpenEntity(entity, compact, section);
+        private void ShowNation(FMRTE_Framework.GameObjects.Nation nation) => this.ShowNationInfo(nation);
+        private void ShowClub(FMRTE_Framework.GameObjects.Club club) => this.ShowClubInfo(club);
+        private void OpenInTab(object entity, bool compact, string section) => this.OpenEntity(entity, compact, section);
         private void MenuPlayerApplyCommand(object sender, System.Windows.RoutedEventArgs e) => this.MenuPlayerRunCommand(sender, e);
         
         /// <summary>
