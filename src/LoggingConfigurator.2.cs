@@ -11,11 +11,11 @@ namespace App2
 {
 	internal sealed partial class LoggingConfigurator
 	{
-		private static string c8469e04cc784a2d2f8365adbd48c7a5d => FileVersionInfo.GetVersionInfo(Assembly.GetExecutingAssembly().Location).FileVersion;
+		private static string FileVersion => FileVersionInfo.GetVersionInfo(Assembly.GetExecutingAssembly().Location).FileVersion;
 
 		public sealed partial class ExpiringValue
 		{
-			private string cac6c86ecd1748bacdf2a963569e40b08()
+			private string RestartAndRender()
 			{
 				timestamp = DateTime.Now;
 				return timestamp.ToString(CultureInfo.InvariantCulture);

@@ -176,7 +176,7 @@ namespace App2
                 string version = GetVersionString();
                 builder.AppendLine(StringTable.cb063e64f6b522abe1318a66a59ec7f3b(24470));
                 builder.AppendLine(StringConcatenation.Concatenate(StringTable.cb063e64f6b522abe1318a66a59ec7f3b(24545), version));
-                builder.AppendLine(StringConcatenation.Concatenate(StringTable.cb063e64f6b522abe1318a66a59ec7f3b(24576), c8469e04cc784a2d2f8365adbd48c7a5d));
+                builder.AppendLine(StringConcatenation.Concatenate(StringTable.cb063e64f6b522abe1318a66a59ec7f3b(24576), FileVersion));
                 builder.AppendLine(StringConcatenation.Concatenate(StringTable.cb063e64f6b522abe1318a66a59ec7f3b(24603), Environment.OSVersion.VersionString));
                 builder.AppendLine(StringConcatenation.Concatenate(StringTable.cb063e64f6b522abe1318a66a59ec7f3b(24622), Environment.OSVersion.ServicePack));
                 Thread.CurrentThread.CurrentCulture = culture;
@@ -216,7 +216,7 @@ namespace App2
             {
                 DateTime now = DateTime.Now;
                 if ((byte)(DateTimeComparer.IsSameDateTime(timestamp, DateTime.MaxValue) ? IntConstants.Get(117443) : now.Subtract(timestamp).TotalSeconds > IntConstants.cd3bd7b5795880644f3626c5a208bb9f9(117435) ? 1 : 0) != 0)
-                    return cac6c86ecd1748bacdf2a963569e40b08();
+                    return RestartAndRender();
                 return string.Empty;
             }
         }
