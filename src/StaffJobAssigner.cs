@@ -98,20 +98,20 @@ namespace App2 {
       this.secondaryFlag = secondaryFlag;
       // Team, job, other team and role are read before any exchange so they can serve as the
       // expected values after it.
-      primaryTeam = JadeSlot.cefe06c18297b69e4778931c3a18900a9(primaryStaff);
-      secondaryTeam = JadeSlot.cefe06c18297b69e4778931c3a18900a9(secondaryStaff);
+      primaryTeam = JadeSlot.Fetch(primaryStaff);
+      secondaryTeam = JadeSlot.Fetch(secondaryStaff);
       primaryClub = ClubHolder3.Item;
       secondaryClub = ClubHolder3.Item;
       // A club is looked up through TextTag only when the staff member's team is a different base
       // object from BaseObjectHolder.Value; otherwise the default club stays.
-      if (BaseObjectEqualityComparer.AreDifferentBaseObjects(JadeSlot.cefe06c18297b69e4778931c3a18900a9(primaryStaff), BaseObjectHolder.Value)) primaryClub = TextTag.cefe06c18297b69e4778931c3a18900a9(JadeSlot.cefe06c18297b69e4778931c3a18900a9(primaryStaff));
-      if (BaseObjectEqualityComparer.AreDifferentBaseObjects(JadeSlot.cefe06c18297b69e4778931c3a18900a9(secondaryStaff), BaseObjectHolder.Value)) secondaryClub = TextTag.cefe06c18297b69e4778931c3a18900a9(JadeSlot.cefe06c18297b69e4778931c3a18900a9(secondaryStaff));
-      primaryJob = HarborCache.cefe06c18297b69e4778931c3a18900a9(primaryStaff);
-      secondaryJob = HarborCache.cefe06c18297b69e4778931c3a18900a9(secondaryStaff);
-      primaryOtherTeam = SingletonHolder513.cefe06c18297b69e4778931c3a18900a9(primaryStaff);
-      secondaryOtherTeam = SingletonHolder513.cefe06c18297b69e4778931c3a18900a9(secondaryStaff);
-      primaryRole = DecoderCatalog.cefe06c18297b69e4778931c3a18900a9(primaryStaff);
-      secondaryRole = DecoderCatalog.cefe06c18297b69e4778931c3a18900a9(secondaryStaff);
+      if (BaseObjectEqualityComparer.AreDifferentBaseObjects(JadeSlot.Fetch(primaryStaff), BaseObjectHolder.Value)) primaryClub = TextTag.Fetch(JadeSlot.Fetch(primaryStaff));
+      if (BaseObjectEqualityComparer.AreDifferentBaseObjects(JadeSlot.Fetch(secondaryStaff), BaseObjectHolder.Value)) secondaryClub = TextTag.Fetch(JadeSlot.Fetch(secondaryStaff));
+      primaryJob = HarborCache.Fetch(primaryStaff);
+      secondaryJob = HarborCache.Fetch(secondaryStaff);
+      primaryOtherTeam = SingletonHolder513.Fetch(primaryStaff);
+      secondaryOtherTeam = SingletonHolder513.Fetch(secondaryStaff);
+      primaryRole = DecoderCatalog.Fetch(primaryStaff);
+      secondaryRole = DecoderCatalog.Fetch(secondaryStaff);
       // The check applies only if either staff member passes GamerTryCast.TryCast; otherwise the
       // result is a fixed constant. With a match it depends on primaryJob and secondaryJob, ending
       // in an unsigned comparison of secondaryJob, and any nonzero result throws before anything
@@ -126,47 +126,47 @@ namespace App2 {
       if ((! ((int) primaryFlag != 0 && (int) primaryFlag != IntConstants.Get(63600) && (int) secondaryFlag != 0) ? IntConstants.Get(63608) : (int) secondaryFlag == IntConstants.Get(63604) ? 1 : 0) != 0) {
         BeforeJobSwap();
         // Both records are refreshed right after the exchange so the job read next reflects it.
-        bool swapped = primaryStaff.cb6b5b508df98ee969cfc4bc7bd75182a(secondaryStaff, primaryFlag, secondaryFlag);
-        primaryStaff.c1629e244c0136e35acc866137620b49a();
-        secondaryStaff.c1629e244c0136e35acc866137620b49a();
+        bool swapped = primaryStaff.ExchangeJobs(secondaryStaff, primaryFlag, secondaryFlag);
+        primaryStaff.Refresh();
+        secondaryStaff.Refresh();
         // The job each staff member holds now is compared with the other's job captured earlier;
         // when the 1 or 0 result equals the constant, the saved job is passed to ServiceHolder45
         // for that staff member.
-        if ((HarborCache.cefe06c18297b69e4778931c3a18900a9(primaryStaff) == secondaryJob ? 1 : 0) == IntConstants.Get(63612)) ServiceHolder45.cefe06c18297b69e4778931c3a18900a9(primaryStaff, secondaryJob);
-        if ((HarborCache.cefe06c18297b69e4778931c3a18900a9(secondaryStaff) == primaryJob ? 1 : 0) == IntConstants.Get(63616)) ServiceHolder45.cefe06c18297b69e4778931c3a18900a9(secondaryStaff, primaryJob);
+        if ((HarborCache.Fetch(primaryStaff) == secondaryJob ? 1 : 0) == IntConstants.Get(63612)) ServiceHolder45.Write(primaryStaff, secondaryJob);
+        if ((HarborCache.Fetch(secondaryStaff) == primaryJob ? 1 : 0) == IntConstants.Get(63616)) ServiceHolder45.Write(secondaryStaff, primaryJob);
       }
 
       // The second stage repeats the same exchange call with the same flags, but its test uses
       // other constants and its follow-up works on roles instead of jobs.
       if ((! ((int) primaryFlag != IntConstants.Get(63620) && (int) primaryFlag != IntConstants.Get(63624) && (int) secondaryFlag != IntConstants.Get(63628)) ? IntConstants.Get(63636) : (int) secondaryFlag == IntConstants.Get(63632) ? 1 : 0) != 0) {
         BeforeRoleSwap();
-        primaryStaff.cb6b5b508df98ee969cfc4bc7bd75182a(secondaryStaff, primaryFlag, secondaryFlag);
-        primaryStaff.c1629e244c0136e35acc866137620b49a();
-        secondaryStaff.c1629e244c0136e35acc866137620b49a();
+        primaryStaff.ExchangeJobs(secondaryStaff, primaryFlag, secondaryFlag);
+        primaryStaff.Refresh();
+        secondaryStaff.Refresh();
         // Same pattern as the job stage, comparing against the captured roles and passing the
         // saved role on when the result matches.
-        if ((DecoderCatalog.cefe06c18297b69e4778931c3a18900a9(primaryStaff) == secondaryRole ? 1 : 0) == IntConstants.Get(63640)) cbed995415bbe001b86f1688f434d19fb.cefe06c18297b69e4778931c3a18900a9(primaryStaff, secondaryRole);
-        if ((DecoderCatalog.cefe06c18297b69e4778931c3a18900a9(secondaryStaff) == primaryRole ? 1 : 0) == IntConstants.Get(63644)) cbed995415bbe001b86f1688f434d19fb.cefe06c18297b69e4778931c3a18900a9(secondaryStaff, primaryRole);
+        if ((DecoderCatalog.Fetch(primaryStaff) == secondaryRole ? 1 : 0) == IntConstants.Get(63640)) StaffRoleSetter.Write(primaryStaff, secondaryRole);
+        if ((DecoderCatalog.Fetch(secondaryStaff) == primaryRole ? 1 : 0) == IntConstants.Get(63644)) StaffRoleSetter.Write(secondaryStaff, primaryRole);
       }
 
       // Three fields on the primary staff only are set from constants once both stages are done,
       // and the return value is also a constant, so it does not depend on the exchange outcome.
-      primaryStaff.ca9a3cfcc21dd0ac0dd3644e4ec96fae0 = IntConstants.Get(63648) != 0;
-      primaryStaff.cc847fae9e74ed2d686d86fb8331a957d = IntConstants.Get(63652) != 0;
-      primaryStaff.cd4ec2e25c3afc82a66aab85a72ff9d29 = IntConstants.Get(63656) != 0;
+      primaryStaff.AssignmentFlag1 = IntConstants.Get(63648) != 0;
+      primaryStaff.AssignmentFlag2 = IntConstants.Get(63652) != 0;
+      primaryStaff.AssignmentFlag3 = IntConstants.Get(63656) != 0;
       return IntConstants.Get(63660) != 0;
     }
 
     /// <summary>
-    /// Compares the c48db5a7083b781b2026a905364de377b field of the object returned for the
+    /// Compares the RecordAddress field of the object returned for the
     /// assignment with the same field on the primary staff.
     /// </summary>
     private bool MatchesPrimary(FMRTE_Framework.GameObjects.CoachesAssignment assignment) {
-      return cb9dd3174c5b2700bf17e904e98f5d81d.cefe06c18297b69e4778931c3a18900a9(assignment).c48db5a7083b781b2026a905364de377b == primaryStaff.c48db5a7083b781b2026a905364de377b;
+      return AssignmentStaffReader.Fetch(assignment).RecordAddress == primaryStaff.RecordAddress;
     }
 
     private bool MatchesSecondary(FMRTE_Framework.GameObjects.CoachesAssignment assignment) {
-      return cb9dd3174c5b2700bf17e904e98f5d81d.cefe06c18297b69e4778931c3a18900a9(assignment).c48db5a7083b781b2026a905364de377b == secondaryStaff.c48db5a7083b781b2026a905364de377b;
+      return AssignmentStaffReader.Fetch(assignment).RecordAddress == secondaryStaff.RecordAddress;
     }
 
     /// <summary>
@@ -180,11 +180,11 @@ namespace App2 {
       public Predicate<FMRTE_Framework.GameObjects.CoachesAssignment> SecondaryMatch;
 
       internal bool MatchesPrimary(FMRTE_Framework.GameObjects.CoachesAssignment assignment) {
-        return cb9dd3174c5b2700bf17e904e98f5d81d.cefe06c18297b69e4778931c3a18900a9(assignment).c48db5a7083b781b2026a905364de377b == PrimaryStaff.c48db5a7083b781b2026a905364de377b;
+        return AssignmentStaffReader.Fetch(assignment).RecordAddress == PrimaryStaff.RecordAddress;
       }
 
       internal bool MatchesSecondary(FMRTE_Framework.GameObjects.CoachesAssignment assignment) {
-        return cb9dd3174c5b2700bf17e904e98f5d81d.cefe06c18297b69e4778931c3a18900a9(assignment).c48db5a7083b781b2026a905364de377b == SecondaryStaff.c48db5a7083b781b2026a905364de377b;
+        return AssignmentStaffReader.Fetch(assignment).RecordAddress == SecondaryStaff.RecordAddress;
       }
     }
   }

@@ -91,11 +91,11 @@ namespace FMRTE_Framework.GameObjects
     internal partial class Staff
     {
         // Set by the job assigner once an assignment is done; nothing else reads them here.
-        internal bool ca9a3cfcc21dd0ac0dd3644e4ec96fae0;
-        internal bool cc847fae9e74ed2d686d86fb8331a957d;
-        internal bool cd4ec2e25c3afc82a66aab85a72ff9d29;
+        internal bool AssignmentFlag1;
+        internal bool AssignmentFlag2;
+        internal bool AssignmentFlag3;
 
-        internal uint c48db5a7083b781b2026a905364de377b => address;
+        internal uint RecordAddress => address;
 
         // The record as the pages are given it (its address) and find it by.
         internal uint recordId => address;
@@ -121,7 +121,7 @@ namespace FMRTE_Framework.GameObjects
         /// Exchanges this staff member's job named by mine with the other's job named by theirs:
         /// the team pointers and job bytes change places. Gives false when either flag names no job.
         /// </summary>
-        internal bool cb6b5b508df98ee969cfc4bc7bd75182a(Staff other, Priority2 mine, Priority2 theirs)
+        internal bool ExchangeJobs(Staff other, Priority2 mine, Priority2 theirs)
         {
             if (mine == Priority2.None || theirs == Priority2.None) return false;
             JobFields(mine, out uint myTeam, out uint myJob);
@@ -141,7 +141,7 @@ namespace FMRTE_Framework.GameObjects
         /// Called after an exchange. The record keeps no copy of its fields (every property reads
         /// the game's memory), so there is nothing held over to reload.
         /// </summary>
-        internal void c1629e244c0136e35acc866137620b49a()
+        internal void Refresh()
         {
         }
     }
