@@ -86,32 +86,32 @@ namespace App2
         internal static void Invoke(CoachingAttributes group, sbyte value) => group.WorkingWithYoungsters = value;
     }
 
-    internal static class ConstantHolder010
+    internal static class CoachTacticalAttackingReader
     {
         internal static sbyte Fetch(CoachTacticalAttributes group) => group.Attacking;
     }
 
-    internal static class ConstantHolder032
+    internal static class StaffMentalJudgingAbilityReader
     {
         internal static sbyte Invoke(StaffMentalAttributes group) => group.JudgingPlayerAbility;
     }
 
-    internal static class ConstantHolder053
+    internal static class CoachTacticalSittingBackSetter
     {
         internal static void Write(CoachTacticalAttributes group, sbyte value) => group.SittingBack = value;
     }
 
-    internal static class ConstantHolder092
+    internal static class MentalFlairSetter
     {
         internal static void Invoke(MentalAttributes group, sbyte value) => group.Flair = value;
     }
 
-    internal static class ConstantHolder122
+    internal static class CoachingGoalkeepingDistributionReader
     {
         internal static sbyte Invoke(CoachingAttributes group) => group.GoalkeepingDistribution;
     }
 
-    internal static class ConstantHolder136
+    internal static class ChairmanBusinessSetter
     {
         internal static void Invoke(ChairmanAttributes group, sbyte value) => group.Business = value;
     }
@@ -181,37 +181,37 @@ namespace App2
         internal static sbyte Invoke(StaffMentalAttributes group) => group.ManManagement;
     }
 
-    internal static class InstanceHolder107
+    internal static class PhysicalLeftFootSetter
     {
         internal static void Invoke(PhysicalAttributes group, sbyte value) => group.LeftFoot = value;
     }
 
-    internal static class InstanceHolder392
+    internal static class CoachingAttackingReader
     {
         internal static sbyte Invoke(CoachingAttributes group) => group.Attacking;
     }
 
-    internal static class InstanceHolder40
+    internal static class RolesAerobicReader
     {
         internal static sbyte Invoke(RolesAttributes group) => group.Aerobic;
     }
 
-    internal static class InstanceHolder612
+    internal static class ChairmanInterferenceReader
     {
         internal static sbyte Invoke(ChairmanAttributes group) => group.Interference;
     }
 
-    internal static class InstanceHolder63
+    internal static class MentalTeamworkSetter
     {
         internal static void Invoke(MentalAttributes group, sbyte value) => group.Teamwork = value;
     }
 
-    internal static class InstanceHolder71
+    internal static class CoachTacticalFreeRolesReader
     {
         internal static sbyte Fetch(CoachTacticalAttributes group) => group.FreeRoles;
     }
 
-    internal static class LanternHolder2
+    internal static class MentalAggressionSetter
     {
         internal static void Write(MentalAttributes group, sbyte value) => group.Aggression = value;
     }
@@ -221,42 +221,42 @@ namespace App2
         internal static sbyte Fetch(CoachTacticalAttributes group) => group.UseOfPlaymaker;
     }
 
-    internal static class Marker102
+    internal static class ChairmanResourcesReader
     {
         internal static sbyte Invoke(ChairmanAttributes group) => group.Resources;
     }
 
-    internal static class Marker119
+    internal static class HiddenImportantMatchesSetter
     {
         internal static void Invoke(HiddenAttributes group, sbyte value) => group.ImportantMatches = value;
     }
 
-    internal static class Marker128
+    internal static class PersonalityAdaptabilitySetter
     {
         internal static void Invoke(PersonalityAttributes group, sbyte value) => group.Adaptability = value;
     }
 
-    internal static class Marker45
+    internal static class CoachTacticalMarkingReader
     {
         internal static sbyte Fetch(CoachTacticalAttributes group) => group.Marking;
     }
 
-    internal static class Marker84
+    internal static class RolesGoalkeepingReader
     {
         internal static sbyte Invoke(RolesAttributes group) => group.Goalkeeping;
     }
 
-    internal static class MentalValueReader02
+    internal static class MentalComposureValueReader
     {
         internal static sbyte Invoke(MentalAttributes group) => group.Composure;
     }
 
-    internal static class MentalValueWriter01
+    internal static class MentalBraveryValueWriter
     {
         internal static void Invoke(MentalAttributes group, sbyte value) => group.Bravery = value;
     }
 
-    internal static class MentalValueWriter04
+    internal static class MentalVisionValueWriter
     {
         internal static void Invoke(MentalAttributes group, sbyte value) => group.Vision = value;
     }
@@ -800,7 +800,7 @@ namespace App2
         }
     }
 
-    internal static class DefaultSingletonHolder06
+    internal static class PlayModeFromBoxSign
     {
         internal static PlayMode GetValue(TextBox box) => SharedHolder056.Get(box) < 0 ? PlayMode.Lower : PlayMode.Raise;
     }

@@ -27,12 +27,12 @@ namespace App2 {
             /// </summary>
             internal void ApplyPhysicalEffectOne(Player player) {
                 // The group object kept here is the one the writer receives at the end. The reader
-                // below fetches the group again through a second BrushHolder2 call.
-                PhysicalAttributes attributes = BrushHolder2.Invoke(player);
+                // below fetches the group again through a second PhysicalGroupOfPlayer call.
+                PhysicalAttributes attributes = PhysicalGroupOfPlayer.Invoke(player);
                 ActionWindow window = Owner;
                 // The current value is read before anything is computed, so the calculation always
                 // starts from the stored value rather than from any earlier result.
-                sbyte current = ReaderHolder01.Invoke(BrushHolder2.Invoke(player));
+                sbyte current = ReaderHolder01.Invoke(PhysicalGroupOfPlayer.Invoke(player));
                 // The cast is unchecked in the default context, so an AttributeIndex outside
                 // -128..127 wraps. For example, 130 becomes -126 and 200 becomes -56 before it
                 // reaches the calculation.
@@ -52,9 +52,9 @@ namespace App2 {
             /// SingletonHolderAm for writing.
             /// </summary>
             internal void ApplyPhysicalEffectTwo(Player player) {
-                PhysicalAttributes attributes = BrushHolder2.Invoke(player);
+                PhysicalAttributes attributes = PhysicalGroupOfPlayer.Invoke(player);
                 ActionWindow window = Owner;
-                sbyte current = JettyHolder.Invoke(BrushHolder2.Invoke(player));
+                sbyte current = JettyHolder.Invoke(PhysicalGroupOfPlayer.Invoke(player));
                 sbyte amount = (sbyte)AttributeIndex;
                 PlayMode mode = Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);
@@ -64,27 +64,27 @@ namespace App2 {
                 SingletonHolderAm.Invoke(attributes, window.CalculateAttributeValue(current, amount, mode, limit));
             }
             /// <summary>
-            /// Reads through Sentinel090 and writes through InstanceHolder107. The amount, mode and
+            /// Reads through Sentinel090 and writes through PhysicalLeftFootSetter. The amount, mode and
             /// limit follow the same rules as the first physical method.
             /// </summary>
             internal void ApplyPhysicalEffectThree(Player player) {
-                PhysicalAttributes attributes = BrushHolder2.Invoke(player);
+                PhysicalAttributes attributes = PhysicalGroupOfPlayer.Invoke(player);
                 ActionWindow window = Owner;
-                sbyte current = Sentinel090.Invoke(BrushHolder2.Invoke(player));
+                sbyte current = Sentinel090.Invoke(PhysicalGroupOfPlayer.Invoke(player));
                 sbyte amount = (sbyte)AttributeIndex;
                 PlayMode mode = Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref limit);
-                InstanceHolder107.Invoke(attributes, window.CalculateAttributeValue(current, amount, mode, limit));
+                PhysicalLeftFootSetter.Invoke(attributes, window.CalculateAttributeValue(current, amount, mode, limit));
             }
             /// <summary>
             /// Reads through SingletonHolder70 and writes through ProgressHolder12 on the same
             /// physical group.
             /// </summary>
             internal void ApplyPhysicalEffectFour(Player player) {
-                PhysicalAttributes attributes = BrushHolder2.Invoke(player);
+                PhysicalAttributes attributes = PhysicalGroupOfPlayer.Invoke(player);
                 ActionWindow window = Owner;
-                sbyte current = SingletonHolder70.Invoke(BrushHolder2.Invoke(player));
+                sbyte current = SingletonHolder70.Invoke(PhysicalGroupOfPlayer.Invoke(player));
                 sbyte amount = (sbyte)AttributeIndex;
                 PlayMode mode = Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);
@@ -92,13 +92,13 @@ namespace App2 {
                 ProgressHolder12.Invoke(attributes, window.CalculateAttributeValue(current, amount, mode, limit));
             }
             /// <summary>
-            /// Reads through InstanceHolder75 and writes through StateHolderEight. Adding a new
+            /// Reads through PhysicalNaturalFitnessReader and writes through StateHolderEight. Adding a new
             /// attribute means copying this shape and changing only these two delegates.
             /// </summary>
             internal void ApplyPhysicalEffectFive(Player player) {
-                PhysicalAttributes attributes = BrushHolder2.Invoke(player);
+                PhysicalAttributes attributes = PhysicalGroupOfPlayer.Invoke(player);
                 ActionWindow window = Owner;
-                sbyte current = InstanceHolder75.Invoke(BrushHolder2.Invoke(player));
+                sbyte current = PhysicalNaturalFitnessReader.Invoke(PhysicalGroupOfPlayer.Invoke(player));
                 sbyte amount = (sbyte)AttributeIndex;
                 PlayMode mode = Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);
@@ -107,12 +107,12 @@ namespace App2 {
             }
             /// <summary>
             /// Reads through DialogTag and writes through ServiceHolder58 on the physical group
-            /// from BrushHolder2.
+            /// from PhysicalGroupOfPlayer.
             /// </summary>
             internal void ApplyPhysicalEffectSix(Player player) {
-                PhysicalAttributes attributes = BrushHolder2.Invoke(player);
+                PhysicalAttributes attributes = PhysicalGroupOfPlayer.Invoke(player);
                 ActionWindow window = Owner;
-                sbyte current = DialogTag.Invoke(BrushHolder2.Invoke(player));
+                sbyte current = DialogTag.Invoke(PhysicalGroupOfPlayer.Invoke(player));
                 sbyte amount = (sbyte)AttributeIndex;
                 PlayMode mode = Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);
@@ -120,12 +120,12 @@ namespace App2 {
                 ServiceHolder58.Invoke(attributes, window.CalculateAttributeValue(current, amount, mode, limit));
             }
             /// <summary>
-            /// Reads through InstanceHolder43 and writes through ImageHolder.
+            /// Reads through PhysicalStaminaReader and writes through ImageHolder.
             /// </summary>
             internal void ApplyPhysicalEffectSeven(Player player) {
-                PhysicalAttributes attributes = BrushHolder2.Invoke(player);
+                PhysicalAttributes attributes = PhysicalGroupOfPlayer.Invoke(player);
                 ActionWindow window = Owner;
-                sbyte current = InstanceHolder43.Invoke(BrushHolder2.Invoke(player));
+                sbyte current = PhysicalStaminaReader.Invoke(PhysicalGroupOfPlayer.Invoke(player));
                 sbyte amount = (sbyte)AttributeIndex;
                 PlayMode mode = Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);
@@ -133,13 +133,13 @@ namespace App2 {
                 ImageHolder.Invoke(attributes, window.CalculateAttributeValue(current, amount, mode, limit));
             }
             /// <summary>
-            /// This is the last physical variant: it reads through InstanceHolder19 and writes
+            /// This is the last physical variant: it reads through PhysicalStrengthReader and writes
             /// through DeltaSlot.
             /// </summary>
             internal void ApplyPhysicalEffectEight(Player player) {
-                PhysicalAttributes attributes = BrushHolder2.Invoke(player);
+                PhysicalAttributes attributes = PhysicalGroupOfPlayer.Invoke(player);
                 ActionWindow window = Owner;
-                sbyte current = InstanceHolder19.Invoke(BrushHolder2.Invoke(player));
+                sbyte current = PhysicalStrengthReader.Invoke(PhysicalGroupOfPlayer.Invoke(player));
                 sbyte amount = (sbyte)AttributeIndex;
                 PlayMode mode = Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);
@@ -178,7 +178,7 @@ namespace App2 {
                 SharedInstanceHolder13.Invoke(attributes, window.CalculateAttributeValue(current, amount, mode, limit));
             }
             /// <summary>
-            /// Reads through Sentinel084 and writes through Marker119.
+            /// Reads through Sentinel084 and writes through HiddenImportantMatchesSetter.
             /// </summary>
             internal void ApplyHiddenEffectThree(Player player) {
                 HiddenAttributes attributes = PlayerCityList.Invoke(player);
@@ -188,7 +188,7 @@ namespace App2 {
                 PlayMode mode = Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref limit);
-                Marker119.Invoke(attributes, window.CalculateAttributeValue(current, amount, mode, limit));
+                HiddenImportantMatchesSetter.Invoke(attributes, window.CalculateAttributeValue(current, amount, mode, limit));
             }
             /// <summary>
             /// Reads through ReaderHolder02 and writes through VesperHolder.
@@ -245,13 +245,13 @@ namespace App2 {
 
             /// <summary>
             /// Updates one chairman attribute of the staff member. The group comes from
-            /// PairHolder03; the value is read through ServiceHolder136 and written through
-            /// ConstantHolder136.
+            /// ChairmanGroupOfStaff; the value is read through ServiceHolder136 and written through
+            /// ChairmanBusinessSetter.
             /// </summary>
             internal void ApplyChairmanEffectOne(Staff staff) {
-                ChairmanAttributes attributes = PairHolder03.Invoke(staff);
+                ChairmanAttributes attributes = ChairmanGroupOfStaff.Invoke(staff);
                 ActionWindow window = Owner;
-                sbyte current = ServiceHolder136.Invoke(PairHolder03.Invoke(staff));
+                sbyte current = ServiceHolder136.Invoke(ChairmanGroupOfStaff.Invoke(staff));
                 // The cast is unchecked, the same as in the player methods: an Amount of 300 wraps
                 // to 44.
                 sbyte amount = (sbyte)Amount;
@@ -261,18 +261,18 @@ namespace App2 {
                 // updates reach the calculation with limits handled the same way.
                 NullableIntResetter.ResetToDefault(ref limit);
                 // The result is written back to the group fetched first, not to the second
-                // PairHolder03 result used for reading.
-                ConstantHolder136.Invoke(attributes, window.CalculateAttributeValue(current, amount, mode, limit));
+                // ChairmanGroupOfStaff result used for reading.
+                ChairmanBusinessSetter.Invoke(attributes, window.CalculateAttributeValue(current, amount, mode, limit));
             }
 
             /// <summary>
-            /// Reads through InstanceHolder612 and writes through SharedHolder36 on the chairman
+            /// Reads through ChairmanInterferenceReader and writes through SharedHolder36 on the chairman
             /// group.
             /// </summary>
             internal void ApplyChairmanEffectTwo(Staff staff) {
-                ChairmanAttributes attributes = PairHolder03.Invoke(staff);
+                ChairmanAttributes attributes = ChairmanGroupOfStaff.Invoke(staff);
                 ActionWindow window = Owner;
-                sbyte current = InstanceHolder612.Invoke(PairHolder03.Invoke(staff));
+                sbyte current = ChairmanInterferenceReader.Invoke(ChairmanGroupOfStaff.Invoke(staff));
                 sbyte amount = (sbyte)Amount;
                 PlayMode mode = Focus;
                 System.Nullable<int> limit = default(System.Nullable<int>);
@@ -284,9 +284,9 @@ namespace App2 {
             /// Reads through AnchorHolder and writes through ProgressHolder23.
             /// </summary>
             internal void ApplyChairmanEffectThree(Staff staff) {
-                ChairmanAttributes attributes = PairHolder03.Invoke(staff);
+                ChairmanAttributes attributes = ChairmanGroupOfStaff.Invoke(staff);
                 ActionWindow window = Owner;
-                sbyte current = AnchorHolder.Invoke(PairHolder03.Invoke(staff));
+                sbyte current = AnchorHolder.Invoke(ChairmanGroupOfStaff.Invoke(staff));
                 sbyte amount = (sbyte)Amount;
                 PlayMode mode = Focus;
                 System.Nullable<int> limit = default(System.Nullable<int>);
@@ -295,13 +295,13 @@ namespace App2 {
             }
 
             /// <summary>
-            /// This is the last chairman variant: it reads through Marker102 and writes through
+            /// This is the last chairman variant: it reads through ChairmanResourcesReader and writes through
             /// SharedInstanceHolder124.
             /// </summary>
             internal void ApplyChairmanEffectFour(Staff staff) {
-                ChairmanAttributes attributes = PairHolder03.Invoke(staff);
+                ChairmanAttributes attributes = ChairmanGroupOfStaff.Invoke(staff);
                 ActionWindow window = Owner;
-                sbyte current = Marker102.Invoke(PairHolder03.Invoke(staff));
+                sbyte current = ChairmanResourcesReader.Invoke(ChairmanGroupOfStaff.Invoke(staff));
                 sbyte amount = (sbyte)Amount;
                 PlayMode mode = Focus;
                 System.Nullable<int> limit = default(System.Nullable<int>);
@@ -325,12 +325,12 @@ namespace App2 {
             }
 
             /// <summary>
-            /// Reads through InstanceHolder40 and writes through CultureTag on the role group.
+            /// Reads through RolesAerobicReader and writes through CultureTag on the role group.
             /// </summary>
             internal void ApplyRoleEffectTwo(Staff staff) {
                 RolesAttributes attributes = SingletonSeventyFour.Invoke(staff);
                 ActionWindow window = Owner;
-                sbyte current = InstanceHolder40.Invoke(SingletonSeventyFour.Invoke(staff));
+                sbyte current = RolesAerobicReader.Invoke(SingletonSeventyFour.Invoke(staff));
                 sbyte amount = (sbyte)Amount;
                 PlayMode mode = Focus;
                 System.Nullable<int> limit = default(System.Nullable<int>);
@@ -339,12 +339,12 @@ namespace App2 {
             }
 
             /// <summary>
-            /// Reads through Marker84 and writes through RavineHolder.
+            /// Reads through RolesGoalkeepingReader and writes through RavineHolder.
             /// </summary>
             internal void ApplyRoleEffectThree(Staff staff) {
                 RolesAttributes attributes = SingletonSeventyFour.Invoke(staff);
                 ActionWindow window = Owner;
-                sbyte current = Marker84.Invoke(SingletonSeventyFour.Invoke(staff));
+                sbyte current = RolesGoalkeepingReader.Invoke(SingletonSeventyFour.Invoke(staff));
                 sbyte amount = (sbyte)Amount;
                 PlayMode mode = Focus;
                 System.Nullable<int> limit = default(System.Nullable<int>);

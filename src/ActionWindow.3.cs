@@ -119,15 +119,15 @@ namespace App2 {
                 ClipartHolder.Write(nonTacticalAttributes, window.AdjustRating(rating, priority, t, optional));
             }
             /// <summary>
-            /// Coach tactical handlers get their group from DualHolder08. This one reads through
-            /// ConstantHolder010 and writes through ServiceHolder124.
+            /// Coach tactical handlers get their group from CoachTacticalGroupOfStaff. This one reads through
+            /// CoachTacticalAttackingReader and writes through ServiceHolder124.
             /// </summary>
             internal void ApplyCoachUpdateOne(FMRTE_Framework.GameObjects.Staff staff) {
                 // The same getter is called again for the read, and the write targets this
                 // captured reference.
-                FMRTE_Framework.GameObjects.CoachTacticalAttributes tacticalAttributes = DualHolder08.Fetch(staff);
+                FMRTE_Framework.GameObjects.CoachTacticalAttributes tacticalAttributes = CoachTacticalGroupOfStaff.Fetch(staff);
                 ActionWindow window = Owner;
-                sbyte rating = ConstantHolder010.Fetch(DualHolder08.Fetch(staff));
+                sbyte rating = CoachTacticalAttackingReader.Fetch(CoachTacticalGroupOfStaff.Fetch(staff));
                 sbyte priority = (sbyte)Amount;
                 PlayMode t = Focus;
                 System.Nullable<int> optional = default(System.Nullable<int>);
@@ -138,9 +138,9 @@ namespace App2 {
             /// Reads through CoachIndexConverterTwo and writes through StateHolderSeventyEight.
             /// </summary>
             internal void ApplyCoachUpdateTwo(FMRTE_Framework.GameObjects.Staff staff) {
-                FMRTE_Framework.GameObjects.CoachTacticalAttributes tacticalAttributes = DualHolder08.Fetch(staff);
+                FMRTE_Framework.GameObjects.CoachTacticalAttributes tacticalAttributes = CoachTacticalGroupOfStaff.Fetch(staff);
                 ActionWindow window = Owner;
-                sbyte rating = CoachIndexConverterTwo.Fetch(DualHolder08.Fetch(staff));
+                sbyte rating = CoachIndexConverterTwo.Fetch(CoachTacticalGroupOfStaff.Fetch(staff));
                 sbyte priority = (sbyte)Amount;
                 PlayMode t = Focus;
                 System.Nullable<int> optional = default(System.Nullable<int>);
@@ -151,9 +151,9 @@ namespace App2 {
             /// Reads through Registry79 and writes through Sentinel106.
             /// </summary>
             internal void ApplyCoachUpdateThree(FMRTE_Framework.GameObjects.Staff staff) {
-                FMRTE_Framework.GameObjects.CoachTacticalAttributes tacticalAttributes = DualHolder08.Fetch(staff);
+                FMRTE_Framework.GameObjects.CoachTacticalAttributes tacticalAttributes = CoachTacticalGroupOfStaff.Fetch(staff);
                 ActionWindow window = Owner;
-                sbyte rating = Registry79.Fetch(DualHolder08.Fetch(staff));
+                sbyte rating = Registry79.Fetch(CoachTacticalGroupOfStaff.Fetch(staff));
                 sbyte priority = (sbyte)Amount;
                 PlayMode t = Focus;
                 System.Nullable<int> optional = default(System.Nullable<int>);
@@ -164,9 +164,9 @@ namespace App2 {
             /// Reads through SingletonFiftyThree and writes through ServiceHolder61.
             /// </summary>
             internal void ApplyCoachUpdateFour(FMRTE_Framework.GameObjects.Staff staff) {
-                FMRTE_Framework.GameObjects.CoachTacticalAttributes tacticalAttributes = DualHolder08.Fetch(staff);
+                FMRTE_Framework.GameObjects.CoachTacticalAttributes tacticalAttributes = CoachTacticalGroupOfStaff.Fetch(staff);
                 ActionWindow window = Owner;
-                sbyte rating = SingletonFiftyThree.Fetch(DualHolder08.Fetch(staff));
+                sbyte rating = SingletonFiftyThree.Fetch(CoachTacticalGroupOfStaff.Fetch(staff));
                 sbyte priority = (sbyte)Amount;
                 PlayMode t = Focus;
                 System.Nullable<int> optional = default(System.Nullable<int>);
@@ -177,9 +177,9 @@ namespace App2 {
             /// Reads through CoachIndexConverterThree and writes through CoachWriterFive.
             /// </summary>
             internal void ApplyCoachUpdateFive(FMRTE_Framework.GameObjects.Staff staff) {
-                FMRTE_Framework.GameObjects.CoachTacticalAttributes tacticalAttributes = DualHolder08.Fetch(staff);
+                FMRTE_Framework.GameObjects.CoachTacticalAttributes tacticalAttributes = CoachTacticalGroupOfStaff.Fetch(staff);
                 ActionWindow window = Owner;
-                sbyte rating = CoachIndexConverterThree.Fetch(DualHolder08.Fetch(staff));
+                sbyte rating = CoachIndexConverterThree.Fetch(CoachTacticalGroupOfStaff.Fetch(staff));
                 sbyte priority = (sbyte)Amount;
                 PlayMode t = Focus;
                 System.Nullable<int> optional = default(System.Nullable<int>);
@@ -187,12 +187,12 @@ namespace App2 {
                 CoachWriterFive.Write(tacticalAttributes, window.AdjustRating(rating, priority, t, optional));
             }
             /// <summary>
-            /// Reads through InstanceHolder71 and writes through SingletonHolder372.
+            /// Reads through CoachTacticalFreeRolesReader and writes through SingletonHolder372.
             /// </summary>
             internal void ApplyCoachUpdateSix(FMRTE_Framework.GameObjects.Staff staff) {
-                FMRTE_Framework.GameObjects.CoachTacticalAttributes tacticalAttributes = DualHolder08.Fetch(staff);
+                FMRTE_Framework.GameObjects.CoachTacticalAttributes tacticalAttributes = CoachTacticalGroupOfStaff.Fetch(staff);
                 ActionWindow window = Owner;
-                sbyte rating = InstanceHolder71.Fetch(DualHolder08.Fetch(staff));
+                sbyte rating = CoachTacticalFreeRolesReader.Fetch(CoachTacticalGroupOfStaff.Fetch(staff));
                 sbyte priority = (sbyte)Amount;
                 PlayMode t = Focus;
                 System.Nullable<int> optional = default(System.Nullable<int>);
@@ -200,12 +200,12 @@ namespace App2 {
                 SingletonHolder372.Write(tacticalAttributes, window.AdjustRating(rating, priority, t, optional));
             }
             /// <summary>
-            /// Reads through Marker45 and writes through CoachWriterSeven.
+            /// Reads through CoachTacticalMarkingReader and writes through CoachWriterSeven.
             /// </summary>
             internal void ApplyCoachUpdateSeven(FMRTE_Framework.GameObjects.Staff staff) {
-                FMRTE_Framework.GameObjects.CoachTacticalAttributes tacticalAttributes = DualHolder08.Fetch(staff);
+                FMRTE_Framework.GameObjects.CoachTacticalAttributes tacticalAttributes = CoachTacticalGroupOfStaff.Fetch(staff);
                 ActionWindow window = Owner;
-                sbyte rating = Marker45.Fetch(DualHolder08.Fetch(staff));
+                sbyte rating = CoachTacticalMarkingReader.Fetch(CoachTacticalGroupOfStaff.Fetch(staff));
                 sbyte priority = (sbyte)Amount;
                 PlayMode t = Focus;
                 System.Nullable<int> optional = default(System.Nullable<int>);
@@ -216,9 +216,9 @@ namespace App2 {
             /// Reads through SharedInstanceHolder89 and writes through CoachWriterEight.
             /// </summary>
             internal void ApplyCoachUpdateEight(FMRTE_Framework.GameObjects.Staff staff) {
-                FMRTE_Framework.GameObjects.CoachTacticalAttributes tacticalAttributes = DualHolder08.Fetch(staff);
+                FMRTE_Framework.GameObjects.CoachTacticalAttributes tacticalAttributes = CoachTacticalGroupOfStaff.Fetch(staff);
                 ActionWindow window = Owner;
-                sbyte rating = SharedInstanceHolder89.Fetch(DualHolder08.Fetch(staff));
+                sbyte rating = SharedInstanceHolder89.Fetch(CoachTacticalGroupOfStaff.Fetch(staff));
                 sbyte priority = (sbyte)Amount;
                 PlayMode t = Focus;
                 System.Nullable<int> optional = default(System.Nullable<int>);
@@ -229,9 +229,9 @@ namespace App2 {
             /// Reads through TimeTag and writes through Sentinel056.
             /// </summary>
             internal void ApplyCoachUpdateNine(FMRTE_Framework.GameObjects.Staff staff) {
-                FMRTE_Framework.GameObjects.CoachTacticalAttributes tacticalAttributes = DualHolder08.Fetch(staff);
+                FMRTE_Framework.GameObjects.CoachTacticalAttributes tacticalAttributes = CoachTacticalGroupOfStaff.Fetch(staff);
                 ActionWindow window = Owner;
-                sbyte rating = TimeTag.Fetch(DualHolder08.Fetch(staff));
+                sbyte rating = TimeTag.Fetch(CoachTacticalGroupOfStaff.Fetch(staff));
                 sbyte priority = (sbyte)Amount;
                 PlayMode t = Focus;
                 System.Nullable<int> optional = default(System.Nullable<int>);
@@ -239,25 +239,25 @@ namespace App2 {
                 Sentinel056.Write(tacticalAttributes, window.AdjustRating(rating, priority, t, optional));
             }
             /// <summary>
-            /// Reads through ServiceHolder41 and writes through ConstantHolder053.
+            /// Reads through ServiceHolder41 and writes through CoachTacticalSittingBackSetter.
             /// </summary>
             internal void ApplyCoachUpdateTen(FMRTE_Framework.GameObjects.Staff staff) {
-                FMRTE_Framework.GameObjects.CoachTacticalAttributes tacticalAttributes = DualHolder08.Fetch(staff);
+                FMRTE_Framework.GameObjects.CoachTacticalAttributes tacticalAttributes = CoachTacticalGroupOfStaff.Fetch(staff);
                 ActionWindow window = Owner;
-                sbyte rating = ServiceHolder41.Fetch(DualHolder08.Fetch(staff));
+                sbyte rating = ServiceHolder41.Fetch(CoachTacticalGroupOfStaff.Fetch(staff));
                 sbyte priority = (sbyte)Amount;
                 PlayMode t = Focus;
                 System.Nullable<int> optional = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref optional);
-                ConstantHolder053.Write(tacticalAttributes, window.AdjustRating(rating, priority, t, optional));
+                CoachTacticalSittingBackSetter.Write(tacticalAttributes, window.AdjustRating(rating, priority, t, optional));
             }
             /// <summary>
             /// Reads through SingletonHolder032 and writes through SingletonHolder153.
             /// </summary>
             internal void ApplyCoachUpdateEleven(FMRTE_Framework.GameObjects.Staff staff) {
-                FMRTE_Framework.GameObjects.CoachTacticalAttributes tacticalAttributes = DualHolder08.Fetch(staff);
+                FMRTE_Framework.GameObjects.CoachTacticalAttributes tacticalAttributes = CoachTacticalGroupOfStaff.Fetch(staff);
                 ActionWindow window = Owner;
-                sbyte rating = SingletonHolder032.Fetch(DualHolder08.Fetch(staff));
+                sbyte rating = SingletonHolder032.Fetch(CoachTacticalGroupOfStaff.Fetch(staff));
                 sbyte priority = (sbyte)Amount;
                 PlayMode t = Focus;
                 System.Nullable<int> optional = default(System.Nullable<int>);
@@ -268,9 +268,9 @@ namespace App2 {
             /// Reads through LintelHolder and writes through CoachWriterTwelve.
             /// </summary>
             internal void ApplyCoachUpdateTwelve(FMRTE_Framework.GameObjects.Staff staff) {
-                FMRTE_Framework.GameObjects.CoachTacticalAttributes tacticalAttributes = DualHolder08.Fetch(staff);
+                FMRTE_Framework.GameObjects.CoachTacticalAttributes tacticalAttributes = CoachTacticalGroupOfStaff.Fetch(staff);
                 ActionWindow window = Owner;
-                sbyte rating = LintelHolder.Fetch(DualHolder08.Fetch(staff));
+                sbyte rating = LintelHolder.Fetch(CoachTacticalGroupOfStaff.Fetch(staff));
                 sbyte priority = (sbyte)Amount;
                 PlayMode t = Focus;
                 System.Nullable<int> optional = default(System.Nullable<int>);
@@ -281,9 +281,9 @@ namespace App2 {
             /// Reads through SeasonTag and writes through Sentinel102.
             /// </summary>
             internal void ApplyCoachUpdateThirteen(FMRTE_Framework.GameObjects.Staff staff) {
-                FMRTE_Framework.GameObjects.CoachTacticalAttributes tacticalAttributes = DualHolder08.Fetch(staff);
+                FMRTE_Framework.GameObjects.CoachTacticalAttributes tacticalAttributes = CoachTacticalGroupOfStaff.Fetch(staff);
                 ActionWindow window = Owner;
-                sbyte rating = SeasonTag.Fetch(DualHolder08.Fetch(staff));
+                sbyte rating = SeasonTag.Fetch(CoachTacticalGroupOfStaff.Fetch(staff));
                 sbyte priority = (sbyte)Amount;
                 PlayMode t = Focus;
                 System.Nullable<int> optional = default(System.Nullable<int>);
@@ -295,9 +295,9 @@ namespace App2 {
             /// coach tactical pairs.
             /// </summary>
             internal void ApplyCoachUpdateFourteen(FMRTE_Framework.GameObjects.Staff staff) {
-                FMRTE_Framework.GameObjects.CoachTacticalAttributes tacticalAttributes = DualHolder08.Fetch(staff);
+                FMRTE_Framework.GameObjects.CoachTacticalAttributes tacticalAttributes = CoachTacticalGroupOfStaff.Fetch(staff);
                 ActionWindow window = Owner;
-                sbyte rating = ServiceHolder83.Fetch(DualHolder08.Fetch(staff));
+                sbyte rating = ServiceHolder83.Fetch(CoachTacticalGroupOfStaff.Fetch(staff));
                 sbyte priority = (sbyte)Amount;
                 PlayMode t = Focus;
                 System.Nullable<int> optional = default(System.Nullable<int>);

@@ -87,14 +87,14 @@ namespace App2
             }
 
             /// <summary>
-            /// Mental attribute read through ConstantHolder032 and written through
+            /// Mental attribute read through StaffMentalJudgingAbilityReader and written through
             /// SingletonFortySix, with the shared step, mode and reset limit.
             /// </summary>
             internal void ApplyMentalFour(Staff staff)
             {
                 StaffMentalAttributes mental = SharedHolder074.Invoke(staff);
                 ActionWindow owner = Owner;
-                sbyte currentValue = ConstantHolder032.Invoke(SharedHolder074.Invoke(staff));
+                sbyte currentValue = StaffMentalJudgingAbilityReader.Invoke(SharedHolder074.Invoke(staff));
                 sbyte step = (sbyte)Amount;
                 PlayMode mode = Focus;
                 int? limit = default(int?);
@@ -124,7 +124,7 @@ namespace App2
 
             /// <summary>
             /// Coaching attributes come from DraftCatalog.Invoke(staff) rather than the mental
-            /// group; here InstanceHolder392 reads the value and VistaHolder2 writes the adjusted
+            /// group; here CoachingAttackingReader reads the value and VistaHolder2 writes the adjusted
             /// one.
             /// </summary>
             internal void ApplyCoachingOne(Staff staff)
@@ -133,7 +133,7 @@ namespace App2
                 // and once inside the read.
                 CoachingAttributes coach = DraftCatalog.Invoke(staff);
                 ActionWindow owner = Owner;
-                sbyte currentValue = InstanceHolder392.Invoke(DraftCatalog.Invoke(staff));
+                sbyte currentValue = CoachingAttackingReader.Invoke(DraftCatalog.Invoke(staff));
                 sbyte step = (sbyte)Amount;
                 PlayMode mode = Focus;
                 int? limit = default(int?);
@@ -174,14 +174,14 @@ namespace App2
             }
 
             /// <summary>
-            /// Coaching attribute read through ConstantHolder122 and written through
+            /// Coaching attribute read through CoachingGoalkeepingDistributionReader and written through
             /// CoachingFourWriter.
             /// </summary>
             internal void ApplyCoachingFour(Staff staff)
             {
                 CoachingAttributes coach = DraftCatalog.Invoke(staff);
                 ActionWindow owner = Owner;
-                sbyte currentValue = ConstantHolder122.Invoke(DraftCatalog.Invoke(staff));
+                sbyte currentValue = CoachingGoalkeepingDistributionReader.Invoke(DraftCatalog.Invoke(staff));
                 sbyte step = (sbyte)Amount;
                 PlayMode mode = Focus;
                 int? limit = default(int?);
@@ -288,7 +288,7 @@ namespace App2
 
             /// <summary>
             /// Personality attributes come from ItemSource.Invoke(staff); StaticHolder72 reads the
-            /// value and Marker128 writes the adjusted one back to that personality object.
+            /// value and PersonalityAdaptabilitySetter writes the adjusted one back to that personality object.
             /// </summary>
             internal void ApplyPersonalityOne(Staff staff)
             {
@@ -301,7 +301,7 @@ namespace App2
                 PlayMode mode = Focus;
                 int? limit = default(int?);
                 NullableIntResetter.ResetToDefault(ref limit);
-                Marker128.Invoke(personality, owner.AdjustAttribute(currentValue, step, mode, limit));
+                PersonalityAdaptabilitySetter.Invoke(personality, owner.AdjustAttribute(currentValue, step, mode, limit));
             }
 
             /// <summary>
@@ -336,14 +336,14 @@ namespace App2
             }
 
             /// <summary>
-            /// Personality attribute read through IslandHolder2 and written through
+            /// Personality attribute read through PersonalityPressureReader and written through
             /// SingletonHolder78.
             /// </summary>
             internal void ApplyPersonalityFour(Staff staff)
             {
                 PersonalityAttributes personality = ItemSource.Invoke(staff);
                 ActionWindow owner = Owner;
-                sbyte currentValue = IslandHolder2.Invoke(ItemSource.Invoke(staff));
+                sbyte currentValue = PersonalityPressureReader.Invoke(ItemSource.Invoke(staff));
                 sbyte step = (sbyte)Amount;
                 PlayMode mode = Focus;
                 int? limit = default(int?);
@@ -352,13 +352,13 @@ namespace App2
             }
 
             /// <summary>
-            /// Personality attribute read through InstanceHolder072 and written through Registry10.
+            /// Personality attribute read through PersonalityProfessionalReader and written through Registry10.
             /// </summary>
             internal void ApplyPersonalityFive(Staff staff)
             {
                 PersonalityAttributes personality = ItemSource.Invoke(staff);
                 ActionWindow owner = Owner;
-                sbyte currentValue = InstanceHolder072.Invoke(ItemSource.Invoke(staff));
+                sbyte currentValue = PersonalityProfessionalReader.Invoke(ItemSource.Invoke(staff));
                 sbyte step = (sbyte)Amount;
                 PlayMode mode = Focus;
                 int? limit = default(int?);
@@ -383,7 +383,7 @@ namespace App2
             }
 
             /// <summary>
-            /// Last personality method: LagoonHolder2 reads the value and ExpanderArrowHolder
+            /// Last personality method: PersonalityTemperamentReader reads the value and ExpanderArrowHolder
             /// writes the result, using the same Amount, Focus and reset limit as every other
             /// method here.
             /// </summary>
@@ -391,7 +391,7 @@ namespace App2
             {
                 PersonalityAttributes personality = ItemSource.Invoke(staff);
                 ActionWindow owner = Owner;
-                sbyte currentValue = LagoonHolder2.Invoke(ItemSource.Invoke(staff));
+                sbyte currentValue = PersonalityTemperamentReader.Invoke(ItemSource.Invoke(staff));
                 sbyte step = (sbyte)Amount;
                 PlayMode mode = Focus;
                 int? limit = default(int?);

@@ -116,13 +116,13 @@ namespace App2 {
             }
             
             /// <summary>
-            /// Reads through EstuaryHolder2 and writes through SingletonTwentyEight. The player
+            /// Reads through TechnicalMarkingReader and writes through SingletonTwentyEight. The player
             /// argument isn't checked here and goes as is to the group accessor.
             /// </summary>
             internal void ApplyTechnicalRatingSixth(FMRTE_Framework.GameObjects.Player player) {
                 FMRTE_Framework.GameObjects.TechnicalAttributes attributes = PlayerSkillList.Fetch(player);
                 ActionWindow window = this.Owner;
-                sbyte currentValue = EstuaryHolder2.Fetch(PlayerSkillList.Fetch(player));
+                sbyte currentValue = TechnicalMarkingReader.Fetch(PlayerSkillList.Fetch(player));
                 sbyte index = ((sbyte)(this.AttributeIndex));
                 PlayMode mode = this.Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);
@@ -147,14 +147,14 @@ namespace App2 {
             }
             
             /// <summary>
-            /// Reads through Marker75 and writes through SingletonHolder116. Each call handles
+            /// Reads through TechnicalPenaltyTakingReader and writes through SingletonHolder116. Each call handles
             /// exactly one player, so editing several players takes one call per player, each
             /// starting from that player's own current value.
             /// </summary>
             internal void ApplyTechnicalRatingEighth(FMRTE_Framework.GameObjects.Player player) {
                 FMRTE_Framework.GameObjects.TechnicalAttributes attributes = PlayerSkillList.Fetch(player);
                 ActionWindow window = this.Owner;
-                sbyte currentValue = Marker75.Fetch(PlayerSkillList.Fetch(player));
+                sbyte currentValue = TechnicalPenaltyTakingReader.Fetch(PlayerSkillList.Fetch(player));
                 sbyte index = ((sbyte)(this.AttributeIndex));
                 PlayMode mode = this.Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);
@@ -194,14 +194,14 @@ namespace App2 {
             }
             
             /// <summary>
-            /// Goalkeeping handlers get their group from KnollHolder2, which yields
+            /// Goalkeeping handlers get their group from GoalkeepingGroupOfPlayer, which yields
             /// GoalKeeperAttributes. GorgeHolder reads and SharedInstanceHolder0307 writes, both
             /// receiving that group rather than a technical one.
             /// </summary>
             internal void ApplyGoalKeeperRatingFirst(FMRTE_Framework.GameObjects.Player player) {
-                FMRTE_Framework.GameObjects.GoalKeeperAttributes attributes = KnollHolder2.Fetch(player);
+                FMRTE_Framework.GameObjects.GoalKeeperAttributes attributes = GoalkeepingGroupOfPlayer.Fetch(player);
                 ActionWindow window = this.Owner;
-                sbyte currentValue = GorgeHolder.Fetch(KnollHolder2.Fetch(player));
+                sbyte currentValue = GorgeHolder.Fetch(GoalkeepingGroupOfPlayer.Fetch(player));
                 sbyte index = ((sbyte)(this.AttributeIndex));
                 PlayMode mode = this.Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);
@@ -215,9 +215,9 @@ namespace App2 {
             /// only the value, index, mode and limit, never which rating the value came from.
             /// </summary>
             internal void ApplyGoalKeeperRatingSecond(FMRTE_Framework.GameObjects.Player player) {
-                FMRTE_Framework.GameObjects.GoalKeeperAttributes attributes = KnollHolder2.Fetch(player);
+                FMRTE_Framework.GameObjects.GoalKeeperAttributes attributes = GoalkeepingGroupOfPlayer.Fetch(player);
                 ActionWindow window = this.Owner;
-                sbyte currentValue = SharedInstanceHolder038C.Fetch(KnollHolder2.Fetch(player));
+                sbyte currentValue = SharedInstanceHolder038C.Fetch(GoalkeepingGroupOfPlayer.Fetch(player));
                 sbyte index = ((sbyte)(this.AttributeIndex));
                 PlayMode mode = this.Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);
@@ -226,14 +226,14 @@ namespace App2 {
             }
             
             /// <summary>
-            /// Reads through Marker12 and writes through StaticHolder61. Nothing is cached between
+            /// Reads through GoalkeepingCommunicationReader and writes through StaticHolder61. Nothing is cached between
             /// clicks, so an edit made elsewhere since the last click is the starting point for
             /// this one.
             /// </summary>
             internal void ApplyGoalKeeperRatingThird(FMRTE_Framework.GameObjects.Player player) {
-                FMRTE_Framework.GameObjects.GoalKeeperAttributes attributes = KnollHolder2.Fetch(player);
+                FMRTE_Framework.GameObjects.GoalKeeperAttributes attributes = GoalkeepingGroupOfPlayer.Fetch(player);
                 ActionWindow window = this.Owner;
-                sbyte currentValue = Marker12.Fetch(KnollHolder2.Fetch(player));
+                sbyte currentValue = GoalkeepingCommunicationReader.Fetch(GoalkeepingGroupOfPlayer.Fetch(player));
                 sbyte index = ((sbyte)(this.AttributeIndex));
                 PlayMode mode = this.Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);
@@ -247,9 +247,9 @@ namespace App2 {
             /// different one.
             /// </summary>
             internal void ApplyGoalKeeperRatingFourth(FMRTE_Framework.GameObjects.Player player) {
-                FMRTE_Framework.GameObjects.GoalKeeperAttributes attributes = KnollHolder2.Fetch(player);
+                FMRTE_Framework.GameObjects.GoalKeeperAttributes attributes = GoalkeepingGroupOfPlayer.Fetch(player);
                 ActionWindow window = this.Owner;
-                sbyte currentValue = SocketCatalog.Fetch(KnollHolder2.Fetch(player));
+                sbyte currentValue = SocketCatalog.Fetch(GoalkeepingGroupOfPlayer.Fetch(player));
                 sbyte index = ((sbyte)(this.AttributeIndex));
                 PlayMode mode = this.Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);
@@ -263,9 +263,9 @@ namespace App2 {
             /// when it is called.
             /// </summary>
             internal void ApplyGoalKeeperRatingFifth(FMRTE_Framework.GameObjects.Player player) {
-                FMRTE_Framework.GameObjects.GoalKeeperAttributes attributes = KnollHolder2.Fetch(player);
+                FMRTE_Framework.GameObjects.GoalKeeperAttributes attributes = GoalkeepingGroupOfPlayer.Fetch(player);
                 ActionWindow window = this.Owner;
-                sbyte currentValue = SingletonHolderAd.Fetch(KnollHolder2.Fetch(player));
+                sbyte currentValue = SingletonHolderAd.Fetch(GoalkeepingGroupOfPlayer.Fetch(player));
                 sbyte index = ((sbyte)(this.AttributeIndex));
                 PlayMode mode = this.Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);
@@ -274,14 +274,14 @@ namespace App2 {
             }
             
             /// <summary>
-            /// Reads through InstanceHolder17 and writes through SingletonFiftyEight. A handler for
+            /// Reads through GoalkeepingKickingReader and writes through SingletonFiftyEight. A handler for
             /// a new rating would copy this shape and change only the getter, the setter and, where
             /// needed, the group accessor.
             /// </summary>
             internal void ApplyGoalKeeperRatingSixth(FMRTE_Framework.GameObjects.Player player) {
-                FMRTE_Framework.GameObjects.GoalKeeperAttributes attributes = KnollHolder2.Fetch(player);
+                FMRTE_Framework.GameObjects.GoalKeeperAttributes attributes = GoalkeepingGroupOfPlayer.Fetch(player);
                 ActionWindow window = this.Owner;
-                sbyte currentValue = InstanceHolder17.Fetch(KnollHolder2.Fetch(player));
+                sbyte currentValue = GoalkeepingKickingReader.Fetch(GoalkeepingGroupOfPlayer.Fetch(player));
                 sbyte index = ((sbyte)(this.AttributeIndex));
                 PlayMode mode = this.Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);
@@ -295,9 +295,9 @@ namespace App2 {
             /// whichever rating is clicked.
             /// </summary>
             internal void ApplyGoalKeeperRatingSeventh(FMRTE_Framework.GameObjects.Player player) {
-                FMRTE_Framework.GameObjects.GoalKeeperAttributes attributes = KnollHolder2.Fetch(player);
+                FMRTE_Framework.GameObjects.GoalKeeperAttributes attributes = GoalkeepingGroupOfPlayer.Fetch(player);
                 ActionWindow window = this.Owner;
-                sbyte currentValue = SingletonSixtySix.Fetch(KnollHolder2.Fetch(player));
+                sbyte currentValue = SingletonSixtySix.Fetch(GoalkeepingGroupOfPlayer.Fetch(player));
                 sbyte index = ((sbyte)(this.AttributeIndex));
                 PlayMode mode = this.Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);
@@ -311,9 +311,9 @@ namespace App2 {
             /// computation and the write.
             /// </summary>
             internal void ApplyGoalKeeperRatingEighth(FMRTE_Framework.GameObjects.Player player) {
-                FMRTE_Framework.GameObjects.GoalKeeperAttributes attributes = KnollHolder2.Fetch(player);
+                FMRTE_Framework.GameObjects.GoalKeeperAttributes attributes = GoalkeepingGroupOfPlayer.Fetch(player);
                 ActionWindow window = this.Owner;
-                sbyte currentValue = SingletonHolder17.Fetch(KnollHolder2.Fetch(player));
+                sbyte currentValue = SingletonHolder17.Fetch(GoalkeepingGroupOfPlayer.Fetch(player));
                 sbyte index = ((sbyte)(this.AttributeIndex));
                 PlayMode mode = this.Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);
@@ -323,12 +323,12 @@ namespace App2 {
             
             /// <summary>
             /// Reads through TrunkTag and writes through ServiceHolder76. The read and the write
-            /// both go through KnollHolder2 on the same player.
+            /// both go through GoalkeepingGroupOfPlayer on the same player.
             /// </summary>
             internal void ApplyGoalKeeperRatingNinth(FMRTE_Framework.GameObjects.Player player) {
-                FMRTE_Framework.GameObjects.GoalKeeperAttributes attributes = KnollHolder2.Fetch(player);
+                FMRTE_Framework.GameObjects.GoalKeeperAttributes attributes = GoalkeepingGroupOfPlayer.Fetch(player);
                 ActionWindow window = this.Owner;
-                sbyte currentValue = TrunkTag.Fetch(KnollHolder2.Fetch(player));
+                sbyte currentValue = TrunkTag.Fetch(GoalkeepingGroupOfPlayer.Fetch(player));
                 sbyte index = ((sbyte)(this.AttributeIndex));
                 PlayMode mode = this.Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);
@@ -341,9 +341,9 @@ namespace App2 {
             /// following the same read, compute and write order.
             /// </summary>
             internal void ApplyGoalKeeperRatingTenth(FMRTE_Framework.GameObjects.Player player) {
-                FMRTE_Framework.GameObjects.GoalKeeperAttributes attributes = KnollHolder2.Fetch(player);
+                FMRTE_Framework.GameObjects.GoalKeeperAttributes attributes = GoalkeepingGroupOfPlayer.Fetch(player);
                 ActionWindow window = this.Owner;
-                sbyte currentValue = TendencyToPunchRatingReader.Fetch(KnollHolder2.Fetch(player));
+                sbyte currentValue = TendencyToPunchRatingReader.Fetch(GoalkeepingGroupOfPlayer.Fetch(player));
                 sbyte index = ((sbyte)(this.AttributeIndex));
                 PlayMode mode = this.Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);
@@ -356,9 +356,9 @@ namespace App2 {
             /// eleventh goalkeeping handler, one more than the technical set.
             /// </summary>
             internal void ApplyGoalKeeperRatingEleventh(FMRTE_Framework.GameObjects.Player player) {
-                FMRTE_Framework.GameObjects.GoalKeeperAttributes attributes = KnollHolder2.Fetch(player);
+                FMRTE_Framework.GameObjects.GoalKeeperAttributes attributes = GoalkeepingGroupOfPlayer.Fetch(player);
                 ActionWindow window = this.Owner;
-                sbyte currentValue = ServiceHolder53.Fetch(KnollHolder2.Fetch(player));
+                sbyte currentValue = ServiceHolder53.Fetch(GoalkeepingGroupOfPlayer.Fetch(player));
                 sbyte index = ((sbyte)(this.AttributeIndex));
                 PlayMode mode = this.Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);
@@ -368,7 +368,7 @@ namespace App2 {
             
             /// <summary>
             /// Mental handlers get a MentalAttributes group from SingletonHolder292.
-            /// SharedInstanceHolder0297 reads and LanternHolder2 writes.
+            /// SharedInstanceHolder0297 reads and MentalAggressionSetter writes.
             /// </summary>
             internal void ApplyMentalRatingFirst(FMRTE_Framework.GameObjects.Player player) {
                 FMRTE_Framework.GameObjects.MentalAttributes attributes = SingletonHolder292.Fetch(player);
@@ -378,7 +378,7 @@ namespace App2 {
                 PlayMode mode = this.Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref limit);
-                LanternHolder2.Write(attributes, window.AdjustRating(currentValue, index, mode, limit));
+                MentalAggressionSetter.Write(attributes, window.AdjustRating(currentValue, index, mode, limit));
             }
             
             /// <summary>

@@ -46,7 +46,7 @@ namespace App2
 
         private void ApplyPlayerStaminaDrain(Player player)
         {
-            InstanceHolder138.Invoke(SingletonHolder62.Invoke(player), ActionCodes.MidLeftIndex);
+            PositionsMidLeftSetter.Invoke(SingletonHolder62.Invoke(player), ActionCodes.MidLeftIndex);
         }
 
         private void ApplyPlayerMoodLift(Player player)
@@ -86,7 +86,7 @@ namespace App2
 
         private void ApplyPlayerDiscipline(Player player)
         {
-            ConstantHolder103.Invoke(SingletonHolder62.Invoke(player), ActionCodes.SweeperIndex);
+            PositionsSweeperSetter.Invoke(SingletonHolder62.Invoke(player), ActionCodes.SweeperIndex);
         }
 
         private void ApplyPlayerTeamwork(Player player)
@@ -113,7 +113,7 @@ namespace App2
 
         private void ApplyClubReputation(Club club)
         {
-            ConstantHolder110.Invoke(club, (byte)SharedHolder056.Invoke(ThirdClubSlot));
+            ClubReputationSetter.Invoke(club, (byte)SharedHolder056.Invoke(ThirdClubSlot));
         }
 
         private void ApplyClubFunds(Club club)
@@ -188,19 +188,19 @@ namespace App2
                 // overload of AdjustValue; in an unchecked context Level 200 becomes -56. This is
                 // the only staff method whose fourth argument is non-null, built from
                 // IntConstants.
-                StaffRatingSetter.Invoke(staff, Owner.AdjustValue((sbyte)InstanceHolder152.Invoke(staff), (sbyte)Level, Strategy, new int?(IntConstants.Get(119447))));
+                StaffRatingSetter.Invoke(staff, Owner.AdjustValue((sbyte)AgeAndCurrentAbilityReader.Invoke(staff), (sbyte)Level, Strategy, new int?(IntConstants.Get(119447))));
             }
 
             internal void LogStaffName(Staff staff)
             {
-                // The name is taken through StateHolderSixtyThree and then DualHolder06 before
+                // The name is taken through StateHolderSixtyThree and then NationAndClubNameReader before
                 // IsRegexMatch tests it against Label.
-                ListViewHelpers.IsRegexMatch(DualHolder06.Invoke(StateHolderSixtyThree.Invoke(staff)), Label);
+                ListViewHelpers.IsRegexMatch(NationAndClubNameReader.Invoke(StateHolderSixtyThree.Invoke(staff)), Label);
             }
 
             internal void ApplyStaffByte(Staff staff)
             {
-                byte current = HollowHolder2.Invoke(staff);
+                byte current = SalaryRatAndStaffByteReader.Invoke(staff);
                 int? adjustment = null;
                 // adjustment starts as null and is passed by reference to ResetToDefault, so
                 // AdjustValue gets whatever that call leaves in it; every later staff method
@@ -226,7 +226,7 @@ namespace App2
                 short current = SingletonHolder134.Invoke(staff);
                 int? adjustment = null;
                 NullableIntResetter.ResetToDefault(ref adjustment);
-                InstanceHolder34.Invoke(staff, Owner.AdjustValue(current, (short)Level, Strategy, adjustment));
+                StaffShortSetter.Invoke(staff, Owner.AdjustValue(current, (short)Level, Strategy, adjustment));
             }
 
             internal void ApplyStaffShortAlt(Staff staff)
@@ -242,7 +242,7 @@ namespace App2
                 short current = ProgressHolder66.Invoke(staff);
                 int? adjustment = null;
                 NullableIntResetter.ResetToDefault(ref adjustment);
-                ConstantHolder017.Invoke(staff, Owner.AdjustValue(current, (short)Level, Strategy, adjustment));
+                StaffShortThirdSetter.Invoke(staff, Owner.AdjustValue(current, (short)Level, Strategy, adjustment));
             }
 
             internal void ApplyStaffByteThird(Staff staff)
@@ -262,7 +262,7 @@ namespace App2
                 byte current = (byte)SharedHolder81.Invoke(staff);
                 int? adjustment = null;
                 NullableIntResetter.ResetToDefault(ref adjustment);
-                MarshHolder2.Invoke(staff, Owner.AdjustValue(current, (byte)Level, Strategy, adjustment));
+                StaffPairSetter.Invoke(staff, Owner.AdjustValue(current, (byte)Level, Strategy, adjustment));
             }
 
             internal void ApplyStaffByteFourth(Staff staff)
@@ -302,12 +302,12 @@ namespace App2
             }
 
             /// <summary>
-            /// The value from Marker108 is adjusted with Level and Strategy, and the result goes to
+            /// The value from ScoreAndStaffByteEighthReader is adjusted with Level and Strategy, and the result goes to
             /// ServiceHolder110.
             /// </summary>
             internal void ApplyStaffByteEighth(Staff staff)
             {
-                byte current = Marker108.Invoke(staff);
+                byte current = ScoreAndStaffByteEighthReader.Invoke(staff);
                 int? adjustment = null;
                 NullableIntResetter.ResetToDefault(ref adjustment);
                 ServiceHolder110.Invoke(staff, Owner.AdjustValue(current, (byte)Level, Strategy, adjustment));

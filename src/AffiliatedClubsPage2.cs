@@ -37,7 +37,7 @@ namespace App2
 
 		public AffiliatedClubsPage2()
 		{
-			DefaultHolder243.Invoke(this);
+			AffiliatedClubsPageInitializer.Invoke(this);
 		}
 
 		public override void load(uint ptr)
@@ -170,7 +170,7 @@ namespace App2
 
 		private bool IsClubInvolved(TransferInfo transfer)
 		{
-			return ((ConstantHolder029.Resolve(TextTag.Resolve(SharedInstanceHolder03ED.Resolve(transfer))) == ConstantHolder029.Resolve(club)) ? IntConstants.Get(95916) : ((ConstantHolder029.Resolve(TextTag.Resolve(RulerHolder.Resolve(transfer))) == ConstantHolder029.Resolve(club)) ? 1 : 0)) != 0;
+			return ((RecordIdAndUriEscaper.Resolve(TextTag.Resolve(SharedInstanceHolder03ED.Resolve(transfer))) == RecordIdAndUriEscaper.Resolve(club)) ? IntConstants.Get(95916) : ((RecordIdAndUriEscaper.Resolve(TextTag.Resolve(RulerHolder.Resolve(transfer))) == RecordIdAndUriEscaper.Resolve(club)) ? 1 : 0)) != 0;
 		}
 	}
 }

@@ -89,7 +89,7 @@ namespace App2 {
             if ((firstNameTextBox.Text.Equals(ReplyTag.Invoke(CurrentStaff), StringComparison.CurrentCulture) == false)) {
                 
                 #line 387 "..\..\Controls\DialogsManagement\StaffDetail.xaml"
-                InstanceHolder082.Invoke(CurrentStaff, firstNameTextBox.Text);
+                PersonFirstNameSetter.Invoke(CurrentStaff, firstNameTextBox.Text);
             }
             
             #line default
@@ -99,7 +99,7 @@ namespace App2 {
             if ((lastNameTextBox.Text.Equals(ReplyTag.Invoke(CurrentStaff), StringComparison.CurrentCulture) == false)) {
                 
                 #line 392 "..\..\Controls\DialogsManagement\StaffDetail.xaml"
-                ConstantHolder003.Invoke(CurrentStaff, lastNameTextBox.Text);
+                PersonSecondNameSetter.Invoke(CurrentStaff, lastNameTextBox.Text);
             }
             
             #line default

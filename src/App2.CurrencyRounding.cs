@@ -17,14 +17,14 @@ namespace App2 {
             return (int)System.Math.Round(a);
         }
         public static int ScaleIfEnabled(byte value) {
-            if ((int)ConstantHolder024.Get(AppPaths.Configuration) == IntConstants.Get(61512)) {
+            if ((int)DistanceUnitReader.Get(AppPaths.Configuration) == IntConstants.Get(61512)) {
                 return ToScaledInt(value);
             } else {
                 return value;
             }
         }
         public static int UnscaleIfEnabled(byte value) {
-            if ((int)ConstantHolder024.Get(AppPaths.Configuration) == IntConstants.Get(61516)) {
+            if ((int)DistanceUnitReader.Get(AppPaths.Configuration) == IntConstants.Get(61516)) {
                 return ToUnscaledInt(value);
             } else {
                 return value;

@@ -7,11 +7,11 @@ namespace App2 {
         public SignedByteMath() {
         }
         public static sbyte RoundToQuantum(sbyte value) {
-            sbyte a = (sbyte)System.Math.Round((double)value / (double)InstanceHolder77.Get(AppPaths.Configuration));
+            sbyte a = (sbyte)System.Math.Round((double)value / (double)AttributeFactorReader.Get(AppPaths.Configuration));
             if (a > IntConstants.Get(61416)) return a; else return (sbyte)IntConstants.Get(61420);
         }
         public static sbyte Scale(sbyte value) {
-            return (sbyte)(value * InstanceHolder77.Get(AppPaths.Configuration));
+            return (sbyte)(value * AttributeFactorReader.Get(AppPaths.Configuration));
         }
     }
 }

@@ -36,10 +36,10 @@ namespace App2 {
 
 			_awardInfo = Sentinel042.Create(ptr);
 			try {
-				yearTextBox.Text = DefaultHolder342.Get(_awardInfo);
+				yearTextBox.Text = AwardYearText.Get(_awardInfo);
 				dateTextBox.Text = SharedInstanceHolder36.Get(_awardInfo);
 				// Concat turns the score value into its string form.
-				scoreTextBox.Text = string.Concat(Marker27.Get(_awardInfo));
+				scoreTextBox.Text = string.Concat(AwardScoreReader.Get(_awardInfo));
 				idTextBox.DataContext = _awardInfo;
 				idTextBox.SetBinding(System.Windows.Controls.TextBox.TextProperty, new Binding(StringTable.Get(3757)) { UpdateSourceTrigger = (UpdateSourceTrigger)IntConstants.Get(86392) });
 				descriptionTextBox.DataContext = _awardInfo;
@@ -53,9 +53,9 @@ namespace App2 {
 
 				// SelectedValue is matched against each listed nation's SelectedValuePath
 				// property, so this value and that path must refer to the same field.
-				if (BaseObjectEqualityComparer.AreDifferentBaseObjects(NationAccessor.Get(_awardInfo), BaseObjectHolder.Value)) nationComboBox.SelectedValue = ConstantHolder029.Get(NationAccessor.Get(_awardInfo));
-				if (BaseObjectEqualityComparer.AreDifferentBaseObjects(SingletonSix.Get(_awardInfo), BaseObjectHolder.Value)) continentComboBox.SelectedValue = ConstantHolder029.Get(SingletonSix.Get(_awardInfo));
-				if (BaseObjectEqualityComparer.AreDifferentBaseObjects(TimerTag.Get(_awardInfo), BaseObjectHolder.Value)) competitionButton.Content = DefaultSingletonHolder08.Get(TimerTag.Get(_awardInfo));
+				if (BaseObjectEqualityComparer.AreDifferentBaseObjects(NationAccessor.Get(_awardInfo), BaseObjectHolder.Value)) nationComboBox.SelectedValue = RecordIdAndUriEscaper.Get(NationAccessor.Get(_awardInfo));
+				if (BaseObjectEqualityComparer.AreDifferentBaseObjects(SingletonSix.Get(_awardInfo), BaseObjectHolder.Value)) continentComboBox.SelectedValue = RecordIdAndUriEscaper.Get(SingletonSix.Get(_awardInfo));
+				if (BaseObjectEqualityComparer.AreDifferentBaseObjects(TimerTag.Get(_awardInfo), BaseObjectHolder.Value)) competitionButton.Content = LeagueAndClubNameReader.Get(TimerTag.Get(_awardInfo));
 
 				// Stored whether or not the check above passed.
 				competitionButton.Tag = TimerTag.Get(_awardInfo);
@@ -71,7 +71,7 @@ namespace App2 {
 				StateHolderSixtyFive.Set(_awardInfo, NationCast.ToNation(nationComboBox.SelectedItem));
 				MarkerCatalog.Set(_awardInfo, ContinentCaster.CastToContinent(continentComboBox.SelectedItem));
 				// The competition is written only when _awardId exceeds this constant.
-				if (_awardId > (uint)IntConstants.Get(86416)) PointsSetter.Set(_awardInfo, DefaultHolder37.Create(_awardId));
+				if (_awardId > (uint)IntConstants.Get(86416)) PointsSetter.Set(_awardInfo, LeagueAtAddress.Create(_awardId));
 			}
 			return TextFormatter.Normalize(StringTable.Get(116963));
 		}
@@ -80,7 +80,7 @@ namespace App2 {
 			nationComboBox.Items.Clear();
 			// The ToList snapshot is taken once per load, so the order is fixed until the next
 			// load.
-			nationComboBox.ItemsSource = GameDatabase.Nations.OrderBy(nation => DualHolder06.Get(nation)).ToList();
+			nationComboBox.ItemsSource = GameDatabase.Nations.OrderBy(nation => NationAndClubNameReader.Get(nation)).ToList();
 			nationComboBox.DisplayMemberPath = StringTable.Get(15230);
 			nationComboBox.SelectedValuePath = StringTable.Get(6631);
 
@@ -100,8 +100,8 @@ namespace App2 {
 			uint? picked = SearchWindow.Pick(SearchWindow.ResultKind.Competition);
 			if (picked == null) return;
 			_awardId = picked.Value;
-			competitionButton.Tag = DefaultHolder37.Create(_awardId);
-			competitionButton.Content = DefaultSingletonHolder08.Get(DefaultHolder37.Create(_awardId));
+			competitionButton.Tag = LeagueAtAddress.Create(_awardId);
+			competitionButton.Content = LeagueAndClubNameReader.Get(LeagueAtAddress.Create(_awardId));
 		}
     }
 }

@@ -32,7 +32,7 @@ namespace App2
     {
         internal static void Invoke(Positions positions, sbyte value) => positions.MC = value;
     }
-    internal sealed class InstanceHolder138
+    internal sealed class PositionsMidLeftSetter
     {
         internal static void Invoke(Positions positions, sbyte value) => positions.ML = value;
     }
@@ -64,7 +64,7 @@ namespace App2
     {
         internal static void Invoke(Positions positions, sbyte value) => positions.DR = value;
     }
-    internal sealed class ConstantHolder103
+    internal sealed class PositionsSweeperSetter
     {
         internal static void Invoke(Positions positions, sbyte value) => positions.SW = value;
     }
@@ -90,7 +90,7 @@ namespace App2
     {
         internal static void Invoke(Club club, byte value) => club.Level = value;
     }
-    internal sealed class ConstantHolder110
+    internal sealed class ClubReputationSetter
     {
         internal static void Invoke(Club club, byte value) => club.Reputation = value;
     }
@@ -124,7 +124,7 @@ namespace App2
     {
         internal static void Invoke(Staff staff, sbyte value) => staff.CurrentAbility = value;
     }
-    internal sealed partial class HollowHolder2
+    internal sealed partial class SalaryRatAndStaffByteReader
     {
         internal static byte Invoke(Staff staff) => staff.StaffByte;
     }
@@ -144,7 +144,7 @@ namespace App2
     {
         internal static short Invoke(Staff staff) => staff.StaffShort;
     }
-    internal sealed class InstanceHolder34
+    internal sealed class StaffShortSetter
     {
         internal static void Invoke(Staff staff, short value) => staff.StaffShort = value;
     }
@@ -160,7 +160,7 @@ namespace App2
     {
         internal static short Invoke(Staff staff) => staff.StaffShortThird;
     }
-    internal sealed class ConstantHolder017
+    internal sealed class StaffShortThirdSetter
     {
         internal static void Invoke(Staff staff, short value) => staff.StaffShortThird = value;
     }
@@ -176,7 +176,7 @@ namespace App2
     {
         internal static short Invoke(Staff staff) => staff.StaffPair;
     }
-    internal sealed class MarshHolder2
+    internal sealed class StaffPairSetter
     {
         internal static void Invoke(Staff staff, byte value) => staff.StaffPair = value;
     }
@@ -204,7 +204,7 @@ namespace App2
     {
         internal static void Invoke(Staff staff, byte value) => staff.StaffByteSeventh = value;
     }
-    internal sealed partial class Marker108
+    internal sealed partial class ScoreAndStaffByteEighthReader
     {
         internal static byte Invoke(Staff staff) => staff.StaffByteEighth;
     }

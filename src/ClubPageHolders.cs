@@ -40,7 +40,7 @@ namespace App2
     {
         internal static Award Create(uint ptr) => new Award(ptr);
     }
-    internal sealed partial class DefaultHolder342
+    internal sealed partial class AwardYearText
     {
         internal static string Get(Award award) => award.Year.ToString();
     }
@@ -48,7 +48,7 @@ namespace App2
     {
         internal static string Get(Award award) => award.Date.ToShortDateString();
     }
-    internal sealed class Marker27
+    internal sealed class AwardScoreReader
     {
         internal static int Get(Award award) => award.Score;
     }
@@ -76,11 +76,11 @@ namespace App2
     {
         internal static void Set(Award award, League competition) => award.Competition = competition;
     }
-    internal sealed class DefaultHolder37
+    internal sealed class LeagueAtAddress
     {
         internal static League Create(uint address) => new League(address);
     }
-    internal sealed partial class DefaultSingletonHolder08
+    internal sealed partial class LeagueAndClubNameReader
     {
         internal static string Get(League league) => league.Name;
         internal static string Invoke(League league) => league.Name;
@@ -90,7 +90,7 @@ namespace App2
         internal static string Get(Continent continent) => continent.Name;
         internal static string Invoke(Continent continent) => continent.Name;
     }
-    internal sealed partial class ConstantHolder029
+    internal sealed partial class RecordIdAndUriEscaper
     {
         /// <summary>
         /// The record's ID, the value the pages' lists select and compare records by.
@@ -126,7 +126,7 @@ namespace App2
     {
         internal static int Invoke(MediaSource source) => source.ID;
     }
-    internal sealed class Marker55
+    internal sealed class MediaSourceNameReader
     {
         internal static string Invoke(MediaSource source) => source.Name;
     }
@@ -138,7 +138,7 @@ namespace App2
     {
         internal static MediaStyle Invoke(MediaSource source) => source.Style;
     }
-    internal sealed class DualHolder09
+    internal sealed class MediaSourcePeriodReader
     {
         internal static MediaPeriod Invoke(MediaSource source) => source.Period;
     }
@@ -146,7 +146,7 @@ namespace App2
     {
         internal static MediaScope Invoke(MediaSource source) => source.Scope;
     }
-    internal sealed class ConstantHolder139
+    internal sealed class MediaSourceStyleSetter
     {
         internal static void Invoke(MediaSource source, MediaStyle style) => source.Style = style;
     }
@@ -174,7 +174,7 @@ namespace App2
     {
         internal static Club Invoke(StadiumUpgradeSchedule schedule) => schedule.Owner;
     }
-    internal sealed class Marker131
+    internal sealed class UpgradeScheduleCapacityReader
     {
         internal static uint Invoke(StadiumUpgradeSchedule schedule) => schedule.Capacity;
     }
@@ -334,11 +334,11 @@ namespace App2
     {
         internal static void Invoke(CityEditorWindow page) => page.InitializeComponent();
     }
-    internal sealed class DefaultInstanceHolder92
+    internal sealed class CityAtAddress
     {
         internal static City Invoke(uint ptr) => new City(ptr);
     }
-    internal sealed partial class ConstantHolder126
+    internal sealed partial class LocalRegionNameReader
     {
         internal static string Call(LocalRegion region) => region.Name;
     }
@@ -346,15 +346,15 @@ namespace App2
     {
         internal static string Call(Weather weather) => weather.Name;
     }
-    internal sealed partial class DualHolder06
+    internal sealed partial class NationAndClubNameReader
     {
         internal static string Call(Nation nation) => nation.Name;
     }
-    internal sealed partial class DefaultHolder142
+    internal sealed partial class LocalRegionAtAddress
     {
         internal static LocalRegion Invoke(uint address) => Lookup(address);
     }
-    internal sealed class InstanceHolder15
+    internal sealed class CityLocalRegionReader
     {
         internal static LocalRegion Call(City city) => city.LocalRegion;
     }
@@ -370,7 +370,7 @@ namespace App2
     {
         internal static Nation Call(City city) => city.Nation;
     }
-    internal sealed class InstanceHolder136
+    internal sealed class CityNationSetter
     {
         internal static void Call(City city, Nation nation) => city.setNation(nation);
     }
@@ -378,7 +378,7 @@ namespace App2
     {
         internal static void Call(City city, sbyte index) => city.RegionIndex = index;
     }
-    internal sealed class InstanceHolder73
+    internal sealed class CityLocalRegionSetter
     {
         internal static void Call(City city, LocalRegion region) => city.setLocalRegion(region);
     }
@@ -454,7 +454,7 @@ namespace App2
     {
         internal static SponsorType GetSponsorType(Sponsor sponsor) => sponsor.Type;
     }
-    internal sealed class InstanceHolder03
+    internal sealed class SponsorDateReader
     {
         internal static System.DateTime GetDate(Sponsor sponsor) => sponsor.Date;
     }
@@ -617,7 +617,7 @@ namespace App2
 
 namespace App2
 {
-    internal sealed class DefaultHolder243
+    internal sealed class AffiliatedClubsPageInitializer
     {
         internal static void Invoke(AffiliatedClubsPage2 page) => page.InitializeComponent();
     }

@@ -559,9 +559,9 @@ namespace App2
                 case 351: membersTab = ReferencedGroupCast.ToReferencedGroup(target); break;
                 case 352: tabControl352 = TabControlCast.ToTabControl(target); break;
                 case 353: grid353 = GridCaster.CastTo(target); break;
-                // groupBox354 is the only element cast through GroupBoxCaster2. The ten labels
+                // groupBox354 is the only element cast through GroupBoxCast. The ten labels
                 // after it, 355 to 364, come before textBox365.
-                case 354: groupBox354 = GroupBoxCaster2.CastTo(target); break;
+                case 354: groupBox354 = GroupBoxCast.CastTo(target); break;
                 case 355: label355 = LabelCaster.ToLabel(target); break;
                 case 356: label356 = LabelCaster.ToLabel(target); break;
                 case 357: label357 = LabelCaster.ToLabel(target); break;

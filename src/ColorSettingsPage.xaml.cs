@@ -36,17 +36,17 @@ namespace App2
         }
 
         /// <summary>
-        /// Starts as ListHolder01.Value, which LISTA_TESTES uses as an "unbuilt" marker, and the
+        /// Starts as UnbuiltNameSetList.Value, which LISTA_TESTES uses as an "unbuilt" marker, and the
         /// field is static, so every page shares the one list.
         /// </summary>
-        private static List<NameSet> teste = ListHolder01.Value;
+        private static List<NameSet> teste = UnbuiltNameSetList.Value;
         public static List<NameSet> LISTA_TESTES
         {
             get
             {
                 // On the first read the marker still matches, so five NameSets are built from
                 // string-table text; every later read returns that same list.
-                if (teste == ListHolder01.Value)
+                if (teste == UnbuiltNameSetList.Value)
                 {
                     teste = new List<NameSet>
                     {

@@ -18,7 +18,7 @@ namespace App2 {
             this.grdPlayerPersonalDetails = ((System.Windows.Controls.Grid)(target));
             return;
             case 2:
-            this.groupBox2 = GroupBoxCaster2.CastTo(target);
+            this.groupBox2 = GroupBoxCast.CastTo(target);
             return;
             case 3:
             this.stackPanel3 = StackPanelCaster.CastTo(target);
@@ -204,7 +204,7 @@ namespace App2 {
             this.txbPtrs.DataContextChanged += new System.Windows.DependencyPropertyChangedEventHandler(this.TextBoxColoured_DataContextChanged);
             return;
             case 52:
-            this.groupBox52 = GroupBoxCaster2.CastTo(target);
+            this.groupBox52 = GroupBoxCast.CastTo(target);
             return;
             case 53:
             this.border53 = BorderCaster.ToBorder(target);
@@ -319,7 +319,7 @@ namespace App2 {
             this.txbScTrMidRat.DataContextChanged += new System.Windows.DependencyPropertyChangedEventHandler(this.TextBoxColoured_DataContextChanged);
             return;
             case 81:
-            this.groupBox81 = GroupBoxCaster2.CastTo(target);
+            this.groupBox81 = GroupBoxCast.CastTo(target);
             return;
             case 82:
             this.txbScTrPeakRat = ((System.Windows.Controls.TextBox)(target));
@@ -331,7 +331,7 @@ namespace App2 {
             this.txbCsAlMidRat = ((System.Windows.Controls.TextBox)(target));
             return;
             case 85:
-            this.groupBox85 = GroupBoxCaster2.CastTo(target);
+            this.groupBox85 = GroupBoxCast.CastTo(target);
             return;
             case 86:
             this.txbCsAlPeakRat = ((System.Windows.Controls.TextBox)(target));
@@ -374,7 +374,7 @@ namespace App2 {
             this.txbCsGmLastRat.DataContextChanged += new System.Windows.DependencyPropertyChangedEventHandler(this.TextBoxColoured_DataContextChanged);
             return;
             case 94:
-            this.groupBox94 = GroupBoxCaster2.CastTo(target);
+            this.groupBox94 = GroupBoxCast.CastTo(target);
             return;
             case 95:
             this.txbCsTrStrongRat = ((System.Windows.Controls.TextBox)(target));
@@ -407,7 +407,7 @@ namespace App2 {
             this.checkBox104 = CheckBoxCaster.CastToCheckBox(target);
             return;
             case 105:
-            this.groupBox105 = GroupBoxCaster2.CastTo(target);
+            this.groupBox105 = GroupBoxCast.CastTo(target);
             return;
             case 106:
             this.txbNatOne = ((System.Windows.Controls.TextBox)(target));
@@ -480,7 +480,7 @@ namespace App2 {
             this.txbYouthClubCountry.DataContextChanged += new System.Windows.DependencyPropertyChangedEventHandler(this.TextBoxColoured_DataContextChanged);
             return;
             case 120:
-            this.groupBox120 = GroupBoxCaster2.CastTo(target);
+            this.groupBox120 = GroupBoxCast.CastTo(target);
             return;
             case 121:
             this.txbOldestBrother = ((System.Windows.Controls.TextBox)(target));
@@ -528,7 +528,7 @@ namespace App2 {
             this.txbGestureThree.DataContextChanged += new System.Windows.DependencyPropertyChangedEventHandler(this.TextBoxColoured_DataContextChanged);
             return;
             case 130:
-            this.groupBox130 = GroupBoxCaster2.CastTo(target);
+            this.groupBox130 = GroupBoxCast.CastTo(target);
             return;
             case 131:
             this.txbGestureFive = ((System.Windows.Controls.TextBox)(target));
@@ -556,7 +556,7 @@ namespace App2 {
             this.chkShowGKAttributes.Unchecked += new System.Windows.RoutedEventHandler(this.chkShowGKAttributes_Unchecked);
             return;
             case 136:
-            this.groupBox136 = GroupBoxCaster2.CastTo(target);
+            this.groupBox136 = GroupBoxCast.CastTo(target);
             return;
             case 137:
             this.txbGestureOne = ((System.Windows.Controls.TextBox)(target));

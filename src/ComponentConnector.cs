@@ -60,13 +60,13 @@ namespace App2
                 textBox03.MaxLength = textBox03.Text.Length;
                 // textBox04 is written only when the comparer matches the object read from player
                 // with BaseObjectHolder.Value. Otherwise the box is not cleared and can still show
-                // text from an earlier pass. InstanceHolder13.Read is called twice, once for the
+                // text from an earlier pass. PlayerAgentAndCityReader.Read is called twice, once for the
                 // test and once for the value.
-                if (BaseObjectEqualityComparer.AreDifferentBaseObjects(InstanceHolder13.Read(player), BaseObjectHolder.Value)) textBox04.Text = SharedHolder039.Read(InstanceHolder13.Read(player));
+                if (BaseObjectEqualityComparer.AreDifferentBaseObjects(PlayerAgentAndCityReader.Read(player), BaseObjectHolder.Value)) textBox04.Text = SharedHolder039.Read(PlayerAgentAndCityReader.Read(player));
                 // Same guard for comboBox01. SelectedValue is matched against the items through
                 // the combo box's SelectedValuePath, so a value that no item carries leaves
                 // nothing selected.
-                if (BaseObjectEqualityComparer.AreDifferentBaseObjects(StateHolderSixtyThree.Read(player), BaseObjectHolder.Value)) comboBox01.SelectedValue = ConstantHolder029.Read(StateHolderSixtyThree.Read(player));
+                if (BaseObjectEqualityComparer.AreDifferentBaseObjects(StateHolderSixtyThree.Read(player), BaseObjectHolder.Value)) comboBox01.SelectedValue = RecordIdAndUriEscaper.Read(StateHolderSixtyThree.Read(player));
                 // Both boxes use the same format string from StringTable with one argument each,
                 // taken from the same nested object; NestedValueHolder.Read is called separately
                 // for each line. A format string that refers to an index above {0} would throw a
@@ -126,7 +126,7 @@ namespace App2
                 }
                 // string.Concat with one argument turns the value read from player into its text,
                 // and a null result gives an empty string rather than an exception.
-                textBox08.Text = string.Concat(ConstantHolder029.Read(player));
+                textBox08.Text = string.Concat(RecordIdAndUriEscaper.Read(player));
                 // When the flag is set, the check mark and the enabled state each come from one
                 // pair of constants; otherwise both come from two other constants. Both properties
                 // are written in each branch, so neither state carries over from an earlier pass.
@@ -159,7 +159,7 @@ namespace App2
                 else checkBox04.IsChecked = new bool?(IntConstants.Get(90136) != 0);
                 // Only an exact match with the constant takes the first branch; every other value
                 // gets the else branch's enabled state.
-                if (Marker65.Read(player) == IntConstants.Get(90140))
+                if (PersonalityAddressReader.Read(player) == IntConstants.Get(90140))
                 {
                     checkBox04.IsEnabled = IntConstants.Get(90144) != 0;
                 }
@@ -169,7 +169,7 @@ namespace App2
                 }
                 // Only the check mark of checkBox05 is set here; its enabled state is left as it
                 // was.
-                if (InstanceHolder10.Read(player)) checkBox05.IsChecked = new bool?(IntConstants.Get(90152) != 0);
+                if (PlayerHasValidAgentCheck.Read(player)) checkBox05.IsChecked = new bool?(IntConstants.Get(90152) != 0);
                 else checkBox05.IsChecked = new bool?(IntConstants.Get(90156) != 0);
                 // textBox09 is first reset to empty with a default enabled state, so a value from
                 // an earlier pass does not survive when the test below fails.
@@ -400,17 +400,17 @@ namespace App2
                     {
                         UpdateSourceTrigger = (global::System.Windows.Data.UpdateSourceTrigger)IntConstants.Get(90280),
                     });
-                // The BrushHolder2 boxes are spread through the rest of the method among other
+                // The PhysicalGroupOfPlayer boxes are spread through the rest of the method among other
                 // groups. Each box keeps its own context, so the order of these blocks does not
                 // change what is bound.
-                brushTextBox01.DataContext = BrushHolder2.Read(player);
+                brushTextBox01.DataContext = PhysicalGroupOfPlayer.Read(player);
                 brushTextBox01.SetBinding(
                     global::System.Windows.Controls.TextBox.TextProperty,
                     new global::System.Windows.Data.Binding(StringTable.Get(126433))
                     {
                         UpdateSourceTrigger = (global::System.Windows.Data.UpdateSourceTrigger)IntConstants.Get(90284),
                     });
-                brushTextBox02.DataContext = BrushHolder2.Read(player);
+                brushTextBox02.DataContext = PhysicalGroupOfPlayer.Read(player);
                 brushTextBox02.SetBinding(
                     global::System.Windows.Controls.TextBox.TextProperty,
                     new global::System.Windows.Data.Binding(StringTable.Get(126450))
@@ -571,9 +571,9 @@ namespace App2
                     {
                         UpdateSourceTrigger = (global::System.Windows.Data.UpdateSourceTrigger)IntConstants.Get(90372),
                     });
-                // brushTextBox03 uses the BrushHolder2 object again; that group continues down to
+                // brushTextBox03 uses the PhysicalGroupOfPlayer object again; that group continues down to
                 // brushTextBox10.
-                brushTextBox03.DataContext = BrushHolder2.Read(player);
+                brushTextBox03.DataContext = PhysicalGroupOfPlayer.Read(player);
                 brushTextBox03.SetBinding(
                     global::System.Windows.Controls.TextBox.TextProperty,
                     new global::System.Windows.Data.Binding(StringTable.Get(18091))
@@ -587,28 +587,28 @@ namespace App2
                     {
                         UpdateSourceTrigger = (global::System.Windows.Data.UpdateSourceTrigger)IntConstants.Get(90380),
                     });
-                brushTextBox04.DataContext = BrushHolder2.Read(player);
+                brushTextBox04.DataContext = PhysicalGroupOfPlayer.Read(player);
                 brushTextBox04.SetBinding(
                     global::System.Windows.Controls.TextBox.TextProperty,
                     new global::System.Windows.Data.Binding(StringTable.Get(18298))
                     {
                         UpdateSourceTrigger = (global::System.Windows.Data.UpdateSourceTrigger)IntConstants.Get(90384),
                     });
-                brushTextBox05.DataContext = BrushHolder2.Read(player);
+                brushTextBox05.DataContext = PhysicalGroupOfPlayer.Read(player);
                 brushTextBox05.SetBinding(
                     global::System.Windows.Controls.TextBox.TextProperty,
                     new global::System.Windows.Data.Binding(StringTable.Get(18415))
                     {
                         UpdateSourceTrigger = (global::System.Windows.Data.UpdateSourceTrigger)IntConstants.Get(90388),
                     });
-                brushTextBox06.DataContext = BrushHolder2.Read(player);
+                brushTextBox06.DataContext = PhysicalGroupOfPlayer.Read(player);
                 brushTextBox06.SetBinding(
                     global::System.Windows.Controls.TextBox.TextProperty,
                     new global::System.Windows.Data.Binding(StringTable.Get(18406))
                     {
                         UpdateSourceTrigger = (global::System.Windows.Data.UpdateSourceTrigger)IntConstants.Get(90392),
                     });
-                brushTextBox07.DataContext = BrushHolder2.Read(player);
+                brushTextBox07.DataContext = PhysicalGroupOfPlayer.Read(player);
                 brushTextBox07.SetBinding(
                     global::System.Windows.Controls.TextBox.TextProperty,
                     new global::System.Windows.Data.Binding(StringTable.Get(18283))
@@ -632,7 +632,7 @@ namespace App2
                     {
                         UpdateSourceTrigger = (global::System.Windows.Data.UpdateSourceTrigger)IntConstants.Get(90404),
                     });
-                brushTextBox08.DataContext = BrushHolder2.Read(player);
+                brushTextBox08.DataContext = PhysicalGroupOfPlayer.Read(player);
                 brushTextBox08.SetBinding(
                     global::System.Windows.Controls.TextBox.TextProperty,
                     new global::System.Windows.Data.Binding(StringTable.Get(18441))
@@ -660,7 +660,7 @@ namespace App2
                     {
                         UpdateSourceTrigger = (global::System.Windows.Data.UpdateSourceTrigger)IntConstants.Get(90420),
                     });
-                brushTextBox09.DataContext = BrushHolder2.Read(player);
+                brushTextBox09.DataContext = PhysicalGroupOfPlayer.Read(player);
                 brushTextBox09.SetBinding(
                     global::System.Windows.Controls.TextBox.TextProperty,
                     new global::System.Windows.Data.Binding(StringTable.Get(17893))
@@ -688,7 +688,7 @@ namespace App2
                     {
                         UpdateSourceTrigger = (global::System.Windows.Data.UpdateSourceTrigger)IntConstants.Get(90436),
                     });
-                brushTextBox10.DataContext = BrushHolder2.Read(player);
+                brushTextBox10.DataContext = PhysicalGroupOfPlayer.Read(player);
                 brushTextBox10.SetBinding(
                     global::System.Windows.Controls.TextBox.TextProperty,
                     new global::System.Windows.Data.Binding(StringTable.Get(18494))
@@ -716,73 +716,73 @@ namespace App2
                     {
                         UpdateSourceTrigger = (global::System.Windows.Data.UpdateSourceTrigger)IntConstants.Get(90452),
                     });
-                // The last group binds to the object from KnollHolder2.Read(player). Because these
+                // The last group binds to the object from GoalkeepingGroupOfPlayer.Read(player). Because these
                 // are the final steps inside the try, any earlier failure leaves all of them
                 // unbound.
-                knollTextBox01.DataContext = KnollHolder2.Read(player);
+                knollTextBox01.DataContext = GoalkeepingGroupOfPlayer.Read(player);
                 knollTextBox01.SetBinding(
                     global::System.Windows.Controls.TextBox.TextProperty,
                     new global::System.Windows.Data.Binding(StringTable.Get(17740))
                     {
                         UpdateSourceTrigger = (global::System.Windows.Data.UpdateSourceTrigger)IntConstants.Get(90456),
                     });
-                knollTextBox02.DataContext = KnollHolder2.Read(player);
+                knollTextBox02.DataContext = GoalkeepingGroupOfPlayer.Read(player);
                 knollTextBox02.SetBinding(
                     global::System.Windows.Controls.TextBox.TextProperty,
                     new global::System.Windows.Data.Binding(StringTable.Get(17767))
                     {
                         UpdateSourceTrigger = (global::System.Windows.Data.UpdateSourceTrigger)IntConstants.Get(90460),
                     });
-                knollTextBox03.DataContext = KnollHolder2.Read(player);
+                knollTextBox03.DataContext = GoalkeepingGroupOfPlayer.Read(player);
                 knollTextBox03.SetBinding(
                     global::System.Windows.Controls.TextBox.TextProperty,
                     new global::System.Windows.Data.Binding(StringTable.Get(17794))
                     {
                         UpdateSourceTrigger = (global::System.Windows.Data.UpdateSourceTrigger)IntConstants.Get(90464),
                     });
-                knollTextBox04.DataContext = KnollHolder2.Read(player);
+                knollTextBox04.DataContext = GoalkeepingGroupOfPlayer.Read(player);
                 knollTextBox04.SetBinding(
                     global::System.Windows.Controls.TextBox.TextProperty,
                     new global::System.Windows.Data.Binding(StringTable.Get(18116))
                     {
                         UpdateSourceTrigger = (global::System.Windows.Data.UpdateSourceTrigger)IntConstants.Get(90468),
                     });
-                knollTextBox05.DataContext = KnollHolder2.Read(player);
+                knollTextBox05.DataContext = GoalkeepingGroupOfPlayer.Read(player);
                 knollTextBox05.SetBinding(
                     global::System.Windows.Controls.TextBox.TextProperty,
                     new global::System.Windows.Data.Binding(StringTable.Get(17821))
                     {
                         UpdateSourceTrigger = (global::System.Windows.Data.UpdateSourceTrigger)IntConstants.Get(90472),
                     });
-                knollTextBox06.DataContext = KnollHolder2.Read(player);
+                knollTextBox06.DataContext = GoalkeepingGroupOfPlayer.Read(player);
                 knollTextBox06.SetBinding(
                     global::System.Windows.Controls.TextBox.TextProperty,
                     new global::System.Windows.Data.Binding(StringTable.Get(17838))
                     {
                         UpdateSourceTrigger = (global::System.Windows.Data.UpdateSourceTrigger)IntConstants.Get(90476),
                     });
-                knollTextBox07.DataContext = KnollHolder2.Read(player);
+                knollTextBox07.DataContext = GoalkeepingGroupOfPlayer.Read(player);
                 knollTextBox07.SetBinding(
                     global::System.Windows.Controls.TextBox.TextProperty,
                     new global::System.Windows.Data.Binding(StringTable.Get(17929))
                     {
                         UpdateSourceTrigger = (global::System.Windows.Data.UpdateSourceTrigger)IntConstants.Get(90480),
                     });
-                knollTextBox08.DataContext = KnollHolder2.Read(player);
+                knollTextBox08.DataContext = GoalkeepingGroupOfPlayer.Read(player);
                 knollTextBox08.SetBinding(
                     global::System.Windows.Controls.TextBox.TextProperty,
                     new global::System.Windows.Data.Binding(StringTable.Get(17853))
                     {
                         UpdateSourceTrigger = (global::System.Windows.Data.UpdateSourceTrigger)IntConstants.Get(90484),
                     });
-                knollTextBox09.DataContext = KnollHolder2.Read(player);
+                knollTextBox09.DataContext = GoalkeepingGroupOfPlayer.Read(player);
                 knollTextBox09.SetBinding(
                     global::System.Windows.Controls.TextBox.TextProperty,
                     new global::System.Windows.Data.Binding(StringTable.Get(18070))
                     {
                         UpdateSourceTrigger = (global::System.Windows.Data.UpdateSourceTrigger)IntConstants.Get(90488),
                     });
-                knollTextBox10.DataContext = KnollHolder2.Read(player);
+                knollTextBox10.DataContext = GoalkeepingGroupOfPlayer.Read(player);
                 knollTextBox10.SetBinding(
                     global::System.Windows.Controls.TextBox.TextProperty,
                     new global::System.Windows.Data.Binding(StringTable.Get(126676))
@@ -791,7 +791,7 @@ namespace App2
                     });
                 // After this last binding, control passes to the finally block with every control
                 // filled.
-                knollTextBox11.DataContext = KnollHolder2.Read(player);
+                knollTextBox11.DataContext = GoalkeepingGroupOfPlayer.Read(player);
                 knollTextBox11.SetBinding(
                     global::System.Windows.Controls.TextBox.TextProperty,
                     new global::System.Windows.Data.Binding(StringTable.Get(17948))

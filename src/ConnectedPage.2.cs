@@ -43,11 +43,11 @@ namespace App2 {
                 commonNameTextBox.MaxLength = commonNameTextBox.Text.Length;
                 // string.Concat turns the value into text and yields an empty string for null, so
                 // a missing nation shows as a blank box instead of throwing.
-                nationTextBox.Text = string.Concat(ConstantHolder029.GetValue(CurrentStaff));
+                nationTextBox.Text = string.Concat(RecordIdAndUriEscaper.GetValue(CurrentStaff));
                 // The same accessor used for the nation text is applied here to the object
                 // StateHolderSixtyThree returns for the staff member, so the combo selection is
                 // read from that related object and not from the staff member directly.
-                NationComboBox.SelectedValue = ConstantHolder029.GetValue(StateHolderSixtyThree.GetValue(CurrentStaff));
+                NationComboBox.SelectedValue = RecordIdAndUriEscaper.GetValue(StateHolderSixtyThree.GetValue(CurrentStaff));
                 // Both the format string and the culture name come from StringTable.
                 // CreateSpecificCulture fixes the culture, so the date text does not vary with the
                 // user's regional settings. An unknown culture name throws
@@ -166,21 +166,21 @@ namespace App2 {
                     this.itemTextBox07.SetBinding(System.Windows.Controls.TextBox.TextProperty, new System.Windows.Data.Binding(StringTable.GetString(122305)) {
                         UpdateSourceTrigger = (System.Windows.Data.UpdateSourceTrigger)IntConstants.Get(103355),
                     });
-                    // The four pair boxes draw their DataContext from PairHolder03 in the same
+                    // The four pair boxes draw their DataContext from ChairmanGroupOfStaff in the same
                     // per-box way.
-                    this.pairTextBox01.DataContext = PairHolder03.GetValue(CurrentStaff);
+                    this.pairTextBox01.DataContext = ChairmanGroupOfStaff.GetValue(CurrentStaff);
                     this.pairTextBox01.SetBinding(System.Windows.Controls.TextBox.TextProperty, new System.Windows.Data.Binding(StringTable.GetString(148982)) {
                         UpdateSourceTrigger = (System.Windows.Data.UpdateSourceTrigger)IntConstants.Get(103359),
                     });
-                    this.pairTextBox02.DataContext = PairHolder03.GetValue(CurrentStaff);
+                    this.pairTextBox02.DataContext = ChairmanGroupOfStaff.GetValue(CurrentStaff);
                     this.pairTextBox02.SetBinding(System.Windows.Controls.TextBox.TextProperty, new System.Windows.Data.Binding(StringTable.GetString(148999)) {
                         UpdateSourceTrigger = (System.Windows.Data.UpdateSourceTrigger)IntConstants.Get(103363),
                     });
-                    this.pairTextBox03.DataContext = PairHolder03.GetValue(CurrentStaff);
+                    this.pairTextBox03.DataContext = ChairmanGroupOfStaff.GetValue(CurrentStaff);
                     this.pairTextBox03.SetBinding(System.Windows.Controls.TextBox.TextProperty, new System.Windows.Data.Binding(StringTable.GetString(119763)) {
                         UpdateSourceTrigger = (System.Windows.Data.UpdateSourceTrigger)IntConstants.Get(103367),
                     });
-                    this.pairTextBox04.DataContext = PairHolder03.GetValue(CurrentStaff);
+                    this.pairTextBox04.DataContext = ChairmanGroupOfStaff.GetValue(CurrentStaff);
                     this.pairTextBox04.SetBinding(System.Windows.Controls.TextBox.TextProperty, new System.Windows.Data.Binding(StringTable.GetString(149024)) {
                         UpdateSourceTrigger = (System.Windows.Data.UpdateSourceTrigger)IntConstants.Get(103371),
                     });
@@ -274,63 +274,63 @@ namespace App2 {
                         UpdateSourceTrigger = (System.Windows.Data.UpdateSourceTrigger)IntConstants.Get(103455),
                     });
                     // dualTextBox01 uses the same StringTable entry for its path as
-                    // draftTextBox01, but resolves it against the object from DualHolder08, so it
+                    // draftTextBox01, but resolves it against the object from CoachTacticalGroupOfStaff, so it
                     // reads that path on a different object.
-                    this.dualTextBox01.DataContext = DualHolder08.GetValue(CurrentStaff);
+                    this.dualTextBox01.DataContext = CoachTacticalGroupOfStaff.GetValue(CurrentStaff);
                     this.dualTextBox01.SetBinding(System.Windows.Controls.TextBox.TextProperty, new System.Windows.Data.Binding(StringTable.GetString(112364)) {
                         UpdateSourceTrigger = (System.Windows.Data.UpdateSourceTrigger)IntConstants.Get(103459),
                     });
-                    this.dualTextBox02.DataContext = DualHolder08.GetValue(CurrentStaff);
+                    this.dualTextBox02.DataContext = CoachTacticalGroupOfStaff.GetValue(CurrentStaff);
                     this.dualTextBox02.SetBinding(System.Windows.Controls.TextBox.TextProperty, new System.Windows.Data.Binding(StringTable.GetString(121787)) {
                         UpdateSourceTrigger = (System.Windows.Data.UpdateSourceTrigger)IntConstants.Get(103463),
                     });
-                    this.dualTextBox03.DataContext = DualHolder08.GetValue(CurrentStaff);
+                    this.dualTextBox03.DataContext = CoachTacticalGroupOfStaff.GetValue(CurrentStaff);
                     this.dualTextBox03.SetBinding(System.Windows.Controls.TextBox.TextProperty, new System.Windows.Data.Binding(StringTable.GetString(121798)) {
                         UpdateSourceTrigger = (System.Windows.Data.UpdateSourceTrigger)IntConstants.Get(103467),
                     });
-                    this.dualTextBox04.DataContext = DualHolder08.GetValue(CurrentStaff);
+                    this.dualTextBox04.DataContext = CoachTacticalGroupOfStaff.GetValue(CurrentStaff);
                     this.dualTextBox04.SetBinding(System.Windows.Controls.TextBox.TextProperty, new System.Windows.Data.Binding(StringTable.GetString(121819)) {
                         UpdateSourceTrigger = (System.Windows.Data.UpdateSourceTrigger)IntConstants.Get(103471),
                     });
-                    this.dualTextBox05.DataContext = DualHolder08.GetValue(CurrentStaff);
+                    this.dualTextBox05.DataContext = CoachTacticalGroupOfStaff.GetValue(CurrentStaff);
                     this.dualTextBox05.SetBinding(System.Windows.Controls.TextBox.TextProperty, new System.Windows.Data.Binding(StringTable.GetString(121842)) {
                         UpdateSourceTrigger = (System.Windows.Data.UpdateSourceTrigger)IntConstants.Get(103475),
                     });
-                    this.dualTextBox06.DataContext = DualHolder08.GetValue(CurrentStaff);
+                    this.dualTextBox06.DataContext = CoachTacticalGroupOfStaff.GetValue(CurrentStaff);
                     this.dualTextBox06.SetBinding(System.Windows.Controls.TextBox.TextProperty, new System.Windows.Data.Binding(StringTable.GetString(121865)) {
                         UpdateSourceTrigger = (System.Windows.Data.UpdateSourceTrigger)IntConstants.Get(103479),
                     });
-                    this.dualTextBox07.DataContext = DualHolder08.GetValue(CurrentStaff);
+                    this.dualTextBox07.DataContext = CoachTacticalGroupOfStaff.GetValue(CurrentStaff);
                     this.dualTextBox07.SetBinding(System.Windows.Controls.TextBox.TextProperty, new System.Windows.Data.Binding(StringTable.GetString(18156)) {
                         UpdateSourceTrigger = (System.Windows.Data.UpdateSourceTrigger)IntConstants.Get(103483),
                     });
-                    this.dualTextBox08.DataContext = DualHolder08.GetValue(CurrentStaff);
+                    this.dualTextBox08.DataContext = CoachTacticalGroupOfStaff.GetValue(CurrentStaff);
                     this.dualTextBox08.SetBinding(System.Windows.Controls.TextBox.TextProperty, new System.Windows.Data.Binding(StringTable.GetString(149215)) {
                         UpdateSourceTrigger = (System.Windows.Data.UpdateSourceTrigger)IntConstants.Get(103487),
                     });
-                    this.dualTextBox09.DataContext = DualHolder08.GetValue(CurrentStaff);
+                    this.dualTextBox09.DataContext = CoachTacticalGroupOfStaff.GetValue(CurrentStaff);
                     this.dualTextBox09.SetBinding(System.Windows.Controls.TextBox.TextProperty, new System.Windows.Data.Binding(StringTable.GetString(149230)) {
                         UpdateSourceTrigger = (System.Windows.Data.UpdateSourceTrigger)IntConstants.Get(103491),
                     });
-                    this.dualTextBox10.DataContext = DualHolder08.GetValue(CurrentStaff);
+                    this.dualTextBox10.DataContext = CoachTacticalGroupOfStaff.GetValue(CurrentStaff);
                     this.dualTextBox10.SetBinding(System.Windows.Controls.TextBox.TextProperty, new System.Windows.Data.Binding(StringTable.GetString(121899)) {
                         UpdateSourceTrigger = (System.Windows.Data.UpdateSourceTrigger)IntConstants.Get(103495),
                     });
-                    this.dualTextBox11.DataContext = DualHolder08.GetValue(CurrentStaff);
+                    this.dualTextBox11.DataContext = CoachTacticalGroupOfStaff.GetValue(CurrentStaff);
                     this.dualTextBox11.SetBinding(System.Windows.Controls.TextBox.TextProperty, new System.Windows.Data.Binding(StringTable.GetString(120121)) {
                         UpdateSourceTrigger = (System.Windows.Data.UpdateSourceTrigger)IntConstants.Get(103499),
                     });
-                    this.dualTextBox12.DataContext = DualHolder08.GetValue(CurrentStaff);
+                    this.dualTextBox12.DataContext = CoachTacticalGroupOfStaff.GetValue(CurrentStaff);
                     this.dualTextBox12.SetBinding(System.Windows.Controls.TextBox.TextProperty, new System.Windows.Data.Binding(StringTable.GetString(121922)) {
                         UpdateSourceTrigger = (System.Windows.Data.UpdateSourceTrigger)IntConstants.Get(103503),
                     });
-                    this.dualTextBox13.DataContext = DualHolder08.GetValue(CurrentStaff);
+                    this.dualTextBox13.DataContext = CoachTacticalGroupOfStaff.GetValue(CurrentStaff);
                     this.dualTextBox13.SetBinding(System.Windows.Controls.TextBox.TextProperty, new System.Windows.Data.Binding(StringTable.GetString(149247)) {
                         UpdateSourceTrigger = (System.Windows.Data.UpdateSourceTrigger)IntConstants.Get(103507),
                     });
                     // dualTextBox14 is the last box of this layout. Nothing after the if statement
                     // depends on which branch ran.
-                    this.dualTextBox14.DataContext = DualHolder08.GetValue(CurrentStaff);
+                    this.dualTextBox14.DataContext = CoachTacticalGroupOfStaff.GetValue(CurrentStaff);
                     this.dualTextBox14.SetBinding(System.Windows.Controls.TextBox.TextProperty, new System.Windows.Data.Binding(StringTable.GetString(120132)) {
                         UpdateSourceTrigger = (System.Windows.Data.UpdateSourceTrigger)IntConstants.Get(103511),
                     });
@@ -378,34 +378,34 @@ namespace App2 {
                         UpdateSourceTrigger = (System.Windows.Data.UpdateSourceTrigger)IntConstants.Get(103551),
                     });
                     // The instance boxes pass the staff object through GamerCast.Cast before
-                    // InstanceHolder422 reads it. If that conversion throws, the catch ends the
+                    // MentalGroupOfGamer reads it. If that conversion throws, the catch ends the
                     // method, and the remaining instance boxes and all the singleton boxes stay as
                     // they were.
-                    this.instanceTextBox01.DataContext = InstanceHolder422.GetValue(GamerCast.Cast(CurrentStaff));
+                    this.instanceTextBox01.DataContext = MentalGroupOfGamer.GetValue(GamerCast.Cast(CurrentStaff));
                     this.instanceTextBox01.SetBinding(System.Windows.Controls.TextBox.TextProperty, new System.Windows.Data.Binding(StringTable.GetString(112559)) {
                         UpdateSourceTrigger = (System.Windows.Data.UpdateSourceTrigger)IntConstants.Get(103555),
                     });
-                    this.instanceTextBox02.DataContext = InstanceHolder422.GetValue(GamerCast.Cast(CurrentStaff));
+                    this.instanceTextBox02.DataContext = MentalGroupOfGamer.GetValue(GamerCast.Cast(CurrentStaff));
                     this.instanceTextBox02.SetBinding(System.Windows.Controls.TextBox.TextProperty, new System.Windows.Data.Binding(StringTable.GetString(112590)) {
                         UpdateSourceTrigger = (System.Windows.Data.UpdateSourceTrigger)IntConstants.Get(103559),
                     });
-                    this.instanceTextBox03.DataContext = InstanceHolder422.GetValue(GamerCast.Cast(CurrentStaff));
+                    this.instanceTextBox03.DataContext = MentalGroupOfGamer.GetValue(GamerCast.Cast(CurrentStaff));
                     this.instanceTextBox03.SetBinding(System.Windows.Controls.TextBox.TextProperty, new System.Windows.Data.Binding(StringTable.GetString(112627)) {
                         UpdateSourceTrigger = (System.Windows.Data.UpdateSourceTrigger)IntConstants.Get(103563),
                     });
-                    this.instanceTextBox04.DataContext = InstanceHolder422.GetValue(GamerCast.Cast(CurrentStaff));
+                    this.instanceTextBox04.DataContext = MentalGroupOfGamer.GetValue(GamerCast.Cast(CurrentStaff));
                     this.instanceTextBox04.SetBinding(System.Windows.Controls.TextBox.TextProperty, new System.Windows.Data.Binding(StringTable.GetString(112666)) {
                         UpdateSourceTrigger = (System.Windows.Data.UpdateSourceTrigger)IntConstants.Get(103567),
                     });
-                    this.instanceTextBox05.DataContext = InstanceHolder422.GetValue(GamerCast.Cast(CurrentStaff));
+                    this.instanceTextBox05.DataContext = MentalGroupOfGamer.GetValue(GamerCast.Cast(CurrentStaff));
                     this.instanceTextBox05.SetBinding(System.Windows.Controls.TextBox.TextProperty, new System.Windows.Data.Binding(StringTable.GetString(112701)) {
                         UpdateSourceTrigger = (System.Windows.Data.UpdateSourceTrigger)IntConstants.Get(103571),
                     });
-                    this.instanceTextBox06.DataContext = InstanceHolder422.GetValue(GamerCast.Cast(CurrentStaff));
+                    this.instanceTextBox06.DataContext = MentalGroupOfGamer.GetValue(GamerCast.Cast(CurrentStaff));
                     this.instanceTextBox06.SetBinding(System.Windows.Controls.TextBox.TextProperty, new System.Windows.Data.Binding(StringTable.GetString(112732)) {
                         UpdateSourceTrigger = (System.Windows.Data.UpdateSourceTrigger)IntConstants.Get(103575),
                     });
-                    this.instanceTextBox07.DataContext = InstanceHolder422.GetValue(GamerCast.Cast(CurrentStaff));
+                    this.instanceTextBox07.DataContext = MentalGroupOfGamer.GetValue(GamerCast.Cast(CurrentStaff));
                     this.instanceTextBox07.SetBinding(System.Windows.Controls.TextBox.TextProperty, new System.Windows.Data.Binding(StringTable.GetString(112765)) {
                         UpdateSourceTrigger = (System.Windows.Data.UpdateSourceTrigger)IntConstants.Get(103579),
                     });

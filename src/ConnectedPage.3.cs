@@ -43,7 +43,7 @@ namespace App2 {
             // Each attribute category has a group-box field, stored here without handlers, so
             // other page code can reach a whole category at once. The same holds for the other
             // group boxes in later cases.
-            this.technicalSkillsGroup = GroupBoxCaster2.CastTo(target);
+            this.technicalSkillsGroup = GroupBoxCast.CastTo(target);
             return;
             case 3:
             // The grid that holds the first-name text box, help button and label is stored so the
@@ -170,7 +170,7 @@ namespace App2 {
             this.qualificationsComboBox = ComboBoxCast.Cast(target);
             return;
             case 28:
-            this.physicalSkillsGroup = GroupBoxCaster2.CastTo(target);
+            this.physicalSkillsGroup = GroupBoxCast.CastTo(target);
             return;
             case 29:
             // Each physical-attribute box subscribes the shared TextBoxColoured_LostFocus and
@@ -229,7 +229,7 @@ namespace App2 {
             this.physicalTextBox10.DataContextChanged += new System.Windows.DependencyPropertyChangedEventHandler(this.TextBoxColoured_DataContextChanged);
             return;
             case 39:
-            this.passingSkillsGroup = GroupBoxCaster2.CastTo(target);
+            this.passingSkillsGroup = GroupBoxCast.CastTo(target);
             return;
             case 40:
             // The three passing boxes are stored only. Unlike the physical, defending and mental
@@ -244,7 +244,7 @@ namespace App2 {
             this.passingTextBox03 = TextBoxCast.Cast(target);
             return;
             case 43:
-            this.defendingSkillsGroup = GroupBoxCaster2.CastTo(target);
+            this.defendingSkillsGroup = GroupBoxCast.CastTo(target);
             return;
             case 44:
             // The defending boxes, 01 to 07, use the same LostFocus and DataContextChanged pair as
@@ -285,7 +285,7 @@ namespace App2 {
             this.defendingTextBox07.DataContextChanged += new System.Windows.DependencyPropertyChangedEventHandler(this.TextBoxColoured_DataContextChanged);
             return;
             case 51:
-            this.mentalSkillsGroup = GroupBoxCaster2.CastTo(target);
+            this.mentalSkillsGroup = GroupBoxCast.CastTo(target);
             return;
             case 52:
             // The mental group, 01 to 10, is wired with the shared colouring pair like the
@@ -340,7 +340,7 @@ namespace App2 {
             this.mentalTextBox10.DataContextChanged += new System.Windows.DependencyPropertyChangedEventHandler(this.TextBoxColoured_DataContextChanged);
             return;
             case 62:
-            this.goalkeepingSkillsGroup = GroupBoxCaster2.CastTo(target);
+            this.goalkeepingSkillsGroup = GroupBoxCast.CastTo(target);
             return;
             case 63:
             // The four goalkeeping boxes are wired with the shared colouring pair.
@@ -364,7 +364,7 @@ namespace App2 {
             this.goalkeepingTextBox04.DataContextChanged += new System.Windows.DependencyPropertyChangedEventHandler(this.TextBoxColoured_DataContextChanged);
             return;
             case 67:
-            this.attackingSkillsGroup = GroupBoxCaster2.CastTo(target);
+            this.attackingSkillsGroup = GroupBoxCast.CastTo(target);
             return;
             case 68:
             // The three attacking boxes are stored without handlers, like the passing group, so
@@ -382,7 +382,7 @@ namespace App2 {
             this.attackingDockPanel = DockPanelCaster.Cast(target);
             return;
             case 72:
-            this.setPieceSkillsGroup = GroupBoxCaster2.CastTo(target);
+            this.setPieceSkillsGroup = GroupBoxCast.CastTo(target);
             return;
             case 73:
             // The set-piece boxes are wired with the shared colouring pair.
@@ -429,7 +429,7 @@ namespace App2 {
             this.setPieceTextBox07.DataContextChanged += new System.Windows.DependencyPropertyChangedEventHandler(this.TextBoxColoured_DataContextChanged);
             return;
             case 81:
-            this.fitnessGroup = GroupBoxCaster2.CastTo(target);
+            this.fitnessGroup = GroupBoxCast.CastTo(target);
             return;
             case 82:
             // The four fitness boxes are wired with the shared colouring pair.
@@ -453,7 +453,7 @@ namespace App2 {
             this.fitnessTextBox04.DataContextChanged += new System.Windows.DependencyPropertyChangedEventHandler(this.TextBoxColoured_DataContextChanged);
             return;
             case 86:
-            this.tacticsGroup = GroupBoxCaster2.CastTo(target);
+            this.tacticsGroup = GroupBoxCast.CastTo(target);
             return;
             case 87:
             // The seven tactics boxes are wired with the shared colouring pair.
@@ -492,7 +492,7 @@ namespace App2 {
             this.tacticsTextBox07.DataContextChanged += new System.Windows.DependencyPropertyChangedEventHandler(this.TextBoxColoured_DataContextChanged);
             return;
             case 94:
-            this.coachingGroup = GroupBoxCaster2.CastTo(target);
+            this.coachingGroup = GroupBoxCast.CastTo(target);
             return;
             case 95:
             // The coaching group is the largest, fourteen boxes from 01 to 14 on cases 95 to 108,

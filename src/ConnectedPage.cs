@@ -43,11 +43,11 @@ namespace App2
             {
                 // Adding also passes the staff member's category, while removal needs only the
                 // item and title.
-                NoteTag.AddFavorite(favoritesManager, ConstantHolder029.ToFavoriteItem(this.CurrentStaff), mgrTitles.favBookmarksTeam, ServiceHolder94.GetCategory(this.CurrentStaff));
+                NoteTag.AddFavorite(favoritesManager, RecordIdAndUriEscaper.ToFavoriteItem(this.CurrentStaff), mgrTitles.favBookmarksTeam, ServiceHolder94.GetCategory(this.CurrentStaff));
             }
             else
             {
-                SingletonThirtyTwo.RemoveFavorite(favoritesManager, ConstantHolder029.ToFavoriteItem(this.CurrentStaff), mgrTitles.favBookmarksTeam);
+                SingletonThirtyTwo.RemoveFavorite(favoritesManager, RecordIdAndUriEscaper.ToFavoriteItem(this.CurrentStaff), mgrTitles.favBookmarksTeam);
             }
         }
     }

@@ -32,7 +32,7 @@ namespace App2
         internal static void Invoke(TrainingPositionView view) => view.InitializeComponent();
     }
 
-    internal sealed class DefaultHolder21
+    internal sealed class RetireDatePageInitializer
     {
         internal static void Initialize(RetireDatePage page) => page.InitializeComponent();
     }
@@ -43,12 +43,12 @@ namespace App2
         internal static TrainingNewPosition Value;
     }
 
-    internal sealed class DefaultHolder043
+    internal sealed class TrainingPositionReader
     {
         internal static EnumPlayerPositions Call(TrainingNewPosition position) => position.Position;
     }
 
-    internal sealed class DefaultHolder30
+    internal sealed class PersonAtAddress
     {
         internal static Person FromPointer(uint ptr) => new Person(ptr);
     }
@@ -81,7 +81,7 @@ namespace App2
         internal static void SetJoin(Retire retire, int id) => retire.Join = id;
     }
 
-    internal static partial class Marker57
+    internal static partial class PersonIdReader
     {
         internal static int GetJoin(Person person) => person.ID;
     }
@@ -188,7 +188,7 @@ namespace App2
         internal static sbyte PresetLevel(int preset)
         {
             int key = presetKeys[preset];
-            return (sbyte)IntConstants.Get(InstanceHolder77.Invoke(AppPaths.Configuration) == IntConstants.Get(key) ? key + 4 : key + 8);
+            return (sbyte)IntConstants.Get(AttributeFactorReader.Invoke(AppPaths.Configuration) == IntConstants.Get(key) ? key + 4 : key + 8);
         }
 
         /// <summary>
@@ -274,7 +274,7 @@ namespace App2
     /// The contract's status and unhappiness list that the contract form reads and writes, and
     /// the list's steps: its copy as an array, its walk, the date stamped on an entry.
     /// </summary>
-    internal sealed class Marker126
+    internal sealed class ContractStatusReader
     {
         internal static byte Invoke(Contract contract) => contract.Status;
     }
@@ -297,7 +297,7 @@ namespace App2
         }
     }
 
-    internal sealed class InstanceHolder522
+    internal sealed class ContractUnhappinessSetter
     {
         internal static void Invoke(Contract contract, CappedList<PlayerUnhappiness> list) => contract.Unhappiness = list;
     }
@@ -327,7 +327,7 @@ namespace App2
     /// date and nation read and written, the attribute groups and contract its boxes are bound
     /// to, and the attribute factor of the settings.
     /// </summary>
-    internal sealed class Marker68
+    internal sealed class StaffEditorPageInitializer
     {
         internal static void Call(StaffEditorPage page) => page.InitializeComponent();
     }
@@ -343,7 +343,7 @@ namespace App2
         internal static PlayerStaff Call(uint address) => new PlayerStaff(address);
     }
 
-    internal sealed partial class InstanceHolder77
+    internal sealed partial class AttributeFactorReader
     {
         internal static int Invoke(FMRTE_Framework.Settings.Config config) => Get(config);
     }
@@ -363,12 +363,12 @@ namespace App2
         internal static string Invoke(Person person) => person.CommonName;
     }
 
-    internal sealed partial class InstanceHolder082
+    internal sealed partial class PersonFirstNameSetter
     {
         internal static void Invoke(Person person, string name) => person.FirstName = name;
     }
 
-    internal sealed partial class ConstantHolder003
+    internal sealed partial class PersonSecondNameSetter
     {
         internal static void Invoke(Person person, string name) => person.SecondName = name;
     }

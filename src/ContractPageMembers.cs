@@ -179,12 +179,12 @@ namespace App2
 
         private void btnChangeFirstName_Click(object sender, RoutedEventArgs e)
         {
-            InstanceHolder082.Invoke(this.Staff, this.FirstNameBox.Text);
+            PersonFirstNameSetter.Invoke(this.Staff, this.FirstNameBox.Text);
         }
 
         private void btnChangeLastName_Click(object sender, RoutedEventArgs e)
         {
-            ConstantHolder003.Invoke(this.Staff, this.LastNameBox.Text);
+            PersonSecondNameSetter.Invoke(this.Staff, this.LastNameBox.Text);
         }
 
         private void btnChangeCommonName_Click(object sender, RoutedEventArgs e)

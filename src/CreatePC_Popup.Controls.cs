@@ -28,12 +28,12 @@ namespace App2
         public PlayerStaff Staff;
 
         /// <summary>
-        /// Only hands the new page to Marker68.Call; no control is filled here, because Staff is
+        /// Only hands the new page to StaffEditorPageInitializer.Call; no control is filled here, because Staff is
         /// not known until load runs.
         /// </summary>
         public StaffEditorPage()
         {
-            Marker68.Call(this);
+            StaffEditorPageInitializer.Call(this);
         }
 
         #region Events
@@ -174,10 +174,10 @@ namespace App2
                 sbyte caMid;
                 sbyte paMid = (sbyte)IntConstants.Get(96368);
 
-                // caMid depends on InstanceHolder77.Invoke(AppPaths.Configuration): one value when
+                // caMid depends on AttributeFactorReader.Invoke(AppPaths.Configuration): one value when
                 // it equals the constant, another otherwise. The same button can therefore give
                 // different groups under another configuration, while paMid stays fixed.
-                if (InstanceHolder77.Invoke(AppPaths.Configuration) == IntConstants.Get(96372))
+                if (AttributeFactorReader.Invoke(AppPaths.Configuration) == IntConstants.Get(96372))
                     caMid = (sbyte)IntConstants.Get(96376);
                 else
                     caMid = (sbyte)IntConstants.Get(96380);
@@ -215,7 +215,7 @@ namespace App2
             {
                 sbyte caMid;
 
-                if (InstanceHolder77.Invoke(AppPaths.Configuration) == IntConstants.Get(96416))
+                if (AttributeFactorReader.Invoke(AppPaths.Configuration) == IntConstants.Get(96416))
                     caMid = (sbyte)IntConstants.Get(96420);
                 else
                     caMid = (sbyte)IntConstants.Get(96424);
@@ -248,7 +248,7 @@ namespace App2
             {
                 sbyte caMid;
 
-                if (InstanceHolder77.Invoke(AppPaths.Configuration) == IntConstants.Get(96464))
+                if (AttributeFactorReader.Invoke(AppPaths.Configuration) == IntConstants.Get(96464))
                     caMid = (sbyte)IntConstants.Get(96468);
                 else
                     caMid = (sbyte)IntConstants.Get(96472);
@@ -282,7 +282,7 @@ namespace App2
             {
                 sbyte caMid;
 
-                if (InstanceHolder77.Invoke(AppPaths.Configuration) == IntConstants.Get(96512))
+                if (AttributeFactorReader.Invoke(AppPaths.Configuration) == IntConstants.Get(96512))
                     caMid = (sbyte)IntConstants.Get(96516);
                 else
                     caMid = (sbyte)IntConstants.Get(96520);
@@ -316,7 +316,7 @@ namespace App2
             {
                 sbyte caMid;
 
-                if (InstanceHolder77.Invoke(AppPaths.Configuration) == IntConstants.Get(96560))
+                if (AttributeFactorReader.Invoke(AppPaths.Configuration) == IntConstants.Get(96560))
                     caMid = (sbyte)IntConstants.Get(96564);
                 else
                     caMid = (sbyte)IntConstants.Get(96568);
@@ -353,7 +353,7 @@ namespace App2
             {
                 sbyte caMid;
 
-                if (InstanceHolder77.Invoke(AppPaths.Configuration) == IntConstants.Get(96608))
+                if (AttributeFactorReader.Invoke(AppPaths.Configuration) == IntConstants.Get(96608))
                     caMid = (sbyte)IntConstants.Get(96612);
                 else
                     caMid = (sbyte)IntConstants.Get(96616);
@@ -386,7 +386,7 @@ namespace App2
             {
                 sbyte caMid;
 
-                if (InstanceHolder77.Invoke(AppPaths.Configuration) == IntConstants.Get(96656))
+                if (AttributeFactorReader.Invoke(AppPaths.Configuration) == IntConstants.Get(96656))
                     caMid = (sbyte)IntConstants.Get(96660);
                 else
                     caMid = (sbyte)IntConstants.Get(96664);
@@ -595,10 +595,10 @@ namespace App2
             this.NationComboBox.ItemsSource = EnumerableHolder.Items;
 
             this.NationComboBox.Items.Clear();
-            // Nations are sorted by the key DualHolder06 returns and copied into a list, so the
+            // Nations are sorted by the key NationAndClubNameReader returns and copied into a list, so the
             // combo box holds a snapshot taken at load and WPF does not rerun the sort when it
             // enumerates the items.
-            this.NationComboBox.ItemsSource = GameDatabase.Nations.OrderBy(nation => DualHolder06.Invoke(nation)).ToList();
+            this.NationComboBox.ItemsSource = GameDatabase.Nations.OrderBy(nation => NationAndClubNameReader.Invoke(nation)).ToList();
             // Both paths are property names read from StringTable; the SelectedValue set in
             // LoadControls1 is matched against the property named by SelectedValuePath.
             this.NationComboBox.DisplayMemberPath = StringTable.Get(15230);
@@ -670,10 +670,10 @@ namespace App2
                 this.LastNameBox.MaxLength = LastNameBox.Text.Length;
                 this.CommonNameBox.MaxLength = CommonNameBox.Text.Length;
 
-                // The nation is selected by value: ConstantHolder029 turns the result of
+                // The nation is selected by value: RecordIdAndUriEscaper turns the result of
                 // StateHolderSixtyThree into the key matched through SelectedValuePath. If no item
                 // matches, nothing is selected, and save later passes a null nation.
-                this.NationComboBox.SelectedValue = ConstantHolder029.Invoke(StateHolderSixtyThree.Invoke(this.Staff));
+                this.NationComboBox.SelectedValue = RecordIdAndUriEscaper.Invoke(StateHolderSixtyThree.Invoke(this.Staff));
                 // The birth date is formatted with a fixed pattern and a fixed culture from
                 // StringTable; save parses with the same culture, so the two agree independent of
                 // the machine's regional settings.
@@ -881,10 +881,10 @@ namespace App2
             // IntConstants, and the 1-or-0 result is tested against another constant to decide
             // whether the setter is called; last and common name repeat this pattern.
             if ((this.FirstNameBox.Text.Equals(ReplyTag.Invoke(this.Staff), (StringComparison)IntConstants.Get(97232)) ? 1 : 0) == IntConstants.Get(97236))
-                InstanceHolder082.Invoke(this.Staff, this.FirstNameBox.Text);
+                PersonFirstNameSetter.Invoke(this.Staff, this.FirstNameBox.Text);
 
             if ((this.LastNameBox.Text.Equals(LabelTag.Invoke(this.Staff), (StringComparison)IntConstants.Get(97240)) ? 1 : 0) == IntConstants.Get(97244))
-                ConstantHolder003.Invoke(this.Staff, this.LastNameBox.Text);
+                PersonSecondNameSetter.Invoke(this.Staff, this.LastNameBox.Text);
 
             if ((this.CommonNameBox.Text.Equals(SharedSingletonHolderL.Invoke(this.Staff), (StringComparison)IntConstants.Get(97248)) ? 1 : 0) == IntConstants.Get(97252))
                 SingletonSixtyNine.Invoke(this.Staff, this.CommonNameBox.Text);

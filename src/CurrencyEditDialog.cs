@@ -58,7 +58,7 @@ namespace App2
 
 		private void btnNew_Click(object sender, RoutedEventArgs e)
 		{
-			currentCurrency = ConstantHolder088.Create();
+			currentCurrency = CurrencyFactory.Create();
 			NameTextBox.Text = "";
 			SymbolTextBox.Text = "";
 			RateTextBox.Text = StringTable.Get(179800);

@@ -102,7 +102,7 @@ namespace App2
 		internal static void Set(LanguageSelectionWindow.LanguageInfo info, string value) => info.Contact = value;
 	}
 
-	internal sealed class InstanceHolder94
+	internal sealed class LanguageDescriptionSetter
 	{
 		internal static void Set(LanguageSelectionWindow.LanguageInfo info, string value) => info.Description = value;
 	}
@@ -112,7 +112,7 @@ namespace App2
 		internal static Currency Value;
 	}
 
-	internal sealed class ConstantHolder088
+	internal sealed class CurrencyFactory
 	{
 		internal static Currency Create() => new Currency();
 	}

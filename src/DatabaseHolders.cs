@@ -115,7 +115,7 @@ namespace App2
 		internal static void Call(IDataSource source, IStatusSink method) => source.SelectedLoadingMethod = method;
 	}
 
-	internal static class CinderHolder2
+	internal static class SelectedLoadingMethodReader
 	{
 		internal static IStatusSink Call(IDataSource source) => source.SelectedLoadingMethod;
 	}
@@ -138,7 +138,7 @@ namespace App2
 	/// <summary>
 	/// A layout's table address, found by the table lookup.
 	/// </summary>
-	internal static class InstanceHolder18
+	internal static class LayoutPointerPathReader
 	{
 		internal static PointerPath Get(ObjectLayout layout) => layout.Address;
 	}
@@ -151,7 +151,7 @@ namespace App2
 	/// <summary>
 	/// A pointer path's base, the offset from the module that it starts at.
 	/// </summary>
-	internal static class Marker83
+	internal static class PointerPathBaseReader
 	{
 		internal static uint Get(PointerPath path) => path.BaseAddress;
 	}
@@ -194,7 +194,7 @@ namespace App2
 		internal static TransferInfo Invoke(uint address) => new TransferInfo(address);
 	}
 
-	internal static class DefaultHolder23
+	internal static class TransferDateAtAddress
 	{
 		internal static TransferDate Invoke(uint address) => new TransferDate(address);
 	}
@@ -311,12 +311,12 @@ namespace App2
 	/// A record's ID, which the database trace passes along and the matches compare.
 	/// </summary>
 
-	internal static partial class Marker57 { internal static int Invoke(Player player) => player.ID; }
+	internal static partial class PersonIdReader { internal static int Invoke(Player player) => player.ID; }
 	internal static class ThemeTag { internal static int Invoke(Team team) => team.ID; }
 	internal static class CinderHolder { internal static int Invoke(BaseObject record) => record.ID; }
 	internal static class StadiumKeyBuilder { internal static int Invoke(Stadium stadium) => stadium.ID; }
 	internal static class SharedSingletonHolderJ { internal static int Invoke(Continent continent) => continent.ID; }
-	internal static class DefaultHolder013 { internal static int Invoke(Weather weather) => weather.ID; }
+	internal static class WeatherIdReader { internal static int Invoke(Weather weather) => weather.ID; }
 
 	internal static class SingletonHolder138
 	{
@@ -330,7 +330,7 @@ namespace App2
 		internal static int GetId(Injury injury) => injury.ID;
 	}
 
-	internal static class Marker82
+	internal static class AwardIdReader
 	{
 		internal static int Invoke(Award award) => award.ID;
 		internal static int GetId(Award award) => award.ID;
@@ -373,9 +373,9 @@ namespace App2
 	}
 
 	internal static class TerrainHolder { internal static int Get(Affiliation affiliation) => affiliation.ID; }
-	internal static class DefaultHolder163 { internal static Club Get(WageContribution contribution) => contribution.getClub(); }
+	internal static class ContributionClubReader { internal static Club Get(WageContribution contribution) => contribution.getClub(); }
 
-	internal static class PairHolder11 { internal static string Invoke(Agreement agreement) => agreement.Name; }
+	internal static class AgreementNameReader { internal static string Invoke(Agreement agreement) => agreement.Name; }
 	internal static partial class SelectorHolder { internal static Continent SelectContinent(Nation nation) => nation.Continent; }
 
 	internal static class StateHolderNine { internal static int Invoke(League league) => league.Stage; }
@@ -386,12 +386,12 @@ namespace App2
 	internal static class TeamArrayLengthHelper { internal static int GetLength(Team[] teams) => teams.Length; }
 	internal static class TeamPlayerReader { internal static IEnumerable<Player> Invoke(Team team) => team.Players; }
 
-	internal static class CedarHolder2 { internal static bool Invoke(BaseObject record) => record.IsValid(); }
+	internal static class RecordValidityCheck { internal static bool Invoke(BaseObject record) => record.IsValid(); }
 
 	internal static class IntervalTag { internal static uint Invoke(Player player) => (uint)player.CurrentAbility; }
-	internal static class InstanceHolder352 { internal static uint Invoke(Player player) => (uint)player.PotentialAbility; }
+	internal static class PotentialAbilityReader { internal static uint Invoke(Player player) => (uint)player.PotentialAbility; }
 	internal static class Registry24 { internal static bool Invoke(Player player) => player.IsValid(); }
-	internal static partial class InstanceHolder13 { internal static BaseObject Invoke(Player player) => player.PlayerAgent; }
+	internal static partial class PlayerAgentAndCityReader { internal static BaseObject Invoke(Player player) => player.PlayerAgent; }
 	internal static class NodeTag { internal static Team Invoke(Team team) => team; }
 
 	/// <summary>
@@ -416,12 +416,12 @@ namespace App2
 
 	internal static class CoveHolder { internal static Player Get(TransferInfo transfer) => transfer.Player; }
 	internal static class SharedHolder108 { internal static int Invoke(TransferInfo transfer) => transfer.Fee; }
-	internal static class DefaultHolder173 { internal static Transfer Get(TransferDate date) => date.Transfer; }
+	internal static class DateRecordTransferReader { internal static Transfer Get(TransferDate date) => date.Transfer; }
 
 	internal static class SingletonHolderN { internal static Club Get(Training training) => training.Club; }
 	internal static class Registry133 { internal static int Get(Training training) => training.Schedule; }
 
-	internal static class InstanceHolder87
+	internal static class TeamPairPlayerReader
 	{
 		internal static Player Invoke(TeamPlayerPair<Team, Player> pair) => pair.Player;
 	}
@@ -441,7 +441,7 @@ namespace App2
 		internal static TCount Invoke<TKey, TCount, TGroup>(PlayerGroupSummary<TKey, TCount, TGroup> summary) => summary.Count;
 	}
 
-	internal static class Marker39
+	internal static class RosterSelectorsFactory
 	{
 		internal static RosterLoader.Selectors Resolve() => new RosterLoader.Selectors();
 	}

@@ -26,12 +26,12 @@ namespace App2
         public static object GetDynamicJsonObject(byte[] buf)
         {
             // Bytes given without an encoding are passed on with UTF-8 as the encoding.
-            return DefaultHolder172.InvokeStub(buf, System.Text.Encoding.UTF8);
+            return DynamicJsonFromBytes.InvokeStub(buf, System.Text.Encoding.UTF8);
         }
 
         public static object GetDynamicJsonObject(byte[] buf, System.Text.Encoding encoding)
         {
-            return DefaultInstanceHolder69.InvokeStub(encoding.GetString(buf));
+            return DynamicJsonFromText.InvokeStub(encoding.GetString(buf));
         }
 
         public static object GetDynamicJsonObject(string json) 

@@ -177,7 +177,7 @@ namespace App2
                 this.MainTabs.Items.Clear();//remove all tabs
 
                 ClearViews();
-                SearchPanel = ContextHolder2.Value;
+                SearchPanel = NoSearchPanel.Value;
                 BuildAboutTabs(ObjectHolder.Value);
 
             }
@@ -195,7 +195,7 @@ namespace App2
         {
             var control = new ScoutingView();
             var tab = new IconTabItem { Header = TextFormatter.Normalize("Staff finder"), Content = control };
-            InstanceHolder32.SetIcon(tab, IconTabItem.IconSearch);
+            TabIconSink.SetIcon(tab, IconTabItem.IconSearch);
 
             this.MainTabs.Items.Add(tab);
             this.MainTabs.SelectedItem = tab;

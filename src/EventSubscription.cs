@@ -161,7 +161,7 @@ namespace App2
 			// Sets the field directly rather than through Subscribed, so OnSubscribedChanged is
 			// never called from the constructor.
 			_subscribed = IntConstants.Get(108731) != 0;
-			ConstantHolder007.Invoke(this, GameEnvironment.BuildDate);
+			SubscriptionDateSetter.Invoke(this, GameEnvironment.BuildDate);
 			AlderWoodStore.Invoke(this, IntConstants.Get(108735) != 0);
 			HarborBox.Invoke(this, IntConstants.Get(108739) != 0);
 			ProgressHolder120.Invoke(this, DateTime.Now.Ticks);

@@ -73,7 +73,7 @@ namespace App2
             DynamicJson result;
             try
             {
-                result = (DynamicJson)DefaultInstanceHolder69.InvokeStub(text);
+                result = (DynamicJson)DynamicJsonFromText.InvokeStub(text);
             }
             catch (ArgumentException)
             {

@@ -62,7 +62,7 @@ namespace App2
         /// </summary>
         public FileFormatVersionException(IDataSource version)
         {
-            Marker107.Write(this, version);
+            FormatExceptionVersionSetter.Write(this, version);
         }
 
         public IDataSource FMVersion

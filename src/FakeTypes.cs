@@ -255,14 +255,14 @@ namespace App2
         internal DayFirstDate(uint address) : base(address)
         {
             // Passes this instance and a default flag taken from a constant to
-            // InstanceHolder108.Write, as the two-argument constructor
+            // DateDaysFirstSetter.Write, as the two-argument constructor
             // does with the caller's flag.
-            InstanceHolder108.Write(this, IntConstants.Get(17196) != 0);
+            DateDaysFirstSetter.Write(this, IntConstants.Get(17196) != 0);
         }
 
         internal DayFirstDate(uint address, bool daysFirst) : base(address)
         {
-            InstanceHolder108.Write(this, daysFirst);
+            DateDaysFirstSetter.Write(this, daysFirst);
         }
 
         internal bool DaysFirst

@@ -213,7 +213,7 @@ namespace App2
                     // A reference cast, so an empty selection passes a null club on to Resolve,
                     // while an item of another type throws InvalidCastException.
                     Club club = (Club)(PrimaryValueControl as ComboBox).SelectedItem;
-                    firstValue = DualHolder06.Resolve(club);
+                    firstValue = NationAndClubNameReader.Resolve(club);
                     break;
 
                 case FilterDataType.String:

@@ -1,7 +1,7 @@
 /*
  * Twenty-two byte options and one flag are read from the shared constant table on first use of the
  * class, and two methods each swap in a whole alternative set. Both methods call
- * ByteTable2.Initialize before writing any option, so that call always comes before the
+ * UnhappinessOffsets.Initialize before writing any option, so that call always comes before the
  * reassignments. IsEnabled, Option14 and Option15 are written only by the static constructor, so
  * they keep their startup values whichever set is applied later.
  */
@@ -80,7 +80,7 @@ namespace App2
         {
             // Called before any assignment so that it finishes before the options change; if it
             // throws, no option in this set has been touched.
-            ByteTable2.Initialize();
+            UnhappinessOffsets.Initialize();
             FlagSettings.Option01 = (byte)IntConstants.Get(29632);
             FlagSettings.Option02 = (byte)IntConstants.Get(29636);
             FlagSettings.Option13 = (byte)IntConstants.Get(29640);
@@ -109,7 +109,7 @@ namespace App2
         /// </summary>
         internal static void ApplySecondSet()
         {
-            ByteTable2.Initialize();
+            UnhappinessOffsets.Initialize();
             FlagSettings.Option01 = (byte)IntConstants.Get(29712);
             FlagSettings.Option02 = (byte)IntConstants.Get(29716);
             FlagSettings.Option13 = (byte)IntConstants.Get(29720);

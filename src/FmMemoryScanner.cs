@@ -49,10 +49,10 @@ namespace App2
             // a configuration-path value.
             Hooks.Get(mInstance, SingletonHolder183.Get(AppPaths.Configuration));
 
-            // The nested conditional picks a table value when DualHolder04 reports false.
+            // The nested conditional picks a table value when ScannerDebugModeReader reports false.
             // Otherwise it compares IsInitialized, as 1 or 0, with another table value. A nonzero
             // result logs the diagnostics and rescans the regions.
-            if ((byte)(!DualHolder04.Get(mInstance) ? IntConstants.Get(54328) : (mInstance.IsInitialized ? 1 : 0) == IntConstants.Get(54324) ? 1 : 0) != 0)
+            if ((byte)(!ScannerDebugModeReader.Get(mInstance) ? IntConstants.Get(54328) : (mInstance.IsInitialized ? 1 : 0) == IntConstants.Get(54324) ? 1 : 0) != 0)
             {
                 // Puts the machine key and four stored settings into a single debug entry, logged
                 // before the scan starts.
@@ -80,10 +80,10 @@ namespace App2
         internal void TracePlayerTransfers(TransferBid bid)
         {
             int playerId = BidPlayerHolder.Get(bid);
-            int clubId = Marker52.Get(bid);
+            int clubId = BidClubIdReader.Get(bid);
             // Looks the player up in the loaded database by id. The method stops early when
             // BaseObjectComparer reports the result as the BaseObjectHolder value.
-            Player player = GameDatabase.Players.Find(p => ConstantHolder029.Get(p) == playerId);
+            Player player = GameDatabase.Players.Find(p => RecordIdAndUriEscaper.Get(p) == playerId);
             if (BaseObjectComparer.IsSameObject(player, BaseObjectHolder.Value))
                 return;
 
@@ -116,7 +116,7 @@ namespace App2
                         // A candidate counts only if the player id of its CoveHolder object equals
                         // the bid's player id and the id of its RulerHolder object equals the
                         // bid's club id. Any other hit is skipped.
-                        if ((byte)(ConstantHolder029.Get(CoveHolder.Get(transferInfo)) != playerId ? IntConstants.Get(54396) : ConstantHolder029.Get(RulerHolder.Get(transferInfo)) == clubId ? 1 : 0) != 0)
+                        if ((byte)(RecordIdAndUriEscaper.Get(CoveHolder.Get(transferInfo)) != playerId ? IntConstants.Get(54396) : RecordIdAndUriEscaper.Get(RulerHolder.Get(transferInfo)) == clubId ? 1 : 0) != 0)
                         {
                             LoggingConfigurator.TraceLogger.Debug(StringConcatenation.Concatenate(StringTable.Get(25893), transferInfo.MemoryAddress.ToString(StringTable.Get(19360))));
                             // Second level: finds places that hold a pointer to the matched
@@ -177,7 +177,7 @@ namespace App2
         /// </summary>
         internal void TraceDateTransfers(PlayerTransferRecord record)
         {
-            int recordId = Marker121.Get(record);
+            int recordId = TransferRecordIdReader.Get(record);
             DateTime transferDate = SharedHolder094.Get(record);
             LoggingConfigurator.TraceLogger.Debug(StringTable.Get(26225));
 
@@ -199,12 +199,12 @@ namespace App2
                     foreach (int address in addresses)
                     {
                         // The packed date sits ControlShort08 bytes into a TransferDate record, so
-                        // subtracting it gives the record start that DefaultHolder23 reads from.
+                        // subtracting it gives the record start that TransferDateAtAddress reads from.
                         uint dateAddress = (uint)(address - ControlValues.ControlShort08);
-                        TransferDate dateRecord = DefaultHolder23.Invoke(dateAddress);
+                        TransferDate dateRecord = TransferDateAtAddress.Invoke(dateAddress);
                         // Several records can share the same date, so only the record whose linked
                         // object's id matches the transfer record id is followed.
-                        if (ConstantHolder029.Get(DefaultHolder173.Get(dateRecord)) == recordId)
+                        if (RecordIdAndUriEscaper.Get(DateRecordTransferReader.Get(dateRecord)) == recordId)
                         {
                             LoggingConfigurator.TraceLogger.Debug(StringConcatenation.Concatenate(StringTable.Get(26438), dateRecord.MemoryAddress.ToString(StringTable.Get(19360))));
                             IEnumerable<uint> references = this.FindAddresses<uint>(dateRecord.MemoryAddress);
@@ -260,7 +260,7 @@ namespace App2
             try
             {
                 int baseAddress = MemoryAccess.GameProcess.BaseAddress;
-                Club club = GameDatabase.Clubs.Find(c => ConstantHolder029.Get(c) == clubId);
+                Club club = GameDatabase.Clubs.Find(c => RecordIdAndUriEscaper.Get(c) == clubId);
                 // The missing-club message is only logged; execution continues past this check
                 // either way.
                 if (BaseObjectComparer.IsSameObject(club, BaseObjectHolder.Value))
@@ -288,7 +288,7 @@ namespace App2
                         // SingletonHolderN object, that object's id equals the club id, and
                         // Registry133 equals the membership's second value. Otherwise the result
                         // is a table value.
-                        if (BaseObjectEqualityComparer.AreDifferentBaseObjects(SingletonHolderN.Get(training), BaseObjectHolder.Value) && ConstantHolder029.Get(SingletonHolderN.Get(training)) == clubId)
+                        if (BaseObjectEqualityComparer.AreDifferentBaseObjects(SingletonHolderN.Get(training), BaseObjectHolder.Value) && RecordIdAndUriEscaper.Get(SingletonHolderN.Get(training)) == clubId)
                             matches = Registry133.Get(training) == memberValue ? 1 : 0;
                         else
                             matches = IntConstants.Get(54472);
@@ -390,7 +390,7 @@ namespace App2
         /// </summary>
         internal void LogDateOffsets(SaveMetadata metadata, int dateOffset = 76)
         {
-            int searchValue = ConstantHolder140.Get(metadata);
+            int searchValue = SaveMetadataCodeReader.Get(metadata);
             DateTime currentDate = SaveDateHolder.Get(metadata);
             LoggingConfigurator.TraceLogger.Debug(StringTable.Get(27731));
 

@@ -21,19 +21,19 @@ namespace App2
             // ReferenceEquals tests whether these are the same instance, not whether they hold
             // equal values. Config is checked before Output, so when both match, the Config result
             // is returned.
-            if (object.ReferenceEquals(InstanceHolder18.Get(entity.Config), ScoutingStore.Scouting)) return ConstantTable.Lookup(57444) != 0; else if (object.ReferenceEquals(InstanceHolder18.Get(entity.Output), ScoutingStore.Scouting)) return ConstantTable.Lookup(57448) != 0; else
+            if (object.ReferenceEquals(LayoutPointerPathReader.Get(entity.Config), ScoutingStore.Scouting)) return ConstantTable.Lookup(57444) != 0; else if (object.ReferenceEquals(LayoutPointerPathReader.Get(entity.Output), ScoutingStore.Scouting)) return ConstantTable.Lookup(57448) != 0; else
             {
                 int count = CountRecords(entity.Config, StringTable.Get(33853), SharedHolderTwentyOne.Get(GameEnvironment.GetInstance()), ConstantTable.Lookup(57452) != 0, scanner, ConstantTable.Lookup(57456) != 0);
                 // A record count below the table's threshold ends the method before Clubs is
                 // touched.
                 if (count < ConstantTable.Lookup(57460)) return ConstantTable.Lookup(57464) != 0; else
                 {
-                    Clubs = this.ReadList<FMRTE_Framework.GameObjects.Club>(InstanceHolder18.Get(entity.Output), StringTable.Get(29931), ConstantTable.Lookup(57468), ConstantTable.Lookup(57472) != 0, ConstantTable.Lookup(57476) != 0);
+                    Clubs = this.ReadList<FMRTE_Framework.GameObjects.Club>(LayoutPointerPathReader.Get(entity.Output), StringTable.Get(29931), ConstantTable.Lookup(57468), ConstantTable.Lookup(57472) != 0, ConstantTable.Lookup(57476) != 0);
                     // A null list gives the table's value for the null case. Otherwise a count
                     // under the threshold gives 1. Any non-zero result leads to the early return.
                     if ((byte)(Clubs == null ? ConstantTable.Lookup(57484) : Clubs.Count < ConstantTable.Lookup(57480) ? 1 : 0) != 0) return ConstantTable.Lookup(57488) != 0; else
                     {
-                        Teams = this.ReadList<FMRTE_Framework.GameObjects.Team>(InstanceHolder18.Get(entity.Input), StringTable.Get(33451), ConstantTable.Lookup(57492), ConstantTable.Lookup(57496) != 0, ConstantTable.Lookup(57500) != 0);
+                        Teams = this.ReadList<FMRTE_Framework.GameObjects.Team>(LayoutPointerPathReader.Get(entity.Input), StringTable.Get(33451), ConstantTable.Lookup(57492), ConstantTable.Lookup(57496) != 0, ConstantTable.Lookup(57500) != 0);
                         // Teams is read from entity.Input only once Clubs has passed its check,
                         // using the same null-or-too-small test.
                         if ((byte)(Teams == null ? ConstantTable.Lookup(57508) : Teams.Count < ConstantTable.Lookup(57504) ? 1 : 0) != 0) return ConstantTable.Lookup(57512) != 0; else return ConstantTable.Lookup(57516) != 0;
@@ -51,7 +51,7 @@ namespace App2
             try
             {
                 LogMessage(StringTable.Get(35326), (ActivityState)ConstantTable.Lookup(57680));
-                if (Marker83.Get(SingletonHolderAu.Get(context).Target) > FlagSetReader.ReadFlagSetValue(PackedCode.Lower))
+                if (PointerPathBaseReader.Get(SingletonHolderAu.Get(context).Target) > FlagSetReader.ReadFlagSetValue(PackedCode.Lower))
                 {
                     Transfers = this.ReadList<FMRTE_Framework.GameObjects.TransferInfo>(SingletonHolderAu.Get(context).Target, StringTable.Get(35439), ConstantTable.Lookup(57684), ConstantTable.Lookup(57688) != 0, ConstantTable.Lookup(57692) != 0);
                 }

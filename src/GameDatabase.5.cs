@@ -35,9 +35,9 @@ namespace App2
             if ((string.IsNullOrEmpty(name) ? 1 : 0) == IntConstants.Get(58128))
                 SetStatus(StringJoiner.JoinThreeStrings(StringTable.Get(36599), name, StringTable.Get(36616)));
             Stopwatch stopwatch = StopwatchHolder.Default;
-            // The same DualHolder04 test guards the stop and the timing log below, so the
+            // The same ScannerDebugModeReader test guards the stop and the timing log below, so the
             // stopwatch is only stopped and read when it was started here.
-            if (DualHolder04.Get(scanner))
+            if (ScannerDebugModeReader.Get(scanner))
             {
                 stopwatch = new Stopwatch();
                 stopwatch.Start();
@@ -46,7 +46,7 @@ namespace App2
             // The order of this address list is the order of the returned objects, and its length
             // bounds how many are built.
             List<uint> list2 = scanner.GetAddresses(LayoutAddress.Get(layout), (byte)IntConstants.Get(58132));
-            if (DualHolder04.Get(scanner))
+            if (ScannerDebugModeReader.Get(scanner))
             {
                 stopwatch.Stop();
                 LogMessage(StringTable.Get(35931), (ActivityState)IntConstants.Get(58136));
@@ -174,10 +174,10 @@ namespace App2
         private void ValidateReferences()
         {
             int num = IntConstants.Get(59036);
-            LoggingConfigurator.TraceLogger.Error((object)StringConcatenation.Concatenate(StringTable.Get(37130), Marker83.Get(SingletonHolderAu.Get(context).BaseOffset).ToString(StringTable.Get(19360))));
+            LoggingConfigurator.TraceLogger.Error((object)StringConcatenation.Concatenate(StringTable.Get(37130), PointerPathBaseReader.Get(SingletonHolderAu.Get(context).BaseOffset).ToString(StringTable.Get(19360))));
             // The base offset goes through ulong and long before the subtraction, so a base of 16
             // with num 256 starts i at -240 instead of wrapping to a huge unsigned value.
-            for (int i = (int)((long)(ulong)Marker83.Get(SingletonHolderAu.Get(context).BaseOffset) - num); (i > (int)((long)(ulong)Marker83.Get(SingletonHolderAu.Get(context).BaseOffset) + num) ? 1 : 0) == IntConstants.Get(59072); i += IntConstants.Get(59068))
+            for (int i = (int)((long)(ulong)PointerPathBaseReader.Get(SingletonHolderAu.Get(context).BaseOffset) - num); (i > (int)((long)(ulong)PointerPathBaseReader.Get(SingletonHolderAu.Get(context).BaseOffset) + num) ? 1 : 0) == IntConstants.Get(59072); i += IntConstants.Get(59068))
             {
                 PointerPath path = ResultCodeFactory.FromCode(i);
                 // Only the affiliation pass adds this extra offset to each candidate path; the
@@ -194,7 +194,7 @@ namespace App2
             LoggingConfigurator.TraceLogger.Error((object)StringTable.Get(37288));
             // The second pass walks the same window with the same num, so both passes probe
             // identical candidate offsets.
-            for (int j = (int)((long)(ulong)Marker83.Get(SingletonHolderAu.Get(context).BaseOffset) - num); (j > (int)((long)(ulong)Marker83.Get(SingletonHolderAu.Get(context).BaseOffset) + num) ? 1 : 0) == IntConstants.Get(59104); j += IntConstants.Get(59100))
+            for (int j = (int)((long)(ulong)PointerPathBaseReader.Get(SingletonHolderAu.Get(context).BaseOffset) - num); (j > (int)((long)(ulong)PointerPathBaseReader.Get(SingletonHolderAu.Get(context).BaseOffset) + num) ? 1 : 0) == IntConstants.Get(59104); j += IntConstants.Get(59100))
             {
                 PointerPath path2 = ResultCodeFactory.FromCode(j);
                 CappedList<WageContribution> contributions = this.CreateObjectList<WageContribution>(path2, StringTable.Get(36847), IntConstants.Get(59076), IntConstants.Get(59080) != 0, IntConstants.Get(59084) != 0);
@@ -202,7 +202,7 @@ namespace App2
                 // contributions.First() is read.
                 if ((contributions.Count <= IntConstants.Get(59088) ? IntConstants.Get(59096) : (contributions.Count < IntConstants.Get(59092) ? 1 : 0)) != 0)
                 {
-                    LoggingConfigurator.TraceLogger.Error((object)string.Format(StringTable.Get(37379), (object)j, (object)DefaultHolder163.Get(contributions.First())));
+                    LoggingConfigurator.TraceLogger.Error((object)string.Format(StringTable.Get(37379), (object)j, (object)ContributionClubReader.Get(contributions.First())));
                 }
             }
             // All probe output goes to the trace logger at Error level, and this closing message

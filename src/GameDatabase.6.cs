@@ -33,8 +33,8 @@ namespace App2
             // A fresh ClubMembership goes through three helpers, each with its own constant;
             // unlike the later regions it has no reference lookup and no trace.
             ClubMembership membership = new ClubMembership();
-            InstanceHolder51.Invoke(membership, IntConstants.Get(59116));
-            InstanceHolder46.Invoke(membership, IntConstants.Get(59120));
+            MembershipValueSetter.Invoke(membership, IntConstants.Get(59116));
+            MembershipClubIdSetter.Invoke(membership, IntConstants.Get(59120));
             EntityBinderThree.Invoke(membership, IntConstants.Get(59124));
             #endregion
 
@@ -52,7 +52,7 @@ namespace App2
                 // Player is the only kind traced between BaseAddress values; every other kind
                 // passes Address, and the second argument is always built from the reference
                 // record alone.
-                info.TraceValueChain(StringTable.Get(33853), Marker57.Invoke(references.ReferencePlayer), references.ReferencePlayer.BaseAddress, nextPlayer.BaseAddress);
+                info.TraceValueChain(StringTable.Get(33853), PersonIdReader.Invoke(references.ReferencePlayer), references.ReferencePlayer.BaseAddress, nextPlayer.BaseAddress);
             }
             #endregion
             #region Team
@@ -117,7 +117,7 @@ namespace App2
             {
                 Weather neighbourWeather = WeatherConditions.Find(references.IsWeatherNextToReference);
                 if (BaseObjectComparer.IsSameObject(neighbourWeather, BaseObjectHolder.Value)) neighbourWeather = WeatherConditions.Find(references.IsWeatherPreviousToReference);
-                if (BaseObjectEqualityComparer.AreDifferentBaseObjects(neighbourWeather, BaseObjectHolder.Value)) info.TraceValueChain(StringTable.Get(30359), DefaultHolder013.Invoke(references.ReferenceWeather), references.ReferenceWeather.Address, neighbourWeather.Address);
+                if (BaseObjectEqualityComparer.AreDifferentBaseObjects(neighbourWeather, BaseObjectHolder.Value)) info.TraceValueChain(StringTable.Get(30359), WeatherIdReader.Invoke(references.ReferenceWeather), references.ReferenceWeather.Address, neighbourWeather.Address);
             }
             #endregion
             #region MediaSource
@@ -145,7 +145,7 @@ namespace App2
             if (BaseObjectEqualityComparer.AreDifferentBaseObjects(references.Prize, BaseObjectHolder.Value))
             {
                 Award matchingAward = Awards.Find(references.MatchesPrize);
-                info.TraceValueChain(StringTable.Get(30319), Marker82.Invoke(references.Prize), references.Prize.Address, matchingAward.Address);
+                info.TraceValueChain(StringTable.Get(30319), AwardIdReader.Invoke(references.Prize), references.Prize.Address, matchingAward.Address);
             }
             #endregion
             #region LocalRegion

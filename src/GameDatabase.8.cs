@@ -23,11 +23,11 @@ namespace App2
 			/// <summary>
 			/// When Sentinel121's result is a different base object from BaseObjectHolder.Value,
 			/// the outcome is simply whether table entry 117559 is nonzero. Only when they are the
-			/// same object is CedarHolder2 consulted: its bool becomes 0 or 1 and is compared with
+			/// same object is RecordValidityCheck consulted: its bool becomes 0 or 1 and is compared with
 			/// entry 117555.
 			/// </summary>
-			internal bool IsStaffNotInActiveState(Staff staff) => (!BaseObjectEqualityComparer.AreDifferentBaseObjects(Sentinel121.Invoke(staff), BaseObjectHolder.Value) ? ConstantTable.Lookup(117559) : (CedarHolder2.Invoke(Sentinel121.Invoke(staff)) ? 1 : 0) == ConstantTable.Lookup(117555) ? 1 : 0) != 0;
-			internal bool IsNationNameMissing(Nation nation) => string.IsNullOrEmpty(DualHolder06.Invoke(nation));
+			internal bool IsStaffNotInActiveState(Staff staff) => (!BaseObjectEqualityComparer.AreDifferentBaseObjects(Sentinel121.Invoke(staff), BaseObjectHolder.Value) ? ConstantTable.Lookup(117559) : (RecordValidityCheck.Invoke(Sentinel121.Invoke(staff)) ? 1 : 0) == ConstantTable.Lookup(117555) ? 1 : 0) != 0;
+			internal bool IsNationNameMissing(Nation nation) => string.IsNullOrEmpty(NationAndClubNameReader.Invoke(nation));
 			internal bool IsStaffActive(Staff staff) => staff.IsValid();
 			internal bool IsPlayerRankAboveLimit(Player player) => IntervalTag.Invoke(player) > (uint)ConstantTable.Lookup(117563);
 			/// <summary>
@@ -35,8 +35,8 @@ namespace App2
 			/// result is true only when the two agree.
 			/// </summary>
 			internal bool IsStaffFlagSet(Staff staff) => (staff.IsValid() ? 1 : 0) == ConstantTable.Lookup(117567);
-			internal bool IsPlayerValueAboveLimit(Player player) => InstanceHolder352.Invoke(player) > (uint)ConstantTable.Lookup(117571);
-			internal bool IsPlayerScoreAboveLimit(Player player) => InstanceHolder352.Invoke(player) > (uint)ConstantTable.Lookup(117575);
+			internal bool IsPlayerValueAboveLimit(Player player) => PotentialAbilityReader.Invoke(player) > (uint)ConstantTable.Lookup(117571);
+			internal bool IsPlayerScoreAboveLimit(Player player) => PotentialAbilityReader.Invoke(player) > (uint)ConstantTable.Lookup(117575);
 			internal bool IsClubLevelAboveLimit(Club club) => ClubLevelReader.Invoke(club) > ConstantTable.Lookup(117579);
 			internal bool IsContinentNameMissing(Continent continent) => string.IsNullOrEmpty(StaticHolder39.Invoke(continent));
 			/// <summary>
@@ -46,13 +46,13 @@ namespace App2
 			internal bool IsClubSizeAboveLimit(Club club) => TeamArrayLengthHelper.GetLength(SharedInstanceHolder0262.Invoke(club)) > ConstantTable.Lookup(117583);
 			internal IEnumerable<Player> GetTeamPlayers(Team team) => TeamPlayerReader.Invoke(team);
 			internal TeamPlayerPair<Team, Player> PairTeamWithPlayer(Team team, Player player) => new TeamPlayerPair<Team, Player>(team, player);
-			internal bool IsPairPlayerIdValid(TeamPlayerPair<Team, Player> pair) => BaseObjectEqualityComparer.AreDifferentBaseObjects(InstanceHolder87.Invoke(pair), BaseObjectHolder.Value);
+			internal bool IsPairPlayerIdValid(TeamPlayerPair<Team, Player> pair) => BaseObjectEqualityComparer.AreDifferentBaseObjects(TeamPairPlayerReader.Invoke(pair), BaseObjectHolder.Value);
 			/// <summary>
 			/// Derives the int from the pair's player ID by passing it through FlagSetFactory and
 			/// then Encoder.ToUInt322.
 			/// </summary>
-			internal int GetPairPlayerCount(TeamPlayerPair<Team, Player> pair) => Encoder.ToUInt322(FlagSetFactory.CreateFlagSetFromUInt((uint)InstanceHolder87.Invoke(pair).ID));
-			internal Player GetPairPlayer(TeamPlayerPair<Team, Player> pair) => InstanceHolder87.Invoke(pair);
+			internal int GetPairPlayerCount(TeamPlayerPair<Team, Player> pair) => Encoder.ToUInt322(FlagSetFactory.CreateFlagSetFromUInt((uint)TeamPairPlayerReader.Invoke(pair).ID));
+			internal Player GetPairPlayer(TeamPlayerPair<Team, Player> pair) => TeamPairPlayerReader.Invoke(pair);
 			/// <summary>
 			/// Keeps the key, the element count and the group itself; group.Count() walks the group
 			/// once when the summary is built.
@@ -77,28 +77,28 @@ namespace App2
 			/// equal entry 117611.
 			/// </summary>
 			internal bool IsLeagueTypeValid(League league) => ((int)StateHolderNine.Invoke(league) == 0 ? ConstantTable.Lookup(117615) : (int)StateHolderNine.Invoke(league) == ConstantTable.Lookup(117611) ? 1 : 0) != 0;
-			internal bool IsLeagueNameMissing(League league) => string.IsNullOrEmpty(DefaultSingletonHolder08.Invoke(league));
+			internal bool IsLeagueNameMissing(League league) => string.IsNullOrEmpty(LeagueAndClubNameReader.Invoke(league));
 			internal int GetLeagueLevel(League league) => SingletonHolder592.Invoke(league);
-			internal bool IsAgreementNameMissing(Agreement agreement) => string.IsNullOrEmpty(PairHolder11.Invoke(agreement));
+			internal bool IsAgreementNameMissing(Agreement agreement) => string.IsNullOrEmpty(AgreementNameReader.Invoke(agreement));
 			internal uint GetPlayerId(Player player) => (uint)player.ID;
-			internal bool IsPlayerCountAboveLimit(Player player) => InstanceHolder152.Invoke(player) > ConstantTable.Lookup(117623);
+			internal bool IsPlayerCountAboveLimit(Player player) => AgeAndCurrentAbilityReader.Invoke(player) > ConstantTable.Lookup(117623);
 			internal uint GetStaffId(Staff staff) => (uint)staff.ID;
-			internal bool IsStaffCountAboveLimit(Staff staff) => InstanceHolder152.Invoke(staff) > ConstantTable.Lookup(117627);
+			internal bool IsStaffCountAboveLimit(Staff staff) => AgeAndCurrentAbilityReader.Invoke(staff) > ConstantTable.Lookup(117627);
 			internal uint GetClubLevel(Club club) => club.Level;
-			internal bool IsPlayerTypeMatch(Player player) => ConstantHolder029.Invoke(player) == ConstantTable.Lookup(117631);
+			internal bool IsPlayerTypeMatch(Player player) => RecordIdAndUriEscaper.Invoke(player) == ConstantTable.Lookup(117631);
 			/// <summary>
-			/// The team is first mapped through TextTag, and ConstantHolder029 is applied to that
+			/// The team is first mapped through TextTag, and RecordIdAndUriEscaper is applied to that
 			/// result rather than to the team.
 			/// </summary>
-			internal bool IsTeamTypeMatch(Team team) => ConstantHolder029.Invoke(TextTag.Invoke(team)) == ConstantTable.Lookup(117635);
-			internal bool IsClubTypeMatch(Club club) => ConstantHolder029.Invoke(club) == ConstantTable.Lookup(117639);
-			internal bool IsNationTypeMatch(Nation nation) => ConstantHolder029.Invoke(nation) == ConstantTable.Lookup(117643);
+			internal bool IsTeamTypeMatch(Team team) => RecordIdAndUriEscaper.Invoke(TextTag.Invoke(team)) == ConstantTable.Lookup(117635);
+			internal bool IsClubTypeMatch(Club club) => RecordIdAndUriEscaper.Invoke(club) == ConstantTable.Lookup(117639);
+			internal bool IsNationTypeMatch(Nation nation) => RecordIdAndUriEscaper.Invoke(nation) == ConstantTable.Lookup(117643);
 			internal int GetContinentId(Continent continent) => SharedSingletonHolderJ.Invoke(continent);
 			internal bool IsStadiumTypeMatch(Stadium stadium) => StadiumKeyBuilder.Invoke(stadium) == ConstantTable.Lookup(117647);
-			internal int GetWeatherId(Weather weather) => DefaultHolder013.Invoke(weather);
+			internal int GetWeatherId(Weather weather) => WeatherIdReader.Invoke(weather);
 			internal int GetMediaSourceId(MediaSource mediaSource) => SingletonHolder138.Invoke(mediaSource);
 			internal bool IsInjuryTypeMatch(Injury injury) => ServiceHolder90.Invoke(injury) == ConstantTable.Lookup(117651);
-			internal int GetAwardId(Award award) => Marker82.Invoke(award);
+			internal int GetAwardId(Award award) => AwardIdReader.Invoke(award);
 			internal int GetLocalRegionId(LocalRegion region) => Sentinel098.Invoke(region);
 			internal bool IsCurrencyTypeMatch(GameCurrency currency) => SharedHolder126.Invoke(currency) == ConstantTable.Lookup(117655);
 			internal bool IsLanguageTypeMatch(Language language) => Registry98.Invoke(language) == ConstantTable.Lookup(117659);
@@ -158,10 +158,10 @@ namespace App2
 			public Agreement Contract;
 			public League Association;
 			/// <summary>
-			/// Matches by Marker57 value plus an offset from entry 117671. For example, if the
+			/// Matches by PersonIdReader value plus an offset from entry 117671. For example, if the
 			/// reference gives 40 and the offset is 2, only a player giving 42 passes.
 			/// </summary>
-			internal bool IsSameAsReferencePlayer(Player player) => Marker57.Invoke(player) == Marker57.Invoke(ReferencePlayer) + ConstantTable.Lookup(117671);
+			internal bool IsSameAsReferencePlayer(Player player) => PersonIdReader.Invoke(player) == PersonIdReader.Invoke(ReferencePlayer) + ConstantTable.Lookup(117671);
 			/// <summary>
 			/// Uses ThemeTag on both sides, so a team matches when its value is the reference
 			/// team's value plus entry 117675.
@@ -186,10 +186,10 @@ namespace App2
 			internal bool IsStadiumNextToReference(Stadium stadium) => StadiumKeyBuilder.Invoke(stadium) == StadiumKeyBuilder.Invoke(ReferenceStadium) + ConstantTable.Lookup(117695);
 			/// <summary>
 			/// Like the continent pair, the weather methods add or subtract their own table offsets
-			/// from the reference weather's DefaultHolder013 value.
+			/// from the reference weather's WeatherIdReader value.
 			/// </summary>
-			internal bool IsWeatherNextToReference(Weather weather) => DefaultHolder013.Invoke(weather) == DefaultHolder013.Invoke(ReferenceWeather) + ConstantTable.Lookup(117699);
-			internal bool IsWeatherPreviousToReference(Weather weather) => DefaultHolder013.Invoke(weather) == DefaultHolder013.Invoke(ReferenceWeather) - ConstantTable.Lookup(117703);
+			internal bool IsWeatherNextToReference(Weather weather) => WeatherIdReader.Invoke(weather) == WeatherIdReader.Invoke(ReferenceWeather) + ConstantTable.Lookup(117699);
+			internal bool IsWeatherPreviousToReference(Weather weather) => WeatherIdReader.Invoke(weather) == WeatherIdReader.Invoke(ReferenceWeather) - ConstantTable.Lookup(117703);
 		}
 	}
 }

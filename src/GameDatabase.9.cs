@@ -17,7 +17,7 @@ namespace App2 {
 			/// Same comparison for injuries, with both ids read through ServiceHolder90.
 			/// </summary>
 			internal bool MatchesWound(FMRTE_Framework.GameObjects.Injury item) => ServiceHolder90.GetId(item) == ServiceHolder90.GetId(ReferenceInjury) + ConstantTable.Lookup(117711);
-			internal bool MatchesPrize(FMRTE_Framework.GameObjects.Award item) => Marker82.GetId(item) == Marker82.GetId(Prize) + ConstantTable.Lookup(117715);
+			internal bool MatchesPrize(FMRTE_Framework.GameObjects.Award item) => AwardIdReader.GetId(item) == AwardIdReader.GetId(Prize) + ConstantTable.Lookup(117715);
 			internal bool MatchesArea(FMRTE_Framework.GameObjects.LocalRegion item) => Sentinel098.GetId(item) == Sentinel098.GetId(Area) + ConstantTable.Lookup(117719);
 			/// <summary>
 			/// Each method passes its own lookup key, so every item type gets its own offset.

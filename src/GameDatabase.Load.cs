@@ -49,7 +49,7 @@ namespace App2
             InitializeLists();
             MemoryScanner scanner = this.scanner ?? MemoryScanner.GetInstance();
             DiceCatalog.Call(context, new TimedLookup(scanner, SingletonHolderAu.Call(context)));
-            CinderHolder2.Call(context).OnStarted();
+            SelectedLoadingMethodReader.Call(context).OnStarted();
             ParseDatabase(scanner);
             clock.Stop();
         }

@@ -125,7 +125,7 @@ namespace App2
             // The RosterLoader is built over this scanner and handed over before the record loop,
             // so it is in place while records are read.
             DiceCatalog.Call(context, new RosterLoader(scanner, SingletonHolderAu.Call(context)));
-            CinderHolder2.Call(context).OnStarted();
+            SelectedLoadingMethodReader.Call(context).OnStarted();
             bool started = IntConstants.Get(56220) != 0;
             // HasMoreRecords is turned into 0 or 1 and compared with a table constant to decide
             // whether to loop again.

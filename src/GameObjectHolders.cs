@@ -29,7 +29,7 @@ namespace App2
         // The nation a name record gives when its link is flagged as empty; never set.
         internal static Nation Value;
     }
-    internal sealed partial class DefaultHolder142
+    internal sealed partial class LocalRegionAtAddress
     {
         internal static LocalRegion Lookup(uint address) => new LocalRegion(address);
     }

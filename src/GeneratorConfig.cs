@@ -199,22 +199,22 @@
 					// Twelve entries are added, each keyed by a position cast from its own
 					// constant; if two constants gave the same position, Add would throw and the
 					// defaults would be loaded instead.
-					PrimaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22120), PositionListReader1.Invoke(wonderKidXMLFormat));
+					PrimaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22120), PrimaryListReader1.Invoke(wonderKidXMLFormat));
 					PrimaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22124), SharedHolder59.Invoke(wonderKidXMLFormat));
 					PrimaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22128), ProgressHolder91.Invoke(wonderKidXMLFormat));
 					PrimaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22132), StateHolderFifteen.Invoke(wonderKidXMLFormat));
-					PrimaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22136), DeltaHolder2.Invoke(wonderKidXMLFormat));
+					PrimaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22136), PrimaryListReader5.Invoke(wonderKidXMLFormat));
 					PrimaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22140), ProgressHolder129.Invoke(wonderKidXMLFormat));
 					PrimaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22144), PositionListReader7.Invoke(wonderKidXMLFormat));
 					PrimaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22148), HarvestHolder.Invoke(wonderKidXMLFormat));
 					PrimaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22152), SageHolder.Invoke(wonderKidXMLFormat));
-					PrimaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22156), PositionListReader10.Invoke(wonderKidXMLFormat));
+					PrimaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22156), PrimaryListReader10.Invoke(wonderKidXMLFormat));
 					PrimaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22160), SharedHolder030.Invoke(wonderKidXMLFormat));
 					PrimaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22164), KelpHolder.Invoke(wonderKidXMLFormat));
 
                     // The secondary dictionary is filled in the same way, with twelve more
                     // constants and accessors.
-                    SecondaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22168), InstanceHolder119.Invoke(wonderKidXMLFormat));
+                    SecondaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22168), SecondaryListReader1.Invoke(wonderKidXMLFormat));
                     SecondaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22172), SecondaryListReader2.Invoke(wonderKidXMLFormat));
                     SecondaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22176), SecondaryListReader3.Invoke(wonderKidXMLFormat));
                     SecondaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22180), SingletonHolderBh.Invoke(wonderKidXMLFormat));

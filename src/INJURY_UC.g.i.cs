@@ -85,7 +85,7 @@ namespace App2 {
             this.FitCheckBox.IsChecked = SharedHolder55.Call(this.Player);
             this.HealedCheckBox.IsChecked = SharedHolder42.Call(this.Player);
             this.SurgeryCheckBox.IsChecked = SingletonHolder18.Call(this.Player);
-            this.RehabCheckBox.IsChecked = InstanceHolder128.Call(this.Player);
+            this.RehabCheckBox.IsChecked = InjuryRehabReader.Call(this.Player);
         }
         
         public void SaveInjuryChanges() {
@@ -100,7 +100,7 @@ namespace App2 {
                 SharedHolder023.Call(this.Player, this.FitCheckBox.IsChecked.Value);
             }
             if (this.HealedCheckBox.IsChecked.HasValue) {
-                Marker95.Call(this.Player, this.HealedCheckBox.IsChecked.Value);
+                InjuryHealedSetter.Call(this.Player, this.HealedCheckBox.IsChecked.Value);
             }
             if (this.SurgeryCheckBox.IsChecked.HasValue) {
                 StateHolderThirtyFive.Call(this.Player, this.SurgeryCheckBox.IsChecked.Value);

@@ -167,7 +167,7 @@ namespace App2
         private void LoadSelections()
         {
             RestoreIgnoreList(IgnoredLanguagesReader.Invoke(AppPaths.Configuration), SelectedList, AvailableTree);
-            RestoreIgnoreList(InstanceHolder76.Invoke(AppPaths.Configuration), StaffSelectedList, StaffAvailableTree);
+            RestoreIgnoreList(IgnoredStaffReader.Invoke(AppPaths.Configuration), StaffSelectedList, StaffAvailableTree);
         }
 
         /// <summary>

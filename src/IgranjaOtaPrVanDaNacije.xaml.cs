@@ -46,12 +46,12 @@ namespace App2
     public override void Load(uint ptr)
     {
       this.loadNations();
-      this.currentLocalRegion = DefaultHolder142.Invoke(ptr);
+      this.currentLocalRegion = LocalRegionAtAddress.Invoke(ptr);
       try
       {
         this.storedSelectedRowCellsValue = (uint) IntConstants.Get(94508);
-        this.valueTextBox.Text = string.Concat((object) ConstantHolder029.Get(this.currentLocalRegion));
-        this.nameTextBox.Text = ConstantHolder126.Get(this.currentLocalRegion);
+        this.valueTextBox.Text = string.Concat((object) RecordIdAndUriEscaper.Get(this.currentLocalRegion));
+        this.nameTextBox.Text = LocalRegionNameReader.Get(this.currentLocalRegion);
         if (BaseObjectEqualityComparer.AreDifferentBaseObjects(TooltipCatalog.Get(this.currentLocalRegion), BaseObjectHolder.Value))
         {
           this.languageButton.Content = (object) ThymeStore.Get(TooltipCatalog.Get(this.currentLocalRegion));
@@ -62,9 +62,9 @@ namespace App2
         {
           UpdateSourceTrigger = UpdateSourceTrigger.Explicit
         });
-        if (BaseObjectEqualityComparer.AreDifferentBaseObjects(ConstantHolder074.Get(this.currentLocalRegion), BaseObjectHolder.Value))
+        if (BaseObjectEqualityComparer.AreDifferentBaseObjects(LocalRegionNationReader.Get(this.currentLocalRegion), BaseObjectHolder.Value))
         {
-          this.nationComboBox.SelectedValue = (object) ConstantHolder029.Get(ConstantHolder074.Get(this.currentLocalRegion));
+          this.nationComboBox.SelectedValue = (object) RecordIdAndUriEscaper.Get(LocalRegionNationReader.Get(this.currentLocalRegion));
         }
         else
         {
@@ -80,7 +80,7 @@ namespace App2
     {
       this.nationComboBox.ItemsSource = EnumerableHolder.Items;
       this.nationComboBox.Items.Clear();
-      this.nationComboBox.ItemsSource = (IEnumerable) GameDatabase.Nations.OrderBy<Nation, string>(x => DualHolder06.Get(x)).ToList<Nation>();
+      this.nationComboBox.ItemsSource = (IEnumerable) GameDatabase.Nations.OrderBy<Nation, string>(x => NationAndClubNameReader.Get(x)).ToList<Nation>();
       this.nationComboBox.DisplayMemberPath = "Name";
       this.nationComboBox.SelectedValuePath = "ID";
     }

@@ -102,7 +102,7 @@ namespace App2 {
                                         SharedInstanceHolder128.Set(info, reader.GetAttribute(StringTable.Get(15230)));
                                     }
                                     else if (StringEqualityComparer.AreStringsEqual(reader.Name, StringTable.Get(108484))) {
-                                        InstanceHolder94.Set(info, reader.GetAttribute(StringTable.Get(15230)));
+                                        LanguageDescriptionSetter.Set(info, reader.GetAttribute(StringTable.Get(15230)));
                                     }
                                 }
                             }

@@ -293,7 +293,7 @@ namespace App2 {
 					{
 					}
 
-					internal bool IsPlayerTransfer(FMRTE_Framework.GameObjects.TransferInfo transfer) => ConstantHolder029.Get(CoveHolder.Get(transfer)) == ConstantHolder029.Get(Player);
+					internal bool IsPlayerTransfer(FMRTE_Framework.GameObjects.TransferInfo transfer) => RecordIdAndUriEscaper.Get(CoveHolder.Get(transfer)) == RecordIdAndUriEscaper.Get(Player);
 				}
 
 				private sealed class ClubStaffFilter {
@@ -303,13 +303,13 @@ namespace App2 {
 					{
 					}
 
-					internal bool IsClubStaff(FMRTE_Framework.GameObjects.Staff staff) => (!BaseObjectEqualityComparer.AreDifferentBaseObjects(Sentinel121.Get(staff), BaseObjectHolder.Value) ? IntConstants.Get(118047) : ConstantHolder029.Get(ProgressHolder118.Get(Sentinel121.Get(staff))) == ConstantHolder029.Get(Club) ? 1 : 0) != 0;
+					internal bool IsClubStaff(FMRTE_Framework.GameObjects.Staff staff) => (!BaseObjectEqualityComparer.AreDifferentBaseObjects(Sentinel121.Get(staff), BaseObjectHolder.Value) ? IntConstants.Get(118047) : RecordIdAndUriEscaper.Get(ProgressHolder118.Get(Sentinel121.Get(staff))) == RecordIdAndUriEscaper.Get(Club) ? 1 : 0) != 0;
 
 					internal bool IsClubWageContribution(FMRTE_Framework.GameObjects.WageContribution contribution) {
 						int r;
         				
 						if ( BaseObjectEqualityComparer.AreDifferentBaseObjects(OxbowHolder.Get(contribution), BaseObjectHolder.Value) && BaseObjectEqualityComparer.AreDifferentBaseObjects(ServiceHolder70.Get(contribution), BaseObjectHolder.Value)) {
-        					if (ConstantHolder029.Get(OxbowHolder.Get(contribution)) != ConstantHolder029.Get(Club)) r = ConstantHolder029.Get(ServiceHolder70.Get(contribution)) == ConstantHolder029.Get(Club) ? 1 : 0; else r = IntConstants.Get(118051);
+        					if (RecordIdAndUriEscaper.Get(OxbowHolder.Get(contribution)) != RecordIdAndUriEscaper.Get(Club)) r = RecordIdAndUriEscaper.Get(ServiceHolder70.Get(contribution)) == RecordIdAndUriEscaper.Get(Club) ? 1 : 0; else r = IntConstants.Get(118051);
 						}
 						else {
         					r = IntConstants.Get(118055);

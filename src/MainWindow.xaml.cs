@@ -225,10 +225,10 @@ namespace App2
             _Control.Items.Add(new System.Windows.Controls.TabItem() { Header = TextFormatter.Normalize(StringTable.Get(70458), StringTable.Get(70537)), Content = _Notes, Tag = IntConstants.Get(75172) });
 
             // The outer tab is an IconTabItem rather than a FileTabItem, and it gets the settings
-            // icon from InstanceHolder32.
+            // icon from TabIconSink.
             IconTabItem _MainTabControlTab = new IconTabItem() { Header = TextFormatter.Normalize(StringTable.Get(70552)), Content = _Control };
 
-            InstanceHolder32.ApplyIcon(_MainTabControlTab, IconTabItem.IconSettings);
+            TabIconSink.ApplyIcon(_MainTabControlTab, IconTabItem.IconSettings);
 
             // The tab is appended but not selected here; FMRTE_Settings_Click chooses the
             // selection afterwards.
@@ -273,7 +273,7 @@ namespace App2
 
                 IconTabItem _ReportTab = new IconTabItem() { Header = TextFormatter.Normalize(StringTable.Get(58241)), Content = _Control };
 
-                InstanceHolder32.ApplyIcon(_ReportTab, IconTabItem.IconEnvelope);
+                TabIconSink.ApplyIcon(_ReportTab, IconTabItem.IconEnvelope);
 
                 // activeTab is assigned before AddTab, so the SelectCachedTab call below selects
                 // the tab that was just built.

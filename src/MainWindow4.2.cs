@@ -92,9 +92,9 @@ namespace App2
                 // example, a suffix "S" under a threshold of 0 gives "label + separator + S",
                 // while an empty suffix gives just the label.
                 if (suffix.Length > IntConstants.Get(74968)) 
-                    teamTab.Header = (object)StringJoiner.JoinThreeStrings(DualHolder06.Invoke(nation), StringTable.GetString(20077), suffix);
+                    teamTab.Header = (object)StringJoiner.JoinThreeStrings(NationAndClubNameReader.Invoke(nation), StringTable.GetString(20077), suffix);
                 else
-                    teamTab.Header = (object)DualHolder06.Invoke(nation);
+                    teamTab.Header = (object)NationAndClubNameReader.Invoke(nation);
 
                 squadWindow = new SquadManagementWindow();
                 teamTab.Content = (object)squadWindow;
@@ -155,12 +155,12 @@ namespace App2
             tab.Content = (object)tacticsEditor;
             tab.Tag = (object)nationId;
             tacticsItems.Add((object)tab);
-            // The outer tab is labelled with the same DualHolder06 value used as the prefix of
+            // The outer tab is labelled with the same NationAndClubNameReader value used as the prefix of
             // each team header, and it takes the country icon.
             IconTabItem newTab = new IconTabItem();
-            newTab.Header = (object)DualHolder06.Invoke(nation);
+            newTab.Header = (object)NationAndClubNameReader.Invoke(nation);
             newTab.Content = (object)nationTabs;
-            InstanceHolder32.Invoke(newTab, IconTabItem.IconCountry);
+            TabIconSink.Invoke(newTab, IconTabItem.IconCountry);
             IconTabItem nationTab = newTab;
             // The outer tab's Tag is the Nation object itself, while every sub-tab holds only the
             // uint Id.
@@ -214,7 +214,7 @@ namespace App2
             IconTabItem newTab = new IconTabItem();
             newTab.Header = (object)Registry139.Invoke(stadium);
             newTab.Content = (object)stadiumTabs;
-            InstanceHolder32.Invoke(newTab, IconTabItem.IconStadium);
+            TabIconSink.Invoke(newTab, IconTabItem.IconStadium);
             stadiumTab = newTab;
             // As with nations, the outer tab holds the Stadium object while the sub-tabs hold Ids.
             stadiumTab.Tag = (object)stadium;
@@ -234,7 +234,7 @@ namespace App2
             IconTabItem newTab = new IconTabItem();
             newTab.Header = (object)PlayerCatalog.Invoke(injury);
             newTab.Content = (object)detailsWindow;
-            InstanceHolder32.Invoke(newTab, IconTabItem.IconInjury);
+            TabIconSink.Invoke(newTab, IconTabItem.IconInjury);
             injuryTab = newTab;
             // Here the outer Tag is the injury's uint Id rather than the Injury object, unlike the
             // other entity tabs.
@@ -254,8 +254,8 @@ namespace App2
             FileTabItem regionTab;
             FileTabItem newTab = new FileTabItem();
             // Header is a normalized fixed label, separator 20077, then the region value from
-            // ConstantHolder126.
-            newTab.Header = (object)StringJoiner.JoinThreeStrings(TextFormatter.Normalize(StringTable.GetString(67441)), StringTable.GetString(20077), ConstantHolder126.Invoke(region));
+            // LocalRegionNameReader.
+            newTab.Header = (object)StringJoiner.JoinThreeStrings(TextFormatter.Normalize(StringTable.GetString(67441)), StringTable.GetString(20077), LocalRegionNameReader.Invoke(region));
             newTab.Content = (object)regionPage;
             NectarAnchor.Invoke(newTab, (FileTabItem.IconKind)IntConstants.Get(74984));
             regionTab = newTab;
@@ -264,7 +264,7 @@ namespace App2
         }
 
         /// <summary>
-        /// Builds one sub-tab per season in the list DefaultSingletonHolder05 returns for the
+        /// Builds one sub-tab per season in the list WeatherSeasonsReader returns for the
         /// weather; an empty list leaves an empty inner TabControl.
         /// </summary>
         private void BuildWeatherTab(object item)
@@ -277,7 +277,7 @@ namespace App2
             IconTabItem weatherTab;
             // The using block disposes the List enumerator. Changing that list while this loop
             // runs makes MoveNext throw InvalidOperationException.
-            using (List<FMRTE_Framework.GameObjects.Season>.Enumerator seasons = DefaultSingletonHolder05.Invoke(weather).GetEnumerator()) {
+            using (List<FMRTE_Framework.GameObjects.Season>.Enumerator seasons = WeatherSeasonsReader.Invoke(weather).GetEnumerator()) {
                 while (seasons.MoveNext()) {
                     FMRTE_Framework.GameObjects.Season season = seasons.Current;
                     SeasonWeatherPanel seasonPanel = new SeasonWeatherPanel();
@@ -299,7 +299,7 @@ namespace App2
             // StateHolderEightyNine for the weather's name.
             newTab.Header = (object)StringJoiner.JoinThreeStrings(TextFormatter.Normalize(StringTable.GetString(67522)), StringTable.GetString(20077), StateHolderEightyNine.Invoke(weather));
             newTab.Content = (object)seasonTabs;
-            InstanceHolder32.Invoke(newTab, IconTabItem.IconWeather);
+            TabIconSink.Invoke(newTab, IconTabItem.IconWeather);
             weatherTab = newTab;
             weatherTab.Tag = (object)weather;
             int tabIndex = MainTabs.Items.Add((object)weatherTab);
@@ -316,7 +316,7 @@ namespace App2
             IconTabItem newTab = new IconTabItem();
             newTab.Header = (object)TextFormatter.Normalize(StringTable.GetString(63517));
             newTab.Content = (object)calendarView;
-            InstanceHolder32.Invoke(newTab, IconTabItem.IconCalendar);
+            TabIconSink.Invoke(newTab, IconTabItem.IconCalendar);
             calendarTab = newTab;
             // With no entity to store, the Tag is a constant from IntConstants.
             calendarTab.Tag = (object)IntConstants.Get(74992);
@@ -333,7 +333,7 @@ namespace App2
             IconTabItem newTab = new IconTabItem();
             newTab.Header = (object)TextFormatter.Normalize(StringTable.GetString(63260));
             newTab.Content = (object)transferPanel;
-            InstanceHolder32.Invoke(newTab, IconTabItem.IconTransfer);
+            TabIconSink.Invoke(newTab, IconTabItem.IconTransfer);
             transferTab = newTab;
             // Its Tag is a different IntConstants value from the calendar's, which gives each
             // fixed tab its own Tag.
@@ -342,25 +342,25 @@ namespace App2
         }
 
         /// <summary>
-        /// Single-page tab whose header comes from DefaultHolder342 and whose Tag is the Award
+        /// Single-page tab whose header comes from AwardYearText and whose Tag is the Award
         /// object.
         /// </summary>
         private void BuildAwardTab(object item)
         {
-            FMRTE_Framework.GameObjects.Award award = AwardCaster2.Cast(item);
+            FMRTE_Framework.GameObjects.Award award = AwardTryCast.Cast(item);
             AwardEditor awardEditor = new AwardEditor();
             IconTabItem awardTab;
             IconTabItem newTab = new IconTabItem();
-            newTab.Header = (object)DefaultHolder342.Invoke(award);
+            newTab.Header = (object)AwardYearText.Invoke(award);
             newTab.Content = (object)awardEditor;
-            InstanceHolder32.Invoke(newTab, IconTabItem.IconAward);
+            TabIconSink.Invoke(newTab, IconTabItem.IconAward);
             awardTab = newTab;
             awardTab.Tag = (object)award;
             int tabIndex = MainTabs.Items.Add((object)awardTab);
         }
 
         /// <summary>
-        /// Single-page tab whose header comes from Marker55 and whose Tag is the MediaSource
+        /// Single-page tab whose header comes from MediaSourceNameReader and whose Tag is the MediaSource
         /// object.
         /// </summary>
         private void BuildMediaSourcesTab(object item)
@@ -369,9 +369,9 @@ namespace App2
             MediaSettingsPage mediaPage = new MediaSettingsPage();
             IconTabItem mediaTab;
             IconTabItem newTab = new IconTabItem();
-            newTab.Header = (object)Marker55.Invoke(mediaSource);
+            newTab.Header = (object)MediaSourceNameReader.Invoke(mediaSource);
             newTab.Content = (object)mediaPage;
-            InstanceHolder32.Invoke(newTab, IconTabItem.IconMediaSources);
+            TabIconSink.Invoke(newTab, IconTabItem.IconMediaSources);
             mediaTab = newTab;
             mediaTab.Tag = (object)mediaSource;
             int tabIndex = MainTabs.Items.Add((object)mediaTab);
@@ -390,7 +390,7 @@ namespace App2
             IconTabItem newTab = new IconTabItem();
             newTab.Header = (object)SharedHolder039.Invoke(city);
             newTab.Content = (object)cityEditor;
-            InstanceHolder32.Invoke(newTab, IconTabItem.IconCity);
+            TabIconSink.Invoke(newTab, IconTabItem.IconCity);
             cityTab = newTab;
             cityTab.Tag = (object)city;
             int tabIndex = MainTabs.Items.Add((object)cityTab);
@@ -429,11 +429,11 @@ namespace App2
                 int attributesIndex = attributeItems.Add((object)tab);
             }
             IconTabItem newTab = new IconTabItem();
-            // Outer header comes from Marker85, and the outer Tag holds the Agent object, while
+            // Outer header comes from AgentFullNameReader, and the outer Tag holds the Agent object, while
             // the sub-tabs hold its Id.
-            newTab.Header = (object)Marker85.Invoke(agent);
+            newTab.Header = (object)AgentFullNameReader.Invoke(agent);
             newTab.Content = (object)staffTabs;
-            InstanceHolder32.Invoke(newTab, IconTabItem.IconStaff);
+            TabIconSink.Invoke(newTab, IconTabItem.IconStaff);
             staffTab = newTab;
             staffTab.Tag = (object)agent;
             MainTabs.Items.Add((object)staffTab);

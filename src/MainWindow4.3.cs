@@ -31,7 +31,7 @@ namespace App2
                                     report.AppendLine(StringConcatenation.Concatenate(StringTable.Get(24603), System.Environment.OSVersion.VersionString));
                 var servicePackLine = report.AppendLine(
                                 StringConcatenation.Concatenate(StringTable.Get(24622), System.Environment.OSVersion.ServicePack));
-                if (InstanceHolder312.Invoke(MemoryAccess.Instance) == (IntConstants.Get(75532) != 0))
+                if (ModuleWsmFlagReader.Invoke(MemoryAccess.Instance) == (IntConstants.Get(75532) != 0))
                     report.AppendLine(
                                     StringJoiner.JoinThreeStrings(StringTable.Get(70798),
                                         Sentinel099.Invoke(MemoryAccess.Instance),
@@ -204,19 +204,19 @@ namespace App2
             {
                 WindowTopSetting.Invoke(AppPaths.Configuration, this.RestoreBounds.Top);
                 PrismHolder.Invoke(AppPaths.Configuration, this.RestoreBounds.Left);
-                InstanceHolder21.Invoke(AppPaths.Configuration, this.RestoreBounds.Height);
-                Marker37.Invoke(AppPaths.Configuration, this.RestoreBounds.Width);
+                WindowHeightSetter.Invoke(AppPaths.Configuration, this.RestoreBounds.Height);
+                WindowWidthSetter.Invoke(AppPaths.Configuration, this.RestoreBounds.Width);
                 ProgressHolder27.Invoke(AppPaths.Configuration, true);
             }
             else
             {
                 WindowTopSetting.Invoke(AppPaths.Configuration, this.Top);
                 PrismHolder.Invoke(AppPaths.Configuration, this.Left);
-                InstanceHolder21.Invoke(AppPaths.Configuration, this.Height);
-                Marker37.Invoke(AppPaths.Configuration, this.Width);
+                WindowHeightSetter.Invoke(AppPaths.Configuration, this.Height);
+                WindowWidthSetter.Invoke(AppPaths.Configuration, this.Width);
                 ProgressHolder27.Invoke(AppPaths.Configuration, false);
             }
-            Marker66.Invoke(AppPaths.Configuration, volumeSlider.Value);
+            VolumeSetter.Invoke(AppPaths.Configuration, volumeSlider.Value);
             SaveSearchOptions();
             StateHolderHundredSeven.Invoke(AppPaths.Configuration);
             ReleaseResources();
@@ -337,8 +337,8 @@ namespace App2
             TabControl clubTabs = new TabControl { Style = tabStyle };
             foreach (PageBase page in new PageBase[] { new TeamSettingsPage(), new PlayerListWindow(), new AffiliatedClubsPage(), new AffiliatedClubsPage2(), new ClubWageContributionsPage(), new ClubEditor(), new KitColourWindow(), new TacticsEditorWindow() })
                 AddRecordPage(clubTabs, page, club.Id);
-            IconTabItem clubTab = new IconTabItem { Header = DualHolder06.Invoke(club), Content = clubTabs, Tag = club };
-            InstanceHolder32.Invoke(clubTab, IconTabItem.IconStadium);
+            IconTabItem clubTab = new IconTabItem { Header = NationAndClubNameReader.Invoke(club), Content = clubTabs, Tag = club };
+            TabIconSink.Invoke(clubTab, IconTabItem.IconStadium);
             MainTabs.Items.Add(clubTab);
         }
 

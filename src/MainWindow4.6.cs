@@ -103,13 +103,13 @@ namespace App2
 
             TransferBid bid = new TransferBid();
             SingletonHolderBe.Invoke(bid, IntConstants.Get(76772));
-            InstanceHolder98.Invoke(bid, IntConstants.Get(76776));
+            BidClubIdSetter.Invoke(bid, IntConstants.Get(76776));
             ServiceHolder115.Invoke(bid, IntConstants.Get(76780));
             SharedHolder01.Invoke(loader, bid);
 
             ClubMembership membership = new ClubMembership();
-            InstanceHolder46.Invoke(membership, IntConstants.Get(76784));
-            InstanceHolder51.Invoke(membership, IntConstants.Get(76788));
+            MembershipClubIdSetter.Invoke(membership, IntConstants.Get(76784));
+            MembershipValueSetter.Invoke(membership, IntConstants.Get(76788));
             EntityBinderThree.Invoke(membership, IntConstants.Get(76792));
             StaticHolder85.Invoke(loader, membership);
 

@@ -82,7 +82,7 @@ namespace App2
 						StringTable.GetString(81862),
 						ServiceHolder94.Invoke(playerStaff),
 						StringTable.GetString(20084),
-						InstanceHolder152.Invoke(playerStaff),
+						AgeAndCurrentAbilityReader.Invoke(playerStaff),
 						StringTable.GetString(16705),
 						TextFormatter.Normalize(StringTable.GetString(81867)),
 						StringTable.GetString(19486)
@@ -94,7 +94,7 @@ namespace App2
 					{
 						ServiceHolder94.Invoke(playerStaff),
 						StringTable.GetString(20084),
-						InstanceHolder152.Invoke(playerStaff),
+						AgeAndCurrentAbilityReader.Invoke(playerStaff),
 						StringTable.GetString(16705),
 						TextFormatter.Normalize(StringTable.GetString(81867)),
 						StringTable.GetString(19486)
@@ -130,10 +130,10 @@ namespace App2
 				}
 				// SelectButton always refers to the object from StateHolderSixtyThree, the same
 				// one that ShowNationInfo receives in the fallback branch.
-				this.SelectButton.Content = DualHolder06.Invoke(StateHolderSixtyThree.Invoke(playerStaff));
+				this.SelectButton.Content = NationAndClubNameReader.Invoke(StateHolderSixtyThree.Invoke(playerStaff));
 				this.SelectButton.Tag = StateHolderSixtyThree.Invoke(playerStaff);
 				this.PhotoImage.Source = App2.ImageCache.Image;
-				this.LoadPhoto(ConstantHolder029.Invoke(StateHolderSixtyThree.Invoke(playerStaff)));
+				this.LoadPhoto(RecordIdAndUriEscaper.Invoke(StateHolderSixtyThree.Invoke(playerStaff)));
 				// This runs after LoadPhoto, so the image ends up visible even when LoadPhoto hid
 				// it for a low id.
 				this.PhotoImage.Visibility = System.Windows.Visibility.Visible;
@@ -164,7 +164,7 @@ namespace App2
 						StringTable.GetString(81862),
 						ServiceHolder94.Invoke(player),
 						StringTable.GetString(19561),
-						InstanceHolder152.Invoke(player),
+						AgeAndCurrentAbilityReader.Invoke(player),
 						StringTable.GetString(16705),
 						TextFormatter.Normalize(StringTable.GetString(81867)),
 						StringTable.GetString(19486)
@@ -176,7 +176,7 @@ namespace App2
 					{
 						ServiceHolder94.Invoke(player),
 						StringTable.GetString(19561),
-						InstanceHolder152.Invoke(player),
+						AgeAndCurrentAbilityReader.Invoke(player),
 						StringTable.GetString(16705),
 						TextFormatter.Normalize(StringTable.GetString(81867)),
 						StringTable.GetString(19486)
@@ -207,10 +207,10 @@ namespace App2
 						this.ShowNationInfo(StateHolderSixtyThree.Invoke(player));
 					}
 				}
-				this.SelectButton.Content = DualHolder06.Invoke(StateHolderSixtyThree.Invoke(player));
+				this.SelectButton.Content = NationAndClubNameReader.Invoke(StateHolderSixtyThree.Invoke(player));
 				this.SelectButton.Tag = StateHolderSixtyThree.Invoke(player);
 				this.PhotoImage.Source = App2.ImageCache.Image;
-				this.LoadPhoto(ConstantHolder029.Invoke(StateHolderSixtyThree.Invoke(player)));
+				this.LoadPhoto(RecordIdAndUriEscaper.Invoke(StateHolderSixtyThree.Invoke(player)));
 				this.PhotoImage.Visibility = System.Windows.Visibility.Visible;
 				this.DetailsGrid.Visibility = System.Windows.Visibility.Visible;
 			}
@@ -232,7 +232,7 @@ namespace App2
 				{
 					ServiceHolder94.Invoke(staff),
 					StringTable.GetString(20084),
-					InstanceHolder152.Invoke(staff),
+					AgeAndCurrentAbilityReader.Invoke(staff),
 					StringTable.GetString(16705),
 					TextFormatter.Normalize(StringTable.GetString(81867)),
 					StringTable.GetString(19486)
@@ -276,12 +276,12 @@ namespace App2
 						}
 					}
 				}
-				this.SelectButton.Content = DualHolder06.Invoke(StateHolderSixtyThree.Invoke(staff));
+				this.SelectButton.Content = NationAndClubNameReader.Invoke(StateHolderSixtyThree.Invoke(staff));
 				this.SelectButton.Tag = StateHolderSixtyThree.Invoke(staff);
 				this.PhotoImage.Source = App2.ImageCache.Image;
-				// LoadPhoto is given the id from ConstantHolder029 for the same object that
+				// LoadPhoto is given the id from RecordIdAndUriEscaper for the same object that
 				// SelectButton holds, so the picture follows that object and not the employer.
-				this.LoadPhoto(ConstantHolder029.Invoke(StateHolderSixtyThree.Invoke(staff)));
+				this.LoadPhoto(RecordIdAndUriEscaper.Invoke(StateHolderSixtyThree.Invoke(staff)));
 				this.PhotoImage.Visibility = System.Windows.Visibility.Visible;
 				this.DetailsGrid.Visibility = System.Windows.Visibility.Visible;
 			}

@@ -27,7 +27,7 @@ namespace App2 {
                 // agree, or an assignment throws IndexOutOfRangeException and the rest of the
                 // update is skipped.
                 object[] parts = ObjectArrayFactory.CreateObjectArray(IntConstants.Get(77760));
-                parts[IntConstants.Get(77764)] = Marker85.Fetch(agent);
+                parts[IntConstants.Get(77764)] = AgentFullNameReader.Fetch(agent);
                 parts[IntConstants.Get(77768)] = StringTable.cb063e64f6b522abe1318a66a59ec7f3b(20084);
                 parts[IntConstants.Get(77772)] = (object)SingletonHolder1022.Fetch(agent);
                 parts[IntConstants.Get(77776)] = StringTable.cb063e64f6b522abe1318a66a59ec7f3b(16705);
@@ -40,12 +40,12 @@ namespace App2 {
                 // four times: for ShowNation, for SelectButton's caption
                 // and Tag, and for the photo.
                 this.ShowNation(c7692098f04fb52d20fcb235204a58ee4.Fetch(agent));
-                this.SelectButton.Content = ((object)(DualHolder06.Fetch(c7692098f04fb52d20fcb235204a58ee4.Fetch(agent))));
+                this.SelectButton.Content = ((object)(NationAndClubNameReader.Fetch(c7692098f04fb52d20fcb235204a58ee4.Fetch(agent))));
                 this.SelectButton.Tag = ((object)(c7692098f04fb52d20fcb235204a58ee4.Fetch(agent)));
                 // The photo is reset to ImageCache.Image before LoadPhoto runs, so the previous
                 // favourite's picture is not left showing while the new one is requested.
                 this.PhotoImage.Source = ImageCache.Image;
-                this.LoadPhoto(ConstantHolder029.Fetch(c7692098f04fb52d20fcb235204a58ee4.Fetch(agent)));
+                this.LoadPhoto(RecordIdAndUriEscaper.Fetch(c7692098f04fb52d20fcb235204a58ee4.Fetch(agent)));
                 this.PhotoImage.Visibility = ((System.Windows.Visibility)(IntConstants.Get(77788)));
                 this.ManageButton.Content = ((object)(TextFormatter.Normalize(StringTable.cb063e64f6b522abe1318a66a59ec7f3b(82092))));
                 // An agent has no ManageButton target. ObjectHolder.Value is the same Tag that the
@@ -69,7 +69,7 @@ namespace App2 {
                 object[] parts = ObjectArrayFactory.CreateObjectArray(IntConstants.Get(77796));
                 parts[IntConstants.Get(77800)] = ServiceHolder94.Fetch(gamer);
                 parts[IntConstants.Get(77804)] = StringTable.cb063e64f6b522abe1318a66a59ec7f3b(20084);
-                parts[IntConstants.Get(77808)] = (object)InstanceHolder152.Fetch(gamer);
+                parts[IntConstants.Get(77808)] = (object)AgeAndCurrentAbilityReader.Fetch(gamer);
                 parts[IntConstants.Get(77812)] = StringTable.cb063e64f6b522abe1318a66a59ec7f3b(16705);
                 parts[IntConstants.Get(77816)] = TextFormatter.Normalize(StringTable.cb063e64f6b522abe1318a66a59ec7f3b(81867));
                 parts[IntConstants.Get(77820)] = StringTable.cb063e64f6b522abe1318a66a59ec7f3b(19486);
@@ -107,10 +107,10 @@ namespace App2 {
                 }
                 // SelectButton is set after the branching and always uses
                 // StateHolderSixtyThree(gamer), whichever ManageButton branch was taken.
-                this.SelectButton.Content = ((object)(DualHolder06.Fetch(StateHolderSixtyThree.Fetch(gamer))));
+                this.SelectButton.Content = ((object)(NationAndClubNameReader.Fetch(StateHolderSixtyThree.Fetch(gamer))));
                 this.SelectButton.Tag = ((object)(StateHolderSixtyThree.Fetch(gamer)));
                 this.PhotoImage.Source = ImageCache.Image;
-                this.LoadPhoto(ConstantHolder029.Fetch(StateHolderSixtyThree.Fetch(gamer)));
+                this.LoadPhoto(RecordIdAndUriEscaper.Fetch(StateHolderSixtyThree.Fetch(gamer)));
                 this.PhotoImage.Visibility = ((System.Windows.Visibility)(IntConstants.Get(77824)));
                 this.DetailsGrid.Visibility = ((System.Windows.Visibility)(IntConstants.Get(77828)));
             }
@@ -158,20 +158,20 @@ namespace App2 {
                 // If tab.Tag does not hold a usable Nation, the first member access below throws.
                 // The catch logs it, and the panel keeps whatever was already shown.
                 FMRTE_Framework.GameObjects.Nation nation = NationTryCaster.TryCast(tab.Tag);
-                this.StatusLabel.Content = ((object)(DualHolder06.Fetch(nation)));
+                this.StatusLabel.Content = ((object)(NationAndClubNameReader.Fetch(nation)));
                 SharedHolderEighteen.FromAddress(nation.RecordAddress);
                 this.ShowNation(nation);
                 this.statusPanel.Visibility = ((System.Windows.Visibility)(IntConstants.Get(77884)));
                 this.SelectButton.Content = ((object)(StaticHolder39.Fetch(SelectorHolder.Fetch(nation))));
                 this.SelectButton.Tag = ObjectHolder.Value;
                 this.PhotoImage.Source = ImageCache.Image;
-                this.LoadPhoto(ConstantHolder029.Fetch(nation));
+                this.LoadPhoto(RecordIdAndUriEscaper.Fetch(nation));
                 this.PhotoImage.Visibility = ((System.Windows.Visibility)(IntConstants.Get(77888)));
                 // The tested text, the shown text and the Tag each come from a separate lookup
                 // with its own IntConstants index. All three follow whichever entries those
                 // indices resolve to.
-                if (StringInequalityComparer.IsNotSameString(DefaultSingletonHolder08.Fetch(SharedSingletonHolderE.Fetch(SharedInstanceHolder0262.Fetch(nation)[IntConstants.Get(77892)])), "")) {
-                    this.ManageButton.Content = ((object)(DefaultSingletonHolder08.Fetch(SharedSingletonHolderE.Fetch(SharedInstanceHolder0262.Fetch(nation)[IntConstants.Get(77896)]))));
+                if (StringInequalityComparer.IsNotSameString(LeagueAndClubNameReader.Fetch(SharedSingletonHolderE.Fetch(SharedInstanceHolder0262.Fetch(nation)[IntConstants.Get(77892)])), "")) {
+                    this.ManageButton.Content = ((object)(LeagueAndClubNameReader.Fetch(SharedSingletonHolderE.Fetch(SharedInstanceHolder0262.Fetch(nation)[IntConstants.Get(77896)]))));
                     this.ManageButton.Tag = ((object)(SharedSingletonHolderE.Fetch(SharedInstanceHolder0262.Fetch(nation)[IntConstants.Get(77900)])));
                 }
                 else {

@@ -135,9 +135,9 @@ namespace App2 {
                 tab.Content = Type.GetTypeFromHandle(ResourceTypeAccess.GetTypeHandle());
                 tab.Tag = playerId;
                 playerTabs.Items.Add(tab);
-                // Added only when the value from Marker65 for the player is strictly greater than
+                // Added only when the value from PersonalityAddressReader for the player is strictly greater than
                 // the stored constant; an equal value does not qualify.
-                if (Marker65.Invoke(filter.Player) > IntConstants.Get(74788)) {
+                if (PersonalityAddressReader.Invoke(filter.Player) > IntConstants.Get(74788)) {
                     tab = new System.Windows.Controls.TabItem();
                     tab.Header = TextFormatter.Normalize(StringTable.GetString(63843));
                     tab.Content = Type.GetTypeFromHandle(SecondaryTypeHandleProvider.GetTypeHandle());
@@ -237,7 +237,7 @@ namespace App2 {
                 playerTab = new IconTabItem();
                 playerTab.Header = ServiceHolder94.Invoke(filter.Player);
                 playerTab.Content = playerTabs;
-                InstanceHolder32.Invoke(playerTab, IconTabItem.IconPlayer);
+                TabIconSink.Invoke(playerTab, IconTabItem.IconPlayer);
                 playerTab.Tag = filter.Player;
                 // Adding to MainTabs is the only step that changes what the window shows, and it
                 // runs after every inner tab is built.

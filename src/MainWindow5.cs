@@ -519,7 +519,7 @@ namespace App2
                         if (TintTag.Invoke(itemPosition) > maxRow) maxRow = TintTag.Invoke(itemPosition);
                         if (PointerHolder.Invoke(itemPosition) > maxColumn) maxColumn = PointerHolder.Invoke(itemPosition);
                         var userAttributeItem = UmberBox.Create((AttributeObjectType)IntConstants.Get(4716));
-                        ConstantHolder075.Invoke(userAttributeItem, StateHolderHundredTwelve.Invoke(itemPosition));
+                        AttributeItemAttributeSetter.Invoke(userAttributeItem, StateHolderHundredTwelve.Invoke(itemPosition));
                         SingletonThirtyThree.Invoke(userAttributeItem, IntConstants.Get(4720) != 0);
                         userAttributeItem.SetValue(Grid.RowProperty, TintTag.Invoke(itemPosition));
                         userAttributeItem.SetValue(Grid.ColumnProperty, PointerHolder.Invoke(itemPosition));
@@ -541,7 +541,7 @@ namespace App2
                         if (TintTag.Invoke(itemPosition2) > maxRow2) maxRow2 = TintTag.Invoke(itemPosition2);
                         if (PointerHolder.Invoke(itemPosition2) > maxColumn2) maxColumn2 = PointerHolder.Invoke(itemPosition2);
                         var userAttributeItem2 = UmberBox.Create((AttributeObjectType)IntConstants.Get(4740));
-                        ConstantHolder075.Invoke(userAttributeItem2, StateHolderHundredTwelve.Invoke(itemPosition2));
+                        AttributeItemAttributeSetter.Invoke(userAttributeItem2, StateHolderHundredTwelve.Invoke(itemPosition2));
                         SingletonThirtyThree.Invoke(userAttributeItem2, IntConstants.Get(4744) != 0);
                         userAttributeItem2.SetValue(Grid.RowProperty, TintTag.Invoke(itemPosition2));
                         userAttributeItem2.SetValue(Grid.ColumnProperty, PointerHolder.Invoke(itemPosition2));

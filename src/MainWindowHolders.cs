@@ -61,12 +61,12 @@ namespace App2
 		internal static FMRTE_Framework.GameObjects.Nation Fetch(FMRTE_Framework.GameObjects.Person person) => Get(person);
 	}
 
-	internal sealed partial class DualHolder06
+	internal sealed partial class NationAndClubNameReader
 	{
 		internal static string Fetch(FMRTE_Framework.GameObjects.Nation nation) => Get(nation);
 	}
 
-	internal sealed partial class ConstantHolder029
+	internal sealed partial class RecordIdAndUriEscaper
 	{
 		internal static int Fetch(FMRTE_Framework.GameObjects.BaseObject record) => Get(record);
 	}
@@ -98,7 +98,7 @@ namespace App2
 		internal static FMRTE_Framework.GameObjects.Agent Cast(object item) => item as FMRTE_Framework.GameObjects.Agent;
 	}
 
-	internal sealed class AwardCaster2
+	internal sealed class AwardTryCast
 	{
 		internal static FMRTE_Framework.GameObjects.Award Cast(object item) => item as FMRTE_Framework.GameObjects.Award;
 	}
@@ -179,7 +179,7 @@ namespace App2
 		internal static System.Windows.ResourceDictionary Value;
 	}
 
-	internal sealed class ContextHolder2
+	internal sealed class NoSearchPanel
 	{
 		internal static System.Windows.Controls.UserControl Value;
 	}
@@ -237,12 +237,12 @@ namespace App2
 		internal static string Fetch(FMRTE_Framework.GameObjects.Continent continent) => Get(continent);
 	}
 
-	internal sealed partial class DefaultSingletonHolder08
+	internal sealed partial class LeagueAndClubNameReader
 	{
 		internal static string Fetch(FMRTE_Framework.GameObjects.League league) => Get(league);
 	}
 
-	internal sealed partial class DefaultHolder342
+	internal sealed partial class AwardYearText
 	{
 		internal static string Invoke(FMRTE_Framework.GameObjects.Award award) => Get(award);
 	}
@@ -265,12 +265,12 @@ namespace App2
 		internal static void Invoke(FMRTE_Framework.Settings.Config config, double value) => config.WindowLeft = value;
 	}
 
-	internal sealed class InstanceHolder21
+	internal sealed class WindowHeightSetter
 	{
 		internal static void Invoke(FMRTE_Framework.Settings.Config config, double value) => config.WindowHeight = value;
 	}
 
-	internal sealed class Marker37
+	internal sealed class WindowWidthSetter
 	{
 		internal static void Invoke(FMRTE_Framework.Settings.Config config, double value) => config.WindowWidth = value;
 	}
@@ -280,7 +280,7 @@ namespace App2
 		internal static void Invoke(FMRTE_Framework.Settings.Config config, bool value) => config.WindowMaximized = value;
 	}
 
-	internal sealed class Marker66
+	internal sealed class VolumeSetter
 	{
 		internal static void Invoke(FMRTE_Framework.Settings.Config config, double value) => config.Volume = value;
 	}
@@ -300,7 +300,7 @@ namespace App2
 		internal static void Invoke(FMRTE_Framework.Settings.Config config, bool value) => config.SearchOption1 = value;
 	}
 
-	internal sealed class ConstantHolder057
+	internal sealed class SearchOption1Reader
 	{
 		internal static bool Invoke(FMRTE_Framework.Settings.Config config) => config.SearchOption1;
 	}
@@ -315,7 +315,7 @@ namespace App2
 		internal static bool Invoke(FMRTE_Framework.Settings.Config config) => config.SearchOption2;
 	}
 
-	internal sealed class CanvasHolder2
+	internal sealed class SearchOption3Setter
 	{
 		internal static void Invoke(FMRTE_Framework.Settings.Config config, bool value) => config.SearchOption3 = value;
 	}
@@ -385,12 +385,12 @@ namespace App2
 		internal static bool Invoke(FMRTE_Framework.Settings.Config config) => config.SearchOption9;
 	}
 
-	internal sealed class InstanceHolder272
+	internal sealed class SearchOption10Setter
 	{
 		internal static void Invoke(FMRTE_Framework.Settings.Config config, bool value) => config.SearchOption10 = value;
 	}
 
-	internal sealed class InstanceHolder106
+	internal sealed class SearchOption10Reader
 	{
 		internal static bool Invoke(FMRTE_Framework.Settings.Config config) => config.SearchOption10;
 	}
@@ -420,7 +420,7 @@ namespace App2
 		internal static int Invoke(FMRTE_Framework.GameObjects.Player player) => player.ID;
 	}
 
-	internal sealed class Marker85
+	internal sealed class AgentFullNameReader
 	{
 		internal static string Invoke(FMRTE_Framework.GameObjects.Agent agent) => agent.Fullname;
 		internal static string Fetch(FMRTE_Framework.GameObjects.Agent agent) => agent.Fullname;
@@ -436,7 +436,7 @@ namespace App2
 		internal static string Invoke(FMRTE_Framework.GameObjects.City city) => city.Name;
 	}
 
-	internal sealed partial class ConstantHolder126
+	internal sealed partial class LocalRegionNameReader
 	{
 		internal static string Invoke(FMRTE_Framework.GameObjects.LocalRegion region) => region.Name;
 	}
@@ -446,7 +446,7 @@ namespace App2
 		internal static string Invoke(FMRTE_Framework.GameObjects.Weather weather) => weather.Name;
 	}
 
-	internal sealed class DefaultSingletonHolder05
+	internal sealed class WeatherSeasonsReader
 	{
 		internal static System.Collections.Generic.List<FMRTE_Framework.GameObjects.Season> Invoke(FMRTE_Framework.GameObjects.Weather weather) => weather.Seasons;
 	}

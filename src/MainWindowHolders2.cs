@@ -77,7 +77,7 @@ namespace App2
 
 	// Whether a person's tabs get the personality attributes page: the address of the person's
 	// personality record.
-	internal sealed partial class Marker65
+	internal sealed partial class PersonalityAddressReader
 	{
 		internal static uint Invoke(Person person) => person.PersonalityAttributes.Address;
 	}
@@ -93,7 +93,7 @@ namespace App2
 		internal static int Fetch(Agent agent) => agent.Age;
 	}
 
-	internal sealed partial class InstanceHolder152
+	internal sealed partial class AgeAndCurrentAbilityReader
 	{
 		internal static int Fetch(Staff staff) => staff.Age;
 	}
@@ -104,7 +104,7 @@ namespace App2
 		internal static Club Fetch(Team team) => team.Club;
 	}
 
-	internal sealed partial class DefaultSingletonHolder08
+	internal sealed partial class LeagueAndClubNameReader
 	{
 		internal static string Fetch(Club club) => club.Name;
 	}
@@ -160,7 +160,7 @@ namespace App2
 		internal static string GetImageName(Club club) => club.Name;
 	}
 
-	internal sealed partial class ConstantHolder029
+	internal sealed partial class RecordIdAndUriEscaper
 	{
 		internal static string EncodePath(string name) => Uri.EscapeDataString(name);
 	}
@@ -196,7 +196,7 @@ namespace App2
 		internal static FMRTE_GUI.wndActionsManager Create() => new FMRTE_GUI.wndActionsManager();
 	}
 
-	internal sealed class InstanceHolder134
+	internal sealed class FreezerWindowFactory
 	{
 		internal static FMRTE_GUI.wndFreezer Create() => new FMRTE_GUI.wndFreezer();
 	}
@@ -258,7 +258,7 @@ namespace App2
 		internal static void Invoke(TransferBid bid, int playerId) => bid.PlayerId = playerId;
 	}
 
-	internal sealed class InstanceHolder98
+	internal sealed class BidClubIdSetter
 	{
 		internal static void Invoke(TransferBid bid, int clubId) => bid.ClubId = clubId;
 	}

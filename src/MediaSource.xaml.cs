@@ -66,13 +66,13 @@ namespace App2 {
                 // keep whatever they showed before.
                 this.serverState = GridTag.Call(ptr);
                 this.IdTextBox.Text = SyncTag.Invoke(serverState).ToString();
-                this.NameTextBox.Text = Marker55.Invoke(serverState).ToString();
+                this.NameTextBox.Text = MediaSourceNameReader.Invoke(serverState).ToString();
                 this.PathTextBox.Text = SingletonHolder37.Invoke(serverState).ToString();
                 // The SelectedValue assignments can only find a matching item if
                 // SelectedValuePath, set in FillComboBoxes, resolves to the enum half of each
                 // KeyValuePair.
                 this.StyleComboBox.SelectedValue = MediaStyleReader.Invoke(serverState);
-                this.PeriodComboBox.SelectedValue = DualHolder09.Invoke(serverState);
+                this.PeriodComboBox.SelectedValue = MediaSourcePeriodReader.Invoke(serverState);
                 this.ScopeComboBox.SelectedValue = MediaScopeReader.Invoke(serverState);
                 // The result is cast to IEnumerable. A null result clears the list, and a
                 // non-enumerable object throws InvalidCastException into the catch below.
@@ -94,7 +94,7 @@ namespace App2 {
                 // bound gives the expected flag. The cast to the enum works only when
                 // SelectedValue holds the enum part of a pair built in FillComboBoxes.
                 if ((((this.StyleComboBox.SelectedIndex < IntConstants.Get(86684)) ? 1 : 0) == IntConstants.Get(86688))) {
-                    ConstantHolder139.Invoke(this.serverState, ((FMRTE_Framework.GameObjects.MediaStyle)(this.StyleComboBox.SelectedValue)));
+                    MediaSourceStyleSetter.Invoke(this.serverState, ((FMRTE_Framework.GameObjects.MediaStyle)(this.StyleComboBox.SelectedValue)));
                 }
                 if ((((this.ScopeComboBox.SelectedIndex < IntConstants.Get(86692)) ? 1 : 0) == IntConstants.Get(86696))) {
                     SingletonHolder130.Invoke(this.serverState, ((FMRTE_Framework.GameObjects.MediaScope)(this.ScopeComboBox.SelectedValue)));

@@ -32,7 +32,7 @@ namespace App2
         /// </summary>
         internal static PackedCode Convert(PointerPath path) => path;
     }
-    internal sealed class InstanceHolder108
+    internal sealed class DateDaysFirstSetter
     {
         internal static void Write(DayFirstDate date, bool daysFirst)
         {
@@ -61,7 +61,7 @@ namespace App2
         /// </summary>
         internal static System.Diagnostics.Process Resolve(GameTarget target) => target.Process;
     }
-    internal sealed class InstanceHolder312
+    internal sealed class ModuleWsmFlagReader
     {
         internal static bool Invoke(ModuleInfo module) => module.isWSM;
     }

@@ -50,7 +50,7 @@ namespace App2
     {
         internal static void Invoke(userAttributeItem item, bool editMode) => item.EditMode = editMode;
     }
-    internal sealed class ConstantHolder075
+    internal sealed class AttributeItemAttributeSetter
     {
         internal static void Invoke(userAttributeItem item, string attribute) => item.Attribute = attribute;
     }

@@ -59,7 +59,7 @@ namespace App2 {
             this.TypeComboBox.SelectedValue = ((object)(global::App2.ProgressHolder112.GetSponsorType(this.Sponsor)));
             this.ActiveLabel.Content = ((object)(global::App2.CurrencyHelper.FormatValue(global::App2.IntConstants.Get(81076) != 0)));
             System.Windows.Controls.TextBox dateTextBox = this.DateTextBox;
-            System.DateTime date = global::App2.InstanceHolder03.GetDate(this.Sponsor);
+            System.DateTime date = global::App2.SponsorDateReader.GetDate(this.Sponsor);
             dateTextBox.Text = date.ToString(global::App2.StringTable.GetString(87636), ((System.IFormatProvider)(System.Globalization.CultureInfo.CreateSpecificCulture(global::App2.StringTable.GetString(3432)))));
         }
         

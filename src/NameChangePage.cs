@@ -161,7 +161,7 @@ namespace App2 {
             lastNameLabel.Content = player.SecondName;
             ageLabel.Content = player.Age;
             ratingLabel.Content = player.CurrentAbility;
-            statusLabel.Content = global::App2.DualHolder06.Invoke(global::App2.ProgressHolder118.Invoke(global::App2.SharedHolder34.GetTeam(player)));
+            statusLabel.Content = global::App2.NationAndClubNameReader.Invoke(global::App2.ProgressHolder118.Invoke(global::App2.SharedHolder34.GetTeam(player)));
         }
         
         /// <summary>

@@ -113,7 +113,7 @@ namespace App2
 		internal static void UpdateFileState(int section, object page) => FMRTE_Framework.FMRTE.FlagPageAsSaved(section, page);
 	}
 
-	sealed partial class ConstantHolder126
+	sealed partial class LocalRegionNameReader
 	{
 		internal static string Get(LocalRegion region) => Invoke(region);
 	}
@@ -125,7 +125,7 @@ namespace App2
 	{
 		internal static string Get(Language language) => language.Name;
 	}
-	internal sealed class ConstantHolder074
+	internal sealed class LocalRegionNationReader
 	{
 		internal static Nation Get(LocalRegion region) => region.Nation;
 	}

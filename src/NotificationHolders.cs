@@ -39,7 +39,7 @@ namespace App2
 		/// </summary>
 		internal static object Invoke(ValueWatch watch) => watch.CurrentValue;
 	}
-	internal sealed class DefaultHolder074
+	internal sealed class WatchChangeTypeReader
 	{
 		internal static NotificationManager.ValueChangeType Invoke(ValueWatch watch) => watch.ChangeType;
 	}
@@ -56,7 +56,7 @@ namespace App2
 	{
 		internal static void Invoke(EventSubscription subscription, long eventId) => subscription.EventID = eventId;
 	}
-	internal sealed class ConstantHolder007
+	internal sealed class SubscriptionDateSetter
 	{
 		internal static void Invoke(EventSubscription subscription, DateTime date) => subscription.Date = date;
 	}
@@ -77,7 +77,7 @@ namespace App2
 		internal static bool Evaluate(EventSubscription subscription) => subscription.Subscribed && (subscription.IsRecurrent || !subscription.FiredOnce);
 	}
 
-	internal sealed class EntryListHolder2
+	internal sealed class NoSubscriptionList
 	{
 		// The list a subscription manager starts from before it makes its own; never set.
 		internal static System.Collections.Generic.List<EventSubscription> Value;

@@ -218,22 +218,22 @@ namespace App2
             }
 
             /// <summary>
-            /// The three club tests share one pattern: the ConstantHolder029 value is compared with
+            /// The three club tests share one pattern: the RecordIdAndUriEscaper value is compared with
             /// a different constant in each.
             /// </summary>
             internal bool IsClubTypeOne(Club club)
             {
-                return ConstantHolder029.Invoke(club) == IntConstants.Get(118475);
+                return RecordIdAndUriEscaper.Invoke(club) == IntConstants.Get(118475);
             }
 
             internal bool IsClubTypeTwo(Club club)
             {
-                return ConstantHolder029.Invoke(club) == IntConstants.Get(118479);
+                return RecordIdAndUriEscaper.Invoke(club) == IntConstants.Get(118479);
             }
 
             internal bool IsClubTypeThree(Club club)
             {
-                return ConstantHolder029.Invoke(club) == IntConstants.Get(118483);
+                return RecordIdAndUriEscaper.Invoke(club) == IntConstants.Get(118483);
             }
 
             internal object ShowWarningMessage(object state)
@@ -363,7 +363,7 @@ namespace App2
 
             internal bool MatchesPlayer(Player player)
             {
-                return ConstantHolder029.Invoke(player) == PlayerId;
+                return RecordIdAndUriEscaper.Invoke(player) == PlayerId;
             }
         }
 
@@ -377,17 +377,17 @@ namespace App2
 
             internal bool MatchesStaff(Staff staff)
             {
-                return ConstantHolder029.Invoke(staff) == StaffId;
+                return RecordIdAndUriEscaper.Invoke(staff) == StaffId;
             }
 
             internal bool MatchesStaffAlternate(Staff staff)
             {
-                return ConstantHolder029.Invoke(staff) == StaffId;
+                return RecordIdAndUriEscaper.Invoke(staff) == StaffId;
             }
         }
 
         /// <summary>
-        /// ClubId is compared with the ConstantHolder029 value of each club tested.
+        /// ClubId is compared with the RecordIdAndUriEscaper value of each club tested.
         /// </summary>
         private sealed class ClubFavoriteContext
         {
@@ -395,7 +395,7 @@ namespace App2
 
             internal bool MatchesClub(Club club)
             {
-                return ConstantHolder029.Invoke(club) == ClubId;
+                return RecordIdAndUriEscaper.Invoke(club) == ClubId;
             }
         }
 
@@ -408,7 +408,7 @@ namespace App2
 
             internal bool MatchesNation(Nation nation)
             {
-                return ConstantHolder029.Invoke(nation) == NationId;
+                return RecordIdAndUriEscaper.Invoke(nation) == NationId;
             }
         }
 

@@ -28,7 +28,7 @@ namespace App2
         {
             /// <summary>
             /// First mental handler. CobbleHolder supplies the current value and
-            /// MentalValueWriter01 stores the new one, so these two names decide which attribute
+            /// MentalBraveryValueWriter stores the new one, so these two names decide which attribute
             /// this click changes.
             /// </summary>
             internal void AdjustMentalAttribute01(Player player)
@@ -59,11 +59,11 @@ namespace App2
                 // Arguments are evaluated left to right, attribute group first and computed value
                 // second. If ComputeAttributeValue throws, the writer never runs and the stored
                 // attribute keeps its old value.
-                MentalValueWriter01.Invoke(attributes, @this.ComputeAttributeValue(percentage, qualityDelta, mode, priority));
+                MentalBraveryValueWriter.Invoke(attributes, @this.ComputeAttributeValue(percentage, qualityDelta, mode, priority));
             }
 
             /// <summary>
-            /// Same read-compute-write sequence, with MentalValueReader02 reading and
+            /// Same read-compute-write sequence, with MentalComposureValueReader reading and
             /// SingletonFiftyTwo writing.
             /// </summary>
             internal void AdjustMentalAttribute02(Player player)
@@ -72,7 +72,7 @@ namespace App2
                 var @this = Owner;
                 // As in every handler, the reader receives a fresh SingletonHolder292 result, not
                 // the attributes local.
-                sbyte percentage = MentalValueReader02.Invoke(SingletonHolder292.Invoke(player));
+                sbyte percentage = MentalComposureValueReader.Invoke(SingletonHolder292.Invoke(player));
                 sbyte qualityDelta = (sbyte)AttributeIndex;
                 PlayMode mode = Kind;
                 int? priority = null;
@@ -81,13 +81,13 @@ namespace App2
             }
 
             /// <summary>
-            /// Pairs InstanceHolder114 as reader with SingletonHolder90 as writer.
+            /// Pairs MentalConcentrationReader as reader with SingletonHolder90 as writer.
             /// </summary>
             internal void AdjustMentalAttribute03(Player player)
             {
                 MentalAttributes attributes = SingletonHolder292.Invoke(player);
                 var @this = Owner;
-                sbyte percentage = InstanceHolder114.Invoke(SingletonHolder292.Invoke(player));
+                sbyte percentage = MentalConcentrationReader.Invoke(SingletonHolder292.Invoke(player));
                 sbyte qualityDelta = (sbyte)AttributeIndex;
                 PlayMode mode = Kind;
                 int? priority = null;
@@ -96,7 +96,7 @@ namespace App2
             }
 
             /// <summary>
-            /// Pairs VistaHolder as reader with MentalValueWriter04 as writer.
+            /// Pairs VistaHolder as reader with MentalVisionValueWriter as writer.
             /// </summary>
             internal void AdjustMentalAttribute04(Player player)
             {
@@ -107,7 +107,7 @@ namespace App2
                 PlayMode mode = Kind;
                 int? priority = null;
                 NullableIntResetter.ResetToDefault(ref priority);
-                MentalValueWriter04.Invoke(attributes, @this.ComputeAttributeValue(percentage, qualityDelta, mode, priority));
+                MentalVisionValueWriter.Invoke(attributes, @this.ComputeAttributeValue(percentage, qualityDelta, mode, priority));
             }
 
             /// <summary>
@@ -141,18 +141,18 @@ namespace App2
             }
 
             /// <summary>
-            /// Pairs InstanceHolder58 as reader with ConstantHolder092 as writer.
+            /// Pairs MentalFlairReader as reader with MentalFlairSetter as writer.
             /// </summary>
             internal void AdjustMentalAttribute07(Player player)
             {
                 MentalAttributes attributes = SingletonHolder292.Invoke(player);
                 var @this = Owner;
-                sbyte percentage = InstanceHolder58.Invoke(SingletonHolder292.Invoke(player));
+                sbyte percentage = MentalFlairReader.Invoke(SingletonHolder292.Invoke(player));
                 sbyte qualityDelta = (sbyte)AttributeIndex;
                 PlayMode mode = Kind;
                 int? priority = null;
                 NullableIntResetter.ResetToDefault(ref priority);
-                ConstantHolder092.Invoke(attributes, @this.ComputeAttributeValue(percentage, qualityDelta, mode, priority));
+                MentalFlairSetter.Invoke(attributes, @this.ComputeAttributeValue(percentage, qualityDelta, mode, priority));
             }
 
             /// <summary>
@@ -201,7 +201,7 @@ namespace App2
             }
 
             /// <summary>
-            /// Pairs SharedInstanceHolder028E as reader with InstanceHolder63 as writer.
+            /// Pairs SharedInstanceHolder028E as reader with MentalTeamworkSetter as writer.
             /// </summary>
             internal void AdjustMentalAttribute11(Player player)
             {
@@ -212,7 +212,7 @@ namespace App2
                 PlayMode mode = Kind;
                 int? priority = null;
                 NullableIntResetter.ResetToDefault(ref priority);
-                InstanceHolder63.Invoke(attributes, @this.ComputeAttributeValue(percentage, qualityDelta, mode, priority));
+                MentalTeamworkSetter.Invoke(attributes, @this.ComputeAttributeValue(percentage, qualityDelta, mode, priority));
             }
 
             /// <summary>
@@ -234,7 +234,7 @@ namespace App2
             /// <summary>
             /// Personality handlers follow the mental pattern, but the group comes from GlowTag and
             /// has type PersonalityAttributes. This one reads through StaticHolder72 and writes
-            /// through Marker128.
+            /// through PersonalityAdaptabilitySetter.
             /// </summary>
             internal void AdjustPersonalityAttribute01(Player player)
             {
@@ -248,7 +248,7 @@ namespace App2
                 PlayMode mode = Kind;
                 int? priority = null;
                 NullableIntResetter.ResetToDefault(ref priority);
-                Marker128.Invoke(attributes, @this.ComputeAttributeValue(percentage, qualityDelta, mode, priority));
+                PersonalityAdaptabilitySetter.Invoke(attributes, @this.ComputeAttributeValue(percentage, qualityDelta, mode, priority));
             }
 
             /// <summary>
@@ -282,13 +282,13 @@ namespace App2
             }
 
             /// <summary>
-            /// Pairs IslandHolder2 as reader with SingletonHolder78 as writer.
+            /// Pairs PersonalityPressureReader as reader with SingletonHolder78 as writer.
             /// </summary>
             internal void AdjustPersonalityAttribute04(Player player)
             {
                 PersonalityAttributes attributes = GlowTag.Invoke(player);
                 var @this = Owner;
-                sbyte percentage = IslandHolder2.Invoke(GlowTag.Invoke(player));
+                sbyte percentage = PersonalityPressureReader.Invoke(GlowTag.Invoke(player));
                 sbyte qualityDelta = (sbyte)AttributeIndex;
                 PlayMode mode = Kind;
                 int? priority = null;
@@ -297,13 +297,13 @@ namespace App2
             }
 
             /// <summary>
-            /// Pairs InstanceHolder072 as reader with Registry10 as writer.
+            /// Pairs PersonalityProfessionalReader as reader with Registry10 as writer.
             /// </summary>
             internal void AdjustPersonalityAttribute05(Player player)
             {
                 PersonalityAttributes attributes = GlowTag.Invoke(player);
                 var @this = Owner;
-                sbyte percentage = InstanceHolder072.Invoke(GlowTag.Invoke(player));
+                sbyte percentage = PersonalityProfessionalReader.Invoke(GlowTag.Invoke(player));
                 sbyte qualityDelta = (sbyte)AttributeIndex;
                 PlayMode mode = Kind;
                 int? priority = null;
@@ -327,13 +327,13 @@ namespace App2
             }
 
             /// <summary>
-            /// Pairs LagoonHolder2 as reader with ExpanderArrowHolder as writer.
+            /// Pairs PersonalityTemperamentReader as reader with ExpanderArrowHolder as writer.
             /// </summary>
             internal void AdjustPersonalityAttribute07(Player player)
             {
                 PersonalityAttributes attributes = GlowTag.Invoke(player);
                 var @this = Owner;
-                sbyte percentage = LagoonHolder2.Invoke(GlowTag.Invoke(player));
+                sbyte percentage = PersonalityTemperamentReader.Invoke(GlowTag.Invoke(player));
                 sbyte qualityDelta = (sbyte)AttributeIndex;
                 PlayMode mode = Kind;
                 int? priority = null;
@@ -357,16 +357,16 @@ namespace App2
             }
 
             /// <summary>
-            /// Physical handlers take their group from BrushHolder2 as PhysicalAttributes. This one
+            /// Physical handlers take their group from PhysicalGroupOfPlayer as PhysicalAttributes. This one
             /// reads through LocaleTag and writes through ServiceHolder67.
             /// </summary>
             internal void AdjustPhysicalAttribute01(Player player)
             {
-                // As with the other groups, BrushHolder2 runs again inside the reader call instead
+                // As with the other groups, PhysicalGroupOfPlayer runs again inside the reader call instead
                 // of the reader reusing this local.
-                PhysicalAttributes attributes = BrushHolder2.Invoke(player);
+                PhysicalAttributes attributes = PhysicalGroupOfPlayer.Invoke(player);
                 var @this = Owner;
-                sbyte percentage = LocaleTag.Invoke(BrushHolder2.Invoke(player));
+                sbyte percentage = LocaleTag.Invoke(PhysicalGroupOfPlayer.Invoke(player));
                 sbyte qualityDelta = (sbyte)AttributeIndex;
                 PlayMode mode = Kind;
                 int? priority = null;
@@ -381,9 +381,9 @@ namespace App2
             /// </summary>
             internal void AdjustPhysicalAttribute02(Player player)
             {
-                PhysicalAttributes attributes = BrushHolder2.Invoke(player);
+                PhysicalAttributes attributes = PhysicalGroupOfPlayer.Invoke(player);
                 var @this = Owner;
-                sbyte percentage = SharedHolder23.Invoke(BrushHolder2.Invoke(player));
+                sbyte percentage = SharedHolder23.Invoke(PhysicalGroupOfPlayer.Invoke(player));
                 sbyte qualityDelta = (sbyte)AttributeIndex;
                 PlayMode mode = Kind;
                 int? priority = null;

@@ -4,7 +4,7 @@
  * and the setters that store one rating in it; for TransferRow, the readers of a player's
  * transfer, its teams' clubs and their names, the setters of the row's columns, and the row's
  * OnPropertyChanged. Each passes straight through to the member its
- * name implies and keeps no state. ByteTable2 and ConfigValues3 are value tables holding the field
+ * name implies and keeps no state. UnhappinessOffsets and TacticFamiliarityOffsets are value tables holding the field
  * offsets of an unhappiness record and of a tactic familiarity slot; like the other value tables
  * their values come from the hidden tables, so they stay 0 here.
  */
@@ -12,7 +12,7 @@ using FMRTE_Framework.GameObjects;
 
 namespace App2
 {
-    internal static class ByteTable2
+    internal static class UnhappinessOffsets
     {
         internal static byte ByteValue1;
         internal static byte ByteValue2;
@@ -20,7 +20,7 @@ namespace App2
         internal static byte ByteValue4;
         internal static void Initialize() { }
     }
-    internal static class ConfigValues3
+    internal static class TacticFamiliarityOffsets
     {
         internal static byte ConfigByte01;
         internal static byte ConfigByte02;
@@ -45,7 +45,7 @@ namespace App2
         internal static short Invoke(Player player) => player.PotentialAbility;
         internal static short Get(Player player) => player.PotentialAbility;
     }
-    internal sealed partial class InstanceHolder152
+    internal sealed partial class AgeAndCurrentAbilityReader
     {
         internal static short Invoke(Player player) => player.CurrentAbility;
         internal static short Get(Player player) => player.CurrentAbility;
@@ -61,7 +61,7 @@ namespace App2
     {
         internal static PlayerPositions Access(PlayerStatic copy) => copy.Positions;
     }
-    internal sealed class Accessor01
+    internal sealed class PositionsGoalkeeperReader
     {
         internal static sbyte Invoke(Positions group) => group.GK;
     }
@@ -77,7 +77,7 @@ namespace App2
     {
         internal static void Invoke(PlayerPositions copy, sbyte value) => copy.SW = value;
     }
-    internal sealed class Accessor02
+    internal sealed class PositionsDefenderLeftReader
     {
         internal static sbyte Invoke(Positions group) => group.DL;
     }
@@ -89,7 +89,7 @@ namespace App2
     {
         internal static sbyte Invoke(Positions group) => group.DC;
     }
-    internal sealed class InstanceHolder732
+    internal sealed class PositionsCopyDefenderCentreSetter
     {
         internal static void Invoke(PlayerPositions copy, sbyte value) => copy.DC = value;
     }
@@ -101,11 +101,11 @@ namespace App2
     {
         internal static void Invoke(PlayerPositions copy, sbyte value) => copy.DR = value;
     }
-    internal sealed class Accessor04
+    internal sealed class PositionsDefensiveMidReader
     {
         internal static sbyte Invoke(Positions group) => group.DMC;
     }
-    internal sealed class Accessor03
+    internal sealed class PositionsCopyDefensiveMidSetter
     {
         internal static void Invoke(PlayerPositions copy, sbyte value) => copy.DMC = value;
     }
@@ -129,7 +129,7 @@ namespace App2
     {
         internal static sbyte Invoke(Positions group) => group.ML;
     }
-    internal sealed class Marker129
+    internal sealed class PositionsCopyMidLeftSetter
     {
         internal static void Invoke(PlayerPositions copy, sbyte value) => copy.ML = value;
     }
@@ -141,7 +141,7 @@ namespace App2
     {
         internal static void Invoke(PlayerPositions copy, sbyte value) => copy.MC = value;
     }
-    internal sealed class Accessor05
+    internal sealed class PositionsMidRightReader
     {
         internal static sbyte Invoke(Positions group) => group.MR;
     }
@@ -149,7 +149,7 @@ namespace App2
     {
         internal static void Invoke(PlayerPositions copy, sbyte value) => copy.MR = value;
     }
-    internal sealed class PairHolder01
+    internal sealed class PositionsAttackingMidLeftReader
     {
         internal static sbyte Invoke(Positions group) => group.AML;
     }
@@ -161,7 +161,7 @@ namespace App2
     {
         internal static sbyte Invoke(Positions group) => group.AMC;
     }
-    internal sealed class Accessor06
+    internal sealed class PositionsCopyAttackingMidCentreSetter
     {
         internal static void Invoke(PlayerPositions copy, sbyte value) => copy.AMC = value;
     }
@@ -169,11 +169,11 @@ namespace App2
     {
         internal static sbyte Invoke(Positions group) => group.AMR;
     }
-    internal sealed class Accessor07
+    internal sealed class PositionsCopyAttackingMidRightSetter
     {
         internal static void Invoke(PlayerPositions copy, sbyte value) => copy.AMR = value;
     }
-    internal sealed class Accessor08
+    internal sealed class PositionsStrikerReader
     {
         internal static sbyte Invoke(Positions group) => group.ST;
     }
@@ -181,13 +181,13 @@ namespace App2
     {
         internal static void Invoke(PlayerPositions copy, sbyte value) => copy.ST = value;
     }
-    internal sealed partial class KnollHolder2
+    internal sealed partial class GoalkeepingGroupOfPlayer
     {
         internal static GoalKeeperAttributes Fetch(Player player) => Invoke(player);
         internal static GoalKeeperAttributes Invoke(Player player) => player.GoalKeeperAttributes;
         internal static GoalKeeperAttributes Get(Player player) => player.GoalKeeperAttributes;
     }
-    internal sealed class Accessor09
+    internal sealed class GoalkeepingCopyGroup
     {
         internal static GoalkeeperAttributes Access(PlayerStatic copy) => copy.GoalKeeperAttributes;
     }
@@ -196,7 +196,7 @@ namespace App2
         internal static sbyte Fetch(GoalKeeperAttributes group) => Invoke(group);
         internal static sbyte Invoke(GoalKeeperAttributes group) => group.AerialAbility;
     }
-    internal sealed class InstanceHolder042
+    internal sealed class GoalkeepingCopyAerialAbilitySetter
     {
         internal static void Invoke(GoalkeeperAttributes copy, sbyte value) => copy.AerialAbility = value;
     }
@@ -205,11 +205,11 @@ namespace App2
         internal static sbyte Fetch(GoalKeeperAttributes group) => Invoke(group);
         internal static sbyte Invoke(GoalKeeperAttributes group) => group.CommandOfArea;
     }
-    internal sealed class InstanceHolder139
+    internal sealed class GoalkeepingCopyCommandOfAreaSetter
     {
         internal static void Invoke(GoalkeeperAttributes copy, sbyte value) => copy.CommandOfArea = value;
     }
-    internal sealed class Marker12
+    internal sealed class GoalkeepingCommunicationReader
     {
         internal static sbyte Fetch(GoalKeeperAttributes group) => Invoke(group);
         internal static sbyte Invoke(GoalKeeperAttributes group) => group.Communication;
@@ -236,7 +236,7 @@ namespace App2
     {
         internal static void Invoke(GoalkeeperAttributes copy, sbyte value) => copy.Handling = value;
     }
-    internal sealed class InstanceHolder17
+    internal sealed class GoalkeepingKickingReader
     {
         internal static sbyte Fetch(GoalKeeperAttributes group) => Invoke(group);
         internal static sbyte Invoke(GoalKeeperAttributes group) => group.Kicking;
@@ -268,11 +268,11 @@ namespace App2
         internal static sbyte Fetch(GoalKeeperAttributes group) => Invoke(group);
         internal static sbyte Invoke(GoalKeeperAttributes group) => group.RushingOut;
     }
-    internal sealed class HarborHolder3
+    internal sealed class GoalkeepingCopyRushingOutSetter
     {
         internal static void Invoke(GoalkeeperAttributes copy, sbyte value) => copy.RushingOut = value;
     }
-    internal sealed class Accessor10
+    internal sealed class GoalkeepingTendencyToPunchReader
     {
         internal static sbyte Invoke(GoalKeeperAttributes group) => group.TendencyToPunch;
     }
@@ -284,7 +284,7 @@ namespace App2
     {
         internal static sbyte Invoke(GoalKeeperAttributes group) => group.Throwing;
     }
-    internal sealed class ConstantHolder094
+    internal sealed class GoalkeepingCopyThrowingSetter
     {
         internal static void Invoke(GoalkeeperAttributes copy, sbyte value) => copy.Throwing = value;
     }
@@ -314,7 +314,7 @@ namespace App2
     {
         internal static void Invoke(TechnicalRatings copy, sbyte value) => copy.Crossing = value;
     }
-    internal sealed class Accessor11
+    internal sealed class TechnicalDribblingReader
     {
         internal static sbyte Invoke(TechnicalAttributes group) => group.Dribbling;
     }
@@ -353,7 +353,7 @@ namespace App2
         internal static sbyte Fetch(TechnicalAttributes group) => Invoke(group);
         internal static sbyte Invoke(TechnicalAttributes group) => group.Heading;
     }
-    internal sealed class Accessor12
+    internal sealed class TechnicalCopyHeadingSetter
     {
         internal static void Invoke(TechnicalRatings copy, sbyte value) => copy.Heading = value;
     }
@@ -375,7 +375,7 @@ namespace App2
     {
         internal static void Invoke(TechnicalRatings copy, sbyte value) => copy.LongThrows = value;
     }
-    internal sealed class EstuaryHolder2
+    internal sealed class TechnicalMarkingReader
     {
         internal static sbyte Fetch(TechnicalAttributes group) => Invoke(group);
         internal static sbyte Invoke(TechnicalAttributes group) => group.Marking;
@@ -393,20 +393,20 @@ namespace App2
     {
         internal static void Invoke(TechnicalRatings copy, sbyte value) => copy.Passing = value;
     }
-    internal sealed class Marker75
+    internal sealed class TechnicalPenaltyTakingReader
     {
         internal static sbyte Fetch(TechnicalAttributes group) => Invoke(group);
         internal static sbyte Invoke(TechnicalAttributes group) => group.PenaltyTaking;
     }
-    internal sealed class InstanceHolder54
+    internal sealed class TechnicalCopyPenaltyTakingSetter
     {
         internal static void Invoke(TechnicalRatings copy, sbyte value) => copy.PenaltyTaking = value;
     }
-    internal sealed class Accessor13
+    internal sealed class TechnicalTacklingReader
     {
         internal static sbyte Invoke(TechnicalAttributes group) => group.Tackling;
     }
-    internal sealed class ConstantHolder105
+    internal sealed class TechnicalCopyTacklingSetter
     {
         internal static void Invoke(TechnicalRatings copy, sbyte value) => copy.Tackling = value;
     }
@@ -424,7 +424,7 @@ namespace App2
         internal static HiddenAttributes Invoke(Player player) => player.HiddenAttributes;
         internal static HiddenAttributes Get(Player player) => player.HiddenAttributes;
     }
-    internal sealed class InstanceHolder109
+    internal sealed class HiddenCopyGroup
     {
         internal static HiddenAttributes2 Access(PlayerStatic copy) => copy.HiddenAttributes;
     }
@@ -432,7 +432,7 @@ namespace App2
     {
         internal static sbyte Invoke(HiddenAttributes group) => group.Consistency;
     }
-    internal sealed class Marker80
+    internal sealed class HiddenCopyConsistencySetter
     {
         internal static void Invoke(HiddenAttributes2 copy, sbyte value) => copy.Consistency = value;
     }
@@ -452,7 +452,7 @@ namespace App2
     {
         internal static void Invoke(HiddenAttributes2 copy, sbyte value) => copy.ImportantMatches = value;
     }
-    internal sealed class Accessor14
+    internal sealed class HiddenInjuryPronenessReader
     {
         internal static sbyte Invoke(HiddenAttributes group) => group.InjuryProness;
     }
@@ -492,7 +492,7 @@ namespace App2
         internal static sbyte Fetch(MentalAttributes group) => Invoke(group);
         internal static sbyte Invoke(MentalAttributes group) => group.Anticipation;
     }
-    internal sealed class Accessor15
+    internal sealed class MentalCopyAnticipationSetter
     {
         internal static void Invoke(MentalAttributes2 copy, sbyte value) => copy.Anticipation = value;
     }
@@ -504,7 +504,7 @@ namespace App2
     {
         internal static void Invoke(MentalAttributes2 copy, sbyte value) => copy.Bravery = value;
     }
-    internal sealed class Accessor16
+    internal sealed class MentalComposureReader
     {
         internal static sbyte Invoke(MentalAttributes group) => group.Composure;
     }
@@ -512,7 +512,7 @@ namespace App2
     {
         internal static void Invoke(MentalAttributes2 copy, sbyte value) => copy.Composure = value;
     }
-    internal sealed class InstanceHolder114
+    internal sealed class MentalConcentrationReader
     {
         internal static sbyte Invoke(MentalAttributes group) => group.Concentration;
     }
@@ -544,11 +544,11 @@ namespace App2
     {
         internal static void Invoke(MentalAttributes2 copy, sbyte value) => copy.Determination = value;
     }
-    internal sealed class InstanceHolder58
+    internal sealed class MentalFlairReader
     {
         internal static sbyte Invoke(MentalAttributes group) => group.Flair;
     }
-    internal sealed class Accessor17
+    internal sealed class MentalCopyFlairSetter
     {
         internal static void Invoke(MentalAttributes2 copy, sbyte value) => copy.Flair = value;
     }
@@ -564,7 +564,7 @@ namespace App2
     {
         internal static sbyte Invoke(MentalAttributes group) => group.OffTheBall;
     }
-    internal sealed class InstanceHolder85
+    internal sealed class MentalCopyOffTheBallSetter
     {
         internal static void Invoke(MentalAttributes2 copy, sbyte value) => copy.OffTheBall = value;
     }
@@ -592,7 +592,7 @@ namespace App2
     {
         internal static void Invoke(MentalAttributes2 copy, sbyte value) => copy.Workrate = value;
     }
-    internal sealed partial class BrushHolder2
+    internal sealed partial class PhysicalGroupOfPlayer
     {
         internal static PhysicalAttributes Invoke(Player player) => player.PhysicalAttributes;
         internal static PhysicalAttributes Get(Player player) => player.PhysicalAttributes;
@@ -617,7 +617,7 @@ namespace App2
     {
         internal static void Invoke(PhysicalAttributes2 copy, sbyte value) => copy.Agility = value;
     }
-    internal sealed class Accessor18
+    internal sealed class PhysicalBalanceReader
     {
         internal static sbyte Invoke(PhysicalAttributes group) => group.Balance;
     }
@@ -641,7 +641,7 @@ namespace App2
     {
         internal static void Invoke(PhysicalAttributes2 copy, sbyte value) => copy.LeftFoot = value;
     }
-    internal sealed class InstanceHolder75
+    internal sealed class PhysicalNaturalFitnessReader
     {
         internal static sbyte Invoke(PhysicalAttributes group) => group.NaturalFitness;
     }
@@ -665,7 +665,7 @@ namespace App2
     {
         internal static void Invoke(PhysicalAttributes2 copy, sbyte value) => copy.RightFoot = value;
     }
-    internal sealed class InstanceHolder43
+    internal sealed class PhysicalStaminaReader
     {
         internal static sbyte Invoke(PhysicalAttributes group) => group.Stamina;
     }
@@ -673,11 +673,11 @@ namespace App2
     {
         internal static void Invoke(PhysicalAttributes2 copy, sbyte value) => copy.Stamina = value;
     }
-    internal sealed class InstanceHolder19
+    internal sealed class PhysicalStrengthReader
     {
         internal static sbyte Invoke(PhysicalAttributes group) => group.Strength;
     }
-    internal sealed class Marker33
+    internal sealed class PhysicalCopyStrengthSetter
     {
         internal static void Invoke(PhysicalAttributes2 copy, sbyte value) => copy.Strength = value;
     }
@@ -702,7 +702,7 @@ namespace App2
     {
         internal static sbyte Invoke(PersonalityAttributes group) => group.Ambition;
     }
-    internal sealed class InstanceHolder79
+    internal sealed class PersonalityCopyAmbitionSetter
     {
         internal static void Invoke(PersonalityAttributes2 copy, sbyte value) => copy.Ambition = value;
     }
@@ -714,7 +714,7 @@ namespace App2
     {
         internal static void Invoke(PersonalityAttributes2 copy, sbyte value) => copy.Loyalty = value;
     }
-    internal sealed class IslandHolder2
+    internal sealed class PersonalityPressureReader
     {
         internal static sbyte Invoke(PersonalityAttributes group) => group.Pressure;
     }
@@ -722,7 +722,7 @@ namespace App2
     {
         internal static void Invoke(PersonalityAttributes2 copy, sbyte value) => copy.Pressure = value;
     }
-    internal sealed class InstanceHolder072
+    internal sealed class PersonalityProfessionalReader
     {
         internal static sbyte Invoke(PersonalityAttributes group) => group.Professional;
     }
@@ -738,7 +738,7 @@ namespace App2
     {
         internal static void Invoke(PersonalityAttributes2 copy, sbyte value) => copy.Sportsmanship = value;
     }
-    internal sealed class LagoonHolder2
+    internal sealed class PersonalityTemperamentReader
     {
         internal static sbyte Invoke(PersonalityAttributes group) => group.Temperament;
     }
@@ -766,7 +766,7 @@ namespace App2
     {
         internal static TransferInfo Fetch(Transfer transfer) => transfer.Info;
     }
-    internal sealed class ConstantHolder082
+    internal sealed class TransferDateRecordReader
     {
         internal static TransferDate Fetch(Transfer transfer) => transfer.Date;
     }
@@ -784,7 +784,7 @@ namespace App2
     {
         internal static int Fetch(TransferInfo info) => info.Fee;
     }
-    internal sealed class InstanceHolder462
+    internal sealed class TransferInfoTypeReader
     {
         internal static TransferType Fetch(TransferInfo info) => info.Type;
     }
@@ -802,7 +802,7 @@ namespace App2
     {
         internal static string Fetch(Club club) => club.ShortName;
     }
-    internal sealed class DefaultHolder164
+    internal sealed class TransferRowDisplayedNameSetter
     {
         internal static void Write(TransferRow row, string value) => row.DisplayedName = value;
     }
@@ -822,11 +822,11 @@ namespace App2
     {
         internal static void Write(TransferRow row, System.DateTime value) => row.Date = value;
     }
-    internal sealed class DefaultHolder05
+    internal sealed class TransferRowValueSetter
     {
         internal static void Write(TransferRow row, int value) => row.Value = value;
     }
-    internal sealed class DefaultHolder12
+    internal sealed class TransferRowTypeSetter
     {
         internal static void Write(TransferRow row, string value) => row.TransferType = value;
     }

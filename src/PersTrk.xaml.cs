@@ -57,7 +57,7 @@ namespace App2
         {
             InitializeLists();
 
-            city = DefaultInstanceHolder92.Invoke(ptr);
+            city = CityAtAddress.Invoke(ptr);
 
             // Every exception in this block is caught and discarded, so a failure part way leaves
             // the later controls unset and Load still returns normally.
@@ -68,13 +68,13 @@ namespace App2
                 pendingWeatherId = (uint)IntConstants.Get(92464);
                 pendingRegionId = (uint)IntConstants.Get(92468);
 
-                cityNameTextBox.Text = string.Concat(ConstantHolder029.Call(city));
-                localRegionButton.Content = ConstantHolder126.Call(InstanceHolder15.Call(city));
+                cityNameTextBox.Text = string.Concat(RecordIdAndUriEscaper.Call(city));
+                localRegionButton.Content = LocalRegionNameReader.Call(CityLocalRegionReader.Call(city));
                 weatherButton.Content = StateHolderEightyNine.Call(LayoutCatalog.Call(city));
                 // Each button keeps the linked object itself in Tag and the text derived from it
                 // in Content.
                 weatherButton.Tag = LayoutCatalog.Call(city);
-                localRegionButton.Tag = InstanceHolder15.Call(city);
+                localRegionButton.Tag = CityLocalRegionReader.Call(city);
 
                 // TextBox.Text binds two-way by default, so edits in these boxes reach the city
                 // object through the binding, when the UpdateSourceTrigger value allows, and not
@@ -88,7 +88,7 @@ namespace App2
                 populationTextBox.DataContext = city;
                 populationTextBox.SetBinding(TextBox.TextProperty, new Binding(StringTable.Get(135730)) { UpdateSourceTrigger = (UpdateSourceTrigger)IntConstants.Get(92484) });
                 languageComboBox.SelectedIndex = (int)RegionIndexGetter.Call(city);
-                nationComboBox.SelectedValue = ConstantHolder029.Call(Registry97.Call(city));
+                nationComboBox.SelectedValue = RecordIdAndUriEscaper.Call(Registry97.Call(city));
             }
             catch (Exception)
             {
@@ -104,7 +104,7 @@ namespace App2
             {
                 ListViewHelpers.Notify(IntConstants.Get(92488), this);
 
-                InstanceHolder136.Call(city, NationCast.ToNation(nationComboBox.SelectedItem));
+                CityNationSetter.Call(city, NationCast.ToNation(nationComboBox.SelectedItem));
 
                 //所在行政区
                 if ((languageComboBox.SelectedIndex < IntConstants.Get(92492) ? 1 : 0) == IntConstants.Get(92496))
@@ -112,7 +112,7 @@ namespace App2
 
                 // An id at or below its threshold leaves that link on the city untouched.
                 if (pendingRegionId > (uint)IntConstants.Get(92500))
-                    InstanceHolder73.Call(city, DefaultHolder142.Invoke(pendingRegionId));
+                    CityLocalRegionSetter.Call(city, LocalRegionAtAddress.Invoke(pendingRegionId));
 
                 if (pendingWeatherId > (uint)IntConstants.Get(92504))
                     CityLinkSetter.Call(city, PrismSlot.Invoke(pendingWeatherId));
@@ -130,9 +130,9 @@ namespace App2
         {
             nationComboBox.ItemsSource = EnumerableHolder.Items;
             nationComboBox.Items.Clear();
-            // Nations are sorted by the key DualHolder06 gives, and ToList fixes that order once
+            // Nations are sorted by the key NationAndClubNameReader gives, and ToList fixes that order once
             // for the combo box.
-            var nations = GameDatabase.Nations.OrderBy(nation => DualHolder06.Call(nation)).ToList();
+            var nations = GameDatabase.Nations.OrderBy(nation => NationAndClubNameReader.Call(nation)).ToList();
 
             nationComboBox.ItemsSource = nations;
             nationComboBox.DisplayMemberPath = StringTable.Get(15230);
@@ -152,8 +152,8 @@ namespace App2
             uint? picked = SearchWindow.Pick(SearchWindow.ResultKind.Region);
             if (picked == null) return;
             pendingRegionId = picked.Value;
-            localRegionButton.Tag = DefaultHolder142.Invoke(pendingRegionId);
-            localRegionButton.Content = ConstantHolder126.Call(DefaultHolder142.Invoke(pendingRegionId));
+            localRegionButton.Tag = LocalRegionAtAddress.Invoke(pendingRegionId);
+            localRegionButton.Content = LocalRegionNameReader.Call(LocalRegionAtAddress.Invoke(pendingRegionId));
         }
         private void clkLbl_Weather_Click(object sender, System.Windows.RoutedEventArgs e) => MainWindow4.GetInstance().OpenRecord(weatherButton.Tag);
         private void btnChange_Weather_Click(object sender, System.Windows.RoutedEventArgs e)

@@ -118,7 +118,7 @@ namespace App2
         {
             // The status byte and the capped unhappiness list come from the same
             // Sentinel121.Invoke(player) result, both read before the branch.
-            Byte playerStatus = Marker126.Invoke(Sentinel121.Invoke(player));
+            Byte playerStatus = ContractStatusReader.Invoke(Sentinel121.Invoke(player));
             CappedList<PlayerUnhappiness> playerHappiness = ProgressHolder25.Invoke(Sentinel121.Invoke(player));
 
             if (playerStatus == IntConstants.Get(105215))
@@ -127,7 +127,7 @@ namespace App2
                 // constant; otherwise the result is the constant comparison alone, which is the
                 // same for every player. FirstOrDefault takes the first match in
                 // GameDatabase.Players order.
-                Player eligiblePlayer = GameDatabase.Players.FirstOrDefault(p => Registry24.Invoke(p) ? Marker126.Invoke(Sentinel121.Invoke(p)) > IntConstants.Get(118891) : IntConstants.Get(118895) != 0);
+                Player eligiblePlayer = GameDatabase.Players.FirstOrDefault(p => Registry24.Invoke(p) ? ContractStatusReader.Invoke(Sentinel121.Invoke(p)) > IntConstants.Get(118891) : IntConstants.Get(118895) != 0);
                 // Only the first unhappiness entry of the matched player is compared below.
                 PlayerUnhappiness unhappy = ProgressHolder25.Invoke(Sentinel121.Invoke(eligiblePlayer)).FirstOrDefault();
                 // The list is passed on only when that entry is a different base object from
@@ -135,7 +135,7 @@ namespace App2
                 if (BaseObjectEqualityComparer.AreDifferentBaseObjects(unhappy, BaseObjectHolder.Value))
                 {
                     uint previousUnhappyId = playerHappiness.IndexOf(unhappy);
-                    InstanceHolder522.Invoke(Sentinel121.Invoke(player), IrisBox.Invoke(playerHappiness));
+                    ContractUnhappinessSetter.Invoke(Sentinel121.Invoke(player), IrisBox.Invoke(playerHappiness));
                 }
             }
             else

@@ -26,7 +26,7 @@ namespace App2
     {
         internal static Nation Read(Person person) => person.Nation;
     }
-    internal sealed partial class ConstantHolder029
+    internal sealed partial class RecordIdAndUriEscaper
     {
         internal static int Read(BaseObject record) => record.ID;
     }
@@ -34,7 +34,7 @@ namespace App2
     {
         internal static System.DateTime Read(Person person) => person.DateOfBirth;
     }
-    internal static partial class InstanceHolder13
+    internal static partial class PlayerAgentAndCityReader
     {
         // The player's city of birth, whose name the page shows.
         internal static City Read(Player player) => player.City;
@@ -71,7 +71,7 @@ namespace App2
     {
         internal static short Read(Player player) => Invoke(player);
     }
-    internal sealed partial class Marker65
+    internal sealed partial class PersonalityAddressReader
     {
         internal static uint Read(Person person) => Invoke(person);
     }
@@ -79,7 +79,7 @@ namespace App2
     {
         internal static PersonalityAttributes Read(Player player) => player.PersonalityAttributes;
     }
-    internal sealed partial class BrushHolder2
+    internal sealed partial class PhysicalGroupOfPlayer
     {
         internal static PhysicalAttributes Read(Player player) => player.PhysicalAttributes;
     }
@@ -95,7 +95,7 @@ namespace App2
     {
         internal static HiddenAttributes Read(Player player) => player.HiddenAttributes;
     }
-    internal sealed partial class KnollHolder2
+    internal sealed partial class GoalkeepingGroupOfPlayer
     {
         internal static GoalKeeperAttributes Read(Player player) => player.GoalKeeperAttributes;
     }
@@ -113,7 +113,7 @@ namespace App2
     {
         internal static bool Read(Player player) => player.Transfer.IsValid();
     }
-    internal sealed class InstanceHolder10
+    internal sealed class PlayerHasValidAgentCheck
     {
         internal static bool Read(Player player) => player.PlayerAgent?.IsValid() == true;
     }

@@ -590,7 +590,7 @@ namespace App2
 		internal static bool Call(PlayerInjury injury) => injury.NeedsSurgery;
 	}
 
-	internal sealed class InstanceHolder128
+	internal sealed class InjuryRehabReader
 	{
 		internal static bool Call(PlayerInjury injury) => injury.InRehab;
 	}
@@ -600,7 +600,7 @@ namespace App2
 		internal static void Call(PlayerInjury injury, bool value) => injury.IsFit = value;
 	}
 
-	internal sealed class Marker95
+	internal sealed class InjuryHealedSetter
 	{
 		internal static void Call(PlayerInjury injury, bool value) => injury.IsHealed = value;
 	}

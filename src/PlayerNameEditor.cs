@@ -39,7 +39,7 @@ namespace App2 {
                 NameGroup.Header = TextFormatter.Normalize(StringTable.Get(63101));
                 NameGroup.IsEnabled = IntConstants.Get(102275) != 0;
                 NameValueLabel.Content = ServiceHolder94.Invoke(player);
-                ValueLabel.Content = DualHolder06.Invoke(ProgressHolder118.Invoke(Sentinel121.Invoke(player)));
+                ValueLabel.Content = NationAndClubNameReader.Invoke(ProgressHolder118.Invoke(Sentinel121.Invoke(player)));
                 HintLabel.Content = TextFormatter.Normalize(StringTable.Get(109029));
                 // Clears any message left over from an earlier load of this page.
                 MessageLabel.Content = "";

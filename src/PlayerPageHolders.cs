@@ -18,7 +18,7 @@ namespace App2
     {
         internal static List<string> Invoke(FMRTE_GUI.Core.WPFListView.ListViewCustomComparer comparer) => comparer.SortOrder;
     }
-    internal sealed class ConstantHolder135
+    internal sealed class BestPositionRating
     {
         internal static int Call(Positions group)
         {

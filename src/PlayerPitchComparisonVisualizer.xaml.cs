@@ -47,11 +47,11 @@ namespace App2
                 return;
 
             List<int> playerIds = Registry31.Invoke(currentClub);
-            // Keeps the players whose ConstantHolder029 value appears in the id list, in
+            // Keeps the players whose RecordIdAndUriEscaper value appears in the id list, in
             // GameDatabase.Players order rather than id order; for example, ids [7, 3] and players
             // valued 3, 5 and 7 give the players valued 3 and 7. List.Contains scans linearly, so
             // the cost grows with the number of players times the number of ids.
-            List<Player> players = GameDatabase.Players.FindAll(p => playerIds.Contains(ConstantHolder029.Invoke(p)));
+            List<Player> players = GameDatabase.Players.FindAll(p => playerIds.Contains(RecordIdAndUriEscaper.Invoke(p)));
             this.PlayerList.ItemsSource = players;
             StatusText.Visibility = System.Windows.Visibility.Visible;
             StatusText.Text = YewHolder.Invoke(currentClub);
@@ -201,7 +201,7 @@ namespace App2
                 // Ids are joined with single spaces in SelectedItems order, so selecting players
                 // with ids 12 and then 40 copies "12 40"; the check above means an empty selection
                 // copies nothing and leaves the clipboard untouched.
-                var clipboardText = String.Join(" ", selectedItems.Cast<Person>().Select(c => ConstantHolder029.Invoke(c).ToString()));
+                var clipboardText = String.Join(" ", selectedItems.Cast<Person>().Select(c => RecordIdAndUriEscaper.Invoke(c).ToString()));
                 ListViewHelpers.CopyToClipboard(clipboardText);
             }
         }

@@ -120,14 +120,14 @@ namespace App2
         {
             // Each getter runs once per call, before any test, whichever branch is later taken.
             short firstValue = YewHolder2.Invoke(p);
-            short secondValue = MeadowHolder2.Invoke(p);
-            short thirdValue = InstanceHolder37.Invoke(p);
+            short secondValue = PlayerForTypeReader.Invoke(p);
+            short thirdValue = PlayerActiveLengthReader.Invoke(p);
             short fourthValue = HavenHolder.Invoke(p);
             int matches;
-            // The && short-circuits, so firstValue is compared only when the InstanceHolder152
+            // The && short-circuits, so firstValue is compared only when the AgeAndCurrentAbilityReader
             // result is at or under its bound. Failing either test sets matches to a fixed
             // fallback constant.
-            if (InstanceHolder152.Invoke(p) <= IntConstants.Get(110083) && firstValue >= IntConstants.Get(110087))
+            if (AgeAndCurrentAbilityReader.Invoke(p) <= IntConstants.Get(110083) && firstValue >= IntConstants.Get(110087))
             {
                 // The inner comparison yields 1 or 0, which is then checked against a constant.
                 // For example, if thirdValue is below its limit the left side is 1, and matches
@@ -158,7 +158,7 @@ namespace App2
                 // A null team throws here and lands in the catch, so it is reported as out of
                 // range.
                 var teamStadium = t.Stadium;
-                int teamStadiumCapacity = InstanceHolder23.Invoke(teamStadium);
+                int teamStadiumCapacity = StadiumCapacityReader.Invoke(teamStadium);
                 return ((teamStadiumCapacity >= lowerBound)) && ((teamStadiumCapacity <= upperBound));
             }
             catch(Exception ex)

@@ -76,14 +76,14 @@ namespace App2
         {
             get
             {
-                return (ushort)DefaultHolder19.Read(ref this);
+                return (ushort)RegisterEaxReader.Read(ref this);
             }
             set
             {
                 // Same clear-then-add pattern as LowByte, here applied to a 16-bit value whose
                 // getter keeps the low sixteen bits.
-                OasisHolder.Write(ref this, DefaultHolder19.Read(ref this) - (DefaultHolder19.Read(ref this) & (uint)IntConstants.Get(53036)));
-                OasisHolder.Write(ref this, DefaultHolder19.Read(ref this) + value);
+                OasisHolder.Write(ref this, RegisterEaxReader.Read(ref this) - (RegisterEaxReader.Read(ref this) & (uint)IntConstants.Get(53036)));
+                OasisHolder.Write(ref this, RegisterEaxReader.Read(ref this) + value);
             }
         }
 

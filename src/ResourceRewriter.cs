@@ -22,7 +22,7 @@ namespace App2 {
             SycamoreStore.Call(this, new ResourceRewriter.DefaultsBuilder(this));
             System.Collections.Generic.List<string> names = new System.Collections.Generic.List<string>();
             names.Add(StringTable.GetString(16748));
-            DefaultInstanceHolder86.Call(this, names);
+            SupportedVersionsSetter.Call(this, names);
         }
 
         /// <summary>
@@ -47,7 +47,7 @@ namespace App2 {
                 // The loop has no break, so every name is compared and each match sets matched to
                 // the same value again. Several matches or duplicate names therefore give the same
                 // outcome as one match, and an empty list leaves matched at its starting value.
-                foreach (string name in Marker101.Call(this)) {
+                foreach (string name in SupportedVersionsReader.Call(this)) {
                     // The comparison mode is a StringComparison cast from a stored integer, so
                     // that value decides whether case or culture is ignored.
                     if (Sentinel099.Invoke(module).Equals(name, (System.StringComparison)IntConstants.Get(26100)))
@@ -116,7 +116,7 @@ namespace App2 {
                 SignedOpcodeTable.LoadSignedCodes();
                 ByteSettingsLoader.LoadAlternateDefaults();
                 SecondaryOpcodeTable.LoadLowCodes();
-                ConfigValues3.LoadConfigValues();
+                TacticFamiliarityOffsets.LoadConfigValues();
                 ValueTable.ApplySecondaryOffsets();
                 ConstantTable.InitializeSecondGroup();
                 ConfigValues.LoadSecondaryValues();

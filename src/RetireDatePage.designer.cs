@@ -31,7 +31,7 @@ namespace App2 {
         bool isInitialized;
 
         public RetireDatePage() {
-            DefaultHolder21.Initialize(this);
+            RetireDatePageInitializer.Initialize(this);
         }
 
         /// <summary>
@@ -102,7 +102,7 @@ namespace App2 {
         /// </summary>
         /// <param name="ptr">The person</param>
         public override void Load(uint ptr) {
-            person = DefaultHolder30.FromPointer(ptr);
+            person = PersonAtAddress.FromPointer(ptr);
             try {
                 if (BaseObjectComparer.IsSameObject(OpacityHolder.GetRetire(person), BaseObjectHolder.Value)) {
                     this.RetireGroupBox.Visibility = (System.Windows.Visibility)IntConstants.Get(97792);
@@ -125,7 +125,7 @@ namespace App2 {
             System.DateTime dt;
             if (System.DateTime.TryParse(this.RetireDateTextBox.Text, System.Globalization.CultureInfo.CreateSpecificCulture(StringTable.Get(3432)), (System.Globalization.DateTimeStyles)IntConstants.Get(97804), out dt)) {
                 SingletonThree.SetRetireDate(r, dt);
-                JoinHolder.SetJoin(r, Marker57.GetJoin(person));
+                JoinHolder.SetJoin(r, PersonIdReader.GetJoin(person));
             }
             else {
                 SingletonSeventy.SetIsRetired(person, IntConstants.Get(97808) != 0);

@@ -121,9 +121,9 @@ namespace App2
             public static Func<ValuePair, int> RankByWeight;
             /// <summary>
             /// The static delegate fields above start as null. Instance is created through
-            /// Marker39.Resolve.
+            /// RosterSelectorsFactory.Resolve.
             /// </summary>
-            public static readonly RosterLoader.Selectors Instance = Marker39.Resolve();
+            public static readonly RosterLoader.Selectors Instance = RosterSelectorsFactory.Resolve();
 
             public Selectors()
             {
@@ -138,7 +138,7 @@ namespace App2
 
             internal bool IsPlayerAssigned(Player player)
             {
-                BaseObject realBasicEnum = InstanceHolder13.Invoke(player);
+                BaseObject realBasicEnum = PlayerAgentAndCityReader.Invoke(player);
                 // Returns true only when the player's object is the same as the shared
                 // BaseObjectHolder.Value.
                 return BaseObjectEqualityComparer.AreDifferentBaseObjects(realBasicEnum, BaseObjectHolder.Value);

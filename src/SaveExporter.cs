@@ -65,9 +65,9 @@ namespace App2
                 var summary = ObjectArrayFactory.CreateObjectArray(25);
                 summary[0] = ServiceHolder94.Get(player);
                 summary[1] = " | ";
-                summary[2] = ConstantHolder029.Get(player);
+                summary[2] = RecordIdAndUriEscaper.Get(player);
                 summary[3] = " | ";
-                summary[4] = DualHolder06.Get(StateHolderSixtyThree.Get(player));
+                summary[4] = NationAndClubNameReader.Get(StateHolderSixtyThree.Get(player));
                 summary[5] = " | ";
                 summary[6] = StaticHolder113.Get(player).ToShortDateString();
                 summary[7] = " | ";
@@ -84,7 +84,7 @@ namespace App2
                 summary[15] = StaticHolder02.Get(player);
                 summary[16] = CurrencyHelper.FormatValue(IntConstants.Get(61004) != 0);
                 summary[17] = " | ";
-                summary[18] = HollowHolder2.Get(player);
+                summary[18] = SalaryRatAndStaffByteReader.Get(player);
                 summary[19] = " | ";
                 summary[20] = SingletonHolderBi.Get(player);
                 summary[21] = " | ";
@@ -111,9 +111,9 @@ namespace App2
                 var ranking = ObjectArrayFactory.CreateObjectArray(5);
                 ranking[0] = HavenHolder.Get(player);
                 ranking[1] = " | ";
-                ranking[2] = MeadowHolder2.Get(player);
+                ranking[2] = PlayerForTypeReader.Get(player);
                 ranking[3] = " | ";
-                ranking[4] = InstanceHolder37.Get(player);
+                ranking[4] = PlayerActiveLengthReader.Get(player);
                 writer.WriteLine(string.Concat(ranking));
                 // Each table below is two lines, property names and then values, built in the same
                 // pass so the nth column of both lines belongs to the same property. Both lines
@@ -125,15 +125,15 @@ namespace App2
                 // Reflection on the runtime type means every public property of the returned
                 // object is printed, including any added later; a null value prints as an empty
                 // column.
-                var type = KnollHolder2.Get(player).GetType();
+                var type = GoalkeepingGroupOfPlayer.Get(player).GetType();
                 var rulerProperties = type.GetProperties();
                 for (var index = 0; index < rulerProperties.Length; index++)
                 {
                     var property = rulerProperties[index];
-                    // Calls KnollHolder2.Get(player) again for each property rather than keeping
+                    // Calls GoalkeepingGroupOfPlayer.Get(player) again for each property rather than keeping
                     // one instance, so every getter reads from whatever that accessor returns at
                     // that moment.
-                    values.Append(property.GetValue(KnollHolder2.Get(player), null) + " | ");
+                    values.Append(property.GetValue(GoalkeepingGroupOfPlayer.Get(player), null) + " | ");
                     names.Append(property.Name + " | ");
                 }
                 writer.WriteLine(names);
@@ -174,12 +174,12 @@ namespace App2
                 names = new StringBuilder();
                 writer.WriteLine("");
                 writer.WriteLine("Character");
-                type = BrushHolder2.Get(player).GetType();
+                type = PhysicalGroupOfPlayer.Get(player).GetType();
                 var characterProperties = type.GetProperties();
                 for (var index = 0; index < characterProperties.Length; index++)
                 {
                     var property = characterProperties[index];
-                    values.Append(property.GetValue(BrushHolder2.Get(player), null) + " | ");
+                    values.Append(property.GetValue(PhysicalGroupOfPlayer.Get(player), null) + " | ");
                     names.Append(property.Name + " | ");
                 }
                 writer.WriteLine(names);
@@ -288,10 +288,10 @@ namespace App2
                 // string.Concat on a single object gives its ToString text, or an empty string for
                 // null, so SetAttribute never receives null. The same wrapper is used for each
                 // field below.
-                element.SetAttribute("value", string.Concat(ConstantHolder029.Get(player)));
+                element.SetAttribute("value", string.Concat(RecordIdAndUriEscaper.Get(player)));
                 section.AppendChild(element);
                 element = document.CreateElement("ReignedTo");
-                element.SetAttribute("value", string.Concat(ConstantHolder029.Get(StateHolderSixtyThree.Get(player))));
+                element.SetAttribute("value", string.Concat(RecordIdAndUriEscaper.Get(StateHolderSixtyThree.Get(player))));
                 section.AppendChild(element);
                 element = document.CreateElement("Began");
                 // ToShortDateString follows the current culture, so the Began text differs between
@@ -299,10 +299,10 @@ namespace App2
                 element.SetAttribute("value", StaticHolder113.Get(player).ToShortDateString() ?? "");
                 section.AppendChild(element);
                 element = document.CreateElement("Link");
-                element.SetAttribute("value", string.Concat(InstanceHolder152.Get(player)));
+                element.SetAttribute("value", string.Concat(AgeAndCurrentAbilityReader.Get(player)));
                 section.AppendChild(element);
                 element = document.CreateElement("Ruler");
-                element.SetAttribute("value", string.Concat(HollowHolder2.Get(player)));
+                element.SetAttribute("value", string.Concat(SalaryRatAndStaffByteReader.Get(player)));
                 section.AppendChild(element);
                 element = document.CreateElement("Nation");
                 element.SetAttribute("value", string.Concat(SingletonHolderBi.Get(player)));
@@ -314,13 +314,13 @@ namespace App2
                 element.SetAttribute("value", string.Concat(SingletonHolder033.Get(player)));
                 section.AppendChild(element);
                 element = document.CreateElement("IsExtinct");
-                element.SetAttribute("value", string.Concat(MeadowHolder2.Get(player)));
+                element.SetAttribute("value", string.Concat(PlayerForTypeReader.Get(player)));
                 section.AppendChild(element);
                 element = document.CreateElement("Map");
                 element.SetAttribute("value", string.Concat(HavenHolder.Get(player)));
                 section.AppendChild(element);
                 element = document.CreateElement("Rank");
-                element.SetAttribute("value", string.Concat(InstanceHolder37.Get(player)));
+                element.SetAttribute("value", string.Concat(PlayerActiveLengthReader.Get(player)));
                 section.AppendChild(element);
                 element = document.CreateElement("Memory");
                 element.SetAttribute("value", string.Concat(Registry94.Get(player)));
@@ -354,7 +354,7 @@ namespace App2
                 XmlElement group;
                 // Each group element is named after the runtime type name of its object, so
                 // renaming that type changes the XML tags an importer must recognise.
-                var type = KnollHolder2.Get(player).GetType();
+                var type = GoalkeepingGroupOfPlayer.Get(player).GetType();
                 group = document.CreateElement(type.Name);
                 var rulerProperties = type.GetProperties();
                 for (var index = 0; index < rulerProperties.Length; index++)
@@ -366,7 +366,7 @@ namespace App2
                         continue;
 
                     element = document.CreateElement(property.Name);
-                    element.SetAttribute("value", string.Concat(property.GetValue(KnollHolder2.Get(player), null)));
+                    element.SetAttribute("value", string.Concat(property.GetValue(GoalkeepingGroupOfPlayer.Get(player), null)));
                     group.AppendChild(element);
                 }
                 section.AppendChild(group);
@@ -398,7 +398,7 @@ namespace App2
                     group.AppendChild(element);
                 }
                 section.AppendChild(group);
-                type = BrushHolder2.Get(player).GetType();
+                type = PhysicalGroupOfPlayer.Get(player).GetType();
                 group = document.CreateElement(type.Name);
                 var characterProperties = type.GetProperties();
                 for (var index = 0; index < characterProperties.Length; index++)
@@ -408,7 +408,7 @@ namespace App2
                         continue;
 
                     element = document.CreateElement(property.Name);
-                    element.SetAttribute("value", string.Concat(property.GetValue(BrushHolder2.Get(player), null)));
+                    element.SetAttribute("value", string.Concat(property.GetValue(PhysicalGroupOfPlayer.Get(player), null)));
                     group.AppendChild(element);
                 }
                 section.AppendChild(group);
@@ -568,10 +568,10 @@ namespace App2
             public NationFilter() { }
 
             /// <summary>
-            /// True only when ConstantHolder029.Get for the nation equals nationId; the same
+            /// True only when RecordIdAndUriEscaper.Get for the nation equals nationId; the same
             /// accessor supplies the second summary field of the text report.
             /// </summary>
-            internal bool Matches(Nation nation) { return ConstantHolder029.Get(nation) == nationId; }
+            internal bool Matches(Nation nation) { return RecordIdAndUriEscaper.Get(nation) == nationId; }
         }
     }
 }

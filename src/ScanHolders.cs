@@ -39,7 +39,7 @@ namespace App2
 	/// <summary>
 	/// How far a data source has got, as its CurrentInfo reports it.
 	/// </summary>
-	internal enum ActivityState2 : int
+	internal enum DataSourceActivityState : int
 	{
 	}
 
@@ -48,7 +48,7 @@ namespace App2
 		internal static UIntPtr Resolve(MemoryRegion region) => region.BaseAddress;
 	}
 
-	internal static class PairHolder08
+	internal static class RegionSizeReader
 	{
 		internal static IntPtr Resolve(MemoryRegion region) => region.RegionSize;
 	}
@@ -96,12 +96,12 @@ namespace App2
 		internal static int Get(TransferBid bid) => bid.PlayerId;
 	}
 
-	internal static class Marker52
+	internal static class BidClubIdReader
 	{
 		internal static int Get(TransferBid bid) => bid.ClubId;
 	}
 
-	internal static class Marker121
+	internal static class TransferRecordIdReader
 	{
 		internal static int Get(PlayerTransferRecord record) => record.Id;
 	}
@@ -121,12 +121,12 @@ namespace App2
 		internal static int Get(ClubMembership membership) => membership.MemberValue;
 	}
 
-	internal static class InstanceHolder46
+	internal static class MembershipClubIdSetter
 	{
 		internal static void Invoke(ClubMembership membership, int value) => membership.ClubId = value;
 	}
 
-	internal static class InstanceHolder51
+	internal static class MembershipValueSetter
 	{
 		internal static void Invoke(ClubMembership membership, int value) => membership.MemberValue = value;
 	}
@@ -136,7 +136,7 @@ namespace App2
 		internal static void Invoke(ClubMembership membership, int value) => membership.Kind = value;
 	}
 
-	internal static class ConstantHolder140
+	internal static class SaveMetadataCodeReader
 	{
 		internal static int Get(SaveMetadata metadata) => metadata.Code;
 	}
@@ -312,7 +312,7 @@ namespace App2
 		internal static void Get(MemoryScanner scanner, bool value) => scanner.DebugMode = value;
 	}
 
-	internal static class DualHolder04
+	internal static class ScannerDebugModeReader
 	{
 		internal static bool Resolve(MemoryScanner scanner) => scanner.DebugMode;
 		internal static bool Get(MemoryScanner scanner) => scanner.DebugMode;

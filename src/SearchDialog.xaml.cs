@@ -382,10 +382,10 @@ namespace App2
 		{
 			// IsChecked is a nullable bool. Value throws InvalidOperationException if a box is in
 			// the indeterminate state, and that exception stops all the writes after it.
-			InstanceHolder272.Invoke(AppPaths.Configuration, OptionCheckBox10.IsChecked.Value);
+			SearchOption10Setter.Invoke(AppPaths.Configuration, OptionCheckBox10.IsChecked.Value);
 			SingletonHolder73.Invoke(AppPaths.Configuration, OptionCheckBox5.IsChecked.Value);
 			SingletonHolder212.Invoke(AppPaths.Configuration, OptionCheckBox8.IsChecked.Value);
-			CanvasHolder2.Invoke(AppPaths.Configuration, OptionCheckBox3.IsChecked.Value);
+			SearchOption3Setter.Invoke(AppPaths.Configuration, OptionCheckBox3.IsChecked.Value);
 			ServiceHolder95.Invoke(AppPaths.Configuration, OptionCheckBox6.IsChecked.Value);
 			QuarryHolder2.Invoke(AppPaths.Configuration, OptionCheckBox1.IsChecked.Value);
 			SingletonHolder722.Invoke(AppPaths.Configuration, OptionCheckBox7.IsChecked.Value);
@@ -404,7 +404,7 @@ namespace App2
 			// option is added or moved, the same checkbox has to be paired in this method, in
 			// SaveSearchOptions and in chk_SearchOptions_Click.
 			OptionCheckBox10.IsChecked =
-				InstanceHolder106.Invoke(AppPaths.Configuration);
+				SearchOption10Reader.Invoke(AppPaths.Configuration);
 			OptionCheckBox5.IsChecked =
 				SharedHolder041.Invoke(AppPaths.Configuration);
 			OptionCheckBox8.IsChecked =
@@ -414,7 +414,7 @@ namespace App2
 			OptionCheckBox6.IsChecked =
 				SharedHolder63.Invoke(AppPaths.Configuration);
 			OptionCheckBox1.IsChecked =
-				ConstantHolder057.Invoke(AppPaths.Configuration);
+				SearchOption1Reader.Invoke(AppPaths.Configuration);
 			OptionCheckBox7.IsChecked =
 				PinnacleHolder.Invoke(AppPaths.Configuration);
 			OptionCheckBox2.IsChecked =
@@ -433,10 +433,10 @@ namespace App2
 		{
 			// This is the same sequence as in SaveSearchOptions, with the same nullable Value
 			// access, so an indeterminate box would throw here as well.
-			InstanceHolder272.Invoke(AppPaths.Configuration, OptionCheckBox10.IsChecked.Value);
+			SearchOption10Setter.Invoke(AppPaths.Configuration, OptionCheckBox10.IsChecked.Value);
 			SingletonHolder73.Invoke(AppPaths.Configuration, OptionCheckBox5.IsChecked.Value);
 			SingletonHolder212.Invoke(AppPaths.Configuration, OptionCheckBox8.IsChecked.Value);
-			CanvasHolder2.Invoke(AppPaths.Configuration, OptionCheckBox3.IsChecked.Value);
+			SearchOption3Setter.Invoke(AppPaths.Configuration, OptionCheckBox3.IsChecked.Value);
 			ServiceHolder95.Invoke(AppPaths.Configuration, OptionCheckBox6.IsChecked.Value);
 			QuarryHolder2.Invoke(AppPaths.Configuration, OptionCheckBox1.IsChecked.Value);
 			SingletonHolder722.Invoke(AppPaths.Configuration, OptionCheckBox7.IsChecked.Value);

@@ -114,9 +114,9 @@ namespace App2
 
             // If the configured value matches neither constant, no branch runs and the combo box
             // is left with no selection.
-            if ((int)ConstantHolder024.Invoke(AppPaths.Configuration) == IntConstants.Get(107843))
+            if ((int)DistanceUnitReader.Invoke(AppPaths.Configuration) == IntConstants.Get(107843))
                 DistanceComboBox.SelectedValue = (EnumDistance)IntConstants.Get(107847);
-            else if ((int)ConstantHolder024.Invoke(AppPaths.Configuration) == IntConstants.Get(107851))
+            else if ((int)DistanceUnitReader.Invoke(AppPaths.Configuration) == IntConstants.Get(107851))
                 DistanceComboBox.SelectedValue = (EnumDistance)IntConstants.Get(107855);
         }
 
@@ -203,9 +203,9 @@ namespace App2
             CheckUpdatesButton.Visibility = (System.Windows.Visibility)IntConstants.Get(107891);
             UpdateNorvatecButton.Visibility = (System.Windows.Visibility)IntConstants.Get(107895);
 
-            // The configuration flag from InstanceHolder125 chooses between the check-button
+            // The configuration flag from NoNewerVersionCheck chooses between the check-button
             // branch and the branch that reveals UpdateNorvatecButton.
-            if ((InstanceHolder125.Invoke(AppPaths.Configuration) ? 1 : 0) == IntConstants.Get(107899))
+            if ((NoNewerVersionCheck.Invoke(AppPaths.Configuration) ? 1 : 0) == IntConstants.Get(107899))
             {
                 CheckUpdatesButton.Visibility = (System.Windows.Visibility)IntConstants.Get(107903);
 
@@ -411,8 +411,8 @@ namespace App2
             // The configuration is reset and adjusted first, so the window size read back below
             // reflects the restored values.
             SettingsResetHolder.Invoke(AppPaths.Configuration);
-            InstanceHolder21.Invoke(AppPaths.Configuration, IntConstants.GetDouble(108027));
-            Marker37.Invoke(AppPaths.Configuration, IntConstants.GetDouble(108035));
+            WindowHeightSetter.Invoke(AppPaths.Configuration, IntConstants.GetDouble(108027));
+            WindowWidthSetter.Invoke(AppPaths.Configuration, IntConstants.GetDouble(108035));
             StateHolderHundredSeven.Invoke(AppPaths.Configuration);
             SingletonHolder66.Invoke(this, (uint)IntConstants.Get(108043));
             // Height and width are taken from the configuration after the reset, which makes the
@@ -433,7 +433,7 @@ namespace App2
         {
             // Only name, description and version are written, so SkinAuthorBox keeps whatever it
             // showed before.
-            SkinNameBox.Text = Marker90.Invoke(si);
+            SkinNameBox.Text = SkinNameReader.Invoke(si);
             SkinDescriptionBox.Text = Sentinel103.Invoke(si);
             SkinVersionBox.Text = VerdantHolder.Invoke(si);
         }

@@ -6,14 +6,14 @@
  */
 namespace App2
 {
-	internal sealed class ConstantHolder024
+	internal sealed class DistanceUnitReader
 	{
 		internal static int Get(FMRTE_Framework.Settings.Config config) => config.DistanceUnit;
 
 		internal static int Invoke(FMRTE_Framework.Settings.Config config) => config.DistanceUnit;
 	}
 
-	internal sealed partial class InstanceHolder77
+	internal sealed partial class AttributeFactorReader
 	{
 		internal static int Get(FMRTE_Framework.Settings.Config config) => config.AttributeFactor;
 	}

@@ -44,21 +44,21 @@ namespace App2
 	internal sealed class UmberHolder2 { internal static GeneratorProbability Invoke(WonderKidXMLFormat f) => f.ReserveProbabilities; }
 
 	// The primary lists, first to twelfth.
-	internal sealed class PositionListReader1 { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Primary1; }
+	internal sealed class PrimaryListReader1 { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Primary1; }
 	internal sealed class SharedHolder59 { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Primary2; }
 	internal sealed class ProgressHolder91 { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Primary3; }
 	internal sealed class StateHolderFifteen { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Primary4; }
-	internal sealed class DeltaHolder2 { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Primary5; }
+	internal sealed class PrimaryListReader5 { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Primary5; }
 	internal sealed class ProgressHolder129 { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Primary6; }
 	internal sealed class PositionListReader7 { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Primary7; }
 	internal sealed class HarvestHolder { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Primary8; }
 	internal sealed class SageHolder { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Primary9; }
-	internal sealed class PositionListReader10 { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Primary10; }
+	internal sealed class PrimaryListReader10 { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Primary10; }
 	internal sealed class SharedHolder030 { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Primary11; }
 	internal sealed class KelpHolder { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Primary12; }
 
 	// The secondary lists, first to twelfth.
-	internal sealed class InstanceHolder119 { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Secondary1; }
+	internal sealed class SecondaryListReader1 { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Secondary1; }
 	internal sealed class SecondaryListReader2 { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Secondary2; }
 	internal sealed class SecondaryListReader3 { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Secondary3; }
 	internal sealed class SingletonHolderBh { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Secondary4; }
@@ -118,7 +118,7 @@ namespace App2
 	internal sealed class BalloonHolder { internal static string Invoke(SettingsWindow.LanguageInfo info) => info.Version; }
 	internal sealed class LayoutHolder { internal static string Invoke(SettingsWindow.LanguageInfo info) => info.FileName; }
 
-	internal sealed class Marker90 { internal static string Invoke(FMRTE_GUI.Pages.SkinInfo skin) => skin.Name; }
+	internal sealed class SkinNameReader { internal static string Invoke(FMRTE_GUI.Pages.SkinInfo skin) => skin.Name; }
 	internal sealed class Sentinel103 { internal static string Invoke(FMRTE_GUI.Pages.SkinInfo skin) => skin.Description; }
 	internal sealed class VerdantHolder { internal static string Invoke(FMRTE_GUI.Pages.SkinInfo skin) => skin.Version; }
 
@@ -130,7 +130,7 @@ namespace App2
 	/// <summary>
 	/// Up to date: the last check named no version, or this one.
 	/// </summary>
-	internal sealed class InstanceHolder125
+	internal sealed class NoNewerVersionCheck
 	{
 		internal static bool Invoke(FMRTE_Framework.Settings.Config config) => string.IsNullOrEmpty(config.LatestVersion) || config.LatestVersion == AppPaths.AssemblyVersion;
 	}
@@ -193,7 +193,7 @@ namespace App2
 		internal static List<string> Invoke(FMRTE_Framework.Settings.Config config) => config.IgnoredLanguages;
 	}
 
-	internal sealed class InstanceHolder76
+	internal sealed class IgnoredStaffReader
 	{
 		internal static List<string> Invoke(FMRTE_Framework.Settings.Config config) => config.IgnoredStaff;
 	}
@@ -234,7 +234,7 @@ namespace App2
 		internal static System.Windows.Style Current;
 	}
 
-	internal sealed class ListHolder01
+	internal sealed class UnbuiltNameSetList
 	{
 		internal static List<FMRTE_Framework.GameObjects.NameSet> Value;
 	}

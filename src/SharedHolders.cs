@@ -69,7 +69,7 @@ namespace App2
 		internal static void Write(ref RegisterState state, uint value) => state.EAX = value;
 	}
 
-	internal sealed class DefaultHolder19
+	internal sealed class RegisterEaxReader
 	{
 		internal static uint Read(ref RegisterState state) => state.EAX;
 	}

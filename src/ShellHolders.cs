@@ -7,7 +7,7 @@
  */
 namespace App2
 {
-    internal sealed class InstanceHolder32
+    internal sealed class TabIconSink
     {
         internal static void Invoke(FileTabItem tab, FileTabItem.IconKind kind)
         {
@@ -20,7 +20,7 @@ namespace App2
 
     internal sealed class NectarAnchor
     {
-        internal static void Invoke(FileTabItem tab, FileTabItem.IconKind kind) => InstanceHolder32.Invoke(tab, kind);
+        internal static void Invoke(FileTabItem tab, FileTabItem.IconKind kind) => TabIconSink.Invoke(tab, kind);
 
         internal static void SetKind(FileTabItem tab, FileTabItem.TabKind kind)
         {
@@ -111,7 +111,7 @@ namespace App2
     /// Where a pop-up is taken off when it closes or hides; nothing keeps the pop-ups held open,
     /// so there is nothing to take it off.
     /// </summary>
-    internal sealed class ConstantHolder073
+    internal sealed class PopupCloseHook
     {
         internal static void Remove(System.Windows.Window window)
         {

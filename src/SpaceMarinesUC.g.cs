@@ -17,7 +17,7 @@ namespace App2 {
 
             public NationNameFormatter() { }
 
-            internal string FormatNation(FMRTE_Framework.GameObjects.Nation nation) => DualHolder06.GetNationName(nation);
+            internal string FormatNation(FMRTE_Framework.GameObjects.Nation nation) => NationAndClubNameReader.GetNationName(nation);
         }
         private sealed class StaffNationFilter
         {

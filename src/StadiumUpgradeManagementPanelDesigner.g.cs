@@ -15,12 +15,12 @@ namespace App2 {
             try {
                 _EditingObject = SharedInstanceHolder042F.Create(ptr);
                 TitleBox.Text = Registry139.Invoke(RatingHolder.Invoke(_EditingObject));
-                DetailsBox.Text = string.Concat(ConstantHolder029.Invoke(RatingHolder.Invoke(_EditingObject)));
+                DetailsBox.Text = string.Concat(RecordIdAndUriEscaper.Invoke(RatingHolder.Invoke(_EditingObject)));
                 if (BaseObjectEqualityComparer.AreDifferentBaseObjects(ScheduleObjectHolder.Invoke(_EditingObject), BaseObjectHolder.Value)) {
-                    CostBox.Text = DualHolder06.Invoke(ScheduleObjectHolder.Invoke(_EditingObject));
+                    CostBox.Text = NationAndClubNameReader.Invoke(ScheduleObjectHolder.Invoke(_EditingObject));
                 }
                 LevelBox.Text = ServiceHolder121.Invoke(_EditingObject).ToString();
-                CapacityBox.Text = Marker131.Invoke(_EditingObject).ToString();
+                CapacityBox.Text = UpgradeScheduleCapacityReader.Invoke(_EditingObject).ToString();
                 System.DateTime startDate = ServiceHolder47.Invoke(_EditingObject);
                 StartDateBox.Text = startDate.ToString(StringTable.Get(87636), System.Globalization.CultureInfo.CreateSpecificCulture(StringTable.Get(3432)));
                 System.DateTime endDate = SharedInstanceHolder0027.Invoke(_EditingObject);

@@ -110,13 +110,13 @@ namespace App2
                 this.PrimaryNameValue.Content = ServiceHolder94.Invoke(this.assigner.PrimaryStaff);
                 if (MaskTag.Invoke(this.assigner.PrimaryStaff))
                 {
-                    this.PrimaryDetailLabel.Content = DualHolder06.Invoke(TextTag.Invoke(SingletonHolder513.Invoke(this.assigner.PrimaryStaff)));
+                    this.PrimaryDetailLabel.Content = NationAndClubNameReader.Invoke(TextTag.Invoke(SingletonHolder513.Invoke(this.assigner.PrimaryStaff)));
                     this.PrimaryDepartmentValue.Content = ServiceHolder73.Invoke(this.assigner.PrimaryStaff);
                     this.PrimaryGroup.Visibility = System.Windows.Visibility.Visible;
                 }
                 if (Sentinel080.Invoke(this.assigner.PrimaryStaff))
                 {
-                    this.SecondaryDetailLabel.Content = DualHolder06.Invoke(ProgressHolder118.Invoke(Sentinel121.Invoke(this.assigner.PrimaryStaff)));
+                    this.SecondaryDetailLabel.Content = NationAndClubNameReader.Invoke(ProgressHolder118.Invoke(Sentinel121.Invoke(this.assigner.PrimaryStaff)));
                     this.SecondaryNameValue.Content = SingletonHolder40.Invoke(this.assigner.PrimaryStaff);
                     this.SecondaryGroup.Visibility = System.Windows.Visibility.Visible;
                 }
@@ -132,13 +132,13 @@ namespace App2
                 this.StatusValue.Content = ServiceHolder94.Invoke(this.assigner.SecondaryStaff);
                 if (MaskTag.Invoke(this.assigner.SecondaryStaff))
                 {
-                    this.TertiaryNameValue.Content = DualHolder06.Invoke(TextTag.Invoke(SingletonHolder513.Invoke(this.assigner.SecondaryStaff)));
+                    this.TertiaryNameValue.Content = NationAndClubNameReader.Invoke(TextTag.Invoke(SingletonHolder513.Invoke(this.assigner.SecondaryStaff)));
                     this.TertiaryDetailLabel.Content = ServiceHolder73.Invoke(this.assigner.SecondaryStaff);
                     this.TertiaryGroup.Visibility = System.Windows.Visibility.Visible;
                 }
                 if (Sentinel080.Invoke(this.assigner.SecondaryStaff))
                 {
-                    this.QuaternaryNameValue.Content = DualHolder06.Invoke(ProgressHolder118.Invoke(Sentinel121.Invoke(this.assigner.SecondaryStaff)));
+                    this.QuaternaryNameValue.Content = NationAndClubNameReader.Invoke(ProgressHolder118.Invoke(Sentinel121.Invoke(this.assigner.SecondaryStaff)));
                     this.QuaternaryDetailLabel.Content = SingletonHolder40.Invoke(this.assigner.SecondaryStaff);
                     this.QuaternaryGroup.Visibility = System.Windows.Visibility.Visible;
                 }

@@ -21,7 +21,7 @@ namespace App2
     {
         internal static FormationPanel Cast(object value) => (FormationPanel)value;
     }
-    internal sealed class GroupBoxCaster2
+    internal sealed class GroupBoxCast
     {
         internal static GroupBox CastTo(object value) => (GroupBox)value;
     }
@@ -65,11 +65,11 @@ namespace App2
     {
         internal static string Get(Person person) => person.Fullname;
     }
-    internal sealed partial class InstanceHolder152
+    internal sealed partial class AgeAndCurrentAbilityReader
     {
         internal static int Get(Staff staff) => staff.Age;
     }
-    internal sealed partial class HollowHolder2
+    internal sealed partial class SalaryRatAndStaffByteReader
     {
         internal static int Get(Staff staff) => staff.Salary;
     }
@@ -116,7 +116,7 @@ namespace App2
         internal static int Get(Staff staff) => staff.Risk;
         internal static string GetImageName(Staff staff) => staff.Risk.ToString();
     }
-    internal sealed partial class Marker108
+    internal sealed partial class ScoreAndStaffByteEighthReader
     {
         internal static int Get(Staff staff) => staff.Score;
         internal static string GetImageName(Staff staff) => staff.Score.ToString();
@@ -140,11 +140,11 @@ namespace App2
         internal static int Get(Staff staff) => staff.Cost;
         internal static string GetImageName(Staff staff) => staff.Cost.ToString();
     }
-    internal sealed partial class MeadowHolder2
+    internal sealed partial class PlayerForTypeReader
     {
         internal static short Invoke(Player player) => player.forType;
     }
-    internal sealed partial class InstanceHolder37
+    internal sealed partial class PlayerActiveLengthReader
     {
         internal static short Invoke(Player player) => player.ActiveLength;
     }
@@ -152,7 +152,7 @@ namespace App2
     {
         internal static short Invoke(Player player) => player.RecLevel;
     }
-    internal sealed class InstanceHolder23
+    internal sealed class StadiumCapacityReader
     {
         internal static int Invoke(Stadium stadium) => stadium.Capacity;
     }
@@ -165,7 +165,7 @@ namespace App2
     {
         internal static string Resolve(Continent continent) => continent.Name;
     }
-    internal sealed partial class DualHolder06
+    internal sealed partial class NationAndClubNameReader
     {
         internal static string Resolve(Club club) => club.Name;
     }
@@ -215,7 +215,7 @@ namespace App2
     {
         internal static string GetImageName(PlayerStaff link) => link.Portrait6.ToString();
     }
-    internal sealed class InstanceHolder332
+    internal sealed class Portrait7Name
     {
         internal static string GetImageName(PlayerStaff link) => link.Portrait7.ToString();
     }
@@ -223,11 +223,11 @@ namespace App2
     {
         internal static string GetImageName(PlayerStaff link) => link.Portrait8.ToString();
     }
-    internal sealed class Marker61
+    internal sealed class Portrait9Name
     {
         internal static string GetImageName(PlayerStaff link) => link.Portrait9.ToString();
     }
-    internal sealed class DefaultInstanceHolder131
+    internal sealed class PortraitFolder
     {
         // The portraits lie under the program's folder.
         internal static string GetFolder() => AppPaths.AppBaseDirectory;

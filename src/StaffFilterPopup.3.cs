@@ -29,9 +29,9 @@ namespace App2
         /// with limits 18 and 35, the minimum test fails and the flag is 0, so the result is
         /// whether 0 equals IntConstants.Get(112371).
         /// </summary>
-        private bool IsWithinAgeBand(Staff obj) => (InstanceHolder152.Get(obj) < SharedHolder056.Get(ageMinInput) ? IntConstants.Get(112375) : ((InstanceHolder152.Get(obj) > SharedHolder056.Get(ageMaxInput) ? 1 : 0) == IntConstants.Get(112371) ? 1 : 0)) != 0;
+        private bool IsWithinAgeBand(Staff obj) => (AgeAndCurrentAbilityReader.Get(obj) < SharedHolder056.Get(ageMinInput) ? IntConstants.Get(112375) : ((AgeAndCurrentAbilityReader.Get(obj) > SharedHolder056.Get(ageMaxInput) ? 1 : 0) == IntConstants.Get(112371) ? 1 : 0)) != 0;
 
-        private bool IsWithinSalaryBand(Staff obj) => (HollowHolder2.Get(obj) < SharedHolder056.Get(salaryMinInput) ? IntConstants.Get(112383) : ((HollowHolder2.Get(obj) > SharedHolder056.Get(salaryMaxInput) ? 1 : 0) == IntConstants.Get(112379) ? 1 : 0)) != 0;
+        private bool IsWithinSalaryBand(Staff obj) => (SalaryRatAndStaffByteReader.Get(obj) < SharedHolder056.Get(salaryMinInput) ? IntConstants.Get(112383) : ((SalaryRatAndStaffByteReader.Get(obj) > SharedHolder056.Get(salaryMaxInput) ? 1 : 0) == IntConstants.Get(112379) ? 1 : 0)) != 0;
 
         private bool IsWithinRatingBand(Staff obj) => (SingletonHolderBi.Get(obj) < SharedHolder056.Get(ratingMinInput) ? IntConstants.Get(112391) : ((SingletonHolderBi.Get(obj) > SharedHolder056.Get(ratingMaxInput) ? 1 : 0) == IntConstants.Get(112387) ? 1 : 0)) != 0;
 
@@ -81,7 +81,7 @@ namespace App2
 
         private bool IsWithinRiskBand(Staff obj) => (ServiceHolder111.Get(obj) < SharedHolder056.Get(riskMinInput) ? IntConstants.Get(112479) : ((ServiceHolder111.Get(obj) > SharedHolder056.Get(riskMaxInput) ? 1 : 0) == IntConstants.Get(112475) ? 1 : 0)) != 0;
 
-        private bool IsWithinScoreBand(Staff obj) => (Marker108.Get(obj) < SharedHolder056.Get(scoreMinInput) ? IntConstants.Get(112487) : ((Marker108.Get(obj) > SharedHolder056.Get(scoreMaxInput) ? 1 : 0) == IntConstants.Get(112483) ? 1 : 0)) != 0;
+        private bool IsWithinScoreBand(Staff obj) => (ScoreAndStaffByteEighthReader.Get(obj) < SharedHolder056.Get(scoreMinInput) ? IntConstants.Get(112487) : ((ScoreAndStaffByteEighthReader.Get(obj) > SharedHolder056.Get(scoreMaxInput) ? 1 : 0) == IntConstants.Get(112483) ? 1 : 0)) != 0;
 
         private bool IsWithinWeightBand(Staff obj) => (SharedInstanceHolder52.Get(obj) < SharedHolder056.Get(weightMinInput) ? IntConstants.Get(112495) : ((SharedInstanceHolder52.Get(obj) > SharedHolder056.Get(weightMaxInput) ? 1 : 0) == IntConstants.Get(112491) ? 1 : 0)) != 0;
 
@@ -105,20 +105,20 @@ namespace App2
 
         /// <summary>
         /// Player bands use their own player input pairs, so staff and player limits never affect
-        /// each other, even where both read the same accessor, such as InstanceHolder152.
+        /// each other, even where both read the same accessor, such as AgeAndCurrentAbilityReader.
         /// </summary>
-        private bool IsPlayerWithinAgeBand(Player obj) => (InstanceHolder152.Get(obj) < SharedHolder056.Get(playerAgeMinInput) ? IntConstants.Get(112527) : ((InstanceHolder152.Get(obj) > SharedHolder056.Get(playerAgeMaxInput) ? 1 : 0) == IntConstants.Get(112523) ? 1 : 0)) != 0;
+        private bool IsPlayerWithinAgeBand(Player obj) => (AgeAndCurrentAbilityReader.Get(obj) < SharedHolder056.Get(playerAgeMinInput) ? IntConstants.Get(112527) : ((AgeAndCurrentAbilityReader.Get(obj) > SharedHolder056.Get(playerAgeMaxInput) ? 1 : 0) == IntConstants.Get(112523) ? 1 : 0)) != 0;
 
-        private bool IsPlayerWithinRatingBand(Player obj) => (HollowHolder2.Get(obj) < SharedHolder056.Get(playerRatingMinInput) ? IntConstants.Get(112535) : ((HollowHolder2.Get(obj) > SharedHolder056.Get(playerRatingMaxInput) ? 1 : 0) == IntConstants.Get(112531) ? 1 : 0)) != 0;
+        private bool IsPlayerWithinRatingBand(Player obj) => (SalaryRatAndStaffByteReader.Get(obj) < SharedHolder056.Get(playerRatingMinInput) ? IntConstants.Get(112535) : ((SalaryRatAndStaffByteReader.Get(obj) > SharedHolder056.Get(playerRatingMaxInput) ? 1 : 0) == IntConstants.Get(112531) ? 1 : 0)) != 0;
 
         private bool IsPlayerWithinScoreBand(Player obj) => (SingletonHolderBi.Get(obj) < SharedHolder056.Get(playerScoreMinInput) ? IntConstants.Get(112543) : ((SingletonHolderBi.Get(obj) > SharedHolder056.Get(playerScoreMaxInput) ? 1 : 0) == IntConstants.Get(112539) ? 1 : 0)) != 0;
 
         private bool IsPlayerWithinLevelBand(Player obj) => (HavenHolder.Get(obj) < SharedHolder056.Get(playerLevelMinInput) ? IntConstants.Get(112551) : ((HavenHolder.Get(obj) > SharedHolder056.Get(playerLevelMaxInput) ? 1 : 0) == IntConstants.Get(112547) ? 1 : 0)) != 0;
 
         /// <summary>
-        /// The last player band tests InstanceHolder37 against the tenure inputs, combined the same
+        /// The last player band tests PlayerActiveLengthReader against the tenure inputs, combined the same
         /// way as every other band.
         /// </summary>
-        private bool IsPlayerWithinTenureBand(Player obj) => (InstanceHolder37.Get(obj) < SharedHolder056.Get(playerTenureMinInput) ? IntConstants.Get(112559) : ((InstanceHolder37.Get(obj) > SharedHolder056.Get(playerTenureMaxInput) ? 1 : 0) == IntConstants.Get(112555) ? 1 : 0)) != 0;
+        private bool IsPlayerWithinTenureBand(Player obj) => (PlayerActiveLengthReader.Get(obj) < SharedHolder056.Get(playerTenureMinInput) ? IntConstants.Get(112559) : ((PlayerActiveLengthReader.Get(obj) > SharedHolder056.Get(playerTenureMaxInput) ? 1 : 0) == IntConstants.Get(112555) ? 1 : 0)) != 0;
     }
 }

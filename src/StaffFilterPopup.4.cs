@@ -18,7 +18,7 @@ namespace App2
 
 			internal bool IsSecondaryMatch(Staff staff)
 			{
-				return this.Owner.IsInRange(LagoonHolder2.Invoke(ItemSource.Invoke(staff)), this.LowerBound, this.MaxLevel);
+				return this.Owner.IsInRange(PersonalityTemperamentReader.Invoke(ItemSource.Invoke(staff)), this.LowerBound, this.MaxLevel);
 			}
 
 			internal bool IsTertiaryMatch(Staff staff)

@@ -83,7 +83,7 @@ namespace App2
         internal static CoachingAttributes GetValue(Staff staff) => staff.CoachingAttributes;
         internal static CoachingAttributes Invoke(Staff staff) => staff.CoachingAttributes;
     }
-    internal sealed class PairHolder03
+    internal sealed class ChairmanGroupOfStaff
     {
         internal static ChairmanAttributes GetValue(Staff staff) => staff.ChairmanAttributes;
         internal static ChairmanAttributes Invoke(Staff staff) => staff.ChairmanAttributes;
@@ -99,7 +99,7 @@ namespace App2
         internal static NonTacticalAttributes GetValue(Staff staff) => staff.NonTacticalAttributes;
         internal static NonTacticalAttributes Fetch(Staff staff) => staff.NonTacticalAttributes;
     }
-    internal sealed class DualHolder08
+    internal sealed class CoachTacticalGroupOfStaff
     {
         internal static CoachTacticalAttributes GetValue(Staff staff) => staff.CoachTacticalAttributes;
         internal static CoachTacticalAttributes Fetch(Staff staff) => staff.CoachTacticalAttributes;
@@ -144,7 +144,7 @@ namespace App2
         internal static Club Invoke(Team team) => team.Club;
         internal static Club Invoke(Contract contract) => contract.Club;
     }
-    internal sealed partial class DualHolder06
+    internal sealed partial class NationAndClubNameReader
     {
         internal static string Invoke(Club club) => club.Name;
         internal static string Invoke(Nation nation) => nation.Name;

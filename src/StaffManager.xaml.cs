@@ -87,9 +87,9 @@ namespace App2 {
                 Content = Type.GetTypeFromHandle(ResourceTypeAccess.GetTypeHandle()),
                 Tag = personId
             });
-            // The comparison is strict, so a Marker65 value equal to the constant leaves this
+            // The comparison is strict, so a PersonalityAddressReader value equal to the constant leaves this
             // section out.
-            if (Marker65.Invoke(playerStaff) > IntConstants.Get(74832))
+            if (PersonalityAddressReader.Invoke(playerStaff) > IntConstants.Get(74832))
             {
                 tabControl.Items.Add(new System.Windows.Controls.TabItem {
                     Header = TextFormatter.Normalize(StringTable.GetString(63843)),
@@ -126,13 +126,13 @@ namespace App2 {
                 Header = TextFormatter.Normalize(StringTable.GetString(64193)),
                 Content = subTabControl
             });
-            // The header text comes from ServiceHolder94 for this person, and InstanceHolder32
+            // The header text comes from ServiceHolder94 for this person, and TabIconSink
             // then assigns the player icon before the tab is added.
             var newTab = new IconTabItem {
                 Header = ServiceHolder94.Invoke(playerStaff),
                 Content = tabControl
             };
-            InstanceHolder32.Invoke(newTab, IconTabItem.IconPlayer);
+            TabIconSink.Invoke(newTab, IconTabItem.IconPlayer);
             var playerTab = newTab;
             // The outer tab holds the whole person object, while the inner sections hold only the
             // Id or the BaseObject.
@@ -144,7 +144,7 @@ namespace App2 {
 
         /// <summary>
         /// Builds the full staff view with the same pattern as the player-staff builder, using its
-        /// own first section and extra gates on job type, Marker65 and experience.
+        /// own first section and extra gates on job type, PersonalityAddressReader and experience.
         /// </summary>
         private void BuildStaffTabs(object item) {
             var staff = StaffCaster.ToStaff(item);
@@ -199,8 +199,8 @@ namespace App2 {
                 Tag = personId
             });
 
-            // The test is strict, so a Marker65 value equal to the constant skips the section.
-            if (Marker65.Invoke(staff) > IntConstants.Get(74876)) {
+            // The test is strict, so a PersonalityAddressReader value equal to the constant skips the section.
+            if (PersonalityAddressReader.Invoke(staff) > IntConstants.Get(74876)) {
                 tabControl.Items.Add(new System.Windows.Controls.TabItem {
                     Header = TextFormatter.Normalize(StringTable.GetString(63843)),
                     Content = Type.GetTypeFromHandle(SecondaryTypeHandleProvider.GetTypeHandle()),
@@ -237,7 +237,7 @@ namespace App2 {
                 Header = ServiceHolder94.Invoke(staff),
                 Content = tabControl
             };
-            InstanceHolder32.Invoke(newTab, IconTabItem.IconStaff);
+            TabIconSink.Invoke(newTab, IconTabItem.IconStaff);
             var staffTab = newTab;
             staffTab.Tag = staff;
             int tabIndex = this.MainTabs.Items.Add(staffTab);
@@ -277,7 +277,7 @@ namespace App2 {
             });
 
             // This gate matches the full staff view but reads its own constant key.
-            if (Marker65.Invoke(staff) > IntConstants.Get(74888)) {
+            if (PersonalityAddressReader.Invoke(staff) > IntConstants.Get(74888)) {
                 tabControl.Items.Add(new System.Windows.Controls.TabItem {
                     Header = TextFormatter.Normalize(StringTable.GetString(63843)),
                     Content = Type.GetTypeFromHandle(SecondaryTypeHandleProvider.GetTypeHandle()),
@@ -305,7 +305,7 @@ namespace App2 {
                 Header = ServiceHolder94.Invoke(staff),
                 Content = tabControl
             };
-            InstanceHolder32.Invoke(newTab, IconTabItem.IconStaff);
+            TabIconSink.Invoke(newTab, IconTabItem.IconStaff);
             var staffTab = newTab;
             staffTab.Tag = staff;
             // The compact view opens in MainTabs the same way, with the staff object as the outer

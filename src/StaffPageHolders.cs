@@ -50,12 +50,12 @@ namespace App2
     {
         internal static DateTime GetValue(Person person) => person.DateOfBirth;
     }
-    internal sealed partial class ConstantHolder029
+    internal sealed partial class RecordIdAndUriEscaper
     {
         internal static int GetValue(BaseObject record) => record.ID;
         internal static int ToFavoriteItem(BaseObject record) => record.ID;
     }
-    internal sealed class InstanceHolder422
+    internal sealed class MentalGroupOfGamer
     {
         // The human manager's own ratings, which the page's alternate boxes show.
         internal static StaffMentalAttributes GetValue(Gamer gamer) => gamer.MentalAttributes;
@@ -65,7 +65,7 @@ namespace App2
         // The name a staff member's favourite is listed under.
         internal static string GetCategory(Staff staff) => staff.Fullname;
     }
-    internal sealed partial class DualHolder06
+    internal sealed partial class NationAndClubNameReader
     {
         internal static string GetNationName(Nation nation) => nation.Name;
     }

@@ -32,10 +32,10 @@ namespace App2
             context.Owner = this;
 
             // Each block reads Amount through SharedHolder056 and Focus through
-            // DefaultSingletonHolder06 from the same editor control, and only Amount takes part in
+            // PlayModeFromBoxSign from the same editor control, and only Amount takes part in
             // the test.
             context.Amount = SharedHolder056.GetValue(chairmanEffectOneEditor);
-            context.Focus = DefaultSingletonHolder06.GetValue(chairmanEffectOneEditor);
+            context.Focus = PlayModeFromBoxSign.GetValue(chairmanEffectOneEditor);
             // The test is strict and unsigned on both sides: with a threshold of 5, an Amount of 5
             // skips the block and 6 runs it. If Amount is a signed type, a negative value becomes
             // a large unsigned number after the cast and passes.
@@ -52,7 +52,7 @@ namespace App2
             // changed by ApplyChairmanEffectOne reach ApplyChairmanEffectTwo in their new state.
             // Blocks never depend on each other's test result.
             context.Amount = SharedHolder056.GetValue(chairmanEffectTwoEditor);
-            context.Focus = DefaultSingletonHolder06.GetValue(chairmanEffectTwoEditor);
+            context.Focus = PlayModeFromBoxSign.GetValue(chairmanEffectTwoEditor);
             // Every block looks up its own threshold, and the keys step by 4 from block to block:
             // 113799, 113803, 113807 and so on, up to 114011 in the last block.
             if ((uint)context.Amount > (uint)IntConstants.Get(113803))
@@ -61,14 +61,14 @@ namespace App2
             }
 
             context.Amount = SharedHolder056.GetValue(chairmanEffectThreeEditor);
-            context.Focus = DefaultSingletonHolder06.GetValue(chairmanEffectThreeEditor);
+            context.Focus = PlayModeFromBoxSign.GetValue(chairmanEffectThreeEditor);
             if ((uint)context.Amount > (uint)IntConstants.Get(113807))
             {
                 staffMembers.ForEach(new Action<Staff>(context.ApplyChairmanEffectThree));
             }
 
             context.Amount = SharedHolder056.GetValue(chairmanEffectFourEditor);
-            context.Focus = DefaultSingletonHolder06.GetValue(chairmanEffectFourEditor);
+            context.Focus = PlayModeFromBoxSign.GetValue(chairmanEffectFourEditor);
             if ((uint)context.Amount > (uint)IntConstants.Get(113811))
             {
                 staffMembers.ForEach(new Action<Staff>(context.ApplyChairmanEffectFour));
@@ -78,7 +78,7 @@ namespace App2
             // Amount and Focus left by the last chairman block only until the two assignments here
             // replace them.
             context.Amount = SharedHolder056.GetValue(roleEffectOneEditor);
-            context.Focus = DefaultSingletonHolder06.GetValue(roleEffectOneEditor);
+            context.Focus = PlayModeFromBoxSign.GetValue(roleEffectOneEditor);
             // The threshold key follows the stepping rule: 113811 in the previous block plus 4
             // gives 113815.
             if ((uint)context.Amount > (uint)IntConstants.Get(113815))
@@ -87,28 +87,28 @@ namespace App2
             }
 
             context.Amount = SharedHolder056.GetValue(roleEffectTwoEditor);
-            context.Focus = DefaultSingletonHolder06.GetValue(roleEffectTwoEditor);
+            context.Focus = PlayModeFromBoxSign.GetValue(roleEffectTwoEditor);
             if ((uint)context.Amount > (uint)IntConstants.Get(113819))
             {
                 staffMembers.ForEach(new Action<Staff>(context.ApplyRoleEffectTwo));
             }
 
             context.Amount = SharedHolder056.GetValue(roleEffectThreeEditor);
-            context.Focus = DefaultSingletonHolder06.GetValue(roleEffectThreeEditor);
+            context.Focus = PlayModeFromBoxSign.GetValue(roleEffectThreeEditor);
             if ((uint)context.Amount > (uint)IntConstants.Get(113823))
             {
                 staffMembers.ForEach(new Action<Staff>(context.ApplyRoleEffectThree));
             }
 
             context.Amount = SharedHolder056.GetValue(roleEffectFourEditor);
-            context.Focus = DefaultSingletonHolder06.GetValue(roleEffectFourEditor);
+            context.Focus = PlayModeFromBoxSign.GetValue(roleEffectFourEditor);
             if ((uint)context.Amount > (uint)IntConstants.Get(113827))
             {
                 staffMembers.ForEach(new Action<Staff>(context.ApplyRoleEffectFour));
             }
 
             context.Amount = SharedHolder056.GetValue(roleEffectFiveEditor);
-            context.Focus = DefaultSingletonHolder06.GetValue(roleEffectFiveEditor);
+            context.Focus = PlayModeFromBoxSign.GetValue(roleEffectFiveEditor);
             if ((uint)context.Amount > (uint)IntConstants.Get(113831))
             {
                 staffMembers.ForEach(new Action<Staff>(context.ApplyRoleEffectFive));
@@ -117,14 +117,14 @@ namespace App2
             // Two blocks follow the same pattern with keys 113835 and 113839, each tested against
             // its own control's amount, not against any earlier block's.
             context.Amount = SharedHolder056.GetValue(rolesUpdateOneEditor);
-            context.Focus = DefaultSingletonHolder06.GetValue(rolesUpdateOneEditor);
+            context.Focus = PlayModeFromBoxSign.GetValue(rolesUpdateOneEditor);
             if ((uint)context.Amount > (uint)IntConstants.Get(113835))
             {
                 staffMembers.ForEach(new Action<Staff>(context.ApplyRolesUpdateOne));
             }
 
             context.Amount = SharedHolder056.GetValue(rolesUpdateTwoEditor);
-            context.Focus = DefaultSingletonHolder06.GetValue(rolesUpdateTwoEditor);
+            context.Focus = PlayModeFromBoxSign.GetValue(rolesUpdateTwoEditor);
             if ((uint)context.Amount > (uint)IntConstants.Get(113839))
             {
                 staffMembers.ForEach(new Action<Staff>(context.ApplyRolesUpdateTwo));
@@ -133,28 +133,28 @@ namespace App2
             // Four blocks follow with keys 113843 through 113855. Any one of them may run or be
             // skipped without changing whether the others run.
             context.Amount = SharedHolder056.GetValue(nonTacticalUpdateOneEditor);
-            context.Focus = DefaultSingletonHolder06.GetValue(nonTacticalUpdateOneEditor);
+            context.Focus = PlayModeFromBoxSign.GetValue(nonTacticalUpdateOneEditor);
             if ((uint)context.Amount > (uint)IntConstants.Get(113843))
             {
                 staffMembers.ForEach(new Action<Staff>(context.ApplyNonTacticalUpdateOne));
             }
 
             context.Amount = SharedHolder056.GetValue(nonTacticalUpdateTwoEditor);
-            context.Focus = DefaultSingletonHolder06.GetValue(nonTacticalUpdateTwoEditor);
+            context.Focus = PlayModeFromBoxSign.GetValue(nonTacticalUpdateTwoEditor);
             if ((uint)context.Amount > (uint)IntConstants.Get(113847))
             {
                 staffMembers.ForEach(new Action<Staff>(context.ApplyNonTacticalUpdateTwo));
             }
 
             context.Amount = SharedHolder056.GetValue(nonTacticalUpdateThreeEditor);
-            context.Focus = DefaultSingletonHolder06.GetValue(nonTacticalUpdateThreeEditor);
+            context.Focus = PlayModeFromBoxSign.GetValue(nonTacticalUpdateThreeEditor);
             if ((uint)context.Amount > (uint)IntConstants.Get(113851))
             {
                 staffMembers.ForEach(new Action<Staff>(context.ApplyNonTacticalUpdateThree));
             }
 
             context.Amount = SharedHolder056.GetValue(nonTacticalUpdateFourEditor);
-            context.Focus = DefaultSingletonHolder06.GetValue(nonTacticalUpdateFourEditor);
+            context.Focus = PlayModeFromBoxSign.GetValue(nonTacticalUpdateFourEditor);
             if ((uint)context.Amount > (uint)IntConstants.Get(113855))
             {
                 staffMembers.ForEach(new Action<Staff>(context.ApplyNonTacticalUpdateFour));
@@ -164,7 +164,7 @@ namespace App2
             // controls in their numbered order. Each applies its own Apply method, so moving a
             // block changes only the order in which staff receive the changes.
             context.Amount = SharedHolder056.GetValue(coachUpdateOneEditor);
-            context.Focus = DefaultSingletonHolder06.GetValue(coachUpdateOneEditor);
+            context.Focus = PlayModeFromBoxSign.GetValue(coachUpdateOneEditor);
             // Example: if the control's amount is exactly the value behind key 113859, the test
             // fails and ApplyCoachUpdateOne runs on no one; one more and it runs on every staff
             // member.
@@ -174,91 +174,91 @@ namespace App2
             }
 
             context.Amount = SharedHolder056.GetValue(coachUpdateTwoEditor);
-            context.Focus = DefaultSingletonHolder06.GetValue(coachUpdateTwoEditor);
+            context.Focus = PlayModeFromBoxSign.GetValue(coachUpdateTwoEditor);
             if ((uint)context.Amount > (uint)IntConstants.Get(113863))
             {
                 staffMembers.ForEach(new Action<Staff>(context.ApplyCoachUpdateTwo));
             }
 
             context.Amount = SharedHolder056.GetValue(coachUpdateThreeEditor);
-            context.Focus = DefaultSingletonHolder06.GetValue(coachUpdateThreeEditor);
+            context.Focus = PlayModeFromBoxSign.GetValue(coachUpdateThreeEditor);
             if ((uint)context.Amount > (uint)IntConstants.Get(113867))
             {
                 staffMembers.ForEach(new Action<Staff>(context.ApplyCoachUpdateThree));
             }
 
             context.Amount = SharedHolder056.GetValue(coachUpdateFourEditor);
-            context.Focus = DefaultSingletonHolder06.GetValue(coachUpdateFourEditor);
+            context.Focus = PlayModeFromBoxSign.GetValue(coachUpdateFourEditor);
             if ((uint)context.Amount > (uint)IntConstants.Get(113871))
             {
                 staffMembers.ForEach(new Action<Staff>(context.ApplyCoachUpdateFour));
             }
 
             context.Amount = SharedHolder056.GetValue(coachUpdateFiveEditor);
-            context.Focus = DefaultSingletonHolder06.GetValue(coachUpdateFiveEditor);
+            context.Focus = PlayModeFromBoxSign.GetValue(coachUpdateFiveEditor);
             if ((uint)context.Amount > (uint)IntConstants.Get(113875))
             {
                 staffMembers.ForEach(new Action<Staff>(context.ApplyCoachUpdateFive));
             }
 
             context.Amount = SharedHolder056.GetValue(coachUpdateSixEditor);
-            context.Focus = DefaultSingletonHolder06.GetValue(coachUpdateSixEditor);
+            context.Focus = PlayModeFromBoxSign.GetValue(coachUpdateSixEditor);
             if ((uint)context.Amount > (uint)IntConstants.Get(113879))
             {
                 staffMembers.ForEach(new Action<Staff>(context.ApplyCoachUpdateSix));
             }
 
             context.Amount = SharedHolder056.GetValue(coachUpdateSevenEditor);
-            context.Focus = DefaultSingletonHolder06.GetValue(coachUpdateSevenEditor);
+            context.Focus = PlayModeFromBoxSign.GetValue(coachUpdateSevenEditor);
             if ((uint)context.Amount > (uint)IntConstants.Get(113883))
             {
                 staffMembers.ForEach(new Action<Staff>(context.ApplyCoachUpdateSeven));
             }
 
             context.Amount = SharedHolder056.GetValue(coachUpdateEightEditor);
-            context.Focus = DefaultSingletonHolder06.GetValue(coachUpdateEightEditor);
+            context.Focus = PlayModeFromBoxSign.GetValue(coachUpdateEightEditor);
             if ((uint)context.Amount > (uint)IntConstants.Get(113887))
             {
                 staffMembers.ForEach(new Action<Staff>(context.ApplyCoachUpdateEight));
             }
 
             context.Amount = SharedHolder056.GetValue(coachUpdateNineEditor);
-            context.Focus = DefaultSingletonHolder06.GetValue(coachUpdateNineEditor);
+            context.Focus = PlayModeFromBoxSign.GetValue(coachUpdateNineEditor);
             if ((uint)context.Amount > (uint)IntConstants.Get(113891))
             {
                 staffMembers.ForEach(new Action<Staff>(context.ApplyCoachUpdateNine));
             }
 
             context.Amount = SharedHolder056.GetValue(coachUpdateTenEditor);
-            context.Focus = DefaultSingletonHolder06.GetValue(coachUpdateTenEditor);
+            context.Focus = PlayModeFromBoxSign.GetValue(coachUpdateTenEditor);
             if ((uint)context.Amount > (uint)IntConstants.Get(113895))
             {
                 staffMembers.ForEach(new Action<Staff>(context.ApplyCoachUpdateTen));
             }
 
             context.Amount = SharedHolder056.GetValue(coachUpdateElevenEditor);
-            context.Focus = DefaultSingletonHolder06.GetValue(coachUpdateElevenEditor);
+            context.Focus = PlayModeFromBoxSign.GetValue(coachUpdateElevenEditor);
             if ((uint)context.Amount > (uint)IntConstants.Get(113899))
             {
                 staffMembers.ForEach(new Action<Staff>(context.ApplyCoachUpdateEleven));
             }
 
             context.Amount = SharedHolder056.GetValue(coachUpdateTwelveEditor);
-            context.Focus = DefaultSingletonHolder06.GetValue(coachUpdateTwelveEditor);
+            context.Focus = PlayModeFromBoxSign.GetValue(coachUpdateTwelveEditor);
             if ((uint)context.Amount > (uint)IntConstants.Get(113903))
             {
                 staffMembers.ForEach(new Action<Staff>(context.ApplyCoachUpdateTwelve));
             }
 
             context.Amount = SharedHolder056.GetValue(coachUpdateThirteenEditor);
-            context.Focus = DefaultSingletonHolder06.GetValue(coachUpdateThirteenEditor);
+            context.Focus = PlayModeFromBoxSign.GetValue(coachUpdateThirteenEditor);
             if ((uint)context.Amount > (uint)IntConstants.Get(113907))
             {
                 staffMembers.ForEach(new Action<Staff>(context.ApplyCoachUpdateThirteen));
             }
 
             context.Amount = SharedHolder056.GetValue(coachUpdateFourteenEditor);
-            context.Focus = DefaultSingletonHolder06.GetValue(coachUpdateFourteenEditor);
+            context.Focus = PlayModeFromBoxSign.GetValue(coachUpdateFourteenEditor);
             if ((uint)context.Amount > (uint)IntConstants.Get(113911))
             {
                 staffMembers.ForEach(new Action<Staff>(context.ApplyCoachUpdateFourteen));
@@ -267,14 +267,14 @@ namespace App2
             // Two blocks with keys 113915 and 113919 come before the five mental blocks, whose
             // keys run from 113923 to 113939.
             context.Amount = SharedHolder056.GetValue(mentalUpdateOneEditor);
-            context.Focus = DefaultSingletonHolder06.GetValue(mentalUpdateOneEditor);
+            context.Focus = PlayModeFromBoxSign.GetValue(mentalUpdateOneEditor);
             if ((uint)context.Amount > (uint)IntConstants.Get(113915))
             {
                 staffMembers.ForEach(new Action<Staff>(context.ApplyMentalUpdateOne));
             }
 
             context.Amount = SharedHolder056.GetValue(mentalUpdateTwoEditor);
-            context.Focus = DefaultSingletonHolder06.GetValue(mentalUpdateTwoEditor);
+            context.Focus = PlayModeFromBoxSign.GetValue(mentalUpdateTwoEditor);
             if ((uint)context.Amount > (uint)IntConstants.Get(113919))
             {
                 staffMembers.ForEach(new Action<Staff>(context.ApplyMentalUpdateTwo));
@@ -284,35 +284,35 @@ namespace App2
             // mentalUpdate block is never carried over, because it is overwritten here before the
             // test.
             context.Amount = SharedHolder056.GetValue(mentalOneEditor);
-            context.Focus = DefaultSingletonHolder06.GetValue(mentalOneEditor);
+            context.Focus = PlayModeFromBoxSign.GetValue(mentalOneEditor);
             if ((uint)context.Amount > (uint)IntConstants.Get(113923))
             {
                 staffMembers.ForEach(new Action<Staff>(context.ApplyMentalOne));
             }
 
             context.Amount = SharedHolder056.GetValue(mentalTwoEditor);
-            context.Focus = DefaultSingletonHolder06.GetValue(mentalTwoEditor);
+            context.Focus = PlayModeFromBoxSign.GetValue(mentalTwoEditor);
             if ((uint)context.Amount > (uint)IntConstants.Get(113927))
             {
                 staffMembers.ForEach(new Action<Staff>(context.ApplyMentalTwo));
             }
 
             context.Amount = SharedHolder056.GetValue(mentalThreeEditor);
-            context.Focus = DefaultSingletonHolder06.GetValue(mentalThreeEditor);
+            context.Focus = PlayModeFromBoxSign.GetValue(mentalThreeEditor);
             if ((uint)context.Amount > (uint)IntConstants.Get(113931))
             {
                 staffMembers.ForEach(new Action<Staff>(context.ApplyMentalThree));
             }
 
             context.Amount = SharedHolder056.GetValue(mentalFourEditor);
-            context.Focus = DefaultSingletonHolder06.GetValue(mentalFourEditor);
+            context.Focus = PlayModeFromBoxSign.GetValue(mentalFourEditor);
             if ((uint)context.Amount > (uint)IntConstants.Get(113935))
             {
                 staffMembers.ForEach(new Action<Staff>(context.ApplyMentalFour));
             }
 
             context.Amount = SharedHolder056.GetValue(mentalFiveEditor);
-            context.Focus = DefaultSingletonHolder06.GetValue(mentalFiveEditor);
+            context.Focus = PlayModeFromBoxSign.GetValue(mentalFiveEditor);
             if ((uint)context.Amount > (uint)IntConstants.Get(113939))
             {
                 staffMembers.ForEach(new Action<Staff>(context.ApplyMentalFive));
@@ -321,70 +321,70 @@ namespace App2
             // Ten blocks with keys 113943 through 113979 read the coaching controls. Like every
             // block, each calls ForEach on the whole list rather than on a filtered subset.
             context.Amount = SharedHolder056.GetValue(coachingOneEditor);
-            context.Focus = DefaultSingletonHolder06.GetValue(coachingOneEditor);
+            context.Focus = PlayModeFromBoxSign.GetValue(coachingOneEditor);
             if ((uint)context.Amount > (uint)IntConstants.Get(113943))
             {
                 staffMembers.ForEach(new Action<Staff>(context.ApplyCoachingOne));
             }
 
             context.Amount = SharedHolder056.GetValue(coachingTwoEditor);
-            context.Focus = DefaultSingletonHolder06.GetValue(coachingTwoEditor);
+            context.Focus = PlayModeFromBoxSign.GetValue(coachingTwoEditor);
             if ((uint)context.Amount > (uint)IntConstants.Get(113947))
             {
                 staffMembers.ForEach(new Action<Staff>(context.ApplyCoachingTwo));
             }
 
             context.Amount = SharedHolder056.GetValue(coachingThreeEditor);
-            context.Focus = DefaultSingletonHolder06.GetValue(coachingThreeEditor);
+            context.Focus = PlayModeFromBoxSign.GetValue(coachingThreeEditor);
             if ((uint)context.Amount > (uint)IntConstants.Get(113951))
             {
                 staffMembers.ForEach(new Action<Staff>(context.ApplyCoachingThree));
             }
 
             context.Amount = SharedHolder056.GetValue(coachingFourEditor);
-            context.Focus = DefaultSingletonHolder06.GetValue(coachingFourEditor);
+            context.Focus = PlayModeFromBoxSign.GetValue(coachingFourEditor);
             if ((uint)context.Amount > (uint)IntConstants.Get(113955))
             {
                 staffMembers.ForEach(new Action<Staff>(context.ApplyCoachingFour));
             }
 
             context.Amount = SharedHolder056.GetValue(coachingFiveEditor);
-            context.Focus = DefaultSingletonHolder06.GetValue(coachingFiveEditor);
+            context.Focus = PlayModeFromBoxSign.GetValue(coachingFiveEditor);
             if ((uint)context.Amount > (uint)IntConstants.Get(113959))
             {
                 staffMembers.ForEach(new Action<Staff>(context.ApplyCoachingFive));
             }
 
             context.Amount = SharedHolder056.GetValue(coachingSixEditor);
-            context.Focus = DefaultSingletonHolder06.GetValue(coachingSixEditor);
+            context.Focus = PlayModeFromBoxSign.GetValue(coachingSixEditor);
             if ((uint)context.Amount > (uint)IntConstants.Get(113963))
             {
                 staffMembers.ForEach(new Action<Staff>(context.ApplyCoachingSix));
             }
 
             context.Amount = SharedHolder056.GetValue(coachingSevenEditor);
-            context.Focus = DefaultSingletonHolder06.GetValue(coachingSevenEditor);
+            context.Focus = PlayModeFromBoxSign.GetValue(coachingSevenEditor);
             if ((uint)context.Amount > (uint)IntConstants.Get(113967))
             {
                 staffMembers.ForEach(new Action<Staff>(context.ApplyCoachingSeven));
             }
 
             context.Amount = SharedHolder056.GetValue(coachingEightEditor);
-            context.Focus = DefaultSingletonHolder06.GetValue(coachingEightEditor);
+            context.Focus = PlayModeFromBoxSign.GetValue(coachingEightEditor);
             if ((uint)context.Amount > (uint)IntConstants.Get(113971))
             {
                 staffMembers.ForEach(new Action<Staff>(context.ApplyCoachingEight));
             }
 
             context.Amount = SharedHolder056.GetValue(coachingNineEditor);
-            context.Focus = DefaultSingletonHolder06.GetValue(coachingNineEditor);
+            context.Focus = PlayModeFromBoxSign.GetValue(coachingNineEditor);
             if ((uint)context.Amount > (uint)IntConstants.Get(113975))
             {
                 staffMembers.ForEach(new Action<Staff>(context.ApplyCoachingNine));
             }
 
             context.Amount = SharedHolder056.GetValue(coachingTenEditor);
-            context.Focus = DefaultSingletonHolder06.GetValue(coachingTenEditor);
+            context.Focus = PlayModeFromBoxSign.GetValue(coachingTenEditor);
             if ((uint)context.Amount > (uint)IntConstants.Get(113979))
             {
                 staffMembers.ForEach(new Action<Staff>(context.ApplyCoachingTen));
@@ -393,21 +393,21 @@ namespace App2
             // Seven blocks with keys 113983 through 114007 read the personality controls. They are
             // the last attribute blocks before the final one below.
             context.Amount = SharedHolder056.GetValue(personalityOneEditor);
-            context.Focus = DefaultSingletonHolder06.GetValue(personalityOneEditor);
+            context.Focus = PlayModeFromBoxSign.GetValue(personalityOneEditor);
             if ((uint)context.Amount > (uint)IntConstants.Get(113983))
             {
                 staffMembers.ForEach(new Action<Staff>(context.ApplyPersonalityOne));
             }
 
             context.Amount = SharedHolder056.GetValue(personalityTwoEditor);
-            context.Focus = DefaultSingletonHolder06.GetValue(personalityTwoEditor);
+            context.Focus = PlayModeFromBoxSign.GetValue(personalityTwoEditor);
             if ((uint)context.Amount > (uint)IntConstants.Get(113987))
             {
                 staffMembers.ForEach(new Action<Staff>(context.ApplyPersonalityTwo));
             }
 
             context.Amount = SharedHolder056.GetValue(personalityThreeEditor);
-            context.Focus = DefaultSingletonHolder06.GetValue(personalityThreeEditor);
+            context.Focus = PlayModeFromBoxSign.GetValue(personalityThreeEditor);
             // Key 113991 is 113987 plus 4, which follows the same per-block step as every other
             // key.
             if ((uint)context.Amount > (uint)IntConstants.Get(113991))
@@ -416,28 +416,28 @@ namespace App2
             }
 
             context.Amount = SharedHolder056.GetValue(personalityFourEditor);
-            context.Focus = DefaultSingletonHolder06.GetValue(personalityFourEditor);
+            context.Focus = PlayModeFromBoxSign.GetValue(personalityFourEditor);
             if ((uint)context.Amount > (uint)IntConstants.Get(113995))
             {
                 staffMembers.ForEach(new Action<Staff>(context.ApplyPersonalityFour));
             }
 
             context.Amount = SharedHolder056.GetValue(personalityFiveEditor);
-            context.Focus = DefaultSingletonHolder06.GetValue(personalityFiveEditor);
+            context.Focus = PlayModeFromBoxSign.GetValue(personalityFiveEditor);
             if ((uint)context.Amount > (uint)IntConstants.Get(113999))
             {
                 staffMembers.ForEach(new Action<Staff>(context.ApplyPersonalityFive));
             }
 
             context.Amount = SharedHolder056.GetValue(personalitySixEditor);
-            context.Focus = DefaultSingletonHolder06.GetValue(personalitySixEditor);
+            context.Focus = PlayModeFromBoxSign.GetValue(personalitySixEditor);
             if ((uint)context.Amount > (uint)IntConstants.Get(114003))
             {
                 staffMembers.ForEach(new Action<Staff>(context.ApplyPersonalitySix));
             }
 
             context.Amount = SharedHolder056.GetValue(personalitySevenEditor);
-            context.Focus = DefaultSingletonHolder06.GetValue(personalitySevenEditor);
+            context.Focus = PlayModeFromBoxSign.GetValue(personalitySevenEditor);
             if ((uint)context.Amount > (uint)IntConstants.Get(114007))
             {
                 staffMembers.ForEach(new Action<Staff>(context.ApplyPersonalitySeven));
@@ -447,7 +447,7 @@ namespace App2
             // updates from the passing blocks already applied. It is still gated like the others,
             // by its own control's amount against the value behind key 114011.
             context.Amount = SharedHolder056.GetValue(applyToStaffEditor);
-            context.Focus = DefaultSingletonHolder06.GetValue(applyToStaffEditor);
+            context.Focus = PlayModeFromBoxSign.GetValue(applyToStaffEditor);
             if ((uint)context.Amount > (uint)IntConstants.Get(114011))
             {
                 // The last ForEach in the method. Nothing is returned, and the context is

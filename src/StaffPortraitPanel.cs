@@ -83,7 +83,7 @@ namespace App2
         {
             // Base of every path. Each URI is built with UriKind.Absolute, so the Uri constructor
             // throws UriFormatException if the combined string is not a valid absolute URI.
-            string characterFolder = DefaultInstanceHolder131.GetFolder();
+            string characterFolder = PortraitFolder.GetFolder();
             // Both branches fill the same nine slots in the same order; only the source record and
             // the per-slot name lookups differ.
             if (thisIsPlayer)
@@ -91,7 +91,7 @@ namespace App2
                 // Every slot path has four parts: the folder, a fixed prefix from the string
                 // table, that slot's image name, and a fixed suffix.
                 this.PhotoSlot7.Source = new BitmapImage(new Uri(characterFolder + StringTable.GetString(149428) + Sentinel055.GetImageName(speakerStaff) + StringTable.GetString(149455), UriKind.Absolute));
-                this.PhotoSlot5.Source = new BitmapImage(new Uri(characterFolder + StringTable.GetString(149428) + Marker108.GetImageName(speakerStaff) + StringTable.GetString(149455), UriKind.Absolute));
+                this.PhotoSlot5.Source = new BitmapImage(new Uri(characterFolder + StringTable.GetString(149428) + ScoreAndStaffByteEighthReader.GetImageName(speakerStaff) + StringTable.GetString(149455), UriKind.Absolute));
                 this.PhotoSlot6.Source = new BitmapImage(new Uri(characterFolder + StringTable.GetString(149428) + SharedInstanceHolder52.GetImageName(speakerStaff) + StringTable.GetString(149455), UriKind.Absolute));
                 this.PhotoSlot3.Source = new BitmapImage(new Uri(characterFolder + StringTable.GetString(149428) + SingletonHolder82.GetImageName(speakerStaff) + StringTable.GetString(149455), UriKind.Absolute));
                 this.PhotoSlot9.Source = new BitmapImage(new Uri(characterFolder + StringTable.GetString(149428) + XerophyteHolder.GetImageName(speakerStaff) + StringTable.GetString(149455), UriKind.Absolute));
@@ -104,11 +104,11 @@ namespace App2
             {
                 // Same slot order and path parts as the branch above, but the names are read from
                 // the player link record.
-                this.PhotoSlot7.Source = new BitmapImage(new Uri(characterFolder + StringTable.GetString(149428) + InstanceHolder332.GetImageName(playerSpeakerStaff) + StringTable.GetString(149455), UriKind.Absolute));
+                this.PhotoSlot7.Source = new BitmapImage(new Uri(characterFolder + StringTable.GetString(149428) + Portrait7Name.GetImageName(playerSpeakerStaff) + StringTable.GetString(149455), UriKind.Absolute));
                 this.PhotoSlot5.Source = new BitmapImage(new Uri(characterFolder + StringTable.GetString(149428) + SingletonHolder117.GetImageName(playerSpeakerStaff) + StringTable.GetString(149455), UriKind.Absolute));
                 this.PhotoSlot6.Source = new BitmapImage(new Uri(characterFolder + StringTable.GetString(149428) + ServiceHolder38.GetImageName(playerSpeakerStaff) + StringTable.GetString(149455), UriKind.Absolute));
                 this.PhotoSlot3.Source = new BitmapImage(new Uri(characterFolder + StringTable.GetString(149428) + Sentinel018.GetImageName(playerSpeakerStaff) + StringTable.GetString(149455), UriKind.Absolute));
-                this.PhotoSlot9.Source = new BitmapImage(new Uri(characterFolder + StringTable.GetString(149428) + Marker61.GetImageName(playerSpeakerStaff) + StringTable.GetString(149455), UriKind.Absolute));
+                this.PhotoSlot9.Source = new BitmapImage(new Uri(characterFolder + StringTable.GetString(149428) + Portrait9Name.GetImageName(playerSpeakerStaff) + StringTable.GetString(149455), UriKind.Absolute));
                 this.PhotoSlot8.Source = new BitmapImage(new Uri(characterFolder + StringTable.GetString(149428) + SharedInstanceHolder73.GetImageName(playerSpeakerStaff) + StringTable.GetString(149455), UriKind.Absolute));
                 this.PhotoSlot1.Source = new BitmapImage(new Uri(characterFolder + StringTable.GetString(149428) + StateHolderEightyFive.GetImageName(playerSpeakerStaff) + StringTable.GetString(149455), UriKind.Absolute));
                 this.PhotoSlot2.Source = new BitmapImage(new Uri(characterFolder + StringTable.GetString(149428) + StateHolderEightyFive.GetImageName(playerSpeakerStaff) + StringTable.GetString(149455), UriKind.Absolute));

@@ -61,7 +61,7 @@ namespace App2
             {
                 if (Sentinel080.Invoke(currentRecord))
                 {
-                    StaffGroupBox.Header = StringJoiner2.JoinFour(TextFormatter.Normalize("Staff"), " for ", DualHolder06.Invoke(ProgressHolder118.Invoke(Sentinel121.Invoke(currentRecord))), "");
+                    StaffGroupBox.Header = StringJoiner2.JoinFour(TextFormatter.Normalize("Staff"), " for ", NationAndClubNameReader.Invoke(ProgressHolder118.Invoke(Sentinel121.Invoke(currentRecord))), "");
 
                     StaffGroupBox.IsEnabled = IntConstants.Get(102323) != 0;
 

@@ -43,12 +43,12 @@ namespace App2
 		internal static JValue Cast(object value) => (JValue)value;
 	}
 
-	internal sealed class DefaultInstanceHolder69
+	internal sealed class DynamicJsonFromText
 	{
 		internal static object InvokeStub(string json) => DynamicJson.GetDynamicJsonObject(json);
 	}
 
-	internal sealed class DefaultHolder172
+	internal sealed class DynamicJsonFromBytes
 	{
 		internal static object InvokeStub(byte[] buffer, Encoding encoding) => DynamicJson.GetDynamicJsonObject(buffer, encoding);
 	}

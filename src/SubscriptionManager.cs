@@ -35,7 +35,7 @@ namespace App2
 
 		public SubscriptionManager()
 		{
-			_events = EntryListHolder2.Value;
+			_events = NoSubscriptionList.Value;
 			_running = IntConstants.Get(108971) != 0;
 			_notificationCenter = ViewModelDefaults.Value;
 			_worker = WorkerHolder.WorkerThread;

@@ -92,7 +92,7 @@ namespace App2 {
                 
                 this.attackComboBox.SelectedValue = EskerHolder.Get(this.currentTactics);
                 this.defenceComboBox.SelectedValue = ResolverCatalog.Get(this.currentTactics);
-                this.pressingComboBox.SelectedValue = InstanceHolder62.Get(this.currentTactics);
+                this.pressingComboBox.SelectedValue = TacticsPressingReader.Get(this.currentTactics);
                 this.tempoComboBox.SelectedValue = TallyCatalog.Get(this.currentTactics);
                 
                 this.BindAttribute(this.attributeTextBox02, StringTable.Get(112364), IntConstants.Get(87868));

@@ -5,7 +5,7 @@
  * preferences page: the tactics record of a club or a nation and its four settings.
  * For the general position page: a general position's kind and its attribute groups, the
  * scouting list loaded on demand, the slot the page compares that list with, and the save that
- * writes the edited list to its file (DefaultHolder25). The others pass straight through to the
+ * writes the edited list to its file (GeneralPositionsFileSaver). The others pass straight through to the
  * member their name implies and keep no state.
  */
 using System.Collections.Generic;
@@ -54,7 +54,7 @@ namespace App2
         internal static byte Get(TacticalAttributes tactics) => tactics.Defence;
     }
 
-    internal static class InstanceHolder62
+    internal static class TacticsPressingReader
     {
         internal static byte Get(TacticalAttributes tactics) => tactics.Pressing;
     }
@@ -83,7 +83,7 @@ namespace App2
         internal static List<GeneralPosition> Positions;
     }
 
-    internal static class Marker104
+    internal static class ScoutPositionsLoader
     {
         internal static void Invoke() => Scout.initRandAttrIfNot();
     }
@@ -92,7 +92,7 @@ namespace App2
     /// After an edit is put back in Scout's list: the list is written to the positions file,
     /// which Scout reads back at the next start; false when it could not be written.
     /// </summary>
-    internal static class DefaultHolder25
+    internal static class GeneralPositionsFileSaver
     {
         internal static bool Invoke()
         {

@@ -179,11 +179,11 @@ namespace App2
             // removing needs only the id and the same table string.
             if (favoritesToggle.IsChecked.Value)
             {
-                NoteTag.AddFavorite(favorites, ConstantHolder029.GetId(SelectedClub), StringTable.Get(3629), ServiceHolder12.GetShortName(SelectedClub));
+                NoteTag.AddFavorite(favorites, RecordIdAndUriEscaper.GetId(SelectedClub), StringTable.Get(3629), ServiceHolder12.GetShortName(SelectedClub));
             }
             else
             {
-                SingletonThirtyTwo.RemoveFavorite(favorites, ConstantHolder029.GetId(SelectedClub), StringTable.Get(3629));
+                SingletonThirtyTwo.RemoveFavorite(favorites, RecordIdAndUriEscaper.GetId(SelectedClub), StringTable.Get(3629));
             }
 
 

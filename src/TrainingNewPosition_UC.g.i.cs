@@ -36,7 +36,7 @@ namespace App2 {
         
         public void DisplayPosition() {
             if (BaseObjectEqualityComparer.AreDifferentBaseObjects(this.Position, BaseObjectHolder.Value)) {
-                string positionText = DefaultHolder043.Call(this.Position).ToString();
+                string positionText = TrainingPositionReader.Call(this.Position).ToString();
                 this.PositionLabel.Content = TextFormatter.Normalize(StringJoiner.JoinThreeStrings(StringTable.GetString(88711), positionText, StringTable.GetString(6299)), positionText);
                 this.PositionTextBox.DataContext = this.Position;
                 System.Windows.Data.Binding binding = new System.Windows.Data.Binding(StringTable.GetString(3655));

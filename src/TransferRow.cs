@@ -71,7 +71,7 @@ namespace App2 {
         /// setters don't.
         /// </summary>
         internal void RefreshDerivedFields() {
-            DefaultHolder164.Write(this, ServiceHolder94.Fetch(this.player));
+            TransferRowDisplayedNameSetter.Write(this, ServiceHolder94.Fetch(this.player));
 
             OnyxAnchor.Write(this, this.player.RecordAddress);
 
@@ -82,11 +82,11 @@ namespace App2 {
 
             SharedHolderAb.Write(this, ServiceHolder12.Fetch(TextTag.Fetch(RulerHolder.Fetch(ProgressHolder13.Fetch(this.transfer)))).ToString());
 
-            DumperCatalog.Write(this, ProgressHolder109.Fetch(ConstantHolder082.Fetch(this.transfer)));
+            DumperCatalog.Write(this, ProgressHolder109.Fetch(TransferDateRecordReader.Fetch(this.transfer)));
 
-            DefaultHolder05.Write(this, YarrowCache.Fetch(ProgressHolder13.Fetch(this.transfer)));
+            TransferRowValueSetter.Write(this, YarrowCache.Fetch(ProgressHolder13.Fetch(this.transfer)));
 
-            DefaultHolder12.Write(this, InstanceHolder462.Fetch(ProgressHolder13.Fetch(this.transfer)).ToString());
+            TransferRowTypeSetter.Write(this, TransferInfoTypeReader.Fetch(ProgressHolder13.Fetch(this.transfer)).ToString());
         }
 
         public string DisplayedName {

@@ -41,7 +41,7 @@ namespace App2
 	{
 		internal static RuntimeTypeHandle GetTypeHandle() => typeof(Manager).TypeHandle;
 	}
-	internal sealed class DefaultHolder124
+	internal sealed class BackupFilesSetter
 	{
 		internal static void Invoke(Manager manager, List<SaveGameBackup> files) => manager.Files = files;
 	}
@@ -68,7 +68,7 @@ namespace App2
 	}
 
 	// One backup record.
-	internal sealed class DefaultHolder062
+	internal sealed class SaveGameBackupFactory
 	{
 		internal static SaveGameBackup Invoke() => new SaveGameBackup();
 	}
@@ -100,7 +100,7 @@ namespace App2
 	{
 		internal static void Call(SaveGameBackup backup, int saveGameId) => backup.SaveGameId = saveGameId;
 	}
-	internal sealed class EmberHolder2
+	internal sealed class BackupSaveGameIdReader
 	{
 		internal static int Call(SaveGameBackup backup) => backup.SaveGameId;
 	}
@@ -108,7 +108,7 @@ namespace App2
 	{
 		internal static void Call(SaveGameBackup backup, DateTime date) => backup.Date = date;
 	}
-	internal sealed class DefaultSingletonHolder02
+	internal sealed class BackupChangesListSetter
 	{
 		internal static void Invoke(SaveGameBackup backup, List<string> changes) => backup.ChangesList = changes;
 		internal static void Call(SaveGameBackup backup, List<string> changes) => backup.ChangesList = changes;
@@ -119,7 +119,7 @@ namespace App2
 	{
 		internal static Nation Get(Person person) => person.Nation;
 	}
-	internal sealed partial class DualHolder06
+	internal sealed partial class NationAndClubNameReader
 	{
 		internal static string Get(Nation nation) => nation.Name;
 	}
@@ -152,7 +152,7 @@ namespace App2
 		internal static byte Get(Player player) => player.LocID;
 	}
 	// The player filter reads these four as the rating, score, level and tenure bands.
-	internal sealed partial class HollowHolder2
+	internal sealed partial class SalaryRatAndStaffByteReader
 	{
 		internal static short Get(Player player) => player.Rat;
 	}
@@ -164,11 +164,11 @@ namespace App2
 	{
 		internal static short Get(Player player) => player.RecLevel;
 	}
-	internal sealed partial class InstanceHolder37
+	internal sealed partial class PlayerActiveLengthReader
 	{
 		internal static short Get(Player player) => player.ActiveLength;
 	}
-	internal sealed partial class MeadowHolder2
+	internal sealed partial class PlayerForTypeReader
 	{
 		internal static short Get(Player player) => player.forType;
 	}
@@ -227,7 +227,7 @@ namespace App2
 		{
 			if (node.NodeType != XmlNodeType.Element)
 				return;
-			object[] groups = { KnollHolder2.Get(player), PlayerSkillList.Get(player), SingletonHolder292.Get(player), BrushHolder2.Get(player), PlayerCityList.Get(player), GlowTag.Get(player) };
+			object[] groups = { GoalkeepingGroupOfPlayer.Get(player), PlayerSkillList.Get(player), SingletonHolder292.Get(player), PhysicalGroupOfPlayer.Get(player), PlayerCityList.Get(player), GlowTag.Get(player) };
 			foreach (XmlNode section in node.ChildNodes)
 			{
 				if (section.Name == "Rulers")

@@ -54,12 +54,12 @@ namespace App2
 	/// <summary>
 	/// The game versions a data source supports.
 	/// </summary>
-	internal static class DefaultInstanceHolder86
+	internal static class SupportedVersionsSetter
 	{
 		internal static void Call(IDataSource source, List<string> versions) => source.SupportedVersions = versions;
 	}
 
-	internal static class Marker101
+	internal static class SupportedVersionsReader
 	{
 		internal static List<string> Call(IDataSource source) => source.SupportedVersions;
 	}
@@ -95,7 +95,7 @@ namespace App2
 		internal static void Write(VersionDetailException exception, IStatusSource version) => exception.BaseGenericVersion = version;
 	}
 
-	internal static class Marker107
+	internal static class FormatExceptionVersionSetter
 	{
 		internal static void Write(FileFormatVersionException exception, IDataSource version) => exception.FMVersion = version;
 	}

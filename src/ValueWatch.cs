@@ -169,7 +169,7 @@ namespace App2
 			parts[IntConstants.Get(108491)] = StringTable.GetString(170887);
 			parts[IntConstants.Get(108495)] = ObjectID;
 			parts[IntConstants.Get(108499)] = StringTable.GetString(19561);
-			parts[IntConstants.Get(108503)] = DefaultHolder074.Invoke(this).ToString();
+			parts[IntConstants.Get(108503)] = WatchChangeTypeReader.Invoke(this).ToString();
 			parts[IntConstants.Get(108507)] = StringTable.GetString(170896);
 			parts[IntConstants.Get(108511)] = Sentinel023.Invoke(this);
 			return string.Concat(parts);
@@ -224,22 +224,22 @@ namespace App2
 		}
 
 		/// <summary>
-		/// Each predicate compares the ID that ConstantHolder029.GetId returns with the stored
+		/// Each predicate compares the ID that RecordIdAndUriEscaper.GetId returns with the stored
 		/// ObjectID.
 		/// </summary>
 		private bool IsMatchingPlayer(Player player)
 		{
-			return ConstantHolder029.GetId(player) == ObjectID;
+			return RecordIdAndUriEscaper.GetId(player) == ObjectID;
 		}
 
 		private bool IsMatchingStaff(Staff staff)
 		{
-			return ConstantHolder029.GetId(staff) == ObjectID;
+			return RecordIdAndUriEscaper.GetId(staff) == ObjectID;
 		}
 
 		private bool IsMatchingClub(Club club)
 		{
-			return ConstantHolder029.GetId(club) == ObjectID;
+			return RecordIdAndUriEscaper.GetId(club) == ObjectID;
 		}
 	}
 }

@@ -76,13 +76,13 @@ namespace App2
                 this.selectedLoadingMethodField = value;
             }
         }
-        public virtual ActivityState2 CurrentInfo
+        public virtual DataSourceActivityState CurrentInfo
         {
             get
             {
                 // The cast does no range check, so whatever integer is stored comes back as an
-                // ActivityState2.
-                return (ActivityState2)IntConstants.Get(26176);
+                // DataSourceActivityState.
+                return (DataSourceActivityState)IntConstants.Get(26176);
             }
         }
         public string Description

@@ -35,8 +35,8 @@ namespace App2 {
         private bool IsClubContribution(FMRTE_Framework.GameObjects.WageContribution contribution) {
             if (BaseObjectEqualityComparer.AreDifferentBaseObjects(OxbowHolder.Invoke(contribution), BaseObjectHolder.Value)
                 && BaseObjectEqualityComparer.AreDifferentBaseObjects(ServiceHolder70.Invoke(contribution), BaseObjectHolder.Value)) {
-                if (ConstantHolder029.Invoke(OxbowHolder.Invoke(contribution)) != ConstantHolder029.Invoke(_club)) {
-                    return ConstantHolder029.Invoke(ServiceHolder70.Invoke(contribution)) == ConstantHolder029.Invoke(_club);
+                if (RecordIdAndUriEscaper.Invoke(OxbowHolder.Invoke(contribution)) != RecordIdAndUriEscaper.Invoke(_club)) {
+                    return RecordIdAndUriEscaper.Invoke(ServiceHolder70.Invoke(contribution)) == RecordIdAndUriEscaper.Invoke(_club);
                 }
                 return IntConstants.Get(83760) != 0;
             }

@@ -282,7 +282,7 @@ namespace App2
 
                 // Force the Scout class to load the positions
                 if (Scout.GeneralPositions == GeneralPositionListHolder.Positions)
-                    Marker104.Invoke();
+                    ScoutPositionsLoader.Invoke();
 
                 // A linear search where the first matching entry wins, so any later entries with
                 // the same key are never selected by this page.
@@ -608,7 +608,7 @@ namespace App2
         {
             ListViewHelpers.Apply(IntConstants.Get(100048), this);
 
-            // Locks on the list object itself. The slot write, the DefaultHolder25 call and the
+            // Locks on the list object itself. The slot write, the GeneralPositionsFileSaver call and the
             // window refresh therefore run as one step for any other code that locks the same
             // list, and in that order.
             lock (FMRTE_Framework.Scouting.Scout.GeneralPositions)
@@ -616,10 +616,10 @@ namespace App2
                 // Replaces the slot load read from, so the edited position keeps its place in the
                 // list.
                 FMRTE_Framework.Scouting.Scout.GeneralPositions[positionIndex] = SelectedPosition;
-                bool saved = DefaultHolder25
+                bool saved = GeneralPositionsFileSaver
                     .Invoke();
                 // The refresh runs while the lock is still held, after the list slot and the
-                // DefaultHolder25 call.
+                // GeneralPositionsFileSaver call.
                 MainWindow4.GetInstance().Refresh();
             }
             // Returns table entry 155020 passed through TextFormatter.Normalize. The string is the

@@ -8,7 +8,7 @@ namespace App2
 {
 	internal interface IDataSource
 	{
-		ActivityState2 CurrentInfo { get; }
+		DataSourceActivityState CurrentInfo { get; }
 
 		string Description { get; }
 

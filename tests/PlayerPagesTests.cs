@@ -41,7 +41,7 @@ namespace FMRTE.Tests
 			Scout.GeneralPositions.Find(g => g.PositionType == EnumPlayerGeneralPositions.strikers).TechnicalAttributes.Finishing = 3;
 			try
 			{
-				Assert.True(DefaultHolder25.Invoke());
+				Assert.True(GeneralPositionsFileSaver.Invoke());
 				Scout.GeneralPositions = null;
 				Scout.initRandAttrIfNot();
 				Assert.Equal((sbyte)3, Scout.GeneralPositions.Find(g => g.PositionType == EnumPlayerGeneralPositions.strikers).TechnicalAttributes.Finishing);

@@ -2,7 +2,7 @@
  * Base class for pop-up windows. Each pop-up is owned by the main window from construction. While
  * a flag read in the constructor is set, it changes the visibility of the main window's grdOverlay
  * when it activates and again in HideOverlay. ShowWindow and HideOverlay reattach it to that owner
- * and detach it again. Closing or hiding removes it from ConstantHolder073.
+ * and detach it again. Closing or hiding removes it from PopupCloseHook.
  */
 using System;
 using System.Collections.Generic;
@@ -55,7 +55,7 @@ namespace FMRTE_GUI
         protected override void OnClosed(EventArgs e)
         {
             base.OnClosed(e);
-            ConstantHolder073.Remove(this);
+            PopupCloseHook.Remove(this);
         }
 
         protected void HideOverlay()
@@ -86,8 +86,8 @@ namespace FMRTE_GUI
 
         protected void HideWindow()
         {
-            // Removes the window from ConstantHolder073 before hiding, as OnClosed does on close.
-            ConstantHolder073.Remove(this);
+            // Removes the window from PopupCloseHook before hiding, as OnClosed does on close.
+            PopupCloseHook.Remove(this);
             Hide();
         }
     }

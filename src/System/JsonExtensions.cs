@@ -1,6 +1,6 @@
 /*
  * Adds a Uri extension that downloads UTF-8 text with one header set, passes it to
- * DefaultInstanceHolder69.InvokeStub and casts the result to DynamicJson.
+ * DynamicJsonFromText.InvokeStub and casts the result to DynamicJson.
  */
 using System.Net;
 using System.Text;
@@ -17,7 +17,7 @@ namespace System
                 json.Encoding = Encoding.UTF8;
                 json.Headers[StringTable.Get(51709)] = StringTable.Get(51730);
 
-                return (DynamicJson)DefaultInstanceHolder69.InvokeStub(json.DownloadString(uri.ToString()));
+                return (DynamicJson)DynamicJsonFromText.InvokeStub(json.DownloadString(uri.ToString()));
             }
         }
     }

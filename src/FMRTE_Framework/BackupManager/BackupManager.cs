@@ -19,7 +19,7 @@ namespace FMRTE_Framework.BackupManager
 	{
 		public BackupManager()
 		{
-			DefaultHolder124.Invoke(this, new List<SaveGameBackup>());
+			BackupFilesSetter.Invoke(this, new List<SaveGameBackup>());
 			this.numberOfVersionsToKeep = (byte)IntConstants.Get(62436);
 			this.active = IntConstants.Get(62440) != 0;
 			this.pendingChanges = new List<string>();
@@ -141,7 +141,7 @@ namespace FMRTE_Framework.BackupManager
 			string firstText = "";
 			string secondText = "";
 			List<SaveGameBackup> backups = StateHolderOne.Invoke(this);
-			SaveGameBackup backup = DefaultHolder062.Invoke();
+			SaveGameBackup backup = SaveGameBackupFactory.Invoke();
 			Registry1.Call(backup, path);
 			DialCatalog.Call(backup, new FileInfo(path).Length);
 			FoothillHolder.Call(backup, AppPaths.AssemblyVersion);
@@ -151,7 +151,7 @@ namespace FMRTE_Framework.BackupManager
 			CellHolder.Call(backup, versionFilter.version);
 			// The pending notes go with this backup; the field is then pointed at a new list so
 			// that later RegisterChange calls start a new batch.
-			DefaultSingletonHolder02.Call(backup, this.pendingChanges);
+			BackupChangesListSetter.Call(backup, this.pendingChanges);
 			backups.Add(backup);
 			// Only backups with the same save id count toward the limit. For example, with a limit
 			// of 3, a fourth copy of save 7 removes the oldest copy of save 7 and leaves other
@@ -229,7 +229,7 @@ namespace FMRTE_Framework.BackupManager
 		{
 			internal bool MatchesVersion(SaveGameBackup backup)
 			{
-				return EmberHolder2.Call(backup) == this.version;
+				return BackupSaveGameIdReader.Call(backup) == this.version;
 			}
 
 			public int version;

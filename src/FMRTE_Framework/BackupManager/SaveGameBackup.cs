@@ -13,7 +13,7 @@ namespace FMRTE_Framework.BackupManager
 	{
 		public SaveGameBackup()
 		{
-			DefaultSingletonHolder02.Invoke(this, new List<string>());
+			BackupChangesListSetter.Invoke(this, new List<string>());
 		}
 
 		public string FilePath { get; set; }

@@ -42,7 +42,7 @@ namespace FMRTE_Framework.GameObjects
                 // Whether the code is flagged, as 0 or 1, is compared to a configured constant to
                 // choose the fallback region instead of a lookup.
                 if ((code.IsFlagged() ? 1 : 0) == IntConstants.Get(44272)) return LocalRegionHolder.Region;
-                return DefaultHolder142.Lookup(FlagSetReader.ReadFlagSetValue(code));
+                return LocalRegionAtAddress.Lookup(FlagSetReader.ReadFlagSetValue(code));
             }
             set
             {

@@ -44,102 +44,102 @@ namespace FMRTE_Framework.GameObjects
 			// ability values are short.
 			this.Age = YewHolder2.Invoke(PlayerIN);
 			this.PotentialAbility = Registry94.Invoke(PlayerIN);
-			this.CurrentAbility = InstanceHolder152.Invoke(PlayerIN);
+			this.CurrentAbility = AgeAndCurrentAbilityReader.Invoke(PlayerIN);
 			// This is the first run, with fifteen steps. Each step calls
 			// SingletonHolder62.Invoke(PlayerIN) again rather than reusing a cached result,
 			// extracts one value, and passes it to a store helper together with
 			// SharedHolder077.Access(this).
-			SharedHolder098.Invoke(SharedHolder077.Access(this), Accessor01.Invoke(SingletonHolder62.Invoke(PlayerIN)));
+			SharedHolder098.Invoke(SharedHolder077.Access(this), PositionsGoalkeeperReader.Invoke(SingletonHolder62.Invoke(PlayerIN)));
 			SingletonThirtyNine.Invoke(SharedHolder077.Access(this), SingletonHolder662.Invoke(SingletonHolder62.Invoke(PlayerIN)));
-			ProgressHolder41.Invoke(SharedHolder077.Access(this), Accessor02.Invoke(SingletonHolder62.Invoke(PlayerIN)));
-			InstanceHolder732.Invoke(SharedHolder077.Access(this), BannerHolder.Invoke(SingletonHolder62.Invoke(PlayerIN)));
+			ProgressHolder41.Invoke(SharedHolder077.Access(this), PositionsDefenderLeftReader.Invoke(SingletonHolder62.Invoke(PlayerIN)));
+			PositionsCopyDefenderCentreSetter.Invoke(SharedHolder077.Access(this), BannerHolder.Invoke(SingletonHolder62.Invoke(PlayerIN)));
 			Registry39.Invoke(SharedHolder077.Access(this), MyrtleStore.Invoke(SingletonHolder62.Invoke(PlayerIN)));
-			Accessor03.Invoke(SharedHolder077.Access(this), Accessor04.Invoke(SingletonHolder62.Invoke(PlayerIN)));
+			PositionsCopyDefensiveMidSetter.Invoke(SharedHolder077.Access(this), PositionsDefensiveMidReader.Invoke(SingletonHolder62.Invoke(PlayerIN)));
 			FontCatalog.Invoke(SharedHolder077.Access(this), AlderCache.Invoke(SingletonHolder62.Invoke(PlayerIN)));
 			SingletonHolder64.Invoke(SharedHolder077.Access(this), StateHolderForty.Invoke(SingletonHolder62.Invoke(PlayerIN)));
-			Marker129.Invoke(SharedHolder077.Access(this), StaticHolder66.Invoke(SingletonHolder62.Invoke(PlayerIN)));
+			PositionsCopyMidLeftSetter.Invoke(SharedHolder077.Access(this), StaticHolder66.Invoke(SingletonHolder62.Invoke(PlayerIN)));
 			ProgressHolder16.Invoke(SharedHolder077.Access(this), SharedInstanceHolder07.Invoke(SingletonHolder62.Invoke(PlayerIN)));
-			JadeBox.Invoke(SharedHolder077.Access(this), Accessor05.Invoke(SingletonHolder62.Invoke(PlayerIN)));
-			SingletonHolder202.Invoke(SharedHolder077.Access(this), PairHolder01.Invoke(SingletonHolder62.Invoke(PlayerIN)));
-			Accessor06.Invoke(SharedHolder077.Access(this), SharedInstanceHolder42.Invoke(SingletonHolder62.Invoke(PlayerIN)));
-			Accessor07.Invoke(SharedHolder077.Access(this), SingletonHolder139.Invoke(SingletonHolder62.Invoke(PlayerIN)));
-			LoaderCatalog.Invoke(SharedHolder077.Access(this), Accessor08.Invoke(SingletonHolder62.Invoke(PlayerIN)));
+			JadeBox.Invoke(SharedHolder077.Access(this), PositionsMidRightReader.Invoke(SingletonHolder62.Invoke(PlayerIN)));
+			SingletonHolder202.Invoke(SharedHolder077.Access(this), PositionsAttackingMidLeftReader.Invoke(SingletonHolder62.Invoke(PlayerIN)));
+			PositionsCopyAttackingMidCentreSetter.Invoke(SharedHolder077.Access(this), SharedInstanceHolder42.Invoke(SingletonHolder62.Invoke(PlayerIN)));
+			PositionsCopyAttackingMidRightSetter.Invoke(SharedHolder077.Access(this), SingletonHolder139.Invoke(SingletonHolder62.Invoke(PlayerIN)));
+			LoaderCatalog.Invoke(SharedHolder077.Access(this), PositionsStrikerReader.Invoke(SingletonHolder62.Invoke(PlayerIN)));
 			// This is the second run, with eleven steps in the same pattern. The source comes from
-			// KnollHolder2.Invoke(PlayerIN) and the target from Accessor09.Access(this), again
+			// GoalkeepingGroupOfPlayer.Invoke(PlayerIN) and the target from GoalkeepingCopyGroup.Access(this), again
 			// fetched anew on every step.
-			InstanceHolder042.Invoke(Accessor09.Access(this), GorgeHolder.Invoke(KnollHolder2.Invoke(PlayerIN)));
-			InstanceHolder139.Invoke(Accessor09.Access(this), SharedInstanceHolder038C.Invoke(KnollHolder2.Invoke(PlayerIN)));
-			ServiceHolder34.Invoke(Accessor09.Access(this), Marker12.Invoke(KnollHolder2.Invoke(PlayerIN)));
-			ProgressHolder111.Invoke(Accessor09.Access(this), SocketCatalog.Invoke(KnollHolder2.Invoke(PlayerIN)));
-			SharedInstanceHolder09.Invoke(Accessor09.Access(this), SingletonHolderAd.Invoke(KnollHolder2.Invoke(PlayerIN)));
-			SingletonSixtyFive.Invoke(Accessor09.Access(this), InstanceHolder17.Invoke(KnollHolder2.Invoke(PlayerIN)));
-			StateHolderThirtySix.Invoke(Accessor09.Access(this), SingletonSixtySix.Invoke(KnollHolder2.Invoke(PlayerIN)));
-			WidgetCatalog.Invoke(Accessor09.Access(this), SingletonHolder17.Invoke(KnollHolder2.Invoke(PlayerIN)));
-			HarborHolder3.Invoke(Accessor09.Access(this), TrunkTag.Invoke(KnollHolder2.Invoke(PlayerIN)));
-			Registry116.Invoke(Accessor09.Access(this), Accessor10.Invoke(KnollHolder2.Invoke(PlayerIN)));
-			ConstantHolder094.Invoke(Accessor09.Access(this), ServiceHolder53.Invoke(KnollHolder2.Invoke(PlayerIN)));
+			GoalkeepingCopyAerialAbilitySetter.Invoke(GoalkeepingCopyGroup.Access(this), GorgeHolder.Invoke(GoalkeepingGroupOfPlayer.Invoke(PlayerIN)));
+			GoalkeepingCopyCommandOfAreaSetter.Invoke(GoalkeepingCopyGroup.Access(this), SharedInstanceHolder038C.Invoke(GoalkeepingGroupOfPlayer.Invoke(PlayerIN)));
+			ServiceHolder34.Invoke(GoalkeepingCopyGroup.Access(this), GoalkeepingCommunicationReader.Invoke(GoalkeepingGroupOfPlayer.Invoke(PlayerIN)));
+			ProgressHolder111.Invoke(GoalkeepingCopyGroup.Access(this), SocketCatalog.Invoke(GoalkeepingGroupOfPlayer.Invoke(PlayerIN)));
+			SharedInstanceHolder09.Invoke(GoalkeepingCopyGroup.Access(this), SingletonHolderAd.Invoke(GoalkeepingGroupOfPlayer.Invoke(PlayerIN)));
+			SingletonSixtyFive.Invoke(GoalkeepingCopyGroup.Access(this), GoalkeepingKickingReader.Invoke(GoalkeepingGroupOfPlayer.Invoke(PlayerIN)));
+			StateHolderThirtySix.Invoke(GoalkeepingCopyGroup.Access(this), SingletonSixtySix.Invoke(GoalkeepingGroupOfPlayer.Invoke(PlayerIN)));
+			WidgetCatalog.Invoke(GoalkeepingCopyGroup.Access(this), SingletonHolder17.Invoke(GoalkeepingGroupOfPlayer.Invoke(PlayerIN)));
+			GoalkeepingCopyRushingOutSetter.Invoke(GoalkeepingCopyGroup.Access(this), TrunkTag.Invoke(GoalkeepingGroupOfPlayer.Invoke(PlayerIN)));
+			Registry116.Invoke(GoalkeepingCopyGroup.Access(this), GoalkeepingTendencyToPunchReader.Invoke(GoalkeepingGroupOfPlayer.Invoke(PlayerIN)));
+			GoalkeepingCopyThrowingSetter.Invoke(GoalkeepingCopyGroup.Access(this), ServiceHolder53.Invoke(GoalkeepingGroupOfPlayer.Invoke(PlayerIN)));
 			// This is the third run, with fourteen steps. It reads from
 			// PlayerSkillList.Invoke(PlayerIN) and writes through Sentinel111.Access(this).
 			ServiceHolder29.Invoke(Sentinel111.Access(this), SharedHolder57.Invoke(PlayerSkillList.Invoke(PlayerIN)));
 			TableHolder.Invoke(Sentinel111.Access(this), StateHolderThirtyEight.Invoke(PlayerSkillList.Invoke(PlayerIN)));
-			SingletonHolder83.Invoke(Sentinel111.Access(this), Accessor11.Invoke(PlayerSkillList.Invoke(PlayerIN)));
+			SingletonHolder83.Invoke(Sentinel111.Access(this), TechnicalDribblingReader.Invoke(PlayerSkillList.Invoke(PlayerIN)));
 			BufferCatalog.Invoke(Sentinel111.Access(this), SingletonHolder21.Invoke(PlayerSkillList.Invoke(PlayerIN)));
 			Sentinel105.Invoke(Sentinel111.Access(this), SharedInstanceHolder28.Invoke(PlayerSkillList.Invoke(PlayerIN)));
 			StaticHolder12.Invoke(Sentinel111.Access(this), TreeHolder.Invoke(PlayerSkillList.Invoke(PlayerIN)));
-			Accessor12.Invoke(Sentinel111.Access(this), StaticHolder31.Invoke(PlayerSkillList.Invoke(PlayerIN)));
+			TechnicalCopyHeadingSetter.Invoke(Sentinel111.Access(this), StaticHolder31.Invoke(PlayerSkillList.Invoke(PlayerIN)));
 			SharedHolder097.Invoke(Sentinel111.Access(this), SingletonThirtySix.Invoke(PlayerSkillList.Invoke(PlayerIN)));
 			SharedInstanceHolder0393.Invoke(Sentinel111.Access(this), FilterHolder.Invoke(PlayerSkillList.Invoke(PlayerIN)));
-			OutlineTag.Invoke(Sentinel111.Access(this), EstuaryHolder2.Invoke(PlayerSkillList.Invoke(PlayerIN)));
+			OutlineTag.Invoke(Sentinel111.Access(this), TechnicalMarkingReader.Invoke(PlayerSkillList.Invoke(PlayerIN)));
 			SharedInstanceHolder103.Invoke(Sentinel111.Access(this), StateHolderFiftySeven.Invoke(PlayerSkillList.Invoke(PlayerIN)));
-			InstanceHolder54.Invoke(Sentinel111.Access(this), Marker75.Invoke(PlayerSkillList.Invoke(PlayerIN)));
-			ConstantHolder105.Invoke(Sentinel111.Access(this), Accessor13.Invoke(PlayerSkillList.Invoke(PlayerIN)));
+			TechnicalCopyPenaltyTakingSetter.Invoke(Sentinel111.Access(this), TechnicalPenaltyTakingReader.Invoke(PlayerSkillList.Invoke(PlayerIN)));
+			TechnicalCopyTacklingSetter.Invoke(Sentinel111.Access(this), TechnicalTacklingReader.Invoke(PlayerSkillList.Invoke(PlayerIN)));
 			SingletonHolder109.Invoke(Sentinel111.Access(this), SharedInstanceHolder46.Invoke(PlayerSkillList.Invoke(PlayerIN)));
 			// This is the fourth and shortest run, with five steps. It reads from
-			// PlayerCityList.Invoke(PlayerIN) and writes through InstanceHolder109.Access(this).
-			Marker80.Invoke(InstanceHolder109.Access(this), AgateHolder.Invoke(PlayerCityList.Invoke(PlayerIN)));
-			OrbitHolder.Invoke(InstanceHolder109.Access(this), ProgressHolder07.Invoke(PlayerCityList.Invoke(PlayerIN)));
-			SharedHolder44.Invoke(InstanceHolder109.Access(this), Sentinel084.Invoke(PlayerCityList.Invoke(PlayerIN)));
-			TundraSlot.Invoke(InstanceHolder109.Access(this), Accessor14.Invoke(PlayerCityList.Invoke(PlayerIN)));
-			SingletonHolder50.Invoke(InstanceHolder109.Access(this), ServiceHolder99.Invoke(PlayerCityList.Invoke(PlayerIN)));
+			// PlayerCityList.Invoke(PlayerIN) and writes through HiddenCopyGroup.Access(this).
+			HiddenCopyConsistencySetter.Invoke(HiddenCopyGroup.Access(this), AgateHolder.Invoke(PlayerCityList.Invoke(PlayerIN)));
+			OrbitHolder.Invoke(HiddenCopyGroup.Access(this), ProgressHolder07.Invoke(PlayerCityList.Invoke(PlayerIN)));
+			SharedHolder44.Invoke(HiddenCopyGroup.Access(this), Sentinel084.Invoke(PlayerCityList.Invoke(PlayerIN)));
+			TundraSlot.Invoke(HiddenCopyGroup.Access(this), HiddenInjuryPronenessReader.Invoke(PlayerCityList.Invoke(PlayerIN)));
+			SingletonHolder50.Invoke(HiddenCopyGroup.Access(this), ServiceHolder99.Invoke(PlayerCityList.Invoke(PlayerIN)));
 			// This is the fifth run, with fourteen steps. It reads from
 			// SingletonHolder292.Invoke(PlayerIN) and writes through ToastHolder.Access(this).
 			SingletonHolder57.Invoke(ToastHolder.Access(this), SharedInstanceHolder0297.Invoke(SingletonHolder292.Invoke(PlayerIN)));
-			Accessor15.Invoke(ToastHolder.Access(this), SharedHolder092.Invoke(SingletonHolder292.Invoke(PlayerIN)));
+			MentalCopyAnticipationSetter.Invoke(ToastHolder.Access(this), SharedHolder092.Invoke(SingletonHolder292.Invoke(PlayerIN)));
 			Registry70.Invoke(ToastHolder.Access(this), CobbleHolder.Invoke(SingletonHolder292.Invoke(PlayerIN)));
-			SharedInstanceHolder01C2.Invoke(ToastHolder.Access(this), Accessor16.Invoke(SingletonHolder292.Invoke(PlayerIN)));
-			SharedHolder06.Invoke(ToastHolder.Access(this), InstanceHolder114.Invoke(SingletonHolder292.Invoke(PlayerIN)));
+			SharedInstanceHolder01C2.Invoke(ToastHolder.Access(this), MentalComposureReader.Invoke(SingletonHolder292.Invoke(PlayerIN)));
+			SharedHolder06.Invoke(ToastHolder.Access(this), MentalConcentrationReader.Invoke(SingletonHolder292.Invoke(PlayerIN)));
 			StateHolderHundredEighteen.Invoke(ToastHolder.Access(this), VistaHolder.Invoke(SingletonHolder292.Invoke(PlayerIN)));
 			SharedHolder033.Invoke(ToastHolder.Access(this), StaticHolder92.Invoke(SingletonHolder292.Invoke(PlayerIN)));
 			WealdHolder.Invoke(ToastHolder.Access(this), SingletonHolder062.Invoke(SingletonHolder292.Invoke(PlayerIN)));
-			Accessor17.Invoke(ToastHolder.Access(this), InstanceHolder58.Invoke(SingletonHolder292.Invoke(PlayerIN)));
+			MentalCopyFlairSetter.Invoke(ToastHolder.Access(this), MentalFlairReader.Invoke(SingletonHolder292.Invoke(PlayerIN)));
 			StaticHolder63.Invoke(ToastHolder.Access(this), SharedHolder32.Invoke(SingletonHolder292.Invoke(PlayerIN)));
-			InstanceHolder85.Invoke(ToastHolder.Access(this), TextFieldHolder.Invoke(SingletonHolder292.Invoke(PlayerIN)));
+			MentalCopyOffTheBallSetter.Invoke(ToastHolder.Access(this), TextFieldHolder.Invoke(SingletonHolder292.Invoke(PlayerIN)));
 			TimberHolder.Invoke(ToastHolder.Access(this), WaypointHolder.Invoke(SingletonHolder292.Invoke(PlayerIN)));
 			SingletonHolderE.Invoke(ToastHolder.Access(this), SharedInstanceHolder028E.Invoke(SingletonHolder292.Invoke(PlayerIN)));
 			IvoryHolder.Invoke(ToastHolder.Access(this), SingletonTwentyTwo.Invoke(SingletonHolder292.Invoke(PlayerIN)));
-			// This is the sixth run, with ten steps. It reads from BrushHolder2.Invoke(PlayerIN)
+			// This is the sixth run, with ten steps. It reads from PhysicalGroupOfPlayer.Invoke(PlayerIN)
 			// and writes through TriggerHolder.Access(this).
-			SharedHolder079.Invoke(TriggerHolder.Access(this), LocaleTag.Invoke(BrushHolder2.Invoke(PlayerIN)));
-			EmberBox.Invoke(TriggerHolder.Access(this), SharedHolder23.Invoke(BrushHolder2.Invoke(PlayerIN)));
-			SingletonHolder623.Invoke(TriggerHolder.Access(this), Accessor18.Invoke(BrushHolder2.Invoke(PlayerIN)));
-			SingletonHolderAf.Invoke(TriggerHolder.Access(this), JettyHolder.Invoke(BrushHolder2.Invoke(PlayerIN)));
-			SingletonHolder263.Invoke(TriggerHolder.Access(this), Sentinel090.Invoke(BrushHolder2.Invoke(PlayerIN)));
-			BoulderHolder.Invoke(TriggerHolder.Access(this), InstanceHolder75.Invoke(BrushHolder2.Invoke(PlayerIN)));
-			SingletonHolder643.Invoke(TriggerHolder.Access(this), DialogTag.Invoke(BrushHolder2.Invoke(PlayerIN)));
-			KestrelAnchor.Invoke(TriggerHolder.Access(this), SingletonHolder70.Invoke(BrushHolder2.Invoke(PlayerIN)));
-			SingletonHolder533.Invoke(TriggerHolder.Access(this), InstanceHolder43.Invoke(BrushHolder2.Invoke(PlayerIN)));
-			Marker33.Invoke(TriggerHolder.Access(this), InstanceHolder19.Invoke(BrushHolder2.Invoke(PlayerIN)));
+			SharedHolder079.Invoke(TriggerHolder.Access(this), LocaleTag.Invoke(PhysicalGroupOfPlayer.Invoke(PlayerIN)));
+			EmberBox.Invoke(TriggerHolder.Access(this), SharedHolder23.Invoke(PhysicalGroupOfPlayer.Invoke(PlayerIN)));
+			SingletonHolder623.Invoke(TriggerHolder.Access(this), PhysicalBalanceReader.Invoke(PhysicalGroupOfPlayer.Invoke(PlayerIN)));
+			SingletonHolderAf.Invoke(TriggerHolder.Access(this), JettyHolder.Invoke(PhysicalGroupOfPlayer.Invoke(PlayerIN)));
+			SingletonHolder263.Invoke(TriggerHolder.Access(this), Sentinel090.Invoke(PhysicalGroupOfPlayer.Invoke(PlayerIN)));
+			BoulderHolder.Invoke(TriggerHolder.Access(this), PhysicalNaturalFitnessReader.Invoke(PhysicalGroupOfPlayer.Invoke(PlayerIN)));
+			SingletonHolder643.Invoke(TriggerHolder.Access(this), DialogTag.Invoke(PhysicalGroupOfPlayer.Invoke(PlayerIN)));
+			KestrelAnchor.Invoke(TriggerHolder.Access(this), SingletonHolder70.Invoke(PhysicalGroupOfPlayer.Invoke(PlayerIN)));
+			SingletonHolder533.Invoke(TriggerHolder.Access(this), PhysicalStaminaReader.Invoke(PhysicalGroupOfPlayer.Invoke(PlayerIN)));
+			PhysicalCopyStrengthSetter.Invoke(TriggerHolder.Access(this), PhysicalStrengthReader.Invoke(PhysicalGroupOfPlayer.Invoke(PlayerIN)));
 			// This is the seventh and last run, with eight steps, reading from
 			// GlowTag.Invoke(PlayerIN) and writing through SharedHolderEight.Access(this). The
 			// seven runs copy 15+11+14+5+14+10+8 = 77 values, which together with the three
 			// scalars makes 80 values per snapshot.
 			SingletonHolder543.Invoke(SharedHolderEight.Access(this), StaticHolder72.Invoke(GlowTag.Invoke(PlayerIN)));
-			InstanceHolder79.Invoke(SharedHolderEight.Access(this), Registry5.Invoke(GlowTag.Invoke(PlayerIN)));
+			PersonalityCopyAmbitionSetter.Invoke(SharedHolderEight.Access(this), Registry5.Invoke(GlowTag.Invoke(PlayerIN)));
 			StateHolderEightyFour.Invoke(SharedHolderEight.Access(this), SharedInstanceHolder0050.Invoke(GlowTag.Invoke(PlayerIN)));
-			SharedInstanceHolder037D.Invoke(SharedHolderEight.Access(this), IslandHolder2.Invoke(GlowTag.Invoke(PlayerIN)));
-			Sentinel022.Invoke(SharedHolderEight.Access(this), InstanceHolder072.Invoke(GlowTag.Invoke(PlayerIN)));
+			SharedInstanceHolder037D.Invoke(SharedHolderEight.Access(this), PersonalityPressureReader.Invoke(GlowTag.Invoke(PlayerIN)));
+			Sentinel022.Invoke(SharedHolderEight.Access(this), PersonalityProfessionalReader.Invoke(GlowTag.Invoke(PlayerIN)));
 			SharedHolder014.Invoke(SharedHolderEight.Access(this), QuayHolder2.Invoke(GlowTag.Invoke(PlayerIN)));
-			SharedInstanceHolder38.Invoke(SharedHolderEight.Access(this), LagoonHolder2.Invoke(GlowTag.Invoke(PlayerIN)));
+			SharedInstanceHolder38.Invoke(SharedHolderEight.Access(this), PersonalityTemperamentReader.Invoke(GlowTag.Invoke(PlayerIN)));
 			SharedHolder73.Invoke(SharedHolderEight.Access(this), PersonalityScorer.Invoke(GlowTag.Invoke(PlayerIN)));
 		}
 

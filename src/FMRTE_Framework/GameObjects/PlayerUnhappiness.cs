@@ -1,6 +1,6 @@
 /*
  * Exposes one unhappiness record in live memory as four read-write properties, each adding a fixed
- * ByteTable2 offset to CurrentAddress, wrapping the result with FlagSetFactory and reading or
+ * UnhappinessOffsets offset to CurrentAddress, wrapping the result with FlagSetFactory and reading or
  * writing through MemoryAccess. Nothing is cached, so every access hits memory at the current
  * address.
  */
@@ -20,29 +20,29 @@ namespace FMRTE_Framework.GameObjects
         {
             // Date reads also pass a flag that is true when the IntConstants entry is nonzero,
             // while writes pass no such flag.
-            get => MemoryAccess.ReadDateTime(FlagSetFactory.CreateFlagSetFromUInt(CurrentAddress + ByteTable2.ByteValue1), IntConstants.Get(47024) != 0);
-            set => MemoryAccess.WriteDateTime(value, FlagSetFactory.CreateFlagSetFromUInt(CurrentAddress + ByteTable2.ByteValue1));
+            get => MemoryAccess.ReadDateTime(FlagSetFactory.CreateFlagSetFromUInt(CurrentAddress + UnhappinessOffsets.ByteValue1), IntConstants.Get(47024) != 0);
+            set => MemoryAccess.WriteDateTime(value, FlagSetFactory.CreateFlagSetFromUInt(CurrentAddress + UnhappinessOffsets.ByteValue1));
         }
 
         public DateTime EndDate
         {
-            get => MemoryAccess.ReadDateTime(FlagSetFactory.CreateFlagSetFromUInt(CurrentAddress + ByteTable2.ByteValue2), IntConstants.Get(47028) != 0);
-            set => MemoryAccess.WriteDateTime(value, FlagSetFactory.CreateFlagSetFromUInt(CurrentAddress + ByteTable2.ByteValue2));
+            get => MemoryAccess.ReadDateTime(FlagSetFactory.CreateFlagSetFromUInt(CurrentAddress + UnhappinessOffsets.ByteValue2), IntConstants.Get(47028) != 0);
+            set => MemoryAccess.WriteDateTime(value, FlagSetFactory.CreateFlagSetFromUInt(CurrentAddress + UnhappinessOffsets.ByteValue2));
         }
 
         public short Reason
         {
             // Reason stays a raw 16-bit code here.
-            get => MemoryAccess.ReadShort(FlagSetFactory.CreateFlagSetFromUInt(CurrentAddress + ByteTable2.ByteValue3));
-            set => MemoryAccess.WriteShort(value, FlagSetFactory.CreateFlagSetFromUInt(CurrentAddress + ByteTable2.ByteValue3));
+            get => MemoryAccess.ReadShort(FlagSetFactory.CreateFlagSetFromUInt(CurrentAddress + UnhappinessOffsets.ByteValue3));
+            set => MemoryAccess.WriteShort(value, FlagSetFactory.CreateFlagSetFromUInt(CurrentAddress + UnhappinessOffsets.ByteValue3));
         }
 
         public UnhappinessType Type
         {
             // Type is stored as one signed byte, so only UnhappinessType values within sbyte range
             // round-trip.
-            get => (UnhappinessType) MemoryAccess.ReadSByte(FlagSetFactory.CreateFlagSetFromUInt(CurrentAddress + ByteTable2.ByteValue4));
-            set => MemoryAccess.WriteSByte((sbyte) value, FlagSetFactory.CreateFlagSetFromUInt(CurrentAddress + ByteTable2.ByteValue4));
+            get => (UnhappinessType) MemoryAccess.ReadSByte(FlagSetFactory.CreateFlagSetFromUInt(CurrentAddress + UnhappinessOffsets.ByteValue4));
+            set => MemoryAccess.WriteSByte((sbyte) value, FlagSetFactory.CreateFlagSetFromUInt(CurrentAddress + UnhappinessOffsets.ByteValue4));
         }
 
         // The unhappiness editor's names of the reason (its mission) and of the two dates.

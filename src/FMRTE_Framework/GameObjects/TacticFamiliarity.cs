@@ -1,6 +1,6 @@
 /*
  * Each property reads or writes game memory directly at BaseAddress plus cSlot plus a fixed
- * per-field offset from ConfigValues3. Nothing is cached, so every get returns the current value
+ * per-field offset from TacticFamiliarityOffsets. Nothing is cached, so every get returns the current value
  * and every set takes effect at once.
  */
 using System;
@@ -31,44 +31,44 @@ namespace FMRTE_Framework.GameObjects
 		/// </summary>
 		public byte Formation
 		{
-			get { return MemoryAccess.ReadMemoryByte(LongToNumericConverter.ToAddress(BaseAddress + cSlot + ConfigValues3.ConfigByte01)); }
-			set { MemoryAccess.WriteMemoryValue(value, LongToNumericConverter.ToAddress(BaseAddress + cSlot + ConfigValues3.ConfigByte01)); }
+			get { return MemoryAccess.ReadMemoryByte(LongToNumericConverter.ToAddress(BaseAddress + cSlot + TacticFamiliarityOffsets.ConfigByte01)); }
+			set { MemoryAccess.WriteMemoryValue(value, LongToNumericConverter.ToAddress(BaseAddress + cSlot + TacticFamiliarityOffsets.ConfigByte01)); }
 		}
 
 		public byte Mentality
 		{
-			get { return MemoryAccess.ReadMemoryByte(LongToNumericConverter.ToAddress(BaseAddress + cSlot + ConfigValues3.ConfigByte02)); }
-			set { MemoryAccess.WriteMemoryValue(value, LongToNumericConverter.ToAddress(BaseAddress + cSlot + ConfigValues3.ConfigByte02)); }
+			get { return MemoryAccess.ReadMemoryByte(LongToNumericConverter.ToAddress(BaseAddress + cSlot + TacticFamiliarityOffsets.ConfigByte02)); }
+			set { MemoryAccess.WriteMemoryValue(value, LongToNumericConverter.ToAddress(BaseAddress + cSlot + TacticFamiliarityOffsets.ConfigByte02)); }
 		}
 
 		public byte PassingStyle
 		{
-			get { return MemoryAccess.ReadMemoryByte(LongToNumericConverter.ToAddress(BaseAddress + cSlot + ConfigValues3.ConfigByte03)); }
-			set { MemoryAccess.WriteMemoryValue(value, LongToNumericConverter.ToAddress(BaseAddress + cSlot + ConfigValues3.ConfigByte03)); }
+			get { return MemoryAccess.ReadMemoryByte(LongToNumericConverter.ToAddress(BaseAddress + cSlot + TacticFamiliarityOffsets.ConfigByte03)); }
+			set { MemoryAccess.WriteMemoryValue(value, LongToNumericConverter.ToAddress(BaseAddress + cSlot + TacticFamiliarityOffsets.ConfigByte03)); }
 		}
 
 		public byte CreativeFreedom
 		{
-			get { return MemoryAccess.ReadMemoryByte(LongToNumericConverter.ToAddress(BaseAddress + cSlot + ConfigValues3.ConfigByte04)); }
-			set { MemoryAccess.WriteMemoryValue(value, LongToNumericConverter.ToAddress(BaseAddress + cSlot + ConfigValues3.ConfigByte04)); }
+			get { return MemoryAccess.ReadMemoryByte(LongToNumericConverter.ToAddress(BaseAddress + cSlot + TacticFamiliarityOffsets.ConfigByte04)); }
+			set { MemoryAccess.WriteMemoryValue(value, LongToNumericConverter.ToAddress(BaseAddress + cSlot + TacticFamiliarityOffsets.ConfigByte04)); }
 		}
 
 		public byte ClosingDown
 		{
-			get { return MemoryAccess.ReadMemoryByte(LongToNumericConverter.ToAddress(BaseAddress + cSlot + ConfigValues3.ConfigByte05)); }
-			set { MemoryAccess.WriteMemoryValue(value, LongToNumericConverter.ToAddress(BaseAddress + cSlot + ConfigValues3.ConfigByte05)); }
+			get { return MemoryAccess.ReadMemoryByte(LongToNumericConverter.ToAddress(BaseAddress + cSlot + TacticFamiliarityOffsets.ConfigByte05)); }
+			set { MemoryAccess.WriteMemoryValue(value, LongToNumericConverter.ToAddress(BaseAddress + cSlot + TacticFamiliarityOffsets.ConfigByte05)); }
 		}
 
 		public byte Marking
 		{
-			get { return MemoryAccess.ReadMemoryByte(LongToNumericConverter.ToAddress(BaseAddress + cSlot + ConfigValues3.ConfigByte06)); }
-			set { MemoryAccess.WriteMemoryValue(value, LongToNumericConverter.ToAddress(BaseAddress + cSlot + ConfigValues3.ConfigByte06)); }
+			get { return MemoryAccess.ReadMemoryByte(LongToNumericConverter.ToAddress(BaseAddress + cSlot + TacticFamiliarityOffsets.ConfigByte06)); }
+			set { MemoryAccess.WriteMemoryValue(value, LongToNumericConverter.ToAddress(BaseAddress + cSlot + TacticFamiliarityOffsets.ConfigByte06)); }
 		}
 
 		public byte Tempo
 		{
-			get { return MemoryAccess.ReadMemoryByte(LongToNumericConverter.ToAddress(BaseAddress + cSlot + ConfigValues3.ConfigByte07)); }
-			set { MemoryAccess.WriteMemoryValue(value, LongToNumericConverter.ToAddress(BaseAddress + cSlot + ConfigValues3.ConfigByte07)); }
+			get { return MemoryAccess.ReadMemoryByte(LongToNumericConverter.ToAddress(BaseAddress + cSlot + TacticFamiliarityOffsets.ConfigByte07)); }
+			set { MemoryAccess.WriteMemoryValue(value, LongToNumericConverter.ToAddress(BaseAddress + cSlot + TacticFamiliarityOffsets.ConfigByte07)); }
 		}
 
 		/// <summary>
@@ -76,8 +76,8 @@ namespace FMRTE_Framework.GameObjects
 		/// </summary>
 		public byte Width
 		{
-			get { return MemoryAccess.ReadMemoryByte(LongToNumericConverter.ToAddress(BaseAddress + cSlot + ConfigValues3.ConfigByte08)); }
-			set { MemoryAccess.WriteMemoryValue(value, LongToNumericConverter.ToAddress(BaseAddress + cSlot + ConfigValues3.ConfigByte08)); }
+			get { return MemoryAccess.ReadMemoryByte(LongToNumericConverter.ToAddress(BaseAddress + cSlot + TacticFamiliarityOffsets.ConfigByte08)); }
+			set { MemoryAccess.WriteMemoryValue(value, LongToNumericConverter.ToAddress(BaseAddress + cSlot + TacticFamiliarityOffsets.ConfigByte08)); }
 		}
 
 		/// <summary>
@@ -86,8 +86,8 @@ namespace FMRTE_Framework.GameObjects
 		/// </summary>
 		public DateTime DateOne
 		{
-			get { return MemoryAccess.ReadMemoryDate(LongToNumericConverter.ToAddress(BaseAddress + cSlot + ConfigValues3.ConfigInt01), IntConstants.Get(50664) != 0); }
-			set { MemoryAccess.WriteMemoryDate(value, LongToNumericConverter.ToAddress(BaseAddress + cSlot + ConfigValues3.ConfigInt01)); }
+			get { return MemoryAccess.ReadMemoryDate(LongToNumericConverter.ToAddress(BaseAddress + cSlot + TacticFamiliarityOffsets.ConfigInt01), IntConstants.Get(50664) != 0); }
+			set { MemoryAccess.WriteMemoryDate(value, LongToNumericConverter.ToAddress(BaseAddress + cSlot + TacticFamiliarityOffsets.ConfigInt01)); }
 		}
 
 		/// <summary>
@@ -97,9 +97,9 @@ namespace FMRTE_Framework.GameObjects
 		{
 			get
 			{
-				return MemoryAccess.ReadMemoryDate(LongToNumericConverter.ToAddress(BaseAddress + cSlot + ConfigValues3.ConfigInt02), IntConstants.Get(50668) != 0);
+				return MemoryAccess.ReadMemoryDate(LongToNumericConverter.ToAddress(BaseAddress + cSlot + TacticFamiliarityOffsets.ConfigInt02), IntConstants.Get(50668) != 0);
 			}
-			set { MemoryAccess.WriteMemoryDate(value, LongToNumericConverter.ToAddress(BaseAddress + cSlot + ConfigValues3.ConfigInt02)); }
+			set { MemoryAccess.WriteMemoryDate(value, LongToNumericConverter.ToAddress(BaseAddress + cSlot + TacticFamiliarityOffsets.ConfigInt02)); }
 		}
 
 		/// <summary>
@@ -108,7 +108,7 @@ namespace FMRTE_Framework.GameObjects
 		/// </summary>
 		public byte TeamType
 		{
-			get { return MemoryAccess.ReadMemoryByte(LongToNumericConverter.ToAddress(BaseAddress + cSlot + ConfigValues3.ConfigShort01)); }
+			get { return MemoryAccess.ReadMemoryByte(LongToNumericConverter.ToAddress(BaseAddress + cSlot + TacticFamiliarityOffsets.ConfigShort01)); }
 		}
 	}
 }
