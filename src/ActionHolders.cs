@@ -276,27 +276,27 @@ namespace App2
         internal static void Write(RolesAttributes group, sbyte value) => group.Attacking = value;
     }
 
-    internal static class ProgressHolder12
+    internal static class PhysicalRightFootSetter
     {
         internal static void Invoke(PhysicalAttributes group, sbyte value) => group.RightFoot = value;
     }
 
-    internal static class ProgressHolder17
+    internal static class RoleAttackingReader
     {
         internal static sbyte Fetch(RolesAttributes group) => group.Attacking;
     }
 
-    internal static class ProgressHolder23
+    internal static class ChairmanPatienceSetter
     {
         internal static void Invoke(ChairmanAttributes group, sbyte value) => group.Patience = value;
     }
 
-    internal static class ProgressHolder50
+    internal static class CoachingTacticalSetter
     {
         internal static void Invoke(CoachingAttributes group, sbyte value) => group.Tactical = value;
     }
 
-    internal static class ProgressHolder75
+    internal static class HardnessOfTrainingReader
     {
         internal static sbyte Fetch(NonTacticalAttributes group) => group.HardnessOfTraining;
     }
@@ -311,47 +311,47 @@ namespace App2
         internal static void Invoke(RolesAttributes group, sbyte value) => group.Goalkeeping = value;
     }
 
-    internal static class ReaderHolder01
+    internal static class PhysicalBalanceValueReader
     {
         internal static sbyte Invoke(PhysicalAttributes group) => group.Balance;
     }
 
-    internal static class ReaderHolder02
+    internal static class HiddenInjuryPronenessValueReader
     {
         internal static sbyte Invoke(HiddenAttributes group) => group.InjuryProness;
     }
 
-    internal static class Registry10
+    internal static class PersonalityProfessionalismSetter
     {
         internal static void Invoke(PersonalityAttributes group, sbyte value) => group.Professional = value;
     }
 
-    internal static class Registry103
+    internal static class PhysicalBalanceSetter
     {
         internal static void Invoke(PhysicalAttributes group, sbyte value) => group.Balance = value;
     }
 
-    internal static class Registry140
+    internal static class HiddenVersatilitySetter
     {
         internal static void Invoke(HiddenAttributes group, sbyte value) => group.Versatility = value;
     }
 
-    internal static class Registry19
+    internal static class RoleStrengthSetter
     {
         internal static void Invoke(RolesAttributes group, sbyte value) => group.Strength = value;
     }
 
-    internal static class Registry50
+    internal static class GoalkeeperHandlingSetter
     {
         internal static void Write(GoalKeeperAttributes group, sbyte value) => group.Handling = value;
     }
 
-    internal static class Registry79
+    internal static class TacticalDirectnessReader
     {
         internal static sbyte Fetch(CoachTacticalAttributes group) => group.Directness;
     }
 
-    internal static class Registry90
+    internal static class StaffManManagementSetter
     {
         internal static void Invoke(StaffMentalAttributes group, sbyte value) => group.ManManagement = value;
     }
@@ -371,32 +371,32 @@ namespace App2
         internal static sbyte Fetch(CoachTacticalAttributes group) => group.UseOfSubstitutes;
     }
 
-    internal static class Sentinel004
+    internal static class PhysicalAgilitySetter
     {
         internal static void Invoke(PhysicalAttributes group, sbyte value) => group.Agility = value;
     }
 
-    internal static class Sentinel056
+    internal static class TacticalPressingSetter
     {
         internal static void Write(CoachTacticalAttributes group, sbyte value) => group.Pressing = value;
     }
 
-    internal static class Sentinel102
+    internal static class TacticalUseOfSubstitutesSetter
     {
         internal static void Write(CoachTacticalAttributes group, sbyte value) => group.UseOfSubstitutes = value;
     }
 
-    internal static class Sentinel106
+    internal static class TacticalDirectnessSetter
     {
         internal static void Write(CoachTacticalAttributes group, sbyte value) => group.Directness = value;
     }
 
-    internal static class Sentinel114
+    internal static class GoalkeeperTendencyToPunchSetter
     {
         internal static void Write(GoalKeeperAttributes group, sbyte value) => group.TendencyToPunch = value;
     }
 
-    internal static class Sentinel138
+    internal static class CoachingFitnessReader
     {
         internal static sbyte Invoke(CoachingAttributes group) => group.Fitness;
     }
@@ -451,82 +451,82 @@ namespace App2
         internal static sbyte Fetch(CoachTacticalAttributes group) => group.Width;
     }
 
-    internal static class SharedHolder002
+    internal static class RoleBallControlReader
     {
         internal static sbyte Invoke(RolesAttributes group) => group.BallControl;
     }
 
-    internal static class SharedHolder018
+    internal static class RoleDefendingSetter
     {
         internal static void Write(RolesAttributes group, sbyte value) => group.Defending = value;
     }
 
-    internal static class SharedHolder032
+    internal static class StaffLevelOfDisciplineSetter
     {
         internal static void Invoke(StaffMentalAttributes group, sbyte value) => group.LevelOfDiscipline = value;
     }
 
-    internal static class SharedHolder054
+    internal static class TechnicalTechniqueSetter
     {
         internal static void Write(TechnicalAttributes group, sbyte value) => group.Technique = value;
     }
 
-    internal static class SharedHolder068
+    internal static class PersonalityControversySetter
     {
         internal static void Invoke(PersonalityAttributes group, sbyte value) => group.Controversy = value;
     }
 
-    internal static class SharedHolder070
+    internal static class MentalAnticipationSetter
     {
         internal static void Write(MentalAttributes group, sbyte value) => group.Anticipation = value;
     }
 
-    internal static class SharedHolder088
+    internal static class GoalkeeperThrowingSetter
     {
         internal static void Write(GoalKeeperAttributes group, sbyte value) => group.Throwing = value;
     }
 
-    internal static class SharedHolder11
+    internal static class StaffAdaptabilitySetter
     {
         internal static void Write(StaffMentalAttributes group, sbyte value) => group.Adaptability = value;
     }
 
-    internal static class SharedHolder17
+    internal static class StaffMotivatingReader
     {
         internal static sbyte Invoke(StaffMentalAttributes group) => group.Motivating;
     }
 
-    internal static class SharedHolder36
+    internal static class ChairmanInterferenceSetter
     {
         internal static void Invoke(ChairmanAttributes group, sbyte value) => group.Interference = value;
     }
 
-    internal static class SharedHolder37
+    internal static class StaffDeterminationReader
     {
         internal static sbyte Fetch(StaffMentalAttributes group) => group.Determination;
     }
 
-    internal static class SharedHolder39
+    internal static class CoachingDefendingSetter
     {
         internal static void Invoke(CoachingAttributes group, sbyte value) => group.Defending = value;
     }
 
-    internal static class SharedHolder46
+    internal static class TechnicalLongShotsSetter
     {
         internal static void Write(TechnicalAttributes group, sbyte value) => group.LongShots = value;
     }
 
-    internal static class SharedHolder72
+    internal static class GoalkeeperEccentricitySetter
     {
         internal static void Write(GoalKeeperAttributes group, sbyte value) => group.Eccentricity = value;
     }
 
-    internal static class SharedInstanceHolder0248
+    internal static class TechnicalTacklingSetter
     {
         internal static void Write(TechnicalAttributes group, sbyte value) => group.Tackling = value;
     }
 
-    internal static class SharedInstanceHolder0307
+    internal static class GoalkeeperAerialAbilitySetter
     {
         internal static void Write(GoalKeeperAttributes group, sbyte value) => group.AerialAbility = value;
     }
@@ -791,7 +791,7 @@ namespace App2
         internal static sbyte Invoke(CoachingAttributes group) => group.Technical;
     }
 
-    internal sealed partial class SharedHolder056
+    internal sealed partial class BoxNumberReader
     {
         internal static int GetValue(TextBox box)
         {
@@ -802,7 +802,7 @@ namespace App2
 
     internal static class PlayModeFromBoxSign
     {
-        internal static PlayMode GetValue(TextBox box) => SharedHolder056.Get(box) < 0 ? PlayMode.Lower : PlayMode.Raise;
+        internal static PlayMode GetValue(TextBox box) => BoxNumberReader.Get(box) < 0 ? PlayMode.Lower : PlayMode.Raise;
     }
 
     /// <summary>

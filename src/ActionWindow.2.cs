@@ -21,8 +21,8 @@ namespace App2 {
     internal sealed partial class ActionWindow : PopupWindow, System.Windows.Markup.IComponentConnector {
         private sealed partial class AttributeClickHandlers {
             /// <summary>
-            /// Updates one physical attribute of the player. The reader ReaderHolder01 and the
-            /// writer Registry103 must address the same field, or the new value is computed from
+            /// Updates one physical attribute of the player. The reader PhysicalBalanceValueReader and the
+            /// writer PhysicalBalanceSetter must address the same field, or the new value is computed from
             /// one attribute and stored into another.
             /// </summary>
             internal void ApplyPhysicalEffectOne(Player player) {
@@ -32,7 +32,7 @@ namespace App2 {
                 ActionWindow window = Owner;
                 // The current value is read before anything is computed, so the calculation always
                 // starts from the stored value rather than from any earlier result.
-                sbyte current = ReaderHolder01.Invoke(PhysicalGroupOfPlayer.Invoke(player));
+                sbyte current = PhysicalBalanceValueReader.Invoke(PhysicalGroupOfPlayer.Invoke(player));
                 // The cast is unchecked in the default context, so an AttributeIndex outside
                 // -128..127 wraps. For example, 130 becomes -126 and 200 becomes -56 before it
                 // reaches the calculation.
@@ -45,7 +45,7 @@ namespace App2 {
                 // The write happens last and only once, so the attribute is changed with a single
                 // call to the writer delegate. If CalculateAttributeValue throws, nothing is
                 // written.
-                Registry103.Invoke(attributes, window.CalculateAttributeValue(current, amount, mode, limit));
+                PhysicalBalanceSetter.Invoke(attributes, window.CalculateAttributeValue(current, amount, mode, limit));
             }
             /// <summary>
             /// The steps match ApplyPhysicalEffectOne but pair JettyHolder for reading with
@@ -64,13 +64,13 @@ namespace App2 {
                 SingletonHolderAm.Invoke(attributes, window.CalculateAttributeValue(current, amount, mode, limit));
             }
             /// <summary>
-            /// Reads through Sentinel090 and writes through PhysicalLeftFootSetter. The amount, mode and
+            /// Reads through PhysicalLeftFootReader and writes through PhysicalLeftFootSetter. The amount, mode and
             /// limit follow the same rules as the first physical method.
             /// </summary>
             internal void ApplyPhysicalEffectThree(Player player) {
                 PhysicalAttributes attributes = PhysicalGroupOfPlayer.Invoke(player);
                 ActionWindow window = Owner;
-                sbyte current = Sentinel090.Invoke(PhysicalGroupOfPlayer.Invoke(player));
+                sbyte current = PhysicalLeftFootReader.Invoke(PhysicalGroupOfPlayer.Invoke(player));
                 sbyte amount = (sbyte)AttributeIndex;
                 PlayMode mode = Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);
@@ -78,7 +78,7 @@ namespace App2 {
                 PhysicalLeftFootSetter.Invoke(attributes, window.CalculateAttributeValue(current, amount, mode, limit));
             }
             /// <summary>
-            /// Reads through SingletonHolder70 and writes through ProgressHolder12 on the same
+            /// Reads through SingletonHolder70 and writes through PhysicalRightFootSetter on the same
             /// physical group.
             /// </summary>
             internal void ApplyPhysicalEffectFour(Player player) {
@@ -89,7 +89,7 @@ namespace App2 {
                 PlayMode mode = Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref limit);
-                ProgressHolder12.Invoke(attributes, window.CalculateAttributeValue(current, amount, mode, limit));
+                PhysicalRightFootSetter.Invoke(attributes, window.CalculateAttributeValue(current, amount, mode, limit));
             }
             /// <summary>
             /// Reads through PhysicalNaturalFitnessReader and writes through StateHolderEight. Adding a new
@@ -164,13 +164,13 @@ namespace App2 {
                 SingletonHolder49.Invoke(attributes, window.CalculateAttributeValue(current, amount, mode, limit));
             }
             /// <summary>
-            /// Reads through ProgressHolder07 and writes through SharedInstanceHolder13 on the
+            /// Reads through HiddenDirtinessReader and writes through SharedInstanceHolder13 on the
             /// hidden group.
             /// </summary>
             internal void ApplyHiddenEffectTwo(Player player) {
                 HiddenAttributes attributes = PlayerCityList.Invoke(player);
                 ActionWindow window = Owner;
-                sbyte current = ProgressHolder07.Invoke(PlayerCityList.Invoke(player));
+                sbyte current = HiddenDirtinessReader.Invoke(PlayerCityList.Invoke(player));
                 sbyte amount = (sbyte)AttributeIndex;
                 PlayMode mode = Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);
@@ -178,12 +178,12 @@ namespace App2 {
                 SharedInstanceHolder13.Invoke(attributes, window.CalculateAttributeValue(current, amount, mode, limit));
             }
             /// <summary>
-            /// Reads through Sentinel084 and writes through HiddenImportantMatchesSetter.
+            /// Reads through HiddenImportantMatchesReader and writes through HiddenImportantMatchesSetter.
             /// </summary>
             internal void ApplyHiddenEffectThree(Player player) {
                 HiddenAttributes attributes = PlayerCityList.Invoke(player);
                 ActionWindow window = Owner;
-                sbyte current = Sentinel084.Invoke(PlayerCityList.Invoke(player));
+                sbyte current = HiddenImportantMatchesReader.Invoke(PlayerCityList.Invoke(player));
                 sbyte amount = (sbyte)AttributeIndex;
                 PlayMode mode = Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);
@@ -191,12 +191,12 @@ namespace App2 {
                 HiddenImportantMatchesSetter.Invoke(attributes, window.CalculateAttributeValue(current, amount, mode, limit));
             }
             /// <summary>
-            /// Reads through ReaderHolder02 and writes through VesperHolder.
+            /// Reads through HiddenInjuryPronenessValueReader and writes through VesperHolder.
             /// </summary>
             internal void ApplyHiddenEffectFour(Player player) {
                 HiddenAttributes attributes = PlayerCityList.Invoke(player);
                 ActionWindow window = Owner;
-                sbyte current = ReaderHolder02.Invoke(PlayerCityList.Invoke(player));
+                sbyte current = HiddenInjuryPronenessValueReader.Invoke(PlayerCityList.Invoke(player));
                 sbyte amount = (sbyte)AttributeIndex;
                 PlayMode mode = Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);
@@ -205,7 +205,7 @@ namespace App2 {
             }
             /// <summary>
             /// This is the last hidden variant: it reads through ServiceHolder99 and writes through
-            /// Registry140.
+            /// HiddenVersatilitySetter.
             /// </summary>
             internal void ApplyHiddenEffectFive(Player player) {
                 HiddenAttributes attributes = PlayerCityList.Invoke(player);
@@ -215,7 +215,7 @@ namespace App2 {
                 PlayMode mode = Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref limit);
-                Registry140.Invoke(attributes, window.CalculateAttributeValue(current, amount, mode, limit));
+                HiddenVersatilitySetter.Invoke(attributes, window.CalculateAttributeValue(current, amount, mode, limit));
             }
         }
 
@@ -266,7 +266,7 @@ namespace App2 {
             }
 
             /// <summary>
-            /// Reads through ChairmanInterferenceReader and writes through SharedHolder36 on the chairman
+            /// Reads through ChairmanInterferenceReader and writes through ChairmanInterferenceSetter on the chairman
             /// group.
             /// </summary>
             internal void ApplyChairmanEffectTwo(Staff staff) {
@@ -277,11 +277,11 @@ namespace App2 {
                 PlayMode mode = Focus;
                 System.Nullable<int> limit = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref limit);
-                SharedHolder36.Invoke(attributes, window.CalculateAttributeValue(current, amount, mode, limit));
+                ChairmanInterferenceSetter.Invoke(attributes, window.CalculateAttributeValue(current, amount, mode, limit));
             }
 
             /// <summary>
-            /// Reads through AnchorHolder and writes through ProgressHolder23.
+            /// Reads through AnchorHolder and writes through ChairmanPatienceSetter.
             /// </summary>
             internal void ApplyChairmanEffectThree(Staff staff) {
                 ChairmanAttributes attributes = ChairmanGroupOfStaff.Invoke(staff);
@@ -291,7 +291,7 @@ namespace App2 {
                 PlayMode mode = Focus;
                 System.Nullable<int> limit = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref limit);
-                ProgressHolder23.Invoke(attributes, window.CalculateAttributeValue(current, amount, mode, limit));
+                ChairmanPatienceSetter.Invoke(attributes, window.CalculateAttributeValue(current, amount, mode, limit));
             }
 
             /// <summary>
@@ -311,7 +311,7 @@ namespace App2 {
 
             /// <summary>
             /// Updates one role attribute. The group comes from SingletonSeventyFour; this variant
-            /// reads through FooterHolder and writes through Registry19.
+            /// reads through FooterHolder and writes through RoleStrengthSetter.
             /// </summary>
             internal void ApplyRoleEffectOne(Staff staff) {
                 RolesAttributes attributes = SingletonSeventyFour.Invoke(staff);
@@ -321,7 +321,7 @@ namespace App2 {
                 PlayMode mode = Focus;
                 System.Nullable<int> limit = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref limit);
-                Registry19.Invoke(attributes, window.CalculateAttributeValue(current, amount, mode, limit));
+                RoleStrengthSetter.Invoke(attributes, window.CalculateAttributeValue(current, amount, mode, limit));
             }
 
             /// <summary>
@@ -367,13 +367,13 @@ namespace App2 {
             }
 
             /// <summary>
-            /// This is the last role variant: it reads through SharedHolder002 and writes through
+            /// This is the last role variant: it reads through RoleBallControlReader and writes through
             /// ContourCatalog, with the same amount, mode and limit handling as every other method.
             /// </summary>
             internal void ApplyRoleEffectFive(Staff staff) {
                 RolesAttributes attributes = SingletonSeventyFour.Invoke(staff);
                 ActionWindow window = Owner;
-                sbyte current = SharedHolder002.Invoke(SingletonSeventyFour.Invoke(staff));
+                sbyte current = RoleBallControlReader.Invoke(SingletonSeventyFour.Invoke(staff));
                 sbyte amount = (sbyte)Amount;
                 PlayMode mode = Focus;
                 System.Nullable<int> limit = default(System.Nullable<int>);

@@ -11,7 +11,7 @@ namespace App2 {
     internal sealed partial class ActionWindow : FMRTE_GUI.PopupWindow, System.Windows.Markup.IComponentConnector {
         private sealed partial class AttributeUpdateContext {
             /// <summary>
-            /// Reads through RoleIndexConverter and writes through SharedHolder018. Every handler
+            /// Reads through RoleIndexConverter and writes through RoleDefendingSetter. Every handler
             /// below has this same shape and differs only in the group getter and in the read and
             /// write helpers. If only one helper of a pair is changed, the new value is computed
             /// from one helper's reading and stored through another helper's slot.
@@ -34,18 +34,18 @@ namespace App2 {
                 // ResetToDefault. The window therefore receives whatever that call leaves in it.
                 NullableIntResetter.ResetToDefault(ref optional);
                 // Arguments run left to right: coachRoles is already captured, then the window
-                // computes the new value, and only after that does SharedHolder018 store it. If
+                // computes the new value, and only after that does RoleDefendingSetter store it. If
                 // the computation throws, nothing is written.
-                SharedHolder018.Write(coachRoles, window.AdjustRating(rating, priority, t, optional));
+                RoleDefendingSetter.Write(coachRoles, window.AdjustRating(rating, priority, t, optional));
             }
             /// <summary>
-            /// Same flow as the first roles handler, but it reads through ProgressHolder17 and
+            /// Same flow as the first roles handler, but it reads through RoleAttackingReader and
             /// writes through ProfileHolder, on the same RolesAttributes group.
             /// </summary>
             internal void ApplyRolesUpdateTwo(FMRTE_Framework.GameObjects.Staff staff) {
                 FMRTE_Framework.GameObjects.RolesAttributes coachRoles = SingletonSeventyFour.Fetch(staff);
                 ActionWindow window = Owner;
-                sbyte rating = ProgressHolder17.Fetch(SingletonSeventyFour.Fetch(staff));
+                sbyte rating = RoleAttackingReader.Fetch(SingletonSeventyFour.Fetch(staff));
                 // Amount is re-read on each call, so an amount changed between two handler calls
                 // takes effect on the second.
                 sbyte priority = (sbyte)Amount;
@@ -75,7 +75,7 @@ namespace App2 {
                 SingletonHolder223.Write(nonTacticalAttributes, window.AdjustRating(rating, priority, t, optional));
             }
             /// <summary>
-            /// Reads through ProgressHolder75 and writes through SingletonSeventyNine on the
+            /// Reads through HardnessOfTrainingReader and writes through SingletonSeventyNine on the
             /// non-tactical group.
             /// </summary>
             internal void ApplyNonTacticalUpdateTwo(FMRTE_Framework.GameObjects.Staff staff) {
@@ -83,7 +83,7 @@ namespace App2 {
                 // Owner is captured first, and the new value comes from an instance method on that
                 // window. The owner must therefore be set before any handler runs.
                 ActionWindow window = Owner;
-                sbyte rating = ProgressHolder75.Fetch(AshStore.Fetch(staff));
+                sbyte rating = HardnessOfTrainingReader.Fetch(AshStore.Fetch(staff));
                 sbyte priority = (sbyte)Amount;
                 PlayMode t = Focus;
                 System.Nullable<int> optional = default(System.Nullable<int>);
@@ -148,17 +148,17 @@ namespace App2 {
                 StateHolderSeventyEight.Write(tacticalAttributes, window.AdjustRating(rating, priority, t, optional));
             }
             /// <summary>
-            /// Reads through Registry79 and writes through Sentinel106.
+            /// Reads through TacticalDirectnessReader and writes through TacticalDirectnessSetter.
             /// </summary>
             internal void ApplyCoachUpdateThree(FMRTE_Framework.GameObjects.Staff staff) {
                 FMRTE_Framework.GameObjects.CoachTacticalAttributes tacticalAttributes = CoachTacticalGroupOfStaff.Fetch(staff);
                 ActionWindow window = Owner;
-                sbyte rating = Registry79.Fetch(CoachTacticalGroupOfStaff.Fetch(staff));
+                sbyte rating = TacticalDirectnessReader.Fetch(CoachTacticalGroupOfStaff.Fetch(staff));
                 sbyte priority = (sbyte)Amount;
                 PlayMode t = Focus;
                 System.Nullable<int> optional = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref optional);
-                Sentinel106.Write(tacticalAttributes, window.AdjustRating(rating, priority, t, optional));
+                TacticalDirectnessSetter.Write(tacticalAttributes, window.AdjustRating(rating, priority, t, optional));
             }
             /// <summary>
             /// Reads through SingletonFiftyThree and writes through ServiceHolder61.
@@ -226,7 +226,7 @@ namespace App2 {
                 CoachWriterEight.Write(tacticalAttributes, window.AdjustRating(rating, priority, t, optional));
             }
             /// <summary>
-            /// Reads through TimeTag and writes through Sentinel056.
+            /// Reads through TimeTag and writes through TacticalPressingSetter.
             /// </summary>
             internal void ApplyCoachUpdateNine(FMRTE_Framework.GameObjects.Staff staff) {
                 FMRTE_Framework.GameObjects.CoachTacticalAttributes tacticalAttributes = CoachTacticalGroupOfStaff.Fetch(staff);
@@ -236,7 +236,7 @@ namespace App2 {
                 PlayMode t = Focus;
                 System.Nullable<int> optional = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref optional);
-                Sentinel056.Write(tacticalAttributes, window.AdjustRating(rating, priority, t, optional));
+                TacticalPressingSetter.Write(tacticalAttributes, window.AdjustRating(rating, priority, t, optional));
             }
             /// <summary>
             /// Reads through ServiceHolder41 and writes through CoachTacticalSittingBackSetter.
@@ -278,7 +278,7 @@ namespace App2 {
                 CoachWriterTwelve.Write(tacticalAttributes, window.AdjustRating(rating, priority, t, optional));
             }
             /// <summary>
-            /// Reads through SeasonTag and writes through Sentinel102.
+            /// Reads through SeasonTag and writes through TacticalUseOfSubstitutesSetter.
             /// </summary>
             internal void ApplyCoachUpdateThirteen(FMRTE_Framework.GameObjects.Staff staff) {
                 FMRTE_Framework.GameObjects.CoachTacticalAttributes tacticalAttributes = CoachTacticalGroupOfStaff.Fetch(staff);
@@ -288,7 +288,7 @@ namespace App2 {
                 PlayMode t = Focus;
                 System.Nullable<int> optional = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref optional);
-                Sentinel102.Write(tacticalAttributes, window.AdjustRating(rating, priority, t, optional));
+                TacticalUseOfSubstitutesSetter.Write(tacticalAttributes, window.AdjustRating(rating, priority, t, optional));
             }
             /// <summary>
             /// Reads through ServiceHolder83 and writes through SingletonHolder052, the last of the
@@ -305,29 +305,29 @@ namespace App2 {
                 SingletonHolder052.Write(tacticalAttributes, window.AdjustRating(rating, priority, t, optional));
             }
             /// <summary>
-            /// Mental handlers get their group from SharedHolder074. This one reads through
-            /// TimerRegistry and writes through SharedHolder11.
+            /// Mental handlers get their group from StaffMentalAttributesReader. This one reads through
+            /// TimerRegistry and writes through StaffAdaptabilitySetter.
             /// </summary>
             internal void ApplyMentalUpdateOne(FMRTE_Framework.GameObjects.Staff staff) {
-                FMRTE_Framework.GameObjects.StaffMentalAttributes staffmentalAttributes = SharedHolder074.Fetch(staff);
+                FMRTE_Framework.GameObjects.StaffMentalAttributes staffmentalAttributes = StaffMentalAttributesReader.Fetch(staff);
                 ActionWindow window = Owner;
-                sbyte rating = TimerRegistry.Fetch(SharedHolder074.Fetch(staff));
+                sbyte rating = TimerRegistry.Fetch(StaffMentalAttributesReader.Fetch(staff));
                 // The same cast rule applies here: only -128 to 127 reaches the computation.
                 sbyte priority = (sbyte)Amount;
                 PlayMode t = Focus;
                 System.Nullable<int> optional = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref optional);
                 // As in every handler, the store runs only after the computation returns.
-                SharedHolder11.Write(staffmentalAttributes, window.AdjustRating(rating, priority, t, optional));
+                StaffAdaptabilitySetter.Write(staffmentalAttributes, window.AdjustRating(rating, priority, t, optional));
             }
             /// <summary>
-            /// Reads through SharedHolder37 and writes through StateHolderThirtyFour on the mental
+            /// Reads through StaffDeterminationReader and writes through StateHolderThirtyFour on the mental
             /// group.
             /// </summary>
             internal void ApplyMentalUpdateTwo(FMRTE_Framework.GameObjects.Staff staff) {
-                FMRTE_Framework.GameObjects.StaffMentalAttributes staffmentalAttributes = SharedHolder074.Fetch(staff);
+                FMRTE_Framework.GameObjects.StaffMentalAttributes staffmentalAttributes = StaffMentalAttributesReader.Fetch(staff);
                 ActionWindow window = Owner;
-                sbyte rating = SharedHolder37.Fetch(SharedHolder074.Fetch(staff));
+                sbyte rating = StaffDeterminationReader.Fetch(StaffMentalAttributesReader.Fetch(staff));
                 sbyte priority = (sbyte)Amount;
                 PlayMode t = Focus;
                 System.Nullable<int> optional = default(System.Nullable<int>);

@@ -1,6 +1,6 @@
 /*
  * Raises or lowers one staff attribute at a time, in place. Each Apply method takes a Staff and
- * fetches one of three attribute groups: mental through SharedHolder074, coaching through
+ * fetches one of three attribute groups: mental through StaffMentalAttributesReader, coaching through
  * DraftCatalog, or personality through ItemSource. It reads one sbyte value through a reader's
  * Invoke call, then writes back whatever the owning ActionWindow's AdjustAttribute returns. All
  * methods share the context's Owner, Amount and Focus, so these must be set before any Apply call,
@@ -20,21 +20,21 @@ namespace App2
             #region mental attributes
 
             /// <summary>
-            /// Adjusts one mental attribute: HeathHolder reads it and SharedHolder032 writes it,
-            /// both on the StaffMentalAttributes object that SharedHolder074 returns for the given
+            /// Adjusts one mental attribute: HeathHolder reads it and StaffLevelOfDisciplineSetter writes it,
+            /// both on the StaffMentalAttributes object that StaffMentalAttributesReader returns for the given
             /// staff.
             /// </summary>
             internal void ApplyMentalOne(Staff staff)
             {
-                // This object is kept as the write target; the read below calls SharedHolder074 a
+                // This object is kept as the write target; the read below calls StaffMentalAttributesReader a
                 // second time instead of reusing it.
-                StaffMentalAttributes mental = SharedHolder074.Invoke(staff);
+                StaffMentalAttributes mental = StaffMentalAttributesReader.Invoke(staff);
                 // Only Owner's AdjustAttribute is used, so the owning window alone decides the new
                 // value from the four arguments.
                 ActionWindow owner = Owner;
                 // The current value is read before any write, so the adjustment is always worked
                 // out from the value held when the method started.
-                sbyte currentValue = HeathHolder.Invoke(SharedHolder074.Invoke(staff));
+                sbyte currentValue = HeathHolder.Invoke(StaffMentalAttributesReader.Invoke(staff));
                 // Explicit narrowing to sbyte, the same type as the attribute value passed beside
                 // it; the step keeps its value only within -128..127.
                 sbyte step = (sbyte)Amount;
@@ -48,37 +48,37 @@ namespace App2
                 NullableIntResetter.ResetToDefault(ref limit);
                 // The write replaces the attribute with AdjustAttribute's result; nothing else on
                 // the staff is touched.
-                SharedHolder032.Invoke(mental, owner.AdjustAttribute(currentValue, step, mode, limit));
+                StaffLevelOfDisciplineSetter.Invoke(mental, owner.AdjustAttribute(currentValue, step, mode, limit));
             }
 
             /// <summary>
             /// Same read, adjust and write sequence as ApplyMentalOne, reading through InletHolder
-            /// and writing through Registry90 on the mental group.
+            /// and writing through StaffManManagementSetter on the mental group.
             /// </summary>
             internal void ApplyMentalTwo(Staff staff)
             {
-                StaffMentalAttributes mental = SharedHolder074.Invoke(staff);
+                StaffMentalAttributes mental = StaffMentalAttributesReader.Invoke(staff);
                 ActionWindow owner = Owner;
                 // The reader and writer are separate Invoke targets, and only their pairing ties
                 // this method to one attribute; changing either one alone would adjust one
                 // attribute from another attribute's value.
-                sbyte currentValue = InletHolder.Invoke(SharedHolder074.Invoke(staff));
+                sbyte currentValue = InletHolder.Invoke(StaffMentalAttributesReader.Invoke(staff));
                 sbyte step = (sbyte)Amount;
                 PlayMode mode = Focus;
                 int? limit = default(int?);
                 NullableIntResetter.ResetToDefault(ref limit);
-                Registry90.Invoke(mental, owner.AdjustAttribute(currentValue, step, mode, limit));
+                StaffManManagementSetter.Invoke(mental, owner.AdjustAttribute(currentValue, step, mode, limit));
             }
 
             /// <summary>
-            /// Reads through SharedHolder17 and writes through StaticHolder114 on the mental group;
+            /// Reads through StaffMotivatingReader and writes through StaticHolder114 on the mental group;
             /// Amount, Focus and the limit are taken as in the other mental methods.
             /// </summary>
             internal void ApplyMentalThree(Staff staff)
             {
-                StaffMentalAttributes mental = SharedHolder074.Invoke(staff);
+                StaffMentalAttributes mental = StaffMentalAttributesReader.Invoke(staff);
                 ActionWindow owner = Owner;
-                sbyte currentValue = SharedHolder17.Invoke(SharedHolder074.Invoke(staff));
+                sbyte currentValue = StaffMotivatingReader.Invoke(StaffMentalAttributesReader.Invoke(staff));
                 sbyte step = (sbyte)Amount;
                 PlayMode mode = Focus;
                 int? limit = default(int?);
@@ -92,9 +92,9 @@ namespace App2
             /// </summary>
             internal void ApplyMentalFour(Staff staff)
             {
-                StaffMentalAttributes mental = SharedHolder074.Invoke(staff);
+                StaffMentalAttributes mental = StaffMentalAttributesReader.Invoke(staff);
                 ActionWindow owner = Owner;
-                sbyte currentValue = StaffMentalJudgingAbilityReader.Invoke(SharedHolder074.Invoke(staff));
+                sbyte currentValue = StaffMentalJudgingAbilityReader.Invoke(StaffMentalAttributesReader.Invoke(staff));
                 sbyte step = (sbyte)Amount;
                 PlayMode mode = Focus;
                 int? limit = default(int?);
@@ -108,9 +108,9 @@ namespace App2
             /// </summary>
             internal void ApplyMentalFive(Staff staff)
             {
-                StaffMentalAttributes mental = SharedHolder074.Invoke(staff);
+                StaffMentalAttributes mental = StaffMentalAttributesReader.Invoke(staff);
                 ActionWindow owner = Owner;
-                sbyte currentValue = StateHolderEightyOne.Invoke(SharedHolder074.Invoke(staff));
+                sbyte currentValue = StateHolderEightyOne.Invoke(StaffMentalAttributesReader.Invoke(staff));
                 sbyte step = (sbyte)Amount;
                 PlayMode mode = Focus;
                 int? limit = default(int?);
@@ -143,7 +143,7 @@ namespace App2
 
             /// <summary>
             /// Coaching attribute read through StaffAccessPath41 and written through
-            /// SharedHolder39.
+            /// CoachingDefendingSetter.
             /// </summary>
             internal void ApplyCoachingTwo(Staff staff)
             {
@@ -154,18 +154,18 @@ namespace App2
                 PlayMode mode = Focus;
                 int? limit = default(int?);
                 NullableIntResetter.ResetToDefault(ref limit);
-                SharedHolder39.Invoke(coach, owner.AdjustAttribute(currentValue, step, mode, limit));
+                CoachingDefendingSetter.Invoke(coach, owner.AdjustAttribute(currentValue, step, mode, limit));
             }
 
             /// <summary>
-            /// Coaching attribute read through Sentinel138 and written through SingletonHolder59,
+            /// Coaching attribute read through CoachingFitnessReader and written through SingletonHolder59,
             /// with the same step cast and limit handling.
             /// </summary>
             internal void ApplyCoachingThree(Staff staff)
             {
                 CoachingAttributes coach = DraftCatalog.Invoke(staff);
                 ActionWindow owner = Owner;
-                sbyte currentValue = Sentinel138.Invoke(DraftCatalog.Invoke(staff));
+                sbyte currentValue = CoachingFitnessReader.Invoke(DraftCatalog.Invoke(staff));
                 sbyte step = (sbyte)Amount;
                 PlayMode mode = Focus;
                 int? limit = default(int?);
@@ -237,7 +237,7 @@ namespace App2
             }
 
             /// <summary>
-            /// Coaching attribute read through QuartzAnchor and written through ProgressHolder50.
+            /// Coaching attribute read through QuartzAnchor and written through CoachingTacticalSetter.
             /// </summary>
             internal void ApplyCoachingEight(Staff staff)
             {
@@ -248,7 +248,7 @@ namespace App2
                 PlayMode mode = Focus;
                 int? limit = default(int?);
                 NullableIntResetter.ResetToDefault(ref limit);
-                ProgressHolder50.Invoke(coach, owner.AdjustAttribute(currentValue, step, mode, limit));
+                CoachingTacticalSetter.Invoke(coach, owner.AdjustAttribute(currentValue, step, mode, limit));
             }
 
             /// <summary>
@@ -305,13 +305,13 @@ namespace App2
             }
 
             /// <summary>
-            /// Personality attribute read through Registry5 and written through CellTag.
+            /// Personality attribute read through PersonalityAmbitionReader and written through CellTag.
             /// </summary>
             internal void ApplyPersonalityTwo(Staff staff)
             {
                 PersonalityAttributes personality = ItemSource.Invoke(staff);
                 ActionWindow owner = Owner;
-                sbyte currentValue = Registry5.Invoke(ItemSource.Invoke(staff));
+                sbyte currentValue = PersonalityAmbitionReader.Invoke(ItemSource.Invoke(staff));
                 sbyte step = (sbyte)Amount;
                 PlayMode mode = Focus;
                 int? limit = default(int?);
@@ -320,14 +320,14 @@ namespace App2
             }
 
             /// <summary>
-            /// Personality attribute read through SharedInstanceHolder0050 and written through
+            /// Personality attribute read through PersonalityLoyaltyReader and written through
             /// ControlCatalog.
             /// </summary>
             internal void ApplyPersonalityThree(Staff staff)
             {
                 PersonalityAttributes personality = ItemSource.Invoke(staff);
                 ActionWindow owner = Owner;
-                sbyte currentValue = SharedInstanceHolder0050.Invoke(ItemSource.Invoke(staff));
+                sbyte currentValue = PersonalityLoyaltyReader.Invoke(ItemSource.Invoke(staff));
                 sbyte step = (sbyte)Amount;
                 PlayMode mode = Focus;
                 int? limit = default(int?);
@@ -352,7 +352,7 @@ namespace App2
             }
 
             /// <summary>
-            /// Personality attribute read through PersonalityProfessionalReader and written through Registry10.
+            /// Personality attribute read through PersonalityProfessionalReader and written through PersonalityProfessionalismSetter.
             /// </summary>
             internal void ApplyPersonalityFive(Staff staff)
             {
@@ -363,18 +363,18 @@ namespace App2
                 PlayMode mode = Focus;
                 int? limit = default(int?);
                 NullableIntResetter.ResetToDefault(ref limit);
-                Registry10.Invoke(personality, owner.AdjustAttribute(currentValue, step, mode, limit));
+                PersonalityProfessionalismSetter.Invoke(personality, owner.AdjustAttribute(currentValue, step, mode, limit));
             }
 
             /// <summary>
-            /// Personality attribute read through QuayHolder2 and written through
+            /// Personality attribute read through PersonalitySportsmanshipReader and written through
             /// SingletonHolderAs.
             /// </summary>
             internal void ApplyPersonalitySix(Staff staff)
             {
                 PersonalityAttributes personality = ItemSource.Invoke(staff);
                 ActionWindow owner = Owner;
-                sbyte currentValue = QuayHolder2.Invoke(ItemSource.Invoke(staff));
+                sbyte currentValue = PersonalitySportsmanshipReader.Invoke(ItemSource.Invoke(staff));
                 sbyte step = (sbyte)Amount;
                 PlayMode mode = Focus;
                 int? limit = default(int?);

@@ -1,7 +1,7 @@
 /*
  * Reads a staff member's profile through ItemSource, scores it, asks the owning window for medical
  * talent adjustments from that score, amount and focus, and passes profile and adjustments to
- * SharedHolder068.
+ * PersonalityControversySetter.
  */
 namespace App2 {
     using System;
@@ -20,7 +20,7 @@ namespace App2 {
                 // limit starts as null and is passed by ref to ResetToDefault before the
                 // adjustment call.
                 NullableIntResetter.ResetToDefault(ref limit);
-                SharedHolder068.Invoke(personalityAttributes, owner.GrabMedicalTalentAdjustments(score, amount, focus, limit));
+                PersonalityControversySetter.Invoke(personalityAttributes, owner.GrabMedicalTalentAdjustments(score, amount, focus, limit));
             }
         }
     }

@@ -435,7 +435,7 @@ namespace App2
         /// </summary>
         private void btnApplyTo_Click(object sender, RoutedEventArgs e)
         {
-            AttributeClickHandlers handlers = new AttributeClickHandlers { Owner = this, AttributeIndex = SharedHolder056.GetValue(textBox1), Kind = PlayModeFromBoxSign.GetValue(textBox1) };
+            AttributeClickHandlers handlers = new AttributeClickHandlers { Owner = this, AttributeIndex = BoxNumberReader.GetValue(textBox1), Kind = PlayModeFromBoxSign.GetValue(textBox1) };
             Action<Player>[] changes = handlers.InBoxOrder();
             for (int i = 0; i < changes.Length; i++)
             {

@@ -85,7 +85,7 @@ namespace App2 {
             }
             
             /// <summary>
-            /// Reads through SingletonThirtySix and writes through SharedHolder46. The handler
+            /// Reads through SingletonThirtySix and writes through TechnicalLongShotsSetter. The handler
             /// returns nothing, so a caller can't tell from it what value was written.
             /// </summary>
             internal void ApplyTechnicalRatingFourth(FMRTE_Framework.GameObjects.Player player) {
@@ -96,7 +96,7 @@ namespace App2 {
                 PlayMode mode = this.Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref limit);
-                SharedHolder46.Write(attributes, window.AdjustRating(currentValue, index, mode, limit));
+                TechnicalLongShotsSetter.Write(attributes, window.AdjustRating(currentValue, index, mode, limit));
             }
             
             /// <summary>
@@ -164,7 +164,7 @@ namespace App2 {
             
             /// <summary>
             /// Reads through TacklingRatingReader and writes through
-            /// SharedInstanceHolder0248. Both take the rating group rather than the player, which
+            /// TechnicalTacklingSetter. Both take the rating group rather than the player, which
             /// is why the read wraps its argument in the group accessor.
             /// </summary>
             internal void ApplyTechnicalRatingNinth(FMRTE_Framework.GameObjects.Player player) {
@@ -175,11 +175,11 @@ namespace App2 {
                 PlayMode mode = this.Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref limit);
-                SharedInstanceHolder0248.Write(attributes, window.AdjustRating(currentValue, index, mode, limit));
+                TechnicalTacklingSetter.Write(attributes, window.AdjustRating(currentValue, index, mode, limit));
             }
             
             /// <summary>
-            /// Reads through SharedInstanceHolder46 and writes through SharedHolder054. This is the
+            /// Reads through SharedInstanceHolder46 and writes through TechnicalTechniqueSetter. This is the
             /// last of the ten technical handlers.
             /// </summary>
             internal void ApplyTechnicalRatingTenth(FMRTE_Framework.GameObjects.Player player) {
@@ -190,12 +190,12 @@ namespace App2 {
                 PlayMode mode = this.Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref limit);
-                SharedHolder054.Write(attributes, window.AdjustRating(currentValue, index, mode, limit));
+                TechnicalTechniqueSetter.Write(attributes, window.AdjustRating(currentValue, index, mode, limit));
             }
             
             /// <summary>
             /// Goalkeeping handlers get their group from GoalkeepingGroupOfPlayer, which yields
-            /// GoalKeeperAttributes. GorgeHolder reads and SharedInstanceHolder0307 writes, both
+            /// GoalKeeperAttributes. GorgeHolder reads and GoalkeeperAerialAbilitySetter writes, both
             /// receiving that group rather than a technical one.
             /// </summary>
             internal void ApplyGoalKeeperRatingFirst(FMRTE_Framework.GameObjects.Player player) {
@@ -206,18 +206,18 @@ namespace App2 {
                 PlayMode mode = this.Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref limit);
-                SharedInstanceHolder0307.Write(attributes, window.AdjustRating(currentValue, index, mode, limit));
+                GoalkeeperAerialAbilitySetter.Write(attributes, window.AdjustRating(currentValue, index, mode, limit));
             }
             
             /// <summary>
-            /// Reads through SharedInstanceHolder038C and writes through
+            /// Reads through GoalkeeperCommandOfAreaReader and writes through
             /// StateHolderHundredThirteen. The one computation method serves every group and sees
             /// only the value, index, mode and limit, never which rating the value came from.
             /// </summary>
             internal void ApplyGoalKeeperRatingSecond(FMRTE_Framework.GameObjects.Player player) {
                 FMRTE_Framework.GameObjects.GoalKeeperAttributes attributes = GoalkeepingGroupOfPlayer.Fetch(player);
                 ActionWindow window = this.Owner;
-                sbyte currentValue = SharedInstanceHolder038C.Fetch(GoalkeepingGroupOfPlayer.Fetch(player));
+                sbyte currentValue = GoalkeeperCommandOfAreaReader.Fetch(GoalkeepingGroupOfPlayer.Fetch(player));
                 sbyte index = ((sbyte)(this.AttributeIndex));
                 PlayMode mode = this.Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);
@@ -242,7 +242,7 @@ namespace App2 {
             }
             
             /// <summary>
-            /// Reads through SocketCatalog and writes through SharedHolder72. Swapping this getter
+            /// Reads through SocketCatalog and writes through GoalkeeperEccentricitySetter. Swapping this getter
             /// or setter for another would make the handler read one rating and overwrite a
             /// different one.
             /// </summary>
@@ -254,11 +254,11 @@ namespace App2 {
                 PlayMode mode = this.Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref limit);
-                SharedHolder72.Write(attributes, window.AdjustRating(currentValue, index, mode, limit));
+                GoalkeeperEccentricitySetter.Write(attributes, window.AdjustRating(currentValue, index, mode, limit));
             }
             
             /// <summary>
-            /// Reads through SingletonHolderAd and writes through Registry50. The handler needs an
+            /// Reads through SingletonHolderAd and writes through GoalkeeperHandlingSetter. The handler needs an
             /// AttributeClickHandlers instance whose Owner, AttributeIndex and Kind are already set
             /// when it is called.
             /// </summary>
@@ -270,7 +270,7 @@ namespace App2 {
                 PlayMode mode = this.Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref limit);
-                Registry50.Write(attributes, window.AdjustRating(currentValue, index, mode, limit));
+                GoalkeeperHandlingSetter.Write(attributes, window.AdjustRating(currentValue, index, mode, limit));
             }
             
             /// <summary>
@@ -337,7 +337,7 @@ namespace App2 {
             }
             
             /// <summary>
-            /// Reads through TendencyToPunchRatingReader and writes through Sentinel114,
+            /// Reads through TendencyToPunchRatingReader and writes through GoalkeeperTendencyToPunchSetter,
             /// following the same read, compute and write order.
             /// </summary>
             internal void ApplyGoalKeeperRatingTenth(FMRTE_Framework.GameObjects.Player player) {
@@ -348,11 +348,11 @@ namespace App2 {
                 PlayMode mode = this.Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref limit);
-                Sentinel114.Write(attributes, window.AdjustRating(currentValue, index, mode, limit));
+                GoalkeeperTendencyToPunchSetter.Write(attributes, window.AdjustRating(currentValue, index, mode, limit));
             }
             
             /// <summary>
-            /// Reads through ServiceHolder53 and writes through SharedHolder088. This is the
+            /// Reads through ServiceHolder53 and writes through GoalkeeperThrowingSetter. This is the
             /// eleventh goalkeeping handler, one more than the technical set.
             /// </summary>
             internal void ApplyGoalKeeperRatingEleventh(FMRTE_Framework.GameObjects.Player player) {
@@ -363,17 +363,17 @@ namespace App2 {
                 PlayMode mode = this.Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref limit);
-                SharedHolder088.Write(attributes, window.AdjustRating(currentValue, index, mode, limit));
+                GoalkeeperThrowingSetter.Write(attributes, window.AdjustRating(currentValue, index, mode, limit));
             }
             
             /// <summary>
             /// Mental handlers get a MentalAttributes group from SingletonHolder292.
-            /// SharedInstanceHolder0297 reads and MentalAggressionSetter writes.
+            /// MentalAggressionReader reads and MentalAggressionSetter writes.
             /// </summary>
             internal void ApplyMentalRatingFirst(FMRTE_Framework.GameObjects.Player player) {
                 FMRTE_Framework.GameObjects.MentalAttributes attributes = SingletonHolder292.Fetch(player);
                 ActionWindow window = this.Owner;
-                sbyte currentValue = SharedInstanceHolder0297.Fetch(SingletonHolder292.Fetch(player));
+                sbyte currentValue = MentalAggressionReader.Fetch(SingletonHolder292.Fetch(player));
                 sbyte index = ((sbyte)(this.AttributeIndex));
                 PlayMode mode = this.Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);
@@ -382,19 +382,19 @@ namespace App2 {
             }
             
             /// <summary>
-            /// Reads through SharedHolder092 and writes through SharedHolder070. This is the second
+            /// Reads through MentalAnticipationReader and writes through MentalAnticipationSetter. This is the second
             /// and last mental handler, and it shares the same Owner, index, mode and limit
             /// handling as all the others.
             /// </summary>
             internal void ApplyMentalRatingSecond(FMRTE_Framework.GameObjects.Player player) {
                 FMRTE_Framework.GameObjects.MentalAttributes attributes = SingletonHolder292.Fetch(player);
                 ActionWindow window = this.Owner;
-                sbyte currentValue = SharedHolder092.Fetch(SingletonHolder292.Fetch(player));
+                sbyte currentValue = MentalAnticipationReader.Fetch(SingletonHolder292.Fetch(player));
                 sbyte index = ((sbyte)(this.AttributeIndex));
                 PlayMode mode = this.Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref limit);
-                SharedHolder070.Write(attributes, window.AdjustRating(currentValue, index, mode, limit));
+                MentalAnticipationSetter.Write(attributes, window.AdjustRating(currentValue, index, mode, limit));
             }
         }
     }

@@ -2,7 +2,7 @@
  * Applies edits from an editor popup to game objects: each method reads or builds a value for a
  * player, club or staff member and hands it to a per-field invoker that writes it back. The player
  * methods pair the object SingletonHolder62 yields for the player with a fixed ActionCodes
- * formation index. The club methods read a value through SharedHolder056 from one of nine slot
+ * formation index. The club methods read a value through BoxNumberReader from one of nine slot
  * fields. DateClosure and StaffActionContext carry values set by whoever creates them, so those
  * fields must be filled before any of their methods runs. The staff methods pass each current
  * value through Owner.AdjustValue with Level and Strategy before writing the result.
@@ -36,7 +36,7 @@ namespace App2
 
         private void ApplyPlayerPenalty(Player player)
         {
-            SharedHolder14.Invoke(SingletonHolder62.Invoke(player), ActionCodes.AttackingRightIndex);
+            RightAttackingMidPositionSetter.Invoke(SingletonHolder62.Invoke(player), ActionCodes.AttackingRightIndex);
         }
 
         private void ApplyPlayerSpeedBoost(Player player)
@@ -61,12 +61,12 @@ namespace App2
 
         private void ApplyPlayerInjuryRisk(Player player)
         {
-            SharedHolder100.Invoke(SingletonHolder62.Invoke(player), ActionCodes.LeftWingBackIndex);
+            LeftWingBackPositionSetter.Invoke(SingletonHolder62.Invoke(player), ActionCodes.LeftWingBackIndex);
         }
 
         private void ApplyPlayerSkillGain(Player player)
         {
-            ProgressHolder127.Invoke(SingletonHolder62.Invoke(player), ActionCodes.RightWingBackIndex);
+            RightWingBackPositionSetter.Invoke(SingletonHolder62.Invoke(player), ActionCodes.RightWingBackIndex);
         }
 
         private void ApplyPlayerConfidence(Player player)
@@ -81,7 +81,7 @@ namespace App2
 
         private void ApplyPlayerTacticalSense(Player player)
         {
-            Sentinel064.Invoke(SingletonHolder62.Invoke(player), ActionCodes.RightDefenderIndex);
+            RightDefenderPositionSetter.Invoke(SingletonHolder62.Invoke(player), ActionCodes.RightDefenderIndex);
         }
 
         private void ApplyPlayerDiscipline(Player player)
@@ -93,7 +93,7 @@ namespace App2
         {
             // Each of the fifteen player methods names a different ActionCodes index, ending here
             // with KeeperIndex.
-            SharedInstanceHolder037B.Invoke(SingletonHolder62.Invoke(player), ActionCodes.KeeperIndex);
+            GoalkeeperPositionSetter.Invoke(SingletonHolder62.Invoke(player), ActionCodes.KeeperIndex);
         }
 
         private void ApplyClubRating(Club club)
@@ -101,51 +101,51 @@ namespace App2
             // Unlike the other club writers, this one receives SumacStore's result for the club
             // rather than the club itself. The FirstClubSlot value is cast to byte, so in an
             // unchecked context 260 arrives as 4.
-            ClubRatingSetter.Invoke(SumacStore.Invoke(club), (byte)SharedHolder056.Invoke(FirstClubSlot));
+            ClubRatingSetter.Invoke(SumacStore.Invoke(club), (byte)BoxNumberReader.Invoke(FirstClubSlot));
         }
 
         private void ApplyClubLevel(Club club)
         {
-            // SharedHolder056 is invoked when the method runs, so the slot's current content is
+            // BoxNumberReader is invoked when the method runs, so the slot's current content is
             // what gets written, not a value captured earlier.
-            SharedHolder034.Invoke(club, (byte)SharedHolder056.Invoke(SecondClubSlot));
+            ClubLevelSetter.Invoke(club, (byte)BoxNumberReader.Invoke(SecondClubSlot));
         }
 
         private void ApplyClubReputation(Club club)
         {
-            ClubReputationSetter.Invoke(club, (byte)SharedHolder056.Invoke(ThirdClubSlot));
+            ClubReputationSetter.Invoke(club, (byte)BoxNumberReader.Invoke(ThirdClubSlot));
         }
 
         private void ApplyClubFunds(Club club)
         {
-            Registry102.Invoke(club, (byte)SharedHolder056.Invoke(FourthClubSlot));
+            ClubFundsSetter.Invoke(club, (byte)BoxNumberReader.Invoke(FourthClubSlot));
         }
 
         private void ApplyClubFacilities(Club club)
         {
-            ClubFacilitiesSetter.Invoke(club, (byte)SharedHolder056.Invoke(FifthClubSlot));
+            ClubFacilitiesSetter.Invoke(club, (byte)BoxNumberReader.Invoke(FifthClubSlot));
         }
 
         private void ApplyClubYouth(Club club)
         {
-            SaverCatalog.Invoke(club, (byte)SharedHolder056.Invoke(SixthClubSlot));
+            SaverCatalog.Invoke(club, (byte)BoxNumberReader.Invoke(SixthClubSlot));
         }
 
         private void ApplyClubScouting(Club club)
         {
-            // From here on the SharedHolder056 result is passed without a byte cast, so these
+            // From here on the BoxNumberReader result is passed without a byte cast, so these
             // three writers receive it at its own type and range.
-            ClubScoutingSetter.Invoke(club, SharedHolder056.Invoke(SeventhClubSlot));
+            ClubScoutingSetter.Invoke(club, BoxNumberReader.Invoke(SeventhClubSlot));
         }
 
         private void ApplyClubMedical(Club club)
         {
-            ClubMedicalSetter.Invoke(club, SharedHolder056.Invoke(EighthClubSlot));
+            ClubMedicalSetter.Invoke(club, BoxNumberReader.Invoke(EighthClubSlot));
         }
 
         private void ApplyClubFanBase(Club club)
         {
-            SingletonHolderAa.Invoke(club, SharedHolder056.Invoke(NinthClubSlot));
+            SingletonHolderAa.Invoke(club, BoxNumberReader.Invoke(NinthClubSlot));
         }
 
         /// <summary>
@@ -162,8 +162,8 @@ namespace App2
             {
                 // The DateTime constructor throws ArgumentOutOfRangeException for an impossible
                 // date, such as Month 13 or Day 31 with Month 4, so bad fields fail here before
-                // ProgressHolder35 is called.
-                ProgressHolder35.Invoke(staff, new DateTime(Year, Month, Day));
+                // DateOfBirthSetter is called.
+                DateOfBirthSetter.Invoke(staff, new DateTime(Year, Month, Day));
             }
         }
 
@@ -252,7 +252,7 @@ namespace App2
                 byte current = (byte)RibbonHolder.Invoke(staff);
                 int? adjustment = null;
                 NullableIntResetter.ResetToDefault(ref adjustment);
-                ProgressHolder76.Invoke(staff, Owner.AdjustValue(current, (byte)Level, Strategy, adjustment));
+                StaffByteThirdSetter.Invoke(staff, Owner.AdjustValue(current, (byte)Level, Strategy, adjustment));
             }
 
             internal void ApplyStaffPair(Staff staff)
@@ -283,14 +283,14 @@ namespace App2
 
             /// <summary>
             /// The same read, adjust and write sequence, with SingletonHolder82 as the reader and
-            /// SharedHolder009 as the writer.
+            /// StaffByteSixthSetter as the writer.
             /// </summary>
             internal void ApplyStaffByteSixth(Staff staff)
             {
                 byte current = SingletonHolder82.Invoke(staff);
                 int? adjustment = null;
                 NullableIntResetter.ResetToDefault(ref adjustment);
-                SharedHolder009.Invoke(staff, Owner.AdjustValue(current, (byte)Level, Strategy, adjustment));
+                StaffByteSixthSetter.Invoke(staff, Owner.AdjustValue(current, (byte)Level, Strategy, adjustment));
             }
 
             internal void ApplyStaffByteSeventh(Staff staff)

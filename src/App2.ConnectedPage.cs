@@ -122,7 +122,7 @@ namespace App2 {
             #line hidden
             
             #line 399 "..\..\Controls\DialogsManagement\StaffDetail.xaml"
-            SharedHolder105.Invoke(CurrentStaff, ((FMRTE_Framework.GameObjects.CoachingQualificationsEnum)(qualificationsComboBox.SelectedValue)));
+            CoachingQualificationsSetter.Invoke(CurrentStaff, ((FMRTE_Framework.GameObjects.CoachingQualificationsEnum)(qualificationsComboBox.SelectedValue)));
             
             #line default
             #line hidden
@@ -137,7 +137,7 @@ namespace App2 {
             if (System.DateTime.TryParse(birthDateTextBox.Text, System.Globalization.CultureInfo.CreateSpecificCulture("EN-US"), System.Globalization.DateTimeStyles.AssumeLocal, out d)) {
                 
                 #line 404 "..\..\Controls\DialogsManagement\StaffDetail.xaml"
-                ProgressHolder35.Invoke(CurrentStaff, d);
+                DateOfBirthSetter.Invoke(CurrentStaff, d);
             }
             
             #line default

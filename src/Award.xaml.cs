@@ -34,7 +34,7 @@ namespace App2 {
 			loadCompetitions();
 			_awardId = (uint)IntConstants.Get(86388);
 
-			_awardInfo = Sentinel042.Create(ptr);
+			_awardInfo = AwardFactory.Create(ptr);
 			try {
 				yearTextBox.Text = AwardYearText.Get(_awardInfo);
 				dateTextBox.Text = SharedInstanceHolder36.Get(_awardInfo);

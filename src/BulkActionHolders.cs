@@ -24,7 +24,7 @@ namespace App2
     {
         internal static void Invoke(Positions positions, sbyte value) => positions.AML = value;
     }
-    internal sealed class SharedHolder14
+    internal sealed class RightAttackingMidPositionSetter
     {
         internal static void Invoke(Positions positions, sbyte value) => positions.AMR = value;
     }
@@ -44,11 +44,11 @@ namespace App2
     {
         internal static void Invoke(Positions positions, sbyte value) => positions.DMC = value;
     }
-    internal sealed class SharedHolder100
+    internal sealed class LeftWingBackPositionSetter
     {
         internal static void Invoke(Positions positions, sbyte value) => positions.WBL = value;
     }
-    internal sealed class ProgressHolder127
+    internal sealed class RightWingBackPositionSetter
     {
         internal static void Invoke(Positions positions, sbyte value) => positions.WBR = value;
     }
@@ -60,7 +60,7 @@ namespace App2
     {
         internal static void Invoke(Positions positions, sbyte value) => positions.DL = value;
     }
-    internal sealed class Sentinel064
+    internal sealed class RightDefenderPositionSetter
     {
         internal static void Invoke(Positions positions, sbyte value) => positions.DR = value;
     }
@@ -68,13 +68,13 @@ namespace App2
     {
         internal static void Invoke(Positions positions, sbyte value) => positions.SW = value;
     }
-    internal sealed class SharedInstanceHolder037B
+    internal sealed class GoalkeeperPositionSetter
     {
         internal static void Invoke(Positions positions, sbyte value) => positions.GK = value;
     }
 
     // The club slots' numbers (an empty or unreadable slot counts as 0) and the club values.
-    internal sealed partial class SharedHolder056
+    internal sealed partial class BoxNumberReader
     {
         internal static int Invoke(TextBlock slot) => int.TryParse(slot.Text, out int value) ? value : 0;
     }
@@ -86,7 +86,7 @@ namespace App2
     {
         internal static void Invoke(Team team, byte value) => team.Rating = value;
     }
-    internal sealed class SharedHolder034
+    internal sealed class ClubLevelSetter
     {
         internal static void Invoke(Club club, byte value) => club.Level = value;
     }
@@ -94,7 +94,7 @@ namespace App2
     {
         internal static void Invoke(Club club, byte value) => club.Reputation = value;
     }
-    internal sealed class Registry102
+    internal sealed class ClubFundsSetter
     {
         internal static void Invoke(Club club, byte value) => club.Funds = value;
     }
@@ -168,7 +168,7 @@ namespace App2
     {
         internal static short Invoke(Staff staff) => staff.StaffByteThird;
     }
-    internal sealed class ProgressHolder76
+    internal sealed class StaffByteThirdSetter
     {
         internal static void Invoke(Staff staff, byte value) => staff.StaffByteThird = value;
     }
@@ -192,7 +192,7 @@ namespace App2
     {
         internal static byte Invoke(Staff staff) => staff.StaffByteSixth;
     }
-    internal sealed class SharedHolder009
+    internal sealed class StaffByteSixthSetter
     {
         internal static void Invoke(Staff staff, byte value) => staff.StaffByteSixth = value;
     }

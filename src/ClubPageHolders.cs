@@ -36,7 +36,7 @@ namespace App2
 
 namespace App2
 {
-    internal sealed class Sentinel042
+    internal sealed class AwardFactory
     {
         internal static Award Create(uint ptr) => new Award(ptr);
     }
@@ -166,7 +166,7 @@ namespace App2
     {
         internal static Stadium Invoke(StadiumUpgradeSchedule schedule) => schedule.Stadium;
     }
-    internal sealed class Registry139
+    internal sealed class StadiumNameReader
     {
         internal static string Invoke(Stadium stadium) => stadium.getName();
     }
@@ -178,7 +178,7 @@ namespace App2
     {
         internal static uint Invoke(StadiumUpgradeSchedule schedule) => schedule.Capacity;
     }
-    internal sealed class SharedInstanceHolder0027
+    internal sealed class UpgradeEndDateReader
     {
         internal static System.DateTime Invoke(StadiumUpgradeSchedule schedule) => schedule.EndDate;
     }
@@ -186,7 +186,7 @@ namespace App2
     {
         internal static void Invoke(StadiumUpgradeSchedule schedule, System.DateTime date) => schedule.StartDate = date;
     }
-    internal sealed class SharedHolder51
+    internal sealed class UpgradeEndDateSetter
     {
         internal static void Invoke(StadiumUpgradeSchedule schedule, System.DateTime date) => schedule.EndDate = date;
     }
@@ -316,7 +316,7 @@ namespace App2
             End
         }
     }
-    internal sealed class SharedHolder003
+    internal sealed class WeatherPanelLoader
     {
         /// <summary>
         /// Fills a season's weather panel: the weather at ptr and, of its seasons, the one target
@@ -366,7 +366,7 @@ namespace App2
     {
         internal static sbyte Call(City city) => city.RegionIndex;
     }
-    internal sealed class Registry97
+    internal sealed class CityNationReader
     {
         internal static Nation Call(City city) => city.Nation;
     }
@@ -374,7 +374,7 @@ namespace App2
     {
         internal static void Call(City city, Nation nation) => city.setNation(nation);
     }
-    internal sealed class SharedInstanceHolder019B
+    internal sealed class CityRegionIndexSetter
     {
         internal static void Call(City city, sbyte index) => city.RegionIndex = index;
     }
@@ -450,7 +450,7 @@ namespace App2
     {
         internal static void Initialize(SponsorEditor editor) => editor.InitializeComponent();
     }
-    internal sealed class ProgressHolder112
+    internal sealed class SponsorTypeReader
     {
         internal static SponsorType GetSponsorType(Sponsor sponsor) => sponsor.Type;
     }
@@ -480,7 +480,7 @@ namespace FMRTE_Framework.GameObjects
 
 namespace App2
 {
-    internal static partial class SharedInstanceHolder0262
+    internal static partial class TeamsOfClubOrNation
     {
         internal static Team[] GetTeams(Club club) => club.Teams;
     }
@@ -488,12 +488,12 @@ namespace App2
     {
         internal static string GetShortName(Club club) => club.ShortName;
     }
-    internal sealed class Registry45
+    internal sealed class TeamLevelReader
     {
         internal static sbyte Invoke(Team team) => (sbyte)team.Level;
         internal static sbyte GetLevel(Team team) => (sbyte)team.Level;
     }
-    internal sealed partial class SharedHolder040
+    internal sealed partial class FavoritesManagerAccess
     {
         internal static FMRTE_Core.Managers.FavoritesManager GetFavoritesManager() => FMRTE_Core.Managers.FavoritesManager.getInstance();
     }

@@ -100,7 +100,7 @@ namespace App2
 
         private void btnFavorites_Changed(object sender, RoutedEventArgs e)
         {
-            FavoritesManager favoritesManager = SharedHolder040.GetFavoritesManager();
+            FavoritesManager favoritesManager = FavoritesManagerAccess.GetFavoritesManager();
             if (chkFav.IsChecked == true)
                 NoteTag.AddFavorite(favoritesManager, player.ID, FavoriteType.PLAYER, player.Fullname);
             else

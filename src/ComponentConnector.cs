@@ -62,7 +62,7 @@ namespace App2
                 // with BaseObjectHolder.Value. Otherwise the box is not cleared and can still show
                 // text from an earlier pass. PlayerAgentAndCityReader.Read is called twice, once for the
                 // test and once for the value.
-                if (BaseObjectEqualityComparer.AreDifferentBaseObjects(PlayerAgentAndCityReader.Read(player), BaseObjectHolder.Value)) textBox04.Text = SharedHolder039.Read(PlayerAgentAndCityReader.Read(player));
+                if (BaseObjectEqualityComparer.AreDifferentBaseObjects(PlayerAgentAndCityReader.Read(player), BaseObjectHolder.Value)) textBox04.Text = CityNameReader.Read(PlayerAgentAndCityReader.Read(player));
                 // Same guard for comboBox01. SelectedValue is matched against the items through
                 // the combo box's SelectedValuePath, so a value that no item carries leaves
                 // nothing selected.
@@ -71,7 +71,7 @@ namespace App2
                 // taken from the same nested object; NestedValueHolder.Read is called separately
                 // for each line. A format string that refers to an index above {0} would throw a
                 // FormatException here and stop the pass.
-                textBox05.Text = string.Format(StringTable.Get(84458), SharedHolder066.Read(NestedValueHolder.Read(player)));
+                textBox05.Text = string.Format(StringTable.Get(84458), PotentialRatingReader.Read(NestedValueHolder.Read(player)));
                 textBox06.Text = string.Format(StringTable.Get(84458), SharedInstanceHolder48.Read(NestedValueHolder.Read(player)));
                 // The value is formatted with a format string and with a culture built from a name
                 // in StringTable, so the output does not follow the user's regional settings.
@@ -117,7 +117,7 @@ namespace App2
                         // value plus a constant offset. The comparison is done at int width or
                         // wider, so a sum above 255 or below 0 matches no item and leaves the
                         // selection unchanged.
-                        if (tagValue == SharedHolder78.Read(player) + IntConstants.Get(90092))
+                        if (tagValue == HairColourReader.Read(player) + IntConstants.Get(90092))
                         {
                             comboBox03.SelectedIndex = index;
                             break;
@@ -142,7 +142,7 @@ namespace App2
                 }
                 // checkBox03 follows the same pattern as checkBox02, with its own flag and its own
                 // four constants.
-                if (SharedHolder103.Read(player))
+                if (PlayerHasInjuryCheck.Read(player))
                 {
                     checkBox03.IsChecked = new bool?(IntConstants.Get(90116) != 0);
                     checkBox03.IsEnabled = IntConstants.Get(90120) != 0;
@@ -155,7 +155,7 @@ namespace App2
                 // The check mark and the enabled state of checkBox04 come from two separate reads.
                 // The flag decides the check mark, while the comparison below decides whether the
                 // user can change it.
-                if (ProgressHolder29.Read(player)) checkBox04.IsChecked = new bool?(IntConstants.Get(90132) != 0);
+                if (PlayerHasTransferCheck.Read(player)) checkBox04.IsChecked = new bool?(IntConstants.Get(90132) != 0);
                 else checkBox04.IsChecked = new bool?(IntConstants.Get(90136) != 0);
                 // Only an exact match with the constant takes the first branch; every other value
                 // gets the else branch's enabled state.
@@ -190,7 +190,7 @@ namespace App2
                 // The difference is computed before narrowing to byte, which in an unchecked
                 // context wraps instead of failing. For example, 70 minus 65 shows 5, 30 minus 32
                 // gives -2 and shows 254, and 300 minus 10 gives 290 and shows 34.
-                byte difference = (byte)(Registry94.Read(player) - YewHolder2.Read(player));
+                byte difference = (byte)(PotentialAbilityValueReader.Read(player) - YewHolder2.Read(player));
                 // The label text is the difference placed between two strings from StringTable,
                 // joined by StringConcatenator2.ConcatThree.
                 label01.Content = StringConcatenator2.ConcatThree(StringTable.Get(20084), difference, StringTable.Get(19486));

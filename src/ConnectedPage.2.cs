@@ -244,32 +244,32 @@ namespace App2 {
                     this.ashTextBox04.SetBinding(System.Windows.Controls.TextBox.TextProperty, new System.Windows.Data.Binding(StringTable.GetString(149126)) {
                         UpdateSourceTrigger = (System.Windows.Data.UpdateSourceTrigger)IntConstants.Get(103427),
                     });
-                    // SharedHolder074 supplies the object for the seven shared boxes.
-                    this.sharedTextBox01.DataContext = SharedHolder074.GetValue(CurrentStaff);
+                    // StaffMentalAttributesReader supplies the object for the seven shared boxes.
+                    this.sharedTextBox01.DataContext = StaffMentalAttributesReader.GetValue(CurrentStaff);
                     this.sharedTextBox01.SetBinding(System.Windows.Controls.TextBox.TextProperty, new System.Windows.Data.Binding(StringTable.GetString(18243)) {
                         UpdateSourceTrigger = (System.Windows.Data.UpdateSourceTrigger)IntConstants.Get(103431),
                     });
-                    this.sharedTextBox02.DataContext = SharedHolder074.GetValue(CurrentStaff);
+                    this.sharedTextBox02.DataContext = StaffMentalAttributesReader.GetValue(CurrentStaff);
                     this.sharedTextBox02.SetBinding(System.Windows.Controls.TextBox.TextProperty, new System.Windows.Data.Binding(StringTable.GetString(113000)) {
                         UpdateSourceTrigger = (System.Windows.Data.UpdateSourceTrigger)IntConstants.Get(103435),
                     });
-                    this.sharedTextBox03.DataContext = SharedHolder074.GetValue(CurrentStaff);
+                    this.sharedTextBox03.DataContext = StaffMentalAttributesReader.GetValue(CurrentStaff);
                     this.sharedTextBox03.SetBinding(System.Windows.Controls.TextBox.TextProperty, new System.Windows.Data.Binding(StringTable.GetString(113041)) {
                         UpdateSourceTrigger = (System.Windows.Data.UpdateSourceTrigger)IntConstants.Get(103439),
                     });
-                    this.sharedTextBox04.DataContext = SharedHolder074.GetValue(CurrentStaff);
+                    this.sharedTextBox04.DataContext = StaffMentalAttributesReader.GetValue(CurrentStaff);
                     this.sharedTextBox04.SetBinding(System.Windows.Controls.TextBox.TextProperty, new System.Windows.Data.Binding(StringTable.GetString(113086)) {
                         UpdateSourceTrigger = (System.Windows.Data.UpdateSourceTrigger)IntConstants.Get(103443),
                     });
-                    this.sharedTextBox05.DataContext = SharedHolder074.GetValue(CurrentStaff);
+                    this.sharedTextBox05.DataContext = StaffMentalAttributesReader.GetValue(CurrentStaff);
                     this.sharedTextBox05.SetBinding(System.Windows.Controls.TextBox.TextProperty, new System.Windows.Data.Binding(StringTable.GetString(113121)) {
                         UpdateSourceTrigger = (System.Windows.Data.UpdateSourceTrigger)IntConstants.Get(103447),
                     });
-                    this.sharedTextBox06.DataContext = SharedHolder074.GetValue(CurrentStaff);
+                    this.sharedTextBox06.DataContext = StaffMentalAttributesReader.GetValue(CurrentStaff);
                     this.sharedTextBox06.SetBinding(System.Windows.Controls.TextBox.TextProperty, new System.Windows.Data.Binding(StringTable.GetString(149153)) {
                         UpdateSourceTrigger = (System.Windows.Data.UpdateSourceTrigger)IntConstants.Get(103451),
                     });
-                    this.sharedTextBox07.DataContext = SharedHolder074.GetValue(CurrentStaff);
+                    this.sharedTextBox07.DataContext = StaffMentalAttributesReader.GetValue(CurrentStaff);
                     this.sharedTextBox07.SetBinding(System.Windows.Controls.TextBox.TextProperty, new System.Windows.Data.Binding(StringTable.GetString(149180)) {
                         UpdateSourceTrigger = (System.Windows.Data.UpdateSourceTrigger)IntConstants.Get(103455),
                     });

@@ -36,7 +36,7 @@ namespace App2
 
         private void btnFavorites_Changed(object sender, RoutedEventArgs e)
         {
-            FavoritesManager favoritesManager = SharedHolder040.GetFavoritesManager();
+            FavoritesManager favoritesManager = FavoritesManagerAccess.GetFavoritesManager();
 
             // Reading .Value requires the toggle never to be in the null (indeterminate) state.
             if (this.FavoritesToggle.IsChecked.Value)

@@ -71,7 +71,7 @@ namespace App2
         internal static void SetRetireDate(Retire retire, DateTime date) => retire.Date = date;
     }
 
-    internal sealed class ProgressHolder02
+    internal sealed class RetiredDateSetter
     {
         internal static void SetRetiredDate(Retire retire, DateTime date) => retire.RetiredDate = date;
     }
@@ -279,7 +279,7 @@ namespace App2
         internal static byte Invoke(Contract contract) => contract.Status;
     }
 
-    internal sealed class ProgressHolder25
+    internal sealed class ContractUnhappinessReader
     {
         internal static CappedList<PlayerUnhappiness> Invoke(Contract contract) => contract.Unhappiness;
     }
@@ -383,7 +383,7 @@ namespace App2
         internal static DateTime Invoke(Person person) => Get(person);
     }
 
-    internal sealed partial class ProgressHolder35
+    internal sealed partial class DateOfBirthSetter
     {
         internal static void Invoke(Person person, DateTime date) => person.DateOfBirth = date;
     }
@@ -432,7 +432,7 @@ namespace App2
     /// The player list view's calls: a notification's players and text, and the settings'
     /// player columns and search shortlists.
     /// </summary>
-    internal sealed class Registry31
+    internal sealed class ClubRecordPlayerIds
     {
         internal static List<int> Invoke(ClubRecord record) => record.PlayerIds;
     }

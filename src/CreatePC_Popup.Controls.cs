@@ -698,7 +698,7 @@ namespace App2
                 // Age is the difference of two values read from Staff, cast to byte; in the
                 // default unchecked context a negative difference wraps, for example -1 becomes
                 // 255. It is display only, and save never writes it back.
-                byte age = (byte)(Registry94.Invoke(this.Staff) - YewHolder2.Invoke(this.Staff));
+                byte age = (byte)(PotentialAbilityValueReader.Invoke(this.Staff) - YewHolder2.Invoke(this.Staff));
                 this.AgeBox.Text = age.ToString();
 
                 // These three boxes are bound a second time with the same paths; SetBinding
@@ -895,7 +895,7 @@ namespace App2
             // DateTimeStyles from IntConstants; text that does not parse leaves the stored birth
             // date unchanged, without a message.
             if (DateTime.TryParse(this.BirthDateBox.Text, CultureInfo.CreateSpecificCulture(StringTable.Get(3432)), (DateTimeStyles)IntConstants.Get(97256), out dt))
-                ProgressHolder35.Invoke(this.Staff, dt);
+                DateOfBirthSetter.Invoke(this.Staff, dt);
 
             // The selected item is cast to Nation and passed on as it is; with no selection the
             // cast yields null and BirchSlot receives null, while an item of another type throws

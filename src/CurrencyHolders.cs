@@ -32,7 +32,7 @@ namespace App2
 	/// The currency money is shown in: the one chosen; with none chosen, the first one kept; with
 	/// none kept, one at the default rate is added and chosen.
 	/// </summary>
-	internal sealed class SharedHolder025
+	internal sealed class ActiveCurrencyResolver
 	{
 		internal static Currency Get(Config config)
 		{
@@ -92,7 +92,7 @@ namespace App2
 		internal static void Set(LanguageSelectionWindow.LanguageInfo info, string value) => info.Author = value;
 	}
 
-	internal sealed class SharedHolder19
+	internal sealed class LanguageVersionSetter
 	{
 		internal static void Set(LanguageSelectionWindow.LanguageInfo info, string value) => info.Version = value;
 	}

@@ -336,19 +336,19 @@ namespace App2
 		internal static int GetId(Award award) => award.ID;
 	}
 
-	internal static class Sentinel098
+	internal static class LocalRegionIdReader
 	{
 		internal static int Invoke(LocalRegion region) => region.ID;
 		internal static int GetId(LocalRegion region) => region.ID;
 	}
 
-	internal static class SharedHolder126
+	internal static class CurrencyIdReader
 	{
 		internal static int Invoke(GameCurrency currency) => currency.ID;
 		internal static int GetId(GameCurrency currency) => currency.ID;
 	}
 
-	internal static class Registry98
+	internal static class LanguageIdReader
 	{
 		internal static int Invoke(Language language) => language.ID;
 		internal static int GetId(Language language) => language.ID;
@@ -382,7 +382,7 @@ namespace App2
 	internal static class SingletonHolder592 { internal static int Invoke(League league) => league.Stage; }
 
 	internal static class ClubLevelReader { internal static int Invoke(Club club) => (int)club.Level; }
-	internal static partial class SharedInstanceHolder0262 { internal static Team[] Invoke(Club club) => club.Teams; }
+	internal static partial class TeamsOfClubOrNation { internal static Team[] Invoke(Club club) => club.Teams; }
 	internal static class TeamArrayLengthHelper { internal static int GetLength(Team[] teams) => teams.Length; }
 	internal static class TeamPlayerReader { internal static IEnumerable<Player> Invoke(Team team) => team.Players; }
 
@@ -390,7 +390,7 @@ namespace App2
 
 	internal static class IntervalTag { internal static uint Invoke(Player player) => (uint)player.CurrentAbility; }
 	internal static class PotentialAbilityReader { internal static uint Invoke(Player player) => (uint)player.PotentialAbility; }
-	internal static class Registry24 { internal static bool Invoke(Player player) => player.IsValid(); }
+	internal static class PlayerValidCheck { internal static bool Invoke(Player player) => player.IsValid(); }
 	internal static partial class PlayerAgentAndCityReader { internal static BaseObject Invoke(Player player) => player.PlayerAgent; }
 	internal static class NodeTag { internal static Team Invoke(Team team) => team; }
 
@@ -415,11 +415,11 @@ namespace App2
 	}
 
 	internal static class CoveHolder { internal static Player Get(TransferInfo transfer) => transfer.Player; }
-	internal static class SharedHolder108 { internal static int Invoke(TransferInfo transfer) => transfer.Fee; }
+	internal static class TransferFeeReader { internal static int Invoke(TransferInfo transfer) => transfer.Fee; }
 	internal static class DateRecordTransferReader { internal static Transfer Get(TransferDate date) => date.Transfer; }
 
 	internal static class SingletonHolderN { internal static Club Get(Training training) => training.Club; }
-	internal static class Registry133 { internal static int Get(Training training) => training.Schedule; }
+	internal static class TrainingScheduleReader { internal static int Get(Training training) => training.Schedule; }
 
 	internal static class TeamPairPlayerReader
 	{
@@ -431,12 +431,12 @@ namespace App2
 		internal static TGroup Invoke<TKey, TCount, TGroup>(PlayerGroupSummary<TKey, TCount, TGroup> summary) => summary.Group;
 	}
 
-	internal static class Registry65
+	internal static class GroupSummaryKey
 	{
 		internal static TKey Invoke<TKey, TCount, TGroup>(PlayerGroupSummary<TKey, TCount, TGroup> summary) => summary.Key;
 	}
 
-	internal static class SharedInstanceHolder011B
+	internal static class GroupSummaryCount
 	{
 		internal static TCount Invoke<TKey, TCount, TGroup>(PlayerGroupSummary<TKey, TCount, TGroup> summary) => summary.Count;
 	}
@@ -460,7 +460,7 @@ namespace App2
 	/// Static slots that stay null until code assigns them.
 	/// </summary>
 	internal static class HandleHolder { internal static EntityBase Value; }
-	internal static class ReferenceHolder54 { internal static MemoryScanner Reference; }
+	internal static class NullMemoryScanner { internal static MemoryScanner Reference; }
 	internal static class ServiceHolderOne { internal static FmMemoryScanner Value; }
 	internal static class RavenSlot { internal static List<uint> Value; }
 	internal static class IndexMapCache { internal static IDictionary<int, List<uint>> IndexLists; }

@@ -183,11 +183,11 @@ namespace App2
 					{
 						Stream stream = executingAssembly.GetManifestResourceStream(name);
 						byte[] assemblyBytes = StreamHelper.ReadAllBytes(IntConstants.Get(119923), stream);
-						byte[] symbolBytes = ProgressHolder90.Value;
+						byte[] symbolBytes = NullByteArray.Value;
 						try
 						{
 							// Symbol bytes come from a second resource named after the first plus
-							// a suffix; if none exists, the ProgressHolder90 value stays in use.
+							// a suffix; if none exists, the NullByteArray value stays in use.
 							resourceName = string.Concat(resourceName, StringTable.Get(44267));
 							string[] symbolResourceNames = executingAssembly.GetManifestResourceNames();
 							for (int j = IntConstants.Get(119927); j < symbolResourceNames.Length; j += IntConstants.Get(119935))

@@ -115,7 +115,7 @@ namespace App2
 			{
 				// Joins two table strings around the text of a value taken from this instance,
 				// then passes the result and the upper-cased value to TextFormatter.Normalize.
-				return TextFormatter.Normalize(StringJoiner.JoinThreeStrings(StringTable.GetString(55808), ProgressHolder33.Invoke(this).ToString(), StringTable.GetString(173441)), ProgressHolder33.Invoke(this).ToString().ToUpper());
+				return TextFormatter.Normalize(StringJoiner.JoinThreeStrings(StringTable.GetString(55808), SubscriptionEventTypeReader.Invoke(this).ToString(), StringTable.GetString(173441)), SubscriptionEventTypeReader.Invoke(this).ToString().ToUpper());
 			}
 		}
 
@@ -164,7 +164,7 @@ namespace App2
 			SubscriptionDateSetter.Invoke(this, GameEnvironment.BuildDate);
 			AlderWoodStore.Invoke(this, IntConstants.Get(108735) != 0);
 			HarborBox.Invoke(this, IntConstants.Get(108739) != 0);
-			ProgressHolder120.Invoke(this, DateTime.Now.Ticks);
+			SubscriptionEventIdSetter.Invoke(this, DateTime.Now.Ticks);
 		}
 	}
 }

@@ -23,7 +23,7 @@ namespace App2
         public VersionDetailException(string version, IStatusSource baseVersion)
         {
             WillowCache.Write(this, version);
-            Sentinel011.Write(this, baseVersion);
+            BaseGenericVersionSetter.Write(this, baseVersion);
         }
 
         public string FMVersion

@@ -178,7 +178,7 @@ namespace App2
         internal void TraceDateTransfers(PlayerTransferRecord record)
         {
             int recordId = TransferRecordIdReader.Get(record);
-            DateTime transferDate = SharedHolder094.Get(record);
+            DateTime transferDate = TransferRecordDateReader.Get(record);
             LoggingConfigurator.TraceLogger.Debug(StringTable.Get(26225));
 
             try
@@ -254,7 +254,7 @@ namespace App2
             int clubId = FooterCatalog.Get(membership);
             // Second key from the membership. A candidate Training record has to match it as well
             // as the club id.
-            int memberValue = RidgeHolder2.Get(membership);
+            int memberValue = MembershipValueReader.Get(membership);
             LoggingConfigurator.TraceLogger.Debug(StringTable.Get(26770));
 
             try
@@ -286,10 +286,10 @@ namespace App2
                         int matches;
                         // A match needs three things: AreDifferentBaseObjects holds for the record's
                         // SingletonHolderN object, that object's id equals the club id, and
-                        // Registry133 equals the membership's second value. Otherwise the result
+                        // TrainingScheduleReader equals the membership's second value. Otherwise the result
                         // is a table value.
                         if (BaseObjectEqualityComparer.AreDifferentBaseObjects(SingletonHolderN.Get(training), BaseObjectHolder.Value) && RecordIdAndUriEscaper.Get(SingletonHolderN.Get(training)) == clubId)
-                            matches = Registry133.Get(training) == memberValue ? 1 : 0;
+                            matches = TrainingScheduleReader.Get(training) == memberValue ? 1 : 0;
                         else
                             matches = IntConstants.Get(54472);
 
@@ -454,8 +454,8 @@ namespace App2
             {
                 int baseAddress = MemoryAccess.GameProcess.BaseAddress;
                 // Unlike the other methods, all three searches here pass a table flag and
-                // RecordListHolder2.Value to FindAddresses.
-                IEnumerable<uint> ids = this.FindAddresses<uint>(startValue, IntConstants.Get(54552) != 0, RecordListHolder2.Value);
+                // NullRegionList.Value to FindAddresses.
+                IEnumerable<uint> ids = this.FindAddresses<uint>(startValue, IntConstants.Get(54552) != 0, NullRegionList.Value);
                 int isEmpty;
                 if (ids != null)
                     isEmpty = (ids.Any() ? 1 : 0) == IntConstants.Get(54556) ? 1 : 0;
@@ -480,7 +480,7 @@ namespace App2
                             // gives X - 2S. A step of 0 keeps the hit itself, and a negative step
                             // moves forward.
                             uint candidate = (uint)((long)id - step * IntConstants.Get(54568));
-                            IEnumerable<uint> references = this.FindAddresses<uint>(candidate, IntConstants.Get(54572) != 0, RecordListHolder2.Value);
+                            IEnumerable<uint> references = this.FindAddresses<uint>(candidate, IntConstants.Get(54572) != 0, NullRegionList.Value);
                             if ((byte)(references == null ? IntConstants.Get(54580) : (references.Any() ? 1 : 0) == IntConstants.Get(54576) ? 1 : 0) != 0)
                             {
                                 // The same message prefix and label are used on every failure
@@ -491,7 +491,7 @@ namespace App2
                             {
                                 foreach (uint reference in references)
                                 {
-                                    IEnumerable<uint> owners = this.FindAddresses<uint>(reference, IntConstants.Get(54584) != 0, RecordListHolder2.Value);
+                                    IEnumerable<uint> owners = this.FindAddresses<uint>(reference, IntConstants.Get(54584) != 0, NullRegionList.Value);
                                     if ((byte)(owners == null ? IntConstants.Get(54592) : (owners.Any() ? 1 : 0) == IntConstants.Get(54588) ? 1 : 0) != 0)
                                     {
                                         LoggingConfigurator.TraceLogger.Debug(StringJoiner.JoinThreeStrings(StringTable.Get(28330), label, StringTable.Get(28521)));

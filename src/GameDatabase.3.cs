@@ -33,10 +33,10 @@ namespace App2
 
                 // The repair runs only when the game's team collection reports one specific count.
                 // It takes the first club accepted by IsClubSizeAboveLimit and reads one element,
-                // at a constant index, from what SharedInstanceHolder0262 returns for that club.
+                // at a constant index, from what TeamsOfClubOrNation returns for that club.
                 if (TeamCountAccessor.Invoke(SingletonHolderAu.Invoke(context).Teams) == IntConstants.Get(57192))
                 {
-                    Team firstTeam = SharedInstanceHolder0262.Invoke(Clubs.Find(DelegateCache.Shared.IsClubSizeAboveLimit))[IntConstants.Get(57196)];
+                    Team firstTeam = TeamsOfClubOrNation.Invoke(Clubs.Find(DelegateCache.Shared.IsClubSizeAboveLimit))[IntConstants.Get(57196)];
                     // The team's address, converted through FlagSetFactory and
                     // MemoryAccess.ToUInt322, is written into the game's Teams only if the team is
                     // the same base object as BaseObjectHolder.Value.
@@ -82,7 +82,7 @@ namespace App2
                     // of each group is examined.
                     foreach (Player player in GroupPlayersAccessor.Invoke(group))
                     {
-                        int groupKey = Registry65.Invoke(group);
+                        int groupKey = GroupSummaryKey.Invoke(group);
 
                         // While no player is selected and this player is valid, a constant flag
                         // decides. In every other case the player is selected only when the group
@@ -109,7 +109,7 @@ namespace App2
                                 ? SingletonHolderAu.Invoke(context).ManagerState.SelectedPlayerId == IntConstants.Get(57256)
                                 : IntConstants.Get(57260) != 0)
                             {
-                                LogMessage(ObjectConcatHelper.Concat(StringTable.Get(33544), SharedInstanceHolder011B.Invoke(group)), (ActivityState)IntConstants.Get(57264));
+                                LogMessage(ObjectConcatHelper.Concat(StringTable.Get(33544), GroupSummaryCount.Invoke(group)), (ActivityState)IntConstants.Get(57264));
                             }
 
                             // The lookup key is the group key minus ConstantTable.ShortValue23.

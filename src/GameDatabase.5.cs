@@ -26,10 +26,10 @@ namespace App2
             List<T> list = (List<T>)typeof(List<T>).GetConstructor(Type.EmptyTypes).Invoke(ObjectArrayFactory.CreateObjectArray(IntConstants.Get(58108)));
             if (LayoutAddress.Get(layout) <= IntConstants.Get(58112))
                 return list;
-            // When scanner is the same object as ReferenceHolder54.Reference, a shared instance
+            // When scanner is the same object as NullMemoryScanner.Reference, a shared instance
             // from MemoryScanner.GetInstance replaces it, so later calls always have a scanner to
             // use.
-            if ((object)scanner == (object)ReferenceHolder54.Reference) scanner = MemoryScanner.GetInstance(IntConstants.Get(58116) != 0);
+            if ((object)scanner == (object)NullMemoryScanner.Reference) scanner = MemoryScanner.GetInstance(IntConstants.Get(58116) != 0);
             ReportProgress(IntConstants.Get(58120));
             SetProgressMaximum(IntConstants.Get(58124));
             if ((string.IsNullOrEmpty(name) ? 1 : 0) == IntConstants.Get(58128))

@@ -153,7 +153,7 @@ namespace App2
             if (BaseObjectEqualityComparer.AreDifferentBaseObjects(references.Area, BaseObjectHolder.Value))
             {
                 LocalRegion matchingRegion = LocalRegions.Find(references.MatchesArea);
-                info.TraceValueChain(StringTable.Get(37582), Sentinel098.Invoke(references.Area), references.Area.Address, matchingRegion.Address);
+                info.TraceValueChain(StringTable.Get(37582), LocalRegionIdReader.Invoke(references.Area), references.Area.Address, matchingRegion.Address);
             }
             #endregion
             #region GameCurrency
@@ -161,7 +161,7 @@ namespace App2
             if (BaseObjectEqualityComparer.AreDifferentBaseObjects(references.Money, BaseObjectHolder.Value))
             {
                 GameCurrency matchingCurrency = Currencies.Find(references.MatchesMoney);
-                info.TraceValueChain(StringTable.Get(36987), SharedHolder126.Invoke(references.Money), references.Money.Address, matchingCurrency.Address);
+                info.TraceValueChain(StringTable.Get(36987), CurrencyIdReader.Invoke(references.Money), references.Money.Address, matchingCurrency.Address);
             }
             #endregion
             #region Language
@@ -169,7 +169,7 @@ namespace App2
             if (BaseObjectEqualityComparer.AreDifferentBaseObjects(references.ReferenceLanguage, BaseObjectHolder.Value))
             {
                 Language matchingLanguage = Languages.Find(references.MatchesTongue);
-                info.TraceValueChain(StringTable.Get(30262), Registry98.Invoke(references.ReferenceLanguage), references.ReferenceLanguage.Address, matchingLanguage.Address);
+                info.TraceValueChain(StringTable.Get(30262), LanguageIdReader.Invoke(references.ReferenceLanguage), references.ReferenceLanguage.Address, matchingLanguage.Address);
             }
             #endregion
             #region City

@@ -21,12 +21,12 @@ namespace App2
 		internal sealed partial class DelegateCache
 		{
 			/// <summary>
-			/// When Sentinel121's result is a different base object from BaseObjectHolder.Value,
+			/// When ContractOfStaffOrPlayer's result is a different base object from BaseObjectHolder.Value,
 			/// the outcome is simply whether table entry 117559 is nonzero. Only when they are the
 			/// same object is RecordValidityCheck consulted: its bool becomes 0 or 1 and is compared with
 			/// entry 117555.
 			/// </summary>
-			internal bool IsStaffNotInActiveState(Staff staff) => (!BaseObjectEqualityComparer.AreDifferentBaseObjects(Sentinel121.Invoke(staff), BaseObjectHolder.Value) ? ConstantTable.Lookup(117559) : (RecordValidityCheck.Invoke(Sentinel121.Invoke(staff)) ? 1 : 0) == ConstantTable.Lookup(117555) ? 1 : 0) != 0;
+			internal bool IsStaffNotInActiveState(Staff staff) => (!BaseObjectEqualityComparer.AreDifferentBaseObjects(ContractOfStaffOrPlayer.Invoke(staff), BaseObjectHolder.Value) ? ConstantTable.Lookup(117559) : (RecordValidityCheck.Invoke(ContractOfStaffOrPlayer.Invoke(staff)) ? 1 : 0) == ConstantTable.Lookup(117555) ? 1 : 0) != 0;
 			internal bool IsNationNameMissing(Nation nation) => string.IsNullOrEmpty(NationAndClubNameReader.Invoke(nation));
 			internal bool IsStaffActive(Staff staff) => staff.IsValid();
 			internal bool IsPlayerRankAboveLimit(Player player) => IntervalTag.Invoke(player) > (uint)ConstantTable.Lookup(117563);
@@ -40,10 +40,10 @@ namespace App2
 			internal bool IsClubLevelAboveLimit(Club club) => ClubLevelReader.Invoke(club) > ConstantTable.Lookup(117579);
 			internal bool IsContinentNameMissing(Continent continent) => string.IsNullOrEmpty(StaticHolder39.Invoke(continent));
 			/// <summary>
-			/// Compares the length of the array that SharedInstanceHolder0262 returns for the club,
+			/// Compares the length of the array that TeamsOfClubOrNation returns for the club,
 			/// not a stored size field.
 			/// </summary>
-			internal bool IsClubSizeAboveLimit(Club club) => TeamArrayLengthHelper.GetLength(SharedInstanceHolder0262.Invoke(club)) > ConstantTable.Lookup(117583);
+			internal bool IsClubSizeAboveLimit(Club club) => TeamArrayLengthHelper.GetLength(TeamsOfClubOrNation.Invoke(club)) > ConstantTable.Lookup(117583);
 			internal IEnumerable<Player> GetTeamPlayers(Team team) => TeamPlayerReader.Invoke(team);
 			internal TeamPlayerPair<Team, Player> PairTeamWithPlayer(Team team, Player player) => new TeamPlayerPair<Team, Player>(team, player);
 			internal bool IsPairPlayerIdValid(TeamPlayerPair<Team, Player> pair) => BaseObjectEqualityComparer.AreDifferentBaseObjects(TeamPairPlayerReader.Invoke(pair), BaseObjectHolder.Value);
@@ -62,16 +62,16 @@ namespace App2
 			/// A null array never reaches GetLength; the result then depends only on whether entry
 			/// 117591 is nonzero. Otherwise the array length must exceed entry 117587.
 			/// </summary>
-			internal bool IsClubLevelWithinRange(Club club) => (SharedInstanceHolder0262.Invoke(club) == null ? ConstantTable.Lookup(117591) : TeamArrayLengthHelper.GetLength(SharedInstanceHolder0262.Invoke(club)) > ConstantTable.Lookup(117587) ? 1 : 0) != 0;
-			internal bool IsPlayerFlagged(Player player) => Registry24.Invoke(player);
+			internal bool IsClubLevelWithinRange(Club club) => (TeamsOfClubOrNation.Invoke(club) == null ? ConstantTable.Lookup(117591) : TeamArrayLengthHelper.GetLength(TeamsOfClubOrNation.Invoke(club)) > ConstantTable.Lookup(117587) ? 1 : 0) != 0;
+			internal bool IsPlayerFlagged(Player player) => PlayerValidCheck.Invoke(player);
 			internal bool IsPlayerRatingAboveLimit(Player player) => IntervalTag.Invoke(player) > (uint)ConstantTable.Lookup(117595);
-			internal bool IsPlayerFlaggedAlternate(Player player) => Registry24.Invoke(player);
+			internal bool IsPlayerFlaggedAlternate(Player player) => PlayerValidCheck.Invoke(player);
 			/// <summary>
-			/// If SharedHolder108 gives a value at or below entry 117599, the answer is whether
+			/// If TransferFeeReader gives a value at or below entry 117599, the answer is whether
 			/// entry 117607 is nonzero. Only above it is RulerHolder's Level checked against entry
 			/// 117603.
 			/// </summary>
-			internal bool IsTransferWithinWindow(TransferInfo transfer) => (SharedHolder108.Invoke(transfer) <= ConstantTable.Lookup(117599) ? ConstantTable.Lookup(117607) : RulerHolder.Invoke(transfer).Level > (uint)ConstantTable.Lookup(117603) ? 1 : 0) != 0;
+			internal bool IsTransferWithinWindow(TransferInfo transfer) => (TransferFeeReader.Invoke(transfer) <= ConstantTable.Lookup(117599) ? ConstantTable.Lookup(117607) : RulerHolder.Invoke(transfer).Level > (uint)ConstantTable.Lookup(117603) ? 1 : 0) != 0;
 			/// <summary>
 			/// A zero from StateHolderNine is decided by entry 117615 alone; any other value must
 			/// equal entry 117611.
@@ -99,9 +99,9 @@ namespace App2
 			internal int GetMediaSourceId(MediaSource mediaSource) => SingletonHolder138.Invoke(mediaSource);
 			internal bool IsInjuryTypeMatch(Injury injury) => ServiceHolder90.Invoke(injury) == ConstantTable.Lookup(117651);
 			internal int GetAwardId(Award award) => AwardIdReader.Invoke(award);
-			internal int GetLocalRegionId(LocalRegion region) => Sentinel098.Invoke(region);
-			internal bool IsCurrencyTypeMatch(GameCurrency currency) => SharedHolder126.Invoke(currency) == ConstantTable.Lookup(117655);
-			internal bool IsLanguageTypeMatch(Language language) => Registry98.Invoke(language) == ConstantTable.Lookup(117659);
+			internal int GetLocalRegionId(LocalRegion region) => LocalRegionIdReader.Invoke(region);
+			internal bool IsCurrencyTypeMatch(GameCurrency currency) => CurrencyIdReader.Invoke(currency) == ConstantTable.Lookup(117655);
+			internal bool IsLanguageTypeMatch(Language language) => LanguageIdReader.Invoke(language) == ConstantTable.Lookup(117659);
 			internal bool IsCityTypeMatch(City city) => SingletonThirtyFive.Invoke(city) == ConstantTable.Lookup(117663);
 			internal bool IsLeagueCodeMatch(League league) => FontHolder.Invoke(league) == ConstantTable.Lookup(117667);
 		}

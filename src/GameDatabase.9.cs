@@ -18,12 +18,12 @@ namespace App2 {
 			/// </summary>
 			internal bool MatchesWound(FMRTE_Framework.GameObjects.Injury item) => ServiceHolder90.GetId(item) == ServiceHolder90.GetId(ReferenceInjury) + ConstantTable.Lookup(117711);
 			internal bool MatchesPrize(FMRTE_Framework.GameObjects.Award item) => AwardIdReader.GetId(item) == AwardIdReader.GetId(Prize) + ConstantTable.Lookup(117715);
-			internal bool MatchesArea(FMRTE_Framework.GameObjects.LocalRegion item) => Sentinel098.GetId(item) == Sentinel098.GetId(Area) + ConstantTable.Lookup(117719);
+			internal bool MatchesArea(FMRTE_Framework.GameObjects.LocalRegion item) => LocalRegionIdReader.GetId(item) == LocalRegionIdReader.GetId(Area) + ConstantTable.Lookup(117719);
 			/// <summary>
 			/// Each method passes its own lookup key, so every item type gets its own offset.
 			/// </summary>
-			internal bool MatchesMoney(FMRTE_Framework.GameObjects.GameCurrency item) => SharedHolder126.GetId(item) == SharedHolder126.GetId(Money) + ConstantTable.Lookup(117723);
-			internal bool MatchesTongue(FMRTE_Framework.GameObjects.Language item) => Registry98.GetId(item) == Registry98.GetId(ReferenceLanguage) + ConstantTable.Lookup(117727);
+			internal bool MatchesMoney(FMRTE_Framework.GameObjects.GameCurrency item) => CurrencyIdReader.GetId(item) == CurrencyIdReader.GetId(Money) + ConstantTable.Lookup(117723);
+			internal bool MatchesTongue(FMRTE_Framework.GameObjects.Language item) => LanguageIdReader.GetId(item) == LanguageIdReader.GetId(ReferenceLanguage) + ConstantTable.Lookup(117727);
 			internal bool MatchesTown(FMRTE_Framework.GameObjects.City item) => SingletonThirtyFive.GetId(item) == SingletonThirtyFive.GetId(ReferenceCity) + ConstantTable.Lookup(117731);
 			internal bool MatchesContract(FMRTE_Framework.GameObjects.Agreement item) => SingletonHolderAb.GetId(item) == SingletonHolderAb.GetId(Contract) + ConstantTable.Lookup(117735);
 			/// <summary>

@@ -131,9 +131,9 @@
 					return (byte)random.Next(IntConstants.Get(21640), IntConstants.Get(21644));
 				} else if (randomNumber < EffectTag.Invoke(generatorProbability)) {
 					return (byte)random.Next(IntConstants.Get(21648), IntConstants.Get(21652));
-				} else if (randomNumber < ProgressHolder44.Invoke(generatorProbability)) {
+				} else if (randomNumber < ThresholdBand5.Invoke(generatorProbability)) {
 					return (byte)random.Next(IntConstants.Get(21656), IntConstants.Get(21660));
-				} else if (randomNumber < SharedHolder027.Invoke(generatorProbability)) {
+				} else if (randomNumber < ThresholdBand6.Invoke(generatorProbability)) {
 					// A draw at or above every threshold falls through to a fixed constant instead
 					// of a random value.
 					return (byte)random.Next(IntConstants.Get(21664), IntConstants.Get(21668));
@@ -184,7 +184,7 @@
 						ApplyDefaultConfiguration();
 
 					//Assign so we can use the static wonder kid generator
-					MainProbabilities = Sentinel078.Invoke(wonderKidXMLFormat);
+					MainProbabilities = MainProbabilitiesReader.Invoke(wonderKidXMLFormat);
 					// Each set is read from the deserialized object by its own accessor;
 					// MainProbabilities was assigned on the line above.
 					BackupProbabilities = ProbabilityReaderB.Invoke(wonderKidXMLFormat);
@@ -200,16 +200,16 @@
 					// constant; if two constants gave the same position, Add would throw and the
 					// defaults would be loaded instead.
 					PrimaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22120), PrimaryListReader1.Invoke(wonderKidXMLFormat));
-					PrimaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22124), SharedHolder59.Invoke(wonderKidXMLFormat));
-					PrimaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22128), ProgressHolder91.Invoke(wonderKidXMLFormat));
+					PrimaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22124), PrimaryListReader2.Invoke(wonderKidXMLFormat));
+					PrimaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22128), PrimaryListReader3.Invoke(wonderKidXMLFormat));
 					PrimaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22132), StateHolderFifteen.Invoke(wonderKidXMLFormat));
 					PrimaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22136), PrimaryListReader5.Invoke(wonderKidXMLFormat));
-					PrimaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22140), ProgressHolder129.Invoke(wonderKidXMLFormat));
-					PrimaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22144), PositionListReader7.Invoke(wonderKidXMLFormat));
+					PrimaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22140), PrimaryListReader6.Invoke(wonderKidXMLFormat));
+					PrimaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22144), PrimaryListReader7.Invoke(wonderKidXMLFormat));
 					PrimaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22148), HarvestHolder.Invoke(wonderKidXMLFormat));
 					PrimaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22152), SageHolder.Invoke(wonderKidXMLFormat));
 					PrimaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22156), PrimaryListReader10.Invoke(wonderKidXMLFormat));
-					PrimaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22160), SharedHolder030.Invoke(wonderKidXMLFormat));
+					PrimaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22160), PrimaryListReader11.Invoke(wonderKidXMLFormat));
 					PrimaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22164), KelpHolder.Invoke(wonderKidXMLFormat));
 
                     // The secondary dictionary is filled in the same way, with twelve more
@@ -220,8 +220,8 @@
                     SecondaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22180), SingletonHolderBh.Invoke(wonderKidXMLFormat));
                     SecondaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22184), SetTag.Invoke(wonderKidXMLFormat));
                     SecondaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22188), SingletonHolder20.Invoke(wonderKidXMLFormat));
-                    SecondaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22192), SharedHolder71.Invoke(wonderKidXMLFormat));
-                    SecondaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22196), Sentinel119.Invoke(wonderKidXMLFormat));
+                    SecondaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22192), SecondaryListReader7.Invoke(wonderKidXMLFormat));
+                    SecondaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22196), SecondaryListReader8.Invoke(wonderKidXMLFormat));
                     SecondaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22200), CodecCatalog.Invoke(wonderKidXMLFormat));
                     SecondaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22204), YarrowHolder.Invoke(wonderKidXMLFormat));
                     SecondaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22208), MapperCatalog.Invoke(wonderKidXMLFormat));
@@ -250,7 +250,7 @@
 					PatternTag.Invoke(BackupProbabilities, (byte)IntConstants.Get(22216));
 					WeightSetter2.Invoke(BackupProbabilities, (byte)IntConstants.Get(22220));
 					YardHolder.Invoke(BackupProbabilities, (byte)IntConstants.Get(22224));
-					Sentinel065.Invoke(BackupProbabilities, (byte)IntConstants.Get(22228));
+					ThresholdBand4Setter.Invoke(BackupProbabilities, (byte)IntConstants.Get(22228));
 					SplitterHolder.Invoke(BackupProbabilities, (byte)IntConstants.Get(22232));
 					SingletonHolder120.Invoke(BackupProbabilities, (byte)IntConstants.Get(22236));
 
@@ -259,7 +259,7 @@
 					PatternTag.Invoke(MainProbabilities, (byte)IntConstants.Get(22240));
 					WeightSetter2.Invoke(MainProbabilities, (byte)IntConstants.Get(22244));
 					YardHolder.Invoke(MainProbabilities, (byte)IntConstants.Get(22248));
-					Sentinel065.Invoke(MainProbabilities, (byte)IntConstants.Get(22252));
+					ThresholdBand4Setter.Invoke(MainProbabilities, (byte)IntConstants.Get(22252));
 					SplitterHolder.Invoke(MainProbabilities, (byte)IntConstants.Get(22256));
 					SingletonHolder120.Invoke(MainProbabilities, (byte)IntConstants.Get(22260));
 

@@ -3,7 +3,7 @@
  * message ids. Each value is byte-swapped with SwapByteOrder, printed as zero-padded uppercase hex
  * and parsed back through HexToBytes. Because the swapped value is printed most-significant digit
  * first, the bytes come out least-significant first. Conversion errors are logged and answered
- * with ProgressHolder90.Value rather than thrown.
+ * with NullByteArray.Value rather than thrown.
  */
 using System;
 using System.Linq;
@@ -49,7 +49,7 @@ namespace App2
                 // Null input, non-hex characters and odd lengths all end here instead of reaching
                 // the caller.
                 LoggingConfigurator.TraceLogger.Error(ex);
-                return ProgressHolder90.Value;
+                return NullByteArray.Value;
             }
             return bytes;
         }

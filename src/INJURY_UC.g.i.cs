@@ -82,8 +82,8 @@ namespace App2 {
             binding = new System.Windows.Data.Binding(StringTable.GetString(88353));
             binding.UpdateSourceTrigger = (System.Windows.Data.UpdateSourceTrigger)IntConstants.Get(79684);
             this.RecoveryTextBox.SetBinding(System.Windows.Controls.TextBox.TextProperty, binding);
-            this.FitCheckBox.IsChecked = SharedHolder55.Call(this.Player);
-            this.HealedCheckBox.IsChecked = SharedHolder42.Call(this.Player);
+            this.FitCheckBox.IsChecked = InjuryFitReader.Call(this.Player);
+            this.HealedCheckBox.IsChecked = InjuryHealedReader.Call(this.Player);
             this.SurgeryCheckBox.IsChecked = SingletonHolder18.Call(this.Player);
             this.RehabCheckBox.IsChecked = InjuryRehabReader.Call(this.Player);
         }
@@ -93,11 +93,11 @@ namespace App2 {
                 ? (LarkHolder.Call(this.Player).Id == this.selectedInjury.Id ? 1 : 0) == IntConstants.Get(79688)
                 : IntConstants.Get(79692) != 0;
             if (applyInjury) {
-                Registry107.Call(this.Player, this.selectedInjury);
+                PlayerInjurySetter.Call(this.Player, this.selectedInjury);
             }
             ListViewHelpers.Apply(IntConstants.Get(79696), this);
             if (this.FitCheckBox.IsChecked.HasValue) {
-                SharedHolder023.Call(this.Player, this.FitCheckBox.IsChecked.Value);
+                InjuryFitSetter.Call(this.Player, this.FitCheckBox.IsChecked.Value);
             }
             if (this.HealedCheckBox.IsChecked.HasValue) {
                 InjuryHealedSetter.Call(this.Player, this.HealedCheckBox.IsChecked.Value);

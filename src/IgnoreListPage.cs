@@ -196,7 +196,7 @@ namespace App2
         {
             BorderCatalog.Invoke(AppPaths.Configuration, BuildIgnoreList(SelectedList));
             ServiceHolder52.Invoke(AppPaths.Configuration, BuildIgnoreList(StaffSelectedList));
-            if (EnableCheckBox.IsChecked.HasValue) SharedInstanceHolder01BD.Invoke(AppPaths.Configuration, EnableCheckBox.IsChecked.Value);
+            if (EnableCheckBox.IsChecked.HasValue) IgnoreListEnabledSetter.Invoke(AppPaths.Configuration, EnableCheckBox.IsChecked.Value);
             StateHolderHundredSeven.Invoke(AppPaths.Configuration);
             return TextFormatter.Normalize("ELMConfigurator.EFMPlugins.ELM.Dialogs.WpfHideStaffAndLanguages.dll");
         }

@@ -93,7 +93,7 @@ namespace App2 {
                                         LexerCatalog.Set(info, reader.GetAttribute(StringTable.Get(15230)));
                                     }
                                     else if (StringEqualityComparer.AreStringsEqual(reader.Name, StringTable.Get(50803))) {
-                                        SharedHolder19.Set(info, reader.GetAttribute(StringTable.Get(15230)));
+                                        LanguageVersionSetter.Set(info, reader.GetAttribute(StringTable.Get(15230)));
                                     }
                                     else if (StringEqualityComparer.AreStringsEqual(reader.Name, StringTable.Get(108452))) {
                                         SingletonHolder123.Set(info, reader.GetAttribute(StringTable.Get(15230)));

@@ -303,7 +303,7 @@ namespace App2 {
 					{
 					}
 
-					internal bool IsClubStaff(FMRTE_Framework.GameObjects.Staff staff) => (!BaseObjectEqualityComparer.AreDifferentBaseObjects(Sentinel121.Get(staff), BaseObjectHolder.Value) ? IntConstants.Get(118047) : RecordIdAndUriEscaper.Get(ProgressHolder118.Get(Sentinel121.Get(staff))) == RecordIdAndUriEscaper.Get(Club) ? 1 : 0) != 0;
+					internal bool IsClubStaff(FMRTE_Framework.GameObjects.Staff staff) => (!BaseObjectEqualityComparer.AreDifferentBaseObjects(ContractOfStaffOrPlayer.Get(staff), BaseObjectHolder.Value) ? IntConstants.Get(118047) : RecordIdAndUriEscaper.Get(ClubOfTeamOrContract.Get(ContractOfStaffOrPlayer.Get(staff))) == RecordIdAndUriEscaper.Get(Club) ? 1 : 0) != 0;
 
 					internal bool IsClubWageContribution(FMRTE_Framework.GameObjects.WageContribution contribution) {
 						int r;

@@ -61,7 +61,7 @@ namespace App2
             System.Windows.Controls.TabControl teamTabs = new System.Windows.Controls.TabControl();
             teamTabs.Style = tabStyle;
             teamTabs.TabStripPlacement = (System.Windows.Controls.Dock)IntConstants.Get(74956);
-            FMRTE_Framework.GameObjects.Team[] teams = SharedInstanceHolder0262.Invoke(nation);
+            FMRTE_Framework.GameObjects.Team[] teams = TeamsOfClubOrNation.Invoke(nation);
             int index;
             FMRTE_Framework.GameObjects.Team team;
             System.Windows.Controls.TabItem teamTab;
@@ -74,7 +74,7 @@ namespace App2
             for (index = IntConstants.Get(74960); index < (int)TeamArrayLengthHelper.GetLength(teams); index += IntConstants.Get(74972)) {
                 team = teams[index];
                 teamTab = new System.Windows.Controls.TabItem();
-                teamLevel = Registry45.Invoke(team);
+                teamLevel = TeamLevelReader.Invoke(team);
                 suffix = "";
                 // The candidate suffix wraps teamLevel in two StringTable pieces and normalizes
                 // it. It is then compared with string 23139, and if it matches that string, the
@@ -212,7 +212,7 @@ namespace App2
                 int upgradeIndex = upgradeItems.Add((object)tab);
             }
             IconTabItem newTab = new IconTabItem();
-            newTab.Header = (object)Registry139.Invoke(stadium);
+            newTab.Header = (object)StadiumNameReader.Invoke(stadium);
             newTab.Content = (object)stadiumTabs;
             TabIconSink.Invoke(newTab, IconTabItem.IconStadium);
             stadiumTab = newTab;
@@ -378,7 +378,7 @@ namespace App2
         }
 
         /// <summary>
-        /// Single-page tab whose header comes from SharedHolder039 and whose Tag is the City
+        /// Single-page tab whose header comes from CityNameReader and whose Tag is the City
         /// object.
         /// </summary>
         private void BuildCityTab(object item)
@@ -388,7 +388,7 @@ namespace App2
             CityEditorWindow cityEditor = new CityEditorWindow();
             IconTabItem cityTab;
             IconTabItem newTab = new IconTabItem();
-            newTab.Header = (object)SharedHolder039.Invoke(city);
+            newTab.Header = (object)CityNameReader.Invoke(city);
             newTab.Content = (object)cityEditor;
             TabIconSink.Invoke(newTab, IconTabItem.IconCity);
             cityTab = newTab;
@@ -398,7 +398,7 @@ namespace App2
 
         /// <summary>
         /// Always adds the editor page for the agent; the attributes page follows only when the
-        /// agent's SharedHolder22 value is above a threshold.
+        /// agent's AgentPersonalityAddress value is above a threshold.
         /// </summary>
         private void BuildStaffTab(object item)
         {
@@ -415,10 +415,10 @@ namespace App2
             tab.Content = (object)editorPage;
             tab.Tag = (object)agentId;
             editorItems.Add((object)tab);
-            // For example, a SharedHolder22 value of 3 against a threshold of 0 adds the
+            // For example, a AgentPersonalityAddress value of 3 against a threshold of 0 adds the
             // attributes tab, while a value equal to the threshold does not, because the test is
             // strictly greater.
-            if (SharedHolder22.Invoke(agent) > IntConstants.Get(75012)) {
+            if (AgentPersonalityAddress.Invoke(agent) > IntConstants.Get(75012)) {
                 AttributesWindow attributesWindow = new AttributesWindow();
                 attributesWindow.Tag = (object)agentId;
                 System.Windows.Controls.ItemCollection attributeItems = staffTabs.Items;
@@ -450,7 +450,7 @@ namespace App2
             PersonDetailsPage detailsPage = new PersonDetailsPage();
             FileTabItem officialTab;
             FileTabItem newTab = new FileTabItem();
-            newTab.Header = (object)SharedInstanceHolder03.Invoke(official);
+            newTab.Header = (object)OfficialNameReader.Invoke(official);
             newTab.Content = (object)detailsPage;
             // The icon kind is cast from an integer, so the constant must match a
             // FileTabItem.IconKind member for a known icon to appear.

@@ -34,12 +34,12 @@ namespace App2
                 if (ModuleWsmFlagReader.Invoke(MemoryAccess.Instance) == (IntConstants.Get(75532) != 0))
                     report.AppendLine(
                                     StringJoiner.JoinThreeStrings(StringTable.Get(70798),
-                                        Sentinel099.Invoke(MemoryAccess.Instance),
+                                        ModuleVersionReader.Invoke(MemoryAccess.Instance),
                                         StringTable.Get(70861)));
                 else
                     report.AppendLine(
                                     StringJoiner.JoinThreeStrings(StringTable.Get(70866),
-                                        Sentinel099.Invoke(MemoryAccess.Instance),
+                                        ModuleVersionReader.Invoke(MemoryAccess.Instance),
                                         StringTable.Get(70861)));
 
                 using (System.IO.FileStream stream = new System.IO.FileStream(path, System.IO.FileMode.Append))
@@ -122,7 +122,7 @@ namespace App2
                 }
                 if (transparencyRequested == (IntConstants.Get(75668) != 0))
                     AllowsTransparency = IntConstants.Get(75672) != 0;
-                Sentinel136.Invoke(AppPaths.Configuration);
+                SettingsFileStore.Invoke(AppPaths.Configuration);
                 ApplyTheme(IntConstants.Get(75676) != 0);
                 LoadSearchOptions();
                 AttachDropDownHandlers();
@@ -141,12 +141,12 @@ namespace App2
         {
             try
             {
-                Sentinel136.Invoke(AppPaths.Configuration);
+                SettingsFileStore.Invoke(AppPaths.Configuration);
 
                 SharedHolderTwentyFour.Get(this, LicenseManager.GetInstance());
                 StaticHolder06.Get(this).SetLicenseStore(new WorkData());
                 FMRTE_Framework.ActionsCenter.ActionManager.OpenRecords = OpenTabRecords;
-                volumeSlider.Value = SharedHolder093.Invoke(AppPaths.Configuration);
+                volumeSlider.Value = VolumeSettingReader.Invoke(AppPaths.Configuration);
                 SecondaryLabel.Content = "";
                 StatusLabel2.Content = "";
                 TertiaryLabel.Content = "";
@@ -171,7 +171,7 @@ namespace App2
                 fmrteUpdateWorker.RunWorkerAsync();
 
                 favoritesManager = EncoderCatalog.Get();
-                Sentinel046.Invoke(favoritesManager, this);
+                FavoritesCallbackSetter.Invoke(favoritesManager, this);
 
                 // The info menu runs the window's report (ExportAndOpenReport, of its info
                 // methods) under the title of that report's dialog, once a load has ended
@@ -206,7 +206,7 @@ namespace App2
                 PrismHolder.Invoke(AppPaths.Configuration, this.RestoreBounds.Left);
                 WindowHeightSetter.Invoke(AppPaths.Configuration, this.RestoreBounds.Height);
                 WindowWidthSetter.Invoke(AppPaths.Configuration, this.RestoreBounds.Width);
-                ProgressHolder27.Invoke(AppPaths.Configuration, true);
+                WindowMaximizedSetter.Invoke(AppPaths.Configuration, true);
             }
             else
             {
@@ -214,7 +214,7 @@ namespace App2
                 PrismHolder.Invoke(AppPaths.Configuration, this.Left);
                 WindowHeightSetter.Invoke(AppPaths.Configuration, this.Height);
                 WindowWidthSetter.Invoke(AppPaths.Configuration, this.Width);
-                ProgressHolder27.Invoke(AppPaths.Configuration, false);
+                WindowMaximizedSetter.Invoke(AppPaths.Configuration, false);
             }
             VolumeSetter.Invoke(AppPaths.Configuration, volumeSlider.Value);
             SaveSearchOptions();

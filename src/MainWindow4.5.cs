@@ -317,7 +317,7 @@ namespace App2
 
                 // The process id and start time are captured once; the loop below uses id for the
                 // process check and resets t after each refresh.
-                id = SharedHolder008.Call(this);
+                id = GameProcessIdReader.Call(this);
                 t = DateTime.Now;
 
                 this.Dispatcher.Invoke(new VoidCallback(UpdateStatusLabels), ObjectArrayFactory.CreateObjectArray(IntConstants.Get(76516)));
@@ -370,11 +370,11 @@ namespace App2
         }
 
         /// <summary>
-        /// Reads the page shown (Registry29) again from the game's memory.
+        /// Reads the page shown (SelectedPageResolver) again from the game's memory.
         /// </summary>
         private void btnRefresh_Click(object sender, RoutedEventArgs e)
         {
-            Registry29.Resolve(this)?.OnLoaded();
+            SelectedPageResolver.Resolve(this)?.OnLoaded();
         }
 
         private void btnLoadGame_Click(object sender, RoutedEventArgs e)

@@ -101,25 +101,25 @@ namespace App2
 					});
 				}
 				// The employer is chosen from two sources in order: ManagerCheck first, then
-				// Registry24. If neither holds, the button gets fixed text and ObjectHolder.Value
+				// PlayerValidCheck. If neither holds, the button gets fixed text and ObjectHolder.Value
 				// as its Tag, and the panel shows nation info in place of club info.
 				bool hasOwner = ManagerCheck.Invoke(playerStaff);
 				if (hasOwner)
 				{
-					this.ManageButton.Content = ServiceHolder12.Invoke(ProgressHolder118.Invoke(OwnerResolver.Invoke(playerStaff)));
+					this.ManageButton.Content = ServiceHolder12.Invoke(ClubOfTeamOrContract.Invoke(OwnerResolver.Invoke(playerStaff)));
 					// The Tag holds the same object that ShowClubInfo receives; the chain of calls
 					// is evaluated again each time rather than stored once.
-					this.ManageButton.Tag = ProgressHolder118.Invoke(OwnerResolver.Invoke(playerStaff));
-					this.ShowClubInfo(ProgressHolder118.Invoke(OwnerResolver.Invoke(playerStaff)));
+					this.ManageButton.Tag = ClubOfTeamOrContract.Invoke(OwnerResolver.Invoke(playerStaff));
+					this.ShowClubInfo(ClubOfTeamOrContract.Invoke(OwnerResolver.Invoke(playerStaff)));
 				}
 				else
 				{
-					bool isRegistered = Registry24.Invoke(playerStaff);
+					bool isRegistered = PlayerValidCheck.Invoke(playerStaff);
 					if (isRegistered)
 					{
-						this.ManageButton.Content = ServiceHolder12.Invoke(ProgressHolder118.Invoke(Sentinel121.Invoke(playerStaff)));
-						this.ManageButton.Tag = ProgressHolder118.Invoke(Sentinel121.Invoke(playerStaff));
-						this.ShowClubInfo(ProgressHolder118.Invoke(Sentinel121.Invoke(playerStaff)));
+						this.ManageButton.Content = ServiceHolder12.Invoke(ClubOfTeamOrContract.Invoke(ContractOfStaffOrPlayer.Invoke(playerStaff)));
+						this.ManageButton.Tag = ClubOfTeamOrContract.Invoke(ContractOfStaffOrPlayer.Invoke(playerStaff));
+						this.ShowClubInfo(ClubOfTeamOrContract.Invoke(ContractOfStaffOrPlayer.Invoke(playerStaff)));
 					}
 					else
 					{
@@ -187,18 +187,18 @@ namespace App2
 				bool hasOwner = ManagerCheck.Invoke(player);
 				if (hasOwner)
 				{
-					this.ManageButton.Content = ServiceHolder12.Invoke(ProgressHolder118.Invoke(OwnerResolver.Invoke(player)));
-					this.ManageButton.Tag = ProgressHolder118.Invoke(OwnerResolver.Invoke(player));
-					this.ShowClubInfo(ProgressHolder118.Invoke(OwnerResolver.Invoke(player)));
+					this.ManageButton.Content = ServiceHolder12.Invoke(ClubOfTeamOrContract.Invoke(OwnerResolver.Invoke(player)));
+					this.ManageButton.Tag = ClubOfTeamOrContract.Invoke(OwnerResolver.Invoke(player));
+					this.ShowClubInfo(ClubOfTeamOrContract.Invoke(OwnerResolver.Invoke(player)));
 				}
 				else
 				{
-					bool isRegistered = Registry24.Invoke(player);
+					bool isRegistered = PlayerValidCheck.Invoke(player);
 					if (isRegistered)
 					{
-						this.ManageButton.Content = ServiceHolder12.Invoke(ProgressHolder118.Invoke(Sentinel121.Invoke(player)));
-						this.ManageButton.Tag = ProgressHolder118.Invoke(Sentinel121.Invoke(player));
-						this.ShowClubInfo(ProgressHolder118.Invoke(Sentinel121.Invoke(player)));
+						this.ManageButton.Content = ServiceHolder12.Invoke(ClubOfTeamOrContract.Invoke(ContractOfStaffOrPlayer.Invoke(player)));
+						this.ManageButton.Tag = ClubOfTeamOrContract.Invoke(ContractOfStaffOrPlayer.Invoke(player));
+						this.ShowClubInfo(ClubOfTeamOrContract.Invoke(ContractOfStaffOrPlayer.Invoke(player)));
 					}
 					else
 					{
@@ -220,7 +220,7 @@ namespace App2
 		}
 
 		/// <summary>
-		/// Staff headers never include the numeric id, and the employer test is Sentinel080 alone
+		/// Staff headers never include the numeric id, and the employer test is StaffContractCheck alone
 		/// rather than the two checks the player methods use.
 		/// </summary>
 		private void ShowStaffDetails(TabItem tab)
@@ -237,12 +237,12 @@ namespace App2
 					TextFormatter.Normalize(StringTable.GetString(81867)),
 					StringTable.GetString(19486)
 				});
-				bool hasEmployer = Sentinel080.Invoke(staff);
+				bool hasEmployer = StaffContractCheck.Invoke(staff);
 				if (hasEmployer)
 				{
-					this.ManageButton.Content = ServiceHolder12.Invoke(ProgressHolder118.Invoke(Sentinel121.Invoke(staff)));
-					this.ManageButton.Tag = ProgressHolder118.Invoke(Sentinel121.Invoke(staff));
-					this.ShowClubInfo(ProgressHolder118.Invoke(Sentinel121.Invoke(staff)));
+					this.ManageButton.Content = ServiceHolder12.Invoke(ClubOfTeamOrContract.Invoke(ContractOfStaffOrPlayer.Invoke(staff)));
+					this.ManageButton.Tag = ClubOfTeamOrContract.Invoke(ContractOfStaffOrPlayer.Invoke(staff));
+					this.ShowClubInfo(ClubOfTeamOrContract.Invoke(ContractOfStaffOrPlayer.Invoke(staff)));
 				}
 				else
 				{

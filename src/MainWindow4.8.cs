@@ -59,7 +59,7 @@ namespace App2 {
         
         /// <summary>
         /// Builds the same six-part status line as the agent view, then picks ManageButton's target
-        /// in priority order. First the Sentinel080 case, then SingletonHolder513, then JadeSlot,
+        /// in priority order. First the StaffContractCheck case, then SingletonHolder513, then JadeSlot,
         /// and finally a fixed caption with ObjectHolder.Value.
         /// </summary>
         private void ShowGamerDetails(System.Windows.Controls.TabItem tab) {
@@ -75,12 +75,12 @@ namespace App2 {
                 parts[IntConstants.Get(77820)] = StringTable.cb063e64f6b522abe1318a66a59ec7f3b(19486);
                 label.Content = ((object)(string.Concat(parts)));
                 // In this branch the caption, the Tag and the ShowClub
-                // call all use the same ProgressHolder118 result, and
+                // call all use the same ClubOfTeamOrContract result, and
                 // ShowNation is not called.
-                if (Sentinel080.Fetch(gamer)) {
-                    this.ManageButton.Content = ((object)(ServiceHolder12.Fetch(ProgressHolder118.Fetch(Sentinel121.Fetch(gamer)))));
-                    this.ManageButton.Tag = ((object)(ProgressHolder118.Fetch(Sentinel121.Fetch(gamer))));
-                    this.ShowClub(ProgressHolder118.Fetch(Sentinel121.Fetch(gamer)));
+                if (StaffContractCheck.Fetch(gamer)) {
+                    this.ManageButton.Content = ((object)(ServiceHolder12.Fetch(ClubOfTeamOrContract.Fetch(ContractOfStaffOrPlayer.Fetch(gamer)))));
+                    this.ManageButton.Tag = ((object)(ClubOfTeamOrContract.Fetch(ContractOfStaffOrPlayer.Fetch(gamer))));
+                    this.ShowClub(ClubOfTeamOrContract.Fetch(ContractOfStaffOrPlayer.Fetch(gamer)));
                 }
                 else {
                     // Only the else path passes StateHolderSixtyThree's result to
@@ -131,12 +131,12 @@ namespace App2 {
                 this.DetailsGrid.Visibility = ((System.Windows.Visibility)(IntConstants.Get(77844)));
                 this.extraPanel.Visibility = ((System.Windows.Visibility)(IntConstants.Get(77848)));
                 this.statusPanel.Visibility = ((System.Windows.Visibility)(IntConstants.Get(77852)));
-                System.Windows.Media.SolidColorBrush backgroundBrush = new System.Windows.Media.SolidColorBrush(SharedHolder112.Fetch(league));
+                System.Windows.Media.SolidColorBrush backgroundBrush = new System.Windows.Media.SolidColorBrush(LeagueBackgroundColorReader.Fetch(league));
                 // Freezing makes each brush read-only. This lets WPF skip change tracking, and the
                 // single foreground brush can be shared by the four controls below.
                 backgroundBrush.Freeze();
                 this.backgroundCanvas.Background = ((System.Windows.Media.Brush)(backgroundBrush));
-                System.Windows.Media.SolidColorBrush foregroundBrush = new System.Windows.Media.SolidColorBrush(SharedHolder45.Fetch(league));
+                System.Windows.Media.SolidColorBrush foregroundBrush = new System.Windows.Media.SolidColorBrush(LeagueForegroundColorReader.Fetch(league));
                 foregroundBrush.Freeze();
                 this.ManageButton.Foreground = ((System.Windows.Media.Brush)(foregroundBrush));
                 this.StatusLabel.Foreground = ((System.Windows.Media.Brush)(foregroundBrush));
@@ -151,7 +151,7 @@ namespace App2 {
         /// <summary>
         /// Shows a nation: its name in StatusLabel, its photo, a SelectButton caption with
         /// ObjectHolder.Value as Tag, and a ManageButton picked by testing one indexed entry of
-        /// SharedInstanceHolder0262(nation).
+        /// TeamsOfClubOrNation(nation).
         /// </summary>
         private void ShowNationDetails(System.Windows.Controls.TabItem tab) {
             try {
@@ -170,9 +170,9 @@ namespace App2 {
                 // The tested text, the shown text and the Tag each come from a separate lookup
                 // with its own IntConstants index. All three follow whichever entries those
                 // indices resolve to.
-                if (StringInequalityComparer.IsNotSameString(LeagueAndClubNameReader.Fetch(SharedSingletonHolderE.Fetch(SharedInstanceHolder0262.Fetch(nation)[IntConstants.Get(77892)])), "")) {
-                    this.ManageButton.Content = ((object)(LeagueAndClubNameReader.Fetch(SharedSingletonHolderE.Fetch(SharedInstanceHolder0262.Fetch(nation)[IntConstants.Get(77896)]))));
-                    this.ManageButton.Tag = ((object)(SharedSingletonHolderE.Fetch(SharedInstanceHolder0262.Fetch(nation)[IntConstants.Get(77900)])));
+                if (StringInequalityComparer.IsNotSameString(LeagueAndClubNameReader.Fetch(SharedSingletonHolderE.Fetch(TeamsOfClubOrNation.Fetch(nation)[IntConstants.Get(77892)])), "")) {
+                    this.ManageButton.Content = ((object)(LeagueAndClubNameReader.Fetch(SharedSingletonHolderE.Fetch(TeamsOfClubOrNation.Fetch(nation)[IntConstants.Get(77896)]))));
+                    this.ManageButton.Tag = ((object)(SharedSingletonHolderE.Fetch(TeamsOfClubOrNation.Fetch(nation)[IntConstants.Get(77900)])));
                 }
                 else {
                     // When the test fails, ManageButton gets a fixed caption and the shared
@@ -272,7 +272,7 @@ namespace App2 {
                     using (System.Collections.Generic.Dictionary<string, System.Collections.Generic.List<string>>.KeyCollection.Enumerator keys = actions.Keys.GetEnumerator()) {
                         while (keys.MoveNext()) {
                             string group = keys.Current;
-                            System.Collections.Generic.List<string> commands = ProgressHolder54.Value;
+                            System.Collections.Generic.List<string> commands = NullStringList.Value;
                             // The keys come from this same dictionary, so this lookup finds every
                             // key, and each group gets its own submenu item.
                             if (actions.TryGetValue(group, out commands)) {

@@ -62,7 +62,7 @@ namespace App2 {
                 playerTabs.Items.Add(tab);
                 // The two tabs in this block share one check on the player, so they are added
                 // together or not at all.
-                if (Registry24.Invoke(filter.Player)) {
+                if (PlayerValidCheck.Invoke(filter.Player)) {
                     tab = new System.Windows.Controls.TabItem();
                     tab.Header = TextFormatter.Normalize(StringTable.GetString(63016));
                     tab.Content = Type.GetTypeFromHandle(TypeHandleProviderFour.GetTypeHandle());
@@ -74,19 +74,19 @@ namespace App2 {
                     tab.Tag = playerId;
                     playerTabs.Items.Add(tab);
                 }
-                // This tab appears only when the object SharedHolder34 returns for the player is
+                // This tab appears only when the object PlayerTeamReader returns for the player is
                 // the same base object as BaseObjectHolder.Value. Its header is built from two
                 // strings passed together to Normalize.
-                if (BaseObjectEqualityComparer.AreDifferentBaseObjects(SharedHolder34.Invoke(filter.Player), BaseObjectHolder.Value)) {
+                if (BaseObjectEqualityComparer.AreDifferentBaseObjects(PlayerTeamReader.Invoke(filter.Player), BaseObjectHolder.Value)) {
                     tab = new System.Windows.Controls.TabItem();
                     tab.Header = TextFormatter.Normalize(StringTable.GetString(63146), StringTable.GetString(63217));
                     tab.Content = Type.GetTypeFromHandle(TertiaryTypeHandleProvider.GetTypeHandle());
                     tab.Tag = playerId;
                     playerTabs.Items.Add(tab);
                 }
-                // Added only when the object ProgressHolder119 returns for the player reports
+                // Added only when the object PlayerTransferReader returns for the player reports
                 // IsValid.
-                if (ProgressHolder119.Invoke(filter.Player).IsValid()) {
+                if (PlayerTransferReader.Invoke(filter.Player).IsValid()) {
                     tab = new System.Windows.Controls.TabItem();
                     tab.Header = TextFormatter.Normalize(StringTable.GetString(63260));
                     tab.Content = Type.GetTypeFromHandle(ExtraTypeProvider.GetHandle());

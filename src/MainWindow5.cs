@@ -98,7 +98,7 @@ namespace App2
             InitializeComponent();
             try
             {
-                Sentinel136.Invoke(AppPaths.Configuration);
+                SettingsFileStore.Invoke(AppPaths.Configuration);
                 // Walks the entry assembly's attributes. When the type check accepts one, its
                 // Version replaces version, or an empty string does if Version is null. The last
                 // accepted attribute wins, and version stays null when none is accepted.

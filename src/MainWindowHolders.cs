@@ -194,7 +194,7 @@ namespace App2
 	// its Club field points at, a club or for a national side a nation) as that pointer, and the
 	// club or nation at such a pointer; a nation's continent and its name, a league's name, an
 	// award's year and a player's transfer.
-	internal sealed partial class Sentinel080
+	internal sealed partial class StaffContractCheck
 	{
 		internal static bool Fetch(FMRTE_Framework.GameObjects.Staff staff) => Get(staff);
 	}
@@ -204,7 +204,7 @@ namespace App2
 		internal static FMRTE_Framework.GameObjects.Team Invoke(FMRTE_Framework.GameObjects.Staff staff) => Get(staff);
 	}
 
-	internal sealed partial class ProgressHolder118
+	internal sealed partial class ClubOfTeamOrContract
 	{
 		internal static FMRTE_Framework.GameObjects.Club Get(FMRTE_Framework.GameObjects.Contract contract) => Invoke(contract);
 		internal static FMRTE_Framework.GameObjects.Club Fetch(FMRTE_Framework.GameObjects.Contract contract) => Invoke(contract);
@@ -247,7 +247,7 @@ namespace App2
 		internal static string Invoke(FMRTE_Framework.GameObjects.Award award) => Get(award);
 	}
 
-	internal sealed partial class ProgressHolder119
+	internal sealed partial class PlayerTransferReader
 	{
 		internal static FMRTE_Framework.GameObjects.Transfer Invoke(FMRTE_Framework.GameObjects.Player player) => Fetch(player);
 	}
@@ -275,7 +275,7 @@ namespace App2
 		internal static void Invoke(FMRTE_Framework.Settings.Config config, double value) => config.WindowWidth = value;
 	}
 
-	internal sealed class ProgressHolder27
+	internal sealed class WindowMaximizedSetter
 	{
 		internal static void Invoke(FMRTE_Framework.Settings.Config config, bool value) => config.WindowMaximized = value;
 	}
@@ -285,7 +285,7 @@ namespace App2
 		internal static void Invoke(FMRTE_Framework.Settings.Config config, double value) => config.Volume = value;
 	}
 
-	internal sealed class SharedHolder093
+	internal sealed class VolumeSettingReader
 	{
 		internal static double Invoke(FMRTE_Framework.Settings.Config config) => config.Volume;
 	}
@@ -295,7 +295,7 @@ namespace App2
 		internal static System.DateTime Invoke(FMRTE_Framework.Settings.Config config) => config.LastUpdateCheck;
 	}
 
-	internal sealed class QuarryHolder2
+	internal sealed class SearchOption1Setter
 	{
 		internal static void Invoke(FMRTE_Framework.Settings.Config config, bool value) => config.SearchOption1 = value;
 	}
@@ -340,7 +340,7 @@ namespace App2
 		internal static void Invoke(FMRTE_Framework.Settings.Config config, bool value) => config.SearchOption5 = value;
 	}
 
-	internal sealed class SharedHolder041
+	internal sealed class SearchOption5Reader
 	{
 		internal static bool Invoke(FMRTE_Framework.Settings.Config config) => config.SearchOption5;
 	}
@@ -350,7 +350,7 @@ namespace App2
 		internal static void Invoke(FMRTE_Framework.Settings.Config config, bool value) => config.SearchOption6 = value;
 	}
 
-	internal sealed class SharedHolder63
+	internal sealed class SearchOption6Reader
 	{
 		internal static bool Invoke(FMRTE_Framework.Settings.Config config) => config.SearchOption6;
 	}
@@ -370,12 +370,12 @@ namespace App2
 		internal static void Invoke(FMRTE_Framework.Settings.Config config, bool value) => config.SearchOption8 = value;
 	}
 
-	internal sealed class SharedHolder082
+	internal sealed class SearchOption8Reader
 	{
 		internal static bool Invoke(FMRTE_Framework.Settings.Config config) => config.SearchOption8;
 	}
 
-	internal sealed class Registry108
+	internal sealed class SearchOption9Setter
 	{
 		internal static void Invoke(FMRTE_Framework.Settings.Config config, bool value) => config.SearchOption9 = value;
 	}
@@ -431,7 +431,7 @@ namespace App2
 		internal static FMRTE_Framework.GameObjects.Nation Fetch(FMRTE_Framework.GameObjects.Agent agent) => agent.Nation;
 	}
 
-	internal sealed partial class SharedHolder039
+	internal sealed partial class CityNameReader
 	{
 		internal static string Invoke(FMRTE_Framework.GameObjects.City city) => city.Name;
 	}
@@ -456,22 +456,22 @@ namespace App2
 		internal static string Invoke(FMRTE_Framework.GameObjects.Injury injury) => injury.Name;
 	}
 
-	internal sealed class SharedInstanceHolder03
+	internal sealed class OfficialNameReader
 	{
 		internal static string Invoke(FMRTE_Framework.GameObjects.Official official) => official.Fullname;
 	}
 
-	internal sealed class SharedHolder112
+	internal sealed class LeagueBackgroundColorReader
 	{
 		internal static System.Windows.Media.Color Fetch(FMRTE_Framework.GameObjects.League league) => league.BackgroundColor;
 	}
 
-	internal sealed class SharedHolder45
+	internal sealed class LeagueForegroundColorReader
 	{
 		internal static System.Windows.Media.Color Fetch(FMRTE_Framework.GameObjects.League league) => league.ForegroundColor;
 	}
 
-	internal static partial class SharedInstanceHolder0262
+	internal static partial class TeamsOfClubOrNation
 	{
 		internal static FMRTE_Framework.GameObjects.Team[] Invoke(FMRTE_Framework.GameObjects.Nation nation) => nation.Teams;
 		internal static FMRTE_Framework.GameObjects.Team[] Fetch(FMRTE_Framework.GameObjects.Nation nation) => nation.Teams;
@@ -492,7 +492,7 @@ namespace App2
 		internal static bool IsReady(MainWindow4 window) => window.gameAttached;
 	}
 
-	internal sealed class SharedHolder008
+	internal sealed class GameProcessIdReader
 	{
 		internal static int Call(MainWindow4 window) => MemoryAccess.GameProcess.Process.Id;
 	}
@@ -504,7 +504,7 @@ namespace App2
 		internal static FMRTE_Core.Managers.FavoritesManager Get() => FMRTE_Core.Managers.FavoritesManager.Load();
 	}
 
-	internal sealed class Sentinel046
+	internal sealed class FavoritesCallbackSetter
 	{
 		internal static void Invoke(FMRTE_Core.Managers.FavoritesManager manager, FMRTE_Core.Managers.IFavoriteItemUpdated window) => manager.Callback = window;
 	}
@@ -561,7 +561,7 @@ namespace App2
 
 	// A gamer's detail panel and favourite menu under the obfuscated names: his contract and
 	// second job, and a gamer at an address.
-	internal sealed partial class Sentinel121
+	internal sealed partial class ContractOfStaffOrPlayer
 	{
 		internal static FMRTE_Framework.GameObjects.Contract Fetch(FMRTE_Framework.GameObjects.Staff staff) => Get(staff);
 	}

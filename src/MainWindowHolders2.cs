@@ -82,7 +82,7 @@ namespace App2
 		internal static uint Invoke(Person person) => person.PersonalityAttributes.Address;
 	}
 
-	internal sealed class SharedHolder22
+	internal sealed class AgentPersonalityAddress
 	{
 		internal static uint Invoke(Agent agent) => agent.PersonalityAttributes.Address;
 	}
@@ -129,7 +129,7 @@ namespace App2
 
 	// The page of the main window's selected tab, down its nested tabs, and the screen id it
 	// names itself by, which titles a backup.
-	internal sealed class Registry29
+	internal sealed class SelectedPageResolver
 	{
 		internal static PageBase Resolve(MainWindow4 window)
 		{
@@ -248,7 +248,7 @@ namespace App2
 		internal static void Invoke(PlayerTransferRecord record, int id) => record.Id = id;
 	}
 
-	internal sealed class Sentinel115
+	internal sealed class TransferRecordDateSetter
 	{
 		internal static void Invoke(PlayerTransferRecord record, DateTime date) => record.Date = date;
 	}
@@ -283,7 +283,7 @@ namespace App2
 		internal static void Invoke(CurrencyLoader loader, PlayerTransferRecord record) => loader.Transfer = record;
 	}
 
-	internal sealed class SharedHolder01
+	internal sealed class CurrencyLoaderBidSetter
 	{
 		internal static void Invoke(CurrencyLoader loader, TransferBid bid) => loader.Bid = bid;
 	}
@@ -311,11 +311,11 @@ namespace App2
 		// named with the staff member the menu item's Tag holds, through the staff job assigner.
 		// Both sides name the same kind of job (the exchange does nothing when either names
 		// none): the national job is the second job (Role, at OtherTeam), the club job the first.
-		private void MenuSwapNationalJob_Click(object sender, RoutedEventArgs e) => SwapJob(e, Priority2.Role, Priority2.Role);
+		private void MenuSwapNationalJob_Click(object sender, RoutedEventArgs e) => SwapJob(e, StaffJobChoice.Role, StaffJobChoice.Role);
 
-		private void MenuSwapClubJob_Click(object sender, RoutedEventArgs e) => SwapJob(e, Priority2.Job, Priority2.Job);
+		private void MenuSwapClubJob_Click(object sender, RoutedEventArgs e) => SwapJob(e, StaffJobChoice.Job, StaffJobChoice.Job);
 
-		private void SwapJob(RoutedEventArgs e, Priority2 primaryFlag, Priority2 secondaryFlag)
+		private void SwapJob(RoutedEventArgs e, StaffJobChoice primaryFlag, StaffJobChoice secondaryFlag)
 		{
 			Staff staff = (this.MainTabs.SelectedItem as TabItem)?.Tag as Staff;
 			Staff other = (e.Source as MenuItem)?.Tag as Staff;

@@ -77,7 +77,7 @@ namespace App2 {
                 // The result is cast to IEnumerable. A null result clears the list, and a
                 // non-enumerable object throws InvalidCastException into the catch below.
                 this.SourcesListBox.ItemsSource = (System.Collections.IEnumerable)SharedHolderThree.Invoke(serverState);
-                this.ItemsListBox.ItemsSource = (System.Collections.IEnumerable)SharedHolder049.Invoke(serverState);
+                this.ItemsListBox.ItemsSource = (System.Collections.IEnumerable)MediaSourceItems.Invoke(serverState);
             }
             catch (System.Exception ex) {
                 System.Windows.MessageBox.Show(ex.Message);

@@ -54,7 +54,7 @@ namespace App2
     {
         internal static bool Get(DayFirstDate date) => date.DaysFirst;
     }
-    internal sealed class Registry37
+    internal sealed class GameTargetProcess
     {
         /// <summary>
         /// The attached game's process, whose handle the memory scanner queries regions with.
@@ -65,7 +65,7 @@ namespace App2
     {
         internal static bool Invoke(ModuleInfo module) => module.isWSM;
     }
-    internal sealed class Sentinel099
+    internal sealed class ModuleVersionReader
     {
         /// <summary>
         /// The module's version text, which data sources match against the versions they support.

@@ -17,7 +17,7 @@ namespace App2
 
         internal static void Create(System.Windows.Window window) => Value = window;
     }
-    internal sealed class Sentinel136
+    internal sealed class SettingsFileStore
     {
         // Writes the settings out, so the settings file exists before they are read back.
         internal static void Invoke(FMRTE_Framework.Settings.Config config) => config.Save();

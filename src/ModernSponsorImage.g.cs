@@ -56,7 +56,7 @@ namespace App2 {
             nameBinding.UpdateSourceTrigger = ((System.Windows.Data.UpdateSourceTrigger)(global::App2.IntConstants.Get(81072)));
             nameBinding.StringFormat = global::App2.StringTable.GetString(90405);
             nameTextBox.SetBinding(System.Windows.Controls.TextBox.TextProperty, nameBinding);
-            this.TypeComboBox.SelectedValue = ((object)(global::App2.ProgressHolder112.GetSponsorType(this.Sponsor)));
+            this.TypeComboBox.SelectedValue = ((object)(global::App2.SponsorTypeReader.GetSponsorType(this.Sponsor)));
             this.ActiveLabel.Content = ((object)(global::App2.CurrencyHelper.FormatValue(global::App2.IntConstants.Get(81076) != 0)));
             System.Windows.Controls.TextBox dateTextBox = this.DateTextBox;
             System.DateTime date = global::App2.SponsorDateReader.GetDate(this.Sponsor);

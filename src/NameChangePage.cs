@@ -128,8 +128,8 @@ namespace App2 {
                 }
                 // Both clubs are read before either Assign call, so the two lookups see the clubs
                 // each player held before the swap.
-                global::FMRTE_Framework.GameObjects.Team originalOwnerTeam = global::App2.SharedHolder34.GetTeam(player);
-                global::FMRTE_Framework.GameObjects.Team newOwnerTeam = global::App2.SharedHolder34.GetTeam(swapPlayer);
+                global::FMRTE_Framework.GameObjects.Team originalOwnerTeam = global::App2.PlayerTeamReader.GetTeam(player);
+                global::FMRTE_Framework.GameObjects.Team newOwnerTeam = global::App2.PlayerTeamReader.GetTeam(swapPlayer);
                 // Each player goes to the other's former club: with player at club A and
                 // swapPlayer at club B, swapPlayer is assigned to A and player to B.
                 global::App2.TeamAssigner.Assign(swapPlayer, originalOwnerTeam);
@@ -161,7 +161,7 @@ namespace App2 {
             lastNameLabel.Content = player.SecondName;
             ageLabel.Content = player.Age;
             ratingLabel.Content = player.CurrentAbility;
-            statusLabel.Content = global::App2.NationAndClubNameReader.Invoke(global::App2.ProgressHolder118.Invoke(global::App2.SharedHolder34.GetTeam(player)));
+            statusLabel.Content = global::App2.NationAndClubNameReader.Invoke(global::App2.ClubOfTeamOrContract.Invoke(global::App2.PlayerTeamReader.GetTeam(player)));
         }
         
         /// <summary>

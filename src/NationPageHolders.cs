@@ -99,7 +99,7 @@ namespace App2
 	{
 		internal static MediaSource[] Invoke(MediaSource source) => source.Sources;
 	}
-	internal sealed class SharedHolder049
+	internal sealed class MediaSourceItems
 	{
 		internal static BaseObject[] Invoke(MediaSource source) => source.Items;
 	}

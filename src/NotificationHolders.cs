@@ -32,7 +32,7 @@ namespace App2
 	{
 		internal static IConvertible ToConvertible(object value) => (IConvertible)value;
 	}
-	internal sealed class Sentinel023
+	internal sealed class WatchCurrentValueReader
 	{
 		/// <summary>
 		/// The watched value as the game holds it now.
@@ -43,16 +43,16 @@ namespace App2
 	{
 		internal static NotificationManager.ValueChangeType Invoke(ValueWatch watch) => watch.ChangeType;
 	}
-	internal sealed class ProgressHolder33
+	internal sealed class SubscriptionEventTypeReader
 	{
 		internal static NotificationManager.SubscrivedEventType Invoke(EventSubscription subscription) => subscription.EventType;
 		internal static NotificationManager.SubscrivedEventType Evaluate(EventSubscription subscription) => subscription.EventType;
 	}
-	internal sealed class ProgressHolder113
+	internal sealed class SubscriptionEventIdReader
 	{
 		internal static long Evaluate(EventSubscription subscription) => subscription.EventID;
 	}
-	internal sealed class ProgressHolder120
+	internal sealed class SubscriptionEventIdSetter
 	{
 		internal static void Invoke(EventSubscription subscription, long eventId) => subscription.EventID = eventId;
 	}

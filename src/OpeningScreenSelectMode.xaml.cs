@@ -97,7 +97,7 @@ namespace App2
             /// The cached delegates are bound to this object, so it has to exist before any of them
             /// is created.
             /// </summary>
-            public static readonly DelegateCache Instance = Sentinel088.Create();
+            public static readonly DelegateCache Instance = DelegateCacheFactory.Create();
 
             /// <summary>
             /// The static string.Equals returns true when both strings are null and false when only

@@ -156,13 +156,13 @@ namespace App2
             }
 
             /// <summary>
-            /// Pairs SharedHolder32 as reader with SingletonHolderA as writer.
+            /// Pairs MentalLeadershipReader as reader with SingletonHolderA as writer.
             /// </summary>
             internal void AdjustMentalAttribute08(Player player)
             {
                 MentalAttributes attributes = SingletonHolder292.Invoke(player);
                 var @this = Owner;
-                sbyte percentage = SharedHolder32.Invoke(SingletonHolder292.Invoke(player));
+                sbyte percentage = MentalLeadershipReader.Invoke(SingletonHolder292.Invoke(player));
                 sbyte qualityDelta = (sbyte)AttributeIndex;
                 PlayMode mode = Kind;
                 int? priority = null;
@@ -201,13 +201,13 @@ namespace App2
             }
 
             /// <summary>
-            /// Pairs SharedInstanceHolder028E as reader with MentalTeamworkSetter as writer.
+            /// Pairs MentalTeamworkReader as reader with MentalTeamworkSetter as writer.
             /// </summary>
             internal void AdjustMentalAttribute11(Player player)
             {
                 MentalAttributes attributes = SingletonHolder292.Invoke(player);
                 var @this = Owner;
-                sbyte percentage = SharedInstanceHolder028E.Invoke(SingletonHolder292.Invoke(player));
+                sbyte percentage = MentalTeamworkReader.Invoke(SingletonHolder292.Invoke(player));
                 sbyte qualityDelta = (sbyte)AttributeIndex;
                 PlayMode mode = Kind;
                 int? priority = null;
@@ -252,13 +252,13 @@ namespace App2
             }
 
             /// <summary>
-            /// Pairs Registry5 as reader with CellTag as writer.
+            /// Pairs PersonalityAmbitionReader as reader with CellTag as writer.
             /// </summary>
             internal void AdjustPersonalityAttribute02(Player player)
             {
                 PersonalityAttributes attributes = GlowTag.Invoke(player);
                 var @this = Owner;
-                sbyte percentage = Registry5.Invoke(GlowTag.Invoke(player));
+                sbyte percentage = PersonalityAmbitionReader.Invoke(GlowTag.Invoke(player));
                 sbyte qualityDelta = (sbyte)AttributeIndex;
                 PlayMode mode = Kind;
                 int? priority = null;
@@ -267,13 +267,13 @@ namespace App2
             }
 
             /// <summary>
-            /// Pairs SharedInstanceHolder0050 as reader with ControlCatalog as writer.
+            /// Pairs PersonalityLoyaltyReader as reader with ControlCatalog as writer.
             /// </summary>
             internal void AdjustPersonalityAttribute03(Player player)
             {
                 PersonalityAttributes attributes = GlowTag.Invoke(player);
                 var @this = Owner;
-                sbyte percentage = SharedInstanceHolder0050.Invoke(GlowTag.Invoke(player));
+                sbyte percentage = PersonalityLoyaltyReader.Invoke(GlowTag.Invoke(player));
                 sbyte qualityDelta = (sbyte)AttributeIndex;
                 PlayMode mode = Kind;
                 int? priority = null;
@@ -297,7 +297,7 @@ namespace App2
             }
 
             /// <summary>
-            /// Pairs PersonalityProfessionalReader as reader with Registry10 as writer.
+            /// Pairs PersonalityProfessionalReader as reader with PersonalityProfessionalismSetter as writer.
             /// </summary>
             internal void AdjustPersonalityAttribute05(Player player)
             {
@@ -308,17 +308,17 @@ namespace App2
                 PlayMode mode = Kind;
                 int? priority = null;
                 NullableIntResetter.ResetToDefault(ref priority);
-                Registry10.Invoke(attributes, @this.ComputeAttributeValue(percentage, qualityDelta, mode, priority));
+                PersonalityProfessionalismSetter.Invoke(attributes, @this.ComputeAttributeValue(percentage, qualityDelta, mode, priority));
             }
 
             /// <summary>
-            /// Pairs QuayHolder2 as reader with SingletonHolderAs as writer.
+            /// Pairs PersonalitySportsmanshipReader as reader with SingletonHolderAs as writer.
             /// </summary>
             internal void AdjustPersonalityAttribute06(Player player)
             {
                 PersonalityAttributes attributes = GlowTag.Invoke(player);
                 var @this = Owner;
-                sbyte percentage = QuayHolder2.Invoke(GlowTag.Invoke(player));
+                sbyte percentage = PersonalitySportsmanshipReader.Invoke(GlowTag.Invoke(player));
                 sbyte qualityDelta = (sbyte)AttributeIndex;
                 PlayMode mode = Kind;
                 int? priority = null;
@@ -342,7 +342,7 @@ namespace App2
             }
 
             /// <summary>
-            /// Last personality handler: PersonalityScorer reads and SharedHolder068 writes.
+            /// Last personality handler: PersonalityScorer reads and PersonalityControversySetter writes.
             /// </summary>
             internal void AdjustPersonalityAttribute08(Player player)
             {
@@ -353,7 +353,7 @@ namespace App2
                 PlayMode mode = Kind;
                 int? priority = null;
                 NullableIntResetter.ResetToDefault(ref priority);
-                SharedHolder068.Invoke(attributes, @this.ComputeAttributeValue(percentage, qualityDelta, mode, priority));
+                PersonalityControversySetter.Invoke(attributes, @this.ComputeAttributeValue(percentage, qualityDelta, mode, priority));
             }
 
             /// <summary>
@@ -375,7 +375,7 @@ namespace App2
             }
 
             /// <summary>
-            /// Pairs SharedHolder23 as reader with Sentinel004 as writer. The same Owner,
+            /// Pairs PhysicalAgilityReader as reader with PhysicalAgilitySetter as writer. The same Owner,
             /// AttributeIndex and Kind drive the computation, so one mode setting applies across
             /// all three attribute groups.
             /// </summary>
@@ -383,14 +383,14 @@ namespace App2
             {
                 PhysicalAttributes attributes = PhysicalGroupOfPlayer.Invoke(player);
                 var @this = Owner;
-                sbyte percentage = SharedHolder23.Invoke(PhysicalGroupOfPlayer.Invoke(player));
+                sbyte percentage = PhysicalAgilityReader.Invoke(PhysicalGroupOfPlayer.Invoke(player));
                 sbyte qualityDelta = (sbyte)AttributeIndex;
                 PlayMode mode = Kind;
                 int? priority = null;
                 NullableIntResetter.ResetToDefault(ref priority);
                 // This is the only step that changes the player. Every earlier step only reads, so
                 // an exception before this point leaves the player as it was.
-                Sentinel004.Invoke(attributes, @this.ComputeAttributeValue(percentage, qualityDelta, mode, priority));
+                PhysicalAgilitySetter.Invoke(attributes, @this.ComputeAttributeValue(percentage, qualityDelta, mode, priority));
             }
         }
     }

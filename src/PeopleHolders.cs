@@ -40,7 +40,7 @@ namespace App2
         internal static short Invoke(Player player) => (short)player.Age;
         internal static int Get(Player player) => player.Age;
     }
-    internal sealed partial class Registry94
+    internal sealed partial class PotentialAbilityValueReader
     {
         internal static short Invoke(Player player) => player.PotentialAbility;
         internal static short Get(Player player) => player.PotentialAbility;
@@ -57,7 +57,7 @@ namespace App2
         internal static Positions Call(Player player) => player.Positions;
         internal static Positions Get(Player player) => player.Positions;
     }
-    internal sealed class SharedHolder077
+    internal sealed class PositionsCopyGroup
     {
         internal static PlayerPositions Access(PlayerStatic copy) => copy.Positions;
     }
@@ -65,7 +65,7 @@ namespace App2
     {
         internal static sbyte Invoke(Positions group) => group.GK;
     }
-    internal sealed class SharedHolder098
+    internal sealed class GoalkeepingCopyPositionSetter
     {
         internal static void Invoke(PlayerPositions copy, sbyte value) => copy.GK = value;
     }
@@ -81,7 +81,7 @@ namespace App2
     {
         internal static sbyte Invoke(Positions group) => group.DL;
     }
-    internal sealed class ProgressHolder41
+    internal sealed class PositionsCopyLeftDefenderSetter
     {
         internal static void Invoke(PlayerPositions copy, sbyte value) => copy.DL = value;
     }
@@ -97,7 +97,7 @@ namespace App2
     {
         internal static sbyte Invoke(Positions group) => group.DR;
     }
-    internal sealed class Registry39
+    internal sealed class PositionsCopyRightDefenderSetter
     {
         internal static void Invoke(PlayerPositions copy, sbyte value) => copy.DR = value;
     }
@@ -137,7 +137,7 @@ namespace App2
     {
         internal static sbyte Invoke(Positions group) => group.MC;
     }
-    internal sealed class ProgressHolder16
+    internal sealed class PositionsCopyCentralMidSetter
     {
         internal static void Invoke(PlayerPositions copy, sbyte value) => copy.MC = value;
     }
@@ -200,7 +200,7 @@ namespace App2
     {
         internal static void Invoke(GoalkeeperAttributes copy, sbyte value) => copy.AerialAbility = value;
     }
-    internal sealed class SharedInstanceHolder038C
+    internal sealed class GoalkeeperCommandOfAreaReader
     {
         internal static sbyte Fetch(GoalKeeperAttributes group) => Invoke(group);
         internal static sbyte Invoke(GoalKeeperAttributes group) => group.CommandOfArea;
@@ -223,7 +223,7 @@ namespace App2
         internal static sbyte Fetch(GoalKeeperAttributes group) => Invoke(group);
         internal static sbyte Invoke(GoalKeeperAttributes group) => group.Eccentricity;
     }
-    internal sealed class ProgressHolder111
+    internal sealed class GoalkeepingCopyEccentricitySetter
     {
         internal static void Invoke(GoalkeeperAttributes copy, sbyte value) => copy.Eccentricity = value;
     }
@@ -276,7 +276,7 @@ namespace App2
     {
         internal static sbyte Invoke(GoalKeeperAttributes group) => group.TendencyToPunch;
     }
-    internal sealed class Registry116
+    internal sealed class GoalkeepingCopyTendencyToPunchSetter
     {
         internal static void Invoke(GoalkeeperAttributes copy, sbyte value) => copy.TendencyToPunch = value;
     }
@@ -294,11 +294,11 @@ namespace App2
         internal static TechnicalAttributes Invoke(Player player) => player.TechnicalAttributes;
         internal static TechnicalAttributes Get(Player player) => player.TechnicalAttributes;
     }
-    internal sealed class Sentinel111
+    internal sealed class TechnicalCopyGroup
     {
         internal static TechnicalRatings Access(PlayerStatic copy) => copy.TechnicalAttributes;
     }
-    internal sealed class SharedHolder57
+    internal sealed class TechnicalCornersReader
     {
         internal static sbyte Invoke(TechnicalAttributes group) => group.Corners;
     }
@@ -335,7 +335,7 @@ namespace App2
         internal static sbyte Fetch(TechnicalAttributes group) => Invoke(group);
         internal static sbyte Invoke(TechnicalAttributes group) => group.FirstTouch;
     }
-    internal sealed class Sentinel105
+    internal sealed class TechnicalCopyFirstTouchSetter
     {
         internal static void Invoke(TechnicalRatings copy, sbyte value) => copy.FirstTouch = value;
     }
@@ -362,7 +362,7 @@ namespace App2
         internal static sbyte Fetch(TechnicalAttributes group) => Invoke(group);
         internal static sbyte Invoke(TechnicalAttributes group) => group.LongShots;
     }
-    internal sealed class SharedHolder097
+    internal sealed class TechnicalCopyLongShotsSetter
     {
         internal static void Invoke(TechnicalRatings copy, sbyte value) => copy.LongShots = value;
     }
@@ -371,7 +371,7 @@ namespace App2
         internal static sbyte Fetch(TechnicalAttributes group) => Invoke(group);
         internal static sbyte Invoke(TechnicalAttributes group) => group.LongThrows;
     }
-    internal sealed class SharedInstanceHolder0393
+    internal sealed class TechnicalCopyLongThrowsSetter
     {
         internal static void Invoke(TechnicalRatings copy, sbyte value) => copy.LongThrows = value;
     }
@@ -436,7 +436,7 @@ namespace App2
     {
         internal static void Invoke(HiddenAttributes2 copy, sbyte value) => copy.Consistency = value;
     }
-    internal sealed class ProgressHolder07
+    internal sealed class HiddenDirtinessReader
     {
         internal static sbyte Invoke(HiddenAttributes group) => group.Dirtiness;
     }
@@ -444,11 +444,11 @@ namespace App2
     {
         internal static void Invoke(HiddenAttributes2 copy, sbyte value) => copy.Dirtiness = value;
     }
-    internal sealed class Sentinel084
+    internal sealed class HiddenImportantMatchesReader
     {
         internal static sbyte Invoke(HiddenAttributes group) => group.ImportantMatches;
     }
-    internal sealed class SharedHolder44
+    internal sealed class HiddenCopyImportantMatchesSetter
     {
         internal static void Invoke(HiddenAttributes2 copy, sbyte value) => copy.ImportantMatches = value;
     }
@@ -478,7 +478,7 @@ namespace App2
     {
         internal static MentalAttributes2 Access(PlayerStatic copy) => copy.MentalAttributes;
     }
-    internal sealed class SharedInstanceHolder0297
+    internal sealed class MentalAggressionReader
     {
         internal static sbyte Fetch(MentalAttributes group) => Invoke(group);
         internal static sbyte Invoke(MentalAttributes group) => group.Aggression;
@@ -487,7 +487,7 @@ namespace App2
     {
         internal static void Invoke(MentalAttributes2 copy, sbyte value) => copy.Aggression = value;
     }
-    internal sealed class SharedHolder092
+    internal sealed class MentalAnticipationReader
     {
         internal static sbyte Fetch(MentalAttributes group) => Invoke(group);
         internal static sbyte Invoke(MentalAttributes group) => group.Anticipation;
@@ -500,7 +500,7 @@ namespace App2
     {
         internal static sbyte Invoke(MentalAttributes group) => group.Bravery;
     }
-    internal sealed class Registry70
+    internal sealed class MentalCopyBraverySetter
     {
         internal static void Invoke(MentalAttributes2 copy, sbyte value) => copy.Bravery = value;
     }
@@ -508,7 +508,7 @@ namespace App2
     {
         internal static sbyte Invoke(MentalAttributes group) => group.Composure;
     }
-    internal sealed class SharedInstanceHolder01C2
+    internal sealed class MentalCopyComposureSetter
     {
         internal static void Invoke(MentalAttributes2 copy, sbyte value) => copy.Composure = value;
     }
@@ -516,7 +516,7 @@ namespace App2
     {
         internal static sbyte Invoke(MentalAttributes group) => group.Concentration;
     }
-    internal sealed class SharedHolder06
+    internal sealed class MentalCopyConcentrationSetter
     {
         internal static void Invoke(MentalAttributes2 copy, sbyte value) => copy.Concentration = value;
     }
@@ -532,7 +532,7 @@ namespace App2
     {
         internal static sbyte Invoke(MentalAttributes group) => group.Decisions;
     }
-    internal sealed class SharedHolder033
+    internal sealed class MentalCopyDecisionsSetter
     {
         internal static void Invoke(MentalAttributes2 copy, sbyte value) => copy.Decisions = value;
     }
@@ -552,7 +552,7 @@ namespace App2
     {
         internal static void Invoke(MentalAttributes2 copy, sbyte value) => copy.Flair = value;
     }
-    internal sealed class SharedHolder32
+    internal sealed class MentalLeadershipReader
     {
         internal static sbyte Invoke(MentalAttributes group) => group.Leadership;
     }
@@ -576,7 +576,7 @@ namespace App2
     {
         internal static void Invoke(MentalAttributes2 copy, sbyte value) => copy.Positioning = value;
     }
-    internal sealed class SharedInstanceHolder028E
+    internal sealed class MentalTeamworkReader
     {
         internal static sbyte Invoke(MentalAttributes group) => group.Teamwork;
     }
@@ -605,11 +605,11 @@ namespace App2
     {
         internal static sbyte Invoke(PhysicalAttributes group) => group.Acceleration;
     }
-    internal sealed class SharedHolder079
+    internal sealed class PhysicalCopyAccelerationSetter
     {
         internal static void Invoke(PhysicalAttributes2 copy, sbyte value) => copy.Acceleration = value;
     }
-    internal sealed class SharedHolder23
+    internal sealed class PhysicalAgilityReader
     {
         internal static sbyte Invoke(PhysicalAttributes group) => group.Agility;
     }
@@ -633,7 +633,7 @@ namespace App2
     {
         internal static void Invoke(PhysicalAttributes2 copy, sbyte value) => copy.Jumping = value;
     }
-    internal sealed class Sentinel090
+    internal sealed class PhysicalLeftFootReader
     {
         internal static sbyte Invoke(PhysicalAttributes group) => group.LeftFoot;
     }
@@ -698,7 +698,7 @@ namespace App2
     {
         internal static void Invoke(PersonalityAttributes2 copy, sbyte value) => copy.Adaptability = value;
     }
-    internal sealed class Registry5
+    internal sealed class PersonalityAmbitionReader
     {
         internal static sbyte Invoke(PersonalityAttributes group) => group.Ambition;
     }
@@ -706,7 +706,7 @@ namespace App2
     {
         internal static void Invoke(PersonalityAttributes2 copy, sbyte value) => copy.Ambition = value;
     }
-    internal sealed class SharedInstanceHolder0050
+    internal sealed class PersonalityLoyaltyReader
     {
         internal static sbyte Invoke(PersonalityAttributes group) => group.Loyalty;
     }
@@ -718,7 +718,7 @@ namespace App2
     {
         internal static sbyte Invoke(PersonalityAttributes group) => group.Pressure;
     }
-    internal sealed class SharedInstanceHolder037D
+    internal sealed class PersonalityCopyPressureSetter
     {
         internal static void Invoke(PersonalityAttributes2 copy, sbyte value) => copy.Pressure = value;
     }
@@ -726,15 +726,15 @@ namespace App2
     {
         internal static sbyte Invoke(PersonalityAttributes group) => group.Professional;
     }
-    internal sealed class Sentinel022
+    internal sealed class PersonalityCopyProfessionalismSetter
     {
         internal static void Invoke(PersonalityAttributes2 copy, sbyte value) => copy.Professional = value;
     }
-    internal sealed class QuayHolder2
+    internal sealed class PersonalitySportsmanshipReader
     {
         internal static sbyte Invoke(PersonalityAttributes group) => group.Sportsmanship;
     }
-    internal sealed class SharedHolder014
+    internal sealed class PersonalityCopySportsmanshipSetter
     {
         internal static void Invoke(PersonalityAttributes2 copy, sbyte value) => copy.Sportsmanship = value;
     }
@@ -750,11 +750,11 @@ namespace App2
     {
         internal static sbyte Invoke(PersonalityAttributes group) => group.Controversy;
     }
-    internal sealed class SharedHolder73
+    internal sealed class PersonalityCopyControversySetter
     {
         internal static void Invoke(PersonalityAttributes2 copy, sbyte value) => copy.Controversy = value;
     }
-    internal sealed partial class ProgressHolder119
+    internal sealed partial class PlayerTransferReader
     {
         internal static Transfer Fetch(Player player) => player.Transfer;
     }
@@ -762,7 +762,7 @@ namespace App2
     {
         internal static string Get(Player player) => player.Fullname;
     }
-    internal sealed class ProgressHolder13
+    internal sealed class TransferInfoReader
     {
         internal static TransferInfo Fetch(Transfer transfer) => transfer.Info;
     }
@@ -788,7 +788,7 @@ namespace App2
     {
         internal static TransferType Fetch(TransferInfo info) => info.Type;
     }
-    internal sealed class ProgressHolder109
+    internal sealed class TransferDateReader
     {
         internal static System.DateTime Fetch(TransferDate date) => date.Date;
     }

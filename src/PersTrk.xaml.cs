@@ -88,7 +88,7 @@ namespace App2
                 populationTextBox.DataContext = city;
                 populationTextBox.SetBinding(TextBox.TextProperty, new Binding(StringTable.Get(135730)) { UpdateSourceTrigger = (UpdateSourceTrigger)IntConstants.Get(92484) });
                 languageComboBox.SelectedIndex = (int)RegionIndexGetter.Call(city);
-                nationComboBox.SelectedValue = RecordIdAndUriEscaper.Call(Registry97.Call(city));
+                nationComboBox.SelectedValue = RecordIdAndUriEscaper.Call(CityNationReader.Call(city));
             }
             catch (Exception)
             {
@@ -108,7 +108,7 @@ namespace App2
 
                 //所在行政区
                 if ((languageComboBox.SelectedIndex < IntConstants.Get(92492) ? 1 : 0) == IntConstants.Get(92496))
-                    SharedInstanceHolder019B.Call(city, (sbyte)languageComboBox.SelectedIndex);
+                    CityRegionIndexSetter.Call(city, (sbyte)languageComboBox.SelectedIndex);
 
                 // An id at or below its threshold leaves that link on the city untouched.
                 if (pendingRegionId > (uint)IntConstants.Get(92500))

@@ -2,7 +2,7 @@
  * Backs a WPF page for editing one player's contract data, with its named controls and Click
  * handlers coming from the matching XAML. PopulateComboBoxes fills four combo boxes with key and
  * text pairs, so a selection yields its key. The add handler branches on a status byte read
- * through Sentinel121.Invoke(player). One branch matches the player's unhappiness list against
+ * through ContractOfStaffOrPlayer.Invoke(player). One branch matches the player's unhappiness list against
  * another player's first entry, the other stamps one fixed date on every entry, and both end with
  * ClearForm. The new-clausule handler shows or hides its own button against ClauseLimit and adds a
  * bound ClausuleEditor to StackPanelClausules.
@@ -44,7 +44,7 @@ namespace App2
         #endregion properties
 
         /// <summary>
-        /// Player whose data every handler reads through Sentinel121.Invoke; the handlers use it
+        /// Player whose data every handler reads through ContractOfStaffOrPlayer.Invoke; the handlers use it
         /// without checking it first.
         /// </summary>
         private Player player;
@@ -117,25 +117,25 @@ namespace App2
         private void btnAdd_Click(object sender, RoutedEventArgs e)
         {
             // The status byte and the capped unhappiness list come from the same
-            // Sentinel121.Invoke(player) result, both read before the branch.
-            Byte playerStatus = ContractStatusReader.Invoke(Sentinel121.Invoke(player));
-            CappedList<PlayerUnhappiness> playerHappiness = ProgressHolder25.Invoke(Sentinel121.Invoke(player));
+            // ContractOfStaffOrPlayer.Invoke(player) result, both read before the branch.
+            Byte playerStatus = ContractStatusReader.Invoke(ContractOfStaffOrPlayer.Invoke(player));
+            CappedList<PlayerUnhappiness> playerHappiness = ContractUnhappinessReader.Invoke(ContractOfStaffOrPlayer.Invoke(player));
 
             if (playerStatus == IntConstants.Get(105215))
             {
-                // When Registry24 is true for a player, the test is that player's status above a
+                // When PlayerValidCheck is true for a player, the test is that player's status above a
                 // constant; otherwise the result is the constant comparison alone, which is the
                 // same for every player. FirstOrDefault takes the first match in
                 // GameDatabase.Players order.
-                Player eligiblePlayer = GameDatabase.Players.FirstOrDefault(p => Registry24.Invoke(p) ? ContractStatusReader.Invoke(Sentinel121.Invoke(p)) > IntConstants.Get(118891) : IntConstants.Get(118895) != 0);
+                Player eligiblePlayer = GameDatabase.Players.FirstOrDefault(p => PlayerValidCheck.Invoke(p) ? ContractStatusReader.Invoke(ContractOfStaffOrPlayer.Invoke(p)) > IntConstants.Get(118891) : IntConstants.Get(118895) != 0);
                 // Only the first unhappiness entry of the matched player is compared below.
-                PlayerUnhappiness unhappy = ProgressHolder25.Invoke(Sentinel121.Invoke(eligiblePlayer)).FirstOrDefault();
+                PlayerUnhappiness unhappy = ContractUnhappinessReader.Invoke(ContractOfStaffOrPlayer.Invoke(eligiblePlayer)).FirstOrDefault();
                 // The list is passed on only when that entry is a different base object from
                 // BaseObjectHolder.Value; otherwise this branch changes nothing before ClearForm.
                 if (BaseObjectEqualityComparer.AreDifferentBaseObjects(unhappy, BaseObjectHolder.Value))
                 {
                     uint previousUnhappyId = playerHappiness.IndexOf(unhappy);
-                    ContractUnhappinessSetter.Invoke(Sentinel121.Invoke(player), IrisBox.Invoke(playerHappiness));
+                    ContractUnhappinessSetter.Invoke(ContractOfStaffOrPlayer.Invoke(player), IrisBox.Invoke(playerHappiness));
                 }
             }
             else
@@ -164,10 +164,10 @@ namespace App2
             {
                 // The next clausule is fetched before the limit check, so it is taken even when
                 // the button is about to be hidden.
-                Clausule clausule = Sentinel121.Invoke(player).GetNextClausule();
+                Clausule clausule = ContractOfStaffOrPlayer.Invoke(player).GetNextClausule();
                 // The button stays visible only while PoplarStore is below ClauseLimit; Hidden
                 // keeps its layout space, unlike Collapsed.
-                if (PoplarStore.Invoke(Sentinel121.Invoke(player)) < ClauseLimit.Invoke(Sentinel121.Invoke(player)))
+                if (PoplarStore.Invoke(ContractOfStaffOrPlayer.Invoke(player)) < ClauseLimit.Invoke(ContractOfStaffOrPlayer.Invoke(player)))
                 {
                     this.ButtonNewClausule.Visibility = System.Windows.Visibility.Visible;
                 }

@@ -39,7 +39,7 @@ namespace App2
         // The player's city of birth, whose name the page shows.
         internal static City Read(Player player) => player.City;
     }
-    internal sealed partial class SharedHolder039
+    internal sealed partial class CityNameReader
     {
         internal static string Read(City city) => city.Name;
     }
@@ -47,7 +47,7 @@ namespace App2
     {
         internal static PlayerRating Read(Player player) => NookHolder.Invoke(player);
     }
-    internal sealed partial class SharedHolder066
+    internal sealed partial class PotentialRatingReader
     {
         internal static int Read(PlayerRating rating) => rating.PotentialRating;
     }
@@ -63,7 +63,7 @@ namespace App2
     {
         internal static sbyte Read(Positions group) => group.SW;
     }
-    internal sealed partial class Registry94
+    internal sealed partial class PotentialAbilityValueReader
     {
         internal static short Read(Player player) => player.PotentialAbility;
     }
@@ -105,11 +105,11 @@ namespace App2
     {
         internal static bool Read(Player player) => player.IsRetired;
     }
-    internal sealed class SharedHolder103
+    internal sealed class PlayerHasInjuryCheck
     {
         internal static bool Read(Player player) => player.Injury != null;
     }
-    internal sealed class ProgressHolder29
+    internal sealed class PlayerHasTransferCheck
     {
         internal static bool Read(Player player) => player.Transfer.IsValid();
     }
@@ -127,7 +127,7 @@ namespace App2
     {
         internal static byte Read(Player player) => player.SkinColour;
     }
-    internal sealed class SharedHolder78
+    internal sealed class HairColourReader
     {
         internal static byte Read(Player player) => player.HairColour;
     }

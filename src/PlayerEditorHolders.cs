@@ -575,12 +575,12 @@ namespace App2
 		internal static Injury Call(PlayerInjury injury) => injury.Injury;
 	}
 
-	internal sealed class SharedHolder55
+	internal sealed class InjuryFitReader
 	{
 		internal static bool Call(PlayerInjury injury) => injury.IsFit;
 	}
 
-	internal sealed class SharedHolder42
+	internal sealed class InjuryHealedReader
 	{
 		internal static bool Call(PlayerInjury injury) => injury.IsHealed;
 	}
@@ -595,7 +595,7 @@ namespace App2
 		internal static bool Call(PlayerInjury injury) => injury.InRehab;
 	}
 
-	internal sealed class SharedHolder023
+	internal sealed class InjuryFitSetter
 	{
 		internal static void Call(PlayerInjury injury, bool value) => injury.IsFit = value;
 	}
@@ -615,7 +615,7 @@ namespace App2
 		internal static void Call(PlayerInjury injury, bool value) => injury.InRehab = value;
 	}
 
-	internal sealed class Registry107
+	internal sealed class PlayerInjurySetter
 	{
 		internal static void Call(PlayerInjury injury, Injury newInjury) => injury.SetInjury(newInjury);
 	}

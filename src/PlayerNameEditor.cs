@@ -30,16 +30,16 @@ namespace App2 {
             }
             isChanged = IntConstants.Get(102271) != 0;
             try {
-                // When Registry24 rejects the player, only the group's enabled state is set and
+                // When PlayerValidCheck rejects the player, only the group's enabled state is set and
                 // the labels keep whatever content they had before.
-                if (!Registry24.Invoke(player)) {
+                if (!PlayerValidCheck.Invoke(player)) {
                     NameGroup.IsEnabled = IntConstants.Get(102279) != 0;
                     return;
                 }
                 NameGroup.Header = TextFormatter.Normalize(StringTable.Get(63101));
                 NameGroup.IsEnabled = IntConstants.Get(102275) != 0;
                 NameValueLabel.Content = ServiceHolder94.Invoke(player);
-                ValueLabel.Content = NationAndClubNameReader.Invoke(ProgressHolder118.Invoke(Sentinel121.Invoke(player)));
+                ValueLabel.Content = NationAndClubNameReader.Invoke(ClubOfTeamOrContract.Invoke(ContractOfStaffOrPlayer.Invoke(player)));
                 HintLabel.Content = TextFormatter.Normalize(StringTable.Get(109029));
                 // Clears any message left over from an earlier load of this page.
                 MessageLabel.Content = "";

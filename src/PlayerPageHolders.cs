@@ -35,7 +35,7 @@ namespace App2
     {
         internal static int Call(Player player) => player.Age;
     }
-    internal sealed class SharedHolder34
+    internal sealed class PlayerTeamReader
     {
         internal static Team GetTeam(Player player) => player.Team;
         internal static Team Invoke(Player player) => player.Team;
@@ -78,7 +78,7 @@ namespace App2
     {
         internal static string Invoke(Player player) => player.Fullname;
     }
-    internal sealed partial class Sentinel121
+    internal sealed partial class ContractOfStaffOrPlayer
     {
         internal static Contract Invoke(Player player) => player.Contract;
     }
@@ -86,7 +86,7 @@ namespace App2
     {
         internal static int GetRating(FMRTE_Framework.Scouting.PlayerRating rating) => rating.Rating;
     }
-    internal sealed partial class SharedHolder066
+    internal sealed partial class PotentialRatingReader
     {
         internal static int GetRating(FMRTE_Framework.Scouting.PlayerRating rating) => rating.PotentialRating;
     }

@@ -13,8 +13,8 @@ namespace App2 {
     /// players of the same team are left as they are.
     /// </summary>
     internal bool Apply() {
-      FMRTE_Framework.GameObjects.Team firstTeam = SharedHolder34.GetTeam(firstPlayer);
-      FMRTE_Framework.GameObjects.Team secondTeam = SharedHolder34.GetTeam(secondPlayer);
+      FMRTE_Framework.GameObjects.Team firstTeam = PlayerTeamReader.GetTeam(firstPlayer);
+      FMRTE_Framework.GameObjects.Team secondTeam = PlayerTeamReader.GetTeam(secondPlayer);
       if (firstTeam.Equals(secondTeam)) {
         return false;
       }

@@ -2,7 +2,7 @@
  * Shows the players of one club in a grid whose columns come from a saved list in
  * AppPaths.Configuration, and fills that list with ten default entries when it is null or empty.
  * ShowPlayer is the entry point: it rebuilds the columns, stores the club, gets the club's player
- * ids through Registry31, filters GameDatabase.Players by those ids, and then sets the status
+ * ids through ClubRecordPlayerIds, filters GameDatabase.Players by those ids, and then sets the status
  * text. The context menu is built on its own and passes every shortlist and command choice to
  * ListViewHelpers along with the list, so each action works on the current selection. The saved
  * search lists and the player commands each add a submenu only when their source has entries.
@@ -46,7 +46,7 @@ namespace App2
             if (currentClub == null)
                 return;
 
-            List<int> playerIds = Registry31.Invoke(currentClub);
+            List<int> playerIds = ClubRecordPlayerIds.Invoke(currentClub);
             // Keeps the players whose RecordIdAndUriEscaper value appears in the id list, in
             // GameDatabase.Players order rather than id order; for example, ids [7, 3] and players
             // valued 3, 5 and 7 give the players valued 3 and 7. List.Contains scans linearly, so

@@ -91,13 +91,13 @@ namespace App2
         {
             get
             {
-                return (ushort)Sentinel109.Read(ref this);
+                return (ushort)EdxRegisterReader.Read(ref this);
             }
             set
             {
                 // Same clear-then-add pattern for the high word.
-                SingletonHolder88.Write(ref this, Sentinel109.Read(ref this) - (Sentinel109.Read(ref this) & (uint)IntConstants.Get(53040)));
-                SingletonHolder88.Write(ref this, Sentinel109.Read(ref this) + value);
+                SingletonHolder88.Write(ref this, EdxRegisterReader.Read(ref this) - (EdxRegisterReader.Read(ref this) & (uint)IntConstants.Get(53040)));
+                SingletonHolder88.Write(ref this, EdxRegisterReader.Read(ref this) + value);
             }
         }
     }

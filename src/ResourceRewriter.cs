@@ -50,7 +50,7 @@ namespace App2 {
                 foreach (string name in SupportedVersionsReader.Call(this)) {
                     // The comparison mode is a StringComparison cast from a stored integer, so
                     // that value decides whether case or culture is ignored.
-                    if (Sentinel099.Invoke(module).Equals(name, (System.StringComparison)IntConstants.Get(26100)))
+                    if (ModuleVersionReader.Invoke(module).Equals(name, (System.StringComparison)IntConstants.Get(26100)))
                         matched = IntConstants.Get(26104) != 0;
                 }
                 // matched is turned into 0 or 1 before the comparison, so the constant decides
@@ -59,7 +59,7 @@ namespace App2 {
                     // A module whose name starts with the stored prefix takes Validate()'s result,
                     // as 0 or 1, compared with a constant. Any other module gets a fixed answer,
                     // and Validate is not called for it.
-                    bool apply = Sentinel099.Invoke(module).StartsWith(StringTable.GetString(16735))
+                    bool apply = ModuleVersionReader.Invoke(module).StartsWith(StringTable.GetString(16735))
                         ? (Validate() ? 1 : 0) == IntConstants.Get(26112)
                         : IntConstants.Get(26116) != 0;
                     if (apply)
@@ -68,7 +68,7 @@ namespace App2 {
             }
             // This line is reached on every path that did not return above, including any state
             // other than the stored one.
-            SharedHolderNineteen.Call(this, Sentinel099.Invoke(module).Replace(StringTable.GetString(16702), StringTable.GetString(16705)));
+            SharedHolderNineteen.Call(this, ModuleVersionReader.Invoke(module).Replace(StringTable.GetString(16702), StringTable.GetString(16705)));
             return IntConstants.Get(26124) != 0;
         }
 
@@ -181,20 +181,20 @@ namespace App2 {
             /// identifier. Integer addition makes the operand order irrelevant.
             /// </summary>
             private void RegisterParts() {
-                SharedHolder03.Invoke(Config, IntConstants.Get(117019) + MemoryAccess.CurrentModule.Identifier);
-                SharedHolder03.Invoke(Input, IntConstants.Get(117023) + MemoryAccess.CurrentModule.Identifier);
-                SharedHolder03.Invoke(Output, IntConstants.Get(117027) + MemoryAccess.CurrentModule.Identifier);
-                SharedHolder03.Invoke(Left, IntConstants.Get(117031) + MemoryAccess.CurrentModule.Identifier);
-                SharedHolder03.Invoke(Right, IntConstants.Get(117035) + MemoryAccess.CurrentModule.Identifier);
-                SharedHolder03.Invoke(Top, IntConstants.Get(117039) + MemoryAccess.CurrentModule.Identifier);
-                SharedHolder03.Invoke(Bottom, IntConstants.Get(117043) + MemoryAccess.CurrentModule.Identifier);
-                SharedHolder03.Invoke(Front, IntConstants.Get(117047) + MemoryAccess.CurrentModule.Identifier);
-                SharedHolder03.Invoke(Back, IntConstants.Get(117051) + MemoryAccess.CurrentModule.Identifier);
-                SharedHolder03.Invoke(Primary, IntConstants.Get(117055) + MemoryAccess.CurrentModule.Identifier);
-                SharedHolder03.Invoke(Secondary, IntConstants.Get(117059) + MemoryAccess.CurrentModule.Identifier);
-                SharedHolder03.Invoke(Ambient, IntConstants.Get(117063) + MemoryAccess.CurrentModule.Identifier);
-                SharedHolder03.Invoke(Diffuse, IntConstants.Get(117067) + MemoryAccess.CurrentModule.Identifier);
-                SharedHolder03.Invoke(Specular, IntConstants.Get(117071) + MemoryAccess.CurrentModule.Identifier);
+                VTableSignatureSetter.Invoke(Config, IntConstants.Get(117019) + MemoryAccess.CurrentModule.Identifier);
+                VTableSignatureSetter.Invoke(Input, IntConstants.Get(117023) + MemoryAccess.CurrentModule.Identifier);
+                VTableSignatureSetter.Invoke(Output, IntConstants.Get(117027) + MemoryAccess.CurrentModule.Identifier);
+                VTableSignatureSetter.Invoke(Left, IntConstants.Get(117031) + MemoryAccess.CurrentModule.Identifier);
+                VTableSignatureSetter.Invoke(Right, IntConstants.Get(117035) + MemoryAccess.CurrentModule.Identifier);
+                VTableSignatureSetter.Invoke(Top, IntConstants.Get(117039) + MemoryAccess.CurrentModule.Identifier);
+                VTableSignatureSetter.Invoke(Bottom, IntConstants.Get(117043) + MemoryAccess.CurrentModule.Identifier);
+                VTableSignatureSetter.Invoke(Front, IntConstants.Get(117047) + MemoryAccess.CurrentModule.Identifier);
+                VTableSignatureSetter.Invoke(Back, IntConstants.Get(117051) + MemoryAccess.CurrentModule.Identifier);
+                VTableSignatureSetter.Invoke(Primary, IntConstants.Get(117055) + MemoryAccess.CurrentModule.Identifier);
+                VTableSignatureSetter.Invoke(Secondary, IntConstants.Get(117059) + MemoryAccess.CurrentModule.Identifier);
+                VTableSignatureSetter.Invoke(Ambient, IntConstants.Get(117063) + MemoryAccess.CurrentModule.Identifier);
+                VTableSignatureSetter.Invoke(Diffuse, IntConstants.Get(117067) + MemoryAccess.CurrentModule.Identifier);
+                VTableSignatureSetter.Invoke(Specular, IntConstants.Get(117071) + MemoryAccess.CurrentModule.Identifier);
             }
 
 

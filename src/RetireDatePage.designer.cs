@@ -130,7 +130,7 @@ namespace App2 {
             else {
                 SingletonSeventy.SetIsRetired(person, IntConstants.Get(97808) != 0);
                 SingletonThree.SetRetireDate(r, new System.DateTime(IntConstants.Get(97812), IntConstants.Get(97816), IntConstants.Get(97820)));
-                ProgressHolder02.SetRetiredDate(r, new System.DateTime(IntConstants.Get(97824), IntConstants.Get(97828), IntConstants.Get(97832)));
+                RetiredDateSetter.SetRetiredDate(r, new System.DateTime(IntConstants.Get(97824), IntConstants.Get(97828), IntConstants.Get(97832)));
                 JoinHolder.SetJoin(r, IntConstants.Get(97836));
             }
             return TextFormatter.Normalize(StringTable.Get(149581));

@@ -21,7 +21,7 @@ namespace App2
         /// call runs.
         /// </summary>
         private IDictionary<int, LinkedList<uint>> addressIndex;
-        private MemoryScanner scanner = ReferenceHolder54.Reference;
+        private MemoryScanner scanner = NullMemoryScanner.Reference;
         private EntityBase entityBase = HandleHolder.Value;
 
         /// <summary>

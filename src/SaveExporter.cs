@@ -97,11 +97,11 @@ namespace App2
                 writer.WriteLine("############################################");
                 // The XML export writes these two values as Memory and Fame. Example: Fame 45 and
                 // Memory 120 give the line "45 | 120 | 75".
-                var difference = Registry94.Get(player) - YewHolder2.Get(player);
+                var difference = PotentialAbilityValueReader.Get(player) - YewHolder2.Get(player);
                 var totals = ObjectArrayFactory.CreateObjectArray(5);
                 totals[0] = YewHolder2.Get(player);
                 totals[1] = " | ";
-                totals[2] = Registry94.Get(player);
+                totals[2] = PotentialAbilityValueReader.Get(player);
                 totals[3] = " | ";
                 totals[4] = difference;
                 writer.WriteLine(string.Concat(totals));
@@ -323,7 +323,7 @@ namespace App2
                 element.SetAttribute("value", string.Concat(PlayerActiveLengthReader.Get(player)));
                 section.AppendChild(element);
                 element = document.CreateElement("Memory");
-                element.SetAttribute("value", string.Concat(Registry94.Get(player)));
+                element.SetAttribute("value", string.Concat(PotentialAbilityValueReader.Get(player)));
                 section.AppendChild(element);
                 element = document.CreateElement("Fame");
                 element.SetAttribute("value", string.Concat(YewHolder2.Get(player)));
@@ -342,7 +342,7 @@ namespace App2
                 var preferredName = "value";
                 // Read from the same object that fills the Behaviour section further down; a null
                 // result is stored as an empty attribute.
-                var preferredValue = ProgressHolder106.Get(SingletonHolder62.Get(player));
+                var preferredValue = BestPositionName.Get(SingletonHolder62.Get(player));
                 if (preferredValue == null)
                 {
                     preferredValue = "";

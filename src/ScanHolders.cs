@@ -106,7 +106,7 @@ namespace App2
 		internal static int Get(PlayerTransferRecord record) => record.Id;
 	}
 
-	internal static class SharedHolder094
+	internal static class TransferRecordDateReader
 	{
 		internal static DateTime Get(PlayerTransferRecord record) => record.Date;
 	}
@@ -116,7 +116,7 @@ namespace App2
 		internal static int Get(ClubMembership membership) => membership.ClubId;
 	}
 
-	internal static class RidgeHolder2
+	internal static class MembershipValueReader
 	{
 		internal static int Get(ClubMembership membership) => membership.MemberValue;
 	}
@@ -167,7 +167,7 @@ namespace App2
 	/// <summary>
 	/// The table layout record a data source carries.
 	/// </summary>
-	internal static class SharedHolder128
+	internal static class DataSourceAddresses
 	{
 		internal static EntityBase Get(IDataSource source) => source.MemoryAddresses;
 	}
@@ -270,7 +270,7 @@ namespace App2
 		internal static IDictionary<int, LinkedList<ValuePair>> PendingByPlayer;
 	}
 
-	internal static class RecordListHolder2
+	internal static class NullRegionList
 	{
 		internal static List<MemoryRegion> Value;
 	}

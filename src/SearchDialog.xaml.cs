@@ -387,11 +387,11 @@ namespace App2
 			SingletonHolder212.Invoke(AppPaths.Configuration, OptionCheckBox8.IsChecked.Value);
 			SearchOption3Setter.Invoke(AppPaths.Configuration, OptionCheckBox3.IsChecked.Value);
 			ServiceHolder95.Invoke(AppPaths.Configuration, OptionCheckBox6.IsChecked.Value);
-			QuarryHolder2.Invoke(AppPaths.Configuration, OptionCheckBox1.IsChecked.Value);
+			SearchOption1Setter.Invoke(AppPaths.Configuration, OptionCheckBox1.IsChecked.Value);
 			SingletonHolder722.Invoke(AppPaths.Configuration, OptionCheckBox7.IsChecked.Value);
 			PathCatalog.Invoke(AppPaths.Configuration, OptionCheckBox2.IsChecked.Value);
 			ServiceHolder49.Invoke(AppPaths.Configuration, OptionCheckBox4.IsChecked.Value);
-			Registry108.Invoke(AppPaths.Configuration, OptionCheckBox9.IsChecked.Value);
+			SearchOption9Setter.Invoke(AppPaths.Configuration, OptionCheckBox9.IsChecked.Value);
 		}
 
 		/// <summary>
@@ -406,13 +406,13 @@ namespace App2
 			OptionCheckBox10.IsChecked =
 				SearchOption10Reader.Invoke(AppPaths.Configuration);
 			OptionCheckBox5.IsChecked =
-				SharedHolder041.Invoke(AppPaths.Configuration);
+				SearchOption5Reader.Invoke(AppPaths.Configuration);
 			OptionCheckBox8.IsChecked =
-				SharedHolder082.Invoke(AppPaths.Configuration);
+				SearchOption8Reader.Invoke(AppPaths.Configuration);
 			OptionCheckBox3.IsChecked =
 				ServiceHolder28.Invoke(AppPaths.Configuration);
 			OptionCheckBox6.IsChecked =
-				SharedHolder63.Invoke(AppPaths.Configuration);
+				SearchOption6Reader.Invoke(AppPaths.Configuration);
 			OptionCheckBox1.IsChecked =
 				SearchOption1Reader.Invoke(AppPaths.Configuration);
 			OptionCheckBox7.IsChecked =
@@ -438,11 +438,11 @@ namespace App2
 			SingletonHolder212.Invoke(AppPaths.Configuration, OptionCheckBox8.IsChecked.Value);
 			SearchOption3Setter.Invoke(AppPaths.Configuration, OptionCheckBox3.IsChecked.Value);
 			ServiceHolder95.Invoke(AppPaths.Configuration, OptionCheckBox6.IsChecked.Value);
-			QuarryHolder2.Invoke(AppPaths.Configuration, OptionCheckBox1.IsChecked.Value);
+			SearchOption1Setter.Invoke(AppPaths.Configuration, OptionCheckBox1.IsChecked.Value);
 			SingletonHolder722.Invoke(AppPaths.Configuration, OptionCheckBox7.IsChecked.Value);
 			PathCatalog.Invoke(AppPaths.Configuration, OptionCheckBox2.IsChecked.Value);
 			ServiceHolder49.Invoke(AppPaths.Configuration, OptionCheckBox4.IsChecked.Value);
-			Registry108.Invoke(AppPaths.Configuration, OptionCheckBox9.IsChecked.Value);
+			SearchOption9Setter.Invoke(AppPaths.Configuration, OptionCheckBox9.IsChecked.Value);
 		}
 
 		/// <summary>

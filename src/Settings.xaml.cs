@@ -57,9 +57,9 @@ namespace App2
         /// </summary>
         public SettingsWindow()
         {
-            // All construction work is delegated to Registry131.Invoke with this page as its
+            // All construction work is delegated to SettingsWindowInitializer.Invoke with this page as its
             // argument.
-            Registry131.Invoke(this);
+            SettingsWindowInitializer.Invoke(this);
         }
 
         /// <summary>
@@ -178,8 +178,8 @@ namespace App2
                 LanguageInfo tob = (LanguageInfo)LangComboBox.SelectedItem;
                 if (tob != null)
                 {
-                    LangNameBox.Text = Registry87.Invoke(tob);
-                    AuthorBox.Text = SharedHolder119.Invoke(tob);
+                    LangNameBox.Text = LanguageNameReader.Invoke(tob);
+                    AuthorBox.Text = LanguageAuthorReader.Invoke(tob);
                     VersionBox.Text = BalloonHolder.Invoke(tob);
                     FileNameBox.Text = LayoutHolder.Invoke(tob);
                 }
@@ -434,7 +434,7 @@ namespace App2
             // Only name, description and version are written, so SkinAuthorBox keeps whatever it
             // showed before.
             SkinNameBox.Text = SkinNameReader.Invoke(si);
-            SkinDescriptionBox.Text = Sentinel103.Invoke(si);
+            SkinDescriptionBox.Text = SkinDescriptionReader.Invoke(si);
             SkinVersionBox.Text = VerdantHolder.Invoke(si);
         }
 

@@ -27,34 +27,34 @@ namespace App2
 	internal sealed class SharedHolderThirteen { internal static byte Invoke(GeneratorProbability p) => p.Band2; }
 	internal sealed class ThresholdBand3 { internal static byte Invoke(GeneratorProbability p) => p.Band3; }
 	internal sealed class EffectTag { internal static byte Invoke(GeneratorProbability p) => p.Band4; }
-	internal sealed class ProgressHolder44 { internal static byte Invoke(GeneratorProbability p) => p.Band5; }
-	internal sealed class SharedHolder027 { internal static byte Invoke(GeneratorProbability p) => p.Band6; }
+	internal sealed class ThresholdBand5 { internal static byte Invoke(GeneratorProbability p) => p.Band5; }
+	internal sealed class ThresholdBand6 { internal static byte Invoke(GeneratorProbability p) => p.Band6; }
 
 	// Their setters, in the same order.
 	internal sealed class PatternTag { internal static void Invoke(GeneratorProbability p, byte value) => p.Band1 = value; }
 	internal sealed class WeightSetter2 { internal static void Invoke(GeneratorProbability p, byte value) => p.Band2 = value; }
 	internal sealed class YardHolder { internal static void Invoke(GeneratorProbability p, byte value) => p.Band3 = value; }
-	internal sealed class Sentinel065 { internal static void Invoke(GeneratorProbability p, byte value) => p.Band4 = value; }
+	internal sealed class ThresholdBand4Setter { internal static void Invoke(GeneratorProbability p, byte value) => p.Band4 = value; }
 	internal sealed class SplitterHolder { internal static void Invoke(GeneratorProbability p, byte value) => p.Band5 = value; }
 	internal sealed class SingletonHolder120 { internal static void Invoke(GeneratorProbability p, byte value) => p.Band6 = value; }
 
 	// The generator file's probability sets.
-	internal sealed class Sentinel078 { internal static GeneratorProbability Invoke(WonderKidXMLFormat f) => f.MainProbabilities; }
+	internal sealed class MainProbabilitiesReader { internal static GeneratorProbability Invoke(WonderKidXMLFormat f) => f.MainProbabilities; }
 	internal sealed class ProbabilityReaderB { internal static GeneratorProbability Invoke(WonderKidXMLFormat f) => f.BackupProbabilities; }
 	internal sealed class UmberHolder2 { internal static GeneratorProbability Invoke(WonderKidXMLFormat f) => f.ReserveProbabilities; }
 
 	// The primary lists, first to twelfth.
 	internal sealed class PrimaryListReader1 { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Primary1; }
-	internal sealed class SharedHolder59 { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Primary2; }
-	internal sealed class ProgressHolder91 { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Primary3; }
+	internal sealed class PrimaryListReader2 { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Primary2; }
+	internal sealed class PrimaryListReader3 { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Primary3; }
 	internal sealed class StateHolderFifteen { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Primary4; }
 	internal sealed class PrimaryListReader5 { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Primary5; }
-	internal sealed class ProgressHolder129 { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Primary6; }
-	internal sealed class PositionListReader7 { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Primary7; }
+	internal sealed class PrimaryListReader6 { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Primary6; }
+	internal sealed class PrimaryListReader7 { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Primary7; }
 	internal sealed class HarvestHolder { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Primary8; }
 	internal sealed class SageHolder { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Primary9; }
 	internal sealed class PrimaryListReader10 { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Primary10; }
-	internal sealed class SharedHolder030 { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Primary11; }
+	internal sealed class PrimaryListReader11 { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Primary11; }
 	internal sealed class KelpHolder { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Primary12; }
 
 	// The secondary lists, first to twelfth.
@@ -64,8 +64,8 @@ namespace App2
 	internal sealed class SingletonHolderBh { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Secondary4; }
 	internal sealed class SetTag { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Secondary5; }
 	internal sealed class SingletonHolder20 { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Secondary6; }
-	internal sealed class SharedHolder71 { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Secondary7; }
-	internal sealed class Sentinel119 { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Secondary8; }
+	internal sealed class SecondaryListReader7 { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Secondary7; }
+	internal sealed class SecondaryListReader8 { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Secondary8; }
 	internal sealed class CodecCatalog { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Secondary9; }
 	internal sealed class YarrowHolder { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Secondary10; }
 	internal sealed class MapperCatalog { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Secondary11; }
@@ -97,13 +97,13 @@ namespace App2
 		internal static FMRTE_Framework.GameObjects.Stadium Invoke(FMRTE_Framework.GameObjects.Stadium stadium) => stadium.getNearbyStadium();
 	}
 
-	internal sealed class Sentinel088
+	internal sealed class DelegateCacheFactory
 	{
 		internal static MainWindow4.DelegateCache Create() => new MainWindow4.DelegateCache();
 	}
 
 	// The settings page's construction, readers and slots.
-	internal sealed class Registry131
+	internal sealed class SettingsWindowInitializer
 	{
 		internal static void Invoke(SettingsWindow page) => page.InitializeComponent();
 	}
@@ -113,13 +113,13 @@ namespace App2
 		internal static System.Collections.ObjectModel.ObservableCollection<SettingsWindow.LanguageInfo> Invoke(SettingsWindow page) => page.LangCollection;
 	}
 
-	internal sealed class Registry87 { internal static string Invoke(SettingsWindow.LanguageInfo info) => info.LangName; }
-	internal sealed class SharedHolder119 { internal static string Invoke(SettingsWindow.LanguageInfo info) => info.Author; }
+	internal sealed class LanguageNameReader { internal static string Invoke(SettingsWindow.LanguageInfo info) => info.LangName; }
+	internal sealed class LanguageAuthorReader { internal static string Invoke(SettingsWindow.LanguageInfo info) => info.Author; }
 	internal sealed class BalloonHolder { internal static string Invoke(SettingsWindow.LanguageInfo info) => info.Version; }
 	internal sealed class LayoutHolder { internal static string Invoke(SettingsWindow.LanguageInfo info) => info.FileName; }
 
 	internal sealed class SkinNameReader { internal static string Invoke(FMRTE_GUI.Pages.SkinInfo skin) => skin.Name; }
-	internal sealed class Sentinel103 { internal static string Invoke(FMRTE_GUI.Pages.SkinInfo skin) => skin.Description; }
+	internal sealed class SkinDescriptionReader { internal static string Invoke(FMRTE_GUI.Pages.SkinInfo skin) => skin.Description; }
 	internal sealed class VerdantHolder { internal static string Invoke(FMRTE_GUI.Pages.SkinInfo skin) => skin.Version; }
 
 	internal sealed class DateHolder
@@ -213,7 +213,7 @@ namespace App2
 		internal static bool Invoke(FMRTE_Framework.Settings.Config config) => config.IgnoreListEnabled;
 	}
 
-	internal sealed class SharedInstanceHolder01BD
+	internal sealed class IgnoreListEnabledSetter
 	{
 		internal static void Invoke(FMRTE_Framework.Settings.Config config, bool value) => config.IgnoreListEnabled = value;
 	}

@@ -40,7 +40,7 @@ namespace App2
 		internal static MethodInfo Method;
 	}
 
-	internal sealed class ProgressHolder54
+	internal sealed class NullStringList
 	{
 		internal static List<string> Value;
 	}
@@ -79,7 +79,7 @@ namespace App2
 		internal static void Write(ref RegisterState state, uint value) => state.EAX = value;
 	}
 
-	internal sealed class Sentinel109
+	internal sealed class EdxRegisterReader
 	{
 		internal static uint Read(ref RegisterState state) => state.EDX;
 	}

@@ -134,13 +134,13 @@ namespace App2
         private static class SharedInstanceHolder0440
         {
             /// <summary>
-            /// The save button: the page shown in the main window (Registry29) writes its edits
+            /// The save button: the page shown in the main window (SelectedPageResolver) writes its edits
             /// back, the text it gives goes to the window's status label, and the change is noted
             /// for the next backup, titled by the page's screen (SetBackupTitle).
             /// </summary>
             internal static void Marker(MainWindow4 window, object sender, System.Windows.RoutedEventArgs e)
             {
-                PageBase page = Registry29.Resolve(window);
+                PageBase page = SelectedPageResolver.Resolve(window);
                 if (page != null)
                 {
                     window.TertiaryLabel.Content = page.save();

@@ -55,7 +55,7 @@ namespace App2
 
         public static Expression BuildMemberChain(List<string> memberNames, Expression expression)
         {
-            if (ReferenceEquals(memberNames, ProgressHolder54.Value))
+            if (ReferenceEquals(memberNames, NullStringList.Value))
                 throw new ArgumentNullException(StringTable.Get(181752));
             if (memberNames.Count == IntConstants.Get(115247))
                 throw new ArgumentException(StringTable.Get(181771));

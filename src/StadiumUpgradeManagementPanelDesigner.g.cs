@@ -14,7 +14,7 @@ namespace App2 {
         public override void Load(uint ptr) {
             try {
                 _EditingObject = SharedInstanceHolder042F.Create(ptr);
-                TitleBox.Text = Registry139.Invoke(RatingHolder.Invoke(_EditingObject));
+                TitleBox.Text = StadiumNameReader.Invoke(RatingHolder.Invoke(_EditingObject));
                 DetailsBox.Text = string.Concat(RecordIdAndUriEscaper.Invoke(RatingHolder.Invoke(_EditingObject)));
                 if (BaseObjectEqualityComparer.AreDifferentBaseObjects(ScheduleObjectHolder.Invoke(_EditingObject), BaseObjectHolder.Value)) {
                     CostBox.Text = NationAndClubNameReader.Invoke(ScheduleObjectHolder.Invoke(_EditingObject));
@@ -23,7 +23,7 @@ namespace App2 {
                 CapacityBox.Text = UpgradeScheduleCapacityReader.Invoke(_EditingObject).ToString();
                 System.DateTime startDate = ServiceHolder47.Invoke(_EditingObject);
                 StartDateBox.Text = startDate.ToString(StringTable.Get(87636), System.Globalization.CultureInfo.CreateSpecificCulture(StringTable.Get(3432)));
-                System.DateTime endDate = SharedInstanceHolder0027.Invoke(_EditingObject);
+                System.DateTime endDate = UpgradeEndDateReader.Invoke(_EditingObject);
                 EndDateBox.Text = endDate.ToString(StringTable.Get(87636), System.Globalization.CultureInfo.CreateSpecificCulture(StringTable.Get(3432)));
             } catch (System.Exception ex) {
                 System.Windows.MessageBox.Show(StringTable.Get(107467), StringTable.Get(4003), (System.Windows.MessageBoxButton)IntConstants.Get(83708), (System.Windows.MessageBoxImage)IntConstants.Get(83712));
@@ -39,7 +39,7 @@ namespace App2 {
                     SingletonHolder563.Invoke(_EditingObject, date);
                 }
                 if (System.DateTime.TryParse(EndDateBox.Text, System.Globalization.CultureInfo.CreateSpecificCulture(StringTable.Get(3432)), (System.Globalization.DateTimeStyles)IntConstants.Get(83724), out date)) {
-                    SharedHolder51.Invoke(_EditingObject, date);
+                    UpgradeEndDateSetter.Invoke(_EditingObject, date);
                 }
             } catch {
             }

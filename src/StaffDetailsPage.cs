@@ -114,9 +114,9 @@ namespace App2
                     this.PrimaryDepartmentValue.Content = ServiceHolder73.Invoke(this.assigner.PrimaryStaff);
                     this.PrimaryGroup.Visibility = System.Windows.Visibility.Visible;
                 }
-                if (Sentinel080.Invoke(this.assigner.PrimaryStaff))
+                if (StaffContractCheck.Invoke(this.assigner.PrimaryStaff))
                 {
-                    this.SecondaryDetailLabel.Content = NationAndClubNameReader.Invoke(ProgressHolder118.Invoke(Sentinel121.Invoke(this.assigner.PrimaryStaff)));
+                    this.SecondaryDetailLabel.Content = NationAndClubNameReader.Invoke(ClubOfTeamOrContract.Invoke(ContractOfStaffOrPlayer.Invoke(this.assigner.PrimaryStaff)));
                     this.SecondaryNameValue.Content = SingletonHolder40.Invoke(this.assigner.PrimaryStaff);
                     this.SecondaryGroup.Visibility = System.Windows.Visibility.Visible;
                 }
@@ -136,9 +136,9 @@ namespace App2
                     this.TertiaryDetailLabel.Content = ServiceHolder73.Invoke(this.assigner.SecondaryStaff);
                     this.TertiaryGroup.Visibility = System.Windows.Visibility.Visible;
                 }
-                if (Sentinel080.Invoke(this.assigner.SecondaryStaff))
+                if (StaffContractCheck.Invoke(this.assigner.SecondaryStaff))
                 {
-                    this.QuaternaryNameValue.Content = NationAndClubNameReader.Invoke(ProgressHolder118.Invoke(Sentinel121.Invoke(this.assigner.SecondaryStaff)));
+                    this.QuaternaryNameValue.Content = NationAndClubNameReader.Invoke(ClubOfTeamOrContract.Invoke(ContractOfStaffOrPlayer.Invoke(this.assigner.SecondaryStaff)));
                     this.QuaternaryDetailLabel.Content = SingletonHolder40.Invoke(this.assigner.SecondaryStaff);
                     this.QuaternaryGroup.Visibility = System.Windows.Visibility.Visible;
                 }
@@ -149,7 +149,7 @@ namespace App2
         // (ActiveCheck, in the group showing it) or else the first (RetiredCheck); the other staff
         // member's job of the same kind faces it. The conflicts are then shown again.
         private void RefreshAssignment() {
-            this.assigner.PrimaryFlag = this.ActiveCheck.IsChecked == true ? Priority2.Role : this.RetiredCheck.IsChecked == true ? Priority2.Job : Priority2.None;
+            this.assigner.PrimaryFlag = this.ActiveCheck.IsChecked == true ? StaffJobChoice.Role : this.RetiredCheck.IsChecked == true ? StaffJobChoice.Job : StaffJobChoice.None;
             this.assigner.SecondaryFlag = this.assigner.PrimaryFlag;
             this.CheckConflicts();
         }

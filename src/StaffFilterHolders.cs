@@ -37,7 +37,7 @@ namespace App2
     {
         internal static TabItem Cast(object value) => (TabItem)value;
     }
-    internal sealed partial class SharedHolder056
+    internal sealed partial class BoxNumberReader
     {
         // The whole number typed in a min/max input; an empty or unreadable box counts as 0.
         internal static int Get(TextBox box) => int.TryParse(box.Text, out int value) ? value : 0;
@@ -61,7 +61,7 @@ namespace App2
         // The main window keeps the pop-up and shows it again, so it is hidden rather than closed.
         internal static void CloseThisWindow(Window window) => window.Hide();
     }
-    internal sealed class Sentinel097
+    internal sealed class PersonFullNameReader
     {
         internal static string Get(Person person) => person.Fullname;
     }
@@ -126,7 +126,7 @@ namespace App2
         internal static int Get(Staff staff) => staff.Weight;
         internal static string GetImageName(Staff staff) => staff.Weight.ToString();
     }
-    internal sealed class Sentinel055
+    internal sealed class StaffDepthReader
     {
         internal static int Get(Staff staff) => staff.Depth;
         internal static string GetImageName(Staff staff) => staff.Depth.ToString();
@@ -199,7 +199,7 @@ namespace App2
     {
         internal static string GetImageName(PlayerStaff link) => link.Portrait1.ToString();
     }
-    internal sealed class Sentinel018
+    internal sealed class PlayerStaffPortraitThreeName
     {
         internal static string GetImageName(PlayerStaff link) => link.Portrait3.ToString();
     }

@@ -2,7 +2,7 @@
  * Supplies per-item predicates that decide whether a Staff, Player or League entry passes the
  * popup's current filter settings. Each band predicate reads one numeric attribute from the object
  * through a static accessor and compares it with a minimum and a maximum, each read from an input
- * control through SharedHolder056.Get. The limits are fetched again on every call and are not
+ * control through BoxNumberReader.Get. The limits are fetched again on every call and are not
  * cached here. The name predicates pass the text box contents to ListViewHelpers.IsRegexMatch, and
  * the league and club predicates compare ids against the headerTextId and titleTextId fields. The
  * predicates share no mutable state and can be called in any order.
@@ -17,10 +17,10 @@ namespace App2
     internal sealed partial class StaffFilterPopup : PopupWindow, System.Windows.Markup.IComponentConnector
     {
         /// <summary>
-        /// The text box content is passed as the pattern and the name from Sentinel097 as the
+        /// The text box content is passed as the pattern and the name from PersonFullNameReader as the
         /// input, so the check uses whatever is typed at the moment of the call.
         /// </summary>
-        private bool MatchesSearchText(Staff obj) => ListViewHelpers.IsRegexMatch(Sentinel097.Get(obj), this.staffNameTextBox.Text);
+        private bool MatchesSearchText(Staff obj) => ListViewHelpers.IsRegexMatch(PersonFullNameReader.Get(obj), this.staffNameTextBox.Text);
 
         /// <summary>
         /// Every band check has the same shape. A value below the minimum yields IntConstants.Get
@@ -29,28 +29,28 @@ namespace App2
         /// with limits 18 and 35, the minimum test fails and the flag is 0, so the result is
         /// whether 0 equals IntConstants.Get(112371).
         /// </summary>
-        private bool IsWithinAgeBand(Staff obj) => (AgeAndCurrentAbilityReader.Get(obj) < SharedHolder056.Get(ageMinInput) ? IntConstants.Get(112375) : ((AgeAndCurrentAbilityReader.Get(obj) > SharedHolder056.Get(ageMaxInput) ? 1 : 0) == IntConstants.Get(112371) ? 1 : 0)) != 0;
+        private bool IsWithinAgeBand(Staff obj) => (AgeAndCurrentAbilityReader.Get(obj) < BoxNumberReader.Get(ageMinInput) ? IntConstants.Get(112375) : ((AgeAndCurrentAbilityReader.Get(obj) > BoxNumberReader.Get(ageMaxInput) ? 1 : 0) == IntConstants.Get(112371) ? 1 : 0)) != 0;
 
-        private bool IsWithinSalaryBand(Staff obj) => (SalaryRatAndStaffByteReader.Get(obj) < SharedHolder056.Get(salaryMinInput) ? IntConstants.Get(112383) : ((SalaryRatAndStaffByteReader.Get(obj) > SharedHolder056.Get(salaryMaxInput) ? 1 : 0) == IntConstants.Get(112379) ? 1 : 0)) != 0;
+        private bool IsWithinSalaryBand(Staff obj) => (SalaryRatAndStaffByteReader.Get(obj) < BoxNumberReader.Get(salaryMinInput) ? IntConstants.Get(112383) : ((SalaryRatAndStaffByteReader.Get(obj) > BoxNumberReader.Get(salaryMaxInput) ? 1 : 0) == IntConstants.Get(112379) ? 1 : 0)) != 0;
 
-        private bool IsWithinRatingBand(Staff obj) => (SingletonHolderBi.Get(obj) < SharedHolder056.Get(ratingMinInput) ? IntConstants.Get(112391) : ((SingletonHolderBi.Get(obj) > SharedHolder056.Get(ratingMaxInput) ? 1 : 0) == IntConstants.Get(112387) ? 1 : 0)) != 0;
+        private bool IsWithinRatingBand(Staff obj) => (SingletonHolderBi.Get(obj) < BoxNumberReader.Get(ratingMinInput) ? IntConstants.Get(112391) : ((SingletonHolderBi.Get(obj) > BoxNumberReader.Get(ratingMaxInput) ? 1 : 0) == IntConstants.Get(112387) ? 1 : 0)) != 0;
 
-        private bool IsWithinTenureBand(Staff obj) => (SingletonHolder134.Get(obj) < SharedHolder056.Get(tenureMinInput) ? IntConstants.Get(112399) : ((SingletonHolder134.Get(obj) > SharedHolder056.Get(tenureMaxInput) ? 1 : 0) == IntConstants.Get(112395) ? 1 : 0)) != 0;
+        private bool IsWithinTenureBand(Staff obj) => (SingletonHolder134.Get(obj) < BoxNumberReader.Get(tenureMinInput) ? IntConstants.Get(112399) : ((SingletonHolder134.Get(obj) > BoxNumberReader.Get(tenureMaxInput) ? 1 : 0) == IntConstants.Get(112395) ? 1 : 0)) != 0;
 
-        private bool IsWithinLevelBand(Staff obj) => (StateHolderFiftyTwo.Get(obj) < SharedHolder056.Get(levelMinInput) ? IntConstants.Get(112407) : ((StateHolderFiftyTwo.Get(obj) > SharedHolder056.Get(levelMaxInput) ? 1 : 0) == IntConstants.Get(112403) ? 1 : 0)) != 0;
+        private bool IsWithinLevelBand(Staff obj) => (StateHolderFiftyTwo.Get(obj) < BoxNumberReader.Get(levelMinInput) ? IntConstants.Get(112407) : ((StateHolderFiftyTwo.Get(obj) > BoxNumberReader.Get(levelMaxInput) ? 1 : 0) == IntConstants.Get(112403) ? 1 : 0)) != 0;
 
-        private bool IsWithinShiftBand(Staff obj) => (ProgressHolder66.Get(obj) < SharedHolder056.Get(shiftMinInput) ? IntConstants.Get(112415) : ((ProgressHolder66.Get(obj) > SharedHolder056.Get(shiftMaxInput) ? 1 : 0) == IntConstants.Get(112411) ? 1 : 0)) != 0;
+        private bool IsWithinShiftBand(Staff obj) => (ProgressHolder66.Get(obj) < BoxNumberReader.Get(shiftMinInput) ? IntConstants.Get(112415) : ((ProgressHolder66.Get(obj) > BoxNumberReader.Get(shiftMaxInput) ? 1 : 0) == IntConstants.Get(112411) ? 1 : 0)) != 0;
 
-        private bool IsWithinExperienceBand(Staff obj) => (RibbonHolder.Get(obj) < SharedHolder056.Get(experienceMinInput) ? IntConstants.Get(112423) : ((RibbonHolder.Get(obj) > SharedHolder056.Get(experienceMaxInput) ? 1 : 0) == IntConstants.Get(112419) ? 1 : 0)) != 0;
+        private bool IsWithinExperienceBand(Staff obj) => (RibbonHolder.Get(obj) < BoxNumberReader.Get(experienceMinInput) ? IntConstants.Get(112423) : ((RibbonHolder.Get(obj) > BoxNumberReader.Get(experienceMaxInput) ? 1 : 0) == IntConstants.Get(112419) ? 1 : 0)) != 0;
 
-        private bool IsWithinWorkloadBand(Staff obj) => (SharedHolder81.Get(obj) < SharedHolder056.Get(workloadMinInput) ? IntConstants.Get(112431) : ((SharedHolder81.Get(obj) > SharedHolder056.Get(workloadMaxInput) ? 1 : 0) == IntConstants.Get(112427) ? 1 : 0)) != 0;
+        private bool IsWithinWorkloadBand(Staff obj) => (SharedHolder81.Get(obj) < BoxNumberReader.Get(workloadMinInput) ? IntConstants.Get(112431) : ((SharedHolder81.Get(obj) > BoxNumberReader.Get(workloadMaxInput) ? 1 : 0) == IntConstants.Get(112427) ? 1 : 0)) != 0;
 
         /// <summary>
         /// The tested value is derived rather than read directly: SharedHolder81 minus
         /// RibbonHolder. Values of 50 and 20 give 30, which is then held against gapMinInput and
         /// gapMaxInput, and both accessors are read twice per call.
         /// </summary>
-        private bool IsWithinGapBand(Staff obj) => (SharedHolder81.Get(obj) - RibbonHolder.Get(obj) < SharedHolder056.Get(gapMinInput) ? IntConstants.Get(112439) : ((SharedHolder81.Get(obj) - RibbonHolder.Get(obj) > SharedHolder056.Get(gapMaxInput) ? 1 : 0) == IntConstants.Get(112435) ? 1 : 0)) != 0;
+        private bool IsWithinGapBand(Staff obj) => (SharedHolder81.Get(obj) - RibbonHolder.Get(obj) < BoxNumberReader.Get(gapMinInput) ? IntConstants.Get(112439) : ((SharedHolder81.Get(obj) - RibbonHolder.Get(obj) > BoxNumberReader.Get(gapMaxInput) ? 1 : 0) == IntConstants.Get(112435) ? 1 : 0)) != 0;
 
         /// <summary>
         /// Matches only the league whose Id equals headerTextId exactly.
@@ -60,11 +60,11 @@ namespace App2
         private bool IsActiveAndQualified(Staff obj)
         {
             int i;
-            // The id comparison is reached only when Sentinel080 holds and both Sentinel121 and
+            // The id comparison is reached only when StaffContractCheck holds and both ContractOfStaffOrPlayer and
             // JadeSlot differ from BaseObjectHolder.Value, as judged by
             // AreDifferentBaseObjects. Because of the short-circuit, this method never reads JadeSlot's
             // Id otherwise.
-            if (Sentinel080.Get(obj) && (BaseObjectEqualityComparer.AreDifferentBaseObjects(Sentinel121.Get(obj), BaseObjectHolder.Value) && BaseObjectEqualityComparer.AreDifferentBaseObjects(JadeSlot.Get(obj), BaseObjectHolder.Value)))
+            if (StaffContractCheck.Get(obj) && (BaseObjectEqualityComparer.AreDifferentBaseObjects(ContractOfStaffOrPlayer.Get(obj), BaseObjectHolder.Value) && BaseObjectEqualityComparer.AreDifferentBaseObjects(JadeSlot.Get(obj), BaseObjectHolder.Value)))
                 i = JadeSlot.Get(obj).Id == titleTextId ? 1 : 0;
             else
                 i = IntConstants.Get(112447);
@@ -73,23 +73,23 @@ namespace App2
             return i != 0;
         }
 
-        private bool IsWithinPerformanceBand(Staff obj) => (StaticHolder60.Get(obj) < SharedHolder056.Get(performanceMinInput) ? IntConstants.Get(112455) : ((StaticHolder60.Get(obj) > SharedHolder056.Get(performanceMaxInput) ? 1 : 0) == IntConstants.Get(112451) ? 1 : 0)) != 0;
+        private bool IsWithinPerformanceBand(Staff obj) => (StaticHolder60.Get(obj) < BoxNumberReader.Get(performanceMinInput) ? IntConstants.Get(112455) : ((StaticHolder60.Get(obj) > BoxNumberReader.Get(performanceMaxInput) ? 1 : 0) == IntConstants.Get(112451) ? 1 : 0)) != 0;
 
-        private bool IsWithinWageBand(Staff obj) => (StaticHolder60.Get(obj) < SharedHolder056.Get(wageMinInput) ? IntConstants.Get(112463) : ((StaticHolder60.Get(obj) > SharedHolder056.Get(wageMaxInput) ? 1 : 0) == IntConstants.Get(112459) ? 1 : 0)) != 0;
+        private bool IsWithinWageBand(Staff obj) => (StaticHolder60.Get(obj) < BoxNumberReader.Get(wageMinInput) ? IntConstants.Get(112463) : ((StaticHolder60.Get(obj) > BoxNumberReader.Get(wageMaxInput) ? 1 : 0) == IntConstants.Get(112459) ? 1 : 0)) != 0;
 
-        private bool IsWithinHoursBand(Staff obj) => (SingletonHolder82.Get(obj) < SharedHolder056.Get(hoursMinInput) ? IntConstants.Get(112471) : ((SingletonHolder82.Get(obj) > SharedHolder056.Get(hoursMaxInput) ? 1 : 0) == IntConstants.Get(112467) ? 1 : 0)) != 0;
+        private bool IsWithinHoursBand(Staff obj) => (SingletonHolder82.Get(obj) < BoxNumberReader.Get(hoursMinInput) ? IntConstants.Get(112471) : ((SingletonHolder82.Get(obj) > BoxNumberReader.Get(hoursMaxInput) ? 1 : 0) == IntConstants.Get(112467) ? 1 : 0)) != 0;
 
-        private bool IsWithinRiskBand(Staff obj) => (ServiceHolder111.Get(obj) < SharedHolder056.Get(riskMinInput) ? IntConstants.Get(112479) : ((ServiceHolder111.Get(obj) > SharedHolder056.Get(riskMaxInput) ? 1 : 0) == IntConstants.Get(112475) ? 1 : 0)) != 0;
+        private bool IsWithinRiskBand(Staff obj) => (ServiceHolder111.Get(obj) < BoxNumberReader.Get(riskMinInput) ? IntConstants.Get(112479) : ((ServiceHolder111.Get(obj) > BoxNumberReader.Get(riskMaxInput) ? 1 : 0) == IntConstants.Get(112475) ? 1 : 0)) != 0;
 
-        private bool IsWithinScoreBand(Staff obj) => (ScoreAndStaffByteEighthReader.Get(obj) < SharedHolder056.Get(scoreMinInput) ? IntConstants.Get(112487) : ((ScoreAndStaffByteEighthReader.Get(obj) > SharedHolder056.Get(scoreMaxInput) ? 1 : 0) == IntConstants.Get(112483) ? 1 : 0)) != 0;
+        private bool IsWithinScoreBand(Staff obj) => (ScoreAndStaffByteEighthReader.Get(obj) < BoxNumberReader.Get(scoreMinInput) ? IntConstants.Get(112487) : ((ScoreAndStaffByteEighthReader.Get(obj) > BoxNumberReader.Get(scoreMaxInput) ? 1 : 0) == IntConstants.Get(112483) ? 1 : 0)) != 0;
 
-        private bool IsWithinWeightBand(Staff obj) => (SharedInstanceHolder52.Get(obj) < SharedHolder056.Get(weightMinInput) ? IntConstants.Get(112495) : ((SharedInstanceHolder52.Get(obj) > SharedHolder056.Get(weightMaxInput) ? 1 : 0) == IntConstants.Get(112491) ? 1 : 0)) != 0;
+        private bool IsWithinWeightBand(Staff obj) => (SharedInstanceHolder52.Get(obj) < BoxNumberReader.Get(weightMinInput) ? IntConstants.Get(112495) : ((SharedInstanceHolder52.Get(obj) > BoxNumberReader.Get(weightMaxInput) ? 1 : 0) == IntConstants.Get(112491) ? 1 : 0)) != 0;
 
-        private bool IsWithinDepthBand(Staff obj) => (Sentinel055.Get(obj) < SharedHolder056.Get(depthMinInput) ? IntConstants.Get(112503) : ((Sentinel055.Get(obj) > SharedHolder056.Get(depthMaxInput) ? 1 : 0) == IntConstants.Get(112499) ? 1 : 0)) != 0;
+        private bool IsWithinDepthBand(Staff obj) => (StaffDepthReader.Get(obj) < BoxNumberReader.Get(depthMinInput) ? IntConstants.Get(112503) : ((StaffDepthReader.Get(obj) > BoxNumberReader.Get(depthMaxInput) ? 1 : 0) == IntConstants.Get(112499) ? 1 : 0)) != 0;
 
-        private bool IsWithinDistanceBand(Staff obj) => (DistanceReader.Get(obj) < SharedHolder056.Get(distanceMinInput) ? IntConstants.Get(112511) : ((DistanceReader.Get(obj) > SharedHolder056.Get(distanceMaxInput) ? 1 : 0) == IntConstants.Get(112507) ? 1 : 0)) != 0;
+        private bool IsWithinDistanceBand(Staff obj) => (DistanceReader.Get(obj) < BoxNumberReader.Get(distanceMinInput) ? IntConstants.Get(112511) : ((DistanceReader.Get(obj) > BoxNumberReader.Get(distanceMaxInput) ? 1 : 0) == IntConstants.Get(112507) ? 1 : 0)) != 0;
 
-        private bool IsWithinCostBand(Staff obj) => (XerophyteHolder.Get(obj) < SharedHolder056.Get(costMinInput) ? IntConstants.Get(112519) : ((XerophyteHolder.Get(obj) > SharedHolder056.Get(costMaxInput) ? 1 : 0) == IntConstants.Get(112515) ? 1 : 0)) != 0;
+        private bool IsWithinCostBand(Staff obj) => (XerophyteHolder.Get(obj) < BoxNumberReader.Get(costMinInput) ? IntConstants.Get(112519) : ((XerophyteHolder.Get(obj) > BoxNumberReader.Get(costMaxInput) ? 1 : 0) == IntConstants.Get(112515) ? 1 : 0)) != 0;
 
         /// <summary>
         /// Player activity is decided entirely by IsEligiblePlayer, and this wrapper adds no checks
@@ -101,24 +101,24 @@ namespace App2
         /// Mirrors the staff name filter but reads playerNameTextBox, so the two lists are narrowed
         /// independently.
         /// </summary>
-        private bool MatchesPlayerSearchText(Player obj) => ListViewHelpers.IsRegexMatch(Sentinel097.Get(obj), this.playerNameTextBox.Text);
+        private bool MatchesPlayerSearchText(Player obj) => ListViewHelpers.IsRegexMatch(PersonFullNameReader.Get(obj), this.playerNameTextBox.Text);
 
         /// <summary>
         /// Player bands use their own player input pairs, so staff and player limits never affect
         /// each other, even where both read the same accessor, such as AgeAndCurrentAbilityReader.
         /// </summary>
-        private bool IsPlayerWithinAgeBand(Player obj) => (AgeAndCurrentAbilityReader.Get(obj) < SharedHolder056.Get(playerAgeMinInput) ? IntConstants.Get(112527) : ((AgeAndCurrentAbilityReader.Get(obj) > SharedHolder056.Get(playerAgeMaxInput) ? 1 : 0) == IntConstants.Get(112523) ? 1 : 0)) != 0;
+        private bool IsPlayerWithinAgeBand(Player obj) => (AgeAndCurrentAbilityReader.Get(obj) < BoxNumberReader.Get(playerAgeMinInput) ? IntConstants.Get(112527) : ((AgeAndCurrentAbilityReader.Get(obj) > BoxNumberReader.Get(playerAgeMaxInput) ? 1 : 0) == IntConstants.Get(112523) ? 1 : 0)) != 0;
 
-        private bool IsPlayerWithinRatingBand(Player obj) => (SalaryRatAndStaffByteReader.Get(obj) < SharedHolder056.Get(playerRatingMinInput) ? IntConstants.Get(112535) : ((SalaryRatAndStaffByteReader.Get(obj) > SharedHolder056.Get(playerRatingMaxInput) ? 1 : 0) == IntConstants.Get(112531) ? 1 : 0)) != 0;
+        private bool IsPlayerWithinRatingBand(Player obj) => (SalaryRatAndStaffByteReader.Get(obj) < BoxNumberReader.Get(playerRatingMinInput) ? IntConstants.Get(112535) : ((SalaryRatAndStaffByteReader.Get(obj) > BoxNumberReader.Get(playerRatingMaxInput) ? 1 : 0) == IntConstants.Get(112531) ? 1 : 0)) != 0;
 
-        private bool IsPlayerWithinScoreBand(Player obj) => (SingletonHolderBi.Get(obj) < SharedHolder056.Get(playerScoreMinInput) ? IntConstants.Get(112543) : ((SingletonHolderBi.Get(obj) > SharedHolder056.Get(playerScoreMaxInput) ? 1 : 0) == IntConstants.Get(112539) ? 1 : 0)) != 0;
+        private bool IsPlayerWithinScoreBand(Player obj) => (SingletonHolderBi.Get(obj) < BoxNumberReader.Get(playerScoreMinInput) ? IntConstants.Get(112543) : ((SingletonHolderBi.Get(obj) > BoxNumberReader.Get(playerScoreMaxInput) ? 1 : 0) == IntConstants.Get(112539) ? 1 : 0)) != 0;
 
-        private bool IsPlayerWithinLevelBand(Player obj) => (HavenHolder.Get(obj) < SharedHolder056.Get(playerLevelMinInput) ? IntConstants.Get(112551) : ((HavenHolder.Get(obj) > SharedHolder056.Get(playerLevelMaxInput) ? 1 : 0) == IntConstants.Get(112547) ? 1 : 0)) != 0;
+        private bool IsPlayerWithinLevelBand(Player obj) => (HavenHolder.Get(obj) < BoxNumberReader.Get(playerLevelMinInput) ? IntConstants.Get(112551) : ((HavenHolder.Get(obj) > BoxNumberReader.Get(playerLevelMaxInput) ? 1 : 0) == IntConstants.Get(112547) ? 1 : 0)) != 0;
 
         /// <summary>
         /// The last player band tests PlayerActiveLengthReader against the tenure inputs, combined the same
         /// way as every other band.
         /// </summary>
-        private bool IsPlayerWithinTenureBand(Player obj) => (PlayerActiveLengthReader.Get(obj) < SharedHolder056.Get(playerTenureMinInput) ? IntConstants.Get(112559) : ((PlayerActiveLengthReader.Get(obj) > SharedHolder056.Get(playerTenureMaxInput) ? 1 : 0) == IntConstants.Get(112555) ? 1 : 0)) != 0;
+        private bool IsPlayerWithinTenureBand(Player obj) => (PlayerActiveLengthReader.Get(obj) < BoxNumberReader.Get(playerTenureMinInput) ? IntConstants.Get(112559) : ((PlayerActiveLengthReader.Get(obj) > BoxNumberReader.Get(playerTenureMaxInput) ? 1 : 0) == IntConstants.Get(112555) ? 1 : 0)) != 0;
     }
 }

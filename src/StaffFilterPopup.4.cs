@@ -13,7 +13,7 @@ namespace App2
 		{
 			internal bool IsPrimaryMatch(Staff staff)
 			{
-				return this.Owner.IsInRange(QuayHolder2.Invoke(ItemSource.Invoke(staff)), this.LowerBound, this.MaxLevel);
+				return this.Owner.IsInRange(PersonalitySportsmanshipReader.Invoke(ItemSource.Invoke(staff)), this.LowerBound, this.MaxLevel);
 			}
 
 			internal bool IsSecondaryMatch(Staff staff)

@@ -2,14 +2,14 @@
  * Small members that the staff pages, the staff filters and the job assigner call by name: the
  * "no staff"/"no team" slots, the readers of a staff member's teams, jobs and gamer half, the
  * setters of the two jobs, the reader of a coaching assignment's staff member, the flags that say
- * which job of each side an assignment exchanges (Priority2), and the assigner's step that hands
+ * which job of each side an assignment exchanges (StaffJobChoice), and the assigner's step that hands
  * the clubs' coaching assignments over before the exchange; the getters of a staff member's
  * rating groups, which the pages bind their boxes to (GetValue) and the bulk actions edit; for the
  * job assignment page, its assigner slot, the call that builds it from its markup, the tests of
  * which jobs a staff member holds, his contract, the names of a club and a job,
  * and for the contract page the contract's job, dates and kind of staff, read and written,
- * and the plain background its groups go back to. ProgressHolder118 adds a contract's club to
- * the player pages'; Sentinel121 gives a staff member's contract (theirs gives a player's).
+ * and the plain background its groups go back to. ClubOfTeamOrContract adds a contract's club to
+ * the player pages'; ContractOfStaffOrPlayer gives a staff member's contract (theirs gives a player's).
  * Each passes straight through to the
  * member its name implies; the slots are never set and stay empty.
  */
@@ -22,7 +22,7 @@ namespace App2
     /// Which of a staff member's two jobs an assignment moves: none, the first (Job at Team) or
     /// the second (Role at OtherTeam).
     /// </summary>
-    internal enum Priority2
+    internal enum StaffJobChoice
     {
         None,
         Job,
@@ -72,7 +72,7 @@ namespace App2
     {
         internal static Staff Fetch(CoachesAssignment assignment) => assignment.Staff;
     }
-    internal sealed class SharedHolder074
+    internal sealed class StaffMentalAttributesReader
     {
         internal static StaffMentalAttributes GetValue(Staff staff) => staff.MentalAttributes;
         internal static StaffMentalAttributes Invoke(Staff staff) => staff.MentalAttributes;
@@ -128,18 +128,18 @@ namespace App2
         // Whether the staff member holds a second job (a team at OtherTeam).
         internal static bool Invoke(Staff staff) => staff.OtherTeam != null;
     }
-    internal sealed partial class Sentinel080
+    internal sealed partial class StaffContractCheck
     {
         // Whether the staff member is under contract.
         internal static bool Invoke(Staff staff) => staff.Contract != null;
         internal static bool Get(Staff staff) => staff.Contract != null;
     }
-    internal sealed partial class Sentinel121
+    internal sealed partial class ContractOfStaffOrPlayer
     {
         internal static Contract Invoke(Staff staff) => staff.Contract;
         internal static Contract Get(Staff staff) => staff.Contract;
     }
-    internal sealed partial class ProgressHolder118
+    internal sealed partial class ClubOfTeamOrContract
     {
         internal static Club Invoke(Team team) => team.Club;
         internal static Club Invoke(Contract contract) => contract.Club;
@@ -187,7 +187,7 @@ namespace App2
     {
         internal static void Invoke(Contract contract, System.DateTime date) => contract.EndDate = date;
     }
-    internal sealed class Sentinel137
+    internal sealed class ContractStaffTypeReader
     {
         internal static byte Invoke(Contract contract) => contract.StaffType;
     }

@@ -1,6 +1,6 @@
 /*
  * Captures two staff members' teams, clubs, jobs and roles, rejects pairings that fail a check by
- * throwing ManagerException, then runs up to two exchange stages chosen by the two Priority2
+ * throwing ManagerException, then runs up to two exchange stages chosen by the two StaffJobChoice
  * flags. Each stage calls the same exchange method on the primary staff, refreshes both records,
  * and compares what each now holds against the other's value captured beforehand. All state lives
  * in instance fields that every AssignStaff call overwrites, so the values read afterwards belong
@@ -19,9 +19,9 @@ namespace App2 {
 
     private FMRTE_Framework.GameObjects.Staff secondaryStaff = SingletonHolder81.Value;
 
-    private Priority2 primaryFlag = (Priority2) IntConstants.Get(63772);
+    private StaffJobChoice primaryFlag = (StaffJobChoice) IntConstants.Get(63772);
 
-    private Priority2 secondaryFlag = (Priority2) IntConstants.Get(63776);
+    private StaffJobChoice secondaryFlag = (StaffJobChoice) IntConstants.Get(63776);
 
     private FMRTE_Framework.GameObjects.Team primaryTeam = TeamSlot.CurrentTeam;
 
@@ -71,7 +71,7 @@ namespace App2 {
     /// AssignStaff takes its flags as parameters and overwrites these fields, so setting the
     /// properties beforehand does not change which stages run.
     /// </summary>
-    internal Priority2 PrimaryFlag {
+    internal StaffJobChoice PrimaryFlag {
       get {
         return primaryFlag;
       }
@@ -81,7 +81,7 @@ namespace App2 {
       }
     }
 
-    internal Priority2 SecondaryFlag {
+    internal StaffJobChoice SecondaryFlag {
       get {
         return secondaryFlag;
       }
@@ -91,7 +91,7 @@ namespace App2 {
       }
     }
 
-    public bool AssignStaff(FMRTE_Framework.GameObjects.Staff primary, FMRTE_Framework.GameObjects.Staff secondary, Priority2 primaryFlag, Priority2 secondaryFlag) {
+    public bool AssignStaff(FMRTE_Framework.GameObjects.Staff primary, FMRTE_Framework.GameObjects.Staff secondary, StaffJobChoice primaryFlag, StaffJobChoice secondaryFlag) {
       primaryStaff = primary;
       secondaryStaff = secondary;
       this.primaryFlag = primaryFlag;

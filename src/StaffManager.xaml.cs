@@ -54,7 +54,7 @@ namespace App2 {
             });
             // Both sections depend on this single check. Because the result is compared with true,
             // any other result skips both.
-            if (Registry24.Invoke(playerStaff) == true)
+            if (PlayerValidCheck.Invoke(playerStaff) == true)
             {
                 tabControl.Items.Add(new System.Windows.Controls.TabItem {
                     Header = TextFormatter.Normalize(StringTable.GetString(63016)),
@@ -158,15 +158,15 @@ namespace App2 {
                 Content = Type.GetTypeFromHandle(CedTypeAccess.GetTypeHandle()),
                 Tag = personId
             });
-            // When Sentinel080 is true, the job type is compared with one constant, and the
-            // resulting 1 or 0 must equal a second constant. When Sentinel080 is false, the
+            // When StaffContractCheck is true, the job type is compared with one constant, and the
+            // resulting 1 or 0 must equal a second constant. When StaffContractCheck is false, the
             // outcome depends only on whether a third constant is non-zero. For example, if
-            // Sentinel080 is true and the job type equals the first constant, the block runs only
+            // StaffContractCheck is true and the job type equals the first constant, the block runs only
             // if 1 equals the second constant.
-            if ((Sentinel080.Invoke(staff) ? ((int)ItemCatalog.Invoke(Sentinel121.Invoke(staff)) == IntConstants.Get(74844) ? 1 : 0) == IntConstants.Get(74848) : IntConstants.Get(74852) != 0) == true) {
+            if ((StaffContractCheck.Invoke(staff) ? ((int)ItemCatalog.Invoke(ContractOfStaffOrPlayer.Invoke(staff)) == IntConstants.Get(74844) ? 1 : 0) == IntConstants.Get(74848) : IntConstants.Get(74852) != 0) == true) {
                 // The job type is read again through the same calls as the check above, because
                 // that condition does not keep the value.
-                var jobType = ItemCatalog.Invoke(Sentinel121.Invoke(staff));
+                var jobType = ItemCatalog.Invoke(ContractOfStaffOrPlayer.Invoke(staff));
                 // If the job type equals either of two constants, a further constant decides on
                 // its own by being non-zero. Otherwise, equality with a third constant yields 1 or
                 // 0, which must match a fourth constant.
@@ -261,9 +261,9 @@ namespace App2 {
                 Content = Type.GetTypeFromHandle(TypeHandleProviderSix.GetTypeHandle()),
                 Tag = personId
             });
-            // Only Sentinel080 gates this section here, whereas the full staff view also tests the
+            // Only StaffContractCheck gates this section here, whereas the full staff view also tests the
             // job type.
-            if (Sentinel080.Invoke(staff)) {
+            if (StaffContractCheck.Invoke(staff)) {
                 tabControl.Items.Add(new System.Windows.Controls.TabItem {
                     Header = TextFormatter.Normalize(StringTable.GetString(65491)),
                     Content = Type.GetTypeFromHandle(ViewModelHandles.GetViewModelHandle()),

@@ -38,7 +38,7 @@ namespace App2
     {
         internal static CoachingQualificationsEnum GetValue(Staff staff) => staff.CoachingQualifications;
     }
-    internal sealed class SharedHolder105
+    internal sealed class CoachingQualificationsSetter
     {
         internal static void Invoke(Staff staff, CoachingQualificationsEnum value) => staff.CoachingQualifications = value;
     }

@@ -90,7 +90,7 @@ namespace App2
             {
                 // Every slot path has four parts: the folder, a fixed prefix from the string
                 // table, that slot's image name, and a fixed suffix.
-                this.PhotoSlot7.Source = new BitmapImage(new Uri(characterFolder + StringTable.GetString(149428) + Sentinel055.GetImageName(speakerStaff) + StringTable.GetString(149455), UriKind.Absolute));
+                this.PhotoSlot7.Source = new BitmapImage(new Uri(characterFolder + StringTable.GetString(149428) + StaffDepthReader.GetImageName(speakerStaff) + StringTable.GetString(149455), UriKind.Absolute));
                 this.PhotoSlot5.Source = new BitmapImage(new Uri(characterFolder + StringTable.GetString(149428) + ScoreAndStaffByteEighthReader.GetImageName(speakerStaff) + StringTable.GetString(149455), UriKind.Absolute));
                 this.PhotoSlot6.Source = new BitmapImage(new Uri(characterFolder + StringTable.GetString(149428) + SharedInstanceHolder52.GetImageName(speakerStaff) + StringTable.GetString(149455), UriKind.Absolute));
                 this.PhotoSlot3.Source = new BitmapImage(new Uri(characterFolder + StringTable.GetString(149428) + SingletonHolder82.GetImageName(speakerStaff) + StringTable.GetString(149455), UriKind.Absolute));
@@ -107,7 +107,7 @@ namespace App2
                 this.PhotoSlot7.Source = new BitmapImage(new Uri(characterFolder + StringTable.GetString(149428) + Portrait7Name.GetImageName(playerSpeakerStaff) + StringTable.GetString(149455), UriKind.Absolute));
                 this.PhotoSlot5.Source = new BitmapImage(new Uri(characterFolder + StringTable.GetString(149428) + SingletonHolder117.GetImageName(playerSpeakerStaff) + StringTable.GetString(149455), UriKind.Absolute));
                 this.PhotoSlot6.Source = new BitmapImage(new Uri(characterFolder + StringTable.GetString(149428) + ServiceHolder38.GetImageName(playerSpeakerStaff) + StringTable.GetString(149455), UriKind.Absolute));
-                this.PhotoSlot3.Source = new BitmapImage(new Uri(characterFolder + StringTable.GetString(149428) + Sentinel018.GetImageName(playerSpeakerStaff) + StringTable.GetString(149455), UriKind.Absolute));
+                this.PhotoSlot3.Source = new BitmapImage(new Uri(characterFolder + StringTable.GetString(149428) + PlayerStaffPortraitThreeName.GetImageName(playerSpeakerStaff) + StringTable.GetString(149455), UriKind.Absolute));
                 this.PhotoSlot9.Source = new BitmapImage(new Uri(characterFolder + StringTable.GetString(149428) + Portrait9Name.GetImageName(playerSpeakerStaff) + StringTable.GetString(149455), UriKind.Absolute));
                 this.PhotoSlot8.Source = new BitmapImage(new Uri(characterFolder + StringTable.GetString(149428) + SharedInstanceHolder73.GetImageName(playerSpeakerStaff) + StringTable.GetString(149455), UriKind.Absolute));
                 this.PhotoSlot1.Source = new BitmapImage(new Uri(characterFolder + StringTable.GetString(149428) + StateHolderEightyFive.GetImageName(playerSpeakerStaff) + StringTable.GetString(149455), UriKind.Absolute));

@@ -59,19 +59,19 @@ namespace App2
 
             try
             {
-                if (Sentinel080.Invoke(currentRecord))
+                if (StaffContractCheck.Invoke(currentRecord))
                 {
-                    StaffGroupBox.Header = StringJoiner2.JoinFour(TextFormatter.Normalize("Staff"), " for ", NationAndClubNameReader.Invoke(ProgressHolder118.Invoke(Sentinel121.Invoke(currentRecord))), "");
+                    StaffGroupBox.Header = StringJoiner2.JoinFour(TextFormatter.Normalize("Staff"), " for ", NationAndClubNameReader.Invoke(ClubOfTeamOrContract.Invoke(ContractOfStaffOrPlayer.Invoke(currentRecord))), "");
 
                     StaffGroupBox.IsEnabled = IntConstants.Get(102323) != 0;
 
                     // Uses the same en-GB culture that save parses with, so day and month keep
                     // their order on the way back.
-                    StartDateTextBox.Text = SharedSingletonHolderM.Invoke(Sentinel121.Invoke(currentRecord)).ToString("d", CultureInfo.CreateSpecificCulture("en-GB"));
-                    EndDateTextBox.Text = SharedHolderTwentyThree.Invoke(Sentinel121.Invoke(currentRecord)).ToString("d", CultureInfo.CreateSpecificCulture("en-GB"));
+                    StartDateTextBox.Text = SharedSingletonHolderM.Invoke(ContractOfStaffOrPlayer.Invoke(currentRecord)).ToString("d", CultureInfo.CreateSpecificCulture("en-GB"));
+                    EndDateTextBox.Text = SharedHolderTwentyThree.Invoke(ContractOfStaffOrPlayer.Invoke(currentRecord)).ToString("d", CultureInfo.CreateSpecificCulture("en-GB"));
 
                     ActiveLabel.Content = CurrencyHelper.FormatValue(IntConstants.Get(102327) != 0);
-                    AmountTextBox.DataContext = Sentinel121.Invoke(currentRecord);
+                    AmountTextBox.DataContext = ContractOfStaffOrPlayer.Invoke(currentRecord);
                     // The format pads the number to at least seven digits, so 42 shows as 0000042.
                     AmountTextBox.SetBinding(TextBox.TextProperty, new Binding("OtherInfo")
                     {
@@ -81,7 +81,7 @@ namespace App2
 
                     // Picks the item whose byte Key equals this value, using the SelectedValuePath
                     // set in fillStaffTypes.
-                    AccessLevelComboBox.SelectedValue = Sentinel137.Invoke(Sentinel121.Invoke(currentRecord));
+                    AccessLevelComboBox.SelectedValue = ContractStaffTypeReader.Invoke(ContractOfStaffOrPlayer.Invoke(currentRecord));
                 }
                 else
                 {
@@ -98,17 +98,17 @@ namespace App2
 
             ListViewHelpers.Apply(IntConstants.Get(102339), this);
 
-            if (Sentinel080.Invoke(currentRecord))
+            if (StaffContractCheck.Invoke(currentRecord))
             {
                 DateTime dt;
                 // If the text fails to parse, the date is not written, so the record keeps its old
                 // value.
-                if (DateTime.TryParse(StartDateTextBox.Text, CultureInfo.CreateSpecificCulture("en-GB"), (DateTimeStyles)IntConstants.Get(102343), out dt)) LedgerHolder.Invoke(Sentinel121.Invoke(currentRecord), dt);
-                if (DateTime.TryParse(EndDateTextBox.Text, CultureInfo.CreateSpecificCulture("en-GB"), (DateTimeStyles)IntConstants.Get(102347), out dt)) SingletonSeventyEight.Invoke(Sentinel121.Invoke(currentRecord), dt);
+                if (DateTime.TryParse(StartDateTextBox.Text, CultureInfo.CreateSpecificCulture("en-GB"), (DateTimeStyles)IntConstants.Get(102343), out dt)) LedgerHolder.Invoke(ContractOfStaffOrPlayer.Invoke(currentRecord), dt);
+                if (DateTime.TryParse(EndDateTextBox.Text, CultureInfo.CreateSpecificCulture("en-GB"), (DateTimeStyles)IntConstants.Get(102347), out dt)) SingletonSeventyEight.Invoke(ContractOfStaffOrPlayer.Invoke(currentRecord), dt);
             }
 
             // SelectedValue is the byte Key of the chosen pair.
-            if (Sentinel080.Invoke(currentRecord) && AccessLevelComboBox.SelectedValue != null) TokenCatalog.Invoke(Sentinel121.Invoke(currentRecord), (byte)AccessLevelComboBox.SelectedValue);
+            if (StaffContractCheck.Invoke(currentRecord) && AccessLevelComboBox.SelectedValue != null) TokenCatalog.Invoke(ContractOfStaffOrPlayer.Invoke(currentRecord), (byte)AccessLevelComboBox.SelectedValue);
             
             return TextFormatter.Normalize("Staff");
         }

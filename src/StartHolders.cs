@@ -74,7 +74,7 @@ namespace App2
 		internal static System.Reflection.Assembly Current;
 	}
 
-	internal sealed class ProgressHolder90
+	internal sealed class NullByteArray
 	{
 		internal static byte[] Value;
 	}

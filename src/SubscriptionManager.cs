@@ -167,7 +167,7 @@ namespace App2
 		{
 			// Rejects a subscription whose evaluated value equals a constant, before the lock is
 			// taken.
-			if ((int)ProgressHolder33.Evaluate(subscription) == IntConstants.Get(108819))
+			if ((int)SubscriptionEventTypeReader.Evaluate(subscription) == IntConstants.Get(108819))
 				throw new Exception(StringTable.GetString(173509));
 			List<EventSubscription> obj = _events;
 			bool lockTaken = IntConstants.Get(108823) != 0;
@@ -365,7 +365,7 @@ namespace App2
 
 			internal bool MatchesId(EventSubscription subscription)
 			{
-				return ProgressHolder113.Evaluate(subscription) == eventId;
+				return SubscriptionEventIdReader.Evaluate(subscription) == eventId;
 			}
 		}
 	}

@@ -69,7 +69,7 @@ namespace App2 {
         private bool isInitialized;
         
         public TacticsEditorWindow() {
-            Registry14.Invoke(this);
+            TacticsEditorInitializer.Invoke(this);
         }
         
         internal override int TrackingId {

@@ -64,7 +64,7 @@ namespace App2
         internal static byte Get(TacticalAttributes tactics) => tactics.Tempo;
     }
 
-    internal static class Registry14
+    internal static class TacticsEditorInitializer
     {
         internal static void Invoke(System.Windows.Markup.IComponentConnector page) => page.InitializeComponent();
     }

@@ -63,7 +63,7 @@ namespace App2
             teamComboBox.Items.Clear();
 
 
-            Team[] teams = SharedInstanceHolder0262.GetTeams(SelectedClub);
+            Team[] teams = TeamsOfClubOrNation.GetTeams(SelectedClub);
 
             selectedTeam = TeamSlot.CurrentTeam;
             if (teams != null && teams.Length > 0)
@@ -72,7 +72,7 @@ namespace App2
                 {
                     var label = "";
 
-                    sbyte level = Registry45.GetLevel(_team);
+                    sbyte level = TeamLevelReader.GetLevel(_team);
                     string str = "";
 
                     // The level sits between two table strings before normalizing, and one
@@ -173,7 +173,7 @@ namespace App2
 
         private void btnFavorites_Changed(object sender, RoutedEventArgs e)
         {
-            FavoritesManager favorites = SharedHolder040.GetFavoritesManager();
+            FavoritesManager favorites = FavoritesManagerAccess.GetFavoritesManager();
             // Checked and Unchecked both call this handler, so the toggle's new state chooses
             // between adding and removing; adding also stores the club's short name, while
             // removing needs only the id and the same table string.

@@ -17,7 +17,7 @@ namespace App2 {
         /// The holder values set here are replaced by the constructor arguments, so every method
         /// sees the scanner and entity passed in.
         /// </summary>
-        private MemoryScanner scanner = ReferenceHolder54.Reference;
+        private MemoryScanner scanner = NullMemoryScanner.Reference;
 
         private EntityBase entity = HandleHolder.Value;
 

@@ -47,7 +47,7 @@ namespace App2 {
             // RefreshDerivedFields both read it, and the transfer must exist before
             // RefreshDerivedFields walks it.
             this.player = player;
-            this.transfer = ProgressHolder119.Fetch(player);
+            this.transfer = PlayerTransferReader.Fetch(player);
 
             this.stateFlag = IntConstants.Get(98584) != 0;
 
@@ -78,15 +78,15 @@ namespace App2 {
             // This line and the next run the same chain on the transfer, differing only in the
             // middle step, and turn the final result into a string with ToString before passing it
             // on.
-            CairnHolder.Write(this, ServiceHolder12.Fetch(TextTag.Fetch(SharedInstanceHolder03ED.Fetch(ProgressHolder13.Fetch(this.transfer)))).ToString());
+            CairnHolder.Write(this, ServiceHolder12.Fetch(TextTag.Fetch(SharedInstanceHolder03ED.Fetch(TransferInfoReader.Fetch(this.transfer)))).ToString());
 
-            SharedHolderAb.Write(this, ServiceHolder12.Fetch(TextTag.Fetch(RulerHolder.Fetch(ProgressHolder13.Fetch(this.transfer)))).ToString());
+            SharedHolderAb.Write(this, ServiceHolder12.Fetch(TextTag.Fetch(RulerHolder.Fetch(TransferInfoReader.Fetch(this.transfer)))).ToString());
 
-            DumperCatalog.Write(this, ProgressHolder109.Fetch(TransferDateRecordReader.Fetch(this.transfer)));
+            DumperCatalog.Write(this, TransferDateReader.Fetch(TransferDateRecordReader.Fetch(this.transfer)));
 
-            TransferRowValueSetter.Write(this, YarrowCache.Fetch(ProgressHolder13.Fetch(this.transfer)));
+            TransferRowValueSetter.Write(this, YarrowCache.Fetch(TransferInfoReader.Fetch(this.transfer)));
 
-            TransferRowTypeSetter.Write(this, TransferInfoTypeReader.Fetch(ProgressHolder13.Fetch(this.transfer)).ToString());
+            TransferRowTypeSetter.Write(this, TransferInfoTypeReader.Fetch(TransferInfoReader.Fetch(this.transfer)).ToString());
         }
 
         public string DisplayedName {

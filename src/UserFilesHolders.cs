@@ -21,7 +21,7 @@ namespace App2
 	}
 
 	// The backup manager and its settings.
-	internal sealed class ProgressHolder107
+	internal sealed class NullNameResolver
 	{
 		internal static INameResolver Value;
 	}
@@ -29,7 +29,7 @@ namespace App2
 	{
 		internal static Manager Invoke(INameResolver resolver) => new Manager(resolver);
 	}
-	internal sealed class ProgressHolder40
+	internal sealed class BackupManagerFactory
 	{
 		internal static Manager Invoke() => new Manager();
 	}
@@ -54,15 +54,15 @@ namespace App2
 	{
 		internal static bool Invoke(Manager manager) => manager.Active;
 	}
-	internal sealed class Registry58
+	internal sealed class CustomSavePathReader
 	{
 		internal static string Invoke(Manager manager) => manager.CustomSaveGamePath;
 	}
-	internal sealed class Registry92
+	internal sealed class BackupsToKeepReader
 	{
 		internal static byte Invoke(Manager manager) => manager.NumberOfVersionsToKeep;
 	}
-	internal sealed class SharedInstanceHolder0046
+	internal sealed class StoreOnSamePathReader
 	{
 		internal static bool Invoke(Manager manager) => manager.StoreFilesOnSamePath;
 	}
@@ -72,7 +72,7 @@ namespace App2
 	{
 		internal static SaveGameBackup Invoke() => new SaveGameBackup();
 	}
-	internal sealed class Registry1
+	internal sealed class BackupFilePathSetter
 	{
 		internal static void Call(SaveGameBackup backup, string path) => backup.FilePath = path;
 	}
@@ -176,7 +176,7 @@ namespace App2
 	{
 		internal static long Get(Player player) => player.UniqueId;
 	}
-	internal sealed partial class ProgressHolder106
+	internal sealed partial class BestPositionName
 	{
 		/// <summary>
 		/// The name of the position the player is rated highest at; the first of equal ratings wins.

@@ -80,7 +80,7 @@ namespace App2
 	/// <summary>
 	/// A layout's object signature, the address of its type's table in the game module.
 	/// </summary>
-	internal static class SharedHolder03
+	internal static class VTableSignatureSetter
 	{
 		internal static void Invoke(ObjectLayout layout, int signature) => layout.ObjectVTableSignrature = signature;
 	}
@@ -90,7 +90,7 @@ namespace App2
 		internal static void Write(VersionDetailException exception, string version) => exception.FMVersion = version;
 	}
 
-	internal static class Sentinel011
+	internal static class BaseGenericVersionSetter
 	{
 		internal static void Write(VersionDetailException exception, IStatusSource version) => exception.BaseGenericVersion = version;
 	}

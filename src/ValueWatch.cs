@@ -27,7 +27,7 @@ namespace App2
 
 		/// <summary>
 		/// Baseline used by the Increment, HasChanged, HasIncreased and HasDecreased checks. The
-		/// constructor and ResetInitialValue capture it through Sentinel023.
+		/// constructor and ResetInitialValue capture it through WatchCurrentValueReader.
 		/// </summary>
 		private object initialValue = ObjectHolder.Value;
 
@@ -94,7 +94,7 @@ namespace App2
 			PropertyFullPath = propertyFullPath;
 			ChangeType = changeType;
 			FiredOnce = IntConstants.Get(108535) != 0;
-			initialValue = Sentinel023.Invoke(this);
+			initialValue = WatchCurrentValueReader.Invoke(this);
 			TriggerKind = triggerKind;
 			PropertyIntName = ListViewHelpers.GetPropertyName(propertyFullPath, "");
 		}
@@ -139,7 +139,7 @@ namespace App2
 		/// </summary>
 		internal bool HasFired()
 		{
-			object current = ConvertToInt(Sentinel023.Invoke(this));
+			object current = ConvertToInt(WatchCurrentValueReader.Invoke(this));
 			object initial = ConvertToInt(initialValue);
 			object desired = ConvertToInt(DesiredValue);
 			if (current == ObjectHolder.Value || initial == ObjectHolder.Value || desired == ObjectHolder.Value)
@@ -171,7 +171,7 @@ namespace App2
 			parts[IntConstants.Get(108499)] = StringTable.GetString(19561);
 			parts[IntConstants.Get(108503)] = WatchChangeTypeReader.Invoke(this).ToString();
 			parts[IntConstants.Get(108507)] = StringTable.GetString(170896);
-			parts[IntConstants.Get(108511)] = Sentinel023.Invoke(this);
+			parts[IntConstants.Get(108511)] = WatchCurrentValueReader.Invoke(this);
 			return string.Concat(parts);
 		}
 
@@ -181,7 +181,7 @@ namespace App2
 		internal void ResetInitialValue()
 		{
 			FiredOnce = IntConstants.Get(108515) != 0;
-			initialValue = Sentinel023.Invoke(this);
+			initialValue = WatchCurrentValueReader.Invoke(this);
 		}
 
 		/// <summary>

@@ -1,7 +1,7 @@
 /*
  * Holds the shared state and checks for version-specific data sources, with plain properties for
  * versions, loading method, description and memory addresses, and constant-backed flags. Validate
- * searches the keyframes held for this instance in SharedHolder128, and IsAcceptableKeyframe
+ * searches the keyframes held for this instance in DataSourceAddresses, and IsAcceptableKeyframe
  * records the first accepted one as current. Verify reads one 32-bit value from the extent's final
  * address and tests it against a constant threshold. Rejected values are written to the trace
  * logger at debug level.
@@ -98,7 +98,7 @@ namespace App2
         }
         public virtual bool Validate()
         {
-            List<DayFirstDate> keyframes = SharedHolder128.Get(this).Keyframes;
+            List<DayFirstDate> keyframes = DataSourceAddresses.Get(this).Keyframes;
             // This compares object identity, not contents: only when the list is the very same
             // object as RecordList.Records is the search skipped, logged, and the result taken
             // from a constant.
@@ -113,7 +113,7 @@ namespace App2
         }
         public virtual bool Verify()
         {
-            int value = MemoryAccess.ReadInt32(FlagSetFactory.CreateFlagSetFromUInt(SharedHolder128.Get(this).Extent.FinalAddress));
+            int value = MemoryAccess.ReadInt32(FlagSetFactory.CreateFlagSetFromUInt(DataSourceAddresses.Get(this).Extent.FinalAddress));
             // Only values strictly above the threshold skip the log; a value equal to it takes the
             // logging branch.
             if (value > IntConstants.Get(26184))
@@ -153,7 +153,7 @@ namespace App2
             {
                 // This is how Validate's search leaves the chosen keyframe on the holder for this
                 // instance.
-                SharedHolder128.Get(this).CurrentKeyframe = item;
+                DataSourceAddresses.Get(this).CurrentKeyframe = item;
                 return IntConstants.Get(26212) != 0;
             }
             LoggingConfigurator.TraceLogger.Debug(string.Format(StringTable.GetString(16880), dt.ToString()));

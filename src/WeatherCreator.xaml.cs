@@ -1,6 +1,6 @@
 /*
  * Backs a WPF page whose four groups of labels and text boxes are declared in the markup. Load
- * passes the page, the given pointer and Target to SharedHolder003.LoadPanel, while Save fires an
+ * passes the page, the given pointer and Target to WeatherPanelLoader.LoadPanel, while Save fires an
  * event through ListViewHelpers and returns a normalized string-table text. A failing Save warns
  * the user, logs the exception and returns an empty string.
  */
@@ -50,7 +50,7 @@ namespace App2
 
         public override void Load(uint ptr)
         {
-            SharedHolder003.LoadPanel(this, ptr, this.Target);
+            WeatherPanelLoader.LoadPanel(this, ptr, this.Target);
         }
 
         public override string Save()

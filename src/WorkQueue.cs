@@ -17,7 +17,7 @@ namespace App2
 
 		internal IDictionary<T, byte[]> Payloads;
 
-		private byte[] buffer = ProgressHolder90.Value;
+		private byte[] buffer = NullByteArray.Value;
 
 		internal IList<T> History = null;
 

@@ -18,7 +18,7 @@ namespace FMRTE.Tests
 		public void ANewClauseIsTakenFromTheContractEditedAndReadBack()
 		{
 			GameImage.Load();
-			Contract contract = Sentinel121.Invoke(new Player(TomasAt));
+			Contract contract = ContractOfStaffOrPlayer.Invoke(new Player(TomasAt));
 			Assert.Equal(ClausuleType.Money, new Clausule(contract.Clauses[0].Address).Type);
 
 			Clausule clause = contract.GetNextClausule();

@@ -15,16 +15,16 @@ namespace FMRTE.Tests
 		{
 			GameImage.Load();
 			Staff first = new Staff(CoachAt), second = new Staff(SecondCoachAt);
-			Assert.True(first.ExchangeJobs(second, Priority2.Job, Priority2.Role));
+			Assert.True(first.ExchangeJobs(second, StaffJobChoice.Job, StaffJobChoice.Role));
 			Assert.Equal((JobType)7, first.Job);
 			Assert.Equal(FirstTeamAt, first.Team.Address);
 			Assert.Equal((JobType)4, second.Role);
 			Assert.Equal(FirstTeamAt, second.OtherTeam.Address);
-			Assert.True(first.ExchangeJobs(second, Priority2.Job, Priority2.Job));
+			Assert.True(first.ExchangeJobs(second, StaffJobChoice.Job, StaffJobChoice.Job));
 			Assert.Equal(SecondTeamAt, first.Team.Address);
 			Assert.Equal((JobType)2, first.Job);
 			Assert.Equal((JobType)7, second.Job);
-			Assert.False(first.ExchangeJobs(second, Priority2.None, Priority2.Job));
+			Assert.False(first.ExchangeJobs(second, StaffJobChoice.None, StaffJobChoice.Job));
 			Assert.Equal(SecondTeamAt, first.Team.Address);
 		}
 	}

@@ -46,7 +46,7 @@ namespace FMRTE_Framework.BackupManager
 		{
 			get
 			{
-				return string.IsNullOrEmpty(Registry58.Invoke(this));
+				return string.IsNullOrEmpty(CustomSavePathReader.Invoke(this));
 			}
 		}
 
@@ -92,7 +92,7 @@ namespace FMRTE_Framework.BackupManager
 			// later calls return that same object until SetInstance replaces it.
 			if (BackupManager.instance == BackupHolder.Current)
 			{
-				BackupManager.instance = TemplateHolder.Invoke(ProgressHolder107.Value);
+				BackupManager.instance = TemplateHolder.Invoke(NullNameResolver.Value);
 			}
 			return BackupManager.instance;
 		}
@@ -142,7 +142,7 @@ namespace FMRTE_Framework.BackupManager
 			string secondText = "";
 			List<SaveGameBackup> backups = StateHolderOne.Invoke(this);
 			SaveGameBackup backup = SaveGameBackupFactory.Invoke();
-			Registry1.Call(backup, path);
+			BackupFilePathSetter.Call(backup, path);
 			DialCatalog.Call(backup, new FileInfo(path).Length);
 			FoothillHolder.Call(backup, AppPaths.AssemblyVersion);
 			ShapeCatalog.Call(backup, firstText);
@@ -172,9 +172,9 @@ namespace FMRTE_Framework.BackupManager
 
 		private void RemoveOldVersions(List<SaveGameBackup> backups)
 		{
-			// When the limit from Registry92 is at or below the stored bound, another constant
+			// When the limit from BackupsToKeepReader is at or below the stored bound, another constant
 			// decides; otherwise pruning runs only if the list is longer than the limit.
-			if ((Registry92.Invoke(this) <= IntConstants.Get(62424) ? IntConstants.Get(62428) : (backups.Count > Registry92.Invoke(this) ? 1 : 0)) == 0)
+			if ((BackupsToKeepReader.Invoke(this) <= IntConstants.Get(62424) ? IntConstants.Get(62428) : (backups.Count > BackupsToKeepReader.Invoke(this) ? 1 : 0)) == 0)
 			{
 				return;
 			}
@@ -186,7 +186,7 @@ namespace FMRTE_Framework.BackupManager
 			select candidate).ToList<SaveGameBackup>();
 			// Takes the surplus from the oldest end: 5 existing files with a limit of 3 deletes 2.
 			// If fewer files exist than the limit, Take gets a negative count and deletes nothing.
-			IEnumerable<SaveGameBackup> enumerable = backups.Take(backups.Count - Registry92.Invoke(this));
+			IEnumerable<SaveGameBackup> enumerable = backups.Take(backups.Count - BackupsToKeepReader.Invoke(this));
 			foreach (SaveGameBackup backup in enumerable)
 			{
 				File.Delete(StaticHolder70.Call(backup));
@@ -196,10 +196,10 @@ namespace FMRTE_Framework.BackupManager
 
 		private string GetBackupFilePath(string directory, string fileName)
 		{
-			// Uses a subfolder of the save's own directory when SharedInstanceHolder0046 is true,
-			// otherwise the custom path from Registry58, and creates the folder when the check
+			// Uses a subfolder of the save's own directory when StoreOnSamePathReader is true,
+			// otherwise the custom path from CustomSavePathReader, and creates the folder when the check
 			// says it is missing.
-			string text = SharedInstanceHolder0046.Invoke(this) ? global::System.IO.Path.Combine(directory, App2.StringTable.GetString(44149)) : Registry58.Invoke(this);
+			string text = StoreOnSamePathReader.Invoke(this) ? global::System.IO.Path.Combine(directory, App2.StringTable.GetString(44149)) : CustomSavePathReader.Invoke(this);
 			if ((global::System.IO.Directory.Exists(text) ? 1 : 0) == IntConstants.Get(62432))
 			{
 				DirectoryInfo directoryInfo = global::System.IO.Directory.CreateDirectory(text);

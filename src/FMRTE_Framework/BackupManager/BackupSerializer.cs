@@ -37,9 +37,9 @@ namespace FMRTE_Framework.BackupManager
 				}
 				catch
 				{
-					// Any read or parse error gives a fresh manager from ProgressHolder40 instead
+					// Any read or parse error gives a fresh manager from BackupManagerFactory instead
 					// of throwing.
-					context.backupManager = ProgressHolder40.Invoke();
+					context.backupManager = BackupManagerFactory.Invoke();
 				}
 				BackupManager.SetInstance(context.backupManager);
 				if ((StateHolderOne.Call(context.backupManager) == null ? IntConstants.Get(62448) : (StateHolderOne.Call(context.backupManager).Count > IntConstants.Get(62444) ? 1 : 0)) != 0)

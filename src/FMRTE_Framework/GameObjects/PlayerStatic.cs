@@ -43,87 +43,87 @@ namespace FMRTE_Framework.GameObjects
 			// with no source object in between as the runs below use. Age is an int, while both
 			// ability values are short.
 			this.Age = YewHolder2.Invoke(PlayerIN);
-			this.PotentialAbility = Registry94.Invoke(PlayerIN);
+			this.PotentialAbility = PotentialAbilityValueReader.Invoke(PlayerIN);
 			this.CurrentAbility = AgeAndCurrentAbilityReader.Invoke(PlayerIN);
 			// This is the first run, with fifteen steps. Each step calls
 			// SingletonHolder62.Invoke(PlayerIN) again rather than reusing a cached result,
 			// extracts one value, and passes it to a store helper together with
-			// SharedHolder077.Access(this).
-			SharedHolder098.Invoke(SharedHolder077.Access(this), PositionsGoalkeeperReader.Invoke(SingletonHolder62.Invoke(PlayerIN)));
-			SingletonThirtyNine.Invoke(SharedHolder077.Access(this), SingletonHolder662.Invoke(SingletonHolder62.Invoke(PlayerIN)));
-			ProgressHolder41.Invoke(SharedHolder077.Access(this), PositionsDefenderLeftReader.Invoke(SingletonHolder62.Invoke(PlayerIN)));
-			PositionsCopyDefenderCentreSetter.Invoke(SharedHolder077.Access(this), BannerHolder.Invoke(SingletonHolder62.Invoke(PlayerIN)));
-			Registry39.Invoke(SharedHolder077.Access(this), MyrtleStore.Invoke(SingletonHolder62.Invoke(PlayerIN)));
-			PositionsCopyDefensiveMidSetter.Invoke(SharedHolder077.Access(this), PositionsDefensiveMidReader.Invoke(SingletonHolder62.Invoke(PlayerIN)));
-			FontCatalog.Invoke(SharedHolder077.Access(this), AlderCache.Invoke(SingletonHolder62.Invoke(PlayerIN)));
-			SingletonHolder64.Invoke(SharedHolder077.Access(this), StateHolderForty.Invoke(SingletonHolder62.Invoke(PlayerIN)));
-			PositionsCopyMidLeftSetter.Invoke(SharedHolder077.Access(this), StaticHolder66.Invoke(SingletonHolder62.Invoke(PlayerIN)));
-			ProgressHolder16.Invoke(SharedHolder077.Access(this), SharedInstanceHolder07.Invoke(SingletonHolder62.Invoke(PlayerIN)));
-			JadeBox.Invoke(SharedHolder077.Access(this), PositionsMidRightReader.Invoke(SingletonHolder62.Invoke(PlayerIN)));
-			SingletonHolder202.Invoke(SharedHolder077.Access(this), PositionsAttackingMidLeftReader.Invoke(SingletonHolder62.Invoke(PlayerIN)));
-			PositionsCopyAttackingMidCentreSetter.Invoke(SharedHolder077.Access(this), SharedInstanceHolder42.Invoke(SingletonHolder62.Invoke(PlayerIN)));
-			PositionsCopyAttackingMidRightSetter.Invoke(SharedHolder077.Access(this), SingletonHolder139.Invoke(SingletonHolder62.Invoke(PlayerIN)));
-			LoaderCatalog.Invoke(SharedHolder077.Access(this), PositionsStrikerReader.Invoke(SingletonHolder62.Invoke(PlayerIN)));
+			// PositionsCopyGroup.Access(this).
+			GoalkeepingCopyPositionSetter.Invoke(PositionsCopyGroup.Access(this), PositionsGoalkeeperReader.Invoke(SingletonHolder62.Invoke(PlayerIN)));
+			SingletonThirtyNine.Invoke(PositionsCopyGroup.Access(this), SingletonHolder662.Invoke(SingletonHolder62.Invoke(PlayerIN)));
+			PositionsCopyLeftDefenderSetter.Invoke(PositionsCopyGroup.Access(this), PositionsDefenderLeftReader.Invoke(SingletonHolder62.Invoke(PlayerIN)));
+			PositionsCopyDefenderCentreSetter.Invoke(PositionsCopyGroup.Access(this), BannerHolder.Invoke(SingletonHolder62.Invoke(PlayerIN)));
+			PositionsCopyRightDefenderSetter.Invoke(PositionsCopyGroup.Access(this), MyrtleStore.Invoke(SingletonHolder62.Invoke(PlayerIN)));
+			PositionsCopyDefensiveMidSetter.Invoke(PositionsCopyGroup.Access(this), PositionsDefensiveMidReader.Invoke(SingletonHolder62.Invoke(PlayerIN)));
+			FontCatalog.Invoke(PositionsCopyGroup.Access(this), AlderCache.Invoke(SingletonHolder62.Invoke(PlayerIN)));
+			SingletonHolder64.Invoke(PositionsCopyGroup.Access(this), StateHolderForty.Invoke(SingletonHolder62.Invoke(PlayerIN)));
+			PositionsCopyMidLeftSetter.Invoke(PositionsCopyGroup.Access(this), StaticHolder66.Invoke(SingletonHolder62.Invoke(PlayerIN)));
+			PositionsCopyCentralMidSetter.Invoke(PositionsCopyGroup.Access(this), SharedInstanceHolder07.Invoke(SingletonHolder62.Invoke(PlayerIN)));
+			JadeBox.Invoke(PositionsCopyGroup.Access(this), PositionsMidRightReader.Invoke(SingletonHolder62.Invoke(PlayerIN)));
+			SingletonHolder202.Invoke(PositionsCopyGroup.Access(this), PositionsAttackingMidLeftReader.Invoke(SingletonHolder62.Invoke(PlayerIN)));
+			PositionsCopyAttackingMidCentreSetter.Invoke(PositionsCopyGroup.Access(this), SharedInstanceHolder42.Invoke(SingletonHolder62.Invoke(PlayerIN)));
+			PositionsCopyAttackingMidRightSetter.Invoke(PositionsCopyGroup.Access(this), SingletonHolder139.Invoke(SingletonHolder62.Invoke(PlayerIN)));
+			LoaderCatalog.Invoke(PositionsCopyGroup.Access(this), PositionsStrikerReader.Invoke(SingletonHolder62.Invoke(PlayerIN)));
 			// This is the second run, with eleven steps in the same pattern. The source comes from
 			// GoalkeepingGroupOfPlayer.Invoke(PlayerIN) and the target from GoalkeepingCopyGroup.Access(this), again
 			// fetched anew on every step.
 			GoalkeepingCopyAerialAbilitySetter.Invoke(GoalkeepingCopyGroup.Access(this), GorgeHolder.Invoke(GoalkeepingGroupOfPlayer.Invoke(PlayerIN)));
-			GoalkeepingCopyCommandOfAreaSetter.Invoke(GoalkeepingCopyGroup.Access(this), SharedInstanceHolder038C.Invoke(GoalkeepingGroupOfPlayer.Invoke(PlayerIN)));
+			GoalkeepingCopyCommandOfAreaSetter.Invoke(GoalkeepingCopyGroup.Access(this), GoalkeeperCommandOfAreaReader.Invoke(GoalkeepingGroupOfPlayer.Invoke(PlayerIN)));
 			ServiceHolder34.Invoke(GoalkeepingCopyGroup.Access(this), GoalkeepingCommunicationReader.Invoke(GoalkeepingGroupOfPlayer.Invoke(PlayerIN)));
-			ProgressHolder111.Invoke(GoalkeepingCopyGroup.Access(this), SocketCatalog.Invoke(GoalkeepingGroupOfPlayer.Invoke(PlayerIN)));
+			GoalkeepingCopyEccentricitySetter.Invoke(GoalkeepingCopyGroup.Access(this), SocketCatalog.Invoke(GoalkeepingGroupOfPlayer.Invoke(PlayerIN)));
 			SharedInstanceHolder09.Invoke(GoalkeepingCopyGroup.Access(this), SingletonHolderAd.Invoke(GoalkeepingGroupOfPlayer.Invoke(PlayerIN)));
 			SingletonSixtyFive.Invoke(GoalkeepingCopyGroup.Access(this), GoalkeepingKickingReader.Invoke(GoalkeepingGroupOfPlayer.Invoke(PlayerIN)));
 			StateHolderThirtySix.Invoke(GoalkeepingCopyGroup.Access(this), SingletonSixtySix.Invoke(GoalkeepingGroupOfPlayer.Invoke(PlayerIN)));
 			WidgetCatalog.Invoke(GoalkeepingCopyGroup.Access(this), SingletonHolder17.Invoke(GoalkeepingGroupOfPlayer.Invoke(PlayerIN)));
 			GoalkeepingCopyRushingOutSetter.Invoke(GoalkeepingCopyGroup.Access(this), TrunkTag.Invoke(GoalkeepingGroupOfPlayer.Invoke(PlayerIN)));
-			Registry116.Invoke(GoalkeepingCopyGroup.Access(this), GoalkeepingTendencyToPunchReader.Invoke(GoalkeepingGroupOfPlayer.Invoke(PlayerIN)));
+			GoalkeepingCopyTendencyToPunchSetter.Invoke(GoalkeepingCopyGroup.Access(this), GoalkeepingTendencyToPunchReader.Invoke(GoalkeepingGroupOfPlayer.Invoke(PlayerIN)));
 			GoalkeepingCopyThrowingSetter.Invoke(GoalkeepingCopyGroup.Access(this), ServiceHolder53.Invoke(GoalkeepingGroupOfPlayer.Invoke(PlayerIN)));
 			// This is the third run, with fourteen steps. It reads from
-			// PlayerSkillList.Invoke(PlayerIN) and writes through Sentinel111.Access(this).
-			ServiceHolder29.Invoke(Sentinel111.Access(this), SharedHolder57.Invoke(PlayerSkillList.Invoke(PlayerIN)));
-			TableHolder.Invoke(Sentinel111.Access(this), StateHolderThirtyEight.Invoke(PlayerSkillList.Invoke(PlayerIN)));
-			SingletonHolder83.Invoke(Sentinel111.Access(this), TechnicalDribblingReader.Invoke(PlayerSkillList.Invoke(PlayerIN)));
-			BufferCatalog.Invoke(Sentinel111.Access(this), SingletonHolder21.Invoke(PlayerSkillList.Invoke(PlayerIN)));
-			Sentinel105.Invoke(Sentinel111.Access(this), SharedInstanceHolder28.Invoke(PlayerSkillList.Invoke(PlayerIN)));
-			StaticHolder12.Invoke(Sentinel111.Access(this), TreeHolder.Invoke(PlayerSkillList.Invoke(PlayerIN)));
-			TechnicalCopyHeadingSetter.Invoke(Sentinel111.Access(this), StaticHolder31.Invoke(PlayerSkillList.Invoke(PlayerIN)));
-			SharedHolder097.Invoke(Sentinel111.Access(this), SingletonThirtySix.Invoke(PlayerSkillList.Invoke(PlayerIN)));
-			SharedInstanceHolder0393.Invoke(Sentinel111.Access(this), FilterHolder.Invoke(PlayerSkillList.Invoke(PlayerIN)));
-			OutlineTag.Invoke(Sentinel111.Access(this), TechnicalMarkingReader.Invoke(PlayerSkillList.Invoke(PlayerIN)));
-			SharedInstanceHolder103.Invoke(Sentinel111.Access(this), StateHolderFiftySeven.Invoke(PlayerSkillList.Invoke(PlayerIN)));
-			TechnicalCopyPenaltyTakingSetter.Invoke(Sentinel111.Access(this), TechnicalPenaltyTakingReader.Invoke(PlayerSkillList.Invoke(PlayerIN)));
-			TechnicalCopyTacklingSetter.Invoke(Sentinel111.Access(this), TechnicalTacklingReader.Invoke(PlayerSkillList.Invoke(PlayerIN)));
-			SingletonHolder109.Invoke(Sentinel111.Access(this), SharedInstanceHolder46.Invoke(PlayerSkillList.Invoke(PlayerIN)));
+			// PlayerSkillList.Invoke(PlayerIN) and writes through TechnicalCopyGroup.Access(this).
+			ServiceHolder29.Invoke(TechnicalCopyGroup.Access(this), TechnicalCornersReader.Invoke(PlayerSkillList.Invoke(PlayerIN)));
+			TableHolder.Invoke(TechnicalCopyGroup.Access(this), StateHolderThirtyEight.Invoke(PlayerSkillList.Invoke(PlayerIN)));
+			SingletonHolder83.Invoke(TechnicalCopyGroup.Access(this), TechnicalDribblingReader.Invoke(PlayerSkillList.Invoke(PlayerIN)));
+			BufferCatalog.Invoke(TechnicalCopyGroup.Access(this), SingletonHolder21.Invoke(PlayerSkillList.Invoke(PlayerIN)));
+			TechnicalCopyFirstTouchSetter.Invoke(TechnicalCopyGroup.Access(this), SharedInstanceHolder28.Invoke(PlayerSkillList.Invoke(PlayerIN)));
+			StaticHolder12.Invoke(TechnicalCopyGroup.Access(this), TreeHolder.Invoke(PlayerSkillList.Invoke(PlayerIN)));
+			TechnicalCopyHeadingSetter.Invoke(TechnicalCopyGroup.Access(this), StaticHolder31.Invoke(PlayerSkillList.Invoke(PlayerIN)));
+			TechnicalCopyLongShotsSetter.Invoke(TechnicalCopyGroup.Access(this), SingletonThirtySix.Invoke(PlayerSkillList.Invoke(PlayerIN)));
+			TechnicalCopyLongThrowsSetter.Invoke(TechnicalCopyGroup.Access(this), FilterHolder.Invoke(PlayerSkillList.Invoke(PlayerIN)));
+			OutlineTag.Invoke(TechnicalCopyGroup.Access(this), TechnicalMarkingReader.Invoke(PlayerSkillList.Invoke(PlayerIN)));
+			SharedInstanceHolder103.Invoke(TechnicalCopyGroup.Access(this), StateHolderFiftySeven.Invoke(PlayerSkillList.Invoke(PlayerIN)));
+			TechnicalCopyPenaltyTakingSetter.Invoke(TechnicalCopyGroup.Access(this), TechnicalPenaltyTakingReader.Invoke(PlayerSkillList.Invoke(PlayerIN)));
+			TechnicalCopyTacklingSetter.Invoke(TechnicalCopyGroup.Access(this), TechnicalTacklingReader.Invoke(PlayerSkillList.Invoke(PlayerIN)));
+			SingletonHolder109.Invoke(TechnicalCopyGroup.Access(this), SharedInstanceHolder46.Invoke(PlayerSkillList.Invoke(PlayerIN)));
 			// This is the fourth and shortest run, with five steps. It reads from
 			// PlayerCityList.Invoke(PlayerIN) and writes through HiddenCopyGroup.Access(this).
 			HiddenCopyConsistencySetter.Invoke(HiddenCopyGroup.Access(this), AgateHolder.Invoke(PlayerCityList.Invoke(PlayerIN)));
-			OrbitHolder.Invoke(HiddenCopyGroup.Access(this), ProgressHolder07.Invoke(PlayerCityList.Invoke(PlayerIN)));
-			SharedHolder44.Invoke(HiddenCopyGroup.Access(this), Sentinel084.Invoke(PlayerCityList.Invoke(PlayerIN)));
+			OrbitHolder.Invoke(HiddenCopyGroup.Access(this), HiddenDirtinessReader.Invoke(PlayerCityList.Invoke(PlayerIN)));
+			HiddenCopyImportantMatchesSetter.Invoke(HiddenCopyGroup.Access(this), HiddenImportantMatchesReader.Invoke(PlayerCityList.Invoke(PlayerIN)));
 			TundraSlot.Invoke(HiddenCopyGroup.Access(this), HiddenInjuryPronenessReader.Invoke(PlayerCityList.Invoke(PlayerIN)));
 			SingletonHolder50.Invoke(HiddenCopyGroup.Access(this), ServiceHolder99.Invoke(PlayerCityList.Invoke(PlayerIN)));
 			// This is the fifth run, with fourteen steps. It reads from
 			// SingletonHolder292.Invoke(PlayerIN) and writes through ToastHolder.Access(this).
-			SingletonHolder57.Invoke(ToastHolder.Access(this), SharedInstanceHolder0297.Invoke(SingletonHolder292.Invoke(PlayerIN)));
-			MentalCopyAnticipationSetter.Invoke(ToastHolder.Access(this), SharedHolder092.Invoke(SingletonHolder292.Invoke(PlayerIN)));
-			Registry70.Invoke(ToastHolder.Access(this), CobbleHolder.Invoke(SingletonHolder292.Invoke(PlayerIN)));
-			SharedInstanceHolder01C2.Invoke(ToastHolder.Access(this), MentalComposureReader.Invoke(SingletonHolder292.Invoke(PlayerIN)));
-			SharedHolder06.Invoke(ToastHolder.Access(this), MentalConcentrationReader.Invoke(SingletonHolder292.Invoke(PlayerIN)));
+			SingletonHolder57.Invoke(ToastHolder.Access(this), MentalAggressionReader.Invoke(SingletonHolder292.Invoke(PlayerIN)));
+			MentalCopyAnticipationSetter.Invoke(ToastHolder.Access(this), MentalAnticipationReader.Invoke(SingletonHolder292.Invoke(PlayerIN)));
+			MentalCopyBraverySetter.Invoke(ToastHolder.Access(this), CobbleHolder.Invoke(SingletonHolder292.Invoke(PlayerIN)));
+			MentalCopyComposureSetter.Invoke(ToastHolder.Access(this), MentalComposureReader.Invoke(SingletonHolder292.Invoke(PlayerIN)));
+			MentalCopyConcentrationSetter.Invoke(ToastHolder.Access(this), MentalConcentrationReader.Invoke(SingletonHolder292.Invoke(PlayerIN)));
 			StateHolderHundredEighteen.Invoke(ToastHolder.Access(this), VistaHolder.Invoke(SingletonHolder292.Invoke(PlayerIN)));
-			SharedHolder033.Invoke(ToastHolder.Access(this), StaticHolder92.Invoke(SingletonHolder292.Invoke(PlayerIN)));
+			MentalCopyDecisionsSetter.Invoke(ToastHolder.Access(this), StaticHolder92.Invoke(SingletonHolder292.Invoke(PlayerIN)));
 			WealdHolder.Invoke(ToastHolder.Access(this), SingletonHolder062.Invoke(SingletonHolder292.Invoke(PlayerIN)));
 			MentalCopyFlairSetter.Invoke(ToastHolder.Access(this), MentalFlairReader.Invoke(SingletonHolder292.Invoke(PlayerIN)));
-			StaticHolder63.Invoke(ToastHolder.Access(this), SharedHolder32.Invoke(SingletonHolder292.Invoke(PlayerIN)));
+			StaticHolder63.Invoke(ToastHolder.Access(this), MentalLeadershipReader.Invoke(SingletonHolder292.Invoke(PlayerIN)));
 			MentalCopyOffTheBallSetter.Invoke(ToastHolder.Access(this), TextFieldHolder.Invoke(SingletonHolder292.Invoke(PlayerIN)));
 			TimberHolder.Invoke(ToastHolder.Access(this), WaypointHolder.Invoke(SingletonHolder292.Invoke(PlayerIN)));
-			SingletonHolderE.Invoke(ToastHolder.Access(this), SharedInstanceHolder028E.Invoke(SingletonHolder292.Invoke(PlayerIN)));
+			SingletonHolderE.Invoke(ToastHolder.Access(this), MentalTeamworkReader.Invoke(SingletonHolder292.Invoke(PlayerIN)));
 			IvoryHolder.Invoke(ToastHolder.Access(this), SingletonTwentyTwo.Invoke(SingletonHolder292.Invoke(PlayerIN)));
 			// This is the sixth run, with ten steps. It reads from PhysicalGroupOfPlayer.Invoke(PlayerIN)
 			// and writes through TriggerHolder.Access(this).
-			SharedHolder079.Invoke(TriggerHolder.Access(this), LocaleTag.Invoke(PhysicalGroupOfPlayer.Invoke(PlayerIN)));
-			EmberBox.Invoke(TriggerHolder.Access(this), SharedHolder23.Invoke(PhysicalGroupOfPlayer.Invoke(PlayerIN)));
+			PhysicalCopyAccelerationSetter.Invoke(TriggerHolder.Access(this), LocaleTag.Invoke(PhysicalGroupOfPlayer.Invoke(PlayerIN)));
+			EmberBox.Invoke(TriggerHolder.Access(this), PhysicalAgilityReader.Invoke(PhysicalGroupOfPlayer.Invoke(PlayerIN)));
 			SingletonHolder623.Invoke(TriggerHolder.Access(this), PhysicalBalanceReader.Invoke(PhysicalGroupOfPlayer.Invoke(PlayerIN)));
 			SingletonHolderAf.Invoke(TriggerHolder.Access(this), JettyHolder.Invoke(PhysicalGroupOfPlayer.Invoke(PlayerIN)));
-			SingletonHolder263.Invoke(TriggerHolder.Access(this), Sentinel090.Invoke(PhysicalGroupOfPlayer.Invoke(PlayerIN)));
+			SingletonHolder263.Invoke(TriggerHolder.Access(this), PhysicalLeftFootReader.Invoke(PhysicalGroupOfPlayer.Invoke(PlayerIN)));
 			BoulderHolder.Invoke(TriggerHolder.Access(this), PhysicalNaturalFitnessReader.Invoke(PhysicalGroupOfPlayer.Invoke(PlayerIN)));
 			SingletonHolder643.Invoke(TriggerHolder.Access(this), DialogTag.Invoke(PhysicalGroupOfPlayer.Invoke(PlayerIN)));
 			KestrelAnchor.Invoke(TriggerHolder.Access(this), SingletonHolder70.Invoke(PhysicalGroupOfPlayer.Invoke(PlayerIN)));
@@ -134,13 +134,13 @@ namespace FMRTE_Framework.GameObjects
 			// seven runs copy 15+11+14+5+14+10+8 = 77 values, which together with the three
 			// scalars makes 80 values per snapshot.
 			SingletonHolder543.Invoke(SharedHolderEight.Access(this), StaticHolder72.Invoke(GlowTag.Invoke(PlayerIN)));
-			PersonalityCopyAmbitionSetter.Invoke(SharedHolderEight.Access(this), Registry5.Invoke(GlowTag.Invoke(PlayerIN)));
-			StateHolderEightyFour.Invoke(SharedHolderEight.Access(this), SharedInstanceHolder0050.Invoke(GlowTag.Invoke(PlayerIN)));
-			SharedInstanceHolder037D.Invoke(SharedHolderEight.Access(this), PersonalityPressureReader.Invoke(GlowTag.Invoke(PlayerIN)));
-			Sentinel022.Invoke(SharedHolderEight.Access(this), PersonalityProfessionalReader.Invoke(GlowTag.Invoke(PlayerIN)));
-			SharedHolder014.Invoke(SharedHolderEight.Access(this), QuayHolder2.Invoke(GlowTag.Invoke(PlayerIN)));
+			PersonalityCopyAmbitionSetter.Invoke(SharedHolderEight.Access(this), PersonalityAmbitionReader.Invoke(GlowTag.Invoke(PlayerIN)));
+			StateHolderEightyFour.Invoke(SharedHolderEight.Access(this), PersonalityLoyaltyReader.Invoke(GlowTag.Invoke(PlayerIN)));
+			PersonalityCopyPressureSetter.Invoke(SharedHolderEight.Access(this), PersonalityPressureReader.Invoke(GlowTag.Invoke(PlayerIN)));
+			PersonalityCopyProfessionalismSetter.Invoke(SharedHolderEight.Access(this), PersonalityProfessionalReader.Invoke(GlowTag.Invoke(PlayerIN)));
+			PersonalityCopySportsmanshipSetter.Invoke(SharedHolderEight.Access(this), PersonalitySportsmanshipReader.Invoke(GlowTag.Invoke(PlayerIN)));
 			SharedInstanceHolder38.Invoke(SharedHolderEight.Access(this), PersonalityTemperamentReader.Invoke(GlowTag.Invoke(PlayerIN)));
-			SharedHolder73.Invoke(SharedHolderEight.Access(this), PersonalityScorer.Invoke(GlowTag.Invoke(PlayerIN)));
+			PersonalityCopyControversySetter.Invoke(SharedHolderEight.Access(this), PersonalityScorer.Invoke(GlowTag.Invoke(PlayerIN)));
 		}
 
 		/// <summary>

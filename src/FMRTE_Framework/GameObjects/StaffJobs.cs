@@ -2,7 +2,7 @@
  * A staff member's two jobs as the job assigner handles them: the first job (Job, held at Team)
  * and the second (Role, held at OtherTeam), and the exchange of one job of one staff member with
  * one job of another, written straight into the two records in the game's memory. The two flags
- * (App2.Priority2) say which job of each side takes part. A club lists its coaching
+ * (App2.StaffJobChoice) say which job of each side takes part. A club lists its coaching
  * assignments, each naming the staff member who holds it. A staff member's contract names the
  * club, the job, the start and end dates, a number (OtherInfo) and the kind of staff (StaffType).
  * Offsets are X_SF constants.
@@ -111,19 +111,19 @@ namespace FMRTE_Framework.GameObjects
         public Contract Contract => RecordLink.Read(address + Staff_SF.Contract, c => new Contract(c));
 
         // The team field and job field that a flag names: Job the first job, Role the second.
-        private static void JobFields(Priority2 which, out uint team, out uint job)
+        private static void JobFields(StaffJobChoice which, out uint team, out uint job)
         {
-            team = which == Priority2.Role ? Staff_SF.OtherTeam : Staff_SF.Team;
-            job = which == Priority2.Role ? Staff_SF.Role : Staff_SF.Job;
+            team = which == StaffJobChoice.Role ? Staff_SF.OtherTeam : Staff_SF.Team;
+            job = which == StaffJobChoice.Role ? Staff_SF.Role : Staff_SF.Job;
         }
 
         /// <summary>
         /// Exchanges this staff member's job named by mine with the other's job named by theirs:
         /// the team pointers and job bytes change places. Gives false when either flag names no job.
         /// </summary>
-        internal bool ExchangeJobs(Staff other, Priority2 mine, Priority2 theirs)
+        internal bool ExchangeJobs(Staff other, StaffJobChoice mine, StaffJobChoice theirs)
         {
-            if (mine == Priority2.None || theirs == Priority2.None) return false;
+            if (mine == StaffJobChoice.None || theirs == StaffJobChoice.None) return false;
             JobFields(mine, out uint myTeam, out uint myJob);
             JobFields(theirs, out uint otherTeam, out uint otherJob);
             uint teamA = FMRTE.GetGame().ReadUInt(address + myTeam);
