@@ -531,32 +531,32 @@ namespace App2
         internal static void Write(GoalKeeperAttributes group, sbyte value) => group.AerialAbility = value;
     }
 
-    internal static class SharedInstanceHolder08
+    internal static class TechnicalFirstTouchSetter
     {
         internal static void Write(TechnicalAttributes group, sbyte value) => group.FirstTouch = value;
     }
 
-    internal static class SharedInstanceHolder124
+    internal static class ChairmanResourcesSetter
     {
         internal static void Invoke(ChairmanAttributes group, sbyte value) => group.Resources = value;
     }
 
-    internal static class SharedInstanceHolder13
+    internal static class HiddenDirtinessSetter
     {
         internal static void Invoke(HiddenAttributes group, sbyte value) => group.Dirtiness = value;
     }
 
-    internal static class SharedInstanceHolder140
+    internal static class CoachingShotStoppingReader
     {
         internal static sbyte Invoke(CoachingAttributes group) => group.GoalkeepingShotStopping;
     }
 
-    internal static class SharedInstanceHolder85
+    internal static class MentalPositioningSetter
     {
         internal static void Invoke(MentalAttributes group, sbyte value) => group.Positioning = value;
     }
 
-    internal static class SharedInstanceHolder89
+    internal static class CoachTacticalOffsideReader
     {
         internal static sbyte Fetch(CoachTacticalAttributes group) => group.Offside;
     }
@@ -581,82 +581,82 @@ namespace App2
         internal static void Invoke(StaffMentalAttributes group, sbyte value) => group.JudgingPlayerAbility = value;
     }
 
-    internal static class SingletonHolder032
+    internal static class CoachTacticalTempoReader
     {
         internal static sbyte Fetch(CoachTacticalAttributes group) => group.Tempo;
     }
 
-    internal static class SingletonHolder052
+    internal static class CoachTacticalWidthSetter
     {
         internal static void Write(CoachTacticalAttributes group, sbyte value) => group.Width = value;
     }
 
-    internal static class SingletonHolder116
+    internal static class TechnicalPenaltyTakingSetter
     {
         internal static void Write(TechnicalAttributes group, sbyte value) => group.PenaltyTaking = value;
     }
 
-    internal static class SingletonHolder12
+    internal static class CoachingMentalReader
     {
         internal static sbyte Invoke(CoachingAttributes group) => group.Mental;
     }
 
-    internal static class SingletonHolder141
+    internal static class TechnicalHeadingSetter
     {
         internal static void Write(TechnicalAttributes group, sbyte value) => group.Heading = value;
     }
 
-    internal static class SingletonHolder153
+    internal static class CoachTacticalTempoSetter
     {
         internal static void Write(CoachTacticalAttributes group, sbyte value) => group.Tempo = value;
     }
 
-    internal static class SingletonHolder223
+    internal static class NonTacticalBuyingPlayersSetter
     {
         internal static void Write(NonTacticalAttributes group, sbyte value) => group.BuyingPlayers = value;
     }
 
-    internal static class SingletonHolder312
+    internal static class CoachingYoungstersReader
     {
         internal static sbyte Invoke(CoachingAttributes group) => group.WorkingWithYoungsters;
     }
 
-    internal static class SingletonHolder372
+    internal static class CoachTacticalFreeRolesSetter
     {
         internal static void Write(CoachTacticalAttributes group, sbyte value) => group.FreeRoles = value;
     }
 
-    internal static class SingletonHolder38
+    internal static class GoalkeeperOneOnOnesSetter
     {
         internal static void Write(GoalKeeperAttributes group, sbyte value) => group.OneOnOnes = value;
     }
 
-    internal static class SingletonHolder49
+    internal static class HiddenConsistencySetter
     {
         internal static void Invoke(HiddenAttributes group, sbyte value) => group.Consistency = value;
     }
 
-    internal static class SingletonHolder503
+    internal static class GoalkeeperReflexesSetter
     {
         internal static void Write(GoalKeeperAttributes group, sbyte value) => group.Reflexes = value;
     }
 
-    internal static class SingletonHolder59
+    internal static class CoachingFitnessSetter
     {
         internal static void Invoke(CoachingAttributes group, sbyte value) => group.Fitness = value;
     }
 
-    internal static class SingletonHolder723
+    internal static class NonTacticalSquadRotationReader
     {
         internal static sbyte Fetch(NonTacticalAttributes group) => group.SquadRotation;
     }
 
-    internal static class SingletonHolder78
+    internal static class PersonalityPressureSetter
     {
         internal static void Invoke(PersonalityAttributes group, sbyte value) => group.Pressure = value;
     }
 
-    internal static class SingletonHolder90
+    internal static class MentalConcentrationSetter
     {
         internal static void Invoke(MentalAttributes group, sbyte value) => group.Concentration = value;
     }
@@ -701,7 +701,7 @@ namespace App2
         internal static void Write(TechnicalAttributes group, sbyte value) => group.Marking = value;
     }
 
-    internal static class StaffAccessPath41
+    internal static class CoachingDefendingReader
     {
         internal static sbyte Invoke(CoachingAttributes group) => group.Defending;
     }
@@ -741,22 +741,22 @@ namespace App2
         internal static void Invoke(StaffMentalAttributes group, sbyte value) => group.JudgingPlayerPotential = value;
     }
 
-    internal static class StaticHolder04
+    internal static class RolesTacticsSetter
     {
         internal static void Invoke(RolesAttributes group, sbyte value) => group.Tactics = value;
     }
 
-    internal static class StaticHolder112
+    internal static class CoachingTechnicalSetter
     {
         internal static void Invoke(CoachingAttributes group, sbyte value) => group.Technical = value;
     }
 
-    internal static class StaticHolder114
+    internal static class StaffMentalMotivatingSetter
     {
         internal static void Invoke(StaffMentalAttributes group, sbyte value) => group.Motivating = value;
     }
 
-    internal static class StaticHolder61
+    internal static class GoalkeeperCommunicationSetter
     {
         internal static void Write(GoalKeeperAttributes group, sbyte value) => group.Communication = value;
     }
@@ -781,7 +781,7 @@ namespace App2
         internal static void Invoke(HiddenAttributes group, sbyte value) => group.InjuryProness = value;
     }
 
-    internal static class VistaHolder2
+    internal static class CoachingAttackingSetter
     {
         internal static void Invoke(CoachingAttributes group, sbyte value) => group.Attacking = value;
     }

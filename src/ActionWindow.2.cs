@@ -78,13 +78,13 @@ namespace App2 {
                 PhysicalLeftFootSetter.Invoke(attributes, window.CalculateAttributeValue(current, amount, mode, limit));
             }
             /// <summary>
-            /// Reads through SingletonHolder70 and writes through PhysicalRightFootSetter on the same
+            /// Reads through PhysicalRightFootReader and writes through PhysicalRightFootSetter on the same
             /// physical group.
             /// </summary>
             internal void ApplyPhysicalEffectFour(Player player) {
                 PhysicalAttributes attributes = PhysicalGroupOfPlayer.Invoke(player);
                 ActionWindow window = Owner;
-                sbyte current = SingletonHolder70.Invoke(PhysicalGroupOfPlayer.Invoke(player));
+                sbyte current = PhysicalRightFootReader.Invoke(PhysicalGroupOfPlayer.Invoke(player));
                 sbyte amount = (sbyte)AttributeIndex;
                 PlayMode mode = Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);
@@ -148,7 +148,7 @@ namespace App2 {
             }
             /// <summary>
             /// Hidden attributes follow the physical pattern, but the group comes from
-            /// PlayerCityList. This method pairs AgateHolder for reading with SingletonHolder49 for
+            /// PlayerCityList. This method pairs AgateHolder for reading with HiddenConsistencySetter for
             /// writing.
             /// </summary>
             internal void ApplyHiddenEffectOne(Player player) {
@@ -161,10 +161,10 @@ namespace App2 {
                 PlayMode mode = Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref limit);
-                SingletonHolder49.Invoke(attributes, window.CalculateAttributeValue(current, amount, mode, limit));
+                HiddenConsistencySetter.Invoke(attributes, window.CalculateAttributeValue(current, amount, mode, limit));
             }
             /// <summary>
-            /// Reads through HiddenDirtinessReader and writes through SharedInstanceHolder13 on the
+            /// Reads through HiddenDirtinessReader and writes through HiddenDirtinessSetter on the
             /// hidden group.
             /// </summary>
             internal void ApplyHiddenEffectTwo(Player player) {
@@ -175,7 +175,7 @@ namespace App2 {
                 PlayMode mode = Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref limit);
-                SharedInstanceHolder13.Invoke(attributes, window.CalculateAttributeValue(current, amount, mode, limit));
+                HiddenDirtinessSetter.Invoke(attributes, window.CalculateAttributeValue(current, amount, mode, limit));
             }
             /// <summary>
             /// Reads through HiddenImportantMatchesReader and writes through HiddenImportantMatchesSetter.
@@ -296,7 +296,7 @@ namespace App2 {
 
             /// <summary>
             /// This is the last chairman variant: it reads through ChairmanResourcesReader and writes through
-            /// SharedInstanceHolder124.
+            /// ChairmanResourcesSetter.
             /// </summary>
             internal void ApplyChairmanEffectFour(Staff staff) {
                 ChairmanAttributes attributes = ChairmanGroupOfStaff.Invoke(staff);
@@ -306,7 +306,7 @@ namespace App2 {
                 PlayMode mode = Focus;
                 System.Nullable<int> limit = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref limit);
-                SharedInstanceHolder124.Invoke(attributes, window.CalculateAttributeValue(current, amount, mode, limit));
+                ChairmanResourcesSetter.Invoke(attributes, window.CalculateAttributeValue(current, amount, mode, limit));
             }
 
             /// <summary>
@@ -353,7 +353,7 @@ namespace App2 {
             }
 
             /// <summary>
-            /// Reads through DeltaHolder and writes through StaticHolder04.
+            /// Reads through DeltaHolder and writes through RolesTacticsSetter.
             /// </summary>
             internal void ApplyRoleEffectFour(Staff staff) {
                 RolesAttributes attributes = SingletonSeventyFour.Invoke(staff);
@@ -363,7 +363,7 @@ namespace App2 {
                 PlayMode mode = Focus;
                 System.Nullable<int> limit = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref limit);
-                StaticHolder04.Invoke(attributes, window.CalculateAttributeValue(current, amount, mode, limit));
+                RolesTacticsSetter.Invoke(attributes, window.CalculateAttributeValue(current, amount, mode, limit));
             }
 
             /// <summary>

@@ -58,7 +58,7 @@ namespace App2 {
             }
             /// <summary>
             /// Non-tactical handlers get their group from AshStore. This one reads through
-            /// SingletonSeventySix and writes through SingletonHolder223.
+            /// SingletonSeventySix and writes through NonTacticalBuyingPlayersSetter.
             /// </summary>
             internal void ApplyNonTacticalUpdateOne(FMRTE_Framework.GameObjects.Staff staff) {
                 // AshStore is called here and again inside the read expression, and only this
@@ -72,7 +72,7 @@ namespace App2 {
                 NullableIntResetter.ResetToDefault(ref optional);
                 // The computed value and the group are passed together, so the writer decides
                 // which field of nonTacticalAttributes changes.
-                SingletonHolder223.Write(nonTacticalAttributes, window.AdjustRating(rating, priority, t, optional));
+                NonTacticalBuyingPlayersSetter.Write(nonTacticalAttributes, window.AdjustRating(rating, priority, t, optional));
             }
             /// <summary>
             /// Reads through HardnessOfTrainingReader and writes through SingletonSeventyNine on the
@@ -105,13 +105,13 @@ namespace App2 {
                 GridCatalog.Write(nonTacticalAttributes, window.AdjustRating(rating, priority, t, optional));
             }
             /// <summary>
-            /// Reads through SingletonHolder723 and writes through ClipartHolder on the
+            /// Reads through NonTacticalSquadRotationReader and writes through ClipartHolder on the
             /// non-tactical group.
             /// </summary>
             internal void ApplyNonTacticalUpdateFour(FMRTE_Framework.GameObjects.Staff staff) {
                 FMRTE_Framework.GameObjects.NonTacticalAttributes nonTacticalAttributes = AshStore.Fetch(staff);
                 ActionWindow window = Owner;
-                sbyte rating = SingletonHolder723.Fetch(AshStore.Fetch(staff));
+                sbyte rating = NonTacticalSquadRotationReader.Fetch(AshStore.Fetch(staff));
                 sbyte priority = (sbyte)Amount;
                 PlayMode t = Focus;
                 System.Nullable<int> optional = default(System.Nullable<int>);
@@ -187,7 +187,7 @@ namespace App2 {
                 CoachWriterFive.Write(tacticalAttributes, window.AdjustRating(rating, priority, t, optional));
             }
             /// <summary>
-            /// Reads through CoachTacticalFreeRolesReader and writes through SingletonHolder372.
+            /// Reads through CoachTacticalFreeRolesReader and writes through CoachTacticalFreeRolesSetter.
             /// </summary>
             internal void ApplyCoachUpdateSix(FMRTE_Framework.GameObjects.Staff staff) {
                 FMRTE_Framework.GameObjects.CoachTacticalAttributes tacticalAttributes = CoachTacticalGroupOfStaff.Fetch(staff);
@@ -197,7 +197,7 @@ namespace App2 {
                 PlayMode t = Focus;
                 System.Nullable<int> optional = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref optional);
-                SingletonHolder372.Write(tacticalAttributes, window.AdjustRating(rating, priority, t, optional));
+                CoachTacticalFreeRolesSetter.Write(tacticalAttributes, window.AdjustRating(rating, priority, t, optional));
             }
             /// <summary>
             /// Reads through CoachTacticalMarkingReader and writes through CoachWriterSeven.
@@ -213,12 +213,12 @@ namespace App2 {
                 CoachWriterSeven.Write(tacticalAttributes, window.AdjustRating(rating, priority, t, optional));
             }
             /// <summary>
-            /// Reads through SharedInstanceHolder89 and writes through CoachWriterEight.
+            /// Reads through CoachTacticalOffsideReader and writes through CoachWriterEight.
             /// </summary>
             internal void ApplyCoachUpdateEight(FMRTE_Framework.GameObjects.Staff staff) {
                 FMRTE_Framework.GameObjects.CoachTacticalAttributes tacticalAttributes = CoachTacticalGroupOfStaff.Fetch(staff);
                 ActionWindow window = Owner;
-                sbyte rating = SharedInstanceHolder89.Fetch(CoachTacticalGroupOfStaff.Fetch(staff));
+                sbyte rating = CoachTacticalOffsideReader.Fetch(CoachTacticalGroupOfStaff.Fetch(staff));
                 sbyte priority = (sbyte)Amount;
                 PlayMode t = Focus;
                 System.Nullable<int> optional = default(System.Nullable<int>);
@@ -252,17 +252,17 @@ namespace App2 {
                 CoachTacticalSittingBackSetter.Write(tacticalAttributes, window.AdjustRating(rating, priority, t, optional));
             }
             /// <summary>
-            /// Reads through SingletonHolder032 and writes through SingletonHolder153.
+            /// Reads through CoachTacticalTempoReader and writes through CoachTacticalTempoSetter.
             /// </summary>
             internal void ApplyCoachUpdateEleven(FMRTE_Framework.GameObjects.Staff staff) {
                 FMRTE_Framework.GameObjects.CoachTacticalAttributes tacticalAttributes = CoachTacticalGroupOfStaff.Fetch(staff);
                 ActionWindow window = Owner;
-                sbyte rating = SingletonHolder032.Fetch(CoachTacticalGroupOfStaff.Fetch(staff));
+                sbyte rating = CoachTacticalTempoReader.Fetch(CoachTacticalGroupOfStaff.Fetch(staff));
                 sbyte priority = (sbyte)Amount;
                 PlayMode t = Focus;
                 System.Nullable<int> optional = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref optional);
-                SingletonHolder153.Write(tacticalAttributes, window.AdjustRating(rating, priority, t, optional));
+                CoachTacticalTempoSetter.Write(tacticalAttributes, window.AdjustRating(rating, priority, t, optional));
             }
             /// <summary>
             /// Reads through LintelHolder and writes through CoachWriterTwelve.
@@ -291,7 +291,7 @@ namespace App2 {
                 TacticalUseOfSubstitutesSetter.Write(tacticalAttributes, window.AdjustRating(rating, priority, t, optional));
             }
             /// <summary>
-            /// Reads through ServiceHolder83 and writes through SingletonHolder052, the last of the
+            /// Reads through ServiceHolder83 and writes through CoachTacticalWidthSetter, the last of the
             /// coach tactical pairs.
             /// </summary>
             internal void ApplyCoachUpdateFourteen(FMRTE_Framework.GameObjects.Staff staff) {
@@ -302,7 +302,7 @@ namespace App2 {
                 PlayMode t = Focus;
                 System.Nullable<int> optional = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref optional);
-                SingletonHolder052.Write(tacticalAttributes, window.AdjustRating(rating, priority, t, optional));
+                CoachTacticalWidthSetter.Write(tacticalAttributes, window.AdjustRating(rating, priority, t, optional));
             }
             /// <summary>
             /// Mental handlers get their group from StaffMentalAttributesReader. This one reads through

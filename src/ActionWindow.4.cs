@@ -71,7 +71,7 @@ namespace App2
             }
 
             /// <summary>
-            /// Reads through StaffMotivatingReader and writes through StaticHolder114 on the mental group;
+            /// Reads through StaffMotivatingReader and writes through StaffMentalMotivatingSetter on the mental group;
             /// Amount, Focus and the limit are taken as in the other mental methods.
             /// </summary>
             internal void ApplyMentalThree(Staff staff)
@@ -83,7 +83,7 @@ namespace App2
                 PlayMode mode = Focus;
                 int? limit = default(int?);
                 NullableIntResetter.ResetToDefault(ref limit);
-                StaticHolder114.Invoke(mental, owner.AdjustAttribute(currentValue, step, mode, limit));
+                StaffMentalMotivatingSetter.Invoke(mental, owner.AdjustAttribute(currentValue, step, mode, limit));
             }
 
             /// <summary>
@@ -124,7 +124,7 @@ namespace App2
 
             /// <summary>
             /// Coaching attributes come from DraftCatalog.Invoke(staff) rather than the mental
-            /// group; here CoachingAttackingReader reads the value and VistaHolder2 writes the adjusted
+            /// group; here CoachingAttackingReader reads the value and CoachingAttackingSetter writes the adjusted
             /// one.
             /// </summary>
             internal void ApplyCoachingOne(Staff staff)
@@ -138,18 +138,18 @@ namespace App2
                 PlayMode mode = Focus;
                 int? limit = default(int?);
                 NullableIntResetter.ResetToDefault(ref limit);
-                VistaHolder2.Invoke(coach, owner.AdjustAttribute(currentValue, step, mode, limit));
+                CoachingAttackingSetter.Invoke(coach, owner.AdjustAttribute(currentValue, step, mode, limit));
             }
 
             /// <summary>
-            /// Coaching attribute read through StaffAccessPath41 and written through
+            /// Coaching attribute read through CoachingDefendingReader and written through
             /// CoachingDefendingSetter.
             /// </summary>
             internal void ApplyCoachingTwo(Staff staff)
             {
                 CoachingAttributes coach = DraftCatalog.Invoke(staff);
                 ActionWindow owner = Owner;
-                sbyte currentValue = StaffAccessPath41.Invoke(DraftCatalog.Invoke(staff));
+                sbyte currentValue = CoachingDefendingReader.Invoke(DraftCatalog.Invoke(staff));
                 sbyte step = (sbyte)Amount;
                 PlayMode mode = Focus;
                 int? limit = default(int?);
@@ -158,7 +158,7 @@ namespace App2
             }
 
             /// <summary>
-            /// Coaching attribute read through CoachingFitnessReader and written through SingletonHolder59,
+            /// Coaching attribute read through CoachingFitnessReader and written through CoachingFitnessSetter,
             /// with the same step cast and limit handling.
             /// </summary>
             internal void ApplyCoachingThree(Staff staff)
@@ -170,7 +170,7 @@ namespace App2
                 PlayMode mode = Focus;
                 int? limit = default(int?);
                 NullableIntResetter.ResetToDefault(ref limit);
-                SingletonHolder59.Invoke(coach, owner.AdjustAttribute(currentValue, step, mode, limit));
+                CoachingFitnessSetter.Invoke(coach, owner.AdjustAttribute(currentValue, step, mode, limit));
             }
 
             /// <summary>
@@ -205,14 +205,14 @@ namespace App2
             }
 
             /// <summary>
-            /// Coaching attribute read through SharedInstanceHolder140 and written through
+            /// Coaching attribute read through CoachingShotStoppingReader and written through
             /// CoachingSixWriter.
             /// </summary>
             internal void ApplyCoachingSix(Staff staff)
             {
                 CoachingAttributes coach = DraftCatalog.Invoke(staff);
                 ActionWindow owner = Owner;
-                sbyte currentValue = SharedInstanceHolder140.Invoke(DraftCatalog.Invoke(staff));
+                sbyte currentValue = CoachingShotStoppingReader.Invoke(DraftCatalog.Invoke(staff));
                 sbyte step = (sbyte)Amount;
                 PlayMode mode = Focus;
                 int? limit = default(int?);
@@ -221,14 +221,14 @@ namespace App2
             }
 
             /// <summary>
-            /// Coaching attribute read through SingletonHolder12 and written through
+            /// Coaching attribute read through CoachingMentalReader and written through
             /// EscarpmentHolder.
             /// </summary>
             internal void ApplyCoachingSeven(Staff staff)
             {
                 CoachingAttributes coach = DraftCatalog.Invoke(staff);
                 ActionWindow owner = Owner;
-                sbyte currentValue = SingletonHolder12.Invoke(DraftCatalog.Invoke(staff));
+                sbyte currentValue = CoachingMentalReader.Invoke(DraftCatalog.Invoke(staff));
                 sbyte step = (sbyte)Amount;
                 PlayMode mode = Focus;
                 int? limit = default(int?);
@@ -252,7 +252,7 @@ namespace App2
             }
 
             /// <summary>
-            /// Coaching attribute read through XenonCache and written through StaticHolder112.
+            /// Coaching attribute read through XenonCache and written through CoachingTechnicalSetter.
             /// </summary>
             internal void ApplyCoachingNine(Staff staff)
             {
@@ -263,18 +263,18 @@ namespace App2
                 PlayMode mode = Focus;
                 int? limit = default(int?);
                 NullableIntResetter.ResetToDefault(ref limit);
-                StaticHolder112.Invoke(coach, owner.AdjustAttribute(currentValue, step, mode, limit));
+                CoachingTechnicalSetter.Invoke(coach, owner.AdjustAttribute(currentValue, step, mode, limit));
             }
 
             /// <summary>
-            /// Last coaching method: SingletonHolder312 reads the value and ColorHolder stores the
+            /// Last coaching method: CoachingYoungstersReader reads the value and ColorHolder stores the
             /// result of AdjustAttribute.
             /// </summary>
             internal void ApplyCoachingTen(Staff staff)
             {
                 CoachingAttributes coach = DraftCatalog.Invoke(staff);
                 ActionWindow owner = Owner;
-                sbyte currentValue = SingletonHolder312.Invoke(DraftCatalog.Invoke(staff));
+                sbyte currentValue = CoachingYoungstersReader.Invoke(DraftCatalog.Invoke(staff));
                 sbyte step = (sbyte)Amount;
                 PlayMode mode = Focus;
                 int? limit = default(int?);
@@ -287,7 +287,7 @@ namespace App2
             #region personality attributes
 
             /// <summary>
-            /// Personality attributes come from ItemSource.Invoke(staff); StaticHolder72 reads the
+            /// Personality attributes come from ItemSource.Invoke(staff); PersonalityAdaptabilityReader reads the
             /// value and PersonalityAdaptabilitySetter writes the adjusted one back to that personality object.
             /// </summary>
             internal void ApplyPersonalityOne(Staff staff)
@@ -296,7 +296,7 @@ namespace App2
                 // rather than reused.
                 PersonalityAttributes personality = ItemSource.Invoke(staff);
                 ActionWindow owner = Owner;
-                sbyte currentValue = StaticHolder72.Invoke(ItemSource.Invoke(staff));
+                sbyte currentValue = PersonalityAdaptabilityReader.Invoke(ItemSource.Invoke(staff));
                 sbyte step = (sbyte)Amount;
                 PlayMode mode = Focus;
                 int? limit = default(int?);
@@ -337,7 +337,7 @@ namespace App2
 
             /// <summary>
             /// Personality attribute read through PersonalityPressureReader and written through
-            /// SingletonHolder78.
+            /// PersonalityPressureSetter.
             /// </summary>
             internal void ApplyPersonalityFour(Staff staff)
             {
@@ -348,7 +348,7 @@ namespace App2
                 PlayMode mode = Focus;
                 int? limit = default(int?);
                 NullableIntResetter.ResetToDefault(ref limit);
-                SingletonHolder78.Invoke(personality, owner.AdjustAttribute(currentValue, step, mode, limit));
+                PersonalityPressureSetter.Invoke(personality, owner.AdjustAttribute(currentValue, step, mode, limit));
             }
 
             /// <summary>

@@ -18,7 +18,7 @@ namespace App2 {
         private sealed partial class AttributeClickHandlers {
 
             /// <summary>
-            /// Reads through SharedInstanceHolder28 and writes through SharedInstanceHolder08.
+            /// Reads through TechnicalFirstTouchReader and writes through TechnicalFirstTouchSetter.
             /// Every handler below has the same steps in the same order, so this one serves as the
             /// template. C# evaluates arguments left to right, so the setter call fetches the
             /// group, then runs the computation, then writes. The current value is therefore always
@@ -34,7 +34,7 @@ namespace App2 {
                 ActionWindow window = this.Owner;
                 // No cast is needed here, so the getter returns sbyte or a type with an implicit
                 // conversion to it; the computation receives a value in -128..127.
-                sbyte currentValue = SharedInstanceHolder28.Fetch(PlayerSkillList.Fetch(player));
+                sbyte currentValue = TechnicalFirstTouchReader.Fetch(PlayerSkillList.Fetch(player));
                 // An explicit narrowing cast. In an unchecked context, an AttributeIndex outside
                 // -128..127 wraps instead of failing: 200 arrives as -56, while 5 stays 5.
                 sbyte index = ((sbyte)(this.AttributeIndex));
@@ -49,7 +49,7 @@ namespace App2 {
                 NullableIntResetter.ResetToDefault(ref limit);
                 // The computed value goes straight to the setter with no comparison or clamping in
                 // this method. The setter runs even when the result equals the old rating.
-                SharedInstanceHolder08.Write(attributes, window.AdjustRating(currentValue, index, mode, limit));
+                TechnicalFirstTouchSetter.Write(attributes, window.AdjustRating(currentValue, index, mode, limit));
             }
 
             /// <summary>
@@ -69,19 +69,19 @@ namespace App2 {
             }
             
             /// <summary>
-            /// Reads through StaticHolder31 and writes through SingletonHolder141. AttributeIndex
+            /// Reads through TechnicalHeadingReader and writes through TechnicalHeadingSetter. AttributeIndex
             /// and Kind are read fresh on every call, so later changes to them take effect without
             /// rebuilding the handler.
             /// </summary>
             internal void ApplyTechnicalRatingThird(FMRTE_Framework.GameObjects.Player player) {
                 FMRTE_Framework.GameObjects.TechnicalAttributes attributes = PlayerSkillList.Fetch(player);
                 ActionWindow window = this.Owner;
-                sbyte currentValue = StaticHolder31.Fetch(PlayerSkillList.Fetch(player));
+                sbyte currentValue = TechnicalHeadingReader.Fetch(PlayerSkillList.Fetch(player));
                 sbyte index = ((sbyte)(this.AttributeIndex));
                 PlayMode mode = this.Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref limit);
-                SingletonHolder141.Write(attributes, window.AdjustRating(currentValue, index, mode, limit));
+                TechnicalHeadingSetter.Write(attributes, window.AdjustRating(currentValue, index, mode, limit));
             }
             
             /// <summary>
@@ -147,7 +147,7 @@ namespace App2 {
             }
             
             /// <summary>
-            /// Reads through TechnicalPenaltyTakingReader and writes through SingletonHolder116. Each call handles
+            /// Reads through TechnicalPenaltyTakingReader and writes through TechnicalPenaltyTakingSetter. Each call handles
             /// exactly one player, so editing several players takes one call per player, each
             /// starting from that player's own current value.
             /// </summary>
@@ -159,7 +159,7 @@ namespace App2 {
                 PlayMode mode = this.Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref limit);
-                SingletonHolder116.Write(attributes, window.AdjustRating(currentValue, index, mode, limit));
+                TechnicalPenaltyTakingSetter.Write(attributes, window.AdjustRating(currentValue, index, mode, limit));
             }
             
             /// <summary>
@@ -179,13 +179,13 @@ namespace App2 {
             }
             
             /// <summary>
-            /// Reads through SharedInstanceHolder46 and writes through TechnicalTechniqueSetter. This is the
+            /// Reads through TechnicalTechniqueReader and writes through TechnicalTechniqueSetter. This is the
             /// last of the ten technical handlers.
             /// </summary>
             internal void ApplyTechnicalRatingTenth(FMRTE_Framework.GameObjects.Player player) {
                 FMRTE_Framework.GameObjects.TechnicalAttributes attributes = PlayerSkillList.Fetch(player);
                 ActionWindow window = this.Owner;
-                sbyte currentValue = SharedInstanceHolder46.Fetch(PlayerSkillList.Fetch(player));
+                sbyte currentValue = TechnicalTechniqueReader.Fetch(PlayerSkillList.Fetch(player));
                 sbyte index = ((sbyte)(this.AttributeIndex));
                 PlayMode mode = this.Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);
@@ -226,7 +226,7 @@ namespace App2 {
             }
             
             /// <summary>
-            /// Reads through GoalkeepingCommunicationReader and writes through StaticHolder61. Nothing is cached between
+            /// Reads through GoalkeepingCommunicationReader and writes through GoalkeeperCommunicationSetter. Nothing is cached between
             /// clicks, so an edit made elsewhere since the last click is the starting point for
             /// this one.
             /// </summary>
@@ -238,7 +238,7 @@ namespace App2 {
                 PlayMode mode = this.Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref limit);
-                StaticHolder61.Write(attributes, window.AdjustRating(currentValue, index, mode, limit));
+                GoalkeeperCommunicationSetter.Write(attributes, window.AdjustRating(currentValue, index, mode, limit));
             }
             
             /// <summary>
@@ -290,7 +290,7 @@ namespace App2 {
             }
             
             /// <summary>
-            /// Reads through SingletonSixtySix and writes through SingletonHolder38. One instance
+            /// Reads through SingletonSixtySix and writes through GoalkeeperOneOnOnesSetter. One instance
             /// uses the same mode and index for all its handlers, so the same edit applies to
             /// whichever rating is clicked.
             /// </summary>
@@ -302,23 +302,23 @@ namespace App2 {
                 PlayMode mode = this.Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref limit);
-                SingletonHolder38.Write(attributes, window.AdjustRating(currentValue, index, mode, limit));
+                GoalkeeperOneOnOnesSetter.Write(attributes, window.AdjustRating(currentValue, index, mode, limit));
             }
             
             /// <summary>
-            /// Reads through SingletonHolder17 and writes through SingletonHolder503. The computed
+            /// Reads through GoalkeeperReflexesReader and writes through GoalkeeperReflexesSetter. The computed
             /// value isn't kept in a local, so inspecting it here would need a variable between the
             /// computation and the write.
             /// </summary>
             internal void ApplyGoalKeeperRatingEighth(FMRTE_Framework.GameObjects.Player player) {
                 FMRTE_Framework.GameObjects.GoalKeeperAttributes attributes = GoalkeepingGroupOfPlayer.Fetch(player);
                 ActionWindow window = this.Owner;
-                sbyte currentValue = SingletonHolder17.Fetch(GoalkeepingGroupOfPlayer.Fetch(player));
+                sbyte currentValue = GoalkeeperReflexesReader.Fetch(GoalkeepingGroupOfPlayer.Fetch(player));
                 sbyte index = ((sbyte)(this.AttributeIndex));
                 PlayMode mode = this.Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref limit);
-                SingletonHolder503.Write(attributes, window.AdjustRating(currentValue, index, mode, limit));
+                GoalkeeperReflexesSetter.Write(attributes, window.AdjustRating(currentValue, index, mode, limit));
             }
             
             /// <summary>
@@ -367,13 +367,13 @@ namespace App2 {
             }
             
             /// <summary>
-            /// Mental handlers get a MentalAttributes group from SingletonHolder292.
+            /// Mental handlers get a MentalAttributes group from PlayerMentalAttributesReader.
             /// MentalAggressionReader reads and MentalAggressionSetter writes.
             /// </summary>
             internal void ApplyMentalRatingFirst(FMRTE_Framework.GameObjects.Player player) {
-                FMRTE_Framework.GameObjects.MentalAttributes attributes = SingletonHolder292.Fetch(player);
+                FMRTE_Framework.GameObjects.MentalAttributes attributes = PlayerMentalAttributesReader.Fetch(player);
                 ActionWindow window = this.Owner;
-                sbyte currentValue = MentalAggressionReader.Fetch(SingletonHolder292.Fetch(player));
+                sbyte currentValue = MentalAggressionReader.Fetch(PlayerMentalAttributesReader.Fetch(player));
                 sbyte index = ((sbyte)(this.AttributeIndex));
                 PlayMode mode = this.Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);
@@ -387,9 +387,9 @@ namespace App2 {
             /// handling as all the others.
             /// </summary>
             internal void ApplyMentalRatingSecond(FMRTE_Framework.GameObjects.Player player) {
-                FMRTE_Framework.GameObjects.MentalAttributes attributes = SingletonHolder292.Fetch(player);
+                FMRTE_Framework.GameObjects.MentalAttributes attributes = PlayerMentalAttributesReader.Fetch(player);
                 ActionWindow window = this.Owner;
-                sbyte currentValue = MentalAnticipationReader.Fetch(SingletonHolder292.Fetch(player));
+                sbyte currentValue = MentalAnticipationReader.Fetch(PlayerMentalAttributesReader.Fetch(player));
                 sbyte index = ((sbyte)(this.AttributeIndex));
                 PlayMode mode = this.Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);

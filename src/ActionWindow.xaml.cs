@@ -1,7 +1,7 @@
 /*
  * Applies edits from an editor popup to game objects: each method reads or builds a value for a
  * player, club or staff member and hands it to a per-field invoker that writes it back. The player
- * methods pair the object SingletonHolder62 yields for the player with a fixed ActionCodes
+ * methods pair the object PositionsAndPlayerStaticCopy yields for the player with a fixed ActionCodes
  * formation index. The club methods read a value through BoxNumberReader from one of nine slot
  * fields. DateClosure and StaffActionContext carry values set by whoever creates them, so those
  * fields must be filled before any of their methods runs. The staff methods pass each current
@@ -15,85 +15,85 @@ namespace App2
     internal sealed partial class ActionWindow : FMRTE_GUI.PopupWindow
     {
         /// <summary>
-        /// Every player method has one shape: SingletonHolder62 is called on the player, and its
+        /// Every player method has one shape: PositionsAndPlayerStaticCopy is called on the player, and its
         /// result goes to a method-specific invoker with a constant ActionCodes index. Only the
         /// invoker and the index differ, so a new action means choosing both.
         /// </summary>
         private void ApplyPlayerRecovery(Player player)
         {
-            KeystoneHolder.Invoke(SingletonHolder62.Invoke(player), ActionCodes.ForwardCentreIndex);
+            KeystoneHolder.Invoke(PositionsAndPlayerStaticCopy.Invoke(player), ActionCodes.ForwardCentreIndex);
         }
 
         private void ApplyPlayerFatigue(Player player)
         {
-            SliderCatalog.Invoke(SingletonHolder62.Invoke(player), ActionCodes.AttackingMidIndex);
+            SliderCatalog.Invoke(PositionsAndPlayerStaticCopy.Invoke(player), ActionCodes.AttackingMidIndex);
         }
 
         private void ApplyPlayerBonus(Player player)
         {
-            BonusSetter.Invoke(SingletonHolder62.Invoke(player), ActionCodes.AttackingLeftIndex);
+            BonusSetter.Invoke(PositionsAndPlayerStaticCopy.Invoke(player), ActionCodes.AttackingLeftIndex);
         }
 
         private void ApplyPlayerPenalty(Player player)
         {
-            RightAttackingMidPositionSetter.Invoke(SingletonHolder62.Invoke(player), ActionCodes.AttackingRightIndex);
+            RightAttackingMidPositionSetter.Invoke(PositionsAndPlayerStaticCopy.Invoke(player), ActionCodes.AttackingRightIndex);
         }
 
         private void ApplyPlayerSpeedBoost(Player player)
         {
-            SpeedBoostSetter.Invoke(SingletonHolder62.Invoke(player), ActionCodes.CentralMidIndex);
+            SpeedBoostSetter.Invoke(PositionsAndPlayerStaticCopy.Invoke(player), ActionCodes.CentralMidIndex);
         }
 
         private void ApplyPlayerStaminaDrain(Player player)
         {
-            PositionsMidLeftSetter.Invoke(SingletonHolder62.Invoke(player), ActionCodes.MidLeftIndex);
+            PositionsMidLeftSetter.Invoke(PositionsAndPlayerStaticCopy.Invoke(player), ActionCodes.MidLeftIndex);
         }
 
         private void ApplyPlayerMoodLift(Player player)
         {
-            MoodLiftSetter.Invoke(SingletonHolder62.Invoke(player), ActionCodes.MidRightIndex);
+            MoodLiftSetter.Invoke(PositionsAndPlayerStaticCopy.Invoke(player), ActionCodes.MidRightIndex);
         }
 
         private void ApplyPlayerFocus(Player player)
         {
-            SingletonHolder562.Invoke(SingletonHolder62.Invoke(player), ActionCodes.DefensiveMidIndex);
+            PositionsDmcSetter.Invoke(PositionsAndPlayerStaticCopy.Invoke(player), ActionCodes.DefensiveMidIndex);
         }
 
         private void ApplyPlayerInjuryRisk(Player player)
         {
-            LeftWingBackPositionSetter.Invoke(SingletonHolder62.Invoke(player), ActionCodes.LeftWingBackIndex);
+            LeftWingBackPositionSetter.Invoke(PositionsAndPlayerStaticCopy.Invoke(player), ActionCodes.LeftWingBackIndex);
         }
 
         private void ApplyPlayerSkillGain(Player player)
         {
-            RightWingBackPositionSetter.Invoke(SingletonHolder62.Invoke(player), ActionCodes.RightWingBackIndex);
+            RightWingBackPositionSetter.Invoke(PositionsAndPlayerStaticCopy.Invoke(player), ActionCodes.RightWingBackIndex);
         }
 
         private void ApplyPlayerConfidence(Player player)
         {
-            ConfidenceSetter.Invoke(SingletonHolder62.Invoke(player), ActionCodes.CentreBackIndex);
+            ConfidenceSetter.Invoke(PositionsAndPlayerStaticCopy.Invoke(player), ActionCodes.CentreBackIndex);
         }
 
         private void ApplyPlayerEndurance(Player player)
         {
-            XenonSlot.Invoke(SingletonHolder62.Invoke(player), ActionCodes.LeftDefenderIndex);
+            XenonSlot.Invoke(PositionsAndPlayerStaticCopy.Invoke(player), ActionCodes.LeftDefenderIndex);
         }
 
         private void ApplyPlayerTacticalSense(Player player)
         {
-            RightDefenderPositionSetter.Invoke(SingletonHolder62.Invoke(player), ActionCodes.RightDefenderIndex);
+            RightDefenderPositionSetter.Invoke(PositionsAndPlayerStaticCopy.Invoke(player), ActionCodes.RightDefenderIndex);
         }
 
         private void ApplyPlayerDiscipline(Player player)
         {
-            PositionsSweeperSetter.Invoke(SingletonHolder62.Invoke(player), ActionCodes.SweeperIndex);
+            PositionsSweeperSetter.Invoke(PositionsAndPlayerStaticCopy.Invoke(player), ActionCodes.SweeperIndex);
         }
 
         private void ApplyPlayerTeamwork(Player player)
         {
             // Each of the fifteen player methods names a different ActionCodes index, ending here
             // with KeeperIndex.
-            GoalkeeperPositionSetter.Invoke(SingletonHolder62.Invoke(player), ActionCodes.KeeperIndex);
+            GoalkeeperPositionSetter.Invoke(PositionsAndPlayerStaticCopy.Invoke(player), ActionCodes.KeeperIndex);
         }
 
         private void ApplyClubRating(Club club)
@@ -223,7 +223,7 @@ namespace App2
             {
                 // Short fields use the short overload, and (short)Level keeps any Level from
                 // -32768 to 32767 unchanged.
-                short current = SingletonHolder134.Invoke(staff);
+                short current = StaffTenureAndStaffShortReader.Invoke(staff);
                 int? adjustment = null;
                 NullableIntResetter.ResetToDefault(ref adjustment);
                 StaffShortSetter.Invoke(staff, Owner.AdjustValue(current, (short)Level, Strategy, adjustment));
@@ -234,7 +234,7 @@ namespace App2
                 short current = StateHolderFiftyTwo.Invoke(staff);
                 int? adjustment = null;
                 NullableIntResetter.ResetToDefault(ref adjustment);
-                SingletonHolder653.Invoke(staff, Owner.AdjustValue(current, (short)Level, Strategy, adjustment));
+                StaffShortAltSetter.Invoke(staff, Owner.AdjustValue(current, (short)Level, Strategy, adjustment));
             }
 
             internal void ApplyStaffShortThird(Staff staff)
@@ -267,27 +267,27 @@ namespace App2
 
             internal void ApplyStaffByteFourth(Staff staff)
             {
-                byte current = StaticHolder60.Invoke(staff);
+                byte current = StaffWageAndByteFourthReader.Invoke(staff);
                 int? adjustment = null;
                 NullableIntResetter.ResetToDefault(ref adjustment);
-                StaticHolder10.Invoke(staff, Owner.AdjustValue(current, (byte)Level, Strategy, adjustment));
+                StaffByteFourthSetter.Invoke(staff, Owner.AdjustValue(current, (byte)Level, Strategy, adjustment));
             }
 
             internal void ApplyStaffByteFifth(Staff staff)
             {
-                byte current = StaticHolder60.Invoke(staff);
+                byte current = StaffWageAndByteFourthReader.Invoke(staff);
                 int? adjustment = null;
                 NullableIntResetter.ResetToDefault(ref adjustment);
-                StaticHolder10.Invoke(staff, Owner.AdjustValue(current, (byte)Level, Strategy, adjustment));
+                StaffByteFourthSetter.Invoke(staff, Owner.AdjustValue(current, (byte)Level, Strategy, adjustment));
             }
 
             /// <summary>
-            /// The same read, adjust and write sequence, with SingletonHolder82 as the reader and
+            /// The same read, adjust and write sequence, with StaffHoursAndByteSixthReader as the reader and
             /// StaffByteSixthSetter as the writer.
             /// </summary>
             internal void ApplyStaffByteSixth(Staff staff)
             {
-                byte current = SingletonHolder82.Invoke(staff);
+                byte current = StaffHoursAndByteSixthReader.Invoke(staff);
                 int? adjustment = null;
                 NullableIntResetter.ResetToDefault(ref adjustment);
                 StaffByteSixthSetter.Invoke(staff, Owner.AdjustValue(current, (byte)Level, Strategy, adjustment));
@@ -298,7 +298,7 @@ namespace App2
                 byte current = ServiceHolder111.Invoke(staff);
                 int? adjustment = null;
                 NullableIntResetter.ResetToDefault(ref adjustment);
-                SingletonHolder07.Invoke(staff, Owner.AdjustValue(current, (byte)Level, Strategy, adjustment));
+                StaffByteSeventhSetter.Invoke(staff, Owner.AdjustValue(current, (byte)Level, Strategy, adjustment));
             }
 
             /// <summary>

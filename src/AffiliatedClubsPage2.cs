@@ -170,7 +170,7 @@ namespace App2
 
 		private bool IsClubInvolved(TransferInfo transfer)
 		{
-			return ((RecordIdAndUriEscaper.Resolve(TextTag.Resolve(SharedInstanceHolder03ED.Resolve(transfer))) == RecordIdAndUriEscaper.Resolve(club)) ? IntConstants.Get(95916) : ((RecordIdAndUriEscaper.Resolve(TextTag.Resolve(RulerHolder.Resolve(transfer))) == RecordIdAndUriEscaper.Resolve(club)) ? 1 : 0)) != 0;
+			return ((RecordIdAndUriEscaper.Resolve(TextTag.Resolve(TransferFromTeamReader.Resolve(transfer))) == RecordIdAndUriEscaper.Resolve(club)) ? IntConstants.Get(95916) : ((RecordIdAndUriEscaper.Resolve(TextTag.Resolve(RulerHolder.Resolve(transfer))) == RecordIdAndUriEscaper.Resolve(club)) ? 1 : 0)) != 0;
 		}
 	}
 }

@@ -1,7 +1,7 @@
 /*
  * Converts whole money amounts between stored values and the chosen currency, and builds the
  * matching currency label. The currency comes from ActiveCurrencyResolver and the display unit from
- * SingletonHolder119 on the configuration. ConvertToCurrency applies the unit factor and then the
+ * ConfigWageUnitReader on the configuration. ConvertToCurrency applies the unit factor and then the
  * rate. ConvertFromCurrency undoes them in reverse order, so the two methods mirror each other.
  */
 namespace App2 {
@@ -16,14 +16,14 @@ namespace App2 {
                 if ((object)AppPaths.Configuration == (object)ConfigHolder.Current) SettingsFileStore.Get(AppPaths.Configuration);
                 // Each recognised unit code adds its own suffix. Any other code leaves the suffix
                 // empty, so the label is just the currency tag followed by the separator string.
-                if ((int)SingletonHolder119.Get(AppPaths.Configuration) == IntConstants.Get(61424)) d = TextFormatter.Normalize(StringTable.Get(42129), StringTable.Get(42226)); else if ((int)SingletonHolder119.Get(AppPaths.Configuration) == IntConstants.Get(61428)) d = TextFormatter.Normalize(StringTable.Get(42241), StringTable.Get(42340)); else if ((int)SingletonHolder119.Get(AppPaths.Configuration) == IntConstants.Get(61432)) d = TextFormatter.Normalize(StringTable.Get(42357), StringTable.Get(42456));
+                if ((int)ConfigWageUnitReader.Get(AppPaths.Configuration) == IntConstants.Get(61424)) d = TextFormatter.Normalize(StringTable.Get(42129), StringTable.Get(42226)); else if ((int)ConfigWageUnitReader.Get(AppPaths.Configuration) == IntConstants.Get(61428)) d = TextFormatter.Normalize(StringTable.Get(42241), StringTable.Get(42340)); else if ((int)ConfigWageUnitReader.Get(AppPaths.Configuration) == IntConstants.Get(61432)) d = TextFormatter.Normalize(StringTable.Get(42357), StringTable.Get(42456));
                 return StringJoiner.JoinThreeStrings(RegionTag.Get(ActiveCurrencyResolver.Get(AppPaths.Configuration)), StringTable.Get(16705), d);
             } else return RegionTag.Get(ActiveCurrencyResolver.Get(AppPaths.Configuration));
         }
         public static int ConvertToCurrency(int value, bool useUnit = false) {
             double a = value;
             if (useUnit) {
-                if ((int)SingletonHolder119.Get(AppPaths.Configuration) == IntConstants.Get(61436)) a *= IntConstants.GetDouble(61440); else if ((int)SingletonHolder119.Get(AppPaths.Configuration) == IntConstants.Get(61448)) a *= IntConstants.GetDouble(61452);
+                if ((int)ConfigWageUnitReader.Get(AppPaths.Configuration) == IntConstants.Get(61436)) a *= IntConstants.GetDouble(61440); else if ((int)ConfigWageUnitReader.Get(AppPaths.Configuration) == IntConstants.Get(61448)) a *= IntConstants.GetDouble(61452);
             }
             // Rounding happens only once, after both the unit factor and the rate are applied, so
             // no error builds up between the two steps.
@@ -33,7 +33,7 @@ namespace App2 {
             try {
                 double a = FMRTE_Core.Managers.Currency.DivideByRateRounded(value, ActiveCurrencyResolver.Get(AppPaths.Configuration));
                 if (useUnit) {
-                    if ((int)SingletonHolder119.Get(AppPaths.Configuration) == IntConstants.Get(61460)) a /= IntConstants.GetDouble(61464); else if ((int)SingletonHolder119.Get(AppPaths.Configuration) == IntConstants.Get(61472)) a /= IntConstants.GetDouble(61476);
+                    if ((int)ConfigWageUnitReader.Get(AppPaths.Configuration) == IntConstants.Get(61460)) a /= IntConstants.GetDouble(61464); else if ((int)ConfigWageUnitReader.Get(AppPaths.Configuration) == IntConstants.Get(61472)) a /= IntConstants.GetDouble(61476);
                 }
                 return (int)System.Math.Round(a);
             } catch (System.Exception r) {

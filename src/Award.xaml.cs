@@ -37,7 +37,7 @@ namespace App2 {
 			_awardInfo = AwardFactory.Create(ptr);
 			try {
 				yearTextBox.Text = AwardYearText.Get(_awardInfo);
-				dateTextBox.Text = SharedInstanceHolder36.Get(_awardInfo);
+				dateTextBox.Text = AwardDateText.Get(_awardInfo);
 				// Concat turns the score value into its string form.
 				scoreTextBox.Text = string.Concat(AwardScoreReader.Get(_awardInfo));
 				idTextBox.DataContext = _awardInfo;
@@ -86,7 +86,7 @@ namespace App2 {
 
 			continentComboBox.ItemsSource = EnumerableHolder.Items;
 			continentComboBox.Items.Clear();
-			continentComboBox.ItemsSource = GameDatabase.Continents.OrderBy(continent => StaticHolder39.Get(continent)).ToList();
+			continentComboBox.ItemsSource = GameDatabase.Continents.OrderBy(continent => ContinentNameReader.Get(continent)).ToList();
 			// Both lists share the display and value paths, which lets load select entries the
 			// same way for each.
 			continentComboBox.DisplayMemberPath = StringTable.Get(15230);

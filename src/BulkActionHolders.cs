@@ -40,7 +40,7 @@ namespace App2
     {
         internal static void Invoke(Positions positions, sbyte value) => positions.MR = value;
     }
-    internal sealed class SingletonHolder562
+    internal sealed class PositionsDmcSetter
     {
         internal static void Invoke(Positions positions, sbyte value) => positions.DMC = value;
     }
@@ -140,7 +140,7 @@ namespace App2
     {
         internal static void Invoke(Staff staff, byte value) => staff.StaffByteAlt = value;
     }
-    internal sealed partial class SingletonHolder134
+    internal sealed partial class StaffTenureAndStaffShortReader
     {
         internal static short Invoke(Staff staff) => staff.StaffShort;
     }
@@ -152,7 +152,7 @@ namespace App2
     {
         internal static short Invoke(Staff staff) => staff.StaffShortAlt;
     }
-    internal sealed class SingletonHolder653
+    internal sealed class StaffShortAltSetter
     {
         internal static void Invoke(Staff staff, short value) => staff.StaffShortAlt = value;
     }
@@ -180,15 +180,15 @@ namespace App2
     {
         internal static void Invoke(Staff staff, byte value) => staff.StaffPair = value;
     }
-    internal sealed partial class StaticHolder60
+    internal sealed partial class StaffWageAndByteFourthReader
     {
         internal static byte Invoke(Staff staff) => staff.StaffByteFourth;
     }
-    internal sealed class StaticHolder10
+    internal sealed class StaffByteFourthSetter
     {
         internal static void Invoke(Staff staff, byte value) => staff.StaffByteFourth = value;
     }
-    internal sealed partial class SingletonHolder82
+    internal sealed partial class StaffHoursAndByteSixthReader
     {
         internal static byte Invoke(Staff staff) => staff.StaffByteSixth;
     }
@@ -200,7 +200,7 @@ namespace App2
     {
         internal static byte Invoke(Staff staff) => staff.StaffByteSeventh;
     }
-    internal sealed class SingletonHolder07
+    internal sealed class StaffByteSeventhSetter
     {
         internal static void Invoke(Staff staff, byte value) => staff.StaffByteSeventh = value;
     }

@@ -44,7 +44,7 @@ namespace App2
     {
         internal static string Get(Award award) => award.Year.ToString();
     }
-    internal sealed class SharedInstanceHolder36
+    internal sealed class AwardDateText
     {
         internal static string Get(Award award) => award.Date.ToShortDateString();
     }
@@ -85,7 +85,7 @@ namespace App2
         internal static string Get(League league) => league.Name;
         internal static string Invoke(League league) => league.Name;
     }
-    internal sealed partial class StaticHolder39
+    internal sealed partial class ContinentNameReader
     {
         internal static string Get(Continent continent) => continent.Name;
         internal static string Invoke(Continent continent) => continent.Name;
@@ -130,7 +130,7 @@ namespace App2
     {
         internal static string Invoke(MediaSource source) => source.Name;
     }
-    internal sealed class SingletonHolder37
+    internal sealed class MediaSourcePathReader
     {
         internal static string Invoke(MediaSource source) => source.Path;
     }
@@ -150,7 +150,7 @@ namespace App2
     {
         internal static void Invoke(MediaSource source, MediaStyle style) => source.Style = style;
     }
-    internal sealed class SingletonHolder130
+    internal sealed class MediaSourceScopeSetter
     {
         internal static void Invoke(MediaSource source, MediaScope scope) => source.Scope = scope;
     }
@@ -158,7 +158,7 @@ namespace App2
     {
         internal static void Invoke(MediaSource source, MediaPeriod period) => source.Period = period;
     }
-    internal sealed class SharedInstanceHolder042F
+    internal sealed class StadiumUpgradeScheduleFactory
     {
         internal static StadiumUpgradeSchedule Create(uint ptr) => new StadiumUpgradeSchedule(ptr);
     }
@@ -182,7 +182,7 @@ namespace App2
     {
         internal static System.DateTime Invoke(StadiumUpgradeSchedule schedule) => schedule.EndDate;
     }
-    internal sealed class SingletonHolder563
+    internal sealed class UpgradeScheduleStartDateSetter
     {
         internal static void Invoke(StadiumUpgradeSchedule schedule, System.DateTime date) => schedule.StartDate = date;
     }
@@ -625,7 +625,7 @@ namespace App2
     {
         internal static Club Resolve(Team team) => team.Club;
     }
-    internal sealed partial class SharedInstanceHolder03ED
+    internal sealed partial class TransferFromTeamReader
     {
         internal static Team Resolve(TransferInfo info) => info.From;
     }

@@ -32,7 +32,7 @@ namespace App2
 
         public ColorSettingsPage()
         {
-            SingletonHolder135.Initialize(this);
+            ColorSettingsPageInitializer.Initialize(this);
         }
 
         /// <summary>

@@ -28,11 +28,11 @@ namespace App2
             // Controls already set keep their new values, which can leave the page half filled.
             try
             {
-                // The value read from player through SingletonHolder62 is passed to
-                // SingletonHolder662, and the result is compared with a constant threshold. Only a
+                // The value read from player through PositionsAndPlayerStaticCopy is passed to
+                // PositionsSwReader, and the result is compared with a constant threshold. Only a
                 // result strictly greater than it takes the first branch, so a result equal to the
                 // threshold goes to the else branch.
-                if (SingletonHolder662.Read(SingletonHolder62.Read(player)) > IntConstants.Get(90064))
+                if (PositionsSwReader.Read(PositionsAndPlayerStaticCopy.Read(player)) > IntConstants.Get(90064))
                 {
                     // Each branch turns its own constant into a bool by testing it against zero
                     // and wraps it as a non-null bool?, so the box never ends in the indeterminate
@@ -72,12 +72,12 @@ namespace App2
                 // for each line. A format string that refers to an index above {0} would throw a
                 // FormatException here and stop the pass.
                 textBox05.Text = string.Format(StringTable.Get(84458), PotentialRatingReader.Read(NestedValueHolder.Read(player)));
-                textBox06.Text = string.Format(StringTable.Get(84458), SharedInstanceHolder48.Read(NestedValueHolder.Read(player)));
+                textBox06.Text = string.Format(StringTable.Get(84458), PlayerRatingValueReader.Read(NestedValueHolder.Read(player)));
                 // The value is formatted with a format string and with a culture built from a name
                 // in StringTable, so the output does not follow the user's regional settings.
                 // CreateSpecificCulture throws when that name is not a known culture, which would
                 // end the pass here before any binding is set.
-                textBox07.Text = StaticHolder113.Read(player).ToString(StringTable.Get(87636), global::System.Globalization.CultureInfo.CreateSpecificCulture(StringTable.Get(3432)));
+                textBox07.Text = PersonBirthDateReader.Read(player).ToString(StringTable.Get(87636), global::System.Globalization.CultureInfo.CreateSpecificCulture(StringTable.Get(3432)));
                 // The default index is set before the search. When no item's tag matches the
                 // player's value, the combo box shows this default instead of keeping a selection
                 // from an earlier pass.
@@ -97,7 +97,7 @@ namespace App2
                         // The player's value is cast to int and then to byte before the test. In
                         // an unchecked context the byte cast drops the high bits, so a value of
                         // 260 becomes 4 and would select the item tagged "4".
-                        if (tagValue == (byte)(int)SingletonHolder05.Read(player))
+                        if (tagValue == (byte)(int)PlayerSkinColourReader.Read(player))
                         {
                             // The first matching item wins and the loop stops, so if two items
                             // carry the same tag only the earlier one can be selected.
@@ -190,10 +190,10 @@ namespace App2
                 // The difference is computed before narrowing to byte, which in an unchecked
                 // context wraps instead of failing. For example, 70 minus 65 shows 5, 30 minus 32
                 // gives -2 and shows 254, and 300 minus 10 gives 290 and shows 34.
-                byte difference = (byte)(PotentialAbilityValueReader.Read(player) - YewHolder2.Read(player));
+                byte difference = (byte)(PotentialAbilityValueReader.Read(player) - PlayerAgeReader.Read(player));
                 // The label text is the difference placed between two strings from StringTable,
-                // joined by StringConcatenator2.ConcatThree.
-                label01.Content = StringConcatenator2.ConcatThree(StringTable.Get(20084), difference, StringTable.Get(19486));
+                // joined by ThreeObjectConcatenator.ConcatThree.
+                label01.Content = ThreeObjectConcatenator.ConcatThree(StringTable.Get(20084), difference, StringTable.Get(19486));
                 // Setting DataContext before SetBinding lets the binding, which has no Source of
                 // its own, resolve its path against player. TextBox.Text binds two-way by default,
                 // so typed text is written back into player without code on this page. When the
@@ -463,10 +463,10 @@ namespace App2
                     {
                         UpdateSourceTrigger = (global::System.Windows.Data.UpdateSourceTrigger)IntConstants.Get(90312),
                     });
-                // The stat boxes use the object from SingletonHolder292.Read(player) as their
+                // The stat boxes use the object from PlayerMentalAttributesReader.Read(player) as their
                 // context. As in the other groups, the reference is taken once per box, at this
                 // moment.
-                statTextBox01.DataContext = SingletonHolder292.Read(player);
+                statTextBox01.DataContext = PlayerMentalAttributesReader.Read(player);
                 statTextBox01.SetBinding(
                     global::System.Windows.Controls.TextBox.TextProperty,
                     new global::System.Windows.Data.Binding(StringTable.Get(18351))
@@ -494,28 +494,28 @@ namespace App2
                     {
                         UpdateSourceTrigger = (global::System.Windows.Data.UpdateSourceTrigger)IntConstants.Get(90328),
                     });
-                statTextBox02.DataContext = SingletonHolder292.Read(player);
+                statTextBox02.DataContext = PlayerMentalAttributesReader.Read(player);
                 statTextBox02.SetBinding(
                     global::System.Windows.Controls.TextBox.TextProperty,
                     new global::System.Windows.Data.Binding(StringTable.Get(18270))
                     {
                         UpdateSourceTrigger = (global::System.Windows.Data.UpdateSourceTrigger)IntConstants.Get(90332),
                     });
-                statTextBox03.DataContext = SingletonHolder292.Read(player);
+                statTextBox03.DataContext = PlayerMentalAttributesReader.Read(player);
                 statTextBox03.SetBinding(
                     global::System.Windows.Controls.TextBox.TextProperty,
                     new global::System.Windows.Data.Binding(StringTable.Get(17965))
                     {
                         UpdateSourceTrigger = (global::System.Windows.Data.UpdateSourceTrigger)IntConstants.Get(90336),
                     });
-                statTextBox04.DataContext = SingletonHolder292.Read(player);
+                statTextBox04.DataContext = PlayerMentalAttributesReader.Read(player);
                 statTextBox04.SetBinding(
                     global::System.Windows.Controls.TextBox.TextProperty,
                     new global::System.Windows.Data.Binding(StringTable.Get(17990))
                     {
                         UpdateSourceTrigger = (global::System.Windows.Data.UpdateSourceTrigger)IntConstants.Get(90340),
                     });
-                statTextBox05.DataContext = SingletonHolder292.Read(player);
+                statTextBox05.DataContext = PlayerMentalAttributesReader.Read(player);
                 statTextBox05.SetBinding(
                     global::System.Windows.Controls.TextBox.TextProperty,
                     new global::System.Windows.Data.Binding(StringTable.Get(17870))
@@ -536,7 +536,7 @@ namespace App2
                     {
                         UpdateSourceTrigger = (global::System.Windows.Data.UpdateSourceTrigger)IntConstants.Get(90352),
                     });
-                statTextBox06.DataContext = SingletonHolder292.Read(player);
+                statTextBox06.DataContext = PlayerMentalAttributesReader.Read(player);
                 statTextBox06.SetBinding(
                     global::System.Windows.Controls.TextBox.TextProperty,
                     new global::System.Windows.Data.Binding(StringTable.Get(18430))
@@ -550,14 +550,14 @@ namespace App2
                     {
                         UpdateSourceTrigger = (global::System.Windows.Data.UpdateSourceTrigger)IntConstants.Get(90360),
                     });
-                statTextBox07.DataContext = SingletonHolder292.Read(player);
+                statTextBox07.DataContext = PlayerMentalAttributesReader.Read(player);
                 statTextBox07.SetBinding(
                     global::System.Windows.Controls.TextBox.TextProperty,
                     new global::System.Windows.Data.Binding(StringTable.Get(18372))
                     {
                         UpdateSourceTrigger = (global::System.Windows.Data.UpdateSourceTrigger)IntConstants.Get(90364),
                     });
-                statTextBox08.DataContext = SingletonHolder292.Read(player);
+                statTextBox08.DataContext = PlayerMentalAttributesReader.Read(player);
                 statTextBox08.SetBinding(
                     global::System.Windows.Controls.TextBox.TextProperty,
                     new global::System.Windows.Data.Binding(StringTable.Get(18389))
@@ -615,7 +615,7 @@ namespace App2
                     {
                         UpdateSourceTrigger = (global::System.Windows.Data.UpdateSourceTrigger)IntConstants.Get(90396),
                     });
-                statTextBox09.DataContext = SingletonHolder292.Read(player);
+                statTextBox09.DataContext = PlayerMentalAttributesReader.Read(player);
                 statTextBox09.SetBinding(
                     global::System.Windows.Controls.TextBox.TextProperty,
                     new global::System.Windows.Data.Binding(StringTable.Get(42089))
@@ -639,7 +639,7 @@ namespace App2
                     {
                         UpdateSourceTrigger = (global::System.Windows.Data.UpdateSourceTrigger)IntConstants.Get(90408),
                     });
-                statTextBox10.DataContext = SingletonHolder292.Read(player);
+                statTextBox10.DataContext = PlayerMentalAttributesReader.Read(player);
                 statTextBox10.SetBinding(
                     global::System.Windows.Controls.TextBox.TextProperty,
                     new global::System.Windows.Data.Binding(StringTable.Get(18228))
@@ -653,7 +653,7 @@ namespace App2
                     {
                         UpdateSourceTrigger = (global::System.Windows.Data.UpdateSourceTrigger)IntConstants.Get(90416),
                     });
-                statTextBox11.DataContext = SingletonHolder292.Read(player);
+                statTextBox11.DataContext = PlayerMentalAttributesReader.Read(player);
                 statTextBox11.SetBinding(
                     global::System.Windows.Controls.TextBox.TextProperty,
                     new global::System.Windows.Data.Binding(StringTable.Get(18207))
@@ -695,21 +695,21 @@ namespace App2
                     {
                         UpdateSourceTrigger = (global::System.Windows.Data.UpdateSourceTrigger)IntConstants.Get(90440),
                     });
-                statTextBox12.DataContext = SingletonHolder292.Read(player);
+                statTextBox12.DataContext = PlayerMentalAttributesReader.Read(player);
                 statTextBox12.SetBinding(
                     global::System.Windows.Controls.TextBox.TextProperty,
                     new global::System.Windows.Data.Binding(StringTable.Get(18243))
                     {
                         UpdateSourceTrigger = (global::System.Windows.Data.UpdateSourceTrigger)IntConstants.Get(90444),
                     });
-                statTextBox13.DataContext = SingletonHolder292.Read(player);
+                statTextBox13.DataContext = PlayerMentalAttributesReader.Read(player);
                 statTextBox13.SetBinding(
                     global::System.Windows.Controls.TextBox.TextProperty,
                     new global::System.Windows.Data.Binding(StringTable.Get(18024))
                     {
                         UpdateSourceTrigger = (global::System.Windows.Data.UpdateSourceTrigger)IntConstants.Get(90448),
                     });
-                statTextBox14.DataContext = SingletonHolder292.Read(player);
+                statTextBox14.DataContext = PlayerMentalAttributesReader.Read(player);
                 statTextBox14.SetBinding(
                     global::System.Windows.Controls.TextBox.TextProperty,
                     new global::System.Windows.Data.Binding(StringTable.Get(18043))

@@ -31,7 +31,7 @@ namespace App2 {
                 // SelectedValue selects the combo item whose value matches, as set by that combo
                 // box's SelectedValuePath. If no item matches, the box shows no selection rather
                 // than throwing.
-                sexComboBox.SelectedValue = SingletonHolder612.GetValue(CurrentStaff);
+                sexComboBox.SelectedValue = StaffSexReader.GetValue(CurrentStaff);
                 qualificationsComboBox.SelectedValue = CanvasCatalog.GetValue(CurrentStaff);
                 // Each name box is capped at the length of the text it was just given, so user
                 // input can shorten or replace characters but cannot make the name longer. This
@@ -53,7 +53,7 @@ namespace App2 {
                 // user's regional settings. An unknown culture name throws
                 // CultureNotFoundException, which the catch absorbs, leaving the birth date and
                 // every later field unset.
-                birthDateTextBox.Text = StaticHolder113.GetValue(CurrentStaff).ToString(StringTable.GetString(87636), System.Globalization.CultureInfo.CreateSpecificCulture(StringTable.GetString(3432)));
+                birthDateTextBox.Text = PersonBirthDateReader.GetValue(CurrentStaff).ToString(StringTable.GetString(87636), System.Globalization.CultureInfo.CreateSpecificCulture(StringTable.GetString(3432)));
                 // From here on each box gets an object as DataContext, and then a Binding whose
                 // path, taken from StringTable, is resolved against that object. Mode is not set,
                 // so the Text property's default two-way mode applies. The UpdateSourceTrigger,

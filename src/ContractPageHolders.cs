@@ -332,7 +332,7 @@ namespace App2
         internal static void Call(StaffEditorPage page) => page.InitializeComponent();
     }
 
-    internal sealed partial class SingletonHolder192
+    internal sealed partial class EmptyPlayerStaff
     {
         // The record an unloaded staff editor page points at; never set, so it stays empty.
         internal static PlayerStaff Value;
@@ -378,7 +378,7 @@ namespace App2
         internal static void Invoke(Person person, string name) => person.CommonName = name;
     }
 
-    internal sealed partial class StaticHolder113
+    internal sealed partial class PersonBirthDateReader
     {
         internal static DateTime Invoke(Person person) => Get(person);
     }
@@ -393,7 +393,7 @@ namespace App2
         internal static void Invoke(Person person, Nation nation) => person.Nation = nation;
     }
 
-    internal sealed class SharedInstanceHolder87
+    internal sealed class PlayerHiddenAttributesReader
     {
         internal static HiddenAttributes Invoke(Player player) => player.HiddenAttributes;
     }
@@ -413,17 +413,17 @@ namespace App2
         internal static PersonalityAttributes Invoke(Person person) => person.PersonalityAttributes;
     }
 
-    internal sealed class SingletonHolder502
+    internal sealed class PlayerContractReader
     {
         internal static Contract Invoke(Player player) => player.Contract;
     }
 
-    internal sealed class SingletonHolder04
+    internal sealed class PlayerTechnicalAttributesReader
     {
         internal static TechnicalAttributes Invoke(Player player) => player.TechnicalAttributes;
     }
 
-    internal sealed class SingletonHolder46
+    internal sealed class PlayerPhysicalAttributesReader
     {
         internal static PhysicalAttributes Invoke(Player player) => player.PhysicalAttributes;
     }
@@ -451,7 +451,7 @@ namespace App2
         internal static string GetClubChoiceMessage(ClubRecord record) => record.Message;
     }
 
-    internal sealed class UplandHolder2
+    internal sealed class PlayerListColumnsReader
     {
         internal static List<string> Invoke(FMRTE_Framework.Settings.Config config) => config.PlayerListColumns;
     }

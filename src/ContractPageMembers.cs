@@ -229,7 +229,7 @@ namespace App2
         /// </summary>
         private void AddPlayerColumns()
         {
-            foreach (string column in UplandHolder2.Invoke(AppPaths.Configuration))
+            foreach (string column in PlayerListColumnsReader.Invoke(AppPaths.Configuration))
                 PlayerColumns.Columns.Add(new GridViewColumn { Header = column, DisplayMemberBinding = new System.Windows.Data.Binding(column) });
         }
 

@@ -22,7 +22,7 @@ namespace App2
     {
         /// <summary>
         /// The record being edited. load sets it from the pointer it receives, Page_Unloaded
-        /// replaces it with SingletonHolder192.Value, and every handler and LoadControls1 read it,
+        /// replaces it with EmptyPlayerStaff.Value, and every handler and LoadControls1 read it,
         /// so none of them should run before load.
         /// </summary>
         public PlayerStaff Staff;
@@ -44,13 +44,13 @@ namespace App2
         }
 
         /// <summary>
-        /// On unload the field is pointed at SingletonHolder192.Value, and any handler firing later
+        /// On unload the field is pointed at EmptyPlayerStaff.Value, and any handler firing later
         /// sees that value. Bindings made in LoadControls1 captured their DataContext objects when
         /// they were set, so reassigning this field does not move them.
         /// </summary>
         private void Page_Unloaded(object sender, RoutedEventArgs e)
         {
-            this.Staff = SingletonHolder192.Value;
+            this.Staff = EmptyPlayerStaff.Value;
         }
 
         /// <summary>
@@ -677,7 +677,7 @@ namespace App2
                 // The birth date is formatted with a fixed pattern and a fixed culture from
                 // StringTable; save parses with the same culture, so the two agree independent of
                 // the machine's regional settings.
-                this.BirthDateBox.Text = StaticHolder113.Invoke(this.Staff).ToString(StringTable.Get(87636), CultureInfo.CreateSpecificCulture(StringTable.Get(3432)));
+                this.BirthDateBox.Text = PersonBirthDateReader.Invoke(this.Staff).ToString(StringTable.Get(87636), CultureInfo.CreateSpecificCulture(StringTable.Get(3432)));
 
                 // Each bound box gets a DataContext and a Binding whose path is a property name
                 // from StringTable. Its UpdateSourceTrigger, cast from IntConstants, decides when
@@ -698,7 +698,7 @@ namespace App2
                 // Age is the difference of two values read from Staff, cast to byte; in the
                 // default unchecked context a negative difference wraps, for example -1 becomes
                 // 255. It is display only, and save never writes it back.
-                byte age = (byte)(PotentialAbilityValueReader.Invoke(this.Staff) - YewHolder2.Invoke(this.Staff));
+                byte age = (byte)(PotentialAbilityValueReader.Invoke(this.Staff) - PlayerAgeReader.Invoke(this.Staff));
                 this.AgeBox.Text = age.ToString();
 
                 // These three boxes are bound a second time with the same paths; SetBinding
@@ -722,26 +722,26 @@ namespace App2
                 this.ChestBox.SetBinding(TextBox.TextProperty, new Binding(StringTable.Get(3730)) { UpdateSourceTrigger = (UpdateSourceTrigger)IntConstants.Get(96972) });
 
                 // Profile
-                this.HeadingPhysBox.DataContext = SharedInstanceHolder87.Invoke(this.Staff);
+                this.HeadingPhysBox.DataContext = PlayerHiddenAttributesReader.Invoke(this.Staff);
                 // From here on each group binds to the object one accessor returns:
-                // SharedInstanceHolder87 here, then ServiceHolder126, GatewayHolder,
-                // ServiceHolder23, SingletonHolder502, SingletonHolder04 and SingletonHolder46.
+                // PlayerHiddenAttributesReader here, then ServiceHolder126, GatewayHolder,
+                // ServiceHolder23, PlayerContractReader, PlayerTechnicalAttributesReader and PlayerPhysicalAttributesReader.
                 // The accessor is called again for every box, so boxes in a group share one source
                 // only if it returns the same object each time.
                 this.HeadingPhysBox.SetBinding(TextBox.TextProperty, new Binding(StringTable.Get(126299)) { UpdateSourceTrigger = (UpdateSourceTrigger)IntConstants.Get(96976) });
-                this.NaturalFitnessBox.DataContext = SharedInstanceHolder87.Invoke(this.Staff);
+                this.NaturalFitnessBox.DataContext = PlayerHiddenAttributesReader.Invoke(this.Staff);
                 this.NaturalFitnessBox.SetBinding(TextBox.TextProperty, new Binding(StringTable.Get(126324)) { UpdateSourceTrigger = (UpdateSourceTrigger)IntConstants.Get(96980) });
-                this.AdaptabilityBox.DataContext = SharedInstanceHolder87.Invoke(this.Staff);
+                this.AdaptabilityBox.DataContext = PlayerHiddenAttributesReader.Invoke(this.Staff);
                 this.AdaptabilityBox.SetBinding(TextBox.TextProperty, new Binding(StringTable.Get(126341)) { UpdateSourceTrigger = (UpdateSourceTrigger)IntConstants.Get(96984) });
-                this.InjuryProneBox.DataContext = SharedInstanceHolder87.Invoke(this.Staff);
+                this.InjuryProneBox.DataContext = PlayerHiddenAttributesReader.Invoke(this.Staff);
                 this.InjuryProneBox.SetBinding(TextBox.TextProperty, new Binding(StringTable.Get(122275)) { UpdateSourceTrigger = (UpdateSourceTrigger)IntConstants.Get(96988) });
-                this.AmbitionBox.DataContext = SharedInstanceHolder87.Invoke(this.Staff);
+                this.AmbitionBox.DataContext = PlayerHiddenAttributesReader.Invoke(this.Staff);
                 this.AmbitionBox.SetBinding(TextBox.TextProperty, new Binding(StringTable.Get(126364)) { UpdateSourceTrigger = (UpdateSourceTrigger)IntConstants.Get(96992) });
-                this.ConsistencyBox.DataContext = SharedInstanceHolder87.Invoke(this.Staff);
+                this.ConsistencyBox.DataContext = PlayerHiddenAttributesReader.Invoke(this.Staff);
                 this.ConsistencyBox.SetBinding(TextBox.TextProperty, new Binding(StringTable.Get(126381)) { UpdateSourceTrigger = (UpdateSourceTrigger)IntConstants.Get(96996) });
-                this.ImportantMatchesBox.DataContext = SharedInstanceHolder87.Invoke(this.Staff);
+                this.ImportantMatchesBox.DataContext = PlayerHiddenAttributesReader.Invoke(this.Staff);
                 this.ImportantMatchesBox.SetBinding(TextBox.TextProperty, new Binding(StringTable.Get(126406)) { UpdateSourceTrigger = (UpdateSourceTrigger)IntConstants.Get(97000) });
-                this.VersatilityBox.DataContext = SharedInstanceHolder87.Invoke(this.Staff);
+                this.VersatilityBox.DataContext = PlayerHiddenAttributesReader.Invoke(this.Staff);
                 this.VersatilityBox.SetBinding(TextBox.TextProperty, new Binding(StringTable.Get(122305)) { UpdateSourceTrigger = (UpdateSourceTrigger)IntConstants.Get(97004) });
 
                 // Mental
@@ -758,7 +758,7 @@ namespace App2
                 this.TackleBox.DataContext = GatewayHolder.Invoke(this.Staff);
                 // TackleBox here and TacklingBox in the technical group use the same property name
                 // from StringTable, but against different sources, GatewayHolder's and
-                // SingletonHolder04's.
+                // PlayerTechnicalAttributesReader's.
                 this.TackleBox.SetBinding(TextBox.TextProperty, new Binding(StringTable.Get(112364)) { UpdateSourceTrigger = (UpdateSourceTrigger)IntConstants.Get(97024) });
                 this.MarkingBox.DataContext = GatewayHolder.Invoke(this.Staff);
                 this.MarkingBox.SetBinding(TextBox.TextProperty, new Binding(StringTable.Get(112383)) { UpdateSourceTrigger = (UpdateSourceTrigger)IntConstants.Get(97028) });
@@ -790,67 +790,67 @@ namespace App2
                 this.TemperamentBox.SetBinding(TextBox.TextProperty, new Binding(StringTable.Get(149126)) { UpdateSourceTrigger = (UpdateSourceTrigger)IntConstants.Get(97076) });
 
                 // Value
-                this.WagesBox.DataContext = SingletonHolder502.Invoke(this.Staff);
+                this.WagesBox.DataContext = PlayerContractReader.Invoke(this.Staff);
                 this.WagesBox.SetBinding(TextBox.TextProperty, new Binding(StringTable.Get(18243)) { UpdateSourceTrigger = (UpdateSourceTrigger)IntConstants.Get(97080) });
-                this.ContractBox.DataContext = SingletonHolder502.Invoke(this.Staff);
+                this.ContractBox.DataContext = PlayerContractReader.Invoke(this.Staff);
                 this.ContractBox.SetBinding(TextBox.TextProperty, new Binding(StringTable.Get(113000)) { UpdateSourceTrigger = (UpdateSourceTrigger)IntConstants.Get(97084) });
-                this.ReleaseClauseBox.DataContext = SingletonHolder502.Invoke(this.Staff);
+                this.ReleaseClauseBox.DataContext = PlayerContractReader.Invoke(this.Staff);
                 this.ReleaseClauseBox.SetBinding(TextBox.TextProperty, new Binding(StringTable.Get(113041)) { UpdateSourceTrigger = (UpdateSourceTrigger)IntConstants.Get(97088) });
-                this.ScoutingBox.DataContext = SingletonHolder502.Invoke(this.Staff);
+                this.ScoutingBox.DataContext = PlayerContractReader.Invoke(this.Staff);
                 this.ScoutingBox.SetBinding(TextBox.TextProperty, new Binding(StringTable.Get(113086)) { UpdateSourceTrigger = (UpdateSourceTrigger)IntConstants.Get(97092) });
-                this.SquadRoleBox.DataContext = SingletonHolder502.Invoke(this.Staff);
+                this.SquadRoleBox.DataContext = PlayerContractReader.Invoke(this.Staff);
                 this.SquadRoleBox.SetBinding(TextBox.TextProperty, new Binding(StringTable.Get(113121)) { UpdateSourceTrigger = (UpdateSourceTrigger)IntConstants.Get(97096) });
-                this.NationalTeamBox.DataContext = SingletonHolder502.Invoke(this.Staff);
+                this.NationalTeamBox.DataContext = PlayerContractReader.Invoke(this.Staff);
                 this.NationalTeamBox.SetBinding(TextBox.TextProperty, new Binding(StringTable.Get(149153)) { UpdateSourceTrigger = (UpdateSourceTrigger)IntConstants.Get(97100) });
-                this.YouthBox.DataContext = SingletonHolder502.Invoke(this.Staff);
+                this.YouthBox.DataContext = PlayerContractReader.Invoke(this.Staff);
                 this.YouthBox.SetBinding(TextBox.TextProperty, new Binding(StringTable.Get(149180)) { UpdateSourceTrigger = (UpdateSourceTrigger)IntConstants.Get(97104) });
 
                 // Technical
-                this.TacklingBox.DataContext = SingletonHolder04.Invoke(this.Staff);
+                this.TacklingBox.DataContext = PlayerTechnicalAttributesReader.Invoke(this.Staff);
                 this.TacklingBox.SetBinding(TextBox.TextProperty, new Binding(StringTable.Get(112364)) { UpdateSourceTrigger = (UpdateSourceTrigger)IntConstants.Get(97108) });
-                this.ClearanceBox.DataContext = SingletonHolder04.Invoke(this.Staff);
+                this.ClearanceBox.DataContext = PlayerTechnicalAttributesReader.Invoke(this.Staff);
                 this.ClearanceBox.SetBinding(TextBox.TextProperty, new Binding(StringTable.Get(121787)) { UpdateSourceTrigger = (UpdateSourceTrigger)IntConstants.Get(97112) });
-                this.HeadingBox.DataContext = SingletonHolder04.Invoke(this.Staff);
+                this.HeadingBox.DataContext = PlayerTechnicalAttributesReader.Invoke(this.Staff);
                 this.HeadingBox.SetBinding(TextBox.TextProperty, new Binding(StringTable.Get(121798)) { UpdateSourceTrigger = (UpdateSourceTrigger)IntConstants.Get(97116) });
-                this.Stamina2Box.DataContext = SingletonHolder04.Invoke(this.Staff);
+                this.Stamina2Box.DataContext = PlayerTechnicalAttributesReader.Invoke(this.Staff);
                 this.Stamina2Box.SetBinding(TextBox.TextProperty, new Binding(StringTable.Get(121819)) { UpdateSourceTrigger = (UpdateSourceTrigger)IntConstants.Get(97120) });
-                this.PassBox.DataContext = SingletonHolder04.Invoke(this.Staff);
+                this.PassBox.DataContext = PlayerTechnicalAttributesReader.Invoke(this.Staff);
                 this.PassBox.SetBinding(TextBox.TextProperty, new Binding(StringTable.Get(121842)) { UpdateSourceTrigger = (UpdateSourceTrigger)IntConstants.Get(97124) });
-                this.CrossBox.DataContext = SingletonHolder04.Invoke(this.Staff);
+                this.CrossBox.DataContext = PlayerTechnicalAttributesReader.Invoke(this.Staff);
                 this.CrossBox.SetBinding(TextBox.TextProperty, new Binding(StringTable.Get(121865)) { UpdateSourceTrigger = (UpdateSourceTrigger)IntConstants.Get(97128) });
-                this.DribbleBox.DataContext = SingletonHolder04.Invoke(this.Staff);
+                this.DribbleBox.DataContext = PlayerTechnicalAttributesReader.Invoke(this.Staff);
                 this.DribbleBox.SetBinding(TextBox.TextProperty, new Binding(StringTable.Get(18156)) { UpdateSourceTrigger = (UpdateSourceTrigger)IntConstants.Get(97132) });
-                this.FinishingBox.DataContext = SingletonHolder04.Invoke(this.Staff);
+                this.FinishingBox.DataContext = PlayerTechnicalAttributesReader.Invoke(this.Staff);
                 this.FinishingBox.SetBinding(TextBox.TextProperty, new Binding(StringTable.Get(149215)) { UpdateSourceTrigger = (UpdateSourceTrigger)IntConstants.Get(97136) });
-                this.LongShotBox.DataContext = SingletonHolder04.Invoke(this.Staff);
+                this.LongShotBox.DataContext = PlayerTechnicalAttributesReader.Invoke(this.Staff);
                 this.LongShotBox.SetBinding(TextBox.TextProperty, new Binding(StringTable.Get(149230)) { UpdateSourceTrigger = (UpdateSourceTrigger)IntConstants.Get(97140) });
-                this.VolleyBox.DataContext = SingletonHolder04.Invoke(this.Staff);
+                this.VolleyBox.DataContext = PlayerTechnicalAttributesReader.Invoke(this.Staff);
                 this.VolleyBox.SetBinding(TextBox.TextProperty, new Binding(StringTable.Get(121899)) { UpdateSourceTrigger = (UpdateSourceTrigger)IntConstants.Get(97144) });
-                this.FreeKickBox.DataContext = SingletonHolder04.Invoke(this.Staff);
+                this.FreeKickBox.DataContext = PlayerTechnicalAttributesReader.Invoke(this.Staff);
                 this.FreeKickBox.SetBinding(TextBox.TextProperty, new Binding(StringTable.Get(120121)) { UpdateSourceTrigger = (UpdateSourceTrigger)IntConstants.Get(97148) });
-                this.PenaltyBox.DataContext = SingletonHolder04.Invoke(this.Staff);
+                this.PenaltyBox.DataContext = PlayerTechnicalAttributesReader.Invoke(this.Staff);
                 this.PenaltyBox.SetBinding(TextBox.TextProperty, new Binding(StringTable.Get(121922)) { UpdateSourceTrigger = (UpdateSourceTrigger)IntConstants.Get(97152) });
-                this.CurlBox.DataContext = SingletonHolder04.Invoke(this.Staff);
+                this.CurlBox.DataContext = PlayerTechnicalAttributesReader.Invoke(this.Staff);
                 this.CurlBox.SetBinding(TextBox.TextProperty, new Binding(StringTable.Get(149247)) { UpdateSourceTrigger = (UpdateSourceTrigger)IntConstants.Get(97156) });
-                this.JumpingBox.DataContext = SingletonHolder04.Invoke(this.Staff);
+                this.JumpingBox.DataContext = PlayerTechnicalAttributesReader.Invoke(this.Staff);
                 this.JumpingBox.SetBinding(TextBox.TextProperty, new Binding(StringTable.Get(120132)) { UpdateSourceTrigger = (UpdateSourceTrigger)IntConstants.Get(97160) });
 
                 // Origin
-                this.StrengthBox.DataContext = SingletonHolder46.Invoke(this.Staff);
+                this.StrengthBox.DataContext = PlayerPhysicalAttributesReader.Invoke(this.Staff);
                 // The Origin boxes come last, so they are the first left unbound if any earlier
                 // step throws into the empty catch.
                 this.StrengthBox.SetBinding(TextBox.TextProperty, new Binding(StringTable.Get(112792)) { UpdateSourceTrigger = (UpdateSourceTrigger)IntConstants.Get(97164) });
-                this.SpeedBox.DataContext = SingletonHolder46.Invoke(this.Staff);
+                this.SpeedBox.DataContext = PlayerPhysicalAttributesReader.Invoke(this.Staff);
                 this.SpeedBox.SetBinding(TextBox.TextProperty, new Binding(StringTable.Get(112825)) { UpdateSourceTrigger = (UpdateSourceTrigger)IntConstants.Get(97168) });
-                this.StaminaBox.DataContext = SingletonHolder46.Invoke(this.Staff);
+                this.StaminaBox.DataContext = PlayerPhysicalAttributesReader.Invoke(this.Staff);
                 this.StaminaBox.SetBinding(TextBox.TextProperty, new Binding(StringTable.Get(112836)) { UpdateSourceTrigger = (UpdateSourceTrigger)IntConstants.Get(97172) });
-                this.ShootingBox.DataContext = SingletonHolder46.Invoke(this.Staff);
+                this.ShootingBox.DataContext = PlayerPhysicalAttributesReader.Invoke(this.Staff);
                 this.ShootingBox.SetBinding(TextBox.TextProperty, new Binding(StringTable.Get(112861)) { UpdateSourceTrigger = (UpdateSourceTrigger)IntConstants.Get(97176) });
-                this.SkillBox.DataContext = SingletonHolder46.Invoke(this.Staff);
+                this.SkillBox.DataContext = PlayerPhysicalAttributesReader.Invoke(this.Staff);
                 this.SkillBox.SetBinding(TextBox.TextProperty, new Binding(StringTable.Get(84300)) { UpdateSourceTrigger = (UpdateSourceTrigger)IntConstants.Get(97180) });
-                this.TechniqueBox.DataContext = SingletonHolder46.Invoke(this.Staff);
+                this.TechniqueBox.DataContext = PlayerPhysicalAttributesReader.Invoke(this.Staff);
                 this.TechniqueBox.SetBinding(TextBox.TextProperty, new Binding(StringTable.Get(112894)) { UpdateSourceTrigger = (UpdateSourceTrigger)IntConstants.Get(97184) });
-                this.PassingBox.DataContext = SingletonHolder46.Invoke(this.Staff);
+                this.PassingBox.DataContext = PlayerPhysicalAttributesReader.Invoke(this.Staff);
                 this.PassingBox.SetBinding(TextBox.TextProperty, new Binding(StringTable.Get(112907)) { UpdateSourceTrigger = (UpdateSourceTrigger)IntConstants.Get(97188) });
             }
             catch (Exception)

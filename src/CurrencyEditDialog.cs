@@ -68,7 +68,7 @@ namespace App2
 		{
 			try
 			{
-				SharedInstanceHolder102.Invoke(currentCurrency, NameTextBox.Text);
+				CurrencyNameSetter.Invoke(currentCurrency, NameTextBox.Text);
 				ModeTag.Invoke(currentCurrency, SymbolTextBox.Text);
 
 				double rate = IntConstants.GetDouble(112879);
@@ -76,11 +76,11 @@ namespace App2
 				// stores the IntConstants fallback instead of throwing.
 				if (double.TryParse(RateTextBox.Text, out rate))
 				{
-					SingletonHolder136.Invoke(currentCurrency, rate);
+					CurrencyValueSetter.Invoke(currentCurrency, rate);
 				}
 				else
 				{
-					SingletonHolder136.Invoke(currentCurrency, IntConstants.GetDouble(112887));
+					CurrencyValueSetter.Invoke(currentCurrency, IntConstants.GetDouble(112887));
 				}
 
 				Currency existing = CurrencyHolder.Value;
@@ -94,7 +94,7 @@ namespace App2
 				}
 				else
 				{
-					SingletonHolder136.Invoke(existing, ServiceHolder139.Invoke(currentCurrency));
+					CurrencyValueSetter.Invoke(existing, ServiceHolder139.Invoke(currentCurrency));
 					ModeTag.Invoke(existing, RegionTag.Invoke(currentCurrency));
 				}
 

@@ -53,14 +53,14 @@ namespace App2
 		internal static string Invoke(Currency currency) => currency.Symbol;
 	}
 
-	internal sealed class SingletonHolder119
+	internal sealed class ConfigWageUnitReader
 	{
 		internal static EnumWages Get(Config config) => (EnumWages)config.WageUnit;
 
 		internal static EnumWages Invoke(Config config) => (EnumWages)config.WageUnit;
 	}
 
-	internal sealed class SharedInstanceHolder135
+	internal sealed class ConfigLanguageReader
 	{
 		internal static string Invoke(Config config) => config.Language;
 	}
@@ -77,12 +77,12 @@ namespace App2
 
 	// A language file's details, each from its element's attribute: the name element is the one
 	// the settings page's language box shows (the same text), the rest in the details' order.
-	internal sealed class SingletonHolder362
+	internal sealed class LanguageInfoFileNameSetter
 	{
 		internal static void Set(LanguageSelectionWindow.LanguageInfo info, string value) => info.FileName = value;
 	}
 
-	internal sealed class SharedInstanceHolder128
+	internal sealed class LanguageInfoNameSetter
 	{
 		internal static void Set(LanguageSelectionWindow.LanguageInfo info, string value) => info.LangName = value;
 	}
@@ -97,7 +97,7 @@ namespace App2
 		internal static void Set(LanguageSelectionWindow.LanguageInfo info, string value) => info.Version = value;
 	}
 
-	internal sealed class SingletonHolder123
+	internal sealed class LanguageInfoContactSetter
 	{
 		internal static void Set(LanguageSelectionWindow.LanguageInfo info, string value) => info.Contact = value;
 	}
@@ -127,7 +127,7 @@ namespace App2
 		internal static string Invoke(Currency currency) => currency.Name;
 	}
 
-	internal sealed class SharedInstanceHolder102
+	internal sealed class CurrencyNameSetter
 	{
 		internal static void Invoke(Currency currency, string value) => currency.Name = value;
 	}
@@ -142,7 +142,7 @@ namespace App2
 		internal static double Invoke(Currency currency) => currency.Value;
 	}
 
-	internal sealed class SingletonHolder136
+	internal sealed class CurrencyValueSetter
 	{
 		internal static void Invoke(Currency currency, double value) => currency.Value = value;
 	}

@@ -189,7 +189,7 @@ namespace App2
 		internal static Gamer Get(uint address) => new Gamer(address);
 	}
 
-	internal static class SingletonHolder111
+	internal static class TransferInfoFactory
 	{
 		internal static TransferInfo Invoke(uint address) => new TransferInfo(address);
 	}
@@ -257,12 +257,12 @@ namespace App2
 		internal static string Concat(object first, object second) => string.Concat(first, second);
 	}
 
-	internal static class StringConcatenator2
+	internal static class ThreeObjectConcatenator
 	{
 		internal static string ConcatThree(object first, object second, object third) => string.Concat(first, second, third);
 	}
 
-	internal static class StringJoiner2
+	internal static class FourStringJoiner
 	{
 		internal static string JoinFour(string first, string second, string third, string fourth) => string.Concat(first, second, third, fourth);
 	}
@@ -271,7 +271,7 @@ namespace App2
 	/// Duplicates among game records are the records at the same address. One comparer serves
 	/// every kind of record the lookup lists are built from.
 	/// </summary>
-	internal static class SingletonHolder472
+	internal static class SharedRecordComparer
 	{
 		private static readonly RecordComparer Comparer = new RecordComparer();
 		internal static RecordComparer GetInstance() => Comparer;
@@ -318,7 +318,7 @@ namespace App2
 	internal static class SharedSingletonHolderJ { internal static int Invoke(Continent continent) => continent.ID; }
 	internal static class WeatherIdReader { internal static int Invoke(Weather weather) => weather.ID; }
 
-	internal static class SingletonHolder138
+	internal static class MediaSourceIdReader
 	{
 		internal static int Invoke(MediaSource media) => media.ID;
 		internal static int GetId(MediaSource media) => media.ID;
@@ -379,7 +379,7 @@ namespace App2
 	internal static partial class SelectorHolder { internal static Continent SelectContinent(Nation nation) => nation.Continent; }
 
 	internal static class StateHolderNine { internal static int Invoke(League league) => league.Stage; }
-	internal static class SingletonHolder592 { internal static int Invoke(League league) => league.Stage; }
+	internal static class LeagueStageReader { internal static int Invoke(League league) => league.Stage; }
 
 	internal static class ClubLevelReader { internal static int Invoke(Club club) => (int)club.Level; }
 	internal static partial class TeamsOfClubOrNation { internal static Team[] Invoke(Club club) => club.Teams; }

@@ -1,6 +1,6 @@
 /*
  * Parses XML from a string or a stream into an XDocument, converts its root with ConvertElement
- * and returns what StaticHolder48.InvokeStub makes of it.
+ * and returns what DynamicJsonObjectFactory.InvokeStub makes of it.
  */
 using System.Dynamic;
 using System.IO;
@@ -24,7 +24,7 @@ namespace App2
             var document = XDocument.Load(new StringReader(xmlString));
 
             return
-                StaticHolder48.InvokeStub(ConvertElement(document.Root));
+                DynamicJsonObjectFactory.InvokeStub(ConvertElement(document.Root));
         }
 
         public static object GetDynamicJsonObject(Stream xmlStream)
@@ -32,7 +32,7 @@ namespace App2
             var document = XDocument.Load(xmlStream);
 
             return
-                StaticHolder48.InvokeStub(ConvertElement(document.Root));
+                DynamicJsonObjectFactory.InvokeStub(ConvertElement(document.Root));
         }
     }
 }

@@ -27,12 +27,12 @@ namespace App2
         {
             try
             {
-                Uri resourceLocater = SingletonHolder1322.Value;
+                Uri resourceLocater = EmptyResourceLocator.Value;
                 var ar = new ResourceDictionary();
-                Uri resourceLocater2 = SingletonHolder1322.Value;
-                Uri resourceLocater3 = SingletonHolder1322.Value;
-                Uri resourceLocater4 = SingletonHolder1322.Value;
-                Uri resourceLocater5 = SingletonHolder1322.Value;
+                Uri resourceLocater2 = EmptyResourceLocator.Value;
+                Uri resourceLocater3 = EmptyResourceLocator.Value;
+                Uri resourceLocater4 = EmptyResourceLocator.Value;
+                Uri resourceLocater5 = EmptyResourceLocator.Value;
                 var poweract = ResourceDictionaryHolder.Value;
                 var inf = ResourceDictionaryHolder.Value;
                 var pow = ResourceDictionaryHolder.Value;
@@ -161,7 +161,7 @@ namespace App2
             // partly reset.
             try
             {
-                activeTab = ValueHolder06.Value;
+                activeTab = NoIconTab.Value;
                 // The existing list is cleared in place unless it is the holder's value, in which
                 // case a new list is created instead.
                 if (fileItems == ClassListHolder.Value)

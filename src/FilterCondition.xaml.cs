@@ -232,7 +232,7 @@ namespace App2
                     break;
 
                 case FilterDataType.Nation:
-                    firstValue = StaticHolder39.Resolve(ContinentCaster.CastToContinent((PrimaryValueControl as ComboBox).SelectedItem));
+                    firstValue = ContinentNameReader.Resolve(ContinentCaster.CastToContinent((PrimaryValueControl as ComboBox).SelectedItem));
                     break;
 
                 case FilterDataType.ItemValue:

@@ -112,7 +112,7 @@ namespace App2
                         // moved back by ControlShort01 to reach the record's start before the
                         // record is read from there.
                         uint infoAddress = (uint)(address - ControlValues.ControlShort01);
-                        TransferInfo transferInfo = SingletonHolder111.Invoke(infoAddress);
+                        TransferInfo transferInfo = TransferInfoFactory.Invoke(infoAddress);
                         // A candidate counts only if the player id of its CoveHolder object equals
                         // the bid's player id and the id of its RulerHolder object equals the
                         // bid's club id. Any other hit is skipped.
@@ -518,7 +518,7 @@ namespace App2
             {
                 // The message prefix and label are added to the exception message, so a failure
                 // can be matched to the chain that raised it.
-                LoggingConfigurator.TraceLogger.Debug(StringJoiner2.JoinFour(StringTable.Get(28330), label, StringTable.Get(28754), ex.Message));
+                LoggingConfigurator.TraceLogger.Debug(FourStringJoiner.JoinFour(StringTable.Get(28330), label, StringTable.Get(28754), ex.Message));
                 if (SharedHolderTen.Invoke(this))
                     LoggingConfigurator.LogErrorWithException(ex, StringJoiner.JoinThreeStrings(StringTable.Get(28330), label, StringTable.Get(28795)));
             }

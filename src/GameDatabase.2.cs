@@ -33,9 +33,9 @@ namespace App2
 				Nations = (from club in Clubs
 				where club.Nation != null
 				select club.Nation).ToList<Nation>();
-				// Duplicates are judged by the comparer that SingletonHolder472.GetInstance()
+				// Duplicates are judged by the comparer that SharedRecordComparer.GetInstance()
 				// returns, and the same call serves every record type below.
-				Nations = Nations.Distinct(SingletonHolder472.GetInstance()).ToList<Nation>();
+				Nations = Nations.Distinct(SharedRecordComparer.GetInstance()).ToList<Nation>();
 				LogMessage(StringTable.GetString(31254) + Nations.Count, ActivityState.Completed);
 			}
 			// Continents and agreements are built only when Nations has entries. If no club had a
@@ -48,7 +48,7 @@ namespace App2
 					Continents = (from nation in Nations
 					where nation.Continent != null
 					select nation.Continent).ToList<Continent>();
-					Continents = Continents.Distinct(SingletonHolder472.GetInstance()).ToList<Continent>();
+					Continents = Continents.Distinct(SharedRecordComparer.GetInstance()).ToList<Continent>();
 					LogMessage(StringTable.GetString(31382) + Continents.Count, ActivityState.Completed);
 				}
 				if (Agreements == null || Agreements.Count == 0)
@@ -60,7 +60,7 @@ namespace App2
 					Agreements = (from nation in Nations
 					where nation.Agreements != null
 					select nation).SelectMany((Nation source) => source.Agreements).ToList<Agreement>();
-					Agreements = Agreements.Distinct(SingletonHolder472.GetInstance()).ToList<Agreement>();
+					Agreements = Agreements.Distinct(SharedRecordComparer.GetInstance()).ToList<Agreement>();
 					LogMessage(StringTable.GetString(31516) + Agreements.Count, ActivityState.Completed);
 				}
 			}
@@ -72,7 +72,7 @@ namespace App2
 				Injuries = (from player in Players
 				where player.Injury != null
 				select player.Injury).ToList<Injury>();
-				Injuries = Injuries.Distinct(SingletonHolder472.GetInstance()).ToList<Injury>();
+				Injuries = Injuries.Distinct(SharedRecordComparer.GetInstance()).ToList<Injury>();
 				LogMessage(StringTable.GetString(31646) + Injuries.Count, ActivityState.Completed);
 			}
 			if (Languages == null || Languages.Count == 0)
@@ -81,7 +81,7 @@ namespace App2
 				Languages = (from player in Players
 				where player.Languages != null
 				select player).SelectMany((Player source) => source.Languages).ToList<Language>();
-				Languages = Languages.Distinct(SingletonHolder472.GetInstance()).ToList<Language>();
+				Languages = Languages.Distinct(SharedRecordComparer.GetInstance()).ToList<Language>();
 				LogMessage(StringTable.GetString(31774) + Languages.Count, ActivityState.Completed);
 			}
 			// Teams come only from clubs, so it must be built before the stadium and league step
@@ -92,7 +92,7 @@ namespace App2
 				Teams = (from club in Clubs
 				where club.Teams != null
 				select club).SelectMany((Club source) => source.Teams).ToList<Team>();
-				Teams = Teams.Distinct(SingletonHolder472.GetInstance()).ToList<Team>();
+				Teams = Teams.Distinct(SharedRecordComparer.GetInstance()).ToList<Team>();
 				LogMessage(StringTable.GetString(31896) + Teams.Count, ActivityState.Completed);
 			}
 			// Stadiums and leagues are derived only when there are at least two teams. With
@@ -105,7 +105,7 @@ namespace App2
 					Stadiums = (from team in Teams
 					where team.Stadium != null
 					select team.Stadium).ToList<Stadium>();
-					Stadiums = Stadiums.Distinct(SingletonHolder472.GetInstance()).ToList<Stadium>();
+					Stadiums = Stadiums.Distinct(SharedRecordComparer.GetInstance()).ToList<Stadium>();
 					LogMessage(StringTable.GetString(32016) + Stadiums.Count, ActivityState.Completed);
 				}
 				if (Leagues == null || Leagues.Count == 0)
@@ -116,7 +116,7 @@ namespace App2
 					Leagues = (from team in Teams
 					where team.Leagues != null
 					select team).SelectMany((Team source) => source.Leagues).ToList<League>();
-					Leagues = Leagues.Distinct(SingletonHolder472.GetInstance()).ToList<League>();
+					Leagues = Leagues.Distinct(SharedRecordComparer.GetInstance()).ToList<League>();
 					LogMessage(StringTable.GetString(32150) + Leagues.Count, ActivityState.Completed);
 				}
 			}
@@ -126,7 +126,7 @@ namespace App2
 				Cities = (from player in Players
 				where player.City != null
 				select player.City).ToList<City>();
-				Cities = Cities.Distinct(SingletonHolder472.GetInstance()).ToList<City>();
+				Cities = Cities.Distinct(SharedRecordComparer.GetInstance()).ToList<City>();
 				LogMessage(StringTable.GetString(32280) + Cities.Count, ActivityState.Completed);
 			}
 			// Regions and weather depend on Cities, so they are skipped when no player had a city.
@@ -138,7 +138,7 @@ namespace App2
 					LocalRegions = (from city in Cities
 					where city.LocalRegion != null
 					select city.LocalRegion).ToList<LocalRegion>();
-					LocalRegions = LocalRegions.Distinct(SingletonHolder472.GetInstance()).ToList<LocalRegion>();
+					LocalRegions = LocalRegions.Distinct(SharedRecordComparer.GetInstance()).ToList<LocalRegion>();
 					LogMessage(StringTable.GetString(32410) + LocalRegions.Count, ActivityState.Completed);
 				}
 				if (WeatherConditions == null || WeatherConditions.Count == 0)
@@ -147,7 +147,7 @@ namespace App2
 					WeatherConditions = (from city in Cities
 					where city.Weather != null
 					select city.Weather).ToList<Weather>();
-					WeatherConditions = WeatherConditions.Distinct(SingletonHolder472.GetInstance()).ToList<Weather>();
+					WeatherConditions = WeatherConditions.Distinct(SharedRecordComparer.GetInstance()).ToList<Weather>();
 					LogMessage(StringTable.GetString(32544) + WeatherConditions.Count, ActivityState.Completed);
 				}
 			}
@@ -159,7 +159,7 @@ namespace App2
 				Agents = (from player in Players
 				where player.PlayerAgent != null
 				select player.PlayerAgent).ToList<Agent>();
-				Agents = Agents.Distinct(SingletonHolder472.GetInstance()).ToList<Agent>();
+				Agents = Agents.Distinct(SharedRecordComparer.GetInstance()).ToList<Agent>();
 				LogMessage(StringTable.GetString(32666) + Agents.Count, ActivityState.Completed);
 			}
 		}

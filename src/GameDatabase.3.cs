@@ -71,7 +71,7 @@ namespace App2
                     .GroupBy<TeamPlayerPair<Team, Player>, int, Player>(DelegateCache.Shared.GetPairPlayerCount, DelegateCache.Shared.GetPairPlayer)
                     .Select<IGrouping<int, Player>, PlayerGroupSummary<int, int, IGrouping<int, Player>>>(DelegateCache.Shared.SummarizePlayerGroup);
 
-                LogMessage(StringConcatenator2.ConcatThree(StringTable.Get(33491), groups.Count(), StringTable.Get(19486)), (ActivityState)IntConstants.Get(57236));
+                LogMessage(ThreeObjectConcatenator.ConcatThree(StringTable.Get(33491), groups.Count(), StringTable.Get(19486)), (ActivityState)IntConstants.Get(57236));
 
                 // Holds the last position returned by scanner.Advance. Once it passes a limit, no
                 // further players are added.

@@ -50,7 +50,7 @@ namespace App2
             {
                 stopwatch.Stop();
                 LogMessage(StringTable.Get(35931), (ActivityState)IntConstants.Get(58136));
-                LogMessage(StringJoiner2.JoinFour(StringTable.Get(36623), name, StringTable.Get(36644), LayoutAddress.Get(layout).ToString(StringTable.Get(19360))), (ActivityState)IntConstants.Get(58140));
+                LogMessage(FourStringJoiner.JoinFour(StringTable.Get(36623), name, StringTable.Get(36644), LayoutAddress.Get(layout).ToString(StringTable.Get(19360))), (ActivityState)IntConstants.Get(58140));
                 // The timing line is assembled in an object array and joined with string.Concat,
                 // mixing table text with the address count and the elapsed time.
                 object[] timing = ObjectArrayFactory.CreateObjectArray(IntConstants.Get(58144));

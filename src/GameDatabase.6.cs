@@ -127,7 +127,7 @@ namespace App2
             if (BaseObjectEqualityComparer.AreDifferentBaseObjects(references.Media, BaseObjectHolder.Value))
             {
                 MediaSource matchingMedia = MediaSources.Find(references.MatchesMedia);
-                info.TraceValueChain(StringTable.Get(37557), SingletonHolder138.Invoke(references.Media), references.Media.Address, matchingMedia.Address);
+                info.TraceValueChain(StringTable.Get(37557), MediaSourceIdReader.Invoke(references.Media), references.Media.Address, matchingMedia.Address);
             }
             #endregion
             #region Injury

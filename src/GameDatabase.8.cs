@@ -38,7 +38,7 @@ namespace App2
 			internal bool IsPlayerValueAboveLimit(Player player) => PotentialAbilityReader.Invoke(player) > (uint)ConstantTable.Lookup(117571);
 			internal bool IsPlayerScoreAboveLimit(Player player) => PotentialAbilityReader.Invoke(player) > (uint)ConstantTable.Lookup(117575);
 			internal bool IsClubLevelAboveLimit(Club club) => ClubLevelReader.Invoke(club) > ConstantTable.Lookup(117579);
-			internal bool IsContinentNameMissing(Continent continent) => string.IsNullOrEmpty(StaticHolder39.Invoke(continent));
+			internal bool IsContinentNameMissing(Continent continent) => string.IsNullOrEmpty(ContinentNameReader.Invoke(continent));
 			/// <summary>
 			/// Compares the length of the array that TeamsOfClubOrNation returns for the club,
 			/// not a stored size field.
@@ -78,7 +78,7 @@ namespace App2
 			/// </summary>
 			internal bool IsLeagueTypeValid(League league) => ((int)StateHolderNine.Invoke(league) == 0 ? ConstantTable.Lookup(117615) : (int)StateHolderNine.Invoke(league) == ConstantTable.Lookup(117611) ? 1 : 0) != 0;
 			internal bool IsLeagueNameMissing(League league) => string.IsNullOrEmpty(LeagueAndClubNameReader.Invoke(league));
-			internal int GetLeagueLevel(League league) => SingletonHolder592.Invoke(league);
+			internal int GetLeagueLevel(League league) => LeagueStageReader.Invoke(league);
 			internal bool IsAgreementNameMissing(Agreement agreement) => string.IsNullOrEmpty(AgreementNameReader.Invoke(agreement));
 			internal uint GetPlayerId(Player player) => (uint)player.ID;
 			internal bool IsPlayerCountAboveLimit(Player player) => AgeAndCurrentAbilityReader.Invoke(player) > ConstantTable.Lookup(117623);
@@ -96,7 +96,7 @@ namespace App2
 			internal int GetContinentId(Continent continent) => SharedSingletonHolderJ.Invoke(continent);
 			internal bool IsStadiumTypeMatch(Stadium stadium) => StadiumKeyBuilder.Invoke(stadium) == ConstantTable.Lookup(117647);
 			internal int GetWeatherId(Weather weather) => WeatherIdReader.Invoke(weather);
-			internal int GetMediaSourceId(MediaSource mediaSource) => SingletonHolder138.Invoke(mediaSource);
+			internal int GetMediaSourceId(MediaSource mediaSource) => MediaSourceIdReader.Invoke(mediaSource);
 			internal bool IsInjuryTypeMatch(Injury injury) => ServiceHolder90.Invoke(injury) == ConstantTable.Lookup(117651);
 			internal int GetAwardId(Award award) => AwardIdReader.Invoke(award);
 			internal int GetLocalRegionId(LocalRegion region) => LocalRegionIdReader.Invoke(region);

@@ -12,7 +12,7 @@ namespace App2 {
 			/// True only when the item's id equals Media's id plus the looked-up offset; if the
 			/// lookup yields k and Media's id is r, only an item with id r + k matches.
 			/// </summary>
-			internal bool MatchesMedia(FMRTE_Framework.GameObjects.MediaSource item) => SingletonHolder138.GetId(item) == SingletonHolder138.GetId(Media) + ConstantTable.Lookup(117707);
+			internal bool MatchesMedia(FMRTE_Framework.GameObjects.MediaSource item) => MediaSourceIdReader.GetId(item) == MediaSourceIdReader.GetId(Media) + ConstantTable.Lookup(117707);
 			/// <summary>
 			/// Same comparison for injuries, with both ids read through ServiceHolder90.
 			/// </summary>

@@ -27,7 +27,7 @@ namespace App2
                         Continents.Add(continent);
                 }
             // Duplicates are judged by the comparer instance, not by reference.
-            Continents = System.Linq.Enumerable.ToList<FMRTE_Framework.GameObjects.Continent>(System.Linq.Enumerable.Distinct<FMRTE_Framework.GameObjects.Continent>(Continents, SingletonHolder472.GetInstance()));
+            Continents = System.Linq.Enumerable.ToList<FMRTE_Framework.GameObjects.Continent>(System.Linq.Enumerable.Distinct<FMRTE_Framework.GameObjects.Continent>(Continents, SharedRecordComparer.GetInstance()));
             // The predicate is created once and cached in a static field for later rebuilds.
             Continents.RemoveAll(GameDatabase.DelegateCache.ContinentNameMissingFilter ?? (GameDatabase.DelegateCache.ContinentNameMissingFilter = new System.Predicate<FMRTE_Framework.GameObjects.Continent>(GameDatabase.DelegateCache.Shared.IsContinentNameMissing)));
         }

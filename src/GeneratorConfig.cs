@@ -188,7 +188,7 @@
 					// Each set is read from the deserialized object by its own accessor;
 					// MainProbabilities was assigned on the line above.
 					BackupProbabilities = ProbabilityReaderB.Invoke(wonderKidXMLFormat);
-                    ReserveProbabilities = UmberHolder2.Invoke(wonderKidXMLFormat);
+                    ReserveProbabilities = ReserveProbabilitiesReader.Invoke(wonderKidXMLFormat);
 
 					// Dictionary.Add throws on a key that is already present, so both dictionaries
 					// are cleared first so that LoadSettings can run again.
@@ -219,7 +219,7 @@
                     SecondaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22176), SecondaryListReader3.Invoke(wonderKidXMLFormat));
                     SecondaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22180), SingletonHolderBh.Invoke(wonderKidXMLFormat));
                     SecondaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22184), SetTag.Invoke(wonderKidXMLFormat));
-                    SecondaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22188), SingletonHolder20.Invoke(wonderKidXMLFormat));
+                    SecondaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22188), SecondaryListReader6.Invoke(wonderKidXMLFormat));
                     SecondaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22192), SecondaryListReader7.Invoke(wonderKidXMLFormat));
                     SecondaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22196), SecondaryListReader8.Invoke(wonderKidXMLFormat));
                     SecondaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22200), CodecCatalog.Invoke(wonderKidXMLFormat));
@@ -248,20 +248,20 @@
 				// ReserveProbabilities is not written here.
 				try {
 					PatternTag.Invoke(BackupProbabilities, (byte)IntConstants.Get(22216));
-					WeightSetter2.Invoke(BackupProbabilities, (byte)IntConstants.Get(22220));
+					ThresholdBand2Setter.Invoke(BackupProbabilities, (byte)IntConstants.Get(22220));
 					YardHolder.Invoke(BackupProbabilities, (byte)IntConstants.Get(22224));
 					ThresholdBand4Setter.Invoke(BackupProbabilities, (byte)IntConstants.Get(22228));
 					SplitterHolder.Invoke(BackupProbabilities, (byte)IntConstants.Get(22232));
-					SingletonHolder120.Invoke(BackupProbabilities, (byte)IntConstants.Get(22236));
+					ThresholdBand6Setter.Invoke(BackupProbabilities, (byte)IntConstants.Get(22236));
 
 					// The same six setters, in the same order, write a second block of constants
 					// into MainProbabilities.
 					PatternTag.Invoke(MainProbabilities, (byte)IntConstants.Get(22240));
-					WeightSetter2.Invoke(MainProbabilities, (byte)IntConstants.Get(22244));
+					ThresholdBand2Setter.Invoke(MainProbabilities, (byte)IntConstants.Get(22244));
 					YardHolder.Invoke(MainProbabilities, (byte)IntConstants.Get(22248));
 					ThresholdBand4Setter.Invoke(MainProbabilities, (byte)IntConstants.Get(22252));
 					SplitterHolder.Invoke(MainProbabilities, (byte)IntConstants.Get(22256));
-					SingletonHolder120.Invoke(MainProbabilities, (byte)IntConstants.Get(22260));
+					ThresholdBand6Setter.Invoke(MainProbabilities, (byte)IntConstants.Get(22260));
 
 					// ApplyDefaultConfiguration runs only after both sets have been written.
 					ApplyDefaultConfiguration();

@@ -84,7 +84,7 @@ namespace App2 {
             this.RecoveryTextBox.SetBinding(System.Windows.Controls.TextBox.TextProperty, binding);
             this.FitCheckBox.IsChecked = InjuryFitReader.Call(this.Player);
             this.HealedCheckBox.IsChecked = InjuryHealedReader.Call(this.Player);
-            this.SurgeryCheckBox.IsChecked = SingletonHolder18.Call(this.Player);
+            this.SurgeryCheckBox.IsChecked = InjuryNeedsSurgeryReader.Call(this.Player);
             this.RehabCheckBox.IsChecked = InjuryRehabReader.Call(this.Player);
         }
         

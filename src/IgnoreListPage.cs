@@ -152,7 +152,7 @@ namespace App2
 
                 PopulateLanguageTree();
                 PopulateStaffTree();
-                EnableCheckBox.IsChecked = SingletonHolder1310.Invoke(AppPaths.Configuration);
+                EnableCheckBox.IsChecked = IgnoreListEnabledReader.Invoke(AppPaths.Configuration);
                 LoadSelections();
             }
             catch (Exception ex)

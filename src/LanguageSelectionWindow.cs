@@ -67,7 +67,7 @@ namespace App2 {
         /// </summary>
         private global::App2.LanguageSelectionWindow.LanguageInfo ReadLanguageInfo(string filePath) {
             global::App2.LanguageSelectionWindow.LanguageInfo info = new global::App2.LanguageSelectionWindow.LanguageInfo();
-            SingletonHolder362.Set(info, filePath);
+            LanguageInfoFileNameSetter.Set(info, filePath);
             try {
                 global::System.Xml.XmlTextReader reader = new global::System.Xml.XmlTextReader(filePath);
                 // With no resolver, references in the file to external entities or DTDs are not
@@ -96,10 +96,10 @@ namespace App2 {
                                         LanguageVersionSetter.Set(info, reader.GetAttribute(StringTable.Get(15230)));
                                     }
                                     else if (StringEqualityComparer.AreStringsEqual(reader.Name, StringTable.Get(108452))) {
-                                        SingletonHolder123.Set(info, reader.GetAttribute(StringTable.Get(15230)));
+                                        LanguageInfoContactSetter.Set(info, reader.GetAttribute(StringTable.Get(15230)));
                                     }
                                     else if (StringEqualityComparer.AreStringsEqual(reader.Name, StringTable.Get(108467))) {
-                                        SharedInstanceHolder128.Set(info, reader.GetAttribute(StringTable.Get(15230)));
+                                        LanguageInfoNameSetter.Set(info, reader.GetAttribute(StringTable.Get(15230)));
                                     }
                                     else if (StringEqualityComparer.AreStringsEqual(reader.Name, StringTable.Get(108484))) {
                                         LanguageDescriptionSetter.Set(info, reader.GetAttribute(StringTable.Get(15230)));
@@ -275,7 +275,7 @@ namespace App2 {
         /// </summary>
         private void LoadSelectedLanguages() {
             foreach (global::System.Windows.Controls.TreeViewItem treeItem in this.AvailableTree.Items) {
-                if (global::System.IO.Path.GetFileName(((global::App2.LanguageSelectionWindow.LanguageInfo)(treeItem.Tag)).FileName) == SharedInstanceHolder135.Invoke(AppPaths.Configuration)) {
+                if (global::System.IO.Path.GetFileName(((global::App2.LanguageSelectionWindow.LanguageInfo)(treeItem.Tag)).FileName) == ConfigLanguageReader.Invoke(AppPaths.Configuration)) {
                     treeItem.IsSelected = true;
                     this.AddSelectedLanguage();
                 }

@@ -250,14 +250,14 @@ namespace App2
 
             // When activeTab is null, a constant alone decides the check. Otherwise the check
             // compares whether MainTabs still contains the cached tab. When the check holds,
-            // activeTab is reset to ValueHolder06.Value, which makes the next block build a new
+            // activeTab is reset to NoIconTab.Value, which makes the next block build a new
             // tab.
             if (activeTab == null ? IntConstants.Get(75192) != 0 : (MainTabs.Items.Contains(activeTab) ? 1 : 0) == IntConstants.Get(75188))
-                activeTab = ValueHolder06.Value;
+                activeTab = NoIconTab.Value;
 
-            // Building happens only when activeTab equals ValueHolder06.Value. If the cached tab
+            // Building happens only when activeTab equals NoIconTab.Value. If the cached tab
             // survives the check, it is reused and no duplicate is added.
-            if (activeTab == ValueHolder06.Value)
+            if (activeTab == NoIconTab.Value)
             {
                 TabControl _Control = new TabControl();
                 _Control.Style = tabStyle;

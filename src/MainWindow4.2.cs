@@ -79,7 +79,7 @@ namespace App2
                 // The candidate suffix wraps teamLevel in two StringTable pieces and normalizes
                 // it. It is then compared with string 23139, and if it matches that string, the
                 // next branch replaces it.
-                bool hasSuffix = StringInequalityComparer.IsNotSameString(suffix = TextFormatter.Normalize(StringConcatenator2.ConcatThree(StringTable.GetString(23078), (object)teamLevel, StringTable.GetString(6299)), IntConstants.Get(74964) != 0), StringTable.GetString(23139));
+                bool hasSuffix = StringInequalityComparer.IsNotSameString(suffix = TextFormatter.Normalize(ThreeObjectConcatenator.ConcatThree(StringTable.GetString(23078), (object)teamLevel, StringTable.GetString(6299)), IntConstants.Get(74964) != 0), StringTable.GetString(23139));
                 // If the suffix differs it is kept as built; otherwise it becomes the normalized
                 // string 23142.
                 if (hasSuffix) {
@@ -286,7 +286,7 @@ namespace App2
                     seasonPanel.Target = AcaciaStore.Invoke(season);
                     System.Windows.Controls.ItemCollection seasonItems = seasonTabs.Items;
                     System.Windows.Controls.TabItem seasonTab = new System.Windows.Controls.TabItem();
-                    seasonTab.Header = (object)TextFormatter.Normalize(StringConcatenator2.ConcatThree(StringTable.GetString(23372), (object)AcaciaStore.Invoke(season), StringTable.GetString(6299)));
+                    seasonTab.Header = (object)TextFormatter.Normalize(ThreeObjectConcatenator.ConcatThree(StringTable.GetString(23372), (object)AcaciaStore.Invoke(season), StringTable.GetString(6299)));
                     seasonTab.Content = (object)seasonPanel;
                     // Every season tab carries the weather Id, not a season value, so all of them
                     // share one Tag.

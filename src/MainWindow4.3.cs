@@ -51,7 +51,7 @@ namespace App2
                         writter.WriteLine(StringTable.Get(70903));
                         writter.WriteLine("");
                         writter.WriteLine(
-                            StringJoiner2.JoinFour(StringTable.Get(20084),
+                            FourStringJoiner.JoinFour(StringTable.Get(20084),
                                 System.DateTime.Now.ToShortTimeString(), StringTable.Get(44775), System.DateTime.Now.ToShortDateString()));
                         writter.WriteLine("");
                         writter.WriteLine(report.ToString());
@@ -159,7 +159,7 @@ namespace App2
                 int build = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.Build;
                 int revision = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.Revision;
                 Title = string.Concat(new object[] { StringTable.Get(38650), major, StringTable.Get(5236), minor, StringTable.Get(5236), build, StringTable.Get(72429), revision, StringTable.Get(19486) });
-                versionLabel.Content = StringConcatenator2.ConcatThree(versionLabel.Content, TextFormatter.Normalize(StringTable.Get(72446)), VelvetCache.Get());
+                versionLabel.Content = ThreeObjectConcatenator.ConcatThree(versionLabel.Content, TextFormatter.Normalize(StringTable.Get(72446)), VelvetCache.Get());
                 ResetState();
 
                 startupNoticesWorker = new BackgroundWorker();
@@ -186,7 +186,7 @@ namespace App2
             {
                 LogError(ex);
                 MessageBoxResult dialogResult = MessageBox.Show(
-                    StringConcatenator2.ConcatThree(ex.Message, StringTable.Get(72511), ex.InnerException));
+                    ThreeObjectConcatenator.ConcatThree(ex.Message, StringTable.Get(72511), ex.InnerException));
             }
         }
 

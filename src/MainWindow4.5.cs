@@ -67,7 +67,7 @@ namespace App2
         {
             // Unlike the other tool buttons, this one runs no ShowDialogWithFlags check and hands
             // the window, sender and event args straight to the shared delegate.
-            StaticHolder80.Sentinel.Invoke(this, sender, e);
+            ShortlistWindowOpener.Sentinel.Invoke(this, sender, e);
         }
         private void btnShowRetirements_Click(object sender, RoutedEventArgs e)
         {
@@ -180,7 +180,7 @@ namespace App2
                     ClubKitsLoader.Invoke(p, StringTable.Get(75446));
                     // The dialog text is two table strings separated by two line breaks, passed as
                     // one joined string.
-                    KitInfoTextSetter.Invoke(p, StringJoiner2.JoinFour(StringTable.Get(75495), Environment.NewLine, Environment.NewLine, StringTable.Get(75689)));
+                    KitInfoTextSetter.Invoke(p, FourStringJoiner.JoinFour(StringTable.Get(75495), Environment.NewLine, Environment.NewLine, StringTable.Get(75689)));
                     p.Height = IntConstants.GetDouble(76360);
                     SharedInstanceHolder97.Invoke(p, StringTable.Get(71315));
                     KitInfoOptionSetter.Invoke(p, IntConstants.Get(76368) != 0);

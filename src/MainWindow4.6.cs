@@ -88,12 +88,12 @@ namespace App2
             // Each DateTime takes its year, month and day from three IntConstants entries in turn.
             // An out-of-range triple makes the constructor throw, and no try block surrounds it.
             MetadataDateSetter.Invoke(metadata, new DateTime(IntConstants.Get(76716), IntConstants.Get(76720), IntConstants.Get(76724)));
-            StaticHolder84.Invoke(loader, metadata);
+            LoaderMetadataBinder.Invoke(loader, metadata);
 
             ContractPeriod period = new ContractPeriod();
             MatrixHolder.Invoke(period, IntConstants.Get(76728));
-            SingletonHolder35.Invoke(period, new DateTime(IntConstants.Get(76732), IntConstants.Get(76736), IntConstants.Get(76740)));
-            SharedInstanceHolder107.Invoke(period, new DateTime(IntConstants.Get(76744), IntConstants.Get(76748), IntConstants.Get(76752)));
+            ContractPeriodStartSetter.Invoke(period, new DateTime(IntConstants.Get(76732), IntConstants.Get(76736), IntConstants.Get(76740)));
+            ContractPeriodEndSetter.Invoke(period, new DateTime(IntConstants.Get(76744), IntConstants.Get(76748), IntConstants.Get(76752)));
             ContractPeriodBinder.Invoke(loader, period);
 
             PlayerTransferRecord transferRecord = new PlayerTransferRecord();
@@ -111,7 +111,7 @@ namespace App2
             MembershipClubIdSetter.Invoke(membership, IntConstants.Get(76784));
             MembershipValueSetter.Invoke(membership, IntConstants.Get(76788));
             EntityBinderThree.Invoke(membership, IntConstants.Get(76792));
-            StaticHolder85.Invoke(loader, membership);
+            LoaderMembershipBinder.Invoke(loader, membership);
 
             // Install receives a SwitchState cast from a constant, an empty string, the loader,
             // and a flag that is true when its constant is non-zero.
@@ -191,8 +191,8 @@ namespace App2
 
         private void btnSave_Click(object sender, RoutedEventArgs e)
         {
-            // Forwards the window, sender and event args to SharedInstanceHolder0440.Marker.
-            SharedInstanceHolder0440.Marker(this, sender, e);
+            // Forwards the window, sender and event args to SaveButtonHandler.Marker.
+            SaveButtonHandler.Marker(this, sender, e);
         }
 
         #endregion

@@ -253,11 +253,11 @@ namespace App2
 					// AreDifferentBaseObjects finds it set, unlike BaseObjectHolder.Value. The first makes
 					// its Tag through NationLoader.Resolve and the second through
 					// SharedHolderEighteen.Resolve.
-					bool matchesPrimary = BaseObjectEqualityComparer.AreDifferentBaseObjects(SingletonHolder513.Invoke(staff), BaseObjectHolder.Value);
+					bool matchesPrimary = BaseObjectEqualityComparer.AreDifferentBaseObjects(StaffOtherTeamReader.Invoke(staff), BaseObjectHolder.Value);
 					if (matchesPrimary)
 					{
-						this.ManageButton.Content = StringConcatenator2.ConcatThree(SingletonHolder513.Invoke(staff), StringTable.GetString(16705), ServiceHolder73.Invoke(staff));
-						this.ManageButton.Tag = NationLoader.Resolve(StrokeTag.Invoke(SingletonHolder513.Invoke(staff)));
+						this.ManageButton.Content = ThreeObjectConcatenator.ConcatThree(StaffOtherTeamReader.Invoke(staff), StringTable.GetString(16705), ServiceHolder73.Invoke(staff));
+						this.ManageButton.Tag = NationLoader.Resolve(StrokeTag.Invoke(StaffOtherTeamReader.Invoke(staff)));
 					}
 					else
 					{

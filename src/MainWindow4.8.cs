@@ -29,23 +29,23 @@ namespace App2 {
                 object[] parts = ObjectArrayFactory.CreateObjectArray(IntConstants.Get(77760));
                 parts[IntConstants.Get(77764)] = AgentFullNameReader.Fetch(agent);
                 parts[IntConstants.Get(77768)] = StringTable.cb063e64f6b522abe1318a66a59ec7f3b(20084);
-                parts[IntConstants.Get(77772)] = (object)SingletonHolder1022.Fetch(agent);
+                parts[IntConstants.Get(77772)] = (object)AgentAgeReader.Fetch(agent);
                 parts[IntConstants.Get(77776)] = StringTable.cb063e64f6b522abe1318a66a59ec7f3b(16705);
                 parts[IntConstants.Get(77780)] = TextFormatter.Normalize(StringTable.cb063e64f6b522abe1318a66a59ec7f3b(81867));
                 parts[IntConstants.Get(77784)] = StringTable.cb063e64f6b522abe1318a66a59ec7f3b(19486);
                 // string.Concat(object[]) calls ToString on each slot and treats null slots as
                 // empty, so an unfilled slot adds nothing to the text rather than failing.
                 label.Content = ((object)(string.Concat(parts)));
-                // The object returned by c7692098f04fb52d20fcb235204a58ee4 for the agent is used
+                // The object returned by AgentNationReader for the agent is used
                 // four times: for ShowNation, for SelectButton's caption
                 // and Tag, and for the photo.
-                this.ShowNation(c7692098f04fb52d20fcb235204a58ee4.Fetch(agent));
-                this.SelectButton.Content = ((object)(NationAndClubNameReader.Fetch(c7692098f04fb52d20fcb235204a58ee4.Fetch(agent))));
-                this.SelectButton.Tag = ((object)(c7692098f04fb52d20fcb235204a58ee4.Fetch(agent)));
+                this.ShowNation(AgentNationReader.Fetch(agent));
+                this.SelectButton.Content = ((object)(NationAndClubNameReader.Fetch(AgentNationReader.Fetch(agent))));
+                this.SelectButton.Tag = ((object)(AgentNationReader.Fetch(agent)));
                 // The photo is reset to ImageCache.Image before LoadPhoto runs, so the previous
                 // favourite's picture is not left showing while the new one is requested.
                 this.PhotoImage.Source = ImageCache.Image;
-                this.LoadPhoto(RecordIdAndUriEscaper.Fetch(c7692098f04fb52d20fcb235204a58ee4.Fetch(agent)));
+                this.LoadPhoto(RecordIdAndUriEscaper.Fetch(AgentNationReader.Fetch(agent)));
                 this.PhotoImage.Visibility = ((System.Windows.Visibility)(IntConstants.Get(77788)));
                 this.ManageButton.Content = ((object)(TextFormatter.Normalize(StringTable.cb063e64f6b522abe1318a66a59ec7f3b(82092))));
                 // An agent has no ManageButton target. ObjectHolder.Value is the same Tag that the
@@ -59,7 +59,7 @@ namespace App2 {
         
         /// <summary>
         /// Builds the same six-part status line as the agent view, then picks ManageButton's target
-        /// in priority order. First the StaffContractCheck case, then SingletonHolder513, then JadeSlot,
+        /// in priority order. First the StaffContractCheck case, then StaffOtherTeamReader, then JadeSlot,
         /// and finally a fixed caption with ObjectHolder.Value.
         /// </summary>
         private void ShowGamerDetails(System.Windows.Controls.TabItem tab) {
@@ -86,15 +86,15 @@ namespace App2 {
                     // Only the else path passes StateHolderSixtyThree's result to
                     // ShowNation, before the ManageButton checks below.
                     this.ShowNation(StateHolderSixtyThree.Fetch(gamer));
-                    // SingletonHolder513 is tested before JadeSlot, so when both differ from
+                    // StaffOtherTeamReader is tested before JadeSlot, so when both differ from
                     // BaseObjectHolder.Value, only the first branch's caption
                     // and Tag are used.
-                    if (BaseObjectEqualityComparer.AreDifferentBaseObjects(SingletonHolder513.Fetch(gamer), BaseObjectHolder.Value)) {
-                        this.ManageButton.Content = ((object)(StringConcatenator2.ConcatThree(SingletonHolder513.Fetch(gamer), StringTable.cb063e64f6b522abe1318a66a59ec7f3b(16705), ServiceHolder73.Fetch(gamer))));
+                    if (BaseObjectEqualityComparer.AreDifferentBaseObjects(StaffOtherTeamReader.Fetch(gamer), BaseObjectHolder.Value)) {
+                        this.ManageButton.Content = ((object)(ThreeObjectConcatenator.ConcatThree(StaffOtherTeamReader.Fetch(gamer), StringTable.cb063e64f6b522abe1318a66a59ec7f3b(16705), ServiceHolder73.Fetch(gamer))));
                         // The Tag is loaded through NationLoader here but through
                         // SharedHolderEighteen in the JadeSlot branch. The object a later click
                         // finds in Tag depends on which branch ran.
-                        this.ManageButton.Tag = ((object)(NationLoader.FromAddress(StrokeTag.Fetch(SingletonHolder513.Fetch(gamer)))));
+                        this.ManageButton.Tag = ((object)(NationLoader.FromAddress(StrokeTag.Fetch(StaffOtherTeamReader.Fetch(gamer)))));
                     }
                     else if (BaseObjectEqualityComparer.AreDifferentBaseObjects(JadeSlot.Fetch(gamer), BaseObjectHolder.Value)) {
                         this.ManageButton.Content = ((object)(StringJoiner.JoinThreeStrings(ServiceHolder12.Fetch(TextTag.Fetch(JadeSlot.Fetch(gamer))), StringTable.cb063e64f6b522abe1318a66a59ec7f3b(16705), PrairieHolder.Fetch(gamer))));
@@ -162,7 +162,7 @@ namespace App2 {
                 SharedHolderEighteen.FromAddress(nation.RecordAddress);
                 this.ShowNation(nation);
                 this.statusPanel.Visibility = ((System.Windows.Visibility)(IntConstants.Get(77884)));
-                this.SelectButton.Content = ((object)(StaticHolder39.Fetch(SelectorHolder.Fetch(nation))));
+                this.SelectButton.Content = ((object)(ContinentNameReader.Fetch(SelectorHolder.Fetch(nation))));
                 this.SelectButton.Tag = ObjectHolder.Value;
                 this.PhotoImage.Source = ImageCache.Image;
                 this.LoadPhoto(RecordIdAndUriEscaper.Fetch(nation));

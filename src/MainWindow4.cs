@@ -146,7 +146,7 @@ namespace App2 {
                 }
                 tab = new System.Windows.Controls.TabItem();
                 tab.Header = TextFormatter.Normalize(StringTable.GetString(63920));
-                tab.Content = Type.GetTypeFromHandle(TypeAccessCf701.GetTypeHandle());
+                tab.Content = Type.GetTypeFromHandle(LanguageSelectorWindowTypeHandle.GetTypeHandle());
                 // filter.Player.Id gives the same value as playerId read at the start.
                 tab.Tag = filter.Player.Id;
                 playerTabs.Items.Add(tab);

@@ -93,7 +93,7 @@ namespace App2
             expiresAt = DateTime.MinValue;
             loadedObject = BaseObjectHolder.Value;
             currentId = (uint)IntConstants.Get(4968);
-            SharedInstanceHolder0450.Create(this);
+            MiniEditorWindowStore.Create(this);
             Application.Current.DispatcherUnhandledException += App_DispatcherUnhandledException;
             InitializeComponent();
             try

@@ -164,7 +164,7 @@ namespace App2
 	}
 
 	// Slots the window compares with and resets to; never set, so they stay empty.
-	internal sealed class ValueHolder06
+	internal sealed class NoIconTab
 	{
 		internal static IconTabItem Value;
 	}
@@ -184,7 +184,7 @@ namespace App2
 		internal static System.Windows.Controls.UserControl Value;
 	}
 
-	internal sealed class SingletonHolder1322
+	internal sealed class EmptyResourceLocator
 	{
 		internal static System.Uri Value;
 	}
@@ -232,7 +232,7 @@ namespace App2
 		internal static FMRTE_Framework.GameObjects.Continent Fetch(FMRTE_Framework.GameObjects.Nation nation) => nation.Continent;
 	}
 
-	internal sealed partial class StaticHolder39
+	internal sealed partial class ContinentNameReader
 	{
 		internal static string Fetch(FMRTE_Framework.GameObjects.Continent continent) => Get(continent);
 	}
@@ -335,7 +335,7 @@ namespace App2
 		internal static bool Invoke(FMRTE_Framework.Settings.Config config) => config.SearchOption4;
 	}
 
-	internal sealed class SingletonHolder73
+	internal sealed class SearchOption5Setter
 	{
 		internal static void Invoke(FMRTE_Framework.Settings.Config config, bool value) => config.SearchOption5 = value;
 	}
@@ -355,7 +355,7 @@ namespace App2
 		internal static bool Invoke(FMRTE_Framework.Settings.Config config) => config.SearchOption6;
 	}
 
-	internal sealed class SingletonHolder722
+	internal sealed class SearchOption7Setter
 	{
 		internal static void Invoke(FMRTE_Framework.Settings.Config config, bool value) => config.SearchOption7 = value;
 	}
@@ -365,7 +365,7 @@ namespace App2
 		internal static bool Invoke(FMRTE_Framework.Settings.Config config) => config.SearchOption7;
 	}
 
-	internal sealed class SingletonHolder212
+	internal sealed class SearchOption8Setter
 	{
 		internal static void Invoke(FMRTE_Framework.Settings.Config config, bool value) => config.SearchOption8 = value;
 	}
@@ -426,7 +426,7 @@ namespace App2
 		internal static string Fetch(FMRTE_Framework.GameObjects.Agent agent) => agent.Fullname;
 	}
 
-	internal sealed class c7692098f04fb52d20fcb235204a58ee4
+	internal sealed class AgentNationReader
 	{
 		internal static FMRTE_Framework.GameObjects.Nation Fetch(FMRTE_Framework.GameObjects.Agent agent) => agent.Nation;
 	}
@@ -516,7 +516,7 @@ namespace App2
 		internal static void Invoke(ConfirmDialog dialog, string text) => dialog.SetBoolText = text;
 	}
 
-	internal sealed class SharedInstanceHolder51
+	internal sealed class ConfirmDialogDontShowReader
 	{
 		internal static bool Invoke(ConfirmDialog dialog) => dialog.DontShow;
 	}
@@ -554,7 +554,7 @@ namespace App2
 	}
 
 	// The one DialogPresenter whose methods the dispatcher callbacks are bound to.
-	internal sealed class SingletonHolder262
+	internal sealed class DialogPresenterFactory
 	{
 		internal static ShellLauncher.DialogPresenter GetInstance() => new ShellLauncher.DialogPresenter();
 	}

@@ -59,7 +59,7 @@ namespace App2
 
 	// The last section of every person's view, a player's (by Id) or a staff member's (the
 	// record): the languages page, which reads either kind at the record's address.
-	internal sealed partial class TypeAccessCf701
+	internal sealed partial class LanguageSelectorWindowTypeHandle
 	{
 		internal static RuntimeTypeHandle GetTypeHandle() => typeof(LanguageSelectorWindow).TypeHandle;
 	}
@@ -88,7 +88,7 @@ namespace App2
 	}
 
 	// The detail panel's age after a person's name.
-	internal sealed class SingletonHolder1022
+	internal sealed class AgentAgeReader
 	{
 		internal static int Fetch(Agent agent) => agent.Age;
 	}
@@ -155,7 +155,7 @@ namespace App2
 	}
 
 	// An affiliated club's badge on the web: its name, escaped for the address.
-	internal sealed class SharedInstanceHolder60
+	internal sealed class ClubImageName
 	{
 		internal static string GetImageName(Club club) => club.Name;
 	}
@@ -191,7 +191,7 @@ namespace App2
 	}
 
 	// The actions manager and freezer windows the tool buttons show.
-	internal sealed class StaticHolder124
+	internal sealed class ActionsManagerWindowFactory
 	{
 		internal static FMRTE_GUI.wndActionsManager Create() => new FMRTE_GUI.wndActionsManager();
 	}
@@ -233,12 +233,12 @@ namespace App2
 		internal static void Invoke(ContractPeriod period, int id) => period.Id = id;
 	}
 
-	internal sealed class SingletonHolder35
+	internal sealed class ContractPeriodStartSetter
 	{
 		internal static void Invoke(ContractPeriod period, DateTime start) => period.Start = start;
 	}
 
-	internal sealed class SharedInstanceHolder107
+	internal sealed class ContractPeriodEndSetter
 	{
 		internal static void Invoke(ContractPeriod period, DateTime end) => period.End = end;
 	}
@@ -268,7 +268,7 @@ namespace App2
 		internal static void Invoke(TransferBid bid, int amount) => bid.Amount = amount;
 	}
 
-	internal sealed class StaticHolder84
+	internal sealed class LoaderMetadataBinder
 	{
 		internal static void Invoke(CurrencyLoader loader, SaveMetadata metadata) => loader.Metadata = metadata;
 	}
@@ -288,7 +288,7 @@ namespace App2
 		internal static void Invoke(CurrencyLoader loader, TransferBid bid) => loader.Bid = bid;
 	}
 
-	internal sealed class StaticHolder85
+	internal sealed class LoaderMembershipBinder
 	{
 		internal static void Invoke(CurrencyLoader loader, ClubMembership membership) => loader.Membership = membership;
 	}
@@ -296,7 +296,7 @@ namespace App2
 	internal sealed partial class MainWindow4
 	{
 		// The future-transfers button opens the transfer tab.
-		private static class StaticHolder80
+		private static class ShortlistWindowOpener
 		{
 			internal static readonly Action<MainWindow4, object, RoutedEventArgs> Sentinel = (window, sender, e) => window.OpenShortlistWindow();
 		}

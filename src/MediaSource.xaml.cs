@@ -47,7 +47,7 @@ namespace App2 {
         private bool isInitialized;
         
         public MediaSettingsPage() {
-            StaticHolder15.Call(this);
+            MediaSettingsPageInitializer.Call(this);
         }
         
         internal override int TrackId {
@@ -67,7 +67,7 @@ namespace App2 {
                 this.serverState = GridTag.Call(ptr);
                 this.IdTextBox.Text = SyncTag.Invoke(serverState).ToString();
                 this.NameTextBox.Text = MediaSourceNameReader.Invoke(serverState).ToString();
-                this.PathTextBox.Text = SingletonHolder37.Invoke(serverState).ToString();
+                this.PathTextBox.Text = MediaSourcePathReader.Invoke(serverState).ToString();
                 // The SelectedValue assignments can only find a matching item if
                 // SelectedValuePath, set in FillComboBoxes, resolves to the enum half of each
                 // KeyValuePair.
@@ -97,7 +97,7 @@ namespace App2 {
                     MediaSourceStyleSetter.Invoke(this.serverState, ((FMRTE_Framework.GameObjects.MediaStyle)(this.StyleComboBox.SelectedValue)));
                 }
                 if ((((this.ScopeComboBox.SelectedIndex < IntConstants.Get(86692)) ? 1 : 0) == IntConstants.Get(86696))) {
-                    SingletonHolder130.Invoke(this.serverState, ((FMRTE_Framework.GameObjects.MediaScope)(this.ScopeComboBox.SelectedValue)));
+                    MediaSourceScopeSetter.Invoke(this.serverState, ((FMRTE_Framework.GameObjects.MediaScope)(this.ScopeComboBox.SelectedValue)));
                 }
                 if ((((this.PeriodComboBox.SelectedIndex < IntConstants.Get(86700)) ? 1 : 0) == IntConstants.Get(86704))) {
                     StateHolderFortyNine.Invoke(this.serverState, ((FMRTE_Framework.GameObjects.MediaPeriod)(this.PeriodComboBox.SelectedValue)));

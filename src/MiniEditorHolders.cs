@@ -10,7 +10,7 @@ using Mini_FMRTE;
 
 namespace App2
 {
-    internal sealed class SharedInstanceHolder0450
+    internal sealed class MiniEditorWindowStore
     {
         // The mini editor's window, kept when it is made.
         internal static System.Windows.Window Value;

@@ -58,7 +58,7 @@ namespace App2
 		// The notification centre a subscription manager starts from before it takes the shared one; never set.
 		internal static NotificationCenter Value;
 	}
-	internal sealed class ValueHolder02
+	internal sealed class NoSubscriptionManager
 	{
 		// The "no manager yet" value the shared subscription manager starts as; never set.
 		internal static SubscriptionManager Value;
@@ -90,7 +90,7 @@ namespace App2
 		internal static Team[] getAllTeamsOfNation(Nation nation) => nation.Teams;
 	}
 
-	internal sealed class StaticHolder15
+	internal sealed class MediaSettingsPageInitializer
 	{
 		// The media page's markup loading, run from its constructor.
 		internal static void Call(MediaSettingsPage page) => page.InitializeComponent();

@@ -82,7 +82,7 @@ namespace App2
 		// The list a subscription manager starts from before it makes its own; never set.
 		internal static System.Collections.Generic.List<EventSubscription> Value;
 	}
-	internal sealed class ValueHolder23
+	internal sealed class NoEventSubscription
 	{
 		// The "no subscription" value a search starts from; never set.
 		internal static EventSubscription Value;

@@ -244,7 +244,7 @@ namespace App2
 
             /// <summary>
             /// Two text entries are joined with two newlines, which leaves a blank line between the
-            /// paragraphs. After the modal dialog closes, its SharedInstanceHolder51 flag is turned
+            /// paragraphs. After the modal dialog closes, its ConfirmDialogDontShowReader flag is turned
             /// into 1 or 0 and compared with a constant. The resulting bool is stored through
             /// AgateAnchor, and only then is StateHolderHundredSeven called on the same
             /// configuration.
@@ -252,13 +252,13 @@ namespace App2
             internal object ShowConfirmDialog(object state)
             {
                 ConfirmDialog dialog = new ConfirmDialog();
-                KitInfoTextSetter.Invoke(dialog, StringJoiner2.JoinFour(StringTable.Get(187619), Environment.NewLine, Environment.NewLine, StringTable.Get(187757)));
+                KitInfoTextSetter.Invoke(dialog, FourStringJoiner.JoinFour(StringTable.Get(187619), Environment.NewLine, Environment.NewLine, StringTable.Get(187757)));
                 SingletonHolderR.Invoke(dialog, StringTable.Get(185935));
                 dialog.Height = IntConstants.GetDouble(118503);
                 KitInfoOptionSetter.Invoke(dialog, IntConstants.Get(118511) != 0);
                 SharedInstanceHolder97.Invoke(dialog, StringTable.Get(74031));
                 dialog.ShowDialog();
-                AgateAnchor.Invoke(AppPaths.Configuration, (SharedInstanceHolder51.Invoke(dialog) ? 1 : 0) == IntConstants.Get(118515));
+                AgateAnchor.Invoke(AppPaths.Configuration, (ConfirmDialogDontShowReader.Invoke(dialog) ? 1 : 0) == IntConstants.Get(118515));
                 StateHolderHundredSeven.Invoke(AppPaths.Configuration);
                 return ObjectHolder.Value;
             }

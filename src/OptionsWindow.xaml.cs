@@ -34,16 +34,16 @@ namespace App2
             internal void AdjustMentalAttribute01(Player player)
             {
                 // This local is kept for the final write. The reader below gets its own result
-                // from the same SingletonHolder292 call rather than this local, so the read and
+                // from the same PlayerMentalAttributesReader call rather than this local, so the read and
                 // the write land on one object only if that call returns the same instance each
                 // time.
-                MentalAttributes attributes = SingletonHolder292.Invoke(player);
+                MentalAttributes attributes = PlayerMentalAttributesReader.Invoke(player);
                 // If Owner is null, the compute call throws NullReferenceException after the
                 // attribute has already been read, and nothing is written.
                 var @this = Owner;
                 // The current value goes unchanged into ComputeAttributeValue as its first
                 // argument; this handler does no arithmetic on it.
-                sbyte percentage = CobbleHolder.Invoke(SingletonHolder292.Invoke(player));
+                sbyte percentage = CobbleHolder.Invoke(PlayerMentalAttributesReader.Invoke(player));
                 // If AttributeIndex is a wider integer type, the explicit cast keeps only its low
                 // 8 bits in an unchecked context, so 200 arrives as -56. Values from -128 to 127
                 // pass through unchanged.
@@ -68,11 +68,11 @@ namespace App2
             /// </summary>
             internal void AdjustMentalAttribute02(Player player)
             {
-                MentalAttributes attributes = SingletonHolder292.Invoke(player);
+                MentalAttributes attributes = PlayerMentalAttributesReader.Invoke(player);
                 var @this = Owner;
-                // As in every handler, the reader receives a fresh SingletonHolder292 result, not
+                // As in every handler, the reader receives a fresh PlayerMentalAttributesReader result, not
                 // the attributes local.
-                sbyte percentage = MentalComposureValueReader.Invoke(SingletonHolder292.Invoke(player));
+                sbyte percentage = MentalComposureValueReader.Invoke(PlayerMentalAttributesReader.Invoke(player));
                 sbyte qualityDelta = (sbyte)AttributeIndex;
                 PlayMode mode = Kind;
                 int? priority = null;
@@ -81,18 +81,18 @@ namespace App2
             }
 
             /// <summary>
-            /// Pairs MentalConcentrationReader as reader with SingletonHolder90 as writer.
+            /// Pairs MentalConcentrationReader as reader with MentalConcentrationSetter as writer.
             /// </summary>
             internal void AdjustMentalAttribute03(Player player)
             {
-                MentalAttributes attributes = SingletonHolder292.Invoke(player);
+                MentalAttributes attributes = PlayerMentalAttributesReader.Invoke(player);
                 var @this = Owner;
-                sbyte percentage = MentalConcentrationReader.Invoke(SingletonHolder292.Invoke(player));
+                sbyte percentage = MentalConcentrationReader.Invoke(PlayerMentalAttributesReader.Invoke(player));
                 sbyte qualityDelta = (sbyte)AttributeIndex;
                 PlayMode mode = Kind;
                 int? priority = null;
                 NullableIntResetter.ResetToDefault(ref priority);
-                SingletonHolder90.Invoke(attributes, @this.ComputeAttributeValue(percentage, qualityDelta, mode, priority));
+                MentalConcentrationSetter.Invoke(attributes, @this.ComputeAttributeValue(percentage, qualityDelta, mode, priority));
             }
 
             /// <summary>
@@ -100,9 +100,9 @@ namespace App2
             /// </summary>
             internal void AdjustMentalAttribute04(Player player)
             {
-                MentalAttributes attributes = SingletonHolder292.Invoke(player);
+                MentalAttributes attributes = PlayerMentalAttributesReader.Invoke(player);
                 var @this = Owner;
-                sbyte percentage = VistaHolder.Invoke(SingletonHolder292.Invoke(player));
+                sbyte percentage = VistaHolder.Invoke(PlayerMentalAttributesReader.Invoke(player));
                 sbyte qualityDelta = (sbyte)AttributeIndex;
                 PlayMode mode = Kind;
                 int? priority = null;
@@ -111,13 +111,13 @@ namespace App2
             }
 
             /// <summary>
-            /// Pairs StaticHolder92 as reader with RulerCatalog as writer.
+            /// Pairs MentalDecisionsReader as reader with RulerCatalog as writer.
             /// </summary>
             internal void AdjustMentalAttribute05(Player player)
             {
-                MentalAttributes attributes = SingletonHolder292.Invoke(player);
+                MentalAttributes attributes = PlayerMentalAttributesReader.Invoke(player);
                 var @this = Owner;
-                sbyte percentage = StaticHolder92.Invoke(SingletonHolder292.Invoke(player));
+                sbyte percentage = MentalDecisionsReader.Invoke(PlayerMentalAttributesReader.Invoke(player));
                 sbyte qualityDelta = (sbyte)AttributeIndex;
                 PlayMode mode = Kind;
                 int? priority = null;
@@ -126,13 +126,13 @@ namespace App2
             }
 
             /// <summary>
-            /// Pairs SingletonHolder062 as reader with ValveCatalog as writer.
+            /// Pairs MentalDeterminationReader as reader with ValveCatalog as writer.
             /// </summary>
             internal void AdjustMentalAttribute06(Player player)
             {
-                MentalAttributes attributes = SingletonHolder292.Invoke(player);
+                MentalAttributes attributes = PlayerMentalAttributesReader.Invoke(player);
                 var @this = Owner;
-                sbyte percentage = SingletonHolder062.Invoke(SingletonHolder292.Invoke(player));
+                sbyte percentage = MentalDeterminationReader.Invoke(PlayerMentalAttributesReader.Invoke(player));
                 sbyte qualityDelta = (sbyte)AttributeIndex;
                 PlayMode mode = Kind;
                 int? priority = null;
@@ -145,9 +145,9 @@ namespace App2
             /// </summary>
             internal void AdjustMentalAttribute07(Player player)
             {
-                MentalAttributes attributes = SingletonHolder292.Invoke(player);
+                MentalAttributes attributes = PlayerMentalAttributesReader.Invoke(player);
                 var @this = Owner;
-                sbyte percentage = MentalFlairReader.Invoke(SingletonHolder292.Invoke(player));
+                sbyte percentage = MentalFlairReader.Invoke(PlayerMentalAttributesReader.Invoke(player));
                 sbyte qualityDelta = (sbyte)AttributeIndex;
                 PlayMode mode = Kind;
                 int? priority = null;
@@ -160,9 +160,9 @@ namespace App2
             /// </summary>
             internal void AdjustMentalAttribute08(Player player)
             {
-                MentalAttributes attributes = SingletonHolder292.Invoke(player);
+                MentalAttributes attributes = PlayerMentalAttributesReader.Invoke(player);
                 var @this = Owner;
-                sbyte percentage = MentalLeadershipReader.Invoke(SingletonHolder292.Invoke(player));
+                sbyte percentage = MentalLeadershipReader.Invoke(PlayerMentalAttributesReader.Invoke(player));
                 sbyte qualityDelta = (sbyte)AttributeIndex;
                 PlayMode mode = Kind;
                 int? priority = null;
@@ -175,9 +175,9 @@ namespace App2
             /// </summary>
             internal void AdjustMentalAttribute09(Player player)
             {
-                MentalAttributes attributes = SingletonHolder292.Invoke(player);
+                MentalAttributes attributes = PlayerMentalAttributesReader.Invoke(player);
                 var @this = Owner;
-                sbyte percentage = TextFieldHolder.Invoke(SingletonHolder292.Invoke(player));
+                sbyte percentage = TextFieldHolder.Invoke(PlayerMentalAttributesReader.Invoke(player));
                 sbyte qualityDelta = (sbyte)AttributeIndex;
                 PlayMode mode = Kind;
                 int? priority = null;
@@ -186,18 +186,18 @@ namespace App2
             }
 
             /// <summary>
-            /// Pairs WaypointHolder as reader with SharedInstanceHolder85 as writer.
+            /// Pairs WaypointHolder as reader with MentalPositioningSetter as writer.
             /// </summary>
             internal void AdjustMentalAttribute10(Player player)
             {
-                MentalAttributes attributes = SingletonHolder292.Invoke(player);
+                MentalAttributes attributes = PlayerMentalAttributesReader.Invoke(player);
                 var @this = Owner;
-                sbyte percentage = WaypointHolder.Invoke(SingletonHolder292.Invoke(player));
+                sbyte percentage = WaypointHolder.Invoke(PlayerMentalAttributesReader.Invoke(player));
                 sbyte qualityDelta = (sbyte)AttributeIndex;
                 PlayMode mode = Kind;
                 int? priority = null;
                 NullableIntResetter.ResetToDefault(ref priority);
-                SharedInstanceHolder85.Invoke(attributes, @this.ComputeAttributeValue(percentage, qualityDelta, mode, priority));
+                MentalPositioningSetter.Invoke(attributes, @this.ComputeAttributeValue(percentage, qualityDelta, mode, priority));
             }
 
             /// <summary>
@@ -205,9 +205,9 @@ namespace App2
             /// </summary>
             internal void AdjustMentalAttribute11(Player player)
             {
-                MentalAttributes attributes = SingletonHolder292.Invoke(player);
+                MentalAttributes attributes = PlayerMentalAttributesReader.Invoke(player);
                 var @this = Owner;
-                sbyte percentage = MentalTeamworkReader.Invoke(SingletonHolder292.Invoke(player));
+                sbyte percentage = MentalTeamworkReader.Invoke(PlayerMentalAttributesReader.Invoke(player));
                 sbyte qualityDelta = (sbyte)AttributeIndex;
                 PlayMode mode = Kind;
                 int? priority = null;
@@ -221,9 +221,9 @@ namespace App2
             /// </summary>
             internal void AdjustMentalAttribute12(Player player)
             {
-                MentalAttributes attributes = SingletonHolder292.Invoke(player);
+                MentalAttributes attributes = PlayerMentalAttributesReader.Invoke(player);
                 var @this = Owner;
-                sbyte percentage = SingletonTwentyTwo.Invoke(SingletonHolder292.Invoke(player));
+                sbyte percentage = SingletonTwentyTwo.Invoke(PlayerMentalAttributesReader.Invoke(player));
                 sbyte qualityDelta = (sbyte)AttributeIndex;
                 PlayMode mode = Kind;
                 int? priority = null;
@@ -233,7 +233,7 @@ namespace App2
 
             /// <summary>
             /// Personality handlers follow the mental pattern, but the group comes from GlowTag and
-            /// has type PersonalityAttributes. This one reads through StaticHolder72 and writes
+            /// has type PersonalityAttributes. This one reads through PersonalityAdaptabilityReader and writes
             /// through PersonalityAdaptabilitySetter.
             /// </summary>
             internal void AdjustPersonalityAttribute01(Player player)
@@ -243,7 +243,7 @@ namespace App2
                 // the same group.
                 PersonalityAttributes attributes = GlowTag.Invoke(player);
                 var @this = Owner;
-                sbyte percentage = StaticHolder72.Invoke(GlowTag.Invoke(player));
+                sbyte percentage = PersonalityAdaptabilityReader.Invoke(GlowTag.Invoke(player));
                 sbyte qualityDelta = (sbyte)AttributeIndex;
                 PlayMode mode = Kind;
                 int? priority = null;
@@ -282,7 +282,7 @@ namespace App2
             }
 
             /// <summary>
-            /// Pairs PersonalityPressureReader as reader with SingletonHolder78 as writer.
+            /// Pairs PersonalityPressureReader as reader with PersonalityPressureSetter as writer.
             /// </summary>
             internal void AdjustPersonalityAttribute04(Player player)
             {
@@ -293,7 +293,7 @@ namespace App2
                 PlayMode mode = Kind;
                 int? priority = null;
                 NullableIntResetter.ResetToDefault(ref priority);
-                SingletonHolder78.Invoke(attributes, @this.ComputeAttributeValue(percentage, qualityDelta, mode, priority));
+                PersonalityPressureSetter.Invoke(attributes, @this.ComputeAttributeValue(percentage, qualityDelta, mode, priority));
             }
 
             /// <summary>

@@ -35,7 +35,7 @@ namespace App2
         internal static byte ConfigShort01;
         internal static void LoadConfigValues() { }
     }
-    internal sealed partial class YewHolder2
+    internal sealed partial class PlayerAgeReader
     {
         internal static short Invoke(Player player) => (short)player.Age;
         internal static int Get(Player player) => player.Age;
@@ -51,7 +51,7 @@ namespace App2
         internal static short Get(Player player) => player.CurrentAbility;
         internal static short Invoke(Staff staff) => staff.CurrentAbility;
     }
-    internal sealed partial class SingletonHolder62
+    internal sealed partial class PositionsAndPlayerStaticCopy
     {
         internal static Positions Invoke(Player player) => player.Positions;
         internal static Positions Call(Player player) => player.Positions;
@@ -69,7 +69,7 @@ namespace App2
     {
         internal static void Invoke(PlayerPositions copy, sbyte value) => copy.GK = value;
     }
-    internal sealed partial class SingletonHolder662
+    internal sealed partial class PositionsSwReader
     {
         internal static sbyte Invoke(Positions group) => group.SW;
     }
@@ -121,11 +121,11 @@ namespace App2
     {
         internal static sbyte Invoke(Positions group) => group.WBR;
     }
-    internal sealed class SingletonHolder64
+    internal sealed class PlayerPositionsWbrSetter
     {
         internal static void Invoke(PlayerPositions copy, sbyte value) => copy.WBR = value;
     }
-    internal sealed class StaticHolder66
+    internal sealed class PositionsMlReader
     {
         internal static sbyte Invoke(Positions group) => group.ML;
     }
@@ -133,7 +133,7 @@ namespace App2
     {
         internal static void Invoke(PlayerPositions copy, sbyte value) => copy.ML = value;
     }
-    internal sealed class SharedInstanceHolder07
+    internal sealed class PositionsMcReader
     {
         internal static sbyte Invoke(Positions group) => group.MC;
     }
@@ -153,11 +153,11 @@ namespace App2
     {
         internal static sbyte Invoke(Positions group) => group.AML;
     }
-    internal sealed class SingletonHolder202
+    internal sealed class PlayerPositionsAmlSetter
     {
         internal static void Invoke(PlayerPositions copy, sbyte value) => copy.AML = value;
     }
-    internal sealed class SharedInstanceHolder42
+    internal sealed class PositionsAmcReader
     {
         internal static sbyte Invoke(Positions group) => group.AMC;
     }
@@ -165,7 +165,7 @@ namespace App2
     {
         internal static void Invoke(PlayerPositions copy, sbyte value) => copy.AMC = value;
     }
-    internal sealed class SingletonHolder139
+    internal sealed class PositionsAmrReader
     {
         internal static sbyte Invoke(Positions group) => group.AMR;
     }
@@ -232,7 +232,7 @@ namespace App2
         internal static sbyte Fetch(GoalKeeperAttributes group) => Invoke(group);
         internal static sbyte Invoke(GoalKeeperAttributes group) => group.Handling;
     }
-    internal sealed class SharedInstanceHolder09
+    internal sealed class GoalkeepingCopyHandlingSetter
     {
         internal static void Invoke(GoalkeeperAttributes copy, sbyte value) => copy.Handling = value;
     }
@@ -254,7 +254,7 @@ namespace App2
     {
         internal static void Invoke(GoalkeeperAttributes copy, sbyte value) => copy.OneOnOnes = value;
     }
-    internal sealed class SingletonHolder17
+    internal sealed class GoalkeeperReflexesReader
     {
         internal static sbyte Fetch(GoalKeeperAttributes group) => Invoke(group);
         internal static sbyte Invoke(GoalKeeperAttributes group) => group.Reflexes;
@@ -318,11 +318,11 @@ namespace App2
     {
         internal static sbyte Invoke(TechnicalAttributes group) => group.Dribbling;
     }
-    internal sealed class SingletonHolder83
+    internal sealed class TechnicalRatingsDribblingSetter
     {
         internal static void Invoke(TechnicalRatings copy, sbyte value) => copy.Dribbling = value;
     }
-    internal sealed class SingletonHolder21
+    internal sealed class TechnicalFinishingReader
     {
         internal static sbyte Invoke(TechnicalAttributes group) => group.Finishing;
     }
@@ -330,7 +330,7 @@ namespace App2
     {
         internal static void Invoke(TechnicalRatings copy, sbyte value) => copy.Finishing = value;
     }
-    internal sealed class SharedInstanceHolder28
+    internal sealed class TechnicalFirstTouchReader
     {
         internal static sbyte Fetch(TechnicalAttributes group) => Invoke(group);
         internal static sbyte Invoke(TechnicalAttributes group) => group.FirstTouch;
@@ -344,11 +344,11 @@ namespace App2
         internal static sbyte Fetch(TechnicalAttributes group) => Invoke(group);
         internal static sbyte Invoke(TechnicalAttributes group) => group.Freekicks;
     }
-    internal sealed class StaticHolder12
+    internal sealed class TechnicalRatingsFreekicksSetter
     {
         internal static void Invoke(TechnicalRatings copy, sbyte value) => copy.Freekicks = value;
     }
-    internal sealed class StaticHolder31
+    internal sealed class TechnicalHeadingReader
     {
         internal static sbyte Fetch(TechnicalAttributes group) => Invoke(group);
         internal static sbyte Invoke(TechnicalAttributes group) => group.Heading;
@@ -389,7 +389,7 @@ namespace App2
         internal static sbyte Fetch(TechnicalAttributes group) => Invoke(group);
         internal static sbyte Invoke(TechnicalAttributes group) => group.Passing;
     }
-    internal sealed class SharedInstanceHolder103
+    internal sealed class TechnicalRatingsPassingSetter
     {
         internal static void Invoke(TechnicalRatings copy, sbyte value) => copy.Passing = value;
     }
@@ -410,12 +410,12 @@ namespace App2
     {
         internal static void Invoke(TechnicalRatings copy, sbyte value) => copy.Tackling = value;
     }
-    internal sealed class SharedInstanceHolder46
+    internal sealed class TechnicalTechniqueReader
     {
         internal static sbyte Fetch(TechnicalAttributes group) => Invoke(group);
         internal static sbyte Invoke(TechnicalAttributes group) => group.Technique;
     }
-    internal sealed class SingletonHolder109
+    internal sealed class TechnicalRatingsTechniqueSetter
     {
         internal static void Invoke(TechnicalRatings copy, sbyte value) => copy.Technique = value;
     }
@@ -464,11 +464,11 @@ namespace App2
     {
         internal static sbyte Invoke(HiddenAttributes group) => group.Versatility;
     }
-    internal sealed class SingletonHolder50
+    internal sealed class HiddenCopyVersatilitySetter
     {
         internal static void Invoke(HiddenAttributes2 copy, sbyte value) => copy.Versatility = value;
     }
-    internal sealed partial class SingletonHolder292
+    internal sealed partial class PlayerMentalAttributesReader
     {
         internal static MentalAttributes Fetch(Player player) => Invoke(player);
         internal static MentalAttributes Invoke(Player player) => player.MentalAttributes;
@@ -483,7 +483,7 @@ namespace App2
         internal static sbyte Fetch(MentalAttributes group) => Invoke(group);
         internal static sbyte Invoke(MentalAttributes group) => group.Aggression;
     }
-    internal sealed class SingletonHolder57
+    internal sealed class MentalCopyAggressionSetter
     {
         internal static void Invoke(MentalAttributes2 copy, sbyte value) => copy.Aggression = value;
     }
@@ -528,7 +528,7 @@ namespace App2
     {
         internal static void Invoke(MentalAttributes2 copy, sbyte value) => copy.Vision = value;
     }
-    internal sealed class StaticHolder92
+    internal sealed class MentalDecisionsReader
     {
         internal static sbyte Invoke(MentalAttributes group) => group.Decisions;
     }
@@ -536,7 +536,7 @@ namespace App2
     {
         internal static void Invoke(MentalAttributes2 copy, sbyte value) => copy.Decisions = value;
     }
-    internal sealed class SingletonHolder062
+    internal sealed class MentalDeterminationReader
     {
         internal static sbyte Invoke(MentalAttributes group) => group.Determination;
     }
@@ -556,7 +556,7 @@ namespace App2
     {
         internal static sbyte Invoke(MentalAttributes group) => group.Leadership;
     }
-    internal sealed class StaticHolder63
+    internal sealed class MentalCopyLeadershipSetter
     {
         internal static void Invoke(MentalAttributes2 copy, sbyte value) => copy.Leadership = value;
     }
@@ -621,7 +621,7 @@ namespace App2
     {
         internal static sbyte Invoke(PhysicalAttributes group) => group.Balance;
     }
-    internal sealed class SingletonHolder623
+    internal sealed class PhysicalCopyBalanceSetter
     {
         internal static void Invoke(PhysicalAttributes2 copy, sbyte value) => copy.Balance = value;
     }
@@ -637,7 +637,7 @@ namespace App2
     {
         internal static sbyte Invoke(PhysicalAttributes group) => group.LeftFoot;
     }
-    internal sealed class SingletonHolder263
+    internal sealed class PhysicalCopyLeftFootSetter
     {
         internal static void Invoke(PhysicalAttributes2 copy, sbyte value) => copy.LeftFoot = value;
     }
@@ -653,11 +653,11 @@ namespace App2
     {
         internal static sbyte Invoke(PhysicalAttributes group) => group.Pace;
     }
-    internal sealed class SingletonHolder643
+    internal sealed class PhysicalCopyPaceSetter
     {
         internal static void Invoke(PhysicalAttributes2 copy, sbyte value) => copy.Pace = value;
     }
-    internal sealed class SingletonHolder70
+    internal sealed class PhysicalRightFootReader
     {
         internal static sbyte Invoke(PhysicalAttributes group) => group.RightFoot;
     }
@@ -669,7 +669,7 @@ namespace App2
     {
         internal static sbyte Invoke(PhysicalAttributes group) => group.Stamina;
     }
-    internal sealed class SingletonHolder533
+    internal sealed class PhysicalCopyStaminaSetter
     {
         internal static void Invoke(PhysicalAttributes2 copy, sbyte value) => copy.Stamina = value;
     }
@@ -690,11 +690,11 @@ namespace App2
     {
         internal static PersonalityAttributes2 Access(PlayerStatic copy) => copy.PersonalityAttributes;
     }
-    internal sealed class StaticHolder72
+    internal sealed class PersonalityAdaptabilityReader
     {
         internal static sbyte Invoke(PersonalityAttributes group) => group.Adaptability;
     }
-    internal sealed class SingletonHolder543
+    internal sealed class PersonalityCopyAdaptabilitySetter
     {
         internal static void Invoke(PersonalityAttributes2 copy, sbyte value) => copy.Adaptability = value;
     }
@@ -742,7 +742,7 @@ namespace App2
     {
         internal static sbyte Invoke(PersonalityAttributes group) => group.Temperament;
     }
-    internal sealed class SharedInstanceHolder38
+    internal sealed class PersonalityCopyTemperamentSetter
     {
         internal static void Invoke(PersonalityAttributes2 copy, sbyte value) => copy.Temperament = value;
     }
@@ -770,7 +770,7 @@ namespace App2
     {
         internal static TransferDate Fetch(Transfer transfer) => transfer.Date;
     }
-    internal sealed partial class SharedInstanceHolder03ED
+    internal sealed partial class TransferFromTeamReader
     {
         internal static Team Fetch(TransferInfo info) => info.From;
     }

@@ -141,7 +141,7 @@ namespace App2
             //行政区
             languageComboBox.Items.Clear();
             for (int i = IntConstants.Get(92508); (i > IntConstants.Get(92516) ? 1 : 0) == IntConstants.Get(92520); i += IntConstants.Get(92512))
-                languageComboBox.Items.Add(TextFormatter.Normalize(StringConcatenator2.ConcatThree(StringTable.Get(135840), i, StringTable.Get(6299))));
+                languageComboBox.Items.Add(TextFormatter.Normalize(ThreeObjectConcatenator.ConcatThree(StringTable.Get(135840), i, StringTable.Get(6299))));
         }
 
         // The link buttons open the linked record (kept in Tag) in a tab of its own; the change

@@ -30,7 +30,7 @@ namespace App2
     {
         internal static int Read(BaseObject record) => record.ID;
     }
-    internal sealed partial class StaticHolder113
+    internal sealed partial class PersonBirthDateReader
     {
         internal static System.DateTime Read(Person person) => person.DateOfBirth;
     }
@@ -51,15 +51,15 @@ namespace App2
     {
         internal static int Read(PlayerRating rating) => rating.PotentialRating;
     }
-    internal sealed partial class SharedInstanceHolder48
+    internal sealed partial class PlayerRatingValueReader
     {
         internal static int Read(PlayerRating rating) => rating.Rating;
     }
-    internal sealed partial class SingletonHolder62
+    internal sealed partial class PositionsAndPlayerStaticCopy
     {
         internal static Positions Read(Player player) => player.Positions;
     }
-    internal sealed partial class SingletonHolder662
+    internal sealed partial class PositionsSwReader
     {
         internal static sbyte Read(Positions group) => group.SW;
     }
@@ -67,7 +67,7 @@ namespace App2
     {
         internal static short Read(Player player) => player.PotentialAbility;
     }
-    internal sealed partial class YewHolder2
+    internal sealed partial class PlayerAgeReader
     {
         internal static short Read(Player player) => Invoke(player);
     }
@@ -87,7 +87,7 @@ namespace App2
     {
         internal static TechnicalAttributes Read(Player player) => player.TechnicalAttributes;
     }
-    internal sealed partial class SingletonHolder292
+    internal sealed partial class PlayerMentalAttributesReader
     {
         internal static MentalAttributes Read(Player player) => player.MentalAttributes;
     }
@@ -123,7 +123,7 @@ namespace App2
         internal static short Read(Player player) => player.Health;
     }
     // The codes the page's two colour pickers select by.
-    internal sealed class SingletonHolder05
+    internal sealed class PlayerSkinColourReader
     {
         internal static byte Read(Player player) => player.SkinColour;
     }

@@ -514,7 +514,7 @@ namespace App2
 	using System.Linq;
 	using System.Windows;
 
-	internal sealed class SingletonHolder103
+	internal sealed class PlayerEditorPageInitializer
 	{
 		internal static void Invoke(System.Windows.Markup.IComponentConnector page) => page.InitializeComponent();
 	}
@@ -585,7 +585,7 @@ namespace App2
 		internal static bool Call(PlayerInjury injury) => injury.IsHealed;
 	}
 
-	internal sealed class SingletonHolder18
+	internal sealed class InjuryNeedsSurgeryReader
 	{
 		internal static bool Call(PlayerInjury injury) => injury.NeedsSurgery;
 	}

@@ -82,7 +82,7 @@ namespace App2
     {
         internal static Contract Invoke(Player player) => player.Contract;
     }
-    internal sealed partial class SharedInstanceHolder48
+    internal sealed partial class PlayerRatingValueReader
     {
         internal static int GetRating(FMRTE_Framework.Scouting.PlayerRating rating) => rating.Rating;
     }
@@ -93,7 +93,7 @@ namespace App2
 
     // The position ratings that the formation panel is seeded from when it is made: the filter
     // windows' panels stand for no player, so the empty record (no address), whose ratings read 0.
-    internal sealed class SingletonHolder126
+    internal sealed class ZeroAddressPositions
     {
         internal static Positions Value = new Positions(0);
     }

@@ -62,7 +62,7 @@ namespace App2
             // Clearing first stops repeated calls from stacking duplicate columns.
             PlayerColumns.Columns.Clear();
             // A null list and an empty list both fall through to adding the defaults.
-            if (UplandHolder2.Invoke(AppPaths.Configuration) != null && UplandHolder2.Invoke(AppPaths.Configuration).Count > 0)
+            if (PlayerListColumnsReader.Invoke(AppPaths.Configuration) != null && PlayerListColumnsReader.Invoke(AppPaths.Configuration).Count > 0)
             {
                 AddPlayerColumns();
             }
@@ -71,17 +71,17 @@ namespace App2
                 //Default columns
                 ServiceHolder48.Invoke(AppPaths.Configuration, new List<string>());
                 // ServiceHolder48 has just been given a new empty list; each Add below writes to
-                // whatever UplandHolder2 returns at that moment, looked up again on every call.
-                UplandHolder2.Invoke(AppPaths.Configuration).Add(StringTable.Get(6604));
-                UplandHolder2.Invoke(AppPaths.Configuration).Add(StringTable.Get(42846));
-                UplandHolder2.Invoke(AppPaths.Configuration).Add(StringTable.Get(3747));
-                UplandHolder2.Invoke(AppPaths.Configuration).Add(StringTable.Get(3752));
-                UplandHolder2.Invoke(AppPaths.Configuration).Add(StringTable.Get(6708));
-                UplandHolder2.Invoke(AppPaths.Configuration).Add(StringTable.Get(3655));
-                UplandHolder2.Invoke(AppPaths.Configuration).Add(StringTable.Get(3666));
-                UplandHolder2.Invoke(AppPaths.Configuration).Add(StringTable.Get(58807));
-                UplandHolder2.Invoke(AppPaths.Configuration).Add(StringTable.Get(10998));
-                UplandHolder2.Invoke(AppPaths.Configuration).Add(StringTable.Get(10941));
+                // whatever PlayerListColumnsReader returns at that moment, looked up again on every call.
+                PlayerListColumnsReader.Invoke(AppPaths.Configuration).Add(StringTable.Get(6604));
+                PlayerListColumnsReader.Invoke(AppPaths.Configuration).Add(StringTable.Get(42846));
+                PlayerListColumnsReader.Invoke(AppPaths.Configuration).Add(StringTable.Get(3747));
+                PlayerListColumnsReader.Invoke(AppPaths.Configuration).Add(StringTable.Get(3752));
+                PlayerListColumnsReader.Invoke(AppPaths.Configuration).Add(StringTable.Get(6708));
+                PlayerListColumnsReader.Invoke(AppPaths.Configuration).Add(StringTable.Get(3655));
+                PlayerListColumnsReader.Invoke(AppPaths.Configuration).Add(StringTable.Get(3666));
+                PlayerListColumnsReader.Invoke(AppPaths.Configuration).Add(StringTable.Get(58807));
+                PlayerListColumnsReader.Invoke(AppPaths.Configuration).Add(StringTable.Get(10998));
+                PlayerListColumnsReader.Invoke(AppPaths.Configuration).Add(StringTable.Get(10941));
                 // StateHolderHundredSeven runs only after all ten entries are added and before the
                 // columns are built from them.
                 StateHolderHundredSeven.Invoke(AppPaths.Configuration);

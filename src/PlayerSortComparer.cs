@@ -30,8 +30,8 @@ namespace App2
 						{
 							FMRTE_Framework.GameObjects.Player firstPlayer = PlayerCaster.CastToPlayer(x);
 							FMRTE_Framework.GameObjects.Player secondPlayer = PlayerCaster.CastToPlayer(y);
-							int firstValue = BestPositionRating.Call(SingletonHolder62.Call(firstPlayer));
-							int secondValue = BestPositionRating.Call(SingletonHolder62.Call(secondPlayer));
+							int firstValue = BestPositionRating.Call(PositionsAndPlayerStaticCopy.Call(firstPlayer));
+							int secondValue = BestPositionRating.Call(PositionsAndPlayerStaticCopy.Call(secondPlayer));
 							// When the value stored in sortColumns for this column equals the
 							// constant, a plain CompareTo is used; any other value multiplies the
 							// result by a constant.

@@ -119,7 +119,7 @@ namespace App2
         private bool IsEligiblePlayer(Player p)
         {
             // Each getter runs once per call, before any test, whichever branch is later taken.
-            short firstValue = YewHolder2.Invoke(p);
+            short firstValue = PlayerAgeReader.Invoke(p);
             short secondValue = PlayerForTypeReader.Invoke(p);
             short thirdValue = PlayerActiveLengthReader.Invoke(p);
             short fourthValue = HavenHolder.Invoke(p);

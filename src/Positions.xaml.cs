@@ -18,7 +18,7 @@ namespace App2
     internal sealed partial class FormationPanel : UserControl
     {
         /// <summary>
-        /// Taken from SingletonHolder126.Value in the constructor and read only there, to seed the
+        /// Taken from ZeroAddressPositions.Value in the constructor and read only there, to seed the
         /// index fields.
         /// </summary>
         public FMRTE_Framework.GameObjects.Positions PositionData;
@@ -32,7 +32,7 @@ namespace App2
 
         public FormationPanel()
         {
-            PositionData = SingletonHolder126.Value;
+            PositionData = ZeroAddressPositions.Value;
             // Each Convert.ToSByte throws OverflowException for a value outside -128 to 127, which
             // would abort construction of the panel.
             KeeperIndex = Convert.ToSByte(PositionData.GK);

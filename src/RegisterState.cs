@@ -96,8 +96,8 @@ namespace App2
             set
             {
                 // Same clear-then-add pattern for the high word.
-                SingletonHolder88.Write(ref this, EdxRegisterReader.Read(ref this) - (EdxRegisterReader.Read(ref this) & (uint)IntConstants.Get(53040)));
-                SingletonHolder88.Write(ref this, EdxRegisterReader.Read(ref this) + value);
+                RegisterEdxSetter.Write(ref this, EdxRegisterReader.Read(ref this) - (EdxRegisterReader.Read(ref this) & (uint)IntConstants.Get(53040)));
+                RegisterEdxSetter.Write(ref this, EdxRegisterReader.Read(ref this) + value);
             }
         }
     }

@@ -69,19 +69,19 @@ namespace App2
                 summary[3] = " | ";
                 summary[4] = NationAndClubNameReader.Get(StateHolderSixtyThree.Get(player));
                 summary[5] = " | ";
-                summary[6] = StaticHolder113.Get(player).ToShortDateString();
+                summary[6] = PersonBirthDateReader.Get(player).ToShortDateString();
                 summary[7] = " | ";
                 summary[8] = LineHolder.Get(player);
                 summary[9] = " | ";
                 summary[10] = ArcHolder.Get(player);
                 summary[11] = " | ";
-                summary[12] = SingletonHolder104.Get(player);
+                summary[12] = PlayerTeamIdReader.Get(player);
                 // The formatted result is appended right after the value in slot 12 with no
                 // separator, so the two read as one field; slots 15 and 16 repeat the same
                 // pattern.
                 summary[13] = CurrencyHelper.FormatValue(IntConstants.Get(60988) != 0);
                 summary[14] = " | ";
-                summary[15] = StaticHolder02.Get(player);
+                summary[15] = PlayerLocIdReader.Get(player);
                 summary[16] = CurrencyHelper.FormatValue(IntConstants.Get(61004) != 0);
                 summary[17] = " | ";
                 summary[18] = SalaryRatAndStaffByteReader.Get(player);
@@ -90,16 +90,16 @@ namespace App2
                 summary[21] = " | ";
                 summary[22] = ServiceHolder81.Get(player);
                 summary[23] = " | ";
-                summary[24] = SingletonHolder033.Get(player);
+                summary[24] = PersonLanguageCountReader.Get(player);
                 writer.WriteLine(string.Concat(summary));
                 writer.WriteLine("");
                 writer.WriteLine("Individual Rulers");
                 writer.WriteLine("############################################");
                 // The XML export writes these two values as Memory and Fame. Example: Fame 45 and
                 // Memory 120 give the line "45 | 120 | 75".
-                var difference = PotentialAbilityValueReader.Get(player) - YewHolder2.Get(player);
+                var difference = PotentialAbilityValueReader.Get(player) - PlayerAgeReader.Get(player);
                 var totals = ObjectArrayFactory.CreateObjectArray(5);
-                totals[0] = YewHolder2.Get(player);
+                totals[0] = PlayerAgeReader.Get(player);
                 totals[1] = " | ";
                 totals[2] = PotentialAbilityValueReader.Get(player);
                 totals[3] = " | ";
@@ -160,12 +160,12 @@ namespace App2
                 names = new StringBuilder();
                 writer.WriteLine("");
                 writer.WriteLine("Art of War");
-                type = SingletonHolder292.Get(player).GetType();
+                type = PlayerMentalAttributesReader.Get(player).GetType();
                 var warProperties = type.GetProperties();
                 for (var index = 0; index < warProperties.Length; index++)
                 {
                     var property = warProperties[index];
-                    values.Append(property.GetValue(SingletonHolder292.Get(player), null) + " | ");
+                    values.Append(property.GetValue(PlayerMentalAttributesReader.Get(player), null) + " | ");
                     names.Append(property.Name + " | ");
                 }
                 writer.WriteLine(names);
@@ -216,12 +216,12 @@ namespace App2
                 names = new StringBuilder();
                 writer.WriteLine("");
                 writer.WriteLine("Behaviour");
-                type = SingletonHolder62.Get(player).GetType();
+                type = PositionsAndPlayerStaticCopy.Get(player).GetType();
                 var behaviourProperties = type.GetProperties();
                 for (var index = 0; index < behaviourProperties.Length; index++)
                 {
                     var property = behaviourProperties[index];
-                    values.Append(property.GetValue(SingletonHolder62.Get(player), null) + " | ");
+                    values.Append(property.GetValue(PositionsAndPlayerStaticCopy.Get(player), null) + " | ");
                     names.Append(property.Name + " | ");
                 }
                 writer.WriteLine(names);
@@ -296,7 +296,7 @@ namespace App2
                 element = document.CreateElement("Began");
                 // ToShortDateString follows the current culture, so the Began text differs between
                 // machines with different regional settings, unlike ExportDate's fixed order.
-                element.SetAttribute("value", StaticHolder113.Get(player).ToShortDateString() ?? "");
+                element.SetAttribute("value", PersonBirthDateReader.Get(player).ToShortDateString() ?? "");
                 section.AppendChild(element);
                 element = document.CreateElement("Link");
                 element.SetAttribute("value", string.Concat(AgeAndCurrentAbilityReader.Get(player)));
@@ -311,7 +311,7 @@ namespace App2
                 element.SetAttribute("value", string.Concat(ServiceHolder81.Get(player)));
                 section.AppendChild(element);
                 element = document.CreateElement("Speaker");
-                element.SetAttribute("value", string.Concat(SingletonHolder033.Get(player)));
+                element.SetAttribute("value", string.Concat(PersonLanguageCountReader.Get(player)));
                 section.AppendChild(element);
                 element = document.CreateElement("IsExtinct");
                 element.SetAttribute("value", string.Concat(PlayerForTypeReader.Get(player)));
@@ -326,10 +326,10 @@ namespace App2
                 element.SetAttribute("value", string.Concat(PotentialAbilityValueReader.Get(player)));
                 section.AppendChild(element);
                 element = document.CreateElement("Fame");
-                element.SetAttribute("value", string.Concat(YewHolder2.Get(player)));
+                element.SetAttribute("value", string.Concat(PlayerAgeReader.Get(player)));
                 section.AppendChild(element);
                 element = document.CreateElement("DynastyImage");
-                element.SetAttribute("value", string.Concat(StaticHolder02.Get(player)));
+                element.SetAttribute("value", string.Concat(PlayerLocIdReader.Get(player)));
                 section.AppendChild(element);
                 element = document.CreateElement("ReignDescription");
                 element.SetAttribute("value", string.Concat(LineHolder.Get(player)));
@@ -342,7 +342,7 @@ namespace App2
                 var preferredName = "value";
                 // Read from the same object that fills the Behaviour section further down; a null
                 // result is stored as an empty attribute.
-                var preferredValue = BestPositionName.Get(SingletonHolder62.Get(player));
+                var preferredValue = BestPositionName.Get(PositionsAndPlayerStaticCopy.Get(player));
                 if (preferredValue == null)
                 {
                     preferredValue = "";
@@ -384,7 +384,7 @@ namespace App2
                     group.AppendChild(element);
                 }
                 section.AppendChild(group);
-                type = SingletonHolder292.Get(player).GetType();
+                type = PlayerMentalAttributesReader.Get(player).GetType();
                 group = document.CreateElement(type.Name);
                 var warProperties = type.GetProperties();
                 for (var index = 0; index < warProperties.Length; index++)
@@ -394,7 +394,7 @@ namespace App2
                         continue;
 
                     element = document.CreateElement(property.Name);
-                    element.SetAttribute("value", string.Concat(property.GetValue(SingletonHolder292.Get(player), null)));
+                    element.SetAttribute("value", string.Concat(property.GetValue(PlayerMentalAttributesReader.Get(player), null)));
                     group.AppendChild(element);
                 }
                 section.AppendChild(group);
@@ -444,7 +444,7 @@ namespace App2
                 // Unlike the Rulers groups, behaviour properties go directly under the Behaviour
                 // section with no type-named wrapper element.
                 section = document.CreateElement("Behaviour");
-                type = SingletonHolder62.Get(player).GetType();
+                type = PositionsAndPlayerStaticCopy.Get(player).GetType();
                 var behaviourProperties = type.GetProperties();
                 for (var index = 0; index < behaviourProperties.Length; index++)
                 {
@@ -453,7 +453,7 @@ namespace App2
                         continue;
 
                     element = document.CreateElement(property.Name);
-                    element.SetAttribute("value", string.Concat(property.GetValue(SingletonHolder62.Get(player), null)));
+                    element.SetAttribute("value", string.Concat(property.GetValue(PositionsAndPlayerStaticCopy.Get(player), null)));
                     section.AppendChild(element);
                 }
                 dynasty.AppendChild(section);

@@ -159,7 +159,7 @@ namespace App2
 	/// <summary>
 	/// The signature a layout was registered under, as the int key of a memory search.
 	/// </summary>
-	internal static class SharedInstanceHolder118
+	internal static class ListVTableSignatureReader
 	{
 		internal static int ToInt(ObjectLayout layout) => layout.ListVTableSignrature;
 	}
@@ -350,7 +350,7 @@ namespace App2
 	/// <summary>
 	/// The base type a script host's cache tests types against: the versioned data source.
 	/// </summary>
-	internal static class TypeAccessCe5b6
+	internal static class VersionedDataSourceTypeHandle
 	{
 		internal static RuntimeTypeHandle GetTypeHandle() => typeof(VersionedDataSource).TypeHandle;
 	}

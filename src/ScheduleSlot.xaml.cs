@@ -74,73 +74,73 @@ namespace App2
                 // receives.
                 PlayerStatic psTmp = new PlayerStatic(player);
                 // Each position block follows the same order. It computes the PlayerRating, pushes
-                // the SharedInstanceHolder48 value to rating_CG1 and the PotentialRatingReader value to
+                // the PlayerRatingValueReader value to rating_CG1 and the PotentialRatingReader value to
                 // rating_CG2, then shows the same two values as text. The "{0}" format turns each
                 // value into its default string form.
                 position = EnumPlayerGeneralPositions.goalkeeper; playerrating = FMRTE_Framework.Scouting.Scout.calculateRatings(ref psTmp, position);
-                rating_CG1.setGeneralRating(position, SharedInstanceHolder48.GetRating(playerrating));
+                rating_CG1.setGeneralRating(position, PlayerRatingValueReader.GetRating(playerrating));
                 rating_CG2.setGeneralRating(position, PotentialRatingReader.GetRating(playerrating));
-                Gk_CG1_txtRating.Text = string.Format("{0}", SharedInstanceHolder48.GetRating(playerrating)) ?? "";
+                Gk_CG1_txtRating.Text = string.Format("{0}", PlayerRatingValueReader.GetRating(playerrating)) ?? "";
                 Gk_CG2_txtRating.Text = string.Format("{0}", PotentialRatingReader.GetRating(playerrating));
 
                 position = EnumPlayerGeneralPositions.left_fullback; playerrating = FMRTE_Framework.Scouting.Scout.calculateRatings(ref psTmp, position);
-                rating_CG1.setGeneralRating(position, SharedInstanceHolder48.GetRating(playerrating));
+                rating_CG1.setGeneralRating(position, PlayerRatingValueReader.GetRating(playerrating));
                 rating_CG2.setGeneralRating(position, PotentialRatingReader.GetRating(playerrating));
-                Lb_CG1_txtRating.Text = string.Format("{0}", SharedInstanceHolder48.GetRating(playerrating));
+                Lb_CG1_txtRating.Text = string.Format("{0}", PlayerRatingValueReader.GetRating(playerrating));
                 Lb_CG2_txtRating.Text = string.Format("{0}", PotentialRatingReader.GetRating(playerrating));
 
                 position = EnumPlayerGeneralPositions.right_fullback; playerrating = FMRTE_Framework.Scouting.Scout.calculateRatings(ref psTmp, position);
-                rating_CG1.setGeneralRating(position, SharedInstanceHolder48.GetRating(playerrating));
+                rating_CG1.setGeneralRating(position, PlayerRatingValueReader.GetRating(playerrating));
                 rating_CG2.setGeneralRating(position, PotentialRatingReader.GetRating(playerrating));
-                Rb_CG1_txtRating.Text = string.Format("{0}", SharedInstanceHolder48.GetRating(playerrating));
+                Rb_CG1_txtRating.Text = string.Format("{0}", PlayerRatingValueReader.GetRating(playerrating));
                 Rb_CG2_txtRating.Text = string.Format("{0}", PotentialRatingReader.GetRating(playerrating));
 
                 position = EnumPlayerGeneralPositions.centre_backs; playerrating = FMRTE_Framework.Scouting.Scout.calculateRatings(ref psTmp, position);
-                rating_CG1.setGeneralRating(position, SharedInstanceHolder48.GetRating(playerrating));
+                rating_CG1.setGeneralRating(position, PlayerRatingValueReader.GetRating(playerrating));
                 rating_CG2.setGeneralRating(position, PotentialRatingReader.GetRating(playerrating));
-                Cb_CG1_txtRating.Text = string.Format("{0}", SharedInstanceHolder48.GetRating(playerrating));
+                Cb_CG1_txtRating.Text = string.Format("{0}", PlayerRatingValueReader.GetRating(playerrating));
                 Cb_CG2_txtRating.Text = string.Format("{0}", PotentialRatingReader.GetRating(playerrating));
 
                 position = EnumPlayerGeneralPositions.defensive_midfielders; playerrating = FMRTE_Framework.Scouting.Scout.calculateRatings(ref psTmp, position);
-                rating_CG1.setGeneralRating(position, SharedInstanceHolder48.GetRating(playerrating));
+                rating_CG1.setGeneralRating(position, PlayerRatingValueReader.GetRating(playerrating));
                 rating_CG2.setGeneralRating(position, PotentialRatingReader.GetRating(playerrating));
-                CDM_CG1_txtRating.Text = string.Format("{0}", SharedInstanceHolder48.GetRating(playerrating));
+                CDM_CG1_txtRating.Text = string.Format("{0}", PlayerRatingValueReader.GetRating(playerrating));
                 CDM_CG2_txtRating.Text = string.Format("{0}", PotentialRatingReader.GetRating(playerrating));
 
                 position = EnumPlayerGeneralPositions.central_midfielders; playerrating = FMRTE_Framework.Scouting.Scout.calculateRatings(ref psTmp, position);
-                rating_CG1.setGeneralRating(position, SharedInstanceHolder48.GetRating(playerrating));
+                rating_CG1.setGeneralRating(position, PlayerRatingValueReader.GetRating(playerrating));
                 rating_CG2.setGeneralRating(position, PotentialRatingReader.GetRating(playerrating));
-                CM_CG1_txtRating.Text = string.Format("{0}", SharedInstanceHolder48.GetRating(playerrating));
+                CM_CG1_txtRating.Text = string.Format("{0}", PlayerRatingValueReader.GetRating(playerrating));
                 CM_CG2_txtRating.Text = string.Format("{0}", PotentialRatingReader.GetRating(playerrating));
 
                 position = EnumPlayerGeneralPositions.left_midfielders; playerrating = FMRTE_Framework.Scouting.Scout.calculateRatings(ref psTmp, position);
-                rating_CG1.setGeneralRating(position, SharedInstanceHolder48.GetRating(playerrating));
+                rating_CG1.setGeneralRating(position, PlayerRatingValueReader.GetRating(playerrating));
                 rating_CG2.setGeneralRating(position, PotentialRatingReader.GetRating(playerrating));
-                Lm_CG1_txtRating.Text = string.Format("{0}", SharedInstanceHolder48.GetRating(playerrating));
+                Lm_CG1_txtRating.Text = string.Format("{0}", PlayerRatingValueReader.GetRating(playerrating));
                 Lm_CG2_txtRating.Text = string.Format("{0}", PotentialRatingReader.GetRating(playerrating));
 
                 position = EnumPlayerGeneralPositions.right_midfielders; playerrating = FMRTE_Framework.Scouting.Scout.calculateRatings(ref psTmp, position);
-                rating_CG1.setGeneralRating(position, SharedInstanceHolder48.GetRating(playerrating));
+                rating_CG1.setGeneralRating(position, PlayerRatingValueReader.GetRating(playerrating));
                 rating_CG2.setGeneralRating(position, PotentialRatingReader.GetRating(playerrating));
-                RM_CG1_txtRating.Text = string.Format("{0}", SharedInstanceHolder48.GetRating(playerrating));
+                RM_CG1_txtRating.Text = string.Format("{0}", PlayerRatingValueReader.GetRating(playerrating));
                 RM_CG2_txtRating.Text = string.Format("{0}", PotentialRatingReader.GetRating(playerrating));
 
                 position = EnumPlayerGeneralPositions.centre_attacking_midfielders; playerrating = FMRTE_Framework.Scouting.Scout.calculateRatings(ref psTmp, position);
-                rating_CG1.setGeneralRating(position, SharedInstanceHolder48.GetRating(playerrating));
+                rating_CG1.setGeneralRating(position, PlayerRatingValueReader.GetRating(playerrating));
                 rating_CG2.setGeneralRating(position, PotentialRatingReader.GetRating(playerrating));
-                CAM_CG1_txtRating.Text = string.Format("{0}", SharedInstanceHolder48.GetRating(playerrating));
+                CAM_CG1_txtRating.Text = string.Format("{0}", PlayerRatingValueReader.GetRating(playerrating));
                 CAM_CG2_txtRating.Text = string.Format("{0}", PotentialRatingReader.GetRating(playerrating));
 
                 position = EnumPlayerGeneralPositions.attacking_midfielders; playerrating = FMRTE_Framework.Scouting.Scout.calculateRatings(ref psTmp, position);
-                rating_CG1.setGeneralRating(position, SharedInstanceHolder48.GetRating(playerrating));
+                rating_CG1.setGeneralRating(position, PlayerRatingValueReader.GetRating(playerrating));
                 rating_CG2.setGeneralRating(position, PotentialRatingReader.GetRating(playerrating));
-                AM_CG1_txtRating.Text = string.Format("{0}", SharedInstanceHolder48.GetRating(playerrating));
+                AM_CG1_txtRating.Text = string.Format("{0}", PlayerRatingValueReader.GetRating(playerrating));
                 AM_CG2_txtRating.Text = string.Format("{0}", PotentialRatingReader.GetRating(playerrating));
 
                 position = EnumPlayerGeneralPositions.strikers; playerrating = FMRTE_Framework.Scouting.Scout.calculateRatings(ref psTmp, position);
-                rating_CG1.setGeneralRating(position, SharedInstanceHolder48.GetRating(playerrating));
+                rating_CG1.setGeneralRating(position, PlayerRatingValueReader.GetRating(playerrating));
                 rating_CG2.setGeneralRating(position, PotentialRatingReader.GetRating(playerrating));
-                Str_CG1_txtRating.Text = string.Format("{0}", SharedInstanceHolder48.GetRating(playerrating));
+                Str_CG1_txtRating.Text = string.Format("{0}", PlayerRatingValueReader.GetRating(playerrating));
                 Str_CG2_txtRating.Text = string.Format("{0}", PotentialRatingReader.GetRating(playerrating));
 
                 // Wing-backs are computed into a separate variable, so playerrating still holds
@@ -150,13 +150,13 @@ namespace App2
                 // Each display receives the wing-back value only when it is greater than the
                 // strikers value from the same getter. For example, with 14 against 12 the display
                 // is set to 14. With 10 against 12 the display is set to the strikers value, 12.
-                if (SharedInstanceHolder48.GetRating(maxRaring) > SharedInstanceHolder48.GetRating(playerrating))
+                if (PlayerRatingValueReader.GetRating(maxRaring) > PlayerRatingValueReader.GetRating(playerrating))
                 {
-                    rating_CG1.setGeneralRating(position, SharedInstanceHolder48.GetRating(maxRaring));
+                    rating_CG1.setGeneralRating(position, PlayerRatingValueReader.GetRating(maxRaring));
                 }
                 else
                 {
-                    rating_CG1.setGeneralRating(position, SharedInstanceHolder48.GetRating(playerrating));
+                    rating_CG1.setGeneralRating(position, PlayerRatingValueReader.GetRating(playerrating));
                 }
                 if (PotentialRatingReader.GetRating(maxRaring) > PotentialRatingReader.GetRating(playerrating))
                 {
@@ -168,7 +168,7 @@ namespace App2
                 }
                 // The text boxes always show the wing-back values, whatever the comparisons above
                 // decided.
-                WB_CG1_txtRating.Text = string.Format("{0}", SharedInstanceHolder48.GetRating(maxRaring));
+                WB_CG1_txtRating.Text = string.Format("{0}", PlayerRatingValueReader.GetRating(maxRaring));
                 WB_CG2_txtRating.Text = string.Format("{0}", PotentialRatingReader.GetRating(maxRaring));
 
                 psTmp = null;

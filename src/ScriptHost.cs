@@ -54,11 +54,11 @@ namespace App2 {
 			public static readonly AssignabilityCache Instance = SharedHolderV.Create();
 			public AssignabilityCache() {
 			}
-			internal bool IsBaseAssignable(Type type) => Type.GetTypeFromHandle(TypeAccessCe5b6.GetTypeHandle()).IsAssignableFrom(type);
+			internal bool IsBaseAssignable(Type type) => Type.GetTypeFromHandle(VersionedDataSourceTypeHandle.GetTypeHandle()).IsAssignableFrom(type);
 			/// <summary>
 			/// Performs exactly the same check as IsBaseAssignable.
 			/// </summary>
-			internal bool IsBaseAssignableAlt(Type type) => Type.GetTypeFromHandle(TypeAccessCe5b6.GetTypeHandle()).IsAssignableFrom(type);
+			internal bool IsBaseAssignableAlt(Type type) => Type.GetTypeFromHandle(VersionedDataSourceTypeHandle.GetTypeHandle()).IsAssignableFrom(type);
 		}
 	}
 }

@@ -383,12 +383,12 @@ namespace App2
 			// IsChecked is a nullable bool. Value throws InvalidOperationException if a box is in
 			// the indeterminate state, and that exception stops all the writes after it.
 			SearchOption10Setter.Invoke(AppPaths.Configuration, OptionCheckBox10.IsChecked.Value);
-			SingletonHolder73.Invoke(AppPaths.Configuration, OptionCheckBox5.IsChecked.Value);
-			SingletonHolder212.Invoke(AppPaths.Configuration, OptionCheckBox8.IsChecked.Value);
+			SearchOption5Setter.Invoke(AppPaths.Configuration, OptionCheckBox5.IsChecked.Value);
+			SearchOption8Setter.Invoke(AppPaths.Configuration, OptionCheckBox8.IsChecked.Value);
 			SearchOption3Setter.Invoke(AppPaths.Configuration, OptionCheckBox3.IsChecked.Value);
 			ServiceHolder95.Invoke(AppPaths.Configuration, OptionCheckBox6.IsChecked.Value);
 			SearchOption1Setter.Invoke(AppPaths.Configuration, OptionCheckBox1.IsChecked.Value);
-			SingletonHolder722.Invoke(AppPaths.Configuration, OptionCheckBox7.IsChecked.Value);
+			SearchOption7Setter.Invoke(AppPaths.Configuration, OptionCheckBox7.IsChecked.Value);
 			PathCatalog.Invoke(AppPaths.Configuration, OptionCheckBox2.IsChecked.Value);
 			ServiceHolder49.Invoke(AppPaths.Configuration, OptionCheckBox4.IsChecked.Value);
 			SearchOption9Setter.Invoke(AppPaths.Configuration, OptionCheckBox9.IsChecked.Value);
@@ -434,12 +434,12 @@ namespace App2
 			// This is the same sequence as in SaveSearchOptions, with the same nullable Value
 			// access, so an indeterminate box would throw here as well.
 			SearchOption10Setter.Invoke(AppPaths.Configuration, OptionCheckBox10.IsChecked.Value);
-			SingletonHolder73.Invoke(AppPaths.Configuration, OptionCheckBox5.IsChecked.Value);
-			SingletonHolder212.Invoke(AppPaths.Configuration, OptionCheckBox8.IsChecked.Value);
+			SearchOption5Setter.Invoke(AppPaths.Configuration, OptionCheckBox5.IsChecked.Value);
+			SearchOption8Setter.Invoke(AppPaths.Configuration, OptionCheckBox8.IsChecked.Value);
 			SearchOption3Setter.Invoke(AppPaths.Configuration, OptionCheckBox3.IsChecked.Value);
 			ServiceHolder95.Invoke(AppPaths.Configuration, OptionCheckBox6.IsChecked.Value);
 			SearchOption1Setter.Invoke(AppPaths.Configuration, OptionCheckBox1.IsChecked.Value);
-			SingletonHolder722.Invoke(AppPaths.Configuration, OptionCheckBox7.IsChecked.Value);
+			SearchOption7Setter.Invoke(AppPaths.Configuration, OptionCheckBox7.IsChecked.Value);
 			PathCatalog.Invoke(AppPaths.Configuration, OptionCheckBox2.IsChecked.Value);
 			ServiceHolder49.Invoke(AppPaths.Configuration, OptionCheckBox4.IsChecked.Value);
 			SearchOption9Setter.Invoke(AppPaths.Configuration, OptionCheckBox9.IsChecked.Value);

@@ -134,7 +134,7 @@ namespace App2
             WagesComboBox.DisplayMemberPath = StringTable.Get(3655);
             // The configured value is assigned directly; if it equals no item's key, WPF leaves
             // the combo box with no selection.
-            WagesComboBox.SelectedValue = SingletonHolder119.Invoke(AppPaths.Configuration);
+            WagesComboBox.SelectedValue = ConfigWageUnitReader.Invoke(AppPaths.Configuration);
         }
 
         /// <summary>
@@ -151,7 +151,7 @@ namespace App2
             // The value to select is built by joining the base directory, a string-table fragment
             // and a configured value, so it only matches items whose selected-value member holds a
             // path in that same form.
-            LangComboBox.SelectedValue = StringJoiner.JoinThreeStrings(System.AppDomain.CurrentDomain.BaseDirectory, StringTable.Get(167467), SharedInstanceHolder135.Invoke(AppPaths.Configuration));
+            LangComboBox.SelectedValue = StringJoiner.JoinThreeStrings(System.AppDomain.CurrentDomain.BaseDirectory, StringTable.Get(167467), ConfigLanguageReader.Invoke(AppPaths.Configuration));
             // Called explicitly because SelectionChanged fires only when the selection actually
             // changes, so the text boxes would otherwise stay empty if the selection did not
             // change.

@@ -32,16 +32,16 @@ namespace App2
 
 	// Their setters, in the same order.
 	internal sealed class PatternTag { internal static void Invoke(GeneratorProbability p, byte value) => p.Band1 = value; }
-	internal sealed class WeightSetter2 { internal static void Invoke(GeneratorProbability p, byte value) => p.Band2 = value; }
+	internal sealed class ThresholdBand2Setter { internal static void Invoke(GeneratorProbability p, byte value) => p.Band2 = value; }
 	internal sealed class YardHolder { internal static void Invoke(GeneratorProbability p, byte value) => p.Band3 = value; }
 	internal sealed class ThresholdBand4Setter { internal static void Invoke(GeneratorProbability p, byte value) => p.Band4 = value; }
 	internal sealed class SplitterHolder { internal static void Invoke(GeneratorProbability p, byte value) => p.Band5 = value; }
-	internal sealed class SingletonHolder120 { internal static void Invoke(GeneratorProbability p, byte value) => p.Band6 = value; }
+	internal sealed class ThresholdBand6Setter { internal static void Invoke(GeneratorProbability p, byte value) => p.Band6 = value; }
 
 	// The generator file's probability sets.
 	internal sealed class MainProbabilitiesReader { internal static GeneratorProbability Invoke(WonderKidXMLFormat f) => f.MainProbabilities; }
 	internal sealed class ProbabilityReaderB { internal static GeneratorProbability Invoke(WonderKidXMLFormat f) => f.BackupProbabilities; }
-	internal sealed class UmberHolder2 { internal static GeneratorProbability Invoke(WonderKidXMLFormat f) => f.ReserveProbabilities; }
+	internal sealed class ReserveProbabilitiesReader { internal static GeneratorProbability Invoke(WonderKidXMLFormat f) => f.ReserveProbabilities; }
 
 	// The primary lists, first to twelfth.
 	internal sealed class PrimaryListReader1 { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Primary1; }
@@ -63,7 +63,7 @@ namespace App2
 	internal sealed class SecondaryListReader3 { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Secondary3; }
 	internal sealed class SingletonHolderBh { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Secondary4; }
 	internal sealed class SetTag { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Secondary5; }
-	internal sealed class SingletonHolder20 { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Secondary6; }
+	internal sealed class SecondaryListReader6 { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Secondary6; }
 	internal sealed class SecondaryListReader7 { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Secondary7; }
 	internal sealed class SecondaryListReader8 { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Secondary8; }
 	internal sealed class CodecCatalog { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Secondary9; }
@@ -208,7 +208,7 @@ namespace App2
 		internal static void Invoke(FMRTE_Framework.Settings.Config config, List<string> names) => config.IgnoredStaff = names;
 	}
 
-	internal sealed class SingletonHolder1310
+	internal sealed class IgnoreListEnabledReader
 	{
 		internal static bool Invoke(FMRTE_Framework.Settings.Config config) => config.IgnoreListEnabled;
 	}
@@ -224,7 +224,7 @@ namespace App2
 	}
 
 	// The league colour page's construction and slots.
-	internal sealed class SingletonHolder135
+	internal sealed class ColorSettingsPageInitializer
 	{
 		internal static void Initialize(ColorSettingsPage page) => page.InitializeComponent();
 	}

@@ -84,12 +84,12 @@ namespace App2
 		internal static uint Read(ref RegisterState state) => state.EDX;
 	}
 
-	internal sealed class SingletonHolder88
+	internal sealed class RegisterEdxSetter
 	{
 		internal static void Write(ref RegisterState state, uint value) => state.EDX = value;
 	}
 
-	internal sealed class StaticHolder48
+	internal sealed class DynamicJsonObjectFactory
 	{
 		internal static object InvokeStub(string json) => DynamicJson.GetDynamicJsonObject(json);
 	}

@@ -131,7 +131,7 @@ namespace App2
 
     internal sealed partial class MainWindow4
     {
-        private static class SharedInstanceHolder0440
+        private static class SaveButtonHandler
         {
             /// <summary>
             /// The save button: the page shown in the main window (SelectedPageResolver) writes its edits

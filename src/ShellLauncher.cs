@@ -109,7 +109,7 @@ namespace App2
 			{
 				ConfirmDialog dialog = new ConfirmDialog();
 				ClubKitsLoader.Set(dialog, StringTable.Get(184594));
-				KitInfoTextSetter.Set(dialog, StringJoiner2.JoinFour(StringTable.Get(184655), Environment.NewLine, Environment.NewLine, StringTable.Get(184785)));
+				KitInfoTextSetter.Set(dialog, FourStringJoiner.JoinFour(StringTable.Get(184655), Environment.NewLine, Environment.NewLine, StringTable.Get(184785)));
 				dialog.Height = IntConstants.GetDouble(117939);
 				SharedInstanceHolder97.Set(dialog, StringTable.Get(71315));
 				KitInfoOptionSetter.Set(dialog, IntConstants.Get(117947) != 0);
@@ -127,7 +127,7 @@ namespace App2
 
 			public static DispatcherOperationCallback CloseCallback;
 
-			public static readonly ShellLauncher.DialogPresenter Instance = SingletonHolder262.GetInstance();
+			public static readonly ShellLauncher.DialogPresenter Instance = DialogPresenterFactory.GetInstance();
 		}
 	}
 }

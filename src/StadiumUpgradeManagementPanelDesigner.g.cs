@@ -13,7 +13,7 @@ namespace App2 {
 
         public override void Load(uint ptr) {
             try {
-                _EditingObject = SharedInstanceHolder042F.Create(ptr);
+                _EditingObject = StadiumUpgradeScheduleFactory.Create(ptr);
                 TitleBox.Text = StadiumNameReader.Invoke(RatingHolder.Invoke(_EditingObject));
                 DetailsBox.Text = string.Concat(RecordIdAndUriEscaper.Invoke(RatingHolder.Invoke(_EditingObject)));
                 if (BaseObjectEqualityComparer.AreDifferentBaseObjects(ScheduleObjectHolder.Invoke(_EditingObject), BaseObjectHolder.Value)) {
@@ -36,7 +36,7 @@ namespace App2 {
                 ListViewHelpers.Apply(IntConstants.Get(83716), this);
                 System.DateTime date;
                 if (System.DateTime.TryParse(StartDateBox.Text, System.Globalization.CultureInfo.CreateSpecificCulture(StringTable.Get(3432)), (System.Globalization.DateTimeStyles)IntConstants.Get(83720), out date)) {
-                    SingletonHolder563.Invoke(_EditingObject, date);
+                    UpgradeScheduleStartDateSetter.Invoke(_EditingObject, date);
                 }
                 if (System.DateTime.TryParse(EndDateBox.Text, System.Globalization.CultureInfo.CreateSpecificCulture(StringTable.Get(3432)), (System.Globalization.DateTimeStyles)IntConstants.Get(83724), out date)) {
                     UpgradeEndDateSetter.Invoke(_EditingObject, date);

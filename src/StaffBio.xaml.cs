@@ -51,9 +51,9 @@ namespace App2
                 {
                     this.PlayerInfo = GameDatabase.Players.Find(x => x.PlayerId == ptr);
                 }
-                // The same record goes through SingletonHolder62.Wrap for both arguments, so the
+                // The same record goes through PositionsAndPlayerStaticCopy.Wrap for both arguments, so the
                 // view model always gets two wraps of one object.
-                ViewModel.Load(SingletonHolder62.Wrap(this.PlayerInfo), SingletonHolder62.Wrap(this.PlayerInfo));
+                ViewModel.Load(PositionsAndPlayerStaticCopy.Wrap(this.PlayerInfo), PositionsAndPlayerStaticCopy.Wrap(this.PlayerInfo));
 
                 // Each box follows the same two steps: setting DataContext raises the
                 // TextBoxColoured_DataContextChanged handler wired in the markup, and the binding

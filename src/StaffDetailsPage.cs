@@ -62,7 +62,7 @@ namespace App2
             this.neutralBrush = new SolidColorBrush(
                 Color.FromArgb((byte)IntConstants.Get(86244), (byte)IntConstants.Get(86248), (byte)IntConstants.Get(86252), (byte)IntConstants.Get(86256))
             );
-            SingletonHolder252.Invoke(this);
+            StaffDetailsPageInitializer.Invoke(this);
         }
         
         internal override int TrackingId {
@@ -110,14 +110,14 @@ namespace App2
                 this.PrimaryNameValue.Content = ServiceHolder94.Invoke(this.assigner.PrimaryStaff);
                 if (MaskTag.Invoke(this.assigner.PrimaryStaff))
                 {
-                    this.PrimaryDetailLabel.Content = NationAndClubNameReader.Invoke(TextTag.Invoke(SingletonHolder513.Invoke(this.assigner.PrimaryStaff)));
+                    this.PrimaryDetailLabel.Content = NationAndClubNameReader.Invoke(TextTag.Invoke(StaffOtherTeamReader.Invoke(this.assigner.PrimaryStaff)));
                     this.PrimaryDepartmentValue.Content = ServiceHolder73.Invoke(this.assigner.PrimaryStaff);
                     this.PrimaryGroup.Visibility = System.Windows.Visibility.Visible;
                 }
                 if (StaffContractCheck.Invoke(this.assigner.PrimaryStaff))
                 {
                     this.SecondaryDetailLabel.Content = NationAndClubNameReader.Invoke(ClubOfTeamOrContract.Invoke(ContractOfStaffOrPlayer.Invoke(this.assigner.PrimaryStaff)));
-                    this.SecondaryNameValue.Content = SingletonHolder40.Invoke(this.assigner.PrimaryStaff);
+                    this.SecondaryNameValue.Content = StaffJobName.Invoke(this.assigner.PrimaryStaff);
                     this.SecondaryGroup.Visibility = System.Windows.Visibility.Visible;
                 }
             }
@@ -132,14 +132,14 @@ namespace App2
                 this.StatusValue.Content = ServiceHolder94.Invoke(this.assigner.SecondaryStaff);
                 if (MaskTag.Invoke(this.assigner.SecondaryStaff))
                 {
-                    this.TertiaryNameValue.Content = NationAndClubNameReader.Invoke(TextTag.Invoke(SingletonHolder513.Invoke(this.assigner.SecondaryStaff)));
+                    this.TertiaryNameValue.Content = NationAndClubNameReader.Invoke(TextTag.Invoke(StaffOtherTeamReader.Invoke(this.assigner.SecondaryStaff)));
                     this.TertiaryDetailLabel.Content = ServiceHolder73.Invoke(this.assigner.SecondaryStaff);
                     this.TertiaryGroup.Visibility = System.Windows.Visibility.Visible;
                 }
                 if (StaffContractCheck.Invoke(this.assigner.SecondaryStaff))
                 {
                     this.QuaternaryNameValue.Content = NationAndClubNameReader.Invoke(ClubOfTeamOrContract.Invoke(ContractOfStaffOrPlayer.Invoke(this.assigner.SecondaryStaff)));
-                    this.QuaternaryDetailLabel.Content = SingletonHolder40.Invoke(this.assigner.SecondaryStaff);
+                    this.QuaternaryDetailLabel.Content = StaffJobName.Invoke(this.assigner.SecondaryStaff);
                     this.QuaternaryGroup.Visibility = System.Windows.Visibility.Visible;
                 }
             }
@@ -170,8 +170,8 @@ namespace App2
                 this.TertiaryGroup.Background = BrushSlot.Brush;
                 if (
                     StringInequalityComparer.IsNotSameString(
-                        SingletonHolder40.Invoke(this.assigner.PrimaryStaff), 
-                        SingletonHolder40.Invoke(this.assigner.SecondaryStaff)
+                        StaffJobName.Invoke(this.assigner.PrimaryStaff), 
+                        StaffJobName.Invoke(this.assigner.SecondaryStaff)
                     )
                 )
                 {
@@ -212,7 +212,7 @@ namespace App2
                 this.QuaternaryGroup.Background = BrushSlot.Brush;
                 if (
                     StringInequalityComparer.IsNotSameString(
-                        SingletonHolder40.Invoke(this.assigner.PrimaryStaff), 
+                        StaffJobName.Invoke(this.assigner.PrimaryStaff), 
                         ServiceHolder73.Invoke(this.assigner.SecondaryStaff)
                     )
                 )
@@ -233,7 +233,7 @@ namespace App2
                 this.SecondaryGroup.Background = BrushSlot.Brush;
                 if (
                     StringInequalityComparer.IsNotSameString(
-                        SingletonHolder40.Invoke(this.assigner.SecondaryStaff), 
+                        StaffJobName.Invoke(this.assigner.SecondaryStaff), 
                         ServiceHolder73.Invoke(this.assigner.PrimaryStaff)
                     )
                 )

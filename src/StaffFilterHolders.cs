@@ -56,7 +56,7 @@ namespace App2
             window.FontSize = window.Owner.FontSize;
         }
     }
-    internal sealed class StaticHolder91
+    internal sealed class WindowHider
     {
         // The main window keeps the pop-up and shows it again, so it is hidden rather than closed.
         internal static void CloseThisWindow(Window window) => window.Hide();
@@ -77,7 +77,7 @@ namespace App2
     {
         internal static int Get(Staff staff) => staff.Rating;
     }
-    internal sealed partial class SingletonHolder134
+    internal sealed partial class StaffTenureAndStaffShortReader
     {
         internal static int Get(Staff staff) => staff.Tenure;
     }
@@ -101,12 +101,12 @@ namespace App2
         internal static int Get(Staff staff) => GameEnvironment.BuildDate.Year;
         internal static int GetValue(Staff staff) => GameEnvironment.BuildDate.Year;
     }
-    internal sealed partial class StaticHolder60
+    internal sealed partial class StaffWageAndByteFourthReader
     {
         internal static int Get(Staff staff) => staff.Wage;
         internal static string GetImageName(Staff staff) => staff.Wage.ToString();
     }
-    internal sealed partial class SingletonHolder82
+    internal sealed partial class StaffHoursAndByteSixthReader
     {
         internal static int Get(Staff staff) => staff.Hours;
         internal static string GetImageName(Staff staff) => staff.Hours.ToString();
@@ -121,7 +121,7 @@ namespace App2
         internal static int Get(Staff staff) => staff.Score;
         internal static string GetImageName(Staff staff) => staff.Score.ToString();
     }
-    internal sealed class SharedInstanceHolder52
+    internal sealed class StaffWeightReader
     {
         internal static int Get(Staff staff) => staff.Weight;
         internal static string GetImageName(Staff staff) => staff.Weight.ToString();
@@ -161,7 +161,7 @@ namespace App2
         // The value box a filter editor starts from until a kind of value is chosen; never set.
         internal static Control Host;
     }
-    internal sealed partial class StaticHolder39
+    internal sealed partial class ContinentNameReader
     {
         internal static string Resolve(Continent continent) => continent.Name;
     }
@@ -207,7 +207,7 @@ namespace App2
     {
         internal static string GetImageName(PlayerStaff link) => link.Portrait4.ToString();
     }
-    internal sealed class SingletonHolder117
+    internal sealed class PlayerStaffFifthPortraitName
     {
         internal static string GetImageName(PlayerStaff link) => link.Portrait5.ToString();
     }
@@ -219,7 +219,7 @@ namespace App2
     {
         internal static string GetImageName(PlayerStaff link) => link.Portrait7.ToString();
     }
-    internal sealed class SharedInstanceHolder73
+    internal sealed class PlayerStaffEighthPortraitName
     {
         internal static string GetImageName(PlayerStaff link) => link.Portrait8.ToString();
     }
@@ -242,7 +242,7 @@ namespace App2
     {
         internal static void EnableDisableColoursBasedOnPreferences(int enabled, DependencyObject group) => RatingColours.ApplyPreference(enabled, group);
     }
-    internal sealed partial class SingletonHolder62
+    internal sealed partial class PositionsAndPlayerStaticCopy
     {
         // A copy of the player's ratings, as the bio page's view shows them.
         internal static PlayerStatic Wrap(Player player) => new PlayerStatic(player);

@@ -74,12 +74,12 @@ namespace App2
         /// </summary>
         private void btnOk_Click(object sender, RoutedEventArgs e)
         {
-            StaticHolder91.CloseThisWindow(this);
+            WindowHider.CloseThisWindow(this);
         }
 
         private void btnCancel_Click(object sender, RoutedEventArgs e)
         {
-            StaticHolder91.CloseThisWindow(this);
+            WindowHider.CloseThisWindow(this);
         }
 
         private void btnSearch_Click(object sender, RoutedEventArgs e)

@@ -35,7 +35,7 @@ namespace App2
 
         private bool IsWithinRatingBand(Staff obj) => (SingletonHolderBi.Get(obj) < BoxNumberReader.Get(ratingMinInput) ? IntConstants.Get(112391) : ((SingletonHolderBi.Get(obj) > BoxNumberReader.Get(ratingMaxInput) ? 1 : 0) == IntConstants.Get(112387) ? 1 : 0)) != 0;
 
-        private bool IsWithinTenureBand(Staff obj) => (SingletonHolder134.Get(obj) < BoxNumberReader.Get(tenureMinInput) ? IntConstants.Get(112399) : ((SingletonHolder134.Get(obj) > BoxNumberReader.Get(tenureMaxInput) ? 1 : 0) == IntConstants.Get(112395) ? 1 : 0)) != 0;
+        private bool IsWithinTenureBand(Staff obj) => (StaffTenureAndStaffShortReader.Get(obj) < BoxNumberReader.Get(tenureMinInput) ? IntConstants.Get(112399) : ((StaffTenureAndStaffShortReader.Get(obj) > BoxNumberReader.Get(tenureMaxInput) ? 1 : 0) == IntConstants.Get(112395) ? 1 : 0)) != 0;
 
         private bool IsWithinLevelBand(Staff obj) => (StateHolderFiftyTwo.Get(obj) < BoxNumberReader.Get(levelMinInput) ? IntConstants.Get(112407) : ((StateHolderFiftyTwo.Get(obj) > BoxNumberReader.Get(levelMaxInput) ? 1 : 0) == IntConstants.Get(112403) ? 1 : 0)) != 0;
 
@@ -73,17 +73,17 @@ namespace App2
             return i != 0;
         }
 
-        private bool IsWithinPerformanceBand(Staff obj) => (StaticHolder60.Get(obj) < BoxNumberReader.Get(performanceMinInput) ? IntConstants.Get(112455) : ((StaticHolder60.Get(obj) > BoxNumberReader.Get(performanceMaxInput) ? 1 : 0) == IntConstants.Get(112451) ? 1 : 0)) != 0;
+        private bool IsWithinPerformanceBand(Staff obj) => (StaffWageAndByteFourthReader.Get(obj) < BoxNumberReader.Get(performanceMinInput) ? IntConstants.Get(112455) : ((StaffWageAndByteFourthReader.Get(obj) > BoxNumberReader.Get(performanceMaxInput) ? 1 : 0) == IntConstants.Get(112451) ? 1 : 0)) != 0;
 
-        private bool IsWithinWageBand(Staff obj) => (StaticHolder60.Get(obj) < BoxNumberReader.Get(wageMinInput) ? IntConstants.Get(112463) : ((StaticHolder60.Get(obj) > BoxNumberReader.Get(wageMaxInput) ? 1 : 0) == IntConstants.Get(112459) ? 1 : 0)) != 0;
+        private bool IsWithinWageBand(Staff obj) => (StaffWageAndByteFourthReader.Get(obj) < BoxNumberReader.Get(wageMinInput) ? IntConstants.Get(112463) : ((StaffWageAndByteFourthReader.Get(obj) > BoxNumberReader.Get(wageMaxInput) ? 1 : 0) == IntConstants.Get(112459) ? 1 : 0)) != 0;
 
-        private bool IsWithinHoursBand(Staff obj) => (SingletonHolder82.Get(obj) < BoxNumberReader.Get(hoursMinInput) ? IntConstants.Get(112471) : ((SingletonHolder82.Get(obj) > BoxNumberReader.Get(hoursMaxInput) ? 1 : 0) == IntConstants.Get(112467) ? 1 : 0)) != 0;
+        private bool IsWithinHoursBand(Staff obj) => (StaffHoursAndByteSixthReader.Get(obj) < BoxNumberReader.Get(hoursMinInput) ? IntConstants.Get(112471) : ((StaffHoursAndByteSixthReader.Get(obj) > BoxNumberReader.Get(hoursMaxInput) ? 1 : 0) == IntConstants.Get(112467) ? 1 : 0)) != 0;
 
         private bool IsWithinRiskBand(Staff obj) => (ServiceHolder111.Get(obj) < BoxNumberReader.Get(riskMinInput) ? IntConstants.Get(112479) : ((ServiceHolder111.Get(obj) > BoxNumberReader.Get(riskMaxInput) ? 1 : 0) == IntConstants.Get(112475) ? 1 : 0)) != 0;
 
         private bool IsWithinScoreBand(Staff obj) => (ScoreAndStaffByteEighthReader.Get(obj) < BoxNumberReader.Get(scoreMinInput) ? IntConstants.Get(112487) : ((ScoreAndStaffByteEighthReader.Get(obj) > BoxNumberReader.Get(scoreMaxInput) ? 1 : 0) == IntConstants.Get(112483) ? 1 : 0)) != 0;
 
-        private bool IsWithinWeightBand(Staff obj) => (SharedInstanceHolder52.Get(obj) < BoxNumberReader.Get(weightMinInput) ? IntConstants.Get(112495) : ((SharedInstanceHolder52.Get(obj) > BoxNumberReader.Get(weightMaxInput) ? 1 : 0) == IntConstants.Get(112491) ? 1 : 0)) != 0;
+        private bool IsWithinWeightBand(Staff obj) => (StaffWeightReader.Get(obj) < BoxNumberReader.Get(weightMinInput) ? IntConstants.Get(112495) : ((StaffWeightReader.Get(obj) > BoxNumberReader.Get(weightMaxInput) ? 1 : 0) == IntConstants.Get(112491) ? 1 : 0)) != 0;
 
         private bool IsWithinDepthBand(Staff obj) => (StaffDepthReader.Get(obj) < BoxNumberReader.Get(depthMinInput) ? IntConstants.Get(112503) : ((StaffDepthReader.Get(obj) > BoxNumberReader.Get(depthMaxInput) ? 1 : 0) == IntConstants.Get(112499) ? 1 : 0)) != 0;
 

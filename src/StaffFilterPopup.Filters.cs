@@ -214,7 +214,7 @@ namespace App2
         private void btnSaveFilter_Click(object sender, RoutedEventArgs e)
         {
             btnSearch_Click(sender, e);
-            StaticHolder91.CloseThisWindow(this);
+            WindowHider.CloseThisWindow(this);
         }
 
         private void btnSelectPlayerDivision(object sender, RoutedEventArgs e) => SelectLeague(textBox33);

@@ -28,7 +28,7 @@ namespace App2
         Job,
         Role
     }
-    internal sealed class SingletonHolder81
+    internal sealed class EmptyStaff
     {
         // The staff member an assigner starts from before one is chosen; never set.
         internal static Staff Value;
@@ -47,7 +47,7 @@ namespace App2
     {
         internal static JobType Fetch(Staff staff) => staff.Job;
     }
-    internal sealed class SingletonHolder513
+    internal sealed class StaffOtherTeamReader
     {
         internal static Team Fetch(Staff staff) => staff.OtherTeam;
         internal static Team Invoke(Staff staff) => staff.OtherTeam;
@@ -114,7 +114,7 @@ namespace App2
         // The assigner a page starts from before its load makes one; never set.
         internal static StaffJobAssigner Value;
     }
-    internal sealed class SingletonHolder252
+    internal sealed class StaffDetailsPageInitializer
     {
         internal static void Invoke(System.Windows.Markup.IComponentConnector page) => page.InitializeComponent();
     }
@@ -149,7 +149,7 @@ namespace App2
         internal static string Invoke(Club club) => club.Name;
         internal static string Invoke(Nation nation) => nation.Name;
     }
-    internal sealed class SingletonHolder40
+    internal sealed class StaffJobName
     {
         // The first job's name.
         internal static string Invoke(Staff staff) => staff.Job.ToString();

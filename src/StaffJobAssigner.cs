@@ -15,9 +15,9 @@ namespace App2 {
     /// Fields start from shared holders and constants; AssignStaff replaces them all before using
     /// them, apart from the staff's three trailing flags.
     /// </summary>
-    private FMRTE_Framework.GameObjects.Staff primaryStaff = SingletonHolder81.Value;
+    private FMRTE_Framework.GameObjects.Staff primaryStaff = EmptyStaff.Value;
 
-    private FMRTE_Framework.GameObjects.Staff secondaryStaff = SingletonHolder81.Value;
+    private FMRTE_Framework.GameObjects.Staff secondaryStaff = EmptyStaff.Value;
 
     private StaffJobChoice primaryFlag = (StaffJobChoice) IntConstants.Get(63772);
 
@@ -108,8 +108,8 @@ namespace App2 {
       if (BaseObjectEqualityComparer.AreDifferentBaseObjects(JadeSlot.Fetch(secondaryStaff), BaseObjectHolder.Value)) secondaryClub = TextTag.Fetch(JadeSlot.Fetch(secondaryStaff));
       primaryJob = HarborCache.Fetch(primaryStaff);
       secondaryJob = HarborCache.Fetch(secondaryStaff);
-      primaryOtherTeam = SingletonHolder513.Fetch(primaryStaff);
-      secondaryOtherTeam = SingletonHolder513.Fetch(secondaryStaff);
+      primaryOtherTeam = StaffOtherTeamReader.Fetch(primaryStaff);
+      secondaryOtherTeam = StaffOtherTeamReader.Fetch(secondaryStaff);
       primaryRole = DecoderCatalog.Fetch(primaryStaff);
       secondaryRole = DecoderCatalog.Fetch(secondaryStaff);
       // The check applies only if either staff member passes GamerTryCast.TryCast; otherwise the

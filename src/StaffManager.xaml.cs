@@ -101,7 +101,7 @@ namespace App2 {
             // both staff builders.
             tabControl.Items.Add(new System.Windows.Controls.TabItem {
                 Header = TextFormatter.Normalize(StringTable.GetString(63920)),
-                Content = Type.GetTypeFromHandle(TypeAccessCf701.GetTypeHandle()),
+                Content = Type.GetTypeFromHandle(LanguageSelectorWindowTypeHandle.GetTypeHandle()),
                 Tag = playerStaff.BaseObject
             });
             // A nested TabControl groups two more sections under one outer tab. It shares tabStyle
@@ -229,7 +229,7 @@ namespace App2 {
             }
             tabControl.Items.Add(new System.Windows.Controls.TabItem {
                 Header = TextFormatter.Normalize(StringTable.GetString(63920)),
-                Content = Type.GetTypeFromHandle(TypeAccessCf701.GetTypeHandle()),
+                Content = Type.GetTypeFromHandle(LanguageSelectorWindowTypeHandle.GetTypeHandle()),
                 Tag = staff.BaseObject
             });
             // The outer tab is built as in the player-staff view, but with the staff icon.
@@ -298,7 +298,7 @@ namespace App2 {
             // builders.
             tabControl.Items.Add(new System.Windows.Controls.TabItem {
                 Header = TextFormatter.Normalize(StringTable.GetString(63920)),
-                Content = Type.GetTypeFromHandle(TypeAccessCf701.GetTypeHandle()),
+                Content = Type.GetTypeFromHandle(LanguageSelectorWindowTypeHandle.GetTypeHandle()),
                 Tag = staff.BaseObject
             });
             var newTab = new IconTabItem {

@@ -26,7 +26,7 @@ namespace App2
     {
         internal static string GetValue(Person person) => person.CommonName;
     }
-    internal sealed class SingletonHolder612
+    internal sealed class StaffSexReader
     {
         internal static PersonSex GetValue(Staff staff) => staff.Sex;
     }
@@ -46,7 +46,7 @@ namespace App2
     {
         internal static Nation GetValue(Person person) => person.Nation;
     }
-    internal sealed partial class StaticHolder113
+    internal sealed partial class PersonBirthDateReader
     {
         internal static DateTime GetValue(Person person) => person.DateOfBirth;
     }

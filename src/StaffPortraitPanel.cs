@@ -38,12 +38,12 @@ namespace App2
         /// Replaced only when load takes its staff branch; otherwise it keeps whatever the
         /// initializer or an earlier load call left.
         /// </summary>
-        FMRTE_Framework.GameObjects.Staff speakerStaff = SingletonHolder81.Value;
+        FMRTE_Framework.GameObjects.Staff speakerStaff = EmptyStaff.Value;
         /// <summary>
         /// Overwritten on every load call by the link search result, even when the staff branch is
         /// not taken.
         /// </summary>
-        FMRTE_Framework.GameObjects.PlayerStaff playerSpeakerStaff = SingletonHolder192.Value;
+        FMRTE_Framework.GameObjects.PlayerStaff playerSpeakerStaff = EmptyPlayerStaff.Value;
         /// <summary>
         /// StaffPortraitPanel Constructor
         /// </summary>
@@ -92,12 +92,12 @@ namespace App2
                 // table, that slot's image name, and a fixed suffix.
                 this.PhotoSlot7.Source = new BitmapImage(new Uri(characterFolder + StringTable.GetString(149428) + StaffDepthReader.GetImageName(speakerStaff) + StringTable.GetString(149455), UriKind.Absolute));
                 this.PhotoSlot5.Source = new BitmapImage(new Uri(characterFolder + StringTable.GetString(149428) + ScoreAndStaffByteEighthReader.GetImageName(speakerStaff) + StringTable.GetString(149455), UriKind.Absolute));
-                this.PhotoSlot6.Source = new BitmapImage(new Uri(characterFolder + StringTable.GetString(149428) + SharedInstanceHolder52.GetImageName(speakerStaff) + StringTable.GetString(149455), UriKind.Absolute));
-                this.PhotoSlot3.Source = new BitmapImage(new Uri(characterFolder + StringTable.GetString(149428) + SingletonHolder82.GetImageName(speakerStaff) + StringTable.GetString(149455), UriKind.Absolute));
+                this.PhotoSlot6.Source = new BitmapImage(new Uri(characterFolder + StringTable.GetString(149428) + StaffWeightReader.GetImageName(speakerStaff) + StringTable.GetString(149455), UriKind.Absolute));
+                this.PhotoSlot3.Source = new BitmapImage(new Uri(characterFolder + StringTable.GetString(149428) + StaffHoursAndByteSixthReader.GetImageName(speakerStaff) + StringTable.GetString(149455), UriKind.Absolute));
                 this.PhotoSlot9.Source = new BitmapImage(new Uri(characterFolder + StringTable.GetString(149428) + XerophyteHolder.GetImageName(speakerStaff) + StringTable.GetString(149455), UriKind.Absolute));
                 this.PhotoSlot8.Source = new BitmapImage(new Uri(characterFolder + StringTable.GetString(149428) + StaffImageHolder.GetImageName(speakerStaff) + StringTable.GetString(149455), UriKind.Absolute));
-                this.PhotoSlot1.Source = new BitmapImage(new Uri(characterFolder + StringTable.GetString(149428) + StaticHolder60.GetImageName(speakerStaff) + StringTable.GetString(149455), UriKind.Absolute));
-                this.PhotoSlot2.Source = new BitmapImage(new Uri(characterFolder + StringTable.GetString(149428) + StaticHolder60.GetImageName(speakerStaff) + StringTable.GetString(149455), UriKind.Absolute));
+                this.PhotoSlot1.Source = new BitmapImage(new Uri(characterFolder + StringTable.GetString(149428) + StaffWageAndByteFourthReader.GetImageName(speakerStaff) + StringTable.GetString(149455), UriKind.Absolute));
+                this.PhotoSlot2.Source = new BitmapImage(new Uri(characterFolder + StringTable.GetString(149428) + StaffWageAndByteFourthReader.GetImageName(speakerStaff) + StringTable.GetString(149455), UriKind.Absolute));
                 this.PhotoSlot4.Source = new BitmapImage(new Uri(characterFolder + StringTable.GetString(149428) + ServiceHolder111.GetImageName(speakerStaff) + StringTable.GetString(149455), UriKind.Absolute));
             }
             else
@@ -105,11 +105,11 @@ namespace App2
                 // Same slot order and path parts as the branch above, but the names are read from
                 // the player link record.
                 this.PhotoSlot7.Source = new BitmapImage(new Uri(characterFolder + StringTable.GetString(149428) + Portrait7Name.GetImageName(playerSpeakerStaff) + StringTable.GetString(149455), UriKind.Absolute));
-                this.PhotoSlot5.Source = new BitmapImage(new Uri(characterFolder + StringTable.GetString(149428) + SingletonHolder117.GetImageName(playerSpeakerStaff) + StringTable.GetString(149455), UriKind.Absolute));
+                this.PhotoSlot5.Source = new BitmapImage(new Uri(characterFolder + StringTable.GetString(149428) + PlayerStaffFifthPortraitName.GetImageName(playerSpeakerStaff) + StringTable.GetString(149455), UriKind.Absolute));
                 this.PhotoSlot6.Source = new BitmapImage(new Uri(characterFolder + StringTable.GetString(149428) + ServiceHolder38.GetImageName(playerSpeakerStaff) + StringTable.GetString(149455), UriKind.Absolute));
                 this.PhotoSlot3.Source = new BitmapImage(new Uri(characterFolder + StringTable.GetString(149428) + PlayerStaffPortraitThreeName.GetImageName(playerSpeakerStaff) + StringTable.GetString(149455), UriKind.Absolute));
                 this.PhotoSlot9.Source = new BitmapImage(new Uri(characterFolder + StringTable.GetString(149428) + Portrait9Name.GetImageName(playerSpeakerStaff) + StringTable.GetString(149455), UriKind.Absolute));
-                this.PhotoSlot8.Source = new BitmapImage(new Uri(characterFolder + StringTable.GetString(149428) + SharedInstanceHolder73.GetImageName(playerSpeakerStaff) + StringTable.GetString(149455), UriKind.Absolute));
+                this.PhotoSlot8.Source = new BitmapImage(new Uri(characterFolder + StringTable.GetString(149428) + PlayerStaffEighthPortraitName.GetImageName(playerSpeakerStaff) + StringTable.GetString(149455), UriKind.Absolute));
                 this.PhotoSlot1.Source = new BitmapImage(new Uri(characterFolder + StringTable.GetString(149428) + StateHolderEightyFive.GetImageName(playerSpeakerStaff) + StringTable.GetString(149455), UriKind.Absolute));
                 this.PhotoSlot2.Source = new BitmapImage(new Uri(characterFolder + StringTable.GetString(149428) + StateHolderEightyFive.GetImageName(playerSpeakerStaff) + StringTable.GetString(149455), UriKind.Absolute));
                 this.PhotoSlot4.Source = new BitmapImage(new Uri(characterFolder + StringTable.GetString(149428) + ServiceHolder140.GetImageName(playerSpeakerStaff) + StringTable.GetString(149455), UriKind.Absolute));

@@ -61,7 +61,7 @@ namespace App2
             {
                 if (StaffContractCheck.Invoke(currentRecord))
                 {
-                    StaffGroupBox.Header = StringJoiner2.JoinFour(TextFormatter.Normalize("Staff"), " for ", NationAndClubNameReader.Invoke(ClubOfTeamOrContract.Invoke(ContractOfStaffOrPlayer.Invoke(currentRecord))), "");
+                    StaffGroupBox.Header = FourStringJoiner.JoinFour(TextFormatter.Normalize("Staff"), " for ", NationAndClubNameReader.Invoke(ClubOfTeamOrContract.Invoke(ContractOfStaffOrPlayer.Invoke(currentRecord))), "");
 
                     StaffGroupBox.IsEnabled = IntConstants.Get(102323) != 0;
 

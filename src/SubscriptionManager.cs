@@ -45,12 +45,12 @@ namespace App2
 			_notificationCenter = NotificationCenter.GetInstance();
 		}
 
-		private static SubscriptionManager _instance = ValueHolder02.Value;
+		private static SubscriptionManager _instance = NoSubscriptionManager.Value;
 		public static SubscriptionManager GetInstance()
 		{
 			// Creates the instance on the first call, while _instance still holds its initial
 			// placeholder.
-			if (_instance == ValueHolder02.Value)
+			if (_instance == NoSubscriptionManager.Value)
 				_instance = new SubscriptionManager();
 			return _instance;
 		}
@@ -337,7 +337,7 @@ namespace App2
 		{
 			EventIdFilter filter = new EventIdFilter();
 			filter.eventId = eventId;
-			EventSubscription value = ValueHolder23.Value;
+			EventSubscription value = NoEventSubscription.Value;
 			List<EventSubscription> obj = _events;
 			bool lockTaken = IntConstants.Get(108967) != 0;
 			try

@@ -83,9 +83,9 @@ namespace App2 {
                 Nation nation = GameDatabase.Nations.Find(candidate => candidate.MemoryAddress == ptr);
                 if (BaseObjectComparer.IsSameObject(nation, BaseObjectHolder.Value)) {
                     Club club = SharedHolderEighteen.Invoke(ptr);
-                    this.currentTactics = SingletonHolder182.Get(club);
+                    this.currentTactics = ClubOrNationTacticsReader.Get(club);
                 } else {
-                    this.currentTactics = SingletonHolder182.Get(nation);
+                    this.currentTactics = ClubOrNationTacticsReader.Get(nation);
                 }
                 
                 this.PopulateComboBoxes();
@@ -140,7 +140,7 @@ namespace App2 {
             for (byte level = (byte)IntConstants.Get(87932);
                  (level > IntConstants.Get(87940) ? 1 : 0) == IntConstants.Get(87944);
                  level = (byte)(level + IntConstants.Get(87936))) {
-                string caption = TextFormatter.Normalize(StringConcatenator2.ConcatThree(StringTable.Get(122054), level, StringTable.Get(6299)));
+                string caption = TextFormatter.Normalize(ThreeObjectConcatenator.ConcatThree(StringTable.Get(122054), level, StringTable.Get(6299)));
                 this.attackComboBox.Items.Add(new KeyValuePair<byte, string>(level, caption));
                 this.defenceComboBox.Items.Add(new KeyValuePair<byte, string>(level, caption));
                 this.pressingComboBox.Items.Add(new KeyValuePair<byte, string>(level, caption));

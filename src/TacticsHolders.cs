@@ -37,7 +37,7 @@ namespace App2
         }
     }
 
-    internal static class SingletonHolder182
+    internal static class ClubOrNationTacticsReader
     {
         internal static TacticalAttributes Get(Club club) => club.Tactics;
 
@@ -134,7 +134,7 @@ namespace App2
         internal static HiddenAttributes2 Get(GeneralPosition position) => position.HiddenAttributes;
     }
 
-    internal static class SharedInstanceHolder109
+    internal static class GeneralPositionGoalkeeperReader
     {
         internal static GoalkeeperAttributes Get(GeneralPosition position) => position.GoalKeeperAttributes;
     }

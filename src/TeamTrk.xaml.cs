@@ -16,7 +16,7 @@ namespace App2
 
         public PlayerEditorWindow()
         {
-            SingletonHolder103.Invoke(this);
+            PlayerEditorPageInitializer.Invoke(this);
         }
 
         internal override int TrackingId

@@ -38,7 +38,7 @@ namespace App2 {
             // Checked before any scanning: when Config converts to zero the outcome is fixed by a
             // constant, otherwise it depends on whether Output equals a constant. A nonzero result
             // returns at once, and a stopwatch already started is then never stopped or logged.
-            if ((SharedInstanceHolder118.ToInt(entity.Config) == 0 ? IntConstants.Get(60476) : (SharedInstanceHolder118.ToInt(entity.Output) == IntConstants.Get(60472) ? 1 : 0)) != 0) {
+            if ((ListVTableSignatureReader.ToInt(entity.Config) == 0 ? IntConstants.Get(60476) : (ListVTableSignatureReader.ToInt(entity.Output) == IntConstants.Get(60472) ? 1 : 0)) != 0) {
                 return;
             }
             var memoryScanner = scanner;
@@ -46,21 +46,21 @@ namespace App2 {
             // positions come from constants, so a new layout needs both a larger array and its own
             // index.
             var arguments = ObjectArrayFactory.CreateObjectArray(IntConstants.Get(60480));
-            arguments[IntConstants.Get(60484)] = SharedInstanceHolder118.ToInt(entity.Config);
-            arguments[IntConstants.Get(60488)] = SharedInstanceHolder118.ToInt(entity.Output);
-            arguments[IntConstants.Get(60492)] = SharedInstanceHolder118.ToInt(entity.Input);
-            arguments[IntConstants.Get(60496)] = SharedInstanceHolder118.ToInt(entity.Top);
-            arguments[IntConstants.Get(60500)] = SharedInstanceHolder118.ToInt(entity.Right);
-            arguments[IntConstants.Get(60504)] = SharedInstanceHolder118.ToInt(entity.Specular);
-            arguments[IntConstants.Get(60508)] = SharedInstanceHolder118.ToInt(entity.Left);
-            arguments[IntConstants.Get(60512)] = SharedInstanceHolder118.ToInt(entity.Front);
-            arguments[IntConstants.Get(60516)] = SharedInstanceHolder118.ToInt(entity.Back);
-            arguments[IntConstants.Get(60520)] = SharedInstanceHolder118.ToInt(entity.Ambient);
-            arguments[IntConstants.Get(60524)] = SharedInstanceHolder118.ToInt(entity.Emissive);
-            arguments[IntConstants.Get(60528)] = SharedInstanceHolder118.ToInt(entity.Diffuse);
-            arguments[IntConstants.Get(60532)] = SharedInstanceHolder118.ToInt(entity.Primary);
-            arguments[IntConstants.Get(60536)] = SharedInstanceHolder118.ToInt(entity.Secondary);
-            arguments[IntConstants.Get(60540)] = SharedInstanceHolder118.ToInt(entity.Bottom);
+            arguments[IntConstants.Get(60484)] = ListVTableSignatureReader.ToInt(entity.Config);
+            arguments[IntConstants.Get(60488)] = ListVTableSignatureReader.ToInt(entity.Output);
+            arguments[IntConstants.Get(60492)] = ListVTableSignatureReader.ToInt(entity.Input);
+            arguments[IntConstants.Get(60496)] = ListVTableSignatureReader.ToInt(entity.Top);
+            arguments[IntConstants.Get(60500)] = ListVTableSignatureReader.ToInt(entity.Right);
+            arguments[IntConstants.Get(60504)] = ListVTableSignatureReader.ToInt(entity.Specular);
+            arguments[IntConstants.Get(60508)] = ListVTableSignatureReader.ToInt(entity.Left);
+            arguments[IntConstants.Get(60512)] = ListVTableSignatureReader.ToInt(entity.Front);
+            arguments[IntConstants.Get(60516)] = ListVTableSignatureReader.ToInt(entity.Back);
+            arguments[IntConstants.Get(60520)] = ListVTableSignatureReader.ToInt(entity.Ambient);
+            arguments[IntConstants.Get(60524)] = ListVTableSignatureReader.ToInt(entity.Emissive);
+            arguments[IntConstants.Get(60528)] = ListVTableSignatureReader.ToInt(entity.Diffuse);
+            arguments[IntConstants.Get(60532)] = ListVTableSignatureReader.ToInt(entity.Primary);
+            arguments[IntConstants.Get(60536)] = ListVTableSignatureReader.ToInt(entity.Secondary);
+            arguments[IntConstants.Get(60540)] = ListVTableSignatureReader.ToInt(entity.Bottom);
             // One pass over memory maps every requested value to the list of addresses where it
             // was found. TryResolve looks entries up with the same ToInt conversion, so keys match
             // only while both sides use it.
@@ -84,8 +84,8 @@ namespace App2 {
             // address list replaces whatever the first pass stored under that key, and TryResolve
             // is then retried with new bounds.
             if ((TryResolve(addressMap, entity.Input, IntConstants.Get(60576), IntConstants.Get(60580)) ? 1 : 0) == IntConstants.Get(60584)) {
-                IEnumerable<uint> addresses = scanner.FindAddresses<int>(SharedInstanceHolder118.ToInt(entity.Input));
-                addressMap[SharedInstanceHolder118.ToInt(entity.Input)] = addresses.ToList();
+                IEnumerable<uint> addresses = scanner.FindAddresses<int>(ListVTableSignatureReader.ToInt(entity.Input));
+                addressMap[ListVTableSignatureReader.ToInt(entity.Input)] = addresses.ToList();
                 bool inputResolved = TryResolve(addressMap, entity.Input, IntConstants.Get(60588), IntConstants.Get(60592));
             }
             // The remaining layouts are resolved in a fixed order, and a failure only leaves that
@@ -115,8 +115,8 @@ namespace App2 {
             List<uint> candidates = RavenSlot.Value;
             // A layout whose key equals the constant is answered straight away without reading
             // memory.
-            if (SharedInstanceHolder118.ToInt(layout) == IntConstants.Get(60692)) return IntConstants.Get(60696) != 0; else {
-                if (addressMap.TryGetValue(SharedInstanceHolder118.ToInt(layout), out candidates)) {
+            if (ListVTableSignatureReader.ToInt(layout) == IntConstants.Get(60692)) return IntConstants.Get(60696) != 0; else {
+                if (addressMap.TryGetValue(ListVTableSignatureReader.ToInt(layout), out candidates)) {
                     foreach (var address in candidates) {
                         // The candidate address plus a constant offset gives the location of the
                         // count read next.

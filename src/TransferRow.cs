@@ -78,7 +78,7 @@ namespace App2 {
             // This line and the next run the same chain on the transfer, differing only in the
             // middle step, and turn the final result into a string with ToString before passing it
             // on.
-            CairnHolder.Write(this, ServiceHolder12.Fetch(TextTag.Fetch(SharedInstanceHolder03ED.Fetch(TransferInfoReader.Fetch(this.transfer)))).ToString());
+            CairnHolder.Write(this, ServiceHolder12.Fetch(TextTag.Fetch(TransferFromTeamReader.Fetch(TransferInfoReader.Fetch(this.transfer)))).ToString());
 
             SharedHolderAb.Write(this, ServiceHolder12.Fetch(TextTag.Fetch(RulerHolder.Fetch(TransferInfoReader.Fetch(this.transfer)))).ToString());
 

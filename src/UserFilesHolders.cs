@@ -76,7 +76,7 @@ namespace App2
 	{
 		internal static void Call(SaveGameBackup backup, string path) => backup.FilePath = path;
 	}
-	internal sealed class StaticHolder70
+	internal sealed class SaveBackupFilePathReader
 	{
 		internal static string Call(SaveGameBackup backup) => backup.FilePath;
 	}
@@ -104,7 +104,7 @@ namespace App2
 	{
 		internal static int Call(SaveGameBackup backup) => backup.SaveGameId;
 	}
-	internal sealed class SharedInstanceHolder141
+	internal sealed class SaveBackupDateSetter
 	{
 		internal static void Call(SaveGameBackup backup, DateTime date) => backup.Date = date;
 	}
@@ -123,7 +123,7 @@ namespace App2
 	{
 		internal static string Get(Nation nation) => nation.Name;
 	}
-	internal sealed partial class StaticHolder113
+	internal sealed partial class PersonBirthDateReader
 	{
 		internal static DateTime Get(Person person) => person.DateOfBirth;
 	}
@@ -139,15 +139,15 @@ namespace App2
 	{
 		internal static string Get(Person person) => person.CommonName;
 	}
-	internal sealed partial class SingletonHolder033
+	internal sealed partial class PersonLanguageCountReader
 	{
 		internal static int Get(Person person) => person.LanguageCount;
 	}
-	internal sealed partial class SingletonHolder104
+	internal sealed partial class PlayerTeamIdReader
 	{
 		internal static byte Get(Player player) => player.TeamID;
 	}
-	internal sealed partial class StaticHolder02
+	internal sealed partial class PlayerLocIdReader
 	{
 		internal static byte Get(Player player) => player.LocID;
 	}
@@ -227,7 +227,7 @@ namespace App2
 		{
 			if (node.NodeType != XmlNodeType.Element)
 				return;
-			object[] groups = { GoalkeepingGroupOfPlayer.Get(player), PlayerSkillList.Get(player), SingletonHolder292.Get(player), PhysicalGroupOfPlayer.Get(player), PlayerCityList.Get(player), GlowTag.Get(player) };
+			object[] groups = { GoalkeepingGroupOfPlayer.Get(player), PlayerSkillList.Get(player), PlayerMentalAttributesReader.Get(player), PhysicalGroupOfPlayer.Get(player), PlayerCityList.Get(player), GlowTag.Get(player) };
 			foreach (XmlNode section in node.ChildNodes)
 			{
 				if (section.Name == "Rulers")
@@ -236,7 +236,7 @@ namespace App2
 						ImportValues(Array.Find(groups, g => g.GetType().Name == group.Name), group);
 				}
 				else if (section.Name == "Behaviour")
-					ImportValues(SingletonHolder62.Get(player), section);
+					ImportValues(PositionsAndPlayerStaticCopy.Get(player), section);
 			}
 		}
 

@@ -543,50 +543,50 @@ namespace App2
                     new Binding(StringTable.GetString(154606)) { UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged });
 
                 // All eleven fields of the second goalkeeper group bind through
-                // SharedInstanceHolder109.Get. Hiding that group with the check handlers does not
+                // GeneralPositionGoalkeeperReader.Get. Hiding that group with the check handlers does not
                 // remove these bindings, so the fields stay connected to their source while
                 // hidden.
-                GkDetailsField1.DataContext = SharedInstanceHolder109.Get(SelectedPosition);
+                GkDetailsField1.DataContext = GeneralPositionGoalkeeperReader.Get(SelectedPosition);
                 GkDetailsField1.SetBinding(TextBox.TextProperty,
                     new Binding(StringTable.GetString(154645)) { UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged });
 
-                GkDetailsField2.DataContext = SharedInstanceHolder109.Get(SelectedPosition);
+                GkDetailsField2.DataContext = GeneralPositionGoalkeeperReader.Get(SelectedPosition);
                 GkDetailsField2.SetBinding(TextBox.TextProperty,
                     new Binding(StringTable.GetString(154684)) { UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged });
 
-                GkDetailsField3.DataContext = SharedInstanceHolder109.Get(SelectedPosition);
+                GkDetailsField3.DataContext = GeneralPositionGoalkeeperReader.Get(SelectedPosition);
                 GkDetailsField3.SetBinding(TextBox.TextProperty,
                     new Binding(StringTable.GetString(154723)) { UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged });
 
-                GkDetailsField4.DataContext = SharedInstanceHolder109.Get(SelectedPosition);
+                GkDetailsField4.DataContext = GeneralPositionGoalkeeperReader.Get(SelectedPosition);
                 GkDetailsField4.SetBinding(TextBox.TextProperty,
                     new Binding(StringTable.GetString(154762)) { UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged });
 
-                GkDetailsField5.DataContext = SharedInstanceHolder109.Get(SelectedPosition);
+                GkDetailsField5.DataContext = GeneralPositionGoalkeeperReader.Get(SelectedPosition);
                 GkDetailsField5.SetBinding(TextBox.TextProperty,
                     new Binding(StringTable.GetString(154799)) { UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged });
 
-                GkDetailsField6.DataContext = SharedInstanceHolder109.Get(SelectedPosition);
+                GkDetailsField6.DataContext = GeneralPositionGoalkeeperReader.Get(SelectedPosition);
                 GkDetailsField6.SetBinding(TextBox.TextProperty,
                     new Binding(StringTable.GetString(154828)) { UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged });
 
-                GkDetailsField7.DataContext = SharedInstanceHolder109.Get(SelectedPosition);
+                GkDetailsField7.DataContext = GeneralPositionGoalkeeperReader.Get(SelectedPosition);
                 GkDetailsField7.SetBinding(TextBox.TextProperty,
                     new Binding(StringTable.GetString(154855)) { UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged });
 
-                GkDetailsField8.DataContext = SharedInstanceHolder109.Get(SelectedPosition);
+                GkDetailsField8.DataContext = GeneralPositionGoalkeeperReader.Get(SelectedPosition);
                 GkDetailsField8.SetBinding(TextBox.TextProperty,
                     new Binding(StringTable.GetString(154886)) { UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged });
 
-                GkDetailsField9.DataContext = SharedInstanceHolder109.Get(SelectedPosition);
+                GkDetailsField9.DataContext = GeneralPositionGoalkeeperReader.Get(SelectedPosition);
                 GkDetailsField9.SetBinding(TextBox.TextProperty,
                     new Binding(StringTable.GetString(154915)) { UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged });
 
-                GkDetailsField10.DataContext = SharedInstanceHolder109.Get(SelectedPosition);
+                GkDetailsField10.DataContext = GeneralPositionGoalkeeperReader.Get(SelectedPosition);
                 GkDetailsField10.SetBinding(TextBox.TextProperty,
                     new Binding(StringTable.GetString(154948)) { UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged });
 
-                GkDetailsField11.DataContext = SharedInstanceHolder109.Get(SelectedPosition);
+                GkDetailsField11.DataContext = GeneralPositionGoalkeeperReader.Get(SelectedPosition);
                 GkDetailsField11.SetBinding(TextBox.TextProperty,
                     new Binding(StringTable.GetString(154991)) { UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged });
             }

@@ -147,7 +147,7 @@ namespace FMRTE_Framework.BackupManager
 			FoothillHolder.Call(backup, AppPaths.AssemblyVersion);
 			ShapeCatalog.Call(backup, firstText);
 			SingletonSixtySeven.Call(backup, secondText);
-			SharedInstanceHolder141.Call(backup, now);
+			SaveBackupDateSetter.Call(backup, now);
 			CellHolder.Call(backup, versionFilter.version);
 			// The pending notes go with this backup; the field is then pointed at a new list so
 			// that later RegisterChange calls start a new batch.
@@ -181,15 +181,15 @@ namespace FMRTE_Framework.BackupManager
 			// Entries whose file is gone are left out of this local list only, and the rest are
 			// sorted oldest first by creation time.
 			backups = (from candidate in backups
-			where File.Exists(StaticHolder70.Call(candidate))
-			orderby new FileInfo(StaticHolder70.Call(candidate)).CreationTimeUtc
+			where File.Exists(SaveBackupFilePathReader.Call(candidate))
+			orderby new FileInfo(SaveBackupFilePathReader.Call(candidate)).CreationTimeUtc
 			select candidate).ToList<SaveGameBackup>();
 			// Takes the surplus from the oldest end: 5 existing files with a limit of 3 deletes 2.
 			// If fewer files exist than the limit, Take gets a negative count and deletes nothing.
 			IEnumerable<SaveGameBackup> enumerable = backups.Take(backups.Count - BackupsToKeepReader.Invoke(this));
 			foreach (SaveGameBackup backup in enumerable)
 			{
-				File.Delete(StaticHolder70.Call(backup));
+				File.Delete(SaveBackupFilePathReader.Call(backup));
 				bool removed = StateHolderOne.Invoke(this).Remove(backup);
 			}
 		}

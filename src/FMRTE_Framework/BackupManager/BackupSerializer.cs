@@ -45,7 +45,7 @@ namespace FMRTE_Framework.BackupManager
 				if ((StateHolderOne.Call(context.backupManager) == null ? IntConstants.Get(62448) : (StateHolderOne.Call(context.backupManager).Count > IntConstants.Get(62444) ? 1 : 0)) != 0)
 				{
 					List<SaveGameBackup> list = Enumerable.ToList<SaveGameBackup>(from backup in StateHolderOne.Call(context.backupManager)
-					where (File.Exists(StaticHolder70.Call(backup)) ? 1 : 0) == IntConstants.Get(117767)
+					where (File.Exists(SaveBackupFilePathReader.Call(backup)) ? 1 : 0) == IntConstants.Get(117767)
 					select backup);
 					if ((list == null ? IntConstants.Get(62456) : (list.Count > IntConstants.Get(62452) ? 1 : 0)) != 0)
 					{

@@ -42,28 +42,28 @@ namespace FMRTE_Framework.GameObjects
 			// Each of these three scalars comes from one helper applied directly to the player,
 			// with no source object in between as the runs below use. Age is an int, while both
 			// ability values are short.
-			this.Age = YewHolder2.Invoke(PlayerIN);
+			this.Age = PlayerAgeReader.Invoke(PlayerIN);
 			this.PotentialAbility = PotentialAbilityValueReader.Invoke(PlayerIN);
 			this.CurrentAbility = AgeAndCurrentAbilityReader.Invoke(PlayerIN);
 			// This is the first run, with fifteen steps. Each step calls
-			// SingletonHolder62.Invoke(PlayerIN) again rather than reusing a cached result,
+			// PositionsAndPlayerStaticCopy.Invoke(PlayerIN) again rather than reusing a cached result,
 			// extracts one value, and passes it to a store helper together with
 			// PositionsCopyGroup.Access(this).
-			GoalkeepingCopyPositionSetter.Invoke(PositionsCopyGroup.Access(this), PositionsGoalkeeperReader.Invoke(SingletonHolder62.Invoke(PlayerIN)));
-			SingletonThirtyNine.Invoke(PositionsCopyGroup.Access(this), SingletonHolder662.Invoke(SingletonHolder62.Invoke(PlayerIN)));
-			PositionsCopyLeftDefenderSetter.Invoke(PositionsCopyGroup.Access(this), PositionsDefenderLeftReader.Invoke(SingletonHolder62.Invoke(PlayerIN)));
-			PositionsCopyDefenderCentreSetter.Invoke(PositionsCopyGroup.Access(this), BannerHolder.Invoke(SingletonHolder62.Invoke(PlayerIN)));
-			PositionsCopyRightDefenderSetter.Invoke(PositionsCopyGroup.Access(this), MyrtleStore.Invoke(SingletonHolder62.Invoke(PlayerIN)));
-			PositionsCopyDefensiveMidSetter.Invoke(PositionsCopyGroup.Access(this), PositionsDefensiveMidReader.Invoke(SingletonHolder62.Invoke(PlayerIN)));
-			FontCatalog.Invoke(PositionsCopyGroup.Access(this), AlderCache.Invoke(SingletonHolder62.Invoke(PlayerIN)));
-			SingletonHolder64.Invoke(PositionsCopyGroup.Access(this), StateHolderForty.Invoke(SingletonHolder62.Invoke(PlayerIN)));
-			PositionsCopyMidLeftSetter.Invoke(PositionsCopyGroup.Access(this), StaticHolder66.Invoke(SingletonHolder62.Invoke(PlayerIN)));
-			PositionsCopyCentralMidSetter.Invoke(PositionsCopyGroup.Access(this), SharedInstanceHolder07.Invoke(SingletonHolder62.Invoke(PlayerIN)));
-			JadeBox.Invoke(PositionsCopyGroup.Access(this), PositionsMidRightReader.Invoke(SingletonHolder62.Invoke(PlayerIN)));
-			SingletonHolder202.Invoke(PositionsCopyGroup.Access(this), PositionsAttackingMidLeftReader.Invoke(SingletonHolder62.Invoke(PlayerIN)));
-			PositionsCopyAttackingMidCentreSetter.Invoke(PositionsCopyGroup.Access(this), SharedInstanceHolder42.Invoke(SingletonHolder62.Invoke(PlayerIN)));
-			PositionsCopyAttackingMidRightSetter.Invoke(PositionsCopyGroup.Access(this), SingletonHolder139.Invoke(SingletonHolder62.Invoke(PlayerIN)));
-			LoaderCatalog.Invoke(PositionsCopyGroup.Access(this), PositionsStrikerReader.Invoke(SingletonHolder62.Invoke(PlayerIN)));
+			GoalkeepingCopyPositionSetter.Invoke(PositionsCopyGroup.Access(this), PositionsGoalkeeperReader.Invoke(PositionsAndPlayerStaticCopy.Invoke(PlayerIN)));
+			SingletonThirtyNine.Invoke(PositionsCopyGroup.Access(this), PositionsSwReader.Invoke(PositionsAndPlayerStaticCopy.Invoke(PlayerIN)));
+			PositionsCopyLeftDefenderSetter.Invoke(PositionsCopyGroup.Access(this), PositionsDefenderLeftReader.Invoke(PositionsAndPlayerStaticCopy.Invoke(PlayerIN)));
+			PositionsCopyDefenderCentreSetter.Invoke(PositionsCopyGroup.Access(this), BannerHolder.Invoke(PositionsAndPlayerStaticCopy.Invoke(PlayerIN)));
+			PositionsCopyRightDefenderSetter.Invoke(PositionsCopyGroup.Access(this), MyrtleStore.Invoke(PositionsAndPlayerStaticCopy.Invoke(PlayerIN)));
+			PositionsCopyDefensiveMidSetter.Invoke(PositionsCopyGroup.Access(this), PositionsDefensiveMidReader.Invoke(PositionsAndPlayerStaticCopy.Invoke(PlayerIN)));
+			FontCatalog.Invoke(PositionsCopyGroup.Access(this), AlderCache.Invoke(PositionsAndPlayerStaticCopy.Invoke(PlayerIN)));
+			PlayerPositionsWbrSetter.Invoke(PositionsCopyGroup.Access(this), StateHolderForty.Invoke(PositionsAndPlayerStaticCopy.Invoke(PlayerIN)));
+			PositionsCopyMidLeftSetter.Invoke(PositionsCopyGroup.Access(this), PositionsMlReader.Invoke(PositionsAndPlayerStaticCopy.Invoke(PlayerIN)));
+			PositionsCopyCentralMidSetter.Invoke(PositionsCopyGroup.Access(this), PositionsMcReader.Invoke(PositionsAndPlayerStaticCopy.Invoke(PlayerIN)));
+			JadeBox.Invoke(PositionsCopyGroup.Access(this), PositionsMidRightReader.Invoke(PositionsAndPlayerStaticCopy.Invoke(PlayerIN)));
+			PlayerPositionsAmlSetter.Invoke(PositionsCopyGroup.Access(this), PositionsAttackingMidLeftReader.Invoke(PositionsAndPlayerStaticCopy.Invoke(PlayerIN)));
+			PositionsCopyAttackingMidCentreSetter.Invoke(PositionsCopyGroup.Access(this), PositionsAmcReader.Invoke(PositionsAndPlayerStaticCopy.Invoke(PlayerIN)));
+			PositionsCopyAttackingMidRightSetter.Invoke(PositionsCopyGroup.Access(this), PositionsAmrReader.Invoke(PositionsAndPlayerStaticCopy.Invoke(PlayerIN)));
+			LoaderCatalog.Invoke(PositionsCopyGroup.Access(this), PositionsStrikerReader.Invoke(PositionsAndPlayerStaticCopy.Invoke(PlayerIN)));
 			// This is the second run, with eleven steps in the same pattern. The source comes from
 			// GoalkeepingGroupOfPlayer.Invoke(PlayerIN) and the target from GoalkeepingCopyGroup.Access(this), again
 			// fetched anew on every step.
@@ -71,10 +71,10 @@ namespace FMRTE_Framework.GameObjects
 			GoalkeepingCopyCommandOfAreaSetter.Invoke(GoalkeepingCopyGroup.Access(this), GoalkeeperCommandOfAreaReader.Invoke(GoalkeepingGroupOfPlayer.Invoke(PlayerIN)));
 			ServiceHolder34.Invoke(GoalkeepingCopyGroup.Access(this), GoalkeepingCommunicationReader.Invoke(GoalkeepingGroupOfPlayer.Invoke(PlayerIN)));
 			GoalkeepingCopyEccentricitySetter.Invoke(GoalkeepingCopyGroup.Access(this), SocketCatalog.Invoke(GoalkeepingGroupOfPlayer.Invoke(PlayerIN)));
-			SharedInstanceHolder09.Invoke(GoalkeepingCopyGroup.Access(this), SingletonHolderAd.Invoke(GoalkeepingGroupOfPlayer.Invoke(PlayerIN)));
+			GoalkeepingCopyHandlingSetter.Invoke(GoalkeepingCopyGroup.Access(this), SingletonHolderAd.Invoke(GoalkeepingGroupOfPlayer.Invoke(PlayerIN)));
 			SingletonSixtyFive.Invoke(GoalkeepingCopyGroup.Access(this), GoalkeepingKickingReader.Invoke(GoalkeepingGroupOfPlayer.Invoke(PlayerIN)));
 			StateHolderThirtySix.Invoke(GoalkeepingCopyGroup.Access(this), SingletonSixtySix.Invoke(GoalkeepingGroupOfPlayer.Invoke(PlayerIN)));
-			WidgetCatalog.Invoke(GoalkeepingCopyGroup.Access(this), SingletonHolder17.Invoke(GoalkeepingGroupOfPlayer.Invoke(PlayerIN)));
+			WidgetCatalog.Invoke(GoalkeepingCopyGroup.Access(this), GoalkeeperReflexesReader.Invoke(GoalkeepingGroupOfPlayer.Invoke(PlayerIN)));
 			GoalkeepingCopyRushingOutSetter.Invoke(GoalkeepingCopyGroup.Access(this), TrunkTag.Invoke(GoalkeepingGroupOfPlayer.Invoke(PlayerIN)));
 			GoalkeepingCopyTendencyToPunchSetter.Invoke(GoalkeepingCopyGroup.Access(this), GoalkeepingTendencyToPunchReader.Invoke(GoalkeepingGroupOfPlayer.Invoke(PlayerIN)));
 			GoalkeepingCopyThrowingSetter.Invoke(GoalkeepingCopyGroup.Access(this), ServiceHolder53.Invoke(GoalkeepingGroupOfPlayer.Invoke(PlayerIN)));
@@ -82,64 +82,64 @@ namespace FMRTE_Framework.GameObjects
 			// PlayerSkillList.Invoke(PlayerIN) and writes through TechnicalCopyGroup.Access(this).
 			ServiceHolder29.Invoke(TechnicalCopyGroup.Access(this), TechnicalCornersReader.Invoke(PlayerSkillList.Invoke(PlayerIN)));
 			TableHolder.Invoke(TechnicalCopyGroup.Access(this), StateHolderThirtyEight.Invoke(PlayerSkillList.Invoke(PlayerIN)));
-			SingletonHolder83.Invoke(TechnicalCopyGroup.Access(this), TechnicalDribblingReader.Invoke(PlayerSkillList.Invoke(PlayerIN)));
-			BufferCatalog.Invoke(TechnicalCopyGroup.Access(this), SingletonHolder21.Invoke(PlayerSkillList.Invoke(PlayerIN)));
-			TechnicalCopyFirstTouchSetter.Invoke(TechnicalCopyGroup.Access(this), SharedInstanceHolder28.Invoke(PlayerSkillList.Invoke(PlayerIN)));
-			StaticHolder12.Invoke(TechnicalCopyGroup.Access(this), TreeHolder.Invoke(PlayerSkillList.Invoke(PlayerIN)));
-			TechnicalCopyHeadingSetter.Invoke(TechnicalCopyGroup.Access(this), StaticHolder31.Invoke(PlayerSkillList.Invoke(PlayerIN)));
+			TechnicalRatingsDribblingSetter.Invoke(TechnicalCopyGroup.Access(this), TechnicalDribblingReader.Invoke(PlayerSkillList.Invoke(PlayerIN)));
+			BufferCatalog.Invoke(TechnicalCopyGroup.Access(this), TechnicalFinishingReader.Invoke(PlayerSkillList.Invoke(PlayerIN)));
+			TechnicalCopyFirstTouchSetter.Invoke(TechnicalCopyGroup.Access(this), TechnicalFirstTouchReader.Invoke(PlayerSkillList.Invoke(PlayerIN)));
+			TechnicalRatingsFreekicksSetter.Invoke(TechnicalCopyGroup.Access(this), TreeHolder.Invoke(PlayerSkillList.Invoke(PlayerIN)));
+			TechnicalCopyHeadingSetter.Invoke(TechnicalCopyGroup.Access(this), TechnicalHeadingReader.Invoke(PlayerSkillList.Invoke(PlayerIN)));
 			TechnicalCopyLongShotsSetter.Invoke(TechnicalCopyGroup.Access(this), SingletonThirtySix.Invoke(PlayerSkillList.Invoke(PlayerIN)));
 			TechnicalCopyLongThrowsSetter.Invoke(TechnicalCopyGroup.Access(this), FilterHolder.Invoke(PlayerSkillList.Invoke(PlayerIN)));
 			OutlineTag.Invoke(TechnicalCopyGroup.Access(this), TechnicalMarkingReader.Invoke(PlayerSkillList.Invoke(PlayerIN)));
-			SharedInstanceHolder103.Invoke(TechnicalCopyGroup.Access(this), StateHolderFiftySeven.Invoke(PlayerSkillList.Invoke(PlayerIN)));
+			TechnicalRatingsPassingSetter.Invoke(TechnicalCopyGroup.Access(this), StateHolderFiftySeven.Invoke(PlayerSkillList.Invoke(PlayerIN)));
 			TechnicalCopyPenaltyTakingSetter.Invoke(TechnicalCopyGroup.Access(this), TechnicalPenaltyTakingReader.Invoke(PlayerSkillList.Invoke(PlayerIN)));
 			TechnicalCopyTacklingSetter.Invoke(TechnicalCopyGroup.Access(this), TechnicalTacklingReader.Invoke(PlayerSkillList.Invoke(PlayerIN)));
-			SingletonHolder109.Invoke(TechnicalCopyGroup.Access(this), SharedInstanceHolder46.Invoke(PlayerSkillList.Invoke(PlayerIN)));
+			TechnicalRatingsTechniqueSetter.Invoke(TechnicalCopyGroup.Access(this), TechnicalTechniqueReader.Invoke(PlayerSkillList.Invoke(PlayerIN)));
 			// This is the fourth and shortest run, with five steps. It reads from
 			// PlayerCityList.Invoke(PlayerIN) and writes through HiddenCopyGroup.Access(this).
 			HiddenCopyConsistencySetter.Invoke(HiddenCopyGroup.Access(this), AgateHolder.Invoke(PlayerCityList.Invoke(PlayerIN)));
 			OrbitHolder.Invoke(HiddenCopyGroup.Access(this), HiddenDirtinessReader.Invoke(PlayerCityList.Invoke(PlayerIN)));
 			HiddenCopyImportantMatchesSetter.Invoke(HiddenCopyGroup.Access(this), HiddenImportantMatchesReader.Invoke(PlayerCityList.Invoke(PlayerIN)));
 			TundraSlot.Invoke(HiddenCopyGroup.Access(this), HiddenInjuryPronenessReader.Invoke(PlayerCityList.Invoke(PlayerIN)));
-			SingletonHolder50.Invoke(HiddenCopyGroup.Access(this), ServiceHolder99.Invoke(PlayerCityList.Invoke(PlayerIN)));
+			HiddenCopyVersatilitySetter.Invoke(HiddenCopyGroup.Access(this), ServiceHolder99.Invoke(PlayerCityList.Invoke(PlayerIN)));
 			// This is the fifth run, with fourteen steps. It reads from
-			// SingletonHolder292.Invoke(PlayerIN) and writes through ToastHolder.Access(this).
-			SingletonHolder57.Invoke(ToastHolder.Access(this), MentalAggressionReader.Invoke(SingletonHolder292.Invoke(PlayerIN)));
-			MentalCopyAnticipationSetter.Invoke(ToastHolder.Access(this), MentalAnticipationReader.Invoke(SingletonHolder292.Invoke(PlayerIN)));
-			MentalCopyBraverySetter.Invoke(ToastHolder.Access(this), CobbleHolder.Invoke(SingletonHolder292.Invoke(PlayerIN)));
-			MentalCopyComposureSetter.Invoke(ToastHolder.Access(this), MentalComposureReader.Invoke(SingletonHolder292.Invoke(PlayerIN)));
-			MentalCopyConcentrationSetter.Invoke(ToastHolder.Access(this), MentalConcentrationReader.Invoke(SingletonHolder292.Invoke(PlayerIN)));
-			StateHolderHundredEighteen.Invoke(ToastHolder.Access(this), VistaHolder.Invoke(SingletonHolder292.Invoke(PlayerIN)));
-			MentalCopyDecisionsSetter.Invoke(ToastHolder.Access(this), StaticHolder92.Invoke(SingletonHolder292.Invoke(PlayerIN)));
-			WealdHolder.Invoke(ToastHolder.Access(this), SingletonHolder062.Invoke(SingletonHolder292.Invoke(PlayerIN)));
-			MentalCopyFlairSetter.Invoke(ToastHolder.Access(this), MentalFlairReader.Invoke(SingletonHolder292.Invoke(PlayerIN)));
-			StaticHolder63.Invoke(ToastHolder.Access(this), MentalLeadershipReader.Invoke(SingletonHolder292.Invoke(PlayerIN)));
-			MentalCopyOffTheBallSetter.Invoke(ToastHolder.Access(this), TextFieldHolder.Invoke(SingletonHolder292.Invoke(PlayerIN)));
-			TimberHolder.Invoke(ToastHolder.Access(this), WaypointHolder.Invoke(SingletonHolder292.Invoke(PlayerIN)));
-			SingletonHolderE.Invoke(ToastHolder.Access(this), MentalTeamworkReader.Invoke(SingletonHolder292.Invoke(PlayerIN)));
-			IvoryHolder.Invoke(ToastHolder.Access(this), SingletonTwentyTwo.Invoke(SingletonHolder292.Invoke(PlayerIN)));
+			// PlayerMentalAttributesReader.Invoke(PlayerIN) and writes through ToastHolder.Access(this).
+			MentalCopyAggressionSetter.Invoke(ToastHolder.Access(this), MentalAggressionReader.Invoke(PlayerMentalAttributesReader.Invoke(PlayerIN)));
+			MentalCopyAnticipationSetter.Invoke(ToastHolder.Access(this), MentalAnticipationReader.Invoke(PlayerMentalAttributesReader.Invoke(PlayerIN)));
+			MentalCopyBraverySetter.Invoke(ToastHolder.Access(this), CobbleHolder.Invoke(PlayerMentalAttributesReader.Invoke(PlayerIN)));
+			MentalCopyComposureSetter.Invoke(ToastHolder.Access(this), MentalComposureReader.Invoke(PlayerMentalAttributesReader.Invoke(PlayerIN)));
+			MentalCopyConcentrationSetter.Invoke(ToastHolder.Access(this), MentalConcentrationReader.Invoke(PlayerMentalAttributesReader.Invoke(PlayerIN)));
+			StateHolderHundredEighteen.Invoke(ToastHolder.Access(this), VistaHolder.Invoke(PlayerMentalAttributesReader.Invoke(PlayerIN)));
+			MentalCopyDecisionsSetter.Invoke(ToastHolder.Access(this), MentalDecisionsReader.Invoke(PlayerMentalAttributesReader.Invoke(PlayerIN)));
+			WealdHolder.Invoke(ToastHolder.Access(this), MentalDeterminationReader.Invoke(PlayerMentalAttributesReader.Invoke(PlayerIN)));
+			MentalCopyFlairSetter.Invoke(ToastHolder.Access(this), MentalFlairReader.Invoke(PlayerMentalAttributesReader.Invoke(PlayerIN)));
+			MentalCopyLeadershipSetter.Invoke(ToastHolder.Access(this), MentalLeadershipReader.Invoke(PlayerMentalAttributesReader.Invoke(PlayerIN)));
+			MentalCopyOffTheBallSetter.Invoke(ToastHolder.Access(this), TextFieldHolder.Invoke(PlayerMentalAttributesReader.Invoke(PlayerIN)));
+			TimberHolder.Invoke(ToastHolder.Access(this), WaypointHolder.Invoke(PlayerMentalAttributesReader.Invoke(PlayerIN)));
+			SingletonHolderE.Invoke(ToastHolder.Access(this), MentalTeamworkReader.Invoke(PlayerMentalAttributesReader.Invoke(PlayerIN)));
+			IvoryHolder.Invoke(ToastHolder.Access(this), SingletonTwentyTwo.Invoke(PlayerMentalAttributesReader.Invoke(PlayerIN)));
 			// This is the sixth run, with ten steps. It reads from PhysicalGroupOfPlayer.Invoke(PlayerIN)
 			// and writes through TriggerHolder.Access(this).
 			PhysicalCopyAccelerationSetter.Invoke(TriggerHolder.Access(this), LocaleTag.Invoke(PhysicalGroupOfPlayer.Invoke(PlayerIN)));
 			EmberBox.Invoke(TriggerHolder.Access(this), PhysicalAgilityReader.Invoke(PhysicalGroupOfPlayer.Invoke(PlayerIN)));
-			SingletonHolder623.Invoke(TriggerHolder.Access(this), PhysicalBalanceReader.Invoke(PhysicalGroupOfPlayer.Invoke(PlayerIN)));
+			PhysicalCopyBalanceSetter.Invoke(TriggerHolder.Access(this), PhysicalBalanceReader.Invoke(PhysicalGroupOfPlayer.Invoke(PlayerIN)));
 			SingletonHolderAf.Invoke(TriggerHolder.Access(this), JettyHolder.Invoke(PhysicalGroupOfPlayer.Invoke(PlayerIN)));
-			SingletonHolder263.Invoke(TriggerHolder.Access(this), PhysicalLeftFootReader.Invoke(PhysicalGroupOfPlayer.Invoke(PlayerIN)));
+			PhysicalCopyLeftFootSetter.Invoke(TriggerHolder.Access(this), PhysicalLeftFootReader.Invoke(PhysicalGroupOfPlayer.Invoke(PlayerIN)));
 			BoulderHolder.Invoke(TriggerHolder.Access(this), PhysicalNaturalFitnessReader.Invoke(PhysicalGroupOfPlayer.Invoke(PlayerIN)));
-			SingletonHolder643.Invoke(TriggerHolder.Access(this), DialogTag.Invoke(PhysicalGroupOfPlayer.Invoke(PlayerIN)));
-			KestrelAnchor.Invoke(TriggerHolder.Access(this), SingletonHolder70.Invoke(PhysicalGroupOfPlayer.Invoke(PlayerIN)));
-			SingletonHolder533.Invoke(TriggerHolder.Access(this), PhysicalStaminaReader.Invoke(PhysicalGroupOfPlayer.Invoke(PlayerIN)));
+			PhysicalCopyPaceSetter.Invoke(TriggerHolder.Access(this), DialogTag.Invoke(PhysicalGroupOfPlayer.Invoke(PlayerIN)));
+			KestrelAnchor.Invoke(TriggerHolder.Access(this), PhysicalRightFootReader.Invoke(PhysicalGroupOfPlayer.Invoke(PlayerIN)));
+			PhysicalCopyStaminaSetter.Invoke(TriggerHolder.Access(this), PhysicalStaminaReader.Invoke(PhysicalGroupOfPlayer.Invoke(PlayerIN)));
 			PhysicalCopyStrengthSetter.Invoke(TriggerHolder.Access(this), PhysicalStrengthReader.Invoke(PhysicalGroupOfPlayer.Invoke(PlayerIN)));
 			// This is the seventh and last run, with eight steps, reading from
 			// GlowTag.Invoke(PlayerIN) and writing through SharedHolderEight.Access(this). The
 			// seven runs copy 15+11+14+5+14+10+8 = 77 values, which together with the three
 			// scalars makes 80 values per snapshot.
-			SingletonHolder543.Invoke(SharedHolderEight.Access(this), StaticHolder72.Invoke(GlowTag.Invoke(PlayerIN)));
+			PersonalityCopyAdaptabilitySetter.Invoke(SharedHolderEight.Access(this), PersonalityAdaptabilityReader.Invoke(GlowTag.Invoke(PlayerIN)));
 			PersonalityCopyAmbitionSetter.Invoke(SharedHolderEight.Access(this), PersonalityAmbitionReader.Invoke(GlowTag.Invoke(PlayerIN)));
 			StateHolderEightyFour.Invoke(SharedHolderEight.Access(this), PersonalityLoyaltyReader.Invoke(GlowTag.Invoke(PlayerIN)));
 			PersonalityCopyPressureSetter.Invoke(SharedHolderEight.Access(this), PersonalityPressureReader.Invoke(GlowTag.Invoke(PlayerIN)));
 			PersonalityCopyProfessionalismSetter.Invoke(SharedHolderEight.Access(this), PersonalityProfessionalReader.Invoke(GlowTag.Invoke(PlayerIN)));
 			PersonalityCopySportsmanshipSetter.Invoke(SharedHolderEight.Access(this), PersonalitySportsmanshipReader.Invoke(GlowTag.Invoke(PlayerIN)));
-			SharedInstanceHolder38.Invoke(SharedHolderEight.Access(this), PersonalityTemperamentReader.Invoke(GlowTag.Invoke(PlayerIN)));
+			PersonalityCopyTemperamentSetter.Invoke(SharedHolderEight.Access(this), PersonalityTemperamentReader.Invoke(GlowTag.Invoke(PlayerIN)));
 			PersonalityCopyControversySetter.Invoke(SharedHolderEight.Access(this), PersonalityScorer.Invoke(GlowTag.Invoke(PlayerIN)));
 		}
 
