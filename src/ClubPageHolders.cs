@@ -460,7 +460,7 @@ namespace App2
     }
     internal sealed partial class SponsorEditor
     {
-        // The editor's grid takes clicks; nothing in the first commit acts on them.
+        // The editor's grid takes clicks; nothing in the program acts on them.
         private void Grid_MouseLeftButtonDown(object sender, System.Windows.Input.MouseButtonEventArgs e) { }
     }
 }
@@ -546,7 +546,7 @@ namespace App2
 {
     internal sealed partial class ClubDebtEditor
     {
-        // The row's grid takes clicks; nothing in the first commit acts on them.
+        // The row's grid takes clicks; nothing in the program acts on them.
         private void Grid_MouseLeftButtonDown(object sender, System.Windows.Input.MouseButtonEventArgs e) { }
     }
 }
@@ -595,7 +595,7 @@ namespace App2
     }
     internal sealed partial class ContributionEditor
     {
-        // The row's grid takes clicks; nothing in the first commit acts on them. The change
+        // The row's grid takes clicks; nothing in the program acts on them. The change
         // buttons pick another player or club, which SaveChanges writes.
         private void Grid_MouseLeftButtonDown(object sender, System.Windows.Input.MouseButtonEventArgs e) { }
         private void btnChangePlayer_Click(object sender, System.Windows.RoutedEventArgs e)
@@ -847,7 +847,7 @@ namespace App2
 
         private void Button_Click(object sender, System.Windows.RoutedEventArgs e) => BtnNewMain_click();
 
-        // The feeder-club button and the two attribute commands name work the first commit does
+        // The feeder-club button and the two attribute commands name work the program does
         // not hold: they do nothing yet.
         private void BtnFeederClub_click(object sender, System.Windows.RoutedEventArgs e) { }
 

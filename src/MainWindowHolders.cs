@@ -11,7 +11,7 @@ namespace App2
 {
 	/// <summary>
 	/// The kinds a favourite is filed under (FavoriteItem.Type), which the favourites menus sort
-	/// by; the manager compares them ignoring case. Taken where the first commit takes them: the
+	/// by; the manager compares them ignoring case. Taken where the program takes them: the
 	/// club page files clubs under 3629, and the main window's own favourite tests
 	/// (DelegateCache) test 3618, 3629 and 156957 in its menus' order, player, club, nation; the
 	/// staff page files staff under mgrTitles.favBookmarksTeam.
