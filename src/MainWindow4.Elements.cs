@@ -1,7 +1,7 @@
 /*
- * The main window's named elements, which its hand-written Connect (MainWindow.2.xaml.cs) fills
+ * The main window's named elements, which its hand-written Connect (MainWindow4.Connect.cs) fills
  * from MainWindow.xaml in the order of their connection ids, and the flag its hand-written
- * InitializeComponent (MainWindow4.9.cs) sets once the markup is loaded. GetInstance gives the one
+ * InitializeComponent (MainWindow4.ToolWindows.cs) sets once the markup is loaded. GetInstance gives the one
  * main window, made on first use; the application shows it on start.
  */
 namespace App2
