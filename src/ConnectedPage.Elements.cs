@@ -1,8 +1,8 @@
 /*
- * The staff page's named elements, which its hand-written Connect (ConnectedPage.3.cs) fills in
+ * The staff page's named elements, which its hand-written Connect (ConnectedPage.Connect.cs) fills in
  * the order of their connection ids (the page root is the page itself), and the flag its
  * hand-written InitializeComponent (App2.ConnectedPage.cs) sets once the markup is loaded; and the
- * rating boxes its binding step (ConnectedPage.2.cs) reads under names of their own.
+ * rating boxes its binding step (ConnectedPage.Bindings.cs) reads under names of their own.
  */
 namespace App2
 {
