@@ -1,6 +1,6 @@
 /*
  * The player details page's named elements: those its hand-written Connect
- * (ComponentConnector.2.cs) fills in the order of their connection ids (the page root is the page
+ * (ComponentConnector.Connect.cs) fills in the order of their connection ids (the page root is the page
  * itself), then those its InitializeControls (ComponentConnector.cs) fills and binds under names
  * of their own, which no connection id fills; the flag that marks the elements as made; and its
  * InitializeComponent, which makes the elements, since the page has no markup. ElementLayout lays
