@@ -3,7 +3,7 @@
  * a staff member or player against the current pair's bounds through the pop-up's IsInRange; the
  * staff rules take the staff rating groups in the order the staff page shows them (mental,
  * coaching, chairman, roles, non-tactical, tactical, then personality, whose last three are
- * StaffFilterPopup.4.cs's), the player rules the player's groups in the player page's order
+ * StaffFilterPopup.PersonalityRules.cs's), the player rules the player's groups in the player page's order
  * (technical, mental, physical, goalkeeping, hidden, personality). A search gathers the game
  * database's records, keeps those its tab's checks pass and shows them in the pop-up's result list.
  * The select buttons look up the league, team or club named in the box beside them.
