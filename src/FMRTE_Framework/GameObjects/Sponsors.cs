@@ -1,6 +1,6 @@
 /*
  * Sponsors and media clubs as records in the running game's memory; the shared slots of
- * FMRTE.2.cs and XCalendar.cs hold them. Each is built over its record's address.
+ * ServiceHolders.cs and XCalendar.cs hold them. Each is built over its record's address.
  */
 namespace FMRTE_Framework.GameObjects
 {
