@@ -21,7 +21,7 @@ using System.Windows.Threading;
 namespace App2
 {
     /// <summary>
-    /// Interaction logic for TransferTargetGridV2.xaml
+    /// Interaction logic for ScoutReportWindow.xaml
     /// </summary>
     internal sealed partial class ScoutReportWindow : PageBase
     {
