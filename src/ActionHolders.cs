@@ -11,12 +11,12 @@ using FMRTE_Framework.GameObjects;
 
 namespace App2
 {
-    internal static class AgateSlot
+    internal static class CoachingGoalkeepingHandlingSetter
     {
         internal static void Invoke(CoachingAttributes group, sbyte value) => group.GoalkeepingHandling = value;
     }
 
-    internal static class AnchorHolder
+    internal static class ChairmanPatienceReader
     {
         internal static sbyte Invoke(ChairmanAttributes group) => group.Patience;
     }
@@ -26,7 +26,7 @@ namespace App2
         internal static sbyte Fetch(TechnicalAttributes group) => group.Tackling;
     }
 
-    internal static class CellTag
+    internal static class PersonalityAmbitionSetter
     {
         internal static void Invoke(PersonalityAttributes group, sbyte value) => group.Ambition = value;
     }
@@ -36,7 +36,7 @@ namespace App2
         internal static sbyte Fetch(GoalKeeperAttributes group) => group.TendencyToPunch;
     }
 
-    internal static class ClipartHolder
+    internal static class NonTacticalSquadRotationSetter
     {
         internal static void Write(NonTacticalAttributes group, sbyte value) => group.SquadRotation = value;
     }
@@ -81,7 +81,7 @@ namespace App2
         internal static void Write(CoachTacticalAttributes group, sbyte value) => group.UseOfPlaymaker = value;
     }
 
-    internal static class ColorHolder
+    internal static class CoachingWorkingWithYoungstersSetter
     {
         internal static void Invoke(CoachingAttributes group, sbyte value) => group.WorkingWithYoungsters = value;
     }
@@ -116,67 +116,67 @@ namespace App2
         internal static void Invoke(ChairmanAttributes group, sbyte value) => group.Business = value;
     }
 
-    internal static class ContourCatalog
+    internal static class RolesBallControlSetter
     {
         internal static void Invoke(RolesAttributes group, sbyte value) => group.BallControl = value;
     }
 
-    internal static class ControlCatalog
+    internal static class PersonalityLoyaltySetter
     {
         internal static void Invoke(PersonalityAttributes group, sbyte value) => group.Loyalty = value;
     }
 
-    internal static class CultureTag
+    internal static class RolesAerobicSetter
     {
         internal static void Invoke(RolesAttributes group, sbyte value) => group.Aerobic = value;
     }
 
-    internal static class DeltaHolder
+    internal static class RolesTacticsReader
     {
         internal static sbyte Invoke(RolesAttributes group) => group.Tactics;
     }
 
-    internal static class DeltaSlot
+    internal static class PhysicalStrengthSetter
     {
         internal static void Invoke(PhysicalAttributes group, sbyte value) => group.Strength = value;
     }
 
-    internal static class EscarpmentHolder
+    internal static class CoachingMentalSetter
     {
         internal static void Invoke(CoachingAttributes group, sbyte value) => group.Mental = value;
     }
 
-    internal static class ExpanderArrowHolder
+    internal static class PersonalityTemperamentSetter
     {
         internal static void Invoke(PersonalityAttributes group, sbyte value) => group.Temperament = value;
     }
 
-    internal static class FjordSlot
+    internal static class TechnicalFreekicksSetter
     {
         internal static void Write(TechnicalAttributes group, sbyte value) => group.Freekicks = value;
     }
 
-    internal static class FooterHolder
+    internal static class RoleStrengthReader
     {
         internal static sbyte Invoke(RolesAttributes group) => group.Strength;
     }
 
-    internal static class GridCatalog
+    internal static class NonTacticalMindGamesSetter
     {
         internal static void Write(NonTacticalAttributes group, sbyte value) => group.MindGames = value;
     }
 
-    internal static class HeathHolder
+    internal static class StaffLevelOfDisciplineReader
     {
         internal static sbyte Invoke(StaffMentalAttributes group) => group.LevelOfDiscipline;
     }
 
-    internal static class ImageHolder
+    internal static class PhysicalStaminaSetter
     {
         internal static void Invoke(PhysicalAttributes group, sbyte value) => group.Stamina = value;
     }
 
-    internal static class InletHolder
+    internal static class StaffManManagementReader
     {
         internal static sbyte Invoke(StaffMentalAttributes group) => group.ManManagement;
     }

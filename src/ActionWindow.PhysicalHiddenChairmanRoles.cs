@@ -48,13 +48,13 @@ namespace App2 {
                 PhysicalBalanceSetter.Invoke(attributes, window.CalculateAttributeValue(current, amount, mode, limit));
             }
             /// <summary>
-            /// The steps match ApplyPhysicalEffectOne but pair JettyHolder for reading with
+            /// The steps match ApplyPhysicalEffectOne but pair PhysicalJumpingReader for reading with
             /// SingletonHolderAm for writing.
             /// </summary>
             internal void ApplyPhysicalEffectTwo(Player player) {
                 PhysicalAttributes attributes = PhysicalGroupOfPlayer.Invoke(player);
                 ActionWindow window = Owner;
-                sbyte current = JettyHolder.Invoke(PhysicalGroupOfPlayer.Invoke(player));
+                sbyte current = PhysicalJumpingReader.Invoke(PhysicalGroupOfPlayer.Invoke(player));
                 sbyte amount = (sbyte)AttributeIndex;
                 PlayMode mode = Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);
@@ -106,13 +106,13 @@ namespace App2 {
                 StateHolderEight.Invoke(attributes, window.CalculateAttributeValue(current, amount, mode, limit));
             }
             /// <summary>
-            /// Reads through DialogTag and writes through ServiceHolder58 on the physical group
+            /// Reads through PhysicalPaceReader and writes through ServiceHolder58 on the physical group
             /// from PhysicalGroupOfPlayer.
             /// </summary>
             internal void ApplyPhysicalEffectSix(Player player) {
                 PhysicalAttributes attributes = PhysicalGroupOfPlayer.Invoke(player);
                 ActionWindow window = Owner;
-                sbyte current = DialogTag.Invoke(PhysicalGroupOfPlayer.Invoke(player));
+                sbyte current = PhysicalPaceReader.Invoke(PhysicalGroupOfPlayer.Invoke(player));
                 sbyte amount = (sbyte)AttributeIndex;
                 PlayMode mode = Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);
@@ -120,7 +120,7 @@ namespace App2 {
                 ServiceHolder58.Invoke(attributes, window.CalculateAttributeValue(current, amount, mode, limit));
             }
             /// <summary>
-            /// Reads through PhysicalStaminaReader and writes through ImageHolder.
+            /// Reads through PhysicalStaminaReader and writes through PhysicalStaminaSetter.
             /// </summary>
             internal void ApplyPhysicalEffectSeven(Player player) {
                 PhysicalAttributes attributes = PhysicalGroupOfPlayer.Invoke(player);
@@ -130,11 +130,11 @@ namespace App2 {
                 PlayMode mode = Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref limit);
-                ImageHolder.Invoke(attributes, window.CalculateAttributeValue(current, amount, mode, limit));
+                PhysicalStaminaSetter.Invoke(attributes, window.CalculateAttributeValue(current, amount, mode, limit));
             }
             /// <summary>
             /// This is the last physical variant: it reads through PhysicalStrengthReader and writes
-            /// through DeltaSlot.
+            /// through PhysicalStrengthSetter.
             /// </summary>
             internal void ApplyPhysicalEffectEight(Player player) {
                 PhysicalAttributes attributes = PhysicalGroupOfPlayer.Invoke(player);
@@ -144,11 +144,11 @@ namespace App2 {
                 PlayMode mode = Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref limit);
-                DeltaSlot.Invoke(attributes, window.CalculateAttributeValue(current, amount, mode, limit));
+                PhysicalStrengthSetter.Invoke(attributes, window.CalculateAttributeValue(current, amount, mode, limit));
             }
             /// <summary>
             /// Hidden attributes follow the physical pattern, but the group comes from
-            /// PlayerCityList. This method pairs AgateHolder for reading with HiddenConsistencySetter for
+            /// PlayerCityList. This method pairs HiddenConsistencyReader for reading with HiddenConsistencySetter for
             /// writing.
             /// </summary>
             internal void ApplyHiddenEffectOne(Player player) {
@@ -156,7 +156,7 @@ namespace App2 {
                 // second PlayerCityList call.
                 HiddenAttributes attributes = PlayerCityList.Invoke(player);
                 ActionWindow window = Owner;
-                sbyte current = AgateHolder.Invoke(PlayerCityList.Invoke(player));
+                sbyte current = HiddenConsistencyReader.Invoke(PlayerCityList.Invoke(player));
                 sbyte amount = (sbyte)AttributeIndex;
                 PlayMode mode = Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);
@@ -281,12 +281,12 @@ namespace App2 {
             }
 
             /// <summary>
-            /// Reads through AnchorHolder and writes through ChairmanPatienceSetter.
+            /// Reads through ChairmanPatienceReader and writes through ChairmanPatienceSetter.
             /// </summary>
             internal void ApplyChairmanEffectThree(Staff staff) {
                 ChairmanAttributes attributes = ChairmanGroupOfStaff.Invoke(staff);
                 ActionWindow window = Owner;
-                sbyte current = AnchorHolder.Invoke(ChairmanGroupOfStaff.Invoke(staff));
+                sbyte current = ChairmanPatienceReader.Invoke(ChairmanGroupOfStaff.Invoke(staff));
                 sbyte amount = (sbyte)Amount;
                 PlayMode mode = Focus;
                 System.Nullable<int> limit = default(System.Nullable<int>);
@@ -311,12 +311,12 @@ namespace App2 {
 
             /// <summary>
             /// Updates one role attribute. The group comes from SingletonSeventyFour; this variant
-            /// reads through FooterHolder and writes through RoleStrengthSetter.
+            /// reads through RoleStrengthReader and writes through RoleStrengthSetter.
             /// </summary>
             internal void ApplyRoleEffectOne(Staff staff) {
                 RolesAttributes attributes = SingletonSeventyFour.Invoke(staff);
                 ActionWindow window = Owner;
-                sbyte current = FooterHolder.Invoke(SingletonSeventyFour.Invoke(staff));
+                sbyte current = RoleStrengthReader.Invoke(SingletonSeventyFour.Invoke(staff));
                 sbyte amount = (sbyte)Amount;
                 PlayMode mode = Focus;
                 System.Nullable<int> limit = default(System.Nullable<int>);
@@ -325,7 +325,7 @@ namespace App2 {
             }
 
             /// <summary>
-            /// Reads through RolesAerobicReader and writes through CultureTag on the role group.
+            /// Reads through RolesAerobicReader and writes through RolesAerobicSetter on the role group.
             /// </summary>
             internal void ApplyRoleEffectTwo(Staff staff) {
                 RolesAttributes attributes = SingletonSeventyFour.Invoke(staff);
@@ -335,7 +335,7 @@ namespace App2 {
                 PlayMode mode = Focus;
                 System.Nullable<int> limit = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref limit);
-                CultureTag.Invoke(attributes, window.CalculateAttributeValue(current, amount, mode, limit));
+                RolesAerobicSetter.Invoke(attributes, window.CalculateAttributeValue(current, amount, mode, limit));
             }
 
             /// <summary>
@@ -353,12 +353,12 @@ namespace App2 {
             }
 
             /// <summary>
-            /// Reads through DeltaHolder and writes through RolesTacticsSetter.
+            /// Reads through RolesTacticsReader and writes through RolesTacticsSetter.
             /// </summary>
             internal void ApplyRoleEffectFour(Staff staff) {
                 RolesAttributes attributes = SingletonSeventyFour.Invoke(staff);
                 ActionWindow window = Owner;
-                sbyte current = DeltaHolder.Invoke(SingletonSeventyFour.Invoke(staff));
+                sbyte current = RolesTacticsReader.Invoke(SingletonSeventyFour.Invoke(staff));
                 sbyte amount = (sbyte)Amount;
                 PlayMode mode = Focus;
                 System.Nullable<int> limit = default(System.Nullable<int>);
@@ -368,7 +368,7 @@ namespace App2 {
 
             /// <summary>
             /// This is the last role variant: it reads through RoleBallControlReader and writes through
-            /// ContourCatalog, with the same amount, mode and limit handling as every other method.
+            /// RolesBallControlSetter, with the same amount, mode and limit handling as every other method.
             /// </summary>
             internal void ApplyRoleEffectFive(Staff staff) {
                 RolesAttributes attributes = SingletonSeventyFour.Invoke(staff);
@@ -378,7 +378,7 @@ namespace App2 {
                 PlayMode mode = Focus;
                 System.Nullable<int> limit = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref limit);
-                ContourCatalog.Invoke(attributes, window.CalculateAttributeValue(current, amount, mode, limit));
+                RolesBallControlSetter.Invoke(attributes, window.CalculateAttributeValue(current, amount, mode, limit));
             }
         }
     }

@@ -1,7 +1,7 @@
 /*
  * Raises or lowers one staff attribute at a time, in place. Each Apply method takes a Staff and
  * fetches one of three attribute groups: mental through StaffMentalAttributesReader, coaching through
- * DraftCatalog, or personality through ItemSource. It reads one sbyte value through a reader's
+ * CoachingGroupOfStaff, or personality through ItemSource. It reads one sbyte value through a reader's
  * Invoke call, then writes back whatever the owning ActionWindow's AdjustAttribute returns. All
  * methods share the context's Owner, Amount and Focus, so these must be set before any Apply call,
  * and each call uses the values held at that moment. Before each adjustment, a limit argument
@@ -20,7 +20,7 @@ namespace App2
             #region mental attributes
 
             /// <summary>
-            /// Adjusts one mental attribute: HeathHolder reads it and StaffLevelOfDisciplineSetter writes it,
+            /// Adjusts one mental attribute: StaffLevelOfDisciplineReader reads it and StaffLevelOfDisciplineSetter writes it,
             /// both on the StaffMentalAttributes object that StaffMentalAttributesReader returns for the given
             /// staff.
             /// </summary>
@@ -34,7 +34,7 @@ namespace App2
                 ActionWindow owner = Owner;
                 // The current value is read before any write, so the adjustment is always worked
                 // out from the value held when the method started.
-                sbyte currentValue = HeathHolder.Invoke(StaffMentalAttributesReader.Invoke(staff));
+                sbyte currentValue = StaffLevelOfDisciplineReader.Invoke(StaffMentalAttributesReader.Invoke(staff));
                 // Explicit narrowing to sbyte, the same type as the attribute value passed beside
                 // it; the step keeps its value only within -128..127.
                 sbyte step = (sbyte)Amount;
@@ -52,7 +52,7 @@ namespace App2
             }
 
             /// <summary>
-            /// Same read, adjust and write sequence as ApplyMentalOne, reading through InletHolder
+            /// Same read, adjust and write sequence as ApplyMentalOne, reading through StaffManManagementReader
             /// and writing through StaffManManagementSetter on the mental group.
             /// </summary>
             internal void ApplyMentalTwo(Staff staff)
@@ -62,7 +62,7 @@ namespace App2
                 // The reader and writer are separate Invoke targets, and only their pairing ties
                 // this method to one attribute; changing either one alone would adjust one
                 // attribute from another attribute's value.
-                sbyte currentValue = InletHolder.Invoke(StaffMentalAttributesReader.Invoke(staff));
+                sbyte currentValue = StaffManManagementReader.Invoke(StaffMentalAttributesReader.Invoke(staff));
                 sbyte step = (sbyte)Amount;
                 PlayMode mode = Focus;
                 int? limit = default(int?);
@@ -123,17 +123,17 @@ namespace App2
             #region coaching attributes
 
             /// <summary>
-            /// Coaching attributes come from DraftCatalog.Invoke(staff) rather than the mental
+            /// Coaching attributes come from CoachingGroupOfStaff.Invoke(staff) rather than the mental
             /// group; here CoachingAttackingReader reads the value and CoachingAttackingSetter writes the adjusted
             /// one.
             /// </summary>
             internal void ApplyCoachingOne(Staff staff)
             {
-                // DraftCatalog is called twice per coaching method: once here for the write target
+                // CoachingGroupOfStaff is called twice per coaching method: once here for the write target
                 // and once inside the read.
-                CoachingAttributes coach = DraftCatalog.Invoke(staff);
+                CoachingAttributes coach = CoachingGroupOfStaff.Invoke(staff);
                 ActionWindow owner = Owner;
-                sbyte currentValue = CoachingAttackingReader.Invoke(DraftCatalog.Invoke(staff));
+                sbyte currentValue = CoachingAttackingReader.Invoke(CoachingGroupOfStaff.Invoke(staff));
                 sbyte step = (sbyte)Amount;
                 PlayMode mode = Focus;
                 int? limit = default(int?);
@@ -147,9 +147,9 @@ namespace App2
             /// </summary>
             internal void ApplyCoachingTwo(Staff staff)
             {
-                CoachingAttributes coach = DraftCatalog.Invoke(staff);
+                CoachingAttributes coach = CoachingGroupOfStaff.Invoke(staff);
                 ActionWindow owner = Owner;
-                sbyte currentValue = CoachingDefendingReader.Invoke(DraftCatalog.Invoke(staff));
+                sbyte currentValue = CoachingDefendingReader.Invoke(CoachingGroupOfStaff.Invoke(staff));
                 sbyte step = (sbyte)Amount;
                 PlayMode mode = Focus;
                 int? limit = default(int?);
@@ -163,9 +163,9 @@ namespace App2
             /// </summary>
             internal void ApplyCoachingThree(Staff staff)
             {
-                CoachingAttributes coach = DraftCatalog.Invoke(staff);
+                CoachingAttributes coach = CoachingGroupOfStaff.Invoke(staff);
                 ActionWindow owner = Owner;
-                sbyte currentValue = CoachingFitnessReader.Invoke(DraftCatalog.Invoke(staff));
+                sbyte currentValue = CoachingFitnessReader.Invoke(CoachingGroupOfStaff.Invoke(staff));
                 sbyte step = (sbyte)Amount;
                 PlayMode mode = Focus;
                 int? limit = default(int?);
@@ -179,9 +179,9 @@ namespace App2
             /// </summary>
             internal void ApplyCoachingFour(Staff staff)
             {
-                CoachingAttributes coach = DraftCatalog.Invoke(staff);
+                CoachingAttributes coach = CoachingGroupOfStaff.Invoke(staff);
                 ActionWindow owner = Owner;
-                sbyte currentValue = CoachingGoalkeepingDistributionReader.Invoke(DraftCatalog.Invoke(staff));
+                sbyte currentValue = CoachingGoalkeepingDistributionReader.Invoke(CoachingGroupOfStaff.Invoke(staff));
                 sbyte step = (sbyte)Amount;
                 PlayMode mode = Focus;
                 int? limit = default(int?);
@@ -190,18 +190,18 @@ namespace App2
             }
 
             /// <summary>
-            /// Coaching attribute read through ServiceHolder27 and written through AgateSlot.
+            /// Coaching attribute read through ServiceHolder27 and written through CoachingGoalkeepingHandlingSetter.
             /// </summary>
             internal void ApplyCoachingFive(Staff staff)
             {
-                CoachingAttributes coach = DraftCatalog.Invoke(staff);
+                CoachingAttributes coach = CoachingGroupOfStaff.Invoke(staff);
                 ActionWindow owner = Owner;
-                sbyte currentValue = ServiceHolder27.Invoke(DraftCatalog.Invoke(staff));
+                sbyte currentValue = ServiceHolder27.Invoke(CoachingGroupOfStaff.Invoke(staff));
                 sbyte step = (sbyte)Amount;
                 PlayMode mode = Focus;
                 int? limit = default(int?);
                 NullableIntResetter.ResetToDefault(ref limit);
-                AgateSlot.Invoke(coach, owner.AdjustAttribute(currentValue, step, mode, limit));
+                CoachingGoalkeepingHandlingSetter.Invoke(coach, owner.AdjustAttribute(currentValue, step, mode, limit));
             }
 
             /// <summary>
@@ -210,9 +210,9 @@ namespace App2
             /// </summary>
             internal void ApplyCoachingSix(Staff staff)
             {
-                CoachingAttributes coach = DraftCatalog.Invoke(staff);
+                CoachingAttributes coach = CoachingGroupOfStaff.Invoke(staff);
                 ActionWindow owner = Owner;
-                sbyte currentValue = CoachingShotStoppingReader.Invoke(DraftCatalog.Invoke(staff));
+                sbyte currentValue = CoachingShotStoppingReader.Invoke(CoachingGroupOfStaff.Invoke(staff));
                 sbyte step = (sbyte)Amount;
                 PlayMode mode = Focus;
                 int? limit = default(int?);
@@ -222,18 +222,18 @@ namespace App2
 
             /// <summary>
             /// Coaching attribute read through CoachingMentalReader and written through
-            /// EscarpmentHolder.
+            /// CoachingMentalSetter.
             /// </summary>
             internal void ApplyCoachingSeven(Staff staff)
             {
-                CoachingAttributes coach = DraftCatalog.Invoke(staff);
+                CoachingAttributes coach = CoachingGroupOfStaff.Invoke(staff);
                 ActionWindow owner = Owner;
-                sbyte currentValue = CoachingMentalReader.Invoke(DraftCatalog.Invoke(staff));
+                sbyte currentValue = CoachingMentalReader.Invoke(CoachingGroupOfStaff.Invoke(staff));
                 sbyte step = (sbyte)Amount;
                 PlayMode mode = Focus;
                 int? limit = default(int?);
                 NullableIntResetter.ResetToDefault(ref limit);
-                EscarpmentHolder.Invoke(coach, owner.AdjustAttribute(currentValue, step, mode, limit));
+                CoachingMentalSetter.Invoke(coach, owner.AdjustAttribute(currentValue, step, mode, limit));
             }
 
             /// <summary>
@@ -241,9 +241,9 @@ namespace App2
             /// </summary>
             internal void ApplyCoachingEight(Staff staff)
             {
-                CoachingAttributes coach = DraftCatalog.Invoke(staff);
+                CoachingAttributes coach = CoachingGroupOfStaff.Invoke(staff);
                 ActionWindow owner = Owner;
-                sbyte currentValue = QuartzAnchor.Invoke(DraftCatalog.Invoke(staff));
+                sbyte currentValue = QuartzAnchor.Invoke(CoachingGroupOfStaff.Invoke(staff));
                 sbyte step = (sbyte)Amount;
                 PlayMode mode = Focus;
                 int? limit = default(int?);
@@ -256,9 +256,9 @@ namespace App2
             /// </summary>
             internal void ApplyCoachingNine(Staff staff)
             {
-                CoachingAttributes coach = DraftCatalog.Invoke(staff);
+                CoachingAttributes coach = CoachingGroupOfStaff.Invoke(staff);
                 ActionWindow owner = Owner;
-                sbyte currentValue = XenonCache.Invoke(DraftCatalog.Invoke(staff));
+                sbyte currentValue = XenonCache.Invoke(CoachingGroupOfStaff.Invoke(staff));
                 sbyte step = (sbyte)Amount;
                 PlayMode mode = Focus;
                 int? limit = default(int?);
@@ -267,19 +267,19 @@ namespace App2
             }
 
             /// <summary>
-            /// Last coaching method: CoachingYoungstersReader reads the value and ColorHolder stores the
+            /// Last coaching method: CoachingYoungstersReader reads the value and CoachingWorkingWithYoungstersSetter stores the
             /// result of AdjustAttribute.
             /// </summary>
             internal void ApplyCoachingTen(Staff staff)
             {
-                CoachingAttributes coach = DraftCatalog.Invoke(staff);
+                CoachingAttributes coach = CoachingGroupOfStaff.Invoke(staff);
                 ActionWindow owner = Owner;
-                sbyte currentValue = CoachingYoungstersReader.Invoke(DraftCatalog.Invoke(staff));
+                sbyte currentValue = CoachingYoungstersReader.Invoke(CoachingGroupOfStaff.Invoke(staff));
                 sbyte step = (sbyte)Amount;
                 PlayMode mode = Focus;
                 int? limit = default(int?);
                 NullableIntResetter.ResetToDefault(ref limit);
-                ColorHolder.Invoke(coach, owner.AdjustAttribute(currentValue, step, mode, limit));
+                CoachingWorkingWithYoungstersSetter.Invoke(coach, owner.AdjustAttribute(currentValue, step, mode, limit));
             }
 
             #endregion
@@ -305,7 +305,7 @@ namespace App2
             }
 
             /// <summary>
-            /// Personality attribute read through PersonalityAmbitionReader and written through CellTag.
+            /// Personality attribute read through PersonalityAmbitionReader and written through PersonalityAmbitionSetter.
             /// </summary>
             internal void ApplyPersonalityTwo(Staff staff)
             {
@@ -316,12 +316,12 @@ namespace App2
                 PlayMode mode = Focus;
                 int? limit = default(int?);
                 NullableIntResetter.ResetToDefault(ref limit);
-                CellTag.Invoke(personality, owner.AdjustAttribute(currentValue, step, mode, limit));
+                PersonalityAmbitionSetter.Invoke(personality, owner.AdjustAttribute(currentValue, step, mode, limit));
             }
 
             /// <summary>
             /// Personality attribute read through PersonalityLoyaltyReader and written through
-            /// ControlCatalog.
+            /// PersonalityLoyaltySetter.
             /// </summary>
             internal void ApplyPersonalityThree(Staff staff)
             {
@@ -332,7 +332,7 @@ namespace App2
                 PlayMode mode = Focus;
                 int? limit = default(int?);
                 NullableIntResetter.ResetToDefault(ref limit);
-                ControlCatalog.Invoke(personality, owner.AdjustAttribute(currentValue, step, mode, limit));
+                PersonalityLoyaltySetter.Invoke(personality, owner.AdjustAttribute(currentValue, step, mode, limit));
             }
 
             /// <summary>
@@ -383,7 +383,7 @@ namespace App2
             }
 
             /// <summary>
-            /// Last personality method: PersonalityTemperamentReader reads the value and ExpanderArrowHolder
+            /// Last personality method: PersonalityTemperamentReader reads the value and PersonalityTemperamentSetter
             /// writes the result, using the same Amount, Focus and reset limit as every other
             /// method here.
             /// </summary>
@@ -396,7 +396,7 @@ namespace App2
                 PlayMode mode = Focus;
                 int? limit = default(int?);
                 NullableIntResetter.ResetToDefault(ref limit);
-                ExpanderArrowHolder.Invoke(personality, owner.AdjustAttribute(currentValue, step, mode, limit));
+                PersonalityTemperamentSetter.Invoke(personality, owner.AdjustAttribute(currentValue, step, mode, limit));
             }
 
             #endregion

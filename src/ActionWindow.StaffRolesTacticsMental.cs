@@ -57,15 +57,15 @@ namespace App2 {
                 ProfileHolder.Write(coachRoles, window.AdjustRating(rating, priority, t, optional));
             }
             /// <summary>
-            /// Non-tactical handlers get their group from AshStore. This one reads through
+            /// Non-tactical handlers get their group from NonTacticalGroupOfStaff. This one reads through
             /// SingletonSeventySix and writes through NonTacticalBuyingPlayersSetter.
             /// </summary>
             internal void ApplyNonTacticalUpdateOne(FMRTE_Framework.GameObjects.Staff staff) {
-                // AshStore is called here and again inside the read expression, and only this
+                // NonTacticalGroupOfStaff is called here and again inside the read expression, and only this
                 // first reference receives the write.
-                FMRTE_Framework.GameObjects.NonTacticalAttributes nonTacticalAttributes = AshStore.Fetch(staff);
+                FMRTE_Framework.GameObjects.NonTacticalAttributes nonTacticalAttributes = NonTacticalGroupOfStaff.Fetch(staff);
                 ActionWindow window = Owner;
-                sbyte rating = SingletonSeventySix.Fetch(AshStore.Fetch(staff));
+                sbyte rating = SingletonSeventySix.Fetch(NonTacticalGroupOfStaff.Fetch(staff));
                 sbyte priority = (sbyte)Amount;
                 PlayMode t = Focus;
                 System.Nullable<int> optional = default(System.Nullable<int>);
@@ -79,11 +79,11 @@ namespace App2 {
             /// non-tactical group.
             /// </summary>
             internal void ApplyNonTacticalUpdateTwo(FMRTE_Framework.GameObjects.Staff staff) {
-                FMRTE_Framework.GameObjects.NonTacticalAttributes nonTacticalAttributes = AshStore.Fetch(staff);
+                FMRTE_Framework.GameObjects.NonTacticalAttributes nonTacticalAttributes = NonTacticalGroupOfStaff.Fetch(staff);
                 // Owner is captured first, and the new value comes from an instance method on that
                 // window. The owner must therefore be set before any handler runs.
                 ActionWindow window = Owner;
-                sbyte rating = HardnessOfTrainingReader.Fetch(AshStore.Fetch(staff));
+                sbyte rating = HardnessOfTrainingReader.Fetch(NonTacticalGroupOfStaff.Fetch(staff));
                 sbyte priority = (sbyte)Amount;
                 PlayMode t = Focus;
                 System.Nullable<int> optional = default(System.Nullable<int>);
@@ -91,32 +91,32 @@ namespace App2 {
                 SingletonSeventyNine.Write(nonTacticalAttributes, window.AdjustRating(rating, priority, t, optional));
             }
             /// <summary>
-            /// Reads through NonTacticalSlotConverterTwo and writes through GridCatalog on the
+            /// Reads through NonTacticalSlotConverterTwo and writes through NonTacticalMindGamesSetter on the
             /// non-tactical group.
             /// </summary>
             internal void ApplyNonTacticalUpdateThree(FMRTE_Framework.GameObjects.Staff staff) {
-                FMRTE_Framework.GameObjects.NonTacticalAttributes nonTacticalAttributes = AshStore.Fetch(staff);
+                FMRTE_Framework.GameObjects.NonTacticalAttributes nonTacticalAttributes = NonTacticalGroupOfStaff.Fetch(staff);
                 ActionWindow window = Owner;
-                sbyte rating = NonTacticalSlotConverterTwo.Fetch(AshStore.Fetch(staff));
+                sbyte rating = NonTacticalSlotConverterTwo.Fetch(NonTacticalGroupOfStaff.Fetch(staff));
                 sbyte priority = (sbyte)Amount;
                 PlayMode t = Focus;
                 System.Nullable<int> optional = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref optional);
-                GridCatalog.Write(nonTacticalAttributes, window.AdjustRating(rating, priority, t, optional));
+                NonTacticalMindGamesSetter.Write(nonTacticalAttributes, window.AdjustRating(rating, priority, t, optional));
             }
             /// <summary>
-            /// Reads through NonTacticalSquadRotationReader and writes through ClipartHolder on the
+            /// Reads through NonTacticalSquadRotationReader and writes through NonTacticalSquadRotationSetter on the
             /// non-tactical group.
             /// </summary>
             internal void ApplyNonTacticalUpdateFour(FMRTE_Framework.GameObjects.Staff staff) {
-                FMRTE_Framework.GameObjects.NonTacticalAttributes nonTacticalAttributes = AshStore.Fetch(staff);
+                FMRTE_Framework.GameObjects.NonTacticalAttributes nonTacticalAttributes = NonTacticalGroupOfStaff.Fetch(staff);
                 ActionWindow window = Owner;
-                sbyte rating = NonTacticalSquadRotationReader.Fetch(AshStore.Fetch(staff));
+                sbyte rating = NonTacticalSquadRotationReader.Fetch(NonTacticalGroupOfStaff.Fetch(staff));
                 sbyte priority = (sbyte)Amount;
                 PlayMode t = Focus;
                 System.Nullable<int> optional = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref optional);
-                ClipartHolder.Write(nonTacticalAttributes, window.AdjustRating(rating, priority, t, optional));
+                NonTacticalSquadRotationSetter.Write(nonTacticalAttributes, window.AdjustRating(rating, priority, t, optional));
             }
             /// <summary>
             /// Coach tactical handlers get their group from CoachTacticalGroupOfStaff. This one reads through

@@ -53,7 +53,7 @@ namespace App2 {
             }
 
             /// <summary>
-            /// Reads through TreeHolder and writes through FjordSlot. The getter and setter names
+            /// Reads through TreeHolder and writes through TechnicalFreekicksSetter. The getter and setter names
             /// share nothing, so this pairing is the only place that ties the two to the same
             /// rating slot.
             /// </summary>
@@ -65,7 +65,7 @@ namespace App2 {
                 PlayMode mode = this.Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref limit);
-                FjordSlot.Write(attributes, window.AdjustRating(currentValue, index, mode, limit));
+                TechnicalFreekicksSetter.Write(attributes, window.AdjustRating(currentValue, index, mode, limit));
             }
             
             /// <summary>
@@ -100,14 +100,14 @@ namespace App2 {
             }
             
             /// <summary>
-            /// Reads through FilterHolder and writes through StateHolderSix. Nothing here catches
+            /// Reads through TechnicalLongThrowsReader and writes through StateHolderSix. Nothing here catches
             /// exceptions, so a failure in the accessor, getter, computation or setter propagates
             /// to whoever invoked the handler.
             /// </summary>
             internal void ApplyTechnicalRatingFifth(FMRTE_Framework.GameObjects.Player player) {
                 FMRTE_Framework.GameObjects.TechnicalAttributes attributes = PlayerSkillList.Fetch(player);
                 ActionWindow window = this.Owner;
-                sbyte currentValue = FilterHolder.Fetch(PlayerSkillList.Fetch(player));
+                sbyte currentValue = TechnicalLongThrowsReader.Fetch(PlayerSkillList.Fetch(player));
                 sbyte index = ((sbyte)(this.AttributeIndex));
                 PlayMode mode = this.Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);
@@ -195,13 +195,13 @@ namespace App2 {
             
             /// <summary>
             /// Goalkeeping handlers get their group from GoalkeepingGroupOfPlayer, which yields
-            /// GoalKeeperAttributes. GorgeHolder reads and GoalkeeperAerialAbilitySetter writes, both
+            /// GoalKeeperAttributes. GoalkeepingAerialAbilityReader reads and GoalkeeperAerialAbilitySetter writes, both
             /// receiving that group rather than a technical one.
             /// </summary>
             internal void ApplyGoalKeeperRatingFirst(FMRTE_Framework.GameObjects.Player player) {
                 FMRTE_Framework.GameObjects.GoalKeeperAttributes attributes = GoalkeepingGroupOfPlayer.Fetch(player);
                 ActionWindow window = this.Owner;
-                sbyte currentValue = GorgeHolder.Fetch(GoalkeepingGroupOfPlayer.Fetch(player));
+                sbyte currentValue = GoalkeepingAerialAbilityReader.Fetch(GoalkeepingGroupOfPlayer.Fetch(player));
                 sbyte index = ((sbyte)(this.AttributeIndex));
                 PlayMode mode = this.Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);

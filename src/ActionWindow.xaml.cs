@@ -21,7 +21,7 @@ namespace App2
         /// </summary>
         private void ApplyPlayerRecovery(Player player)
         {
-            KeystoneHolder.Invoke(PositionsAndPlayerStaticCopy.Invoke(player), ActionCodes.ForwardCentreIndex);
+            PositionsStrikerSetter.Invoke(PositionsAndPlayerStaticCopy.Invoke(player), ActionCodes.ForwardCentreIndex);
         }
 
         private void ApplyPlayerFatigue(Player player)

@@ -144,7 +144,7 @@ namespace App2 {
             #line hidden
             
             #line 407 "..\..\Controls\DialogsManagement\StaffDetail.xaml"
-            BirchSlot.Invoke(CurrentStaff, NationCast.ToNation(NationComboBox.SelectedItem));
+            PersonNationSetter.Invoke(CurrentStaff, NationCast.ToNation(NationComboBox.SelectedItem));
             
             #line default
             #line hidden
@@ -285,7 +285,7 @@ namespace App2 {
                 }
                 
                 #line 586 "..\..\Controls\DialogsManagement\StaffDetail.xaml"
-                if ((MainWindow4.freezer == FreezerHolder.Value)) {
+                if ((MainWindow4.freezer == NoFreezer.Value)) {
                     
                     #line default
                     #line hidden

@@ -13,7 +13,7 @@ namespace App2 {
         public static string FormatValue(bool useUnit = false) {
             if (useUnit) {
                 string d = "";
-                if ((object)AppPaths.Configuration == (object)ConfigHolder.Current) SettingsFileStore.Get(AppPaths.Configuration);
+                if ((object)AppPaths.Configuration == (object)NoConfig.Current) SettingsFileStore.Get(AppPaths.Configuration);
                 // Each recognised unit code adds its own suffix. Any other code leaves the suffix
                 // empty, so the label is just the currency tag followed by the separator string.
                 if ((int)ConfigWageUnitReader.Get(AppPaths.Configuration) == IntConstants.Get(61424)) d = TextFormatter.Normalize(StringTable.Get(42129), StringTable.Get(42226)); else if ((int)ConfigWageUnitReader.Get(AppPaths.Configuration) == IntConstants.Get(61428)) d = TextFormatter.Normalize(StringTable.Get(42241), StringTable.Get(42340)); else if ((int)ConfigWageUnitReader.Get(AppPaths.Configuration) == IntConstants.Get(61432)) d = TextFormatter.Normalize(StringTable.Get(42357), StringTable.Get(42456));

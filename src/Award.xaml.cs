@@ -53,9 +53,9 @@ namespace App2 {
 
 				// SelectedValue is matched against each listed nation's SelectedValuePath
 				// property, so this value and that path must refer to the same field.
-				if (BaseObjectEqualityComparer.AreDifferentBaseObjects(NationAccessor.Get(_awardInfo), BaseObjectHolder.Value)) nationComboBox.SelectedValue = RecordIdAndUriEscaper.Get(NationAccessor.Get(_awardInfo));
-				if (BaseObjectEqualityComparer.AreDifferentBaseObjects(SingletonSix.Get(_awardInfo), BaseObjectHolder.Value)) continentComboBox.SelectedValue = RecordIdAndUriEscaper.Get(SingletonSix.Get(_awardInfo));
-				if (BaseObjectEqualityComparer.AreDifferentBaseObjects(TimerTag.Get(_awardInfo), BaseObjectHolder.Value)) competitionButton.Content = LeagueAndClubNameReader.Get(TimerTag.Get(_awardInfo));
+				if (BaseObjectEqualityComparer.AreDifferentBaseObjects(NationAccessor.Get(_awardInfo), NoBaseObject.Value)) nationComboBox.SelectedValue = RecordIdAndUriEscaper.Get(NationAccessor.Get(_awardInfo));
+				if (BaseObjectEqualityComparer.AreDifferentBaseObjects(SingletonSix.Get(_awardInfo), NoBaseObject.Value)) continentComboBox.SelectedValue = RecordIdAndUriEscaper.Get(SingletonSix.Get(_awardInfo));
+				if (BaseObjectEqualityComparer.AreDifferentBaseObjects(TimerTag.Get(_awardInfo), NoBaseObject.Value)) competitionButton.Content = LeagueAndClubNameReader.Get(TimerTag.Get(_awardInfo));
 
 				// Stored whether or not the check above passed.
 				competitionButton.Tag = TimerTag.Get(_awardInfo);
@@ -66,7 +66,7 @@ namespace App2 {
 
 		public override string save() {
 			// Nothing is written back unless this check passes, but the message is still returned.
-			if (BaseObjectEqualityComparer.AreDifferentBaseObjects(_awardInfo, BaseObjectHolder.Value)) {
+			if (BaseObjectEqualityComparer.AreDifferentBaseObjects(_awardInfo, NoBaseObject.Value)) {
 				ListViewHelpers.Write(IntConstants.Get(86412), this);
 				StateHolderSixtyFive.Set(_awardInfo, NationCast.ToNation(nationComboBox.SelectedItem));
 				MarkerCatalog.Set(_awardInfo, ContinentCaster.CastToContinent(continentComboBox.SelectedItem));
@@ -76,7 +76,7 @@ namespace App2 {
 			return TextFormatter.Normalize(StringTable.Get(116963));
 		}
 		private void loadCompetitions() {
-			nationComboBox.ItemsSource = EnumerableHolder.Items;
+			nationComboBox.ItemsSource = NoItemsSource.Items;
 			nationComboBox.Items.Clear();
 			// The ToList snapshot is taken once per load, so the order is fixed until the next
 			// load.
@@ -84,7 +84,7 @@ namespace App2 {
 			nationComboBox.DisplayMemberPath = StringTable.Get(15230);
 			nationComboBox.SelectedValuePath = StringTable.Get(6631);
 
-			continentComboBox.ItemsSource = EnumerableHolder.Items;
+			continentComboBox.ItemsSource = NoItemsSource.Items;
 			continentComboBox.Items.Clear();
 			continentComboBox.ItemsSource = GameDatabase.Continents.OrderBy(continent => ContinentNameReader.Get(continent)).ToList();
 			// Both lists share the display and value paths, which lets load select entries the

@@ -23,7 +23,7 @@ namespace App2
         /// <summary>
         /// Only BindData reads this field, so replacing it takes effect at the next BindData call.
         /// </summary>
-        public Bonus SelectedBonus = BonusHolder.Reward;
+        public Bonus SelectedBonus = NoBonus.Reward;
         public BonusEditor()
         {
             this.InitializeComponent();

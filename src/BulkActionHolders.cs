@@ -12,7 +12,7 @@ using FMRTE_Framework.GameObjects;
 namespace App2
 {
     // The position ratings, one setter per position of the formation panel.
-    internal sealed class KeystoneHolder
+    internal sealed class PositionsStrikerSetter
     {
         internal static void Invoke(Positions positions, sbyte value) => positions.ST = value;
     }

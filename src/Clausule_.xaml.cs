@@ -26,7 +26,7 @@ namespace App2
         /// Read once as a field initializer, before the constructor body runs; every later step
         /// uses this reference unless other code assigns the public field.
         /// </summary>
-        public FMRTE_Framework.GameObjects.Clausule CurrentClausule = ClausuleHolder.Clause;
+        public FMRTE_Framework.GameObjects.Clausule CurrentClausule = NoClausule.Clause;
 
         public ClausuleEditor()
         {

@@ -113,12 +113,12 @@ namespace App2
     {
         internal static Continent CastToContinent(object item) => item as Continent;
     }
-    internal sealed class EnumerableHolder
+    internal sealed class NoItemsSource
     {
         // The "no list" a combo's ItemsSource is set to before its items are cleared; never set.
         internal static System.Collections.IEnumerable Items;
     }
-    internal sealed class GridTag
+    internal sealed class MediaSourceAtAddress
     {
         internal static MediaSource Call(uint ptr) => new MediaSource(ptr);
     }
@@ -258,12 +258,12 @@ namespace App2
         internal static void Notify(int section, object page) => Apply(section, page);
         internal static void Write(int section, object page) => Apply(section, page);
     }
-    internal sealed class CityHolder
+    internal sealed class NoStadiumCity
     {
         // The city a stadium page links its stadium to.
         internal static City City;
     }
-    internal sealed class ClubHolder
+    internal sealed class NoStadiumOwnerClub
     {
         // The club a stadium page makes its stadium's owner.
         internal static Club Current;
@@ -358,7 +358,7 @@ namespace App2
     {
         internal static LocalRegion Call(City city) => city.LocalRegion;
     }
-    internal sealed class LayoutCatalog
+    internal sealed class CityWeatherReader
     {
         internal static Weather Call(City city) => city.Weather;
     }

@@ -140,8 +140,8 @@ namespace App2
         private void btnTrimColor_Click(object sender, RoutedEventArgs e)
         {
             // A click does anything only when Liga differs from
-            // BaseObjectHolder.Value; otherwise the button does nothing.
-            if (BaseObjectEqualityComparer.AreDifferentBaseObjects(Liga, BaseObjectHolder.Value))
+            // NoBaseObject.Value; otherwise the button does nothing.
+            if (BaseObjectEqualityComparer.AreDifferentBaseObjects(Liga, NoBaseObject.Value))
             {
                 System.Windows.Forms.ColorDialog colordialog = new System.Windows.Forms.ColorDialog();
 
@@ -160,7 +160,7 @@ namespace App2
 
         private void btnBackgroundColor_Click(object sender, RoutedEventArgs e)
         {
-            if (BaseObjectEqualityComparer.AreDifferentBaseObjects(Liga, BaseObjectHolder.Value))
+            if (BaseObjectEqualityComparer.AreDifferentBaseObjects(Liga, NoBaseObject.Value))
             {
                 System.Windows.Forms.ColorDialog colordialog = new System.Windows.Forms.ColorDialog();
 
@@ -175,7 +175,7 @@ namespace App2
 
         private void btnForegroundColor_Click(object sender, RoutedEventArgs e)
         {
-            if (BaseObjectEqualityComparer.AreDifferentBaseObjects(Liga, BaseObjectHolder.Value))
+            if (BaseObjectEqualityComparer.AreDifferentBaseObjects(Liga, NoBaseObject.Value))
             {
                 System.Windows.Forms.ColorDialog colordialog = new System.Windows.Forms.ColorDialog();
 
@@ -190,7 +190,7 @@ namespace App2
 
         private void btnWinterBallColor_Click(object sender, RoutedEventArgs e)
         {
-            if (BaseObjectEqualityComparer.AreDifferentBaseObjects(Liga, BaseObjectHolder.Value))
+            if (BaseObjectEqualityComparer.AreDifferentBaseObjects(Liga, NoBaseObject.Value))
             {
                 System.Windows.Forms.ColorDialog colordialog = new System.Windows.Forms.ColorDialog();
 

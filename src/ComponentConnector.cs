@@ -44,29 +44,29 @@ namespace App2
                     checkBox01.IsChecked = new bool?(IntConstants.Get(90072) != 0);
                 }
                 // The field is set before the text and binding steps, so it already holds the
-                // current city from CityHolder even when one of those later steps throws.
-                selectedCity = CityHolder.City;
+                // current city from NoStadiumCity even when one of those later steps throws.
+                selectedCity = NoStadiumCity.City;
                 textBox01.Text = ReplyTag.Read(player);
                 // Setting MaxLength to the length of the text just loaded stops the user from
                 // making this value longer than it is now, while shorter text is still allowed. An
                 // empty value gives a length of 0, which WPF treats as no limit, so in that case
                 // any length can be typed.
                 textBox01.MaxLength = textBox01.Text.Length;
-                textBox02.Text = LabelTag.Read(player);
+                textBox02.Text = PersonSecondNameReader.Read(player);
                 // Same length rule: a value of 12 characters allows at most 12, and an empty value
                 // removes the limit.
                 textBox02.MaxLength = textBox02.Text.Length;
                 textBox03.Text = SharedSingletonHolderL.Read(player);
                 textBox03.MaxLength = textBox03.Text.Length;
                 // textBox04 is written only when the comparer matches the object read from player
-                // with BaseObjectHolder.Value. Otherwise the box is not cleared and can still show
+                // with NoBaseObject.Value. Otherwise the box is not cleared and can still show
                 // text from an earlier pass. PlayerAgentAndCityReader.Read is called twice, once for the
                 // test and once for the value.
-                if (BaseObjectEqualityComparer.AreDifferentBaseObjects(PlayerAgentAndCityReader.Read(player), BaseObjectHolder.Value)) textBox04.Text = CityNameReader.Read(PlayerAgentAndCityReader.Read(player));
+                if (BaseObjectEqualityComparer.AreDifferentBaseObjects(PlayerAgentAndCityReader.Read(player), NoBaseObject.Value)) textBox04.Text = CityNameReader.Read(PlayerAgentAndCityReader.Read(player));
                 // Same guard for comboBox01. SelectedValue is matched against the items through
                 // the combo box's SelectedValuePath, so a value that no item carries leaves
                 // nothing selected.
-                if (BaseObjectEqualityComparer.AreDifferentBaseObjects(StateHolderSixtyThree.Read(player), BaseObjectHolder.Value)) comboBox01.SelectedValue = RecordIdAndUriEscaper.Read(StateHolderSixtyThree.Read(player));
+                if (BaseObjectEqualityComparer.AreDifferentBaseObjects(StateHolderSixtyThree.Read(player), NoBaseObject.Value)) comboBox01.SelectedValue = RecordIdAndUriEscaper.Read(StateHolderSixtyThree.Read(player));
                 // Both boxes use the same format string from StringTable with one argument each,
                 // taken from the same nested object; NestedValueHolder.Read is called separately
                 // for each line. A format string that refers to an index above {0} would throw a
@@ -130,7 +130,7 @@ namespace App2
                 // When the flag is set, the check mark and the enabled state each come from one
                 // pair of constants; otherwise both come from two other constants. Both properties
                 // are written in each branch, so neither state carries over from an earlier pass.
-                if (FlagHolder.Read(player))
+                if (PlayerRetiredReader.Read(player))
                 {
                     checkBox02.IsChecked = new bool?(IntConstants.Get(90100) != 0);
                     checkBox02.IsEnabled = IntConstants.Get(90104) != 0;
@@ -339,61 +339,61 @@ namespace App2
                     {
                         UpdateSourceTrigger = (global::System.Windows.Data.UpdateSourceTrigger)IntConstants.Get(90248),
                     });
-                // GlowTag.Read is called once per box, and each box stays bound to the object
+                // PersonalityGroupOfPlayer.Read is called once per box, and each box stays bound to the object
                 // returned now until this pass runs again, even if player later holds another one.
                 // A null result leaves the box empty without an exception.
-                glowTextBox01.DataContext = GlowTag.Read(player);
+                glowTextBox01.DataContext = PersonalityGroupOfPlayer.Read(player);
                 glowTextBox01.SetBinding(
                     global::System.Windows.Controls.TextBox.TextProperty,
                     new global::System.Windows.Data.Binding(StringTable.Get(126299))
                     {
                         UpdateSourceTrigger = (global::System.Windows.Data.UpdateSourceTrigger)IntConstants.Get(90252),
                     });
-                glowTextBox02.DataContext = GlowTag.Read(player);
+                glowTextBox02.DataContext = PersonalityGroupOfPlayer.Read(player);
                 glowTextBox02.SetBinding(
                     global::System.Windows.Controls.TextBox.TextProperty,
                     new global::System.Windows.Data.Binding(StringTable.Get(126324))
                     {
                         UpdateSourceTrigger = (global::System.Windows.Data.UpdateSourceTrigger)IntConstants.Get(90256),
                     });
-                glowTextBox03.DataContext = GlowTag.Read(player);
+                glowTextBox03.DataContext = PersonalityGroupOfPlayer.Read(player);
                 glowTextBox03.SetBinding(
                     global::System.Windows.Controls.TextBox.TextProperty,
                     new global::System.Windows.Data.Binding(StringTable.Get(126341))
                     {
                         UpdateSourceTrigger = (global::System.Windows.Data.UpdateSourceTrigger)IntConstants.Get(90260),
                     });
-                // attributeTextBox01 takes the same GlowTag object as its context, so its path is
+                // attributeTextBox01 takes the same PersonalityGroupOfPlayer object as its context, so its path is
                 // resolved on that object, not on player.
-                attributeTextBox01.DataContext = GlowTag.Read(player);
+                attributeTextBox01.DataContext = PersonalityGroupOfPlayer.Read(player);
                 attributeTextBox01.SetBinding(
                     global::System.Windows.Controls.TextBox.TextProperty,
                     new global::System.Windows.Data.Binding(StringTable.Get(122275))
                     {
                         UpdateSourceTrigger = (global::System.Windows.Data.UpdateSourceTrigger)IntConstants.Get(90264),
                     });
-                glowTextBox04.DataContext = GlowTag.Read(player);
+                glowTextBox04.DataContext = PersonalityGroupOfPlayer.Read(player);
                 glowTextBox04.SetBinding(
                     global::System.Windows.Controls.TextBox.TextProperty,
                     new global::System.Windows.Data.Binding(StringTable.Get(126364))
                     {
                         UpdateSourceTrigger = (global::System.Windows.Data.UpdateSourceTrigger)IntConstants.Get(90268),
                     });
-                glowTextBox05.DataContext = GlowTag.Read(player);
+                glowTextBox05.DataContext = PersonalityGroupOfPlayer.Read(player);
                 glowTextBox05.SetBinding(
                     global::System.Windows.Controls.TextBox.TextProperty,
                     new global::System.Windows.Data.Binding(StringTable.Get(126381))
                     {
                         UpdateSourceTrigger = (global::System.Windows.Data.UpdateSourceTrigger)IntConstants.Get(90272),
                     });
-                glowTextBox06.DataContext = GlowTag.Read(player);
+                glowTextBox06.DataContext = PersonalityGroupOfPlayer.Read(player);
                 glowTextBox06.SetBinding(
                     global::System.Windows.Controls.TextBox.TextProperty,
                     new global::System.Windows.Data.Binding(StringTable.Get(126406))
                     {
                         UpdateSourceTrigger = (global::System.Windows.Data.UpdateSourceTrigger)IntConstants.Get(90276),
                     });
-                glowTextBox07.DataContext = GlowTag.Read(player);
+                glowTextBox07.DataContext = PersonalityGroupOfPlayer.Read(player);
                 glowTextBox07.SetBinding(
                     global::System.Windows.Controls.TextBox.TextProperty,
                     new global::System.Windows.Data.Binding(StringTable.Get(122305))
@@ -623,7 +623,7 @@ namespace App2
                         UpdateSourceTrigger = (global::System.Windows.Data.UpdateSourceTrigger)IntConstants.Get(90400),
                     });
                 // The city boxes edit the object returned by PlayerCityList.Read(player). This is
-                // separate from the selectedCity field set at the top, which comes from CityHolder
+                // separate from the selectedCity field set at the top, which comes from NoStadiumCity
                 // and is bound to no box here.
                 cityTextBox01.DataContext = PlayerCityList.Read(player);
                 cityTextBox01.SetBinding(

@@ -14,7 +14,7 @@ namespace App2
 	{
 		public ConfirmDialog()
 		{
-			CabinetHolder.Create(this);
+			ConfirmDialogInitializer.Create(this);
 		}
 
 		protected override void OnMouseLeftButtonDown(MouseButtonEventArgs e)

@@ -26,13 +26,13 @@ namespace App2 {
                 // The three name boxes get copies of the stored strings, not bindings, so typing
                 // in them changes no staff data through anything set up in this method.
                 firstNameTextBox.Text = ReplyTag.GetValue(CurrentStaff);
-                lastNameTextBox.Text = LabelTag.GetValue(CurrentStaff);
+                lastNameTextBox.Text = PersonSecondNameReader.GetValue(CurrentStaff);
                 commonNameTextBox.Text = SharedSingletonHolderL.GetValue(CurrentStaff);
                 // SelectedValue selects the combo item whose value matches, as set by that combo
                 // box's SelectedValuePath. If no item matches, the box shows no selection rather
                 // than throwing.
                 sexComboBox.SelectedValue = StaffSexReader.GetValue(CurrentStaff);
-                qualificationsComboBox.SelectedValue = CanvasCatalog.GetValue(CurrentStaff);
+                qualificationsComboBox.SelectedValue = StaffCoachingQualificationsReader.GetValue(CurrentStaff);
                 // Each name box is capped at the length of the text it was just given, so user
                 // input can shorten or replace characters but cannot make the name longer. This
                 // has to follow the three assignments above, or the cap would come from stale
@@ -185,62 +185,62 @@ namespace App2 {
                         UpdateSourceTrigger = (System.Windows.Data.UpdateSourceTrigger)IntConstants.Get(103371),
                     });
                     // The draft boxes are bound in both branches with the same ten paths against
-                    // the DraftCatalog object. Only the IntConstants entries for their update
+                    // the CoachingGroupOfStaff object. Only the IntConstants entries for their update
                     // triggers differ between the two layouts.
-                    this.draftTextBox01.DataContext = DraftCatalog.GetValue(CurrentStaff);
+                    this.draftTextBox01.DataContext = CoachingGroupOfStaff.GetValue(CurrentStaff);
                     this.draftTextBox01.SetBinding(System.Windows.Controls.TextBox.TextProperty, new System.Windows.Data.Binding(StringTable.GetString(112364)) {
                         UpdateSourceTrigger = (System.Windows.Data.UpdateSourceTrigger)IntConstants.Get(103375),
                     });
-                    this.draftTextBox02.DataContext = DraftCatalog.GetValue(CurrentStaff);
+                    this.draftTextBox02.DataContext = CoachingGroupOfStaff.GetValue(CurrentStaff);
                     this.draftTextBox02.SetBinding(System.Windows.Controls.TextBox.TextProperty, new System.Windows.Data.Binding(StringTable.GetString(112383)) {
                         UpdateSourceTrigger = (System.Windows.Data.UpdateSourceTrigger)IntConstants.Get(103379),
                     });
-                    this.draftTextBox03.DataContext = DraftCatalog.GetValue(CurrentStaff);
+                    this.draftTextBox03.DataContext = CoachingGroupOfStaff.GetValue(CurrentStaff);
                     this.draftTextBox03.SetBinding(System.Windows.Controls.TextBox.TextProperty, new System.Windows.Data.Binding(StringTable.GetString(112402)) {
                         UpdateSourceTrigger = (System.Windows.Data.UpdateSourceTrigger)IntConstants.Get(103383),
                     });
-                    this.draftTextBox04.DataContext = DraftCatalog.GetValue(CurrentStaff);
+                    this.draftTextBox04.DataContext = CoachingGroupOfStaff.GetValue(CurrentStaff);
                     this.draftTextBox04.SetBinding(System.Windows.Controls.TextBox.TextProperty, new System.Windows.Data.Binding(StringTable.GetString(112417)) {
                         UpdateSourceTrigger = (System.Windows.Data.UpdateSourceTrigger)IntConstants.Get(103387),
                     });
-                    this.draftTextBox05.DataContext = DraftCatalog.GetValue(CurrentStaff);
+                    this.draftTextBox05.DataContext = CoachingGroupOfStaff.GetValue(CurrentStaff);
                     this.draftTextBox05.SetBinding(System.Windows.Controls.TextBox.TextProperty, new System.Windows.Data.Binding(StringTable.GetString(112440)) {
                         UpdateSourceTrigger = (System.Windows.Data.UpdateSourceTrigger)IntConstants.Get(103391),
                     });
-                    this.draftTextBox06.DataContext = DraftCatalog.GetValue(CurrentStaff);
+                    this.draftTextBox06.DataContext = CoachingGroupOfStaff.GetValue(CurrentStaff);
                     this.draftTextBox06.SetBinding(System.Windows.Controls.TextBox.TextProperty, new System.Windows.Data.Binding(StringTable.GetString(112467)) {
                         UpdateSourceTrigger = (System.Windows.Data.UpdateSourceTrigger)IntConstants.Get(103395),
                     });
-                    this.draftTextBox07.DataContext = DraftCatalog.GetValue(CurrentStaff);
+                    this.draftTextBox07.DataContext = CoachingGroupOfStaff.GetValue(CurrentStaff);
                     this.draftTextBox07.SetBinding(System.Windows.Controls.TextBox.TextProperty, new System.Windows.Data.Binding(StringTable.GetString(4881)) {
                         UpdateSourceTrigger = (System.Windows.Data.UpdateSourceTrigger)IntConstants.Get(103399),
                     });
-                    this.draftTextBox08.DataContext = DraftCatalog.GetValue(CurrentStaff);
+                    this.draftTextBox08.DataContext = CoachingGroupOfStaff.GetValue(CurrentStaff);
                     this.draftTextBox08.SetBinding(System.Windows.Controls.TextBox.TextProperty, new System.Windows.Data.Binding(StringTable.GetString(112480)) {
                         UpdateSourceTrigger = (System.Windows.Data.UpdateSourceTrigger)IntConstants.Get(103403),
                     });
-                    this.draftTextBox09.DataContext = DraftCatalog.GetValue(CurrentStaff);
+                    this.draftTextBox09.DataContext = CoachingGroupOfStaff.GetValue(CurrentStaff);
                     this.draftTextBox09.SetBinding(System.Windows.Controls.TextBox.TextProperty, new System.Windows.Data.Binding(StringTable.GetString(112497)) {
                         UpdateSourceTrigger = (System.Windows.Data.UpdateSourceTrigger)IntConstants.Get(103407),
                     });
-                    this.draftTextBox10.DataContext = DraftCatalog.GetValue(CurrentStaff);
+                    this.draftTextBox10.DataContext = CoachingGroupOfStaff.GetValue(CurrentStaff);
                     this.draftTextBox10.SetBinding(System.Windows.Controls.TextBox.TextProperty, new System.Windows.Data.Binding(StringTable.GetString(112516)) {
                         UpdateSourceTrigger = (System.Windows.Data.UpdateSourceTrigger)IntConstants.Get(103411),
                     });
-                    // AshStore supplies the object for these four boxes.
-                    this.ashTextBox01.DataContext = AshStore.GetValue(CurrentStaff);
+                    // NonTacticalGroupOfStaff supplies the object for these four boxes.
+                    this.ashTextBox01.DataContext = NonTacticalGroupOfStaff.GetValue(CurrentStaff);
                     this.ashTextBox01.SetBinding(System.Windows.Controls.TextBox.TextProperty, new System.Windows.Data.Binding(StringTable.GetString(149043)) {
                         UpdateSourceTrigger = (System.Windows.Data.UpdateSourceTrigger)IntConstants.Get(103415),
                     });
-                    this.ashTextBox02.DataContext = AshStore.GetValue(CurrentStaff);
+                    this.ashTextBox02.DataContext = NonTacticalGroupOfStaff.GetValue(CurrentStaff);
                     this.ashTextBox02.SetBinding(System.Windows.Controls.TextBox.TextProperty, new System.Windows.Data.Binding(StringTable.GetString(149070)) {
                         UpdateSourceTrigger = (System.Windows.Data.UpdateSourceTrigger)IntConstants.Get(103419),
                     });
-                    this.ashTextBox03.DataContext = AshStore.GetValue(CurrentStaff);
+                    this.ashTextBox03.DataContext = NonTacticalGroupOfStaff.GetValue(CurrentStaff);
                     this.ashTextBox03.SetBinding(System.Windows.Controls.TextBox.TextProperty, new System.Windows.Data.Binding(StringTable.GetString(149107)) {
                         UpdateSourceTrigger = (System.Windows.Data.UpdateSourceTrigger)IntConstants.Get(103423),
                     });
-                    this.ashTextBox04.DataContext = AshStore.GetValue(CurrentStaff);
+                    this.ashTextBox04.DataContext = NonTacticalGroupOfStaff.GetValue(CurrentStaff);
                     this.ashTextBox04.SetBinding(System.Windows.Controls.TextBox.TextProperty, new System.Windows.Data.Binding(StringTable.GetString(149126)) {
                         UpdateSourceTrigger = (System.Windows.Data.UpdateSourceTrigger)IntConstants.Get(103427),
                     });
@@ -336,44 +336,44 @@ namespace App2 {
                     });
                 } else {
                     // Whichever branch runs, draftTextBox01 to 10 end up bound to the object
-                    // DraftCatalog returns for the staff member.
-                    this.draftTextBox01.DataContext = DraftCatalog.GetValue(CurrentStaff);
+                    // CoachingGroupOfStaff returns for the staff member.
+                    this.draftTextBox01.DataContext = CoachingGroupOfStaff.GetValue(CurrentStaff);
                     this.draftTextBox01.SetBinding(System.Windows.Controls.TextBox.TextProperty, new System.Windows.Data.Binding(StringTable.GetString(112364)) {
                         UpdateSourceTrigger = (System.Windows.Data.UpdateSourceTrigger)IntConstants.Get(103515),
                     });
-                    this.draftTextBox02.DataContext = DraftCatalog.GetValue(CurrentStaff);
+                    this.draftTextBox02.DataContext = CoachingGroupOfStaff.GetValue(CurrentStaff);
                     this.draftTextBox02.SetBinding(System.Windows.Controls.TextBox.TextProperty, new System.Windows.Data.Binding(StringTable.GetString(112383)) {
                         UpdateSourceTrigger = (System.Windows.Data.UpdateSourceTrigger)IntConstants.Get(103519),
                     });
-                    this.draftTextBox03.DataContext = DraftCatalog.GetValue(CurrentStaff);
+                    this.draftTextBox03.DataContext = CoachingGroupOfStaff.GetValue(CurrentStaff);
                     this.draftTextBox03.SetBinding(System.Windows.Controls.TextBox.TextProperty, new System.Windows.Data.Binding(StringTable.GetString(112402)) {
                         UpdateSourceTrigger = (System.Windows.Data.UpdateSourceTrigger)IntConstants.Get(103523),
                     });
-                    this.draftTextBox04.DataContext = DraftCatalog.GetValue(CurrentStaff);
+                    this.draftTextBox04.DataContext = CoachingGroupOfStaff.GetValue(CurrentStaff);
                     this.draftTextBox04.SetBinding(System.Windows.Controls.TextBox.TextProperty, new System.Windows.Data.Binding(StringTable.GetString(112417)) {
                         UpdateSourceTrigger = (System.Windows.Data.UpdateSourceTrigger)IntConstants.Get(103527),
                     });
-                    this.draftTextBox05.DataContext = DraftCatalog.GetValue(CurrentStaff);
+                    this.draftTextBox05.DataContext = CoachingGroupOfStaff.GetValue(CurrentStaff);
                     this.draftTextBox05.SetBinding(System.Windows.Controls.TextBox.TextProperty, new System.Windows.Data.Binding(StringTable.GetString(112440)) {
                         UpdateSourceTrigger = (System.Windows.Data.UpdateSourceTrigger)IntConstants.Get(103531),
                     });
-                    this.draftTextBox06.DataContext = DraftCatalog.GetValue(CurrentStaff);
+                    this.draftTextBox06.DataContext = CoachingGroupOfStaff.GetValue(CurrentStaff);
                     this.draftTextBox06.SetBinding(System.Windows.Controls.TextBox.TextProperty, new System.Windows.Data.Binding(StringTable.GetString(112467)) {
                         UpdateSourceTrigger = (System.Windows.Data.UpdateSourceTrigger)IntConstants.Get(103535),
                     });
-                    this.draftTextBox07.DataContext = DraftCatalog.GetValue(CurrentStaff);
+                    this.draftTextBox07.DataContext = CoachingGroupOfStaff.GetValue(CurrentStaff);
                     this.draftTextBox07.SetBinding(System.Windows.Controls.TextBox.TextProperty, new System.Windows.Data.Binding(StringTable.GetString(4881)) {
                         UpdateSourceTrigger = (System.Windows.Data.UpdateSourceTrigger)IntConstants.Get(103539),
                     });
-                    this.draftTextBox08.DataContext = DraftCatalog.GetValue(CurrentStaff);
+                    this.draftTextBox08.DataContext = CoachingGroupOfStaff.GetValue(CurrentStaff);
                     this.draftTextBox08.SetBinding(System.Windows.Controls.TextBox.TextProperty, new System.Windows.Data.Binding(StringTable.GetString(112480)) {
                         UpdateSourceTrigger = (System.Windows.Data.UpdateSourceTrigger)IntConstants.Get(103543),
                     });
-                    this.draftTextBox09.DataContext = DraftCatalog.GetValue(CurrentStaff);
+                    this.draftTextBox09.DataContext = CoachingGroupOfStaff.GetValue(CurrentStaff);
                     this.draftTextBox09.SetBinding(System.Windows.Controls.TextBox.TextProperty, new System.Windows.Data.Binding(StringTable.GetString(112497)) {
                         UpdateSourceTrigger = (System.Windows.Data.UpdateSourceTrigger)IntConstants.Get(103547),
                     });
-                    this.draftTextBox10.DataContext = DraftCatalog.GetValue(CurrentStaff);
+                    this.draftTextBox10.DataContext = CoachingGroupOfStaff.GetValue(CurrentStaff);
                     this.draftTextBox10.SetBinding(System.Windows.Controls.TextBox.TextProperty, new System.Windows.Data.Binding(StringTable.GetString(112516)) {
                         UpdateSourceTrigger = (System.Windows.Data.UpdateSourceTrigger)IntConstants.Get(103551),
                     });

@@ -14,7 +14,7 @@ namespace App2
     {
         private void PopulateNations()
         {
-            this.NationComboBox.ItemsSource = EnumerableHolder.Items;
+            this.NationComboBox.ItemsSource = NoItemsSource.Items;
             this.NationComboBox.Items.Clear();
             // ToList takes a snapshot, so nations added to the database later appear only when
             // this method runs again.

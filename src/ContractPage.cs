@@ -3,7 +3,7 @@
  * hides the clubs, clause and contract group boxes and fills the clause-type combo. It then gets
  * the player from a pointer and binds the transfers whose PlayerId matches. Picking a transfer
  * passes its list index to displayStops. Adding a clause works only while the page's contract
- * matches BaseObjectHolder.Value; the new clause gets an editor only if it matches that value too.
+ * matches NoBaseObject.Value; the new clause gets an editor only if it matches that value too.
  */
 using System;
 using System.Collections.Generic;
@@ -26,9 +26,9 @@ namespace App2
         private Player _thePlayer;
         private List<TransferInfo> _theTransfers;
         /// <summary>
-        /// Taken from ContractHolder.Value when the page is built; load never reassigns it.
+        /// Taken from NoContract.Value when the page is built; load never reassigns it.
         /// </summary>
-        private Contract _contrato = ContractHolder.Value;
+        private Contract _contrato = NoContract.Value;
 
         #endregion
 
@@ -97,7 +97,7 @@ namespace App2
         {
             try
             {
-                if (BaseObjectEqualityComparer.AreDifferentBaseObjects(this._contrato, BaseObjectHolder.Value))
+                if (BaseObjectEqualityComparer.AreDifferentBaseObjects(this._contrato, NoBaseObject.Value))
                 {
                     Clausule clausula = this._contrato.createNewClausule();
 
@@ -110,7 +110,7 @@ namespace App2
                     }
                     else NewClauseButton.Visibility = System.Windows.Visibility.Hidden;
 
-                    if (BaseObjectEqualityComparer.AreDifferentBaseObjects(clausula, BaseObjectHolder.Value))
+                    if (BaseObjectEqualityComparer.AreDifferentBaseObjects(clausula, NoBaseObject.Value))
                     {
                         ClausuleEditor c = new ClausuleEditor();
                         c.CurrentClausule = clausula;

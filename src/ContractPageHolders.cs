@@ -27,7 +27,7 @@ namespace App2
     /// The page-building calls of the training-position view's and the retirement page's
     /// constructors: each builds the page from its markup.
     /// </summary>
-    internal sealed class KeyFrameHolder
+    internal sealed class TrainingPositionViewInitializer
     {
         internal static void Invoke(TrainingPositionView view) => view.InitializeComponent();
     }
@@ -76,7 +76,7 @@ namespace App2
         internal static void SetRetiredDate(Retire retire, DateTime date) => retire.RetiredDate = date;
     }
 
-    internal sealed class JoinHolder
+    internal sealed class RetireJoinSetter
     {
         internal static void SetJoin(Retire retire, int id) => retire.Join = id;
     }
@@ -224,13 +224,13 @@ namespace App2
         }
     }
 
-    internal sealed class ClausuleHolder
+    internal sealed class NoClausule
     {
         // The clause a new clause editor starts with; never set, so it stays empty.
         internal static Clausule Clause;
     }
 
-    internal sealed class ContractHolder
+    internal sealed class NoContract
     {
         // The contract a new contract page starts with; never set, so it stays empty.
         internal static Contract Value;
@@ -287,7 +287,7 @@ namespace App2
     /// <summary>
     /// A copy of the list that keeps its cap, the room of the game's array it was read from.
     /// </summary>
-    internal sealed class IrisBox
+    internal sealed class UnhappinessListCopier
     {
         internal static CappedList<PlayerUnhappiness> Invoke(CappedList<PlayerUnhappiness> list)
         {
@@ -302,12 +302,12 @@ namespace App2
         internal static void Invoke(Contract contract, CappedList<PlayerUnhappiness> list) => contract.Unhappiness = list;
     }
 
-    internal sealed class EllipseHolder
+    internal sealed class UnhappinessListEnumerator
     {
         internal static IEnumerator<PlayerUnhappiness> Invoke(CappedList<PlayerUnhappiness> list) => list.GetEnumerator();
     }
 
-    internal sealed class ClockCatalog
+    internal sealed class UnhappinessEndDateSetter
     {
         internal static void Invoke(PlayerUnhappiness entry, DateTime date) => entry.EndDate = date;
     }
@@ -353,7 +353,7 @@ namespace App2
         internal static string Invoke(Person person) => person.FirstName;
     }
 
-    internal sealed partial class LabelTag
+    internal sealed partial class PersonSecondNameReader
     {
         internal static string Invoke(Person person) => person.SecondName;
     }
@@ -388,7 +388,7 @@ namespace App2
         internal static void Invoke(Person person, DateTime date) => person.DateOfBirth = date;
     }
 
-    internal sealed partial class BirchSlot
+    internal sealed partial class PersonNationSetter
     {
         internal static void Invoke(Person person, Nation nation) => person.Nation = nation;
     }
@@ -403,7 +403,7 @@ namespace App2
         internal static MentalAttributes Invoke(Player player) => player.MentalAttributes;
     }
 
-    internal sealed class GatewayHolder
+    internal sealed class GoalkeeperAttributesOfPlayer
     {
         internal static GoalKeeperAttributes Invoke(Player player) => player.GoalKeeperAttributes;
     }

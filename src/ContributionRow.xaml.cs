@@ -50,7 +50,7 @@ namespace App2
             thisClub = ClubHolder3.Item;
 
 
-            if (BaseObjectEqualityComparer.AreDifferentBaseObjects(Contribution, BaseObjectHolder.Value))
+            if (BaseObjectEqualityComparer.AreDifferentBaseObjects(Contribution, NoBaseObject.Value))
             {
                 ContributionLabel.Content = PlayerManager.getLabel(Contribution.getParticipant());
                 // getFooOrPC uses this same link test, so both methods pick the same club as the
@@ -86,7 +86,7 @@ namespace App2
             {
                 Contribution.setPercentage(tempC);
             }
-            if (BaseObjectEqualityComparer.AreDifferentBaseObjects(participant, BaseObjectHolder.Value))
+            if (BaseObjectEqualityComparer.AreDifferentBaseObjects(participant, NoBaseObject.Value))
             {
                 Contribution.setParticipant(participant);
             }
@@ -113,7 +113,7 @@ namespace App2
         /// </summary>
         private Club getFooOrPC()
         {
-            if (BaseObjectEqualityComparer.AreDifferentBaseObjects(thisClub, BaseObjectHolder.Value)) return thisClub;
+            if (BaseObjectEqualityComparer.AreDifferentBaseObjects(thisClub, NoBaseObject.Value)) return thisClub;
             else if (Contribution.getClub().getLink() == parentClub.getLink()) return Contribution.getFooClub();
             else return Contribution.getClub();
         }

@@ -592,7 +592,7 @@ namespace App2
         /// </summary>
         private void SetValueForDetailAttributes()
         {
-            this.NationComboBox.ItemsSource = EnumerableHolder.Items;
+            this.NationComboBox.ItemsSource = NoItemsSource.Items;
 
             this.NationComboBox.Items.Clear();
             // Nations are sorted by the key NationAndClubNameReader returns and copied into a list, so the
@@ -660,7 +660,7 @@ namespace App2
                 //Person Details (Name, Nationality, Birth Date)
 
                 this.FirstNameBox.Text = ReplyTag.Invoke(this.Staff);
-                this.LastNameBox.Text = LabelTag.Invoke(this.Staff);
+                this.LastNameBox.Text = PersonSecondNameReader.Invoke(this.Staff);
                 this.CommonNameBox.Text = SharedSingletonHolderL.Invoke(this.Staff);
 
                 // Each name box's MaxLength is set to the current name's length, so an edit can
@@ -724,7 +724,7 @@ namespace App2
                 // Profile
                 this.HeadingPhysBox.DataContext = PlayerHiddenAttributesReader.Invoke(this.Staff);
                 // From here on each group binds to the object one accessor returns:
-                // PlayerHiddenAttributesReader here, then ServiceHolder126, GatewayHolder,
+                // PlayerHiddenAttributesReader here, then ServiceHolder126, GoalkeeperAttributesOfPlayer,
                 // ServiceHolder23, PlayerContractReader, PlayerTechnicalAttributesReader and PlayerPhysicalAttributesReader.
                 // The accessor is called again for every box, so boxes in a group share one source
                 // only if it returns the same object each time.
@@ -755,28 +755,28 @@ namespace App2
                 this.AnticipationBox.SetBinding(TextBox.TextProperty, new Binding(StringTable.Get(149024)) { UpdateSourceTrigger = (UpdateSourceTrigger)IntConstants.Get(97020) });
 
                 // Defence
-                this.TackleBox.DataContext = GatewayHolder.Invoke(this.Staff);
+                this.TackleBox.DataContext = GoalkeeperAttributesOfPlayer.Invoke(this.Staff);
                 // TackleBox here and TacklingBox in the technical group use the same property name
-                // from StringTable, but against different sources, GatewayHolder's and
+                // from StringTable, but against different sources, GoalkeeperAttributesOfPlayer's and
                 // PlayerTechnicalAttributesReader's.
                 this.TackleBox.SetBinding(TextBox.TextProperty, new Binding(StringTable.Get(112364)) { UpdateSourceTrigger = (UpdateSourceTrigger)IntConstants.Get(97024) });
-                this.MarkingBox.DataContext = GatewayHolder.Invoke(this.Staff);
+                this.MarkingBox.DataContext = GoalkeeperAttributesOfPlayer.Invoke(this.Staff);
                 this.MarkingBox.SetBinding(TextBox.TextProperty, new Binding(StringTable.Get(112383)) { UpdateSourceTrigger = (UpdateSourceTrigger)IntConstants.Get(97028) });
-                this.InterceptBox.DataContext = GatewayHolder.Invoke(this.Staff);
+                this.InterceptBox.DataContext = GoalkeeperAttributesOfPlayer.Invoke(this.Staff);
                 this.InterceptBox.SetBinding(TextBox.TextProperty, new Binding(StringTable.Get(112402)) { UpdateSourceTrigger = (UpdateSourceTrigger)IntConstants.Get(97032) });
-                this.CommandBox.DataContext = GatewayHolder.Invoke(this.Staff);
+                this.CommandBox.DataContext = GoalkeeperAttributesOfPlayer.Invoke(this.Staff);
                 this.CommandBox.SetBinding(TextBox.TextProperty, new Binding(StringTable.Get(112417)) { UpdateSourceTrigger = (UpdateSourceTrigger)IntConstants.Get(97036) });
-                this.ReflexBox.DataContext = GatewayHolder.Invoke(this.Staff);
+                this.ReflexBox.DataContext = GoalkeeperAttributesOfPlayer.Invoke(this.Staff);
                 this.ReflexBox.SetBinding(TextBox.TextProperty, new Binding(StringTable.Get(112440)) { UpdateSourceTrigger = (UpdateSourceTrigger)IntConstants.Get(97040) });
-                this.PositioningBox.DataContext = GatewayHolder.Invoke(this.Staff);
+                this.PositioningBox.DataContext = GoalkeeperAttributesOfPlayer.Invoke(this.Staff);
                 this.PositioningBox.SetBinding(TextBox.TextProperty, new Binding(StringTable.Get(112467)) { UpdateSourceTrigger = (UpdateSourceTrigger)IntConstants.Get(97044) });
-                this.AggressionBox.DataContext = GatewayHolder.Invoke(this.Staff);
+                this.AggressionBox.DataContext = GoalkeeperAttributesOfPlayer.Invoke(this.Staff);
                 this.AggressionBox.SetBinding(TextBox.TextProperty, new Binding(StringTable.Get(4881)) { UpdateSourceTrigger = (UpdateSourceTrigger)IntConstants.Get(97048) });
-                this.CompositionBox.DataContext = GatewayHolder.Invoke(this.Staff);
+                this.CompositionBox.DataContext = GoalkeeperAttributesOfPlayer.Invoke(this.Staff);
                 this.CompositionBox.SetBinding(TextBox.TextProperty, new Binding(StringTable.Get(112480)) { UpdateSourceTrigger = (UpdateSourceTrigger)IntConstants.Get(97052) });
-                this.DribblingBox.DataContext = GatewayHolder.Invoke(this.Staff);
+                this.DribblingBox.DataContext = GoalkeeperAttributesOfPlayer.Invoke(this.Staff);
                 this.DribblingBox.SetBinding(TextBox.TextProperty, new Binding(StringTable.Get(112497)) { UpdateSourceTrigger = (UpdateSourceTrigger)IntConstants.Get(97056) });
-                this.HandlingBox.DataContext = GatewayHolder.Invoke(this.Staff);
+                this.HandlingBox.DataContext = GoalkeeperAttributesOfPlayer.Invoke(this.Staff);
                 this.HandlingBox.SetBinding(TextBox.TextProperty, new Binding(StringTable.Get(112516)) { UpdateSourceTrigger = (UpdateSourceTrigger)IntConstants.Get(97060) });
 
                 // Reputation
@@ -883,7 +883,7 @@ namespace App2
             if ((this.FirstNameBox.Text.Equals(ReplyTag.Invoke(this.Staff), (StringComparison)IntConstants.Get(97232)) ? 1 : 0) == IntConstants.Get(97236))
                 PersonFirstNameSetter.Invoke(this.Staff, this.FirstNameBox.Text);
 
-            if ((this.LastNameBox.Text.Equals(LabelTag.Invoke(this.Staff), (StringComparison)IntConstants.Get(97240)) ? 1 : 0) == IntConstants.Get(97244))
+            if ((this.LastNameBox.Text.Equals(PersonSecondNameReader.Invoke(this.Staff), (StringComparison)IntConstants.Get(97240)) ? 1 : 0) == IntConstants.Get(97244))
                 PersonSecondNameSetter.Invoke(this.Staff, this.LastNameBox.Text);
 
             if ((this.CommonNameBox.Text.Equals(SharedSingletonHolderL.Invoke(this.Staff), (StringComparison)IntConstants.Get(97248)) ? 1 : 0) == IntConstants.Get(97252))
@@ -898,9 +898,9 @@ namespace App2
                 DateOfBirthSetter.Invoke(this.Staff, dt);
 
             // The selected item is cast to Nation and passed on as it is; with no selection the
-            // cast yields null and BirchSlot receives null, while an item of another type throws
+            // cast yields null and PersonNationSetter receives null, while an item of another type throws
             // InvalidCastException.
-            BirchSlot.Invoke(this.Staff, (Nation)this.NationComboBox.SelectedItem);
+            PersonNationSetter.Invoke(this.Staff, (Nation)this.NationComboBox.SelectedItem);
 
             // The returned text is a StringTable entry run through TextFormatter.Normalize; it
             // does not depend on what was written.

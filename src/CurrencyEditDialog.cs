@@ -24,7 +24,7 @@ namespace App2
 
 		public CurrencyEditDialog()
 		{
-			DeckCatalog.Create(this);
+			CurrencyEditDialogInitializer.Create(this);
 		}
 
 		protected override void OnMouseLeftButtonDown(MouseButtonEventArgs e)

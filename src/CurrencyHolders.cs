@@ -23,7 +23,7 @@ namespace App2
 		public static string Normalize(string key, string defaultText) => defaultText;
 	}
 
-	internal sealed class ConfigHolder
+	internal sealed class NoConfig
 	{
 		internal static Config Current;
 	}
@@ -70,7 +70,7 @@ namespace App2
 		internal static void Initialize(LanguageSelectionWindow page) => page.InitializeComponent();
 	}
 
-	internal sealed class DeckCatalog
+	internal sealed class CurrencyEditDialogInitializer
 	{
 		internal static void Create(CurrencyEditDialog dialog) => dialog.InitializeComponent();
 	}
@@ -87,7 +87,7 @@ namespace App2
 		internal static void Set(LanguageSelectionWindow.LanguageInfo info, string value) => info.LangName = value;
 	}
 
-	internal sealed class LexerCatalog
+	internal sealed class LanguageInfoAuthorSetter
 	{
 		internal static void Set(LanguageSelectionWindow.LanguageInfo info, string value) => info.Author = value;
 	}

@@ -110,7 +110,7 @@ namespace App2
 	/// <summary>
 	/// Sets and reads a data source's loading method.
 	/// </summary>
-	internal static class DiceCatalog
+	internal static class DataSourceLoadingMethodSetter
 	{
 		internal static void Call(IDataSource source, IStatusSink method) => source.SelectedLoadingMethod = method;
 	}
@@ -130,7 +130,7 @@ namespace App2
 		internal static int Invoke(ObjectLayout layout) => layout.ListVTableSignrature;
 	}
 
-	internal static class ClubCountHolder
+	internal static class LayoutListSignatureReader
 	{
 		internal static int Invoke(ObjectLayout layout) => layout.ListVTableSignrature;
 	}
@@ -143,7 +143,7 @@ namespace App2
 		internal static PointerPath Get(ObjectLayout layout) => layout.Address;
 	}
 
-	internal static class LayoutRegistry
+	internal static class LayoutAddressSetter
 	{
 		internal static void Register(ObjectLayout layout, PointerPath path) => layout.Address = path;
 	}
@@ -171,7 +171,7 @@ namespace App2
 		internal static PlayerStaff Resolve(uint address) => new PlayerStaff(address);
 	}
 
-	internal static partial class DuneCrestHolder
+	internal static partial class StaffByAddress
 	{
 		internal static Staff Get(uint address) => new Staff(address);
 		internal static Staff Resolve(uint address) => new Staff(address);
@@ -313,7 +313,7 @@ namespace App2
 
 	internal static partial class PersonIdReader { internal static int Invoke(Player player) => player.ID; }
 	internal static class ThemeTag { internal static int Invoke(Team team) => team.ID; }
-	internal static class CinderHolder { internal static int Invoke(BaseObject record) => record.ID; }
+	internal static class BaseObjectIdReader { internal static int Invoke(BaseObject record) => record.ID; }
 	internal static class StadiumKeyBuilder { internal static int Invoke(Stadium stadium) => stadium.ID; }
 	internal static class SharedSingletonHolderJ { internal static int Invoke(Continent continent) => continent.ID; }
 	internal static class WeatherIdReader { internal static int Invoke(Weather weather) => weather.ID; }
@@ -366,7 +366,7 @@ namespace App2
 		internal static int GetId(Agreement agreement) => agreement.ID;
 	}
 
-	internal static class FontHolder
+	internal static class LeagueIdReader
 	{
 		internal static int Invoke(League league) => league.ID;
 		internal static int GetId(League league) => league.ID;
@@ -388,7 +388,7 @@ namespace App2
 
 	internal static class RecordValidityCheck { internal static bool Invoke(BaseObject record) => record.IsValid(); }
 
-	internal static class IntervalTag { internal static uint Invoke(Player player) => (uint)player.CurrentAbility; }
+	internal static class PlayerCurrentAbilityReader { internal static uint Invoke(Player player) => (uint)player.CurrentAbility; }
 	internal static class PotentialAbilityReader { internal static uint Invoke(Player player) => (uint)player.PotentialAbility; }
 	internal static class PlayerValidCheck { internal static bool Invoke(Player player) => player.IsValid(); }
 	internal static partial class PlayerAgentAndCityReader { internal static BaseObject Invoke(Player player) => player.PlayerAgent; }
@@ -414,7 +414,7 @@ namespace App2
 		}
 	}
 
-	internal static class CoveHolder { internal static Player Get(TransferInfo transfer) => transfer.Player; }
+	internal static class TransferInfoPlayerReader { internal static Player Get(TransferInfo transfer) => transfer.Player; }
 	internal static class TransferFeeReader { internal static int Invoke(TransferInfo transfer) => transfer.Fee; }
 	internal static class DateRecordTransferReader { internal static Transfer Get(TransferDate date) => date.Transfer; }
 
@@ -459,11 +459,11 @@ namespace App2
 	/// <summary>
 	/// Static slots that stay null until code assigns them.
 	/// </summary>
-	internal static class HandleHolder { internal static EntityBase Value; }
+	internal static class NoEntityBase { internal static EntityBase Value; }
 	internal static class NullMemoryScanner { internal static MemoryScanner Reference; }
 	internal static class ServiceHolderOne { internal static FmMemoryScanner Value; }
 	internal static class RavenSlot { internal static List<uint> Value; }
-	internal static class IndexMapCache { internal static IDictionary<int, List<uint>> IndexLists; }
+	internal static class NoIndexLists { internal static IDictionary<int, List<uint>> IndexLists; }
 	internal static class NationListHolder { internal static List<Nation> Value; }
 	internal static class ScoutingStore { internal static PointerPath Scouting; }
 

@@ -149,7 +149,7 @@ namespace App2
 		{
 			lock (t_assemblies)
 			{
-				Assembly assembly = AssemblyHolder.Current;
+				Assembly assembly = NoResolvedAssembly.Current;
 				string requestedName = args.Name;
 				string resourceName = string.Empty;
 				// The first map key that matches wins; a cached assembly returns at once,
@@ -172,8 +172,8 @@ namespace App2
 					}
 				}
 				// No match means the name is not embedded, and the default from
-				// AssemblyHolder.Current is returned.
-				if (resourceName.Length == 0) return AssemblyHolder.Current;
+				// NoResolvedAssembly.Current is returned.
+				if (resourceName.Length == 0) return NoResolvedAssembly.Current;
 				System.Reflection.Assembly executingAssembly = Assembly.GetExecutingAssembly();
 				string[] resourceNames = executingAssembly.GetManifestResourceNames();
 				for (int i = IntConstants.Get(119919); i < resourceNames.Length; i += IntConstants.Get(119951))
@@ -247,7 +247,7 @@ namespace App2
 						return assembly;
 					}
 				}
-				return AssemblyHolder.Current;
+				return NoResolvedAssembly.Current;
 			}
 		}
 

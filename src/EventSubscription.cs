@@ -162,8 +162,8 @@ namespace App2
 			// never called from the constructor.
 			_subscribed = IntConstants.Get(108731) != 0;
 			SubscriptionDateSetter.Invoke(this, GameEnvironment.BuildDate);
-			AlderWoodStore.Invoke(this, IntConstants.Get(108735) != 0);
-			HarborBox.Invoke(this, IntConstants.Get(108739) != 0);
+			EventSubscriptionRecurrentSetter.Invoke(this, IntConstants.Get(108735) != 0);
+			EventSubscriptionFiredOnceSetter.Invoke(this, IntConstants.Get(108739) != 0);
 			SubscriptionEventIdSetter.Invoke(this, DateTime.Now.Ticks);
 		}
 	}

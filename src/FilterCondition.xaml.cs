@@ -32,8 +32,8 @@ namespace App2
         /// DataType, so each must be replaced by a control of that kind first; a mismatch leaves
         /// null and the next member access throws NullReferenceException.
         /// </summary>
-        public Control PrimaryValueControl = ControlHolder.Host;
-        public Control SecondaryValueControl = ControlHolder.Host;
+        public Control PrimaryValueControl = NoValueControl.Host;
+        public Control SecondaryValueControl = NoValueControl.Host;
 
         public FilterEditor()
         {

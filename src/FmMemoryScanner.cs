@@ -79,12 +79,12 @@ namespace App2
         /// </summary>
         internal void TracePlayerTransfers(TransferBid bid)
         {
-            int playerId = BidPlayerHolder.Get(bid);
+            int playerId = TransferBidPlayerIdReader.Get(bid);
             int clubId = BidClubIdReader.Get(bid);
             // Looks the player up in the loaded database by id. The method stops early when
-            // BaseObjectComparer reports the result as the BaseObjectHolder value.
+            // BaseObjectComparer reports the result as the NoBaseObject value.
             Player player = GameDatabase.Players.Find(p => RecordIdAndUriEscaper.Get(p) == playerId);
-            if (BaseObjectComparer.IsSameObject(player, BaseObjectHolder.Value))
+            if (BaseObjectComparer.IsSameObject(player, NoBaseObject.Value))
                 return;
 
             // The player's person-record address is the value searched for, so each hit is a place
@@ -113,10 +113,10 @@ namespace App2
                         // record is read from there.
                         uint infoAddress = (uint)(address - ControlValues.ControlShort01);
                         TransferInfo transferInfo = TransferInfoFactory.Invoke(infoAddress);
-                        // A candidate counts only if the player id of its CoveHolder object equals
+                        // A candidate counts only if the player id of its TransferInfoPlayerReader object equals
                         // the bid's player id and the id of its RulerHolder object equals the
                         // bid's club id. Any other hit is skipped.
-                        if ((byte)(RecordIdAndUriEscaper.Get(CoveHolder.Get(transferInfo)) != playerId ? IntConstants.Get(54396) : RecordIdAndUriEscaper.Get(RulerHolder.Get(transferInfo)) == clubId ? 1 : 0) != 0)
+                        if ((byte)(RecordIdAndUriEscaper.Get(TransferInfoPlayerReader.Get(transferInfo)) != playerId ? IntConstants.Get(54396) : RecordIdAndUriEscaper.Get(RulerHolder.Get(transferInfo)) == clubId ? 1 : 0) != 0)
                         {
                             LoggingConfigurator.TraceLogger.Debug(StringConcatenation.Concatenate(StringTable.Get(25893), transferInfo.MemoryAddress.ToString(StringTable.Get(19360))));
                             // Second level: finds places that hold a pointer to the matched
@@ -251,7 +251,7 @@ namespace App2
         /// </summary>
         internal void TraceClubTransfers(ClubMembership membership)
         {
-            int clubId = FooterCatalog.Get(membership);
+            int clubId = MembershipClubIdReader.Get(membership);
             // Second key from the membership. A candidate Training record has to match it as well
             // as the club id.
             int memberValue = MembershipValueReader.Get(membership);
@@ -263,7 +263,7 @@ namespace App2
                 Club club = GameDatabase.Clubs.Find(c => RecordIdAndUriEscaper.Get(c) == clubId);
                 // The missing-club message is only logged; execution continues past this check
                 // either way.
-                if (BaseObjectComparer.IsSameObject(club, BaseObjectHolder.Value))
+                if (BaseObjectComparer.IsSameObject(club, NoBaseObject.Value))
                     LoggingConfigurator.TraceLogger.Debug(StringTable.Get(26918));
 
                 // Hits are places holding the club's address, each a candidate Training record
@@ -288,7 +288,7 @@ namespace App2
                         // SingletonHolderN object, that object's id equals the club id, and
                         // TrainingScheduleReader equals the membership's second value. Otherwise the result
                         // is a table value.
-                        if (BaseObjectEqualityComparer.AreDifferentBaseObjects(SingletonHolderN.Get(training), BaseObjectHolder.Value) && RecordIdAndUriEscaper.Get(SingletonHolderN.Get(training)) == clubId)
+                        if (BaseObjectEqualityComparer.AreDifferentBaseObjects(SingletonHolderN.Get(training), NoBaseObject.Value) && RecordIdAndUriEscaper.Get(SingletonHolderN.Get(training)) == clubId)
                             matches = TrainingScheduleReader.Get(training) == memberValue ? 1 : 0;
                         else
                             matches = IntConstants.Get(54472);

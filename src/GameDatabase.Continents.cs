@@ -22,8 +22,8 @@ namespace App2
                     FMRTE_Framework.GameObjects.Nation nation = enumerator.Current;
                     FMRTE_Framework.GameObjects.Continent continent = SelectorHolder.SelectContinent(nation);
                     // A nation's continent is kept only when the comparer finds it different from
-                    // BaseObjectHolder.Value.
-                    if (BaseObjectEqualityComparer.AreDifferentBaseObjects(continent, BaseObjectHolder.Value))
+                    // NoBaseObject.Value.
+                    if (BaseObjectEqualityComparer.AreDifferentBaseObjects(continent, NoBaseObject.Value))
                         Continents.Add(continent);
                 }
             // Duplicates are judged by the comparer instance, not by reference.

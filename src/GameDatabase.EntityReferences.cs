@@ -30,7 +30,7 @@ namespace App2 {
 			/// If the reference property is null, the result depends on what the accessor does with
 			/// null.
 			/// </summary>
-			internal bool MatchesAssociation(FMRTE_Framework.GameObjects.League item) => FontHolder.GetId(item) == FontHolder.GetId(Association) + ConstantTable.Lookup(117739);
+			internal bool MatchesAssociation(FMRTE_Framework.GameObjects.League item) => LeagueIdReader.GetId(item) == LeagueIdReader.GetId(Association) + ConstantTable.Lookup(117739);
 		}
 	}
 }

@@ -48,7 +48,7 @@ namespace App2
             clock = Stopwatch.StartNew();
             InitializeLists();
             MemoryScanner scanner = this.scanner ?? MemoryScanner.GetInstance();
-            DiceCatalog.Call(context, new TimedLookup(scanner, SingletonHolderAu.Call(context)));
+            DataSourceLoadingMethodSetter.Call(context, new TimedLookup(scanner, SingletonHolderAu.Call(context)));
             SelectedLoadingMethodReader.Call(context).OnStarted();
             ParseDatabase(scanner);
             clock.Stop();
@@ -175,7 +175,7 @@ namespace App2
 
         private void HandleLoadFailure()
         {
-            LoggingConfigurator.TraceLogger.Error(string.Join(" ", this.entityBase.Config.secondValue, this.entityBase.Config.thirdValue, ClubCountHolder.Invoke(this.entityBase.Output)));
+            LoggingConfigurator.TraceLogger.Error(string.Join(" ", this.entityBase.Config.secondValue, this.entityBase.Config.thirdValue, LayoutListSignatureReader.Invoke(this.entityBase.Output)));
         }
     }
 }

@@ -21,15 +21,15 @@ namespace App2
 		internal sealed partial class DelegateCache
 		{
 			/// <summary>
-			/// When ContractOfStaffOrPlayer's result is a different base object from BaseObjectHolder.Value,
+			/// When ContractOfStaffOrPlayer's result is a different base object from NoBaseObject.Value,
 			/// the outcome is simply whether table entry 117559 is nonzero. Only when they are the
 			/// same object is RecordValidityCheck consulted: its bool becomes 0 or 1 and is compared with
 			/// entry 117555.
 			/// </summary>
-			internal bool IsStaffNotInActiveState(Staff staff) => (!BaseObjectEqualityComparer.AreDifferentBaseObjects(ContractOfStaffOrPlayer.Invoke(staff), BaseObjectHolder.Value) ? ConstantTable.Lookup(117559) : (RecordValidityCheck.Invoke(ContractOfStaffOrPlayer.Invoke(staff)) ? 1 : 0) == ConstantTable.Lookup(117555) ? 1 : 0) != 0;
+			internal bool IsStaffNotInActiveState(Staff staff) => (!BaseObjectEqualityComparer.AreDifferentBaseObjects(ContractOfStaffOrPlayer.Invoke(staff), NoBaseObject.Value) ? ConstantTable.Lookup(117559) : (RecordValidityCheck.Invoke(ContractOfStaffOrPlayer.Invoke(staff)) ? 1 : 0) == ConstantTable.Lookup(117555) ? 1 : 0) != 0;
 			internal bool IsNationNameMissing(Nation nation) => string.IsNullOrEmpty(NationAndClubNameReader.Invoke(nation));
 			internal bool IsStaffActive(Staff staff) => staff.IsValid();
-			internal bool IsPlayerRankAboveLimit(Player player) => IntervalTag.Invoke(player) > (uint)ConstantTable.Lookup(117563);
+			internal bool IsPlayerRankAboveLimit(Player player) => PlayerCurrentAbilityReader.Invoke(player) > (uint)ConstantTable.Lookup(117563);
 			/// <summary>
 			/// Turns IsValid into 0 or 1 so it can be compared with an integer table entry; the
 			/// result is true only when the two agree.
@@ -46,7 +46,7 @@ namespace App2
 			internal bool IsClubSizeAboveLimit(Club club) => TeamArrayLengthHelper.GetLength(TeamsOfClubOrNation.Invoke(club)) > ConstantTable.Lookup(117583);
 			internal IEnumerable<Player> GetTeamPlayers(Team team) => TeamPlayerReader.Invoke(team);
 			internal TeamPlayerPair<Team, Player> PairTeamWithPlayer(Team team, Player player) => new TeamPlayerPair<Team, Player>(team, player);
-			internal bool IsPairPlayerIdValid(TeamPlayerPair<Team, Player> pair) => BaseObjectEqualityComparer.AreDifferentBaseObjects(TeamPairPlayerReader.Invoke(pair), BaseObjectHolder.Value);
+			internal bool IsPairPlayerIdValid(TeamPlayerPair<Team, Player> pair) => BaseObjectEqualityComparer.AreDifferentBaseObjects(TeamPairPlayerReader.Invoke(pair), NoBaseObject.Value);
 			/// <summary>
 			/// Derives the int from the pair's player ID by passing it through FlagSetFactory and
 			/// then Encoder.ToUInt322.
@@ -64,7 +64,7 @@ namespace App2
 			/// </summary>
 			internal bool IsClubLevelWithinRange(Club club) => (TeamsOfClubOrNation.Invoke(club) == null ? ConstantTable.Lookup(117591) : TeamArrayLengthHelper.GetLength(TeamsOfClubOrNation.Invoke(club)) > ConstantTable.Lookup(117587) ? 1 : 0) != 0;
 			internal bool IsPlayerFlagged(Player player) => PlayerValidCheck.Invoke(player);
-			internal bool IsPlayerRatingAboveLimit(Player player) => IntervalTag.Invoke(player) > (uint)ConstantTable.Lookup(117595);
+			internal bool IsPlayerRatingAboveLimit(Player player) => PlayerCurrentAbilityReader.Invoke(player) > (uint)ConstantTable.Lookup(117595);
 			internal bool IsPlayerFlaggedAlternate(Player player) => PlayerValidCheck.Invoke(player);
 			/// <summary>
 			/// If TransferFeeReader gives a value at or below entry 117599, the answer is whether
@@ -103,7 +103,7 @@ namespace App2
 			internal bool IsCurrencyTypeMatch(GameCurrency currency) => CurrencyIdReader.Invoke(currency) == ConstantTable.Lookup(117655);
 			internal bool IsLanguageTypeMatch(Language language) => LanguageIdReader.Invoke(language) == ConstantTable.Lookup(117659);
 			internal bool IsCityTypeMatch(City city) => SingletonThirtyFive.Invoke(city) == ConstantTable.Lookup(117663);
-			internal bool IsLeagueCodeMatch(League league) => FontHolder.Invoke(league) == ConstantTable.Lookup(117667);
+			internal bool IsLeagueCodeMatch(League league) => LeagueIdReader.Invoke(league) == ConstantTable.Lookup(117667);
 		}
 		/// <summary>
 		/// Methods of the shared Instance are wrapped as delegates, and the static fields hold
@@ -168,11 +168,11 @@ namespace App2
 			/// </summary>
 			internal bool IsTeamNextToReference(Team team) => ThemeTag.Invoke(team) == ThemeTag.Invoke(ReferenceTeam) + ConstantTable.Lookup(117675);
 			/// <summary>
-			/// Club and nation lookups share the CinderHolder accessor but add different table
+			/// Club and nation lookups share the BaseObjectIdReader accessor but add different table
 			/// offsets.
 			/// </summary>
-			internal bool IsClubNextToReference(Club club) => CinderHolder.Invoke(club) == CinderHolder.Invoke(ReferenceClub) + ConstantTable.Lookup(117679);
-			internal bool IsNationNextToReference(Nation nation) => CinderHolder.Invoke(nation) == CinderHolder.Invoke(ReferenceNation) + ConstantTable.Lookup(117683);
+			internal bool IsClubNextToReference(Club club) => BaseObjectIdReader.Invoke(club) == BaseObjectIdReader.Invoke(ReferenceClub) + ConstantTable.Lookup(117679);
+			internal bool IsNationNextToReference(Nation nation) => BaseObjectIdReader.Invoke(nation) == BaseObjectIdReader.Invoke(ReferenceNation) + ConstantTable.Lookup(117683);
 			/// <summary>
 			/// Paired with the next method to find continents on either side of the reference. The
 			/// next one matches key plus entry 117687, the previous one key minus entry 117691.

@@ -42,9 +42,9 @@ namespace App2
             // The reference player is the first player that satisfies the shared type-match
             // predicate.
             references.ReferencePlayer = Players.Find(DelegateCache.Shared.IsPlayerTypeMatch);
-            // Tracing happens only when this comparison against BaseObjectHolder.Value passes;
+            // Tracing happens only when this comparison against NoBaseObject.Value passes;
             // otherwise the player kind is skipped and loading moves on to teams.
-            if (BaseObjectEqualityComparer.AreDifferentBaseObjects(references.ReferencePlayer, BaseObjectHolder.Value))
+            if (BaseObjectEqualityComparer.AreDifferentBaseObjects(references.ReferencePlayer, NoBaseObject.Value))
             {
                 // The second player is found with a predicate on the references object, which
                 // already holds the reference player assigned just above.
@@ -60,7 +60,7 @@ namespace App2
             // next-to-reference neighbour, and a trace from the reference address to the neighbour
             // address.
             references.ReferenceTeam = Teams.Find(DelegateCache.Shared.IsTeamTypeMatch);
-            if (BaseObjectEqualityComparer.AreDifferentBaseObjects(references.ReferenceTeam, BaseObjectHolder.Value))
+            if (BaseObjectEqualityComparer.AreDifferentBaseObjects(references.ReferenceTeam, NoBaseObject.Value))
             {
                 Team nextTeam = Teams.Find(references.IsTeamNextToReference);
                 info.TraceValueChain(StringTable.Get(33451), ThemeTag.Invoke(references.ReferenceTeam), references.ReferenceTeam.Address, nextTeam.Address);
@@ -68,42 +68,42 @@ namespace App2
             #endregion
             #region Club
             references.ReferenceClub = Clubs.Find(DelegateCache.Shared.IsClubTypeMatch);
-            if (BaseObjectEqualityComparer.AreDifferentBaseObjects(references.ReferenceClub, BaseObjectHolder.Value))
+            if (BaseObjectEqualityComparer.AreDifferentBaseObjects(references.ReferenceClub, NoBaseObject.Value))
             {
                 Club nextClub = Clubs.Find(references.IsClubNextToReference);
-                info.TraceValueChain(StringTable.Get(29931), CinderHolder.Invoke(references.ReferenceClub), references.ReferenceClub.Address, nextClub.Address);
+                info.TraceValueChain(StringTable.Get(29931), BaseObjectIdReader.Invoke(references.ReferenceClub), references.ReferenceClub.Address, nextClub.Address);
             }
             #endregion
             #region Nation
             references.ReferenceNation = Nations.Find(DelegateCache.Shared.IsNationTypeMatch);
-            if (BaseObjectEqualityComparer.AreDifferentBaseObjects(references.ReferenceNation, BaseObjectHolder.Value))
+            if (BaseObjectEqualityComparer.AreDifferentBaseObjects(references.ReferenceNation, NoBaseObject.Value))
             {
                 Nation nextNation = Nations.Find(references.IsNationNextToReference);
-                // Nation builds its traced value with CinderHolder, the same helper used for
+                // Nation builds its traced value with BaseObjectIdReader, the same helper used for
                 // clubs.
-                info.TraceValueChain(StringTable.Get(30199), CinderHolder.Invoke(references.ReferenceNation), references.ReferenceNation.Address, nextNation.Address);
+                info.TraceValueChain(StringTable.Get(30199), BaseObjectIdReader.Invoke(references.ReferenceNation), references.ReferenceNation.Address, nextNation.Address);
             }
             #endregion
             #region Continent
             // Ordering by id and taking FirstOrDefault selects the lowest-id continent; for ids 4,
             // 2 and 7 the reference is the one with id 2, and an empty collection yields null.
             references.ReferenceContinent = Continents.OrderBy<Continent, int>(DelegateCache.Shared.GetContinentId).FirstOrDefault();
-            if (BaseObjectEqualityComparer.AreDifferentBaseObjects(references.ReferenceContinent, BaseObjectHolder.Value))
+            if (BaseObjectEqualityComparer.AreDifferentBaseObjects(references.ReferenceContinent, NoBaseObject.Value))
             {
                 // Unlike the earlier kinds, the continent neighbour is searched in two directions
                 // and checked before it is used.
                 Continent neighbourContinent = Continents.Find(references.IsContinentNextToReference);
                 // When the next-to-reference search finds nothing (IsSameObject with
-                // BaseObjectHolder.Value), the previous-to-reference predicate is tried instead.
-                if (BaseObjectComparer.IsSameObject(neighbourContinent, BaseObjectHolder.Value)) neighbourContinent = Continents.Find(references.IsContinentPreviousToReference);
+                // NoBaseObject.Value), the previous-to-reference predicate is tried instead.
+                if (BaseObjectComparer.IsSameObject(neighbourContinent, NoBaseObject.Value)) neighbourContinent = Continents.Find(references.IsContinentPreviousToReference);
                 // The trace runs only when the chosen neighbour passes the same check used for the
                 // reference; if neither search succeeds, continents are skipped.
-                if (BaseObjectEqualityComparer.AreDifferentBaseObjects(neighbourContinent, BaseObjectHolder.Value)) info.TraceValueChain(StringTable.Get(29957), SharedSingletonHolderJ.Invoke(references.ReferenceContinent), references.ReferenceContinent.Address, neighbourContinent.Address);
+                if (BaseObjectEqualityComparer.AreDifferentBaseObjects(neighbourContinent, NoBaseObject.Value)) info.TraceValueChain(StringTable.Get(29957), SharedSingletonHolderJ.Invoke(references.ReferenceContinent), references.ReferenceContinent.Address, neighbourContinent.Address);
             }
             #endregion
             #region Stadium
             references.ReferenceStadium = Stadiums.Find(DelegateCache.Shared.IsStadiumTypeMatch);
-            if (BaseObjectEqualityComparer.AreDifferentBaseObjects(references.ReferenceStadium, BaseObjectHolder.Value))
+            if (BaseObjectEqualityComparer.AreDifferentBaseObjects(references.ReferenceStadium, NoBaseObject.Value))
             {
                 Stadium nextStadium = Stadiums.Find(references.IsStadiumNextToReference);
                 info.TraceValueChain(StringTable.Get(30161), StadiumKeyBuilder.Invoke(references.ReferenceStadium), references.ReferenceStadium.Address, nextStadium.Address);
@@ -113,18 +113,18 @@ namespace App2
             // Weather repeats the continent pattern: lowest id as the reference, a
             // next-then-previous neighbour search, and a guarded trace.
             references.ReferenceWeather = WeatherConditions.OrderBy<Weather, int>(DelegateCache.Shared.GetWeatherId).FirstOrDefault();
-            if (BaseObjectEqualityComparer.AreDifferentBaseObjects(references.ReferenceWeather, BaseObjectHolder.Value))
+            if (BaseObjectEqualityComparer.AreDifferentBaseObjects(references.ReferenceWeather, NoBaseObject.Value))
             {
                 Weather neighbourWeather = WeatherConditions.Find(references.IsWeatherNextToReference);
-                if (BaseObjectComparer.IsSameObject(neighbourWeather, BaseObjectHolder.Value)) neighbourWeather = WeatherConditions.Find(references.IsWeatherPreviousToReference);
-                if (BaseObjectEqualityComparer.AreDifferentBaseObjects(neighbourWeather, BaseObjectHolder.Value)) info.TraceValueChain(StringTable.Get(30359), WeatherIdReader.Invoke(references.ReferenceWeather), references.ReferenceWeather.Address, neighbourWeather.Address);
+                if (BaseObjectComparer.IsSameObject(neighbourWeather, NoBaseObject.Value)) neighbourWeather = WeatherConditions.Find(references.IsWeatherPreviousToReference);
+                if (BaseObjectEqualityComparer.AreDifferentBaseObjects(neighbourWeather, NoBaseObject.Value)) info.TraceValueChain(StringTable.Get(30359), WeatherIdReader.Invoke(references.ReferenceWeather), references.ReferenceWeather.Address, neighbourWeather.Address);
             }
             #endregion
             #region MediaSource
             // Media source, award and local region also take the lowest-id record, but each uses
             // one match predicate with no previous-record fallback.
             references.Media = MediaSources.OrderBy<MediaSource, int>(DelegateCache.Shared.GetMediaSourceId).FirstOrDefault();
-            if (BaseObjectEqualityComparer.AreDifferentBaseObjects(references.Media, BaseObjectHolder.Value))
+            if (BaseObjectEqualityComparer.AreDifferentBaseObjects(references.Media, NoBaseObject.Value))
             {
                 MediaSource matchingMedia = MediaSources.Find(references.MatchesMedia);
                 info.TraceValueChain(StringTable.Get(37557), MediaSourceIdReader.Invoke(references.Media), references.Media.Address, matchingMedia.Address);
@@ -134,7 +134,7 @@ namespace App2
             // Injury, currency, language and city return to a type-match reference paired through
             // one match predicate each.
             references.ReferenceInjury = Injuries.Find(DelegateCache.Shared.IsInjuryTypeMatch);
-            if (BaseObjectEqualityComparer.AreDifferentBaseObjects(references.ReferenceInjury, BaseObjectHolder.Value))
+            if (BaseObjectEqualityComparer.AreDifferentBaseObjects(references.ReferenceInjury, NoBaseObject.Value))
             {
                 Injury matchingInjury = Injuries.Find(references.MatchesWound);
                 info.TraceValueChain(StringTable.Get(30245), ServiceHolder90.Invoke(references.ReferenceInjury), references.ReferenceInjury.Address, matchingInjury.Address);
@@ -142,7 +142,7 @@ namespace App2
             #endregion
             #region Award
             references.Prize = Awards.OrderBy<Award, int>(DelegateCache.Shared.GetAwardId).FirstOrDefault();
-            if (BaseObjectEqualityComparer.AreDifferentBaseObjects(references.Prize, BaseObjectHolder.Value))
+            if (BaseObjectEqualityComparer.AreDifferentBaseObjects(references.Prize, NoBaseObject.Value))
             {
                 Award matchingAward = Awards.Find(references.MatchesPrize);
                 info.TraceValueChain(StringTable.Get(30319), AwardIdReader.Invoke(references.Prize), references.Prize.Address, matchingAward.Address);
@@ -150,7 +150,7 @@ namespace App2
             #endregion
             #region LocalRegion
             references.Area = LocalRegions.OrderBy<LocalRegion, int>(DelegateCache.Shared.GetLocalRegionId).FirstOrDefault();
-            if (BaseObjectEqualityComparer.AreDifferentBaseObjects(references.Area, BaseObjectHolder.Value))
+            if (BaseObjectEqualityComparer.AreDifferentBaseObjects(references.Area, NoBaseObject.Value))
             {
                 LocalRegion matchingRegion = LocalRegions.Find(references.MatchesArea);
                 info.TraceValueChain(StringTable.Get(37582), LocalRegionIdReader.Invoke(references.Area), references.Area.Address, matchingRegion.Address);
@@ -158,7 +158,7 @@ namespace App2
             #endregion
             #region GameCurrency
             references.Money = Currencies.Find(DelegateCache.Shared.IsCurrencyTypeMatch);
-            if (BaseObjectEqualityComparer.AreDifferentBaseObjects(references.Money, BaseObjectHolder.Value))
+            if (BaseObjectEqualityComparer.AreDifferentBaseObjects(references.Money, NoBaseObject.Value))
             {
                 GameCurrency matchingCurrency = Currencies.Find(references.MatchesMoney);
                 info.TraceValueChain(StringTable.Get(36987), CurrencyIdReader.Invoke(references.Money), references.Money.Address, matchingCurrency.Address);
@@ -166,7 +166,7 @@ namespace App2
             #endregion
             #region Language
             references.ReferenceLanguage = Languages.Find(DelegateCache.Shared.IsLanguageTypeMatch);
-            if (BaseObjectEqualityComparer.AreDifferentBaseObjects(references.ReferenceLanguage, BaseObjectHolder.Value))
+            if (BaseObjectEqualityComparer.AreDifferentBaseObjects(references.ReferenceLanguage, NoBaseObject.Value))
             {
                 Language matchingLanguage = Languages.Find(references.MatchesTongue);
                 info.TraceValueChain(StringTable.Get(30262), LanguageIdReader.Invoke(references.ReferenceLanguage), references.ReferenceLanguage.Address, matchingLanguage.Address);
@@ -174,7 +174,7 @@ namespace App2
             #endregion
             #region City
             references.ReferenceCity = Cities.Find(DelegateCache.Shared.IsCityTypeMatch);
-            if (BaseObjectEqualityComparer.AreDifferentBaseObjects(references.ReferenceCity, BaseObjectHolder.Value))
+            if (BaseObjectEqualityComparer.AreDifferentBaseObjects(references.ReferenceCity, NoBaseObject.Value))
             {
                 City matchingCity = Cities.Find(references.MatchesTown);
                 info.TraceValueChain(StringTable.Get(30306), SingletonThirtyFive.Invoke(references.ReferenceCity), references.ReferenceCity.Address, matchingCity.Address);
@@ -184,7 +184,7 @@ namespace App2
             // Agreements are neither ordered nor filtered, so the reference is whichever agreement
             // the collection enumerates first.
             references.Contract = Agreements.FirstOrDefault();
-            if (BaseObjectEqualityComparer.AreDifferentBaseObjects(references.Contract, BaseObjectHolder.Value))
+            if (BaseObjectEqualityComparer.AreDifferentBaseObjects(references.Contract, NoBaseObject.Value))
             {
                 Agreement matchingAgreement = Agreements.Find(references.MatchesContract);
                 info.TraceValueChain(StringTable.Get(30178), SingletonHolderAb.Invoke(references.Contract), references.Contract.Address, matchingAgreement.Address);
@@ -194,10 +194,10 @@ namespace App2
             // League is chosen by a code-match predicate rather than a type match, and it is the
             // last kind traced before the method returns.
             references.Association = Leagues.Find(DelegateCache.Shared.IsLeagueCodeMatch);
-            if (BaseObjectEqualityComparer.AreDifferentBaseObjects(references.Association, BaseObjectHolder.Value))
+            if (BaseObjectEqualityComparer.AreDifferentBaseObjects(references.Association, NoBaseObject.Value))
             {
                 League matchingLeague = Leagues.Find(references.MatchesAssociation);
-                info.TraceValueChain(StringTable.Get(30281), FontHolder.Invoke(references.Association), references.Association.Address, matchingLeague.Address);
+                info.TraceValueChain(StringTable.Get(30281), LeagueIdReader.Invoke(references.Association), references.Association.Address, matchingLeague.Address);
             }
             #endregion
         }

@@ -39,8 +39,8 @@ namespace App2
                     Team firstTeam = TeamsOfClubOrNation.Invoke(Clubs.Find(DelegateCache.Shared.IsClubSizeAboveLimit))[IntConstants.Get(57196)];
                     // The team's address, converted through FlagSetFactory and
                     // MemoryAccess.ToUInt322, is written into the game's Teams only if the team is
-                    // the same base object as BaseObjectHolder.Value.
-                    if (BaseObjectEqualityComparer.AreDifferentBaseObjects(firstTeam, BaseObjectHolder.Value))
+                    // the same base object as NoBaseObject.Value.
+                    if (BaseObjectEqualityComparer.AreDifferentBaseObjects(firstTeam, NoBaseObject.Value))
                     {
                         StateHolderTwentyTwo.Invoke(SingletonHolderAu.Invoke(context).Teams, MemoryAccess.ToUInt322(FlagSetFactory.CreateFlagSetFromUInt(firstTeam.Address)));
                     }
@@ -158,7 +158,7 @@ namespace App2
                     // Manager ids at or below the constant are skipped entirely.
                     if (managerId > (uint)IntConstants.Get(57292))
                     {
-                        Staff staff = DuneCrestHolder.Get(managerId);
+                        Staff staff = StaffByAddress.Get(managerId);
                         // A valid Staff always wins. The gamer path is tried only when the staff
                         // entry is invalid and no gamer has been selected yet.
                         if (staff.IsValid())

@@ -65,9 +65,9 @@ namespace App2
                     // The pointers are rewritten only when the transfer that was found counts as
                     // the same base object as the held value. Otherwise a log line is written and
                     // the method falls through.
-                    if (BaseObjectEqualityComparer.AreDifferentBaseObjects(transfer, BaseObjectHolder.Value))
+                    if (BaseObjectEqualityComparer.AreDifferentBaseObjects(transfer, NoBaseObject.Value))
                     {
-                        FMRTE_Framework.GameObjects.Player player = CoveHolder.Get(transfer);
+                        FMRTE_Framework.GameObjects.Player player = TransferInfoPlayerReader.Get(transfer);
                         FMRTE_Framework.GameObjects.Team team = RulerHolder.Get(transfer);
                         // The club is taken from the transfer's team, not from the transfer
                         // itself.

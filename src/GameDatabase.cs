@@ -124,7 +124,7 @@ namespace App2
             LogMessage(StringTable.GetString(29561), (ActivityState)IntConstants.Get(56216));
             // The RosterLoader is built over this scanner and handed over before the record loop,
             // so it is in place while records are read.
-            DiceCatalog.Call(context, new RosterLoader(scanner, SingletonHolderAu.Call(context)));
+            DataSourceLoadingMethodSetter.Call(context, new RosterLoader(scanner, SingletonHolderAu.Call(context)));
             SelectedLoadingMethodReader.Call(context).OnStarted();
             bool started = IntConstants.Get(56220) != 0;
             // HasMoreRecords is turned into 0 or 1 and compared with a table constant to decide

@@ -9,7 +9,7 @@ using FMRTE_Framework.GameObjects;
 
 namespace App2
 {
-    internal sealed class BaseObjectHolder
+    internal sealed class NoBaseObject
     {
         // The value a search gives when it finds no record; never set, so it stays empty.
         internal static BaseObject Value;
@@ -40,7 +40,7 @@ namespace App2
     internal sealed class BaseObjectComparer
     {
         /// <summary>
-        /// The equality test: IsSameObject(found, BaseObjectHolder.Value) passes when the
+        /// The equality test: IsSameObject(found, NoBaseObject.Value) passes when the
         /// search found nothing, and the caller then looks elsewhere.
         /// </summary>
         internal static bool IsSameObject(BaseObject value, BaseObject other) => value == other;

@@ -281,7 +281,7 @@ namespace App2
                 ClearBindings();
 
                 // Force the Scout class to load the positions
-                if (Scout.GeneralPositions == GeneralPositionListHolder.Positions)
+                if (Scout.GeneralPositions == NoGeneralPositionList.Positions)
                     ScoutPositionsLoader.Invoke();
 
                 // A linear search where the first matching entry wins, so any later entries with
@@ -456,9 +456,9 @@ namespace App2
                 PositionGroup1Field14.SetBinding(TextBox.TextProperty,
                     new Binding(StringTable.GetString(153958)) { UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged });
 
-                // Group 4 fields bind through HubCatalog.Get, except PositionGroup4Field9 further
+                // Group 4 fields bind through GeneralPositionPersonalityReader.Get, except PositionGroup4Field9 further
                 // down.
-                PositionGroup4Field1.DataContext = HubCatalog.Get(SelectedPosition);
+                PositionGroup4Field1.DataContext = GeneralPositionPersonalityReader.Get(SelectedPosition);
                 PositionGroup4Field1.SetBinding(TextBox.TextProperty,
                     new Binding(StringTable.GetString(153991)) { UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged });
 
@@ -466,19 +466,19 @@ namespace App2
                 PositionGroup1Field13.SetBinding(TextBox.TextProperty,
                     new Binding(StringTable.GetString(154028)) { UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged });
 
-                PositionGroup4Field8.DataContext = HubCatalog.Get(SelectedPosition);
+                PositionGroup4Field8.DataContext = GeneralPositionPersonalityReader.Get(SelectedPosition);
                 PositionGroup4Field8.SetBinding(TextBox.TextProperty,
                     new Binding(StringTable.GetString(154059)) { UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged });
 
-                PositionGroup4Field7.DataContext = HubCatalog.Get(SelectedPosition);
+                PositionGroup4Field7.DataContext = GeneralPositionPersonalityReader.Get(SelectedPosition);
                 PositionGroup4Field7.SetBinding(TextBox.TextProperty,
                     new Binding(StringTable.GetString(154088)) { UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged });
 
-                PositionGroup4Field6.DataContext = HubCatalog.Get(SelectedPosition);
+                PositionGroup4Field6.DataContext = GeneralPositionPersonalityReader.Get(SelectedPosition);
                 PositionGroup4Field6.SetBinding(TextBox.TextProperty,
                     new Binding(StringTable.GetString(154115)) { UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged });
 
-                PositionGroup4Field4.DataContext = HubCatalog.Get(SelectedPosition);
+                PositionGroup4Field4.DataContext = GeneralPositionPersonalityReader.Get(SelectedPosition);
                 PositionGroup4Field4.SetBinding(TextBox.TextProperty,
                     new Binding(StringTable.GetString(154136)) { UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged });
 
@@ -492,7 +492,7 @@ namespace App2
                 PositionGroup5Field2.SetBinding(TextBox.TextProperty,
                     new Binding(StringTable.GetString(154196)) { UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged });
 
-                PositionGroup4Field3.DataContext = HubCatalog.Get(SelectedPosition);
+                PositionGroup4Field3.DataContext = GeneralPositionPersonalityReader.Get(SelectedPosition);
                 PositionGroup4Field3.SetBinding(TextBox.TextProperty,
                     new Binding(StringTable.GetString(154227)) { UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged });
 
@@ -508,7 +508,7 @@ namespace App2
                 PositionGroup3Field1.SetBinding(TextBox.TextProperty,
                     new Binding(StringTable.GetString(154316)) { UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged });
 
-                PositionGroup4Field2.DataContext = HubCatalog.Get(SelectedPosition);
+                PositionGroup4Field2.DataContext = GeneralPositionPersonalityReader.Get(SelectedPosition);
                 PositionGroup4Field2.SetBinding(TextBox.TextProperty,
                     new Binding(StringTable.GetString(154349)) { UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged });
 
@@ -517,7 +517,7 @@ namespace App2
                     new Binding(StringTable.GetString(154376)) { UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged });
 
                 // This group 4 field uses PositionGroup5Holder.Get, like the group 5 fields, and
-                // not HubCatalog.Get like the rest of its own group.
+                // not GeneralPositionPersonalityReader.Get like the rest of its own group.
                 PositionGroup4Field9.DataContext = PositionGroup5Holder.Get(SelectedPosition);
                 PositionGroup4Field9.SetBinding(TextBox.TextProperty,
                     new Binding(StringTable.GetString(154421)) { UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged });
@@ -526,7 +526,7 @@ namespace App2
                 PositionGroup5Field4.SetBinding(TextBox.TextProperty,
                     new Binding(StringTable.GetString(154460)) { UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged });
 
-                PositionGroup4Field5.DataContext = HubCatalog.Get(SelectedPosition);
+                PositionGroup4Field5.DataContext = GeneralPositionPersonalityReader.Get(SelectedPosition);
                 PositionGroup4Field5.SetBinding(TextBox.TextProperty,
                     new Binding(StringTable.GetString(154495)) { UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged });
 

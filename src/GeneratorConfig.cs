@@ -129,7 +129,7 @@
 					return (byte)random.Next(IntConstants.Get(21632), IntConstants.Get(21636));
 				} else if (randomNumber < ThresholdBand3.Invoke(generatorProbability)) {
 					return (byte)random.Next(IntConstants.Get(21640), IntConstants.Get(21644));
-				} else if (randomNumber < EffectTag.Invoke(generatorProbability)) {
+				} else if (randomNumber < ThresholdBand4.Invoke(generatorProbability)) {
 					return (byte)random.Next(IntConstants.Get(21648), IntConstants.Get(21652));
 				} else if (randomNumber < ThresholdBand5.Invoke(generatorProbability)) {
 					return (byte)random.Next(IntConstants.Get(21656), IntConstants.Get(21660));
@@ -206,11 +206,11 @@
 					PrimaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22136), PrimaryListReader5.Invoke(wonderKidXMLFormat));
 					PrimaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22140), PrimaryListReader6.Invoke(wonderKidXMLFormat));
 					PrimaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22144), PrimaryListReader7.Invoke(wonderKidXMLFormat));
-					PrimaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22148), HarvestHolder.Invoke(wonderKidXMLFormat));
+					PrimaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22148), PrimaryListReader8.Invoke(wonderKidXMLFormat));
 					PrimaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22152), SageHolder.Invoke(wonderKidXMLFormat));
 					PrimaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22156), PrimaryListReader10.Invoke(wonderKidXMLFormat));
 					PrimaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22160), PrimaryListReader11.Invoke(wonderKidXMLFormat));
-					PrimaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22164), KelpHolder.Invoke(wonderKidXMLFormat));
+					PrimaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22164), PrimaryListReader12.Invoke(wonderKidXMLFormat));
 
                     // The secondary dictionary is filled in the same way, with twelve more
                     // constants and accessors.
@@ -222,7 +222,7 @@
                     SecondaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22188), SecondaryListReader6.Invoke(wonderKidXMLFormat));
                     SecondaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22192), SecondaryListReader7.Invoke(wonderKidXMLFormat));
                     SecondaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22196), SecondaryListReader8.Invoke(wonderKidXMLFormat));
-                    SecondaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22200), CodecCatalog.Invoke(wonderKidXMLFormat));
+                    SecondaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22200), SecondaryListReader9.Invoke(wonderKidXMLFormat));
                     SecondaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22204), YarrowHolder.Invoke(wonderKidXMLFormat));
                     SecondaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22208), MapperCatalog.Invoke(wonderKidXMLFormat));
                     SecondaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22212), TarnHolder.Invoke(wonderKidXMLFormat));

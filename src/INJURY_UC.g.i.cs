@@ -67,13 +67,13 @@ namespace App2 {
         
         public InjuryEditor(FMRTE_Framework.GameObjects.PlayerInjury playerInjury) {
             this.CanEdit = IntConstants.Get(79744) != 0;
-            DistributeHolder.Invoke(this);
+            InjuryPanelInitializer.Invoke(this);
             this.Player = playerInjury;
         }
         
         public void BindInjuryData() {
-            this.InjuryNameButton.Content = PlayerCatalog.Call(LarkHolder.Call(this.Player));
-            this.InjuryNameButton.Tag = LarkHolder.Call(this.Player);
+            this.InjuryNameButton.Content = PlayerCatalog.Call(PlayerInjuryTypeReader.Call(this.Player));
+            this.InjuryNameButton.Tag = PlayerInjuryTypeReader.Call(this.Player);
             this.InjuryNameBox.DataContext = this.Player;
             System.Windows.Data.Binding binding = new System.Windows.Data.Binding(StringTable.GetString(88330));
             binding.UpdateSourceTrigger = (System.Windows.Data.UpdateSourceTrigger)IntConstants.Get(79680);
@@ -89,8 +89,8 @@ namespace App2 {
         }
         
         public void SaveInjuryChanges() {
-            bool applyInjury = BaseObjectEqualityComparer.AreDifferentBaseObjects(this.selectedInjury, BaseObjectHolder.Value)
-                ? (LarkHolder.Call(this.Player).Id == this.selectedInjury.Id ? 1 : 0) == IntConstants.Get(79688)
+            bool applyInjury = BaseObjectEqualityComparer.AreDifferentBaseObjects(this.selectedInjury, NoBaseObject.Value)
+                ? (PlayerInjuryTypeReader.Call(this.Player).Id == this.selectedInjury.Id ? 1 : 0) == IntConstants.Get(79688)
                 : IntConstants.Get(79692) != 0;
             if (applyInjury) {
                 PlayerInjurySetter.Call(this.Player, this.selectedInjury);

@@ -29,7 +29,7 @@ namespace App2
 
         public IgnoreListPage()
         {
-            CypressStore.Initialize(this);
+            IgnoreListPageInitializer.Initialize(this);
         }
 
         public ObservableCollection<LanguageInfo> LangCollection
@@ -194,7 +194,7 @@ namespace App2
         /// </summary>
         public override string SaveSettings()
         {
-            BorderCatalog.Invoke(AppPaths.Configuration, BuildIgnoreList(SelectedList));
+            ConfigIgnoredLanguagesSetter.Invoke(AppPaths.Configuration, BuildIgnoreList(SelectedList));
             ServiceHolder52.Invoke(AppPaths.Configuration, BuildIgnoreList(StaffSelectedList));
             if (EnableCheckBox.IsChecked.HasValue) IgnoreListEnabledSetter.Invoke(AppPaths.Configuration, EnableCheckBox.IsChecked.Value);
             StateHolderHundredSeven.Invoke(AppPaths.Configuration);

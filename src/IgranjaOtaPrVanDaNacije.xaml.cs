@@ -52,7 +52,7 @@ namespace App2
         this.storedSelectedRowCellsValue = (uint) IntConstants.Get(94508);
         this.valueTextBox.Text = string.Concat((object) RecordIdAndUriEscaper.Get(this.currentLocalRegion));
         this.nameTextBox.Text = LocalRegionNameReader.Get(this.currentLocalRegion);
-        if (BaseObjectEqualityComparer.AreDifferentBaseObjects(TooltipCatalog.Get(this.currentLocalRegion), BaseObjectHolder.Value))
+        if (BaseObjectEqualityComparer.AreDifferentBaseObjects(TooltipCatalog.Get(this.currentLocalRegion), NoBaseObject.Value))
         {
           this.languageButton.Content = (object) ThymeStore.Get(TooltipCatalog.Get(this.currentLocalRegion));
           this.languageButton.Tag = (object) TooltipCatalog.Get(this.currentLocalRegion);
@@ -62,7 +62,7 @@ namespace App2
         {
           UpdateSourceTrigger = UpdateSourceTrigger.Explicit
         });
-        if (BaseObjectEqualityComparer.AreDifferentBaseObjects(LocalRegionNationReader.Get(this.currentLocalRegion), BaseObjectHolder.Value))
+        if (BaseObjectEqualityComparer.AreDifferentBaseObjects(LocalRegionNationReader.Get(this.currentLocalRegion), NoBaseObject.Value))
         {
           this.nationComboBox.SelectedValue = (object) RecordIdAndUriEscaper.Get(LocalRegionNationReader.Get(this.currentLocalRegion));
         }
@@ -78,7 +78,7 @@ namespace App2
 
     private void loadNations()
     {
-      this.nationComboBox.ItemsSource = EnumerableHolder.Items;
+      this.nationComboBox.ItemsSource = NoItemsSource.Items;
       this.nationComboBox.Items.Clear();
       this.nationComboBox.ItemsSource = (IEnumerable) GameDatabase.Nations.OrderBy<Nation, string>(x => NationAndClubNameReader.Get(x)).ToList<Nation>();
       this.nationComboBox.DisplayMemberPath = "Name";

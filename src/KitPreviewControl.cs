@@ -168,9 +168,9 @@ namespace App2 {
         internal void ShowKitPreviewIfSupported(string team, FMRTE_Framework.GameObjects.KitAndColours kc) {
             try {
                 // Loads and recolours only when AreDifferentBaseObjects reports kc and
-                // BaseObjectHolder.Value as different. Otherwise the current picture is left as it
+                // NoBaseObject.Value as different. Otherwise the current picture is left as it
                 // is.
-                if (BaseObjectEqualityComparer.AreDifferentBaseObjects(kc, BaseObjectHolder.Value)) {
+                if (BaseObjectEqualityComparer.AreDifferentBaseObjects(kc, NoBaseObject.Value)) {
                     PreviewImage.Source = null;
                     object[] parameters = new object[5];
                     parameters[0] = @"pack://application:,,,/FMRTE;component/Graphics/" + "Goal_Celeb_vert_";

@@ -90,7 +90,7 @@ namespace App2 {
                                         // Each of the five recognised elements gives the value of
                                         // the same attribute, passed with info to its own Set
                                         // call; a missing attribute gives null from GetAttribute.
-                                        LexerCatalog.Set(info, reader.GetAttribute(StringTable.Get(15230)));
+                                        LanguageInfoAuthorSetter.Set(info, reader.GetAttribute(StringTable.Get(15230)));
                                     }
                                     else if (StringEqualityComparer.AreStringsEqual(reader.Name, StringTable.Get(50803))) {
                                         LanguageVersionSetter.Set(info, reader.GetAttribute(StringTable.Get(15230)));

@@ -293,7 +293,7 @@ namespace App2 {
 					{
 					}
 
-					internal bool IsPlayerTransfer(FMRTE_Framework.GameObjects.TransferInfo transfer) => RecordIdAndUriEscaper.Get(CoveHolder.Get(transfer)) == RecordIdAndUriEscaper.Get(Player);
+					internal bool IsPlayerTransfer(FMRTE_Framework.GameObjects.TransferInfo transfer) => RecordIdAndUriEscaper.Get(TransferInfoPlayerReader.Get(transfer)) == RecordIdAndUriEscaper.Get(Player);
 				}
 
 				private sealed class ClubStaffFilter {
@@ -303,12 +303,12 @@ namespace App2 {
 					{
 					}
 
-					internal bool IsClubStaff(FMRTE_Framework.GameObjects.Staff staff) => (!BaseObjectEqualityComparer.AreDifferentBaseObjects(ContractOfStaffOrPlayer.Get(staff), BaseObjectHolder.Value) ? IntConstants.Get(118047) : RecordIdAndUriEscaper.Get(ClubOfTeamOrContract.Get(ContractOfStaffOrPlayer.Get(staff))) == RecordIdAndUriEscaper.Get(Club) ? 1 : 0) != 0;
+					internal bool IsClubStaff(FMRTE_Framework.GameObjects.Staff staff) => (!BaseObjectEqualityComparer.AreDifferentBaseObjects(ContractOfStaffOrPlayer.Get(staff), NoBaseObject.Value) ? IntConstants.Get(118047) : RecordIdAndUriEscaper.Get(ClubOfTeamOrContract.Get(ContractOfStaffOrPlayer.Get(staff))) == RecordIdAndUriEscaper.Get(Club) ? 1 : 0) != 0;
 
 					internal bool IsClubWageContribution(FMRTE_Framework.GameObjects.WageContribution contribution) {
 						int r;
         				
-						if ( BaseObjectEqualityComparer.AreDifferentBaseObjects(OxbowHolder.Get(contribution), BaseObjectHolder.Value) && BaseObjectEqualityComparer.AreDifferentBaseObjects(ServiceHolder70.Get(contribution), BaseObjectHolder.Value)) {
+						if ( BaseObjectEqualityComparer.AreDifferentBaseObjects(OxbowHolder.Get(contribution), NoBaseObject.Value) && BaseObjectEqualityComparer.AreDifferentBaseObjects(ServiceHolder70.Get(contribution), NoBaseObject.Value)) {
         					if (RecordIdAndUriEscaper.Get(OxbowHolder.Get(contribution)) != RecordIdAndUriEscaper.Get(Club)) r = RecordIdAndUriEscaper.Get(ServiceHolder70.Get(contribution)) == RecordIdAndUriEscaper.Get(Club) ? 1 : 0; else r = IntConstants.Get(118051);
 						}
 						else {

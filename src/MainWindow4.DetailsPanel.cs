@@ -250,10 +250,10 @@ namespace App2
 					// is chosen, so it appears whichever of the three sub-branches below is taken.
 					this.ShowNationInfo(StateHolderSixtyThree.Invoke(staff));
 					// Two fallback sources are tried in order, each kept only when
-					// AreDifferentBaseObjects finds it set, unlike BaseObjectHolder.Value. The first makes
+					// AreDifferentBaseObjects finds it set, unlike NoBaseObject.Value. The first makes
 					// its Tag through NationLoader.Resolve and the second through
 					// SharedHolderEighteen.Resolve.
-					bool matchesPrimary = BaseObjectEqualityComparer.AreDifferentBaseObjects(StaffOtherTeamReader.Invoke(staff), BaseObjectHolder.Value);
+					bool matchesPrimary = BaseObjectEqualityComparer.AreDifferentBaseObjects(StaffOtherTeamReader.Invoke(staff), NoBaseObject.Value);
 					if (matchesPrimary)
 					{
 						this.ManageButton.Content = ThreeObjectConcatenator.ConcatThree(StaffOtherTeamReader.Invoke(staff), StringTable.GetString(16705), ServiceHolder73.Invoke(staff));
@@ -261,11 +261,11 @@ namespace App2
 					}
 					else
 					{
-						bool matchesSecondary = BaseObjectEqualityComparer.AreDifferentBaseObjects(JadeSlot.Invoke(staff), BaseObjectHolder.Value);
+						bool matchesSecondary = BaseObjectEqualityComparer.AreDifferentBaseObjects(StaffTeamReader.Invoke(staff), NoBaseObject.Value);
 						if (matchesSecondary)
 						{
-							this.ManageButton.Content = StringJoiner.JoinThreeStrings(ServiceHolder12.Invoke(TextTag.Invoke(JadeSlot.Invoke(staff))), StringTable.GetString(16705), PrairieHolder.Invoke(staff));
-							this.ManageButton.Tag = SharedHolderEighteen.Resolve(StrokeTag.Invoke(JadeSlot.Invoke(staff)));
+							this.ManageButton.Content = StringJoiner.JoinThreeStrings(ServiceHolder12.Invoke(TextTag.Invoke(StaffTeamReader.Invoke(staff))), StringTable.GetString(16705), PrairieHolder.Invoke(staff));
+							this.ManageButton.Tag = SharedHolderEighteen.Resolve(StrokeTag.Invoke(StaffTeamReader.Invoke(staff)));
 						}
 						else
 						{

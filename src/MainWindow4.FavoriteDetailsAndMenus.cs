@@ -59,7 +59,7 @@ namespace App2 {
         
         /// <summary>
         /// Builds the same six-part status line as the agent view, then picks ManageButton's target
-        /// in priority order. First the StaffContractCheck case, then StaffOtherTeamReader, then JadeSlot,
+        /// in priority order. First the StaffContractCheck case, then StaffOtherTeamReader, then StaffTeamReader,
         /// and finally a fixed caption with ObjectHolder.Value.
         /// </summary>
         private void ShowGamerDetails(System.Windows.Controls.TabItem tab) {
@@ -86,19 +86,19 @@ namespace App2 {
                     // Only the else path passes StateHolderSixtyThree's result to
                     // ShowNation, before the ManageButton checks below.
                     this.ShowNation(StateHolderSixtyThree.Fetch(gamer));
-                    // StaffOtherTeamReader is tested before JadeSlot, so when both differ from
-                    // BaseObjectHolder.Value, only the first branch's caption
+                    // StaffOtherTeamReader is tested before StaffTeamReader, so when both differ from
+                    // NoBaseObject.Value, only the first branch's caption
                     // and Tag are used.
-                    if (BaseObjectEqualityComparer.AreDifferentBaseObjects(StaffOtherTeamReader.Fetch(gamer), BaseObjectHolder.Value)) {
+                    if (BaseObjectEqualityComparer.AreDifferentBaseObjects(StaffOtherTeamReader.Fetch(gamer), NoBaseObject.Value)) {
                         this.ManageButton.Content = ((object)(ThreeObjectConcatenator.ConcatThree(StaffOtherTeamReader.Fetch(gamer), StringTable.cb063e64f6b522abe1318a66a59ec7f3b(16705), ServiceHolder73.Fetch(gamer))));
                         // The Tag is loaded through NationLoader here but through
-                        // SharedHolderEighteen in the JadeSlot branch. The object a later click
+                        // SharedHolderEighteen in the StaffTeamReader branch. The object a later click
                         // finds in Tag depends on which branch ran.
                         this.ManageButton.Tag = ((object)(NationLoader.FromAddress(StrokeTag.Fetch(StaffOtherTeamReader.Fetch(gamer)))));
                     }
-                    else if (BaseObjectEqualityComparer.AreDifferentBaseObjects(JadeSlot.Fetch(gamer), BaseObjectHolder.Value)) {
-                        this.ManageButton.Content = ((object)(StringJoiner.JoinThreeStrings(ServiceHolder12.Fetch(TextTag.Fetch(JadeSlot.Fetch(gamer))), StringTable.cb063e64f6b522abe1318a66a59ec7f3b(16705), PrairieHolder.Fetch(gamer))));
-                        this.ManageButton.Tag = ((object)(SharedHolderEighteen.FromAddress(StrokeTag.Fetch(JadeSlot.Fetch(gamer)))));
+                    else if (BaseObjectEqualityComparer.AreDifferentBaseObjects(StaffTeamReader.Fetch(gamer), NoBaseObject.Value)) {
+                        this.ManageButton.Content = ((object)(StringJoiner.JoinThreeStrings(ServiceHolder12.Fetch(TextTag.Fetch(StaffTeamReader.Fetch(gamer))), StringTable.cb063e64f6b522abe1318a66a59ec7f3b(16705), PrairieHolder.Fetch(gamer))));
+                        this.ManageButton.Tag = ((object)(SharedHolderEighteen.FromAddress(StrokeTag.Fetch(StaffTeamReader.Fetch(gamer)))));
                     }
                     else {
                         this.ManageButton.Content = ((object)(TextFormatter.Normalize(StringTable.cb063e64f6b522abe1318a66a59ec7f3b(82011))));

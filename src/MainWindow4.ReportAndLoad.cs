@@ -147,7 +147,7 @@ namespace App2
             // Queues the confirm dialog asynchronously on the application dispatcher only when the
             // check on the configuration path passes. ObjectHolder.Value is passed as the callback
             // argument.
-            if (GladeHolder.Invoke(AppPaths.Configuration))
+            if (ConfigStartupNoticeReader.Invoke(AppPaths.Configuration))
             {
                 DispatcherOperation operation = System.Windows.Application.Current.Dispatcher.BeginInvoke((DispatcherPriority)IntConstants.Get(76972), new DispatcherOperationCallback(DelegateCache.Instance.ShowConfirmDialog), ObjectHolder.Value);
             }

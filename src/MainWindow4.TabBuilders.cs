@@ -170,7 +170,7 @@ namespace App2
 
         /// <summary>
         /// Always builds the stadium page; two more sub-tabs are added only when their related
-        /// objects pass the AreDifferentBaseObjects test against BaseObjectHolder.Value.
+        /// objects pass the AreDifferentBaseObjects test against NoBaseObject.Value.
         /// </summary>
         private void BuildStadiumTab(object item)
         {
@@ -187,22 +187,22 @@ namespace App2
             tab.Content = (object)stadiumPage;
             tab.Tag = (object)stadiumId;
             int stadiumIndex = stadiumItems.Add((object)tab);
-            // The first extra tab depends on the value BirchAnchor returns for the stadium,
-            // compared with BaseObjectHolder.Value.
-            if (BaseObjectEqualityComparer.AreDifferentBaseObjects(BirchAnchor.Invoke(stadium), BaseObjectHolder.Value)) {
+            // The first extra tab depends on the value NearbyStadiumReader returns for the stadium,
+            // compared with NoBaseObject.Value.
+            if (BaseObjectEqualityComparer.AreDifferentBaseObjects(NearbyStadiumReader.Invoke(stadium), NoBaseObject.Value)) {
                 StadiumPage ownerPage = new StadiumPage();
                 System.Windows.Controls.ItemCollection ownerItems = stadiumTabs.Items;
                 tab = new System.Windows.Controls.TabItem();
                 tab.Header = (object)TextFormatter.Normalize(StringTable.GetString(67229), StringTable.GetString(67322));
                 tab.Content = (object)ownerPage;
-                // This tab's Tag is the Id of the BirchAnchor object, not the stadium Id, so the
+                // This tab's Tag is the Id of the NearbyStadiumReader object, not the stadium Id, so the
                 // page sees that other object.
-                tab.Tag = (object)BirchAnchor.Invoke(stadium).Id;
+                tab.Tag = (object)NearbyStadiumReader.Invoke(stadium).Id;
                 int ownerIndex = ownerItems.Add((object)tab);
             }
             // The second extra tab is decided on its own by the same test applied to
             // StateHolderThirtyTwo's value, so zero, one or both extra tabs may appear.
-            if (BaseObjectEqualityComparer.AreDifferentBaseObjects(StateHolderThirtyTwo.Invoke(stadium), BaseObjectHolder.Value)) {
+            if (BaseObjectEqualityComparer.AreDifferentBaseObjects(StateHolderThirtyTwo.Invoke(stadium), NoBaseObject.Value)) {
                 StadiumUpgradePage upgradePage = new StadiumUpgradePage();
                 System.Windows.Controls.ItemCollection upgradeItems = stadiumTabs.Items;
                 tab = new System.Windows.Controls.TabItem();
@@ -281,12 +281,12 @@ namespace App2
                 while (seasons.MoveNext()) {
                     FMRTE_Framework.GameObjects.Season season = seasons.Current;
                     SeasonWeatherPanel seasonPanel = new SeasonWeatherPanel();
-                    // The season's AcaciaStore value is used twice: as the panel Target and inside
+                    // The season's SeasonNameReader value is used twice: as the panel Target and inside
                     // the tab header.
-                    seasonPanel.Target = AcaciaStore.Invoke(season);
+                    seasonPanel.Target = SeasonNameReader.Invoke(season);
                     System.Windows.Controls.ItemCollection seasonItems = seasonTabs.Items;
                     System.Windows.Controls.TabItem seasonTab = new System.Windows.Controls.TabItem();
-                    seasonTab.Header = (object)TextFormatter.Normalize(ThreeObjectConcatenator.ConcatThree(StringTable.GetString(23372), (object)AcaciaStore.Invoke(season), StringTable.GetString(6299)));
+                    seasonTab.Header = (object)TextFormatter.Normalize(ThreeObjectConcatenator.ConcatThree(StringTable.GetString(23372), (object)SeasonNameReader.Invoke(season), StringTable.GetString(6299)));
                     seasonTab.Content = (object)seasonPanel;
                     // Every season tab carries the weather Id, not a season value, so all of them
                     // share one Tag.

@@ -79,7 +79,7 @@ namespace App2
                         // The message is logged before the load is tried again. If that throws
                         // too, the outer catch logs it and none of the brushes below are
                         // refreshed.
-                        BagTag.Write(AppPaths.Configuration, @"Css Theme cant get Loaded Loading default...");
+                        ReportLogWarner.Write(AppPaths.Configuration, @"Css Theme cant get Loaded Loading default...");
                         resourceLocater = new Uri(FixedDirs.css + VelvetCache.GetThemeName() + ".xaml", UriKind.Relative);
                         ar.Source = resourceLocater;
                     }
@@ -164,7 +164,7 @@ namespace App2
                 activeTab = NoIconTab.Value;
                 // The existing list is cleared in place unless it is the holder's value, in which
                 // case a new list is created instead.
-                if (fileItems == ClassListHolder.Value)
+                if (fileItems == NoPageList.Value)
                 {
                     fileItems = new List<PageBase>();
                 }

@@ -170,7 +170,7 @@ namespace App2
                 fmrteUpdateWorker.DoWork += new DoWorkEventHandler(worker_FMRTEUpdate_DoWork);
                 fmrteUpdateWorker.RunWorkerAsync();
 
-                favoritesManager = EncoderCatalog.Get();
+                favoritesManager = FavoritesLoader.Get();
                 FavoritesCallbackSetter.Invoke(favoritesManager, this);
 
                 // The info menu runs the window's report (ExportAndOpenReport, of its info
@@ -261,7 +261,7 @@ namespace App2
             FrameworkElement element = MenuItemCaster.ToMenuItem(e.Source);
             int id = (int)element.Tag;
             Player player = GameDatabase.Players.Find(player1 => player1.GetId() == id);
-            if (BaseObjectEqualityComparer.AreDifferentBaseObjects(player, BaseObjectHolder.Value))
+            if (BaseObjectEqualityComparer.AreDifferentBaseObjects(player, NoBaseObject.Value))
                 OpenEntity(player, false, "");
         }
 
@@ -270,11 +270,11 @@ namespace App2
             FrameworkElement element = MenuItemCaster.ToMenuItem(e.Source);
             int id = (int)element.Tag;
             Staff staff = GameDatabase.Staff.Find(staff1 => staff1.GetId() == id);
-            if (BaseObjectComparer.IsSameObject(staff, BaseObjectHolder.Value))
+            if (BaseObjectComparer.IsSameObject(staff, NoBaseObject.Value))
                 staff = GameDatabase.ReserveStaff.Find(
                     (Staff reserve) => reserve.GetId() == id);
 
-            if (BaseObjectEqualityComparer.AreDifferentBaseObjects(staff, BaseObjectHolder.Value))
+            if (BaseObjectEqualityComparer.AreDifferentBaseObjects(staff, NoBaseObject.Value))
                 OpenEntity(staff, false, "");
         }
 
@@ -283,7 +283,7 @@ namespace App2
             FrameworkElement element = MenuItemCaster.ToMenuItem(e.Source);
             int id = (int)element.Tag;
             Club club = GameDatabase.Clubs.Find(club1 => club1.GetId() == id);
-            if (BaseObjectEqualityComparer.AreDifferentBaseObjects(club, BaseObjectHolder.Value))
+            if (BaseObjectEqualityComparer.AreDifferentBaseObjects(club, NoBaseObject.Value))
                 OpenEntity(club, false, "");
         }
 
@@ -292,7 +292,7 @@ namespace App2
             FrameworkElement element = MenuItemCaster.ToMenuItem(e.Source);
             int id = (int)element.Tag;
             Nation nationality = GameDatabase.Nations.Find(nationality1 => nationality1.GetId() == id);
-            if (BaseObjectEqualityComparer.AreDifferentBaseObjects(nationality, BaseObjectHolder.Value))
+            if (BaseObjectEqualityComparer.AreDifferentBaseObjects(nationality, NoBaseObject.Value))
                 OpenEntity(nationality, false, "");
         }
 

@@ -75,9 +75,9 @@ namespace App2 {
                     playerTabs.Items.Add(tab);
                 }
                 // This tab appears only when the object PlayerTeamReader returns for the player is
-                // the same base object as BaseObjectHolder.Value. Its header is built from two
+                // the same base object as NoBaseObject.Value. Its header is built from two
                 // strings passed together to Normalize.
-                if (BaseObjectEqualityComparer.AreDifferentBaseObjects(PlayerTeamReader.Invoke(filter.Player), BaseObjectHolder.Value)) {
+                if (BaseObjectEqualityComparer.AreDifferentBaseObjects(PlayerTeamReader.Invoke(filter.Player), NoBaseObject.Value)) {
                     tab = new System.Windows.Controls.TabItem();
                     tab.Header = TextFormatter.Normalize(StringTable.GetString(63146), StringTable.GetString(63217));
                     tab.Content = Type.GetTypeFromHandle(TertiaryTypeHandleProvider.GetTypeHandle());
@@ -109,7 +109,7 @@ namespace App2 {
                 }
                 // Unlike its neighbours, this tab's Tag is the player's Contract object, not the
                 // id, so code reading this Tag receives a different type.
-                if (BaseObjectEqualityComparer.AreDifferentBaseObjects(OpacityHolder.Invoke(filter.Player), BaseObjectHolder.Value)) {
+                if (BaseObjectEqualityComparer.AreDifferentBaseObjects(OpacityHolder.Invoke(filter.Player), NoBaseObject.Value)) {
                     tab = new System.Windows.Controls.TabItem();
                     tab.Header = TextFormatter.Normalize(StringTable.GetString(63517));
                     tab.Content = Type.GetTypeFromHandle(ReferencedListTypeHandle.GetReferencedListTypeHandle());

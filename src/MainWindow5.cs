@@ -91,7 +91,7 @@ namespace App2
             clubPositions = new List<ItemPosition>();
             coachPositions = new List<ItemPosition>();
             expiresAt = DateTime.MinValue;
-            loadedObject = BaseObjectHolder.Value;
+            loadedObject = NoBaseObject.Value;
             currentId = (uint)IntConstants.Get(4968);
             MiniEditorWindowStore.Create(this);
             Application.Current.DispatcherUnhandledException += App_DispatcherUnhandledException;
@@ -132,7 +132,7 @@ namespace App2
         /// Replaced by every LoadGameData attempt through GameEnvironment.ResetInstance, and shared
         /// by all windows since it is static.
         /// </summary>
-        private static GameEnvironment fmDataContext = GameEnvironmentHolder.Value;
+        private static GameEnvironment fmDataContext = NoGameEnvironment.Value;
 
         private static string GetVersionString()
         {
@@ -283,7 +283,7 @@ namespace App2
             }
             catch (TypedException ex)
             {
-                MessageBoxResult messageBoxResult = MessageBox.Show(CursorCatalog.Invoke(ex));
+                MessageBoxResult messageBoxResult = MessageBox.Show(TypedExceptionMessageReader.Invoke(ex));
                 return IntConstants.Get(4428) != 0;
             }
         }

@@ -169,7 +169,7 @@ namespace App2
 		internal static IconTabItem Value;
 	}
 
-	internal sealed class ClassListHolder
+	internal sealed class NoPageList
 	{
 		internal static System.Collections.Generic.List<PageBase> Value;
 	}
@@ -199,7 +199,7 @@ namespace App2
 		internal static bool Fetch(FMRTE_Framework.GameObjects.Staff staff) => Get(staff);
 	}
 
-	internal sealed partial class JadeSlot
+	internal sealed partial class StaffTeamReader
 	{
 		internal static FMRTE_Framework.GameObjects.Team Invoke(FMRTE_Framework.GameObjects.Staff staff) => Get(staff);
 	}
@@ -499,7 +499,7 @@ namespace App2
 
 	// The favourites as the window starts with them: loaded from their file, with the window
 	// told of later changes (as CustomFavoritesUpdated does).
-	internal sealed class EncoderCatalog
+	internal sealed class FavoritesLoader
 	{
 		internal static FMRTE_Core.Managers.FavoritesManager Get() => FMRTE_Core.Managers.FavoritesManager.Load();
 	}
@@ -521,23 +521,23 @@ namespace App2
 		internal static bool Invoke(ConfirmDialog dialog) => dialog.DontShow;
 	}
 
-	internal sealed class AgateAnchor
+	internal sealed class ConfigStartupNoticeSetter
 	{
 		internal static void Invoke(FMRTE_Framework.Settings.Config config, bool show) => config.StartupNotice = show;
 	}
 
-	internal sealed class GladeHolder
+	internal sealed class ConfigStartupNoticeReader
 	{
 		internal static bool Invoke(FMRTE_Framework.Settings.Config config) => config.StartupNotice;
 	}
 
 	// The favourite's kind and a kit's kind and number, which the window's predicates test.
-	internal sealed class BranchTag
+	internal sealed class FavoriteItemTypeReader
 	{
 		internal static string Invoke(FMRTE_Core.Managers.FavoriteItem item) => item.Type;
 	}
 
-	internal sealed class DepthTag
+	internal sealed class KitTypeReader
 	{
 		internal static FMRTE_Framework.GameObjects.KitTypes Invoke(FMRTE_Framework.GameObjects.KitAndColours kit) => kit.KitType;
 	}
@@ -612,7 +612,7 @@ namespace App2
 	{
 		internal static MainWindow5.DispatcherCallbacks Create() => new MainWindow5.DispatcherCallbacks();
 	}
-	internal sealed class CursorCatalog
+	internal sealed class TypedExceptionMessageReader
 	{
 		// TypedException's own Message, which hides the base one.
 		internal static string Invoke(TypedException exception) => exception.Message;

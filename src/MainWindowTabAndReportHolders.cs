@@ -122,7 +122,7 @@ namespace App2
 	}
 
 	// The season a weather season page loads, and the name its tab shows.
-	internal sealed class AcaciaStore
+	internal sealed class SeasonNameReader
 	{
 		internal static string Invoke(Season season) => season.Name;
 	}

@@ -3,7 +3,7 @@
  * dropdowns, then fetches the object for a given pointer into serverState and copies its ID, name,
  * path, period, scope, style and two linked collections into the controls. Save reads serverState
  * again and writes the three dropdown choices back through separate setters. Save does this only
- * when that object matches the one in BaseObjectHolder.Value. The generated connector methods bind
+ * when that object matches the one in NoBaseObject.Value. The generated connector methods bind
  * the named controls from the XAML and attach the linked-source button handler.
  */
 namespace App2 {
@@ -12,7 +12,7 @@ namespace App2 {
         
         /// <summary>
         /// The object being edited. Load sets it and Save reads it. It stays null until
-        /// GridTag.Call returns during a Load, and it keeps its previous value if that call throws.
+        /// MediaSourceAtAddress.Call returns during a Load, and it keeps its previous value if that call throws.
         /// </summary>
         private FMRTE_Framework.GameObjects.MediaSource serverState;
         
@@ -64,7 +64,7 @@ namespace App2 {
                 // Any exception from here to the list bindings is shown in a message box and not
                 // rethrown. Controls set before the failing step keep their new values; the rest
                 // keep whatever they showed before.
-                this.serverState = GridTag.Call(ptr);
+                this.serverState = MediaSourceAtAddress.Call(ptr);
                 this.IdTextBox.Text = SyncTag.Invoke(serverState).ToString();
                 this.NameTextBox.Text = MediaSourceNameReader.Invoke(serverState).ToString();
                 this.PathTextBox.Text = MediaSourcePathReader.Invoke(serverState).ToString();
@@ -86,9 +86,9 @@ namespace App2 {
         
         public override string Save() {
             // Nothing is written unless serverState is the same base object as
-            // BaseObjectHolder.Value. In every case the method still returns the normalized table
+            // NoBaseObject.Value. In every case the method still returns the normalized table
             // string at the end.
-            if (BaseObjectEqualityComparer.AreDifferentBaseObjects(this.serverState, BaseObjectHolder.Value)) {
+            if (BaseObjectEqualityComparer.AreDifferentBaseObjects(this.serverState, NoBaseObject.Value)) {
                 ListViewHelpers.Run(IntConstants.Get(86680), this);
                 // Each setter runs only when the comparison of SelectedIndex against the looked-up
                 // bound gives the expected flag. The cast to the enum works only when

@@ -50,7 +50,7 @@ namespace App2
     {
         internal static DayFirstDate ToValue(int address) => DayFirstDate.FromAddress(address);
     }
-    internal sealed class KestrelHolder
+    internal sealed class DaysFirstReader
     {
         internal static bool Get(DayFirstDate date) => date.DaysFirst;
     }

@@ -33,7 +33,7 @@ namespace App2
     {
         internal static AssemblyFileVersionAttribute CastTo(object value) => (AssemblyFileVersionAttribute)value;
     }
-    internal sealed class GameEnvironmentHolder
+    internal sealed class NoGameEnvironment
     {
         // The game environment before the first load makes one; never set.
         internal static GameEnvironment Value;

@@ -87,7 +87,7 @@ namespace App2 {
             this.normalBrush = new global::System.Windows.Media.SolidColorBrush(global::System.Windows.Media.Color.FromArgb(((byte)(global::App2.IntConstants.Get(84020))), ((byte)(global::App2.IntConstants.Get(84024))), ((byte)(global::App2.IntConstants.Get(84028))), ((byte)(global::App2.IntConstants.Get(84032)))));
             this.accentBrush = new global::System.Windows.Media.SolidColorBrush(global::System.Windows.Media.Color.FromArgb(((byte)(global::App2.IntConstants.Get(84036))), ((byte)(global::App2.IntConstants.Get(84040))), ((byte)(global::App2.IntConstants.Get(84044))), ((byte)(global::App2.IntConstants.Get(84048)))));
             this.alertBrush = new global::System.Windows.Media.SolidColorBrush(global::System.Windows.Media.Color.FromArgb(((byte)(global::App2.IntConstants.Get(84052))), ((byte)(global::App2.IntConstants.Get(84056))), ((byte)(global::App2.IntConstants.Get(84060))), ((byte)(global::App2.IntConstants.Get(84064)))));
-            global::App2.BluffHolder.Initialize(this);
+            global::App2.NameChangePageInitializer.Initialize(this);
         }
         
         internal override int TrackId {
@@ -99,9 +99,9 @@ namespace App2 {
         
         public override void Load(uint ptr) {
             // Looks up the staff link whose Pointer equals ptr and compares it with
-            // BaseObjectHolder.Value; the result decides which holder wraps the pointer, and
+            // NoBaseObject.Value; the result decides which holder wraps the pointer, and
             // either branch leaves player set to a fresh object for ptr.
-            if(global::App2.BaseObjectComparer.IsSameObject(global::App2.GameDatabase.PlayerStaffLinks.Find(staff => staff.Pointer == ptr), global::App2.BaseObjectHolder.Value)) {
+            if(global::App2.BaseObjectComparer.IsSameObject(global::App2.GameDatabase.PlayerStaffLinks.Find(staff => staff.Pointer == ptr), global::App2.NoBaseObject.Value)) {
                 player = global::App2.ResourceHolder.Create(ptr);
             }
             else {
@@ -135,12 +135,12 @@ namespace App2 {
                 global::App2.TeamAssigner.Assign(swapPlayer, originalOwnerTeam);
                 global::App2.TeamAssigner.Assign(player, newOwnerTeam);
                 // Each roster is patched only when its club passes AreDifferentBaseObjects against
-                // BaseObjectHolder.Value; club A replaces player with swapPlayer and club B does
+                // NoBaseObject.Value; club A replaces player with swapPlayer and club B does
                 // the reverse.
-                if(global::App2.BaseObjectEqualityComparer.AreDifferentBaseObjects(originalOwnerTeam, global::App2.BaseObjectHolder.Value)) {
+                if(global::App2.BaseObjectEqualityComparer.AreDifferentBaseObjects(originalOwnerTeam, global::App2.NoBaseObject.Value)) {
                     originalOwnerTeam.ReplacePlayer(player, swapPlayer);
                 }
-                if(global::App2.BaseObjectEqualityComparer.AreDifferentBaseObjects(newOwnerTeam, global::App2.BaseObjectHolder.Value)) {
+                if(global::App2.BaseObjectEqualityComparer.AreDifferentBaseObjects(newOwnerTeam, global::App2.NoBaseObject.Value)) {
                     newOwnerTeam.ReplacePlayer(swapPlayer, player);
                 }
                 // After the swap the pending-change flag is reset, the summary text and background

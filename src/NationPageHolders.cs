@@ -130,7 +130,7 @@ namespace App2
 		internal static Nation Get(LocalRegion region) => region.Nation;
 	}
 
-	internal sealed class BrushHolder
+	internal sealed class NoButtonBrush
 	{
 		// The contextual button colour a lineup page starts with, before it reads the resource; never set.
 		internal static System.Windows.Media.SolidColorBrush BoundBrush;

@@ -154,7 +154,7 @@ namespace App2
             // Only the removal is queued. The flag check runs now, on the calling thread, so the
             // refresh decision uses the item's flag at call time.
             RemoveFromBuildLogEnd(notification);
-            if ((HawthornStore.GetFlag(notification) ? 1 : 0) == IntConstants.Get(108211))
+            if ((NotificationSeenReader.GetFlag(notification) ? 1 : 0) == IntConstants.Get(108211))
                 ScheduleRefresh();
         }
 
@@ -326,9 +326,9 @@ namespace App2
             }
             else
             {
-                // Counts only the items whose HawthornStore flag matches a constant. For example,
+                // Counts only the items whose NotificationSeenReader flag matches a constant. For example,
                 // with five items listed and two matching, the counter shows 2.
-                int count = l_Notifications.Count(n => (HawthornStore.GetFlag(n) ? 1 : 0) == IntConstants.Get(119019));
+                int count = l_Notifications.Count(n => (NotificationSeenReader.GetFlag(n) ? 1 : 0) == IntConstants.Get(119019));
                 mainWindow.SetCountText(count);
             }
         }

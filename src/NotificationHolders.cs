@@ -60,11 +60,11 @@ namespace App2
 	{
 		internal static void Invoke(EventSubscription subscription, DateTime date) => subscription.Date = date;
 	}
-	internal sealed class AlderWoodStore
+	internal sealed class EventSubscriptionRecurrentSetter
 	{
 		internal static void Invoke(EventSubscription subscription, bool isRecurrent) => subscription.IsRecurrent = isRecurrent;
 	}
-	internal sealed class HarborBox
+	internal sealed class EventSubscriptionFiredOnceSetter
 	{
 		internal static void Invoke(EventSubscription subscription, bool firedOnce) => subscription.FiredOnce = firedOnce;
 	}
@@ -87,7 +87,7 @@ namespace App2
 		// The "no subscription" value a search starts from; never set.
 		internal static EventSubscription Value;
 	}
-	internal sealed class ContextHolder
+	internal sealed class NoNotificationRecord
 	{
 		// The "no notification" value each poll of a subscription starts from; never set.
 		internal static ClubRecord Value;
@@ -96,7 +96,7 @@ namespace App2
 	{
 		internal static RuntimeTypeHandle GetTypeHandle() => typeof(System.Collections.ObjectModel.ObservableCollection<ClubRecord>).TypeHandle;
 	}
-	internal sealed class HawthornStore
+	internal sealed class NotificationSeenReader
 	{
 		internal static bool GetFlag(ClubRecord notification) => notification.Seen;
 	}

@@ -101,11 +101,11 @@ namespace App2
 
             /// <summary>
             /// The static string.Equals returns true when both strings are null and false when only
-            /// one is, so a favourite with no BranchTag value never matches a non-null table entry.
+            /// one is, so a favourite with no FavoriteItemTypeReader value never matches a non-null table entry.
             /// </summary>
             internal bool IsFavoriteNamed(FavoriteItem item)
             {
-                return string.Equals(BranchTag.Invoke(item), StringTable.Get(3618), (StringComparison)IntConstants.Get(118391));
+                return string.Equals(FavoriteItemTypeReader.Invoke(item), StringTable.Get(3618), (StringComparison)IntConstants.Get(118391));
             }
 
             /// <summary>
@@ -114,12 +114,12 @@ namespace App2
             /// </summary>
             internal bool IsFavoriteAlias(FavoriteItem item)
             {
-                return string.Equals(BranchTag.Invoke(item), StringTable.Get(3629), (StringComparison)IntConstants.Get(118395));
+                return string.Equals(FavoriteItemTypeReader.Invoke(item), StringTable.Get(3629), (StringComparison)IntConstants.Get(118395));
             }
 
             internal bool IsFavoriteTitle(FavoriteItem item)
             {
-                return string.Equals(BranchTag.Invoke(item), StringTable.Get(156957), (StringComparison)IntConstants.Get(118399));
+                return string.Equals(FavoriteItemTypeReader.Invoke(item), StringTable.Get(156957), (StringComparison)IntConstants.Get(118399));
             }
 
             /// <summary>
@@ -190,7 +190,7 @@ namespace App2
             /// </summary>
             internal bool HasAnyStand(Stadium stadium)
             {
-                return BirchAnchor.Invoke(stadium).Stands.Any(Instance.IsStandTypeTwo);
+                return NearbyStadiumReader.Invoke(stadium).Stands.Any(Instance.IsStandTypeTwo);
             }
 
             /// <summary>
@@ -200,7 +200,7 @@ namespace App2
             /// </summary>
             internal StadiumStandType GetFirstStandType(Stadium stadium)
             {
-                return BirchAnchor.Invoke(stadium).Stands.First(IsStandTypeOne ?? (IsStandTypeOne = new Func<StadiumStand, bool>(Instance.IsStandTypeTwo))).StandType;
+                return NearbyStadiumReader.Invoke(stadium).Stands.First(IsStandTypeOne ?? (IsStandTypeOne = new Func<StadiumStand, bool>(Instance.IsStandTypeTwo))).StandType;
             }
 
             /// <summary>
@@ -246,7 +246,7 @@ namespace App2
             /// Two text entries are joined with two newlines, which leaves a blank line between the
             /// paragraphs. After the modal dialog closes, its ConfirmDialogDontShowReader flag is turned
             /// into 1 or 0 and compared with a constant. The resulting bool is stored through
-            /// AgateAnchor, and only then is StateHolderHundredSeven called on the same
+            /// ConfigStartupNoticeSetter, and only then is StateHolderHundredSeven called on the same
             /// configuration.
             /// </summary>
             internal object ShowConfirmDialog(object state)
@@ -258,7 +258,7 @@ namespace App2
                 KitInfoOptionSetter.Invoke(dialog, IntConstants.Get(118511) != 0);
                 SharedInstanceHolder97.Invoke(dialog, StringTable.Get(74031));
                 dialog.ShowDialog();
-                AgateAnchor.Invoke(AppPaths.Configuration, (ConfirmDialogDontShowReader.Invoke(dialog) ? 1 : 0) == IntConstants.Get(118515));
+                ConfigStartupNoticeSetter.Invoke(AppPaths.Configuration, (ConfirmDialogDontShowReader.Invoke(dialog) ? 1 : 0) == IntConstants.Get(118515));
                 StateHolderHundredSeven.Invoke(AppPaths.Configuration);
                 return ObjectHolder.Value;
             }
@@ -293,13 +293,13 @@ namespace App2
             }
 
             /// <summary>
-            /// Kits whose DepthTag differs from the chosen value get a fixed flag without looking
+            /// Kits whose KitTypeReader differs from the chosen value get a fixed flag without looking
             /// at SharedSingletonHolderK. IsKitSecondary through IsKitQuinary follow the same shape
             /// with their own constants.
             /// </summary>
             internal bool IsKitPrimary(KitAndColours kit)
             {
-                if ((int)DepthTag.Invoke(kit) != IntConstants.Get(118543))
+                if ((int)KitTypeReader.Invoke(kit) != IntConstants.Get(118543))
                 {
                     return IntConstants.Get(118551) != 0;
                 }
@@ -308,7 +308,7 @@ namespace App2
 
             internal bool IsKitSecondary(KitAndColours kit)
             {
-                if ((int)DepthTag.Invoke(kit) != IntConstants.Get(118555))
+                if ((int)KitTypeReader.Invoke(kit) != IntConstants.Get(118555))
                 {
                     return IntConstants.Get(118563) != 0;
                 }
@@ -317,7 +317,7 @@ namespace App2
 
             internal bool IsKitTertiary(KitAndColours kit)
             {
-                if ((int)DepthTag.Invoke(kit) != IntConstants.Get(118567))
+                if ((int)KitTypeReader.Invoke(kit) != IntConstants.Get(118567))
                 {
                     return IntConstants.Get(118575) != 0;
                 }
@@ -326,7 +326,7 @@ namespace App2
 
             internal bool IsKitQuaternary(KitAndColours kit)
             {
-                if ((int)DepthTag.Invoke(kit) != IntConstants.Get(118579))
+                if ((int)KitTypeReader.Invoke(kit) != IntConstants.Get(118579))
                 {
                     return IntConstants.Get(118587) != 0;
                 }
@@ -335,7 +335,7 @@ namespace App2
 
             internal bool IsKitQuinary(KitAndColours kit)
             {
-                if ((int)DepthTag.Invoke(kit) != IntConstants.Get(118591))
+                if ((int)KitTypeReader.Invoke(kit) != IntConstants.Get(118591))
                 {
                     return IntConstants.Get(118599) != 0;
                 }

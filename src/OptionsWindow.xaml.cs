@@ -27,7 +27,7 @@ namespace App2
         private sealed partial class AttributeClickHandlers
         {
             /// <summary>
-            /// First mental handler. CobbleHolder supplies the current value and
+            /// First mental handler. MentalBraveryReader supplies the current value and
             /// MentalBraveryValueWriter stores the new one, so these two names decide which attribute
             /// this click changes.
             /// </summary>
@@ -43,7 +43,7 @@ namespace App2
                 var @this = Owner;
                 // The current value goes unchanged into ComputeAttributeValue as its first
                 // argument; this handler does no arithmetic on it.
-                sbyte percentage = CobbleHolder.Invoke(PlayerMentalAttributesReader.Invoke(player));
+                sbyte percentage = MentalBraveryReader.Invoke(PlayerMentalAttributesReader.Invoke(player));
                 // If AttributeIndex is a wider integer type, the explicit cast keeps only its low
                 // 8 bits in an unchecked context, so 200 arrives as -56. Values from -128 to 127
                 // pass through unchanged.
@@ -232,18 +232,18 @@ namespace App2
             }
 
             /// <summary>
-            /// Personality handlers follow the mental pattern, but the group comes from GlowTag and
+            /// Personality handlers follow the mental pattern, but the group comes from PersonalityGroupOfPlayer and
             /// has type PersonalityAttributes. This one reads through PersonalityAdaptabilityReader and writes
             /// through PersonalityAdaptabilitySetter.
             /// </summary>
             internal void AdjustPersonalityAttribute01(Player player)
             {
-                // GlowTag is called twice per click, once here and once inside the reader call.
+                // PersonalityGroupOfPlayer is called twice per click, once here and once inside the reader call.
                 // The value read and the object written therefore match only when both calls yield
                 // the same group.
-                PersonalityAttributes attributes = GlowTag.Invoke(player);
+                PersonalityAttributes attributes = PersonalityGroupOfPlayer.Invoke(player);
                 var @this = Owner;
-                sbyte percentage = PersonalityAdaptabilityReader.Invoke(GlowTag.Invoke(player));
+                sbyte percentage = PersonalityAdaptabilityReader.Invoke(PersonalityGroupOfPlayer.Invoke(player));
                 sbyte qualityDelta = (sbyte)AttributeIndex;
                 PlayMode mode = Kind;
                 int? priority = null;
@@ -252,33 +252,33 @@ namespace App2
             }
 
             /// <summary>
-            /// Pairs PersonalityAmbitionReader as reader with CellTag as writer.
+            /// Pairs PersonalityAmbitionReader as reader with PersonalityAmbitionSetter as writer.
             /// </summary>
             internal void AdjustPersonalityAttribute02(Player player)
             {
-                PersonalityAttributes attributes = GlowTag.Invoke(player);
+                PersonalityAttributes attributes = PersonalityGroupOfPlayer.Invoke(player);
                 var @this = Owner;
-                sbyte percentage = PersonalityAmbitionReader.Invoke(GlowTag.Invoke(player));
+                sbyte percentage = PersonalityAmbitionReader.Invoke(PersonalityGroupOfPlayer.Invoke(player));
                 sbyte qualityDelta = (sbyte)AttributeIndex;
                 PlayMode mode = Kind;
                 int? priority = null;
                 NullableIntResetter.ResetToDefault(ref priority);
-                CellTag.Invoke(attributes, @this.ComputeAttributeValue(percentage, qualityDelta, mode, priority));
+                PersonalityAmbitionSetter.Invoke(attributes, @this.ComputeAttributeValue(percentage, qualityDelta, mode, priority));
             }
 
             /// <summary>
-            /// Pairs PersonalityLoyaltyReader as reader with ControlCatalog as writer.
+            /// Pairs PersonalityLoyaltyReader as reader with PersonalityLoyaltySetter as writer.
             /// </summary>
             internal void AdjustPersonalityAttribute03(Player player)
             {
-                PersonalityAttributes attributes = GlowTag.Invoke(player);
+                PersonalityAttributes attributes = PersonalityGroupOfPlayer.Invoke(player);
                 var @this = Owner;
-                sbyte percentage = PersonalityLoyaltyReader.Invoke(GlowTag.Invoke(player));
+                sbyte percentage = PersonalityLoyaltyReader.Invoke(PersonalityGroupOfPlayer.Invoke(player));
                 sbyte qualityDelta = (sbyte)AttributeIndex;
                 PlayMode mode = Kind;
                 int? priority = null;
                 NullableIntResetter.ResetToDefault(ref priority);
-                ControlCatalog.Invoke(attributes, @this.ComputeAttributeValue(percentage, qualityDelta, mode, priority));
+                PersonalityLoyaltySetter.Invoke(attributes, @this.ComputeAttributeValue(percentage, qualityDelta, mode, priority));
             }
 
             /// <summary>
@@ -286,9 +286,9 @@ namespace App2
             /// </summary>
             internal void AdjustPersonalityAttribute04(Player player)
             {
-                PersonalityAttributes attributes = GlowTag.Invoke(player);
+                PersonalityAttributes attributes = PersonalityGroupOfPlayer.Invoke(player);
                 var @this = Owner;
-                sbyte percentage = PersonalityPressureReader.Invoke(GlowTag.Invoke(player));
+                sbyte percentage = PersonalityPressureReader.Invoke(PersonalityGroupOfPlayer.Invoke(player));
                 sbyte qualityDelta = (sbyte)AttributeIndex;
                 PlayMode mode = Kind;
                 int? priority = null;
@@ -301,9 +301,9 @@ namespace App2
             /// </summary>
             internal void AdjustPersonalityAttribute05(Player player)
             {
-                PersonalityAttributes attributes = GlowTag.Invoke(player);
+                PersonalityAttributes attributes = PersonalityGroupOfPlayer.Invoke(player);
                 var @this = Owner;
-                sbyte percentage = PersonalityProfessionalReader.Invoke(GlowTag.Invoke(player));
+                sbyte percentage = PersonalityProfessionalReader.Invoke(PersonalityGroupOfPlayer.Invoke(player));
                 sbyte qualityDelta = (sbyte)AttributeIndex;
                 PlayMode mode = Kind;
                 int? priority = null;
@@ -316,9 +316,9 @@ namespace App2
             /// </summary>
             internal void AdjustPersonalityAttribute06(Player player)
             {
-                PersonalityAttributes attributes = GlowTag.Invoke(player);
+                PersonalityAttributes attributes = PersonalityGroupOfPlayer.Invoke(player);
                 var @this = Owner;
-                sbyte percentage = PersonalitySportsmanshipReader.Invoke(GlowTag.Invoke(player));
+                sbyte percentage = PersonalitySportsmanshipReader.Invoke(PersonalityGroupOfPlayer.Invoke(player));
                 sbyte qualityDelta = (sbyte)AttributeIndex;
                 PlayMode mode = Kind;
                 int? priority = null;
@@ -327,18 +327,18 @@ namespace App2
             }
 
             /// <summary>
-            /// Pairs PersonalityTemperamentReader as reader with ExpanderArrowHolder as writer.
+            /// Pairs PersonalityTemperamentReader as reader with PersonalityTemperamentSetter as writer.
             /// </summary>
             internal void AdjustPersonalityAttribute07(Player player)
             {
-                PersonalityAttributes attributes = GlowTag.Invoke(player);
+                PersonalityAttributes attributes = PersonalityGroupOfPlayer.Invoke(player);
                 var @this = Owner;
-                sbyte percentage = PersonalityTemperamentReader.Invoke(GlowTag.Invoke(player));
+                sbyte percentage = PersonalityTemperamentReader.Invoke(PersonalityGroupOfPlayer.Invoke(player));
                 sbyte qualityDelta = (sbyte)AttributeIndex;
                 PlayMode mode = Kind;
                 int? priority = null;
                 NullableIntResetter.ResetToDefault(ref priority);
-                ExpanderArrowHolder.Invoke(attributes, @this.ComputeAttributeValue(percentage, qualityDelta, mode, priority));
+                PersonalityTemperamentSetter.Invoke(attributes, @this.ComputeAttributeValue(percentage, qualityDelta, mode, priority));
             }
 
             /// <summary>
@@ -346,9 +346,9 @@ namespace App2
             /// </summary>
             internal void AdjustPersonalityAttribute08(Player player)
             {
-                PersonalityAttributes attributes = GlowTag.Invoke(player);
+                PersonalityAttributes attributes = PersonalityGroupOfPlayer.Invoke(player);
                 var @this = Owner;
-                sbyte percentage = PersonalityScorer.Invoke(GlowTag.Invoke(player));
+                sbyte percentage = PersonalityScorer.Invoke(PersonalityGroupOfPlayer.Invoke(player));
                 sbyte qualityDelta = (sbyte)AttributeIndex;
                 PlayMode mode = Kind;
                 int? priority = null;

@@ -85,7 +85,7 @@ namespace App2
     {
         internal static void Invoke(PlayerPositions copy, sbyte value) => copy.DL = value;
     }
-    internal sealed class BannerHolder
+    internal sealed class PositionsDefenderCentreReader
     {
         internal static sbyte Invoke(Positions group) => group.DC;
     }
@@ -109,11 +109,11 @@ namespace App2
     {
         internal static void Invoke(PlayerPositions copy, sbyte value) => copy.DMC = value;
     }
-    internal sealed class AlderCache
+    internal sealed class PositionsWingBackLeftReader
     {
         internal static sbyte Invoke(Positions group) => group.WBL;
     }
-    internal sealed class FontCatalog
+    internal sealed class PositionsCopyWingBackLeftSetter
     {
         internal static void Invoke(PlayerPositions copy, sbyte value) => copy.WBL = value;
     }
@@ -145,7 +145,7 @@ namespace App2
     {
         internal static sbyte Invoke(Positions group) => group.MR;
     }
-    internal sealed class JadeBox
+    internal sealed class PositionsCopyMidRightSetter
     {
         internal static void Invoke(PlayerPositions copy, sbyte value) => copy.MR = value;
     }
@@ -191,7 +191,7 @@ namespace App2
     {
         internal static GoalkeeperAttributes Access(PlayerStatic copy) => copy.GoalKeeperAttributes;
     }
-    internal sealed class GorgeHolder
+    internal sealed class GoalkeepingAerialAbilityReader
     {
         internal static sbyte Fetch(GoalKeeperAttributes group) => Invoke(group);
         internal static sbyte Invoke(GoalKeeperAttributes group) => group.AerialAbility;
@@ -326,7 +326,7 @@ namespace App2
     {
         internal static sbyte Invoke(TechnicalAttributes group) => group.Finishing;
     }
-    internal sealed class BufferCatalog
+    internal sealed class TechnicalCopyFinishingSetter
     {
         internal static void Invoke(TechnicalRatings copy, sbyte value) => copy.Finishing = value;
     }
@@ -366,7 +366,7 @@ namespace App2
     {
         internal static void Invoke(TechnicalRatings copy, sbyte value) => copy.LongShots = value;
     }
-    internal sealed class FilterHolder
+    internal sealed class TechnicalLongThrowsReader
     {
         internal static sbyte Fetch(TechnicalAttributes group) => Invoke(group);
         internal static sbyte Invoke(TechnicalAttributes group) => group.LongThrows;
@@ -428,7 +428,7 @@ namespace App2
     {
         internal static HiddenAttributes2 Access(PlayerStatic copy) => copy.HiddenAttributes;
     }
-    internal sealed class AgateHolder
+    internal sealed class HiddenConsistencyReader
     {
         internal static sbyte Invoke(HiddenAttributes group) => group.Consistency;
     }
@@ -496,7 +496,7 @@ namespace App2
     {
         internal static void Invoke(MentalAttributes2 copy, sbyte value) => copy.Anticipation = value;
     }
-    internal sealed class CobbleHolder
+    internal sealed class MentalBraveryReader
     {
         internal static sbyte Invoke(MentalAttributes group) => group.Bravery;
     }
@@ -588,7 +588,7 @@ namespace App2
     {
         internal static sbyte Invoke(MentalAttributes group) => group.Workrate;
     }
-    internal sealed class IvoryHolder
+    internal sealed class MentalCopyWorkrateSetter
     {
         internal static void Invoke(MentalAttributes2 copy, sbyte value) => copy.Workrate = value;
     }
@@ -613,7 +613,7 @@ namespace App2
     {
         internal static sbyte Invoke(PhysicalAttributes group) => group.Agility;
     }
-    internal sealed class EmberBox
+    internal sealed class PhysicalCopyAgilitySetter
     {
         internal static void Invoke(PhysicalAttributes2 copy, sbyte value) => copy.Agility = value;
     }
@@ -625,7 +625,7 @@ namespace App2
     {
         internal static void Invoke(PhysicalAttributes2 copy, sbyte value) => copy.Balance = value;
     }
-    internal sealed class JettyHolder
+    internal sealed class PhysicalJumpingReader
     {
         internal static sbyte Invoke(PhysicalAttributes group) => group.Jumping;
     }
@@ -645,11 +645,11 @@ namespace App2
     {
         internal static sbyte Invoke(PhysicalAttributes group) => group.NaturalFitness;
     }
-    internal sealed class BoulderHolder
+    internal sealed class PhysicalCopyNaturalFitnessSetter
     {
         internal static void Invoke(PhysicalAttributes2 copy, sbyte value) => copy.NaturalFitness = value;
     }
-    internal sealed class DialogTag
+    internal sealed class PhysicalPaceReader
     {
         internal static sbyte Invoke(PhysicalAttributes group) => group.Pace;
     }
@@ -661,7 +661,7 @@ namespace App2
     {
         internal static sbyte Invoke(PhysicalAttributes group) => group.RightFoot;
     }
-    internal sealed class KestrelAnchor
+    internal sealed class PhysicalCopyRightFootSetter
     {
         internal static void Invoke(PhysicalAttributes2 copy, sbyte value) => copy.RightFoot = value;
     }
@@ -681,7 +681,7 @@ namespace App2
     {
         internal static void Invoke(PhysicalAttributes2 copy, sbyte value) => copy.Strength = value;
     }
-    internal sealed partial class GlowTag
+    internal sealed partial class PersonalityGroupOfPlayer
     {
         internal static PersonalityAttributes Invoke(Player player) => player.PersonalityAttributes;
         internal static PersonalityAttributes Get(Player player) => player.PersonalityAttributes;
@@ -810,7 +810,7 @@ namespace App2
     {
         internal static void Write(TransferRow row, uint value) => row.PlayerAdd = value;
     }
-    internal sealed class CairnHolder
+    internal sealed class TransferRowSellerTeamSetter
     {
         internal static void Write(TransferRow row, string value) => row.SellerTeam = value;
     }
@@ -818,7 +818,7 @@ namespace App2
     {
         internal static void Write(TransferRow row, string value) => row.BuyerTeam = value;
     }
-    internal sealed class DumperCatalog
+    internal sealed class TransferRowDateSetter
     {
         internal static void Write(TransferRow row, System.DateTime value) => row.Date = value;
     }

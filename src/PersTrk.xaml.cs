@@ -70,10 +70,10 @@ namespace App2
 
                 cityNameTextBox.Text = string.Concat(RecordIdAndUriEscaper.Call(city));
                 localRegionButton.Content = LocalRegionNameReader.Call(CityLocalRegionReader.Call(city));
-                weatherButton.Content = StateHolderEightyNine.Call(LayoutCatalog.Call(city));
+                weatherButton.Content = StateHolderEightyNine.Call(CityWeatherReader.Call(city));
                 // Each button keeps the linked object itself in Tag and the text derived from it
                 // in Content.
-                weatherButton.Tag = LayoutCatalog.Call(city);
+                weatherButton.Tag = CityWeatherReader.Call(city);
                 localRegionButton.Tag = CityLocalRegionReader.Call(city);
 
                 // TextBox.Text binds two-way by default, so edits in these boxes reach the city
@@ -98,9 +98,9 @@ namespace App2
         public override string Save()
         {
             // Writes happen only when the loaded city is the same base object as
-            // BaseObjectHolder.Value; otherwise Save changes nothing and only returns the message
+            // NoBaseObject.Value; otherwise Save changes nothing and only returns the message
             // string.
-            if (BaseObjectEqualityComparer.AreDifferentBaseObjects(city, BaseObjectHolder.Value))
+            if (BaseObjectEqualityComparer.AreDifferentBaseObjects(city, NoBaseObject.Value))
             {
                 ListViewHelpers.Notify(IntConstants.Get(92488), this);
 
@@ -128,7 +128,7 @@ namespace App2
         /// </summary>
         private void InitializeLists()
         {
-            nationComboBox.ItemsSource = EnumerableHolder.Items;
+            nationComboBox.ItemsSource = NoItemsSource.Items;
             nationComboBox.Items.Clear();
             // Nations are sorted by the key NationAndClubNameReader gives, and ToList fixes that order once
             // for the combo box.

@@ -186,7 +186,7 @@ namespace App2
 		{
 			List<KeyValuePair<string, int>> items = new List<KeyValuePair<string, int>>();
 
-			NationComboBox.ItemsSource = EnumerableHolder.Items;
+			NationComboBox.ItemsSource = NoItemsSource.Items;
 			
 			NationComboBox.Items.Clear();
 			// Nations are sorted by name for display. SelectedValuePath is Code so that

@@ -35,7 +35,7 @@ namespace App2
             Relation r = ceId2Rel.FirstOrDefault();
             // Stops unless the first relation refers to the same base object as the one currently
             // held.
-            if (!BaseObjectEqualityComparer.AreDifferentBaseObjects(r, BaseObjectHolder.Value)) return;
+            if (!BaseObjectEqualityComparer.AreDifferentBaseObjects(r, NoBaseObject.Value)) return;
 
             SingletonHolder66.setAttributeFromAssociatedUpDownFromLabel(this, id);
         }

@@ -131,18 +131,18 @@ namespace App2
                 // Only the first unhappiness entry of the matched player is compared below.
                 PlayerUnhappiness unhappy = ContractUnhappinessReader.Invoke(ContractOfStaffOrPlayer.Invoke(eligiblePlayer)).FirstOrDefault();
                 // The list is passed on only when that entry is a different base object from
-                // BaseObjectHolder.Value; otherwise this branch changes nothing before ClearForm.
-                if (BaseObjectEqualityComparer.AreDifferentBaseObjects(unhappy, BaseObjectHolder.Value))
+                // NoBaseObject.Value; otherwise this branch changes nothing before ClearForm.
+                if (BaseObjectEqualityComparer.AreDifferentBaseObjects(unhappy, NoBaseObject.Value))
                 {
                     uint previousUnhappyId = playerHappiness.IndexOf(unhappy);
-                    ContractUnhappinessSetter.Invoke(ContractOfStaffOrPlayer.Invoke(player), IrisBox.Invoke(playerHappiness));
+                    ContractUnhappinessSetter.Invoke(ContractOfStaffOrPlayer.Invoke(player), UnhappinessListCopier.Invoke(playerHappiness));
                 }
             }
             else
             {
-                // The using block disposes the enumerator even if ClockCatalog throws partway,
+                // The using block disposes the enumerator even if UnhappinessEndDateSetter throws partway,
                 // while entries already stamped keep the new date.
-                using (IEnumerator<PlayerUnhappiness> enumerator = EllipseHolder.Invoke(playerHappiness))
+                using (IEnumerator<PlayerUnhappiness> enumerator = UnhappinessListEnumerator.Invoke(playerHappiness))
                 {
                     while (enumerator.MoveNext())
                     {
@@ -150,7 +150,7 @@ namespace App2
                         // Every entry gets the same date, built from three IntConstants values as
                         // year, month and day; the DateTime constructor throws if they form no
                         // valid date.
-                        ClockCatalog.Invoke(pUh, new DateTime(IntConstants.Get(105219), IntConstants.Get(105223), IntConstants.Get(105227)));
+                        UnhappinessEndDateSetter.Invoke(pUh, new DateTime(IntConstants.Get(105219), IntConstants.Get(105223), IntConstants.Get(105227)));
                     }
                 }
             }
@@ -175,8 +175,8 @@ namespace App2
                     this.ButtonNewClausule.Visibility = System.Windows.Visibility.Hidden;
 
                 // An editor is added only when the clausule is a different base object from
-                // BaseObjectHolder.Value.
-                if (BaseObjectEqualityComparer.AreDifferentBaseObjects(clausule, BaseObjectHolder.Value))
+                // NoBaseObject.Value.
+                if (BaseObjectEqualityComparer.AreDifferentBaseObjects(clausule, NoBaseObject.Value))
                 {
                     ClausuleEditor f = new ClausuleEditor();
                     f.CurrentClausule = clausule;

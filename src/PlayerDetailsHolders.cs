@@ -14,7 +14,7 @@ namespace App2
     {
         internal static string Read(Person person) => person.FirstName;
     }
-    internal sealed partial class LabelTag
+    internal sealed partial class PersonSecondNameReader
     {
         internal static string Read(Person person) => person.SecondName;
     }
@@ -75,7 +75,7 @@ namespace App2
     {
         internal static uint Read(Person person) => Invoke(person);
     }
-    internal sealed partial class GlowTag
+    internal sealed partial class PersonalityGroupOfPlayer
     {
         internal static PersonalityAttributes Read(Player player) => player.PersonalityAttributes;
     }
@@ -101,7 +101,7 @@ namespace App2
     }
     // The flags the page's check boxes show: whether the player has retired, is injured, has a
     // transfer under way and has an agent.
-    internal sealed class FlagHolder
+    internal sealed class PlayerRetiredReader
     {
         internal static bool Read(Player player) => player.IsRetired;
     }

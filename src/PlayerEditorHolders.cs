@@ -560,7 +560,7 @@ namespace App2
 	using System.Windows.Controls;
 	using System.Windows.Input;
 
-	internal sealed class DistributeHolder
+	internal sealed class InjuryPanelInitializer
 	{
 		internal static void Invoke(System.Windows.Markup.IComponentConnector page) => page.InitializeComponent();
 	}
@@ -570,7 +570,7 @@ namespace App2
 		internal static string Call(Injury injury) => injury.Name;
 	}
 
-	internal sealed class LarkHolder
+	internal sealed class PlayerInjuryTypeReader
 	{
 		internal static Injury Call(PlayerInjury injury) => injury.Injury;
 	}
@@ -815,7 +815,7 @@ namespace App2
 		public static IQueryable SortByFieldName(this IQueryable source, string fieldName, object args) => source.OrderBy(fieldName);
 	}
 
-	internal sealed partial class FjordHolder
+	internal sealed partial class ListComparerApplier
 	{
 		/// <summary>
 		/// Keeps the comparer that the list's rows are ordered by.

@@ -101,7 +101,7 @@ namespace App2 {
         
         public override void Load(uint val) {
             this.bsObjectList = PersonListHolder.Current;
-            this.PlayerList.ItemsSource = EnumerableHolder.Items;
+            this.PlayerList.ItemsSource = NoItemsSource.Items;
             // A new list is built on every load, so people found by an earlier load are dropped.
             bsObjectList = new List<FMRTE_Framework.GameObjects.Person>();
             //First, set up the ListView accordingly
@@ -111,9 +111,9 @@ namespace App2 {
             foreach (FMRTE_Framework.GameObjects.Retire tempR in GameDatabase.Retirements) {
                 maxIterations++;
                 // A retirement record is kept only when the object StackHolder returns for it is
-                // a different base object from the current BaseObjectHolder value; that object is what
+                // a different base object from the current NoBaseObject value; that object is what
                 // gets listed.
-                if (BaseObjectEqualityComparer.AreDifferentBaseObjects(StackHolder.Get(tempR), BaseObjectHolder.Value)) {
+                if (BaseObjectEqualityComparer.AreDifferentBaseObjects(StackHolder.Get(tempR), NoBaseObject.Value)) {
                     bsObjectList.Add(StackHolder.Get(tempR));
                 }
                 // The counter starts at 400 and goes up once per record, so at most 401 records

@@ -23,7 +23,7 @@ namespace App2 {
             // The staff link whose PlayerPointer matches ptr decides which of the two holders
             // builds the player object.
             FMRTE_Framework.GameObjects.PlayerStaff staff = GameDatabase.PlayerStaffLinks.Find(link => link.PlayerPointer == ptr);
-            if (BaseObjectComparer.IsSameObject(staff, BaseObjectHolder.Value)) {
+            if (BaseObjectComparer.IsSameObject(staff, NoBaseObject.Value)) {
                 player = ResourceHolder.Invoke(ptr);
             } else {
                 player = SharedHolderTwentyNine.Invoke(ptr);

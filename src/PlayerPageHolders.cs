@@ -53,12 +53,12 @@ namespace App2
         // The "nothing" record an unhappiness editor starts from until it is given one; never set.
         internal static PlayerUnhappiness Value;
     }
-    internal sealed class BonusHolder
+    internal sealed class NoBonus
     {
         // The bonus a bonus editor starts from until it is given one; never set.
         internal static Bonus Reward;
     }
-    internal sealed class BluffHolder
+    internal sealed class NameChangePageInitializer
     {
         internal static void Initialize(System.Windows.Markup.IComponentConnector page) => page.InitializeComponent();
     }

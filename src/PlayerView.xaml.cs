@@ -54,8 +54,8 @@ namespace App2
             InitializeComponent();
             EventOnItemPressed = null;
             // Runs before any data is loaded, passing the ListView and a new PlayerSortComparer to
-            // FjordHolder.Call.
-            FjordHolder.Call(this.playersList, new PlayerSortComparer());
+            // ListComparerApplier.Call.
+            ListComparerApplier.Call(this.playersList, new PlayerSortComparer());
             // Subscribing in the constructor means every column drag, even before Load, goes
             // through PlayerColumns_CollectionChanged.
             this.playersGridView.Columns.CollectionChanged += new System.Collections.Specialized.NotifyCollectionChangedEventHandler(PlayerColumns_CollectionChanged);

@@ -122,7 +122,7 @@ namespace App2
             short firstValue = PlayerAgeReader.Invoke(p);
             short secondValue = PlayerForTypeReader.Invoke(p);
             short thirdValue = PlayerActiveLengthReader.Invoke(p);
-            short fourthValue = HavenHolder.Invoke(p);
+            short fourthValue = PlayerRecLevelReader.Invoke(p);
             int matches;
             // The && short-circuits, so firstValue is compared only when the AgeAndCurrentAbilityReader
             // result is at or under its bound. Failing either test sets matches to a fixed

@@ -59,16 +59,16 @@ namespace App2
         {
             get
             {
-                // The cast to byte returns only the low eight bits of what ChipTag.Read yields.
-                return (byte)ChipTag.Read(ref this);
+                // The cast to byte returns only the low eight bits of what EaxNarrowViewReader.Read yields.
+                return (byte)EaxNarrowViewReader.Read(ref this);
             }
             set
             {
                 // x - (x & m) equals x with the bits of m cleared. For instance, x = 0x1234 with m
                 // = 0x00FF gives 0x1200, and adding 0x56 next gives 0x1256. The sum matches a
                 // bitwise merge only when the new value fits inside the cleared bits.
-                ConnectorCatalog.Write(ref this, ChipTag.Read(ref this) - (ChipTag.Read(ref this) & (uint)IntConstants.Get(53032)));
-                ConnectorCatalog.Write(ref this, ChipTag.Read(ref this) + value);
+                EaxNarrowViewSetter.Write(ref this, EaxNarrowViewReader.Read(ref this) - (EaxNarrowViewReader.Read(ref this) & (uint)IntConstants.Get(53032)));
+                EaxNarrowViewSetter.Write(ref this, EaxNarrowViewReader.Read(ref this) + value);
             }
         }
 

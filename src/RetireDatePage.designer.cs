@@ -104,7 +104,7 @@ namespace App2 {
         public override void Load(uint ptr) {
             person = PersonAtAddress.FromPointer(ptr);
             try {
-                if (BaseObjectComparer.IsSameObject(OpacityHolder.GetRetire(person), BaseObjectHolder.Value)) {
+                if (BaseObjectComparer.IsSameObject(OpacityHolder.GetRetire(person), NoBaseObject.Value)) {
                     this.RetireGroupBox.Visibility = (System.Windows.Visibility)IntConstants.Get(97792);
                     return;
                 }
@@ -125,13 +125,13 @@ namespace App2 {
             System.DateTime dt;
             if (System.DateTime.TryParse(this.RetireDateTextBox.Text, System.Globalization.CultureInfo.CreateSpecificCulture(StringTable.Get(3432)), (System.Globalization.DateTimeStyles)IntConstants.Get(97804), out dt)) {
                 SingletonThree.SetRetireDate(r, dt);
-                JoinHolder.SetJoin(r, PersonIdReader.GetJoin(person));
+                RetireJoinSetter.SetJoin(r, PersonIdReader.GetJoin(person));
             }
             else {
                 SingletonSeventy.SetIsRetired(person, IntConstants.Get(97808) != 0);
                 SingletonThree.SetRetireDate(r, new System.DateTime(IntConstants.Get(97812), IntConstants.Get(97816), IntConstants.Get(97820)));
                 RetiredDateSetter.SetRetiredDate(r, new System.DateTime(IntConstants.Get(97824), IntConstants.Get(97828), IntConstants.Get(97832)));
-                JoinHolder.SetJoin(r, IntConstants.Get(97836));
+                RetireJoinSetter.SetJoin(r, IntConstants.Get(97836));
             }
             return TextFormatter.Normalize(StringTable.Get(149581));
         }

@@ -22,7 +22,7 @@ namespace App2
         /// </summary>
         private IDictionary<int, LinkedList<uint>> addressIndex;
         private MemoryScanner scanner = NullMemoryScanner.Reference;
-        private EntityBase entityBase = HandleHolder.Value;
+        private EntityBase entityBase = NoEntityBase.Value;
 
         /// <summary>
         /// These assignments replace the values set by the field initializers.
@@ -71,7 +71,7 @@ namespace App2
             // count in Output must also be above its threshold. If either is not, the byte
             // constant decides the result on its own. HandleLoadFailure runs whenever this whole
             // condition is false.
-            if (!((this.entityBase.Config.secondValue > IntConstants.Get(60748) && this.entityBase.Config.thirdValue > IntConstants.Get(60752)) ? ClubCountHolder.Invoke(this.entityBase.Output) > IntConstants.Get(60756) : (byte) IntConstants.Get(60760) != 0))
+            if (!((this.entityBase.Config.secondValue > IntConstants.Get(60748) && this.entityBase.Config.thirdValue > IntConstants.Get(60752)) ? LayoutListSignatureReader.Invoke(this.entityBase.Output) > IntConstants.Get(60756) : (byte) IntConstants.Get(60760) != 0))
             {
                 HandleLoadFailure();
             }
@@ -97,7 +97,7 @@ namespace App2
             }
             if (TypeComparer.IsSameType(instance, Type.GetTypeFromHandle(StaffTypeProvider.GetHandle())))
             {
-                return ((object) DuneCrestHolder.Resolve(address - ConfigValues.ByteValue09) as T);
+                return ((object) StaffByAddress.Resolve(address - ConfigValues.ByteValue09) as T);
             }
             if (TypeComparer.IsSameType(instance, Type.GetTypeFromHandle(ClubTypeHandleProvider.GetTypeHandle())))
             {
@@ -140,15 +140,15 @@ namespace App2
             {
                 BaseObject realBasicEnum = PlayerAgentAndCityReader.Invoke(player);
                 // Returns true only when the player's object is the same as the shared
-                // BaseObjectHolder.Value.
-                return BaseObjectEqualityComparer.AreDifferentBaseObjects(realBasicEnum, BaseObjectHolder.Value);
+                // NoBaseObject.Value.
+                return BaseObjectEqualityComparer.AreDifferentBaseObjects(realBasicEnum, NoBaseObject.Value);
             }
 
             internal bool HasActiveTeam(Team team)
             {
                 // When the team's tag is the shared object, a constant replaces State. This way
                 // State is never read from that object before the strict comparison.
-                return ((BaseObjectEqualityComparer.AreDifferentBaseObjects(NodeTag.Invoke(team), BaseObjectHolder.Value) ? (uint) IntConstants.Get(117751) : NodeTag.Invoke(team).State) > (uint) IntConstants.Get(117747));
+                return ((BaseObjectEqualityComparer.AreDifferentBaseObjects(NodeTag.Invoke(team), NoBaseObject.Value) ? (uint) IntConstants.Get(117751) : NodeTag.Invoke(team).State) > (uint) IntConstants.Get(117747));
             }
 
             internal int GetIndex(ValuePair pair)

@@ -71,9 +71,9 @@ namespace App2
                 summary[5] = " | ";
                 summary[6] = PersonBirthDateReader.Get(player).ToShortDateString();
                 summary[7] = " | ";
-                summary[8] = LineHolder.Get(player);
+                summary[8] = ExportFirstNameReader.Get(player);
                 summary[9] = " | ";
-                summary[10] = ArcHolder.Get(player);
+                summary[10] = ExportSecondNameReader.Get(player);
                 summary[11] = " | ";
                 summary[12] = PlayerTeamIdReader.Get(player);
                 // The formatted result is appended right after the value in slot 12 with no
@@ -109,7 +109,7 @@ namespace App2
                 writer.WriteLine("Summary");
                 writer.WriteLine("############################################");
                 var ranking = ObjectArrayFactory.CreateObjectArray(5);
-                ranking[0] = HavenHolder.Get(player);
+                ranking[0] = PlayerRecLevelReader.Get(player);
                 ranking[1] = " | ";
                 ranking[2] = PlayerForTypeReader.Get(player);
                 ranking[3] = " | ";
@@ -202,12 +202,12 @@ namespace App2
                 names = new StringBuilder();
                 writer.WriteLine("");
                 writer.WriteLine("Religion");
-                type = GlowTag.Get(player).GetType();
+                type = PersonalityGroupOfPlayer.Get(player).GetType();
                 var religionProperties = type.GetProperties();
                 for (var index = 0; index < religionProperties.Length; index++)
                 {
                     var property = religionProperties[index];
-                    values.Append(property.GetValue(GlowTag.Get(player), null) + " | ");
+                    values.Append(property.GetValue(PersonalityGroupOfPlayer.Get(player), null) + " | ");
                     names.Append(property.Name + " | ");
                 }
                 writer.WriteLine(names);
@@ -317,7 +317,7 @@ namespace App2
                 element.SetAttribute("value", string.Concat(PlayerForTypeReader.Get(player)));
                 section.AppendChild(element);
                 element = document.CreateElement("Map");
-                element.SetAttribute("value", string.Concat(HavenHolder.Get(player)));
+                element.SetAttribute("value", string.Concat(PlayerRecLevelReader.Get(player)));
                 section.AppendChild(element);
                 element = document.CreateElement("Rank");
                 element.SetAttribute("value", string.Concat(PlayerActiveLengthReader.Get(player)));
@@ -332,10 +332,10 @@ namespace App2
                 element.SetAttribute("value", string.Concat(PlayerLocIdReader.Get(player)));
                 section.AppendChild(element);
                 element = document.CreateElement("ReignDescription");
-                element.SetAttribute("value", string.Concat(LineHolder.Get(player)));
+                element.SetAttribute("value", string.Concat(ExportFirstNameReader.Get(player)));
                 section.AppendChild(element);
                 element = document.CreateElement("EndingSummary");
-                element.SetAttribute("value", string.Concat(ArcHolder.Get(player)));
+                element.SetAttribute("value", string.Concat(ExportSecondNameReader.Get(player)));
                 section.AppendChild(element);
                 element = document.CreateElement("PreferredRuler");
                 var preferredRuler = element;
@@ -426,7 +426,7 @@ namespace App2
                     group.AppendChild(element);
                 }
                 section.AppendChild(group);
-                type = GlowTag.Get(player).GetType();
+                type = PersonalityGroupOfPlayer.Get(player).GetType();
                 group = document.CreateElement(type.Name);
                 var religionProperties = type.GetProperties();
                 for (var index = 0; index < religionProperties.Length; index++)
@@ -436,7 +436,7 @@ namespace App2
                         continue;
 
                     element = document.CreateElement(property.Name);
-                    element.SetAttribute("value", string.Concat(property.GetValue(GlowTag.Get(player), null)));
+                    element.SetAttribute("value", string.Concat(property.GetValue(PersonalityGroupOfPlayer.Get(player), null)));
                     group.AppendChild(element);
                 }
                 section.AppendChild(group);

@@ -91,7 +91,7 @@ namespace App2
 		internal DateTime CurrentDate;
 	}
 
-	internal static class BidPlayerHolder
+	internal static class TransferBidPlayerIdReader
 	{
 		internal static int Get(TransferBid bid) => bid.PlayerId;
 	}
@@ -111,7 +111,7 @@ namespace App2
 		internal static DateTime Get(PlayerTransferRecord record) => record.Date;
 	}
 
-	internal static class FooterCatalog
+	internal static class MembershipClubIdReader
 	{
 		internal static int Get(ClubMembership membership) => membership.ClubId;
 	}
@@ -260,7 +260,7 @@ namespace App2
 		}
 	}
 
-	internal static class IndexLinkCache
+	internal static class NoIndexLinks
 	{
 		internal static IDictionary<int, LinkedList<uint>> IndexLinks;
 	}
@@ -337,7 +337,7 @@ namespace App2
 	/// <summary>
 	/// The status source a script acts on.
 	/// </summary>
-	internal static class ClubSeasonHolder
+	internal static class NoStatusSource
 	{
 		internal static IStatusSource Value;
 	}

@@ -222,7 +222,7 @@ namespace App2
 		}
 	}
 
-	internal sealed partial class FjordHolder
+	internal sealed partial class ListComparerApplier
 	{
 		/// <summary>
 		/// Keeps the comparer as the shared list comparer and sorts the list's view with it where

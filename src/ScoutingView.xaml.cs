@@ -87,7 +87,7 @@ namespace App2 {
 			// control stays collapsed because no tab is visible.
 			LoadSourceLists();
 			UpdateVisibilityStates();
-			FjordHolder.Apply(playersList, new PlayerSortComparer());
+			ListComparerApplier.Apply(playersList, new PlayerSortComparer());
 
 			// Only these four grids keep their column order. A user dragging a column header
 			// raises a Move action on the grid's Columns collection.

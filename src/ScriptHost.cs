@@ -29,7 +29,7 @@ namespace App2 {
 		public string RunAndReport(string name, string expectedTitle = "") {
 			string result = "";
 			try {
-				IStatusSource source = ClubSeasonHolder.Value;
+				IStatusSource source = NoStatusSource.Value;
 				// The title checks below run after the removal.
 				bool removed = source.Remove(name);
 				// An empty title takes the first message whatever expectedTitle is.

@@ -142,10 +142,10 @@ namespace App2
         /// </summary>
         private void FillLanguageCmb()
         {
-            LangComboBox.ItemsSource = EnumerableHolder.Items;
+            LangComboBox.ItemsSource = NoItemsSource.Items;
             LangComboBox.Items.Clear();
-            // The items come from ChannelCatalog.Invoke with this page, cast to IEnumerable.
-            LangComboBox.ItemsSource = (IEnumerable)ChannelCatalog.Invoke(this);
+            // The items come from SettingsLanguageCollectionReader.Invoke with this page, cast to IEnumerable.
+            LangComboBox.ItemsSource = (IEnumerable)SettingsLanguageCollectionReader.Invoke(this);
             LangComboBox.DisplayMemberPath = StringTable.Get(108467);
             LangComboBox.SelectedValuePath = StringTable.Get(167450);
             // The value to select is built by joining the base directory, a string-table fragment
@@ -180,8 +180,8 @@ namespace App2
                 {
                     LangNameBox.Text = LanguageNameReader.Invoke(tob);
                     AuthorBox.Text = LanguageAuthorReader.Invoke(tob);
-                    VersionBox.Text = BalloonHolder.Invoke(tob);
-                    FileNameBox.Text = LayoutHolder.Invoke(tob);
+                    VersionBox.Text = LanguageInfoVersionReader.Invoke(tob);
+                    FileNameBox.Text = LanguageInfoFileNameReader.Invoke(tob);
                 }
             }
         }
@@ -213,7 +213,7 @@ namespace App2
                 {
                     UpdateInfoText.Text = TextFormatter.Normalize(StringTable.Get(167509), StringTable.Get(167624));
                 }
-                else if ((DateTime.Now.Subtract(DateHolder.Invoke(AppPaths.Configuration)).Days < IntConstants.Get(107911) ? 1 : 0) == IntConstants.Get(107915))
+                else if ((DateTime.Now.Subtract(ConfigLastUpdateCheckReader.Invoke(AppPaths.Configuration)).Days < IntConstants.Get(107911) ? 1 : 0) == IntConstants.Get(107915))
                 {
                     UpdateInfoText.Text = TextFormatter.Normalize(StringTable.Get(167743), StringTable.Get(167866));
                 }
@@ -222,7 +222,7 @@ namespace App2
                     // The string-table placeholder is replaced with the stored date and time, each
                     // formatted with the current culture's short pattern and joined by a
                     // separator.
-                    UpdateStatusBox.Text = TextFormatter.Normalize(StringTable.Get(168078), StringTable.Get(168179)).Replace(StringTable.Get(168296), StringJoiner.JoinThreeStrings(DateHolder.Invoke(AppPaths.Configuration).ToShortDateString(), StringTable.Get(16705), DateHolder.Invoke(AppPaths.Configuration).ToShortTimeString()));
+                    UpdateStatusBox.Text = TextFormatter.Normalize(StringTable.Get(168078), StringTable.Get(168179)).Replace(StringTable.Get(168296), StringJoiner.JoinThreeStrings(ConfigLastUpdateCheckReader.Invoke(AppPaths.Configuration).ToShortDateString(), StringTable.Get(16705), ConfigLastUpdateCheckReader.Invoke(AppPaths.Configuration).ToShortTimeString()));
                 }
             }
             else

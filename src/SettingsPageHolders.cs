@@ -26,7 +26,7 @@ namespace App2
 	internal sealed partial class ServiceHolder37 { internal static byte Invoke(GeneratorProbability p) => p.Band1; }
 	internal sealed class SharedHolderThirteen { internal static byte Invoke(GeneratorProbability p) => p.Band2; }
 	internal sealed class ThresholdBand3 { internal static byte Invoke(GeneratorProbability p) => p.Band3; }
-	internal sealed class EffectTag { internal static byte Invoke(GeneratorProbability p) => p.Band4; }
+	internal sealed class ThresholdBand4 { internal static byte Invoke(GeneratorProbability p) => p.Band4; }
 	internal sealed class ThresholdBand5 { internal static byte Invoke(GeneratorProbability p) => p.Band5; }
 	internal sealed class ThresholdBand6 { internal static byte Invoke(GeneratorProbability p) => p.Band6; }
 
@@ -51,11 +51,11 @@ namespace App2
 	internal sealed class PrimaryListReader5 { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Primary5; }
 	internal sealed class PrimaryListReader6 { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Primary6; }
 	internal sealed class PrimaryListReader7 { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Primary7; }
-	internal sealed class HarvestHolder { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Primary8; }
+	internal sealed class PrimaryListReader8 { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Primary8; }
 	internal sealed class SageHolder { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Primary9; }
 	internal sealed class PrimaryListReader10 { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Primary10; }
 	internal sealed class PrimaryListReader11 { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Primary11; }
-	internal sealed class KelpHolder { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Primary12; }
+	internal sealed class PrimaryListReader12 { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Primary12; }
 
 	// The secondary lists, first to twelfth.
 	internal sealed class SecondaryListReader1 { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Secondary1; }
@@ -66,7 +66,7 @@ namespace App2
 	internal sealed class SecondaryListReader6 { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Secondary6; }
 	internal sealed class SecondaryListReader7 { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Secondary7; }
 	internal sealed class SecondaryListReader8 { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Secondary8; }
-	internal sealed class CodecCatalog { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Secondary9; }
+	internal sealed class SecondaryListReader9 { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Secondary9; }
 	internal sealed class YarrowHolder { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Secondary10; }
 	internal sealed class MapperCatalog { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Secondary11; }
 	internal sealed class TarnHolder { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Secondary12; }
@@ -87,12 +87,12 @@ namespace App2
 		internal static string GetThemeName() => SkinHolder.CurrentSkin?.Name;
 	}
 
-	internal sealed class BagTag
+	internal sealed class ReportLogWarner
 	{
 		internal static void Write(FMRTE_Framework.Settings.Config config, string message) => LoggingConfigurator.ReportLogger.Warn(message);
 	}
 
-	internal sealed class BirchAnchor
+	internal sealed class NearbyStadiumReader
 	{
 		internal static FMRTE_Framework.GameObjects.Stadium Invoke(FMRTE_Framework.GameObjects.Stadium stadium) => stadium.getNearbyStadium();
 	}
@@ -108,21 +108,21 @@ namespace App2
 		internal static void Invoke(SettingsWindow page) => page.InitializeComponent();
 	}
 
-	internal sealed class ChannelCatalog
+	internal sealed class SettingsLanguageCollectionReader
 	{
 		internal static System.Collections.ObjectModel.ObservableCollection<SettingsWindow.LanguageInfo> Invoke(SettingsWindow page) => page.LangCollection;
 	}
 
 	internal sealed class LanguageNameReader { internal static string Invoke(SettingsWindow.LanguageInfo info) => info.LangName; }
 	internal sealed class LanguageAuthorReader { internal static string Invoke(SettingsWindow.LanguageInfo info) => info.Author; }
-	internal sealed class BalloonHolder { internal static string Invoke(SettingsWindow.LanguageInfo info) => info.Version; }
-	internal sealed class LayoutHolder { internal static string Invoke(SettingsWindow.LanguageInfo info) => info.FileName; }
+	internal sealed class LanguageInfoVersionReader { internal static string Invoke(SettingsWindow.LanguageInfo info) => info.Version; }
+	internal sealed class LanguageInfoFileNameReader { internal static string Invoke(SettingsWindow.LanguageInfo info) => info.FileName; }
 
 	internal sealed class SkinNameReader { internal static string Invoke(FMRTE_GUI.Pages.SkinInfo skin) => skin.Name; }
 	internal sealed class SkinDescriptionReader { internal static string Invoke(FMRTE_GUI.Pages.SkinInfo skin) => skin.Description; }
 	internal sealed class VerdantHolder { internal static string Invoke(FMRTE_GUI.Pages.SkinInfo skin) => skin.Version; }
 
-	internal sealed class DateHolder
+	internal sealed class ConfigLastUpdateCheckReader
 	{
 		internal static System.DateTime Invoke(FMRTE_Framework.Settings.Config config) => config.LastUpdateCheck;
 	}
@@ -183,7 +183,7 @@ namespace App2
 	}
 
 	// The ignore-list page's construction and the lists it keeps with the configuration.
-	internal sealed class CypressStore
+	internal sealed class IgnoreListPageInitializer
 	{
 		internal static void Initialize(IgnoreListPage page) => page.InitializeComponent();
 	}
@@ -198,7 +198,7 @@ namespace App2
 		internal static List<string> Invoke(FMRTE_Framework.Settings.Config config) => config.IgnoredStaff;
 	}
 
-	internal sealed class BorderCatalog
+	internal sealed class ConfigIgnoredLanguagesSetter
 	{
 		internal static void Invoke(FMRTE_Framework.Settings.Config config, List<string> names) => config.IgnoredLanguages = names;
 	}

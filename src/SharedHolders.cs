@@ -45,7 +45,7 @@ namespace App2
 		internal static List<string> Value;
 	}
 
-	internal sealed class ExpressionHolder
+	internal sealed class NullExpression
 	{
 		internal static Expression Value;
 	}
@@ -59,12 +59,12 @@ namespace App2
 	/// The narrow register views: the low byte and low word live in EAX, the high word of a
 	/// DX:AX pair in EDX.
 	/// </summary>
-	internal sealed class ChipTag
+	internal sealed class EaxNarrowViewReader
 	{
 		internal static uint Read(ref RegisterState state) => state.EAX;
 	}
 
-	internal sealed class ConnectorCatalog
+	internal sealed class EaxNarrowViewSetter
 	{
 		internal static void Write(ref RegisterState state, uint value) => state.EAX = value;
 	}

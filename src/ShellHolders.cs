@@ -118,7 +118,7 @@ namespace App2
         }
     }
 
-    internal sealed class CabinetHolder
+    internal sealed class ConfirmDialogInitializer
     {
         /// <summary>
         /// Builds the dialog from its markup.

@@ -59,7 +59,7 @@ namespace App2
                 throw new ArgumentNullException(StringTable.Get(181752));
             if (memberNames.Count == IntConstants.Get(115247))
                 throw new ArgumentException(StringTable.Get(181771));
-            if (ReferenceEquals(expression, ExpressionHolder.Value))
+            if (ReferenceEquals(expression, NullExpression.Value))
                 throw new ArgumentNullException(StringTable.Get(181828));
             // Only after all three checks pass are the arguments forwarded to the three-argument
             // overload, along with a starting position.

@@ -54,8 +54,8 @@ namespace App2
 		 ************************/
 		public StadiumPage2()
 		{
-			this.city = CityHolder.City;
-			this.curClub = ClubHolder.Current;
+			this.city = NoStadiumCity.City;
+			this.curClub = NoStadiumOwnerClub.Current;
 			this.nearbyStadium = StadiumHolder.Value;
 			// Puts colour into the same reset state that Save later builds for comparison. As a
 			// result, Save leaves the seat colour alone unless the colour button has since stored
@@ -130,9 +130,9 @@ namespace App2
 				// below have items to match against.
 				setUpComboBoxes();
 				//Rebind city, nearby stadium and club objects
-				city = CityHolder.City;
+				city = NoStadiumCity.City;
 				nearbyStadium = StadiumHolder.Value;
-				curClub = ClubHolder.Current;
+				curClub = NoStadiumOwnerClub.Current;
 				stadiumMain = StadiumHolder.Value;
 				// This result replaces the holder value assigned on the previous line. If the
 				// object at ptr is not a Stadium, the cast throws and control jumps to the catch.
@@ -143,9 +143,9 @@ namespace App2
 				this.nameValueTextBox.Text = "" + this.stadiumMain.getLastYearsAttendanceOfCapacityPC();
 
 				// Each link button shows a name only when the comparer finds the linked object
-				// different from BaseObjectHolder.Value; otherwise its text is left blank. City, owner club
+				// different from NoBaseObject.Value; otherwise its text is left blank. City, owner club
 				// and nearby stadium all follow this pattern.
-				if (BaseObjectEqualityComparer.AreDifferentBaseObjects(this.stadiumMain.getCity(), BaseObjectHolder.Value))
+				if (BaseObjectEqualityComparer.AreDifferentBaseObjects(this.stadiumMain.getCity(), NoBaseObject.Value))
 				{
 					this.clubLinkButton.Content = this.stadiumMain.getCity().getName();
 				}
@@ -156,7 +156,7 @@ namespace App2
 				// Tag keeps the linked object even when the button's text is blank.
 				this.clubLinkButton.Tag = this.stadiumMain.getCity();
 
-				if (BaseObjectEqualityComparer.AreDifferentBaseObjects(this.stadiumMain.getOwnerClub(), BaseObjectHolder.Value))
+				if (BaseObjectEqualityComparer.AreDifferentBaseObjects(this.stadiumMain.getOwnerClub(), NoBaseObject.Value))
 				{
 					this.ownerLinkButton.Content = this.stadiumMain.getOwnerClub().getName();
 				}
@@ -166,7 +166,7 @@ namespace App2
 				}
 				this.ownerLinkButton.Tag = this.stadiumMain.getOwnerClub();
 
-				if (BaseObjectEqualityComparer.AreDifferentBaseObjects(this.stadiumMain.getNearbyStadium(), BaseObjectHolder.Value))
+				if (BaseObjectEqualityComparer.AreDifferentBaseObjects(this.stadiumMain.getNearbyStadium(), NoBaseObject.Value))
 				{
 					this.nearbyStadiumButton.Content = this.stadiumMain.getNearbyStadium().getName();
 				}
@@ -266,18 +266,18 @@ namespace App2
 				FMRTE_Framework.FrameworkEngine.getSingleton().writeToDebugFile(CommonStrings.StadiumGeneral, this);
 
 				//update references if necessary
-				if (BaseObjectEqualityComparer.AreDifferentBaseObjects(this.city, BaseObjectHolder.Value) && this.stadiumMain.getCity().ID != this.city.ID)
+				if (BaseObjectEqualityComparer.AreDifferentBaseObjects(this.city, NoBaseObject.Value) && this.stadiumMain.getCity().ID != this.city.ID)
 				{
 					// Reached only when the comparer matches the held city and its ID differs from
 					// the current link, so an unchanged reference is not rewritten. The owner club
 					// and nearby stadium follow the same rule.
 					this.stadiumMain.setCity(this.city);
 				}
-				if (BaseObjectEqualityComparer.AreDifferentBaseObjects(this.curClub, BaseObjectHolder.Value) && this.stadiumMain.getOwnerClub().ID != this.curClub.ID)
+				if (BaseObjectEqualityComparer.AreDifferentBaseObjects(this.curClub, NoBaseObject.Value) && this.stadiumMain.getOwnerClub().ID != this.curClub.ID)
 				{
 					this.stadiumMain.setOwnerClub(this.curClub);
 				}
-				if (BaseObjectEqualityComparer.AreDifferentBaseObjects(this.nearbyStadium, BaseObjectHolder.Value) && this.stadiumMain.getNearbyStadium().ID != this.nearbyStadium.ID)
+				if (BaseObjectEqualityComparer.AreDifferentBaseObjects(this.nearbyStadium, NoBaseObject.Value) && this.stadiumMain.getNearbyStadium().ID != this.nearbyStadium.ID)
 				{
 					this.stadiumMain.setNearbyStadium(this.nearbyStadium);
 				}

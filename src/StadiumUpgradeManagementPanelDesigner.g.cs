@@ -16,7 +16,7 @@ namespace App2 {
                 _EditingObject = StadiumUpgradeScheduleFactory.Create(ptr);
                 TitleBox.Text = StadiumNameReader.Invoke(RatingHolder.Invoke(_EditingObject));
                 DetailsBox.Text = string.Concat(RecordIdAndUriEscaper.Invoke(RatingHolder.Invoke(_EditingObject)));
-                if (BaseObjectEqualityComparer.AreDifferentBaseObjects(ScheduleObjectHolder.Invoke(_EditingObject), BaseObjectHolder.Value)) {
+                if (BaseObjectEqualityComparer.AreDifferentBaseObjects(ScheduleObjectHolder.Invoke(_EditingObject), NoBaseObject.Value)) {
                     CostBox.Text = NationAndClubNameReader.Invoke(ScheduleObjectHolder.Invoke(_EditingObject));
                 }
                 LevelBox.Text = ServiceHolder121.Invoke(_EditingObject).ToString();

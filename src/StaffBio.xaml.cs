@@ -45,9 +45,9 @@ namespace App2
 
                 this.PlayerInfo = player;
                 // When the comparer reports that the linked match is
-                // BaseObjectHolder.Value, the record is looked up again by the same id in
+                // NoBaseObject.Value, the record is looked up again by the same id in
                 // GameDatabase.Players.
-                if (BaseObjectComparer.IsSameObject(player, BaseObjectHolder.Value))
+                if (BaseObjectComparer.IsSameObject(player, NoBaseObject.Value))
                 {
                     this.PlayerInfo = GameDatabase.Players.Find(x => x.PlayerId == ptr);
                 }

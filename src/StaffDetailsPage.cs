@@ -86,7 +86,7 @@ namespace App2
                 return staff.Address == ptr; 
             });
             this.ShowPrimaryStaff();
-            if (BaseObjectComparer.IsSameObject(this.assigner.SecondaryStaff, BaseObjectHolder.Value))
+            if (BaseObjectComparer.IsSameObject(this.assigner.SecondaryStaff, NoBaseObject.Value))
             {
                 this.StatusValue.Content = string.Empty;
             }
@@ -99,13 +99,13 @@ namespace App2
         
         private void ShowPrimaryStaff()
         {
-            this.PrimaryGroup.Background = BrushSlot.Brush;
-            this.TertiaryGroup.Background = BrushSlot.Brush;
-            this.SecondaryGroup.Background = BrushSlot.Brush;
-            this.QuaternaryGroup.Background = BrushSlot.Brush;
+            this.PrimaryGroup.Background = NoGroupBackground.Brush;
+            this.TertiaryGroup.Background = NoGroupBackground.Brush;
+            this.SecondaryGroup.Background = NoGroupBackground.Brush;
+            this.QuaternaryGroup.Background = NoGroupBackground.Brush;
             this.SecondaryGroup.Visibility = System.Windows.Visibility.Collapsed;
             this.PrimaryGroup.Visibility = System.Windows.Visibility.Collapsed;
-            if (BaseObjectEqualityComparer.AreDifferentBaseObjects(this.assigner.PrimaryStaff, BaseObjectHolder.Value))
+            if (BaseObjectEqualityComparer.AreDifferentBaseObjects(this.assigner.PrimaryStaff, NoBaseObject.Value))
             {
                 this.PrimaryNameValue.Content = ServiceHolder94.Invoke(this.assigner.PrimaryStaff);
                 if (MaskTag.Invoke(this.assigner.PrimaryStaff))
@@ -127,7 +127,7 @@ namespace App2
             this.TertiaryGroup.Visibility = System.Windows.Visibility.Collapsed;
             this.QuaternaryGroup.Visibility = System.Windows.Visibility.Collapsed;
             this.StatusValue.Content = string.Empty;
-            if (BaseObjectEqualityComparer.AreDifferentBaseObjects(this.assigner.SecondaryStaff, BaseObjectHolder.Value))
+            if (BaseObjectEqualityComparer.AreDifferentBaseObjects(this.assigner.SecondaryStaff, NoBaseObject.Value))
             {
                 this.StatusValue.Content = ServiceHolder94.Invoke(this.assigner.SecondaryStaff);
                 if (MaskTag.Invoke(this.assigner.SecondaryStaff))
@@ -166,8 +166,8 @@ namespace App2
                     : (int)this.assigner.SecondaryFlag == IntConstants.Get(85948)
             )
             {
-                this.PrimaryGroup.Background = BrushSlot.Brush;
-                this.TertiaryGroup.Background = BrushSlot.Brush;
+                this.PrimaryGroup.Background = NoGroupBackground.Brush;
+                this.TertiaryGroup.Background = NoGroupBackground.Brush;
                 if (
                     StringInequalityComparer.IsNotSameString(
                         StaffJobName.Invoke(this.assigner.PrimaryStaff), 
@@ -187,8 +187,8 @@ namespace App2
                     : (int)this.assigner.SecondaryFlag == IntConstants.Get(85964)
             )
             {
-                this.SecondaryGroup.Background = BrushSlot.Brush;
-                this.QuaternaryGroup.Background = BrushSlot.Brush;
+                this.SecondaryGroup.Background = NoGroupBackground.Brush;
+                this.QuaternaryGroup.Background = NoGroupBackground.Brush;
                 if (
                     StringInequalityComparer.IsNotSameString(
                         ServiceHolder73.Invoke(this.assigner.PrimaryStaff), 
@@ -208,8 +208,8 @@ namespace App2
                     : (int)this.assigner.SecondaryFlag == IntConstants.Get(85976)
             )
             {
-                this.PrimaryGroup.Background = BrushSlot.Brush;
-                this.QuaternaryGroup.Background = BrushSlot.Brush;
+                this.PrimaryGroup.Background = NoGroupBackground.Brush;
+                this.QuaternaryGroup.Background = NoGroupBackground.Brush;
                 if (
                     StringInequalityComparer.IsNotSameString(
                         StaffJobName.Invoke(this.assigner.PrimaryStaff), 
@@ -229,8 +229,8 @@ namespace App2
                     : (int)this.assigner.SecondaryFlag == IntConstants.Get(85992)
             )
             {
-                this.TertiaryGroup.Background = BrushSlot.Brush;
-                this.SecondaryGroup.Background = BrushSlot.Brush;
+                this.TertiaryGroup.Background = NoGroupBackground.Brush;
+                this.SecondaryGroup.Background = NoGroupBackground.Brush;
                 if (
                     StringInequalityComparer.IsNotSameString(
                         StaffJobName.Invoke(this.assigner.SecondaryStaff), 

@@ -148,7 +148,7 @@ namespace App2
     {
         internal static short Invoke(Player player) => player.ActiveLength;
     }
-    internal sealed partial class HavenHolder
+    internal sealed partial class PlayerRecLevelReader
     {
         internal static short Invoke(Player player) => player.RecLevel;
     }
@@ -156,7 +156,7 @@ namespace App2
     {
         internal static int Invoke(Stadium stadium) => stadium.Capacity;
     }
-    internal sealed class ControlHolder
+    internal sealed class NoValueControl
     {
         // The value box a filter editor starts from until a kind of value is chosen; never set.
         internal static Control Host;
@@ -169,7 +169,7 @@ namespace App2
     {
         internal static string Resolve(Club club) => club.Name;
     }
-    internal static partial class DuneCrestHolder
+    internal static partial class StaffByAddress
     {
         // The staff member whose recordId (address) is given, from the main staff list.
         internal static Staff Execute(uint id) => GameDatabase.Staff.Find(s => s.recordId == id);
@@ -232,7 +232,7 @@ namespace App2
         // The portraits lie under the program's folder.
         internal static string GetFolder() => AppPaths.AppBaseDirectory;
     }
-    internal static partial class DuneCrestHolder
+    internal static partial class StaffByAddress
     {
         // A player who is also staff lies at his player record's address: his staff record is
         // the one that record links.

@@ -61,11 +61,11 @@ namespace App2
         {
             int i;
             // The id comparison is reached only when StaffContractCheck holds and both ContractOfStaffOrPlayer and
-            // JadeSlot differ from BaseObjectHolder.Value, as judged by
-            // AreDifferentBaseObjects. Because of the short-circuit, this method never reads JadeSlot's
+            // StaffTeamReader differ from NoBaseObject.Value, as judged by
+            // AreDifferentBaseObjects. Because of the short-circuit, this method never reads StaffTeamReader's
             // Id otherwise.
-            if (StaffContractCheck.Get(obj) && (BaseObjectEqualityComparer.AreDifferentBaseObjects(ContractOfStaffOrPlayer.Get(obj), BaseObjectHolder.Value) && BaseObjectEqualityComparer.AreDifferentBaseObjects(JadeSlot.Get(obj), BaseObjectHolder.Value)))
-                i = JadeSlot.Get(obj).Id == titleTextId ? 1 : 0;
+            if (StaffContractCheck.Get(obj) && (BaseObjectEqualityComparer.AreDifferentBaseObjects(ContractOfStaffOrPlayer.Get(obj), NoBaseObject.Value) && BaseObjectEqualityComparer.AreDifferentBaseObjects(StaffTeamReader.Get(obj), NoBaseObject.Value)))
+                i = StaffTeamReader.Get(obj).Id == titleTextId ? 1 : 0;
             else
                 i = IntConstants.Get(112447);
             // i holds 1 or 0 from the id test, or the IntConstants lookup when the guard fails,
@@ -113,7 +113,7 @@ namespace App2
 
         private bool IsPlayerWithinScoreBand(Player obj) => (SingletonHolderBi.Get(obj) < BoxNumberReader.Get(playerScoreMinInput) ? IntConstants.Get(112543) : ((SingletonHolderBi.Get(obj) > BoxNumberReader.Get(playerScoreMaxInput) ? 1 : 0) == IntConstants.Get(112539) ? 1 : 0)) != 0;
 
-        private bool IsPlayerWithinLevelBand(Player obj) => (HavenHolder.Get(obj) < BoxNumberReader.Get(playerLevelMinInput) ? IntConstants.Get(112551) : ((HavenHolder.Get(obj) > BoxNumberReader.Get(playerLevelMaxInput) ? 1 : 0) == IntConstants.Get(112547) ? 1 : 0)) != 0;
+        private bool IsPlayerWithinLevelBand(Player obj) => (PlayerRecLevelReader.Get(obj) < BoxNumberReader.Get(playerLevelMinInput) ? IntConstants.Get(112551) : ((PlayerRecLevelReader.Get(obj) > BoxNumberReader.Get(playerLevelMaxInput) ? 1 : 0) == IntConstants.Get(112547) ? 1 : 0)) != 0;
 
         /// <summary>
         /// The last player band tests PlayerActiveLengthReader against the tenure inputs, combined the same

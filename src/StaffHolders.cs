@@ -38,12 +38,12 @@ namespace App2
         // The team an assigner starts from before one is read; never set.
         internal static Team CurrentTeam;
     }
-    internal sealed partial class JadeSlot
+    internal sealed partial class StaffTeamReader
     {
         internal static Team Fetch(Staff staff) => staff.Team;
         internal static Team Get(Staff staff) => staff.Team;
     }
-    internal sealed class HarborCache
+    internal sealed class StaffJobReader
     {
         internal static JobType Fetch(Staff staff) => staff.Job;
     }
@@ -52,7 +52,7 @@ namespace App2
         internal static Team Fetch(Staff staff) => staff.OtherTeam;
         internal static Team Invoke(Staff staff) => staff.OtherTeam;
     }
-    internal sealed class DecoderCatalog
+    internal sealed class StaffRoleReader
     {
         internal static JobType Fetch(Staff staff) => staff.Role;
     }
@@ -78,7 +78,7 @@ namespace App2
         internal static StaffMentalAttributes Invoke(Staff staff) => staff.MentalAttributes;
         internal static StaffMentalAttributes Fetch(Staff staff) => staff.MentalAttributes;
     }
-    internal sealed class DraftCatalog
+    internal sealed class CoachingGroupOfStaff
     {
         internal static CoachingAttributes GetValue(Staff staff) => staff.CoachingAttributes;
         internal static CoachingAttributes Invoke(Staff staff) => staff.CoachingAttributes;
@@ -94,7 +94,7 @@ namespace App2
         internal static RolesAttributes Invoke(Staff staff) => staff.RolesAttributes;
         internal static RolesAttributes Fetch(Staff staff) => staff.RolesAttributes;
     }
-    internal sealed class AshStore
+    internal sealed class NonTacticalGroupOfStaff
     {
         internal static NonTacticalAttributes GetValue(Staff staff) => staff.NonTacticalAttributes;
         internal static NonTacticalAttributes Fetch(Staff staff) => staff.NonTacticalAttributes;
@@ -118,7 +118,7 @@ namespace App2
     {
         internal static void Invoke(System.Windows.Markup.IComponentConnector page) => page.InitializeComponent();
     }
-    internal sealed class BrushSlot
+    internal sealed class NoGroupBackground
     {
         // The background a group goes back to when it shows no conflict; never set, so none.
         internal static System.Windows.Media.Brush Brush;
@@ -163,7 +163,7 @@ namespace App2
     {
         internal static bool IsNotSameString(string value, string other) => value != other;
     }
-    internal sealed class ItemCatalog
+    internal sealed class ContractJobReader
     {
         internal static JobType Invoke(Contract contract) => contract.Job;
     }
@@ -179,7 +179,7 @@ namespace App2
     {
         internal static System.DateTime Invoke(Contract contract) => contract.EndDate;
     }
-    internal sealed class LedgerHolder
+    internal sealed class ContractStartDateSetter
     {
         internal static void Invoke(Contract contract, System.DateTime date) => contract.StartDate = date;
     }

@@ -98,20 +98,20 @@ namespace App2 {
       this.secondaryFlag = secondaryFlag;
       // Team, job, other team and role are read before any exchange so they can serve as the
       // expected values after it.
-      primaryTeam = JadeSlot.Fetch(primaryStaff);
-      secondaryTeam = JadeSlot.Fetch(secondaryStaff);
+      primaryTeam = StaffTeamReader.Fetch(primaryStaff);
+      secondaryTeam = StaffTeamReader.Fetch(secondaryStaff);
       primaryClub = ClubHolder3.Item;
       secondaryClub = ClubHolder3.Item;
       // A club is looked up through TextTag only when the staff member's team is a different base
-      // object from BaseObjectHolder.Value; otherwise the default club stays.
-      if (BaseObjectEqualityComparer.AreDifferentBaseObjects(JadeSlot.Fetch(primaryStaff), BaseObjectHolder.Value)) primaryClub = TextTag.Fetch(JadeSlot.Fetch(primaryStaff));
-      if (BaseObjectEqualityComparer.AreDifferentBaseObjects(JadeSlot.Fetch(secondaryStaff), BaseObjectHolder.Value)) secondaryClub = TextTag.Fetch(JadeSlot.Fetch(secondaryStaff));
-      primaryJob = HarborCache.Fetch(primaryStaff);
-      secondaryJob = HarborCache.Fetch(secondaryStaff);
+      // object from NoBaseObject.Value; otherwise the default club stays.
+      if (BaseObjectEqualityComparer.AreDifferentBaseObjects(StaffTeamReader.Fetch(primaryStaff), NoBaseObject.Value)) primaryClub = TextTag.Fetch(StaffTeamReader.Fetch(primaryStaff));
+      if (BaseObjectEqualityComparer.AreDifferentBaseObjects(StaffTeamReader.Fetch(secondaryStaff), NoBaseObject.Value)) secondaryClub = TextTag.Fetch(StaffTeamReader.Fetch(secondaryStaff));
+      primaryJob = StaffJobReader.Fetch(primaryStaff);
+      secondaryJob = StaffJobReader.Fetch(secondaryStaff);
       primaryOtherTeam = StaffOtherTeamReader.Fetch(primaryStaff);
       secondaryOtherTeam = StaffOtherTeamReader.Fetch(secondaryStaff);
-      primaryRole = DecoderCatalog.Fetch(primaryStaff);
-      secondaryRole = DecoderCatalog.Fetch(secondaryStaff);
+      primaryRole = StaffRoleReader.Fetch(primaryStaff);
+      secondaryRole = StaffRoleReader.Fetch(secondaryStaff);
       // The check applies only if either staff member passes GamerTryCast.TryCast; otherwise the
       // result is a fixed constant. With a match it depends on primaryJob and secondaryJob, ending
       // in an unsigned comparison of secondaryJob, and any nonzero result throws before anything
@@ -132,8 +132,8 @@ namespace App2 {
         // The job each staff member holds now is compared with the other's job captured earlier;
         // when the 1 or 0 result equals the constant, the saved job is passed to ServiceHolder45
         // for that staff member.
-        if ((HarborCache.Fetch(primaryStaff) == secondaryJob ? 1 : 0) == IntConstants.Get(63612)) ServiceHolder45.Write(primaryStaff, secondaryJob);
-        if ((HarborCache.Fetch(secondaryStaff) == primaryJob ? 1 : 0) == IntConstants.Get(63616)) ServiceHolder45.Write(secondaryStaff, primaryJob);
+        if ((StaffJobReader.Fetch(primaryStaff) == secondaryJob ? 1 : 0) == IntConstants.Get(63612)) ServiceHolder45.Write(primaryStaff, secondaryJob);
+        if ((StaffJobReader.Fetch(secondaryStaff) == primaryJob ? 1 : 0) == IntConstants.Get(63616)) ServiceHolder45.Write(secondaryStaff, primaryJob);
       }
 
       // The second stage repeats the same exchange call with the same flags, but its test uses
@@ -145,8 +145,8 @@ namespace App2 {
         secondaryStaff.Refresh();
         // Same pattern as the job stage, comparing against the captured roles and passing the
         // saved role on when the result matches.
-        if ((DecoderCatalog.Fetch(primaryStaff) == secondaryRole ? 1 : 0) == IntConstants.Get(63640)) StaffRoleSetter.Write(primaryStaff, secondaryRole);
-        if ((DecoderCatalog.Fetch(secondaryStaff) == primaryRole ? 1 : 0) == IntConstants.Get(63644)) StaffRoleSetter.Write(secondaryStaff, primaryRole);
+        if ((StaffRoleReader.Fetch(primaryStaff) == secondaryRole ? 1 : 0) == IntConstants.Get(63640)) StaffRoleSetter.Write(primaryStaff, secondaryRole);
+        if ((StaffRoleReader.Fetch(secondaryStaff) == primaryRole ? 1 : 0) == IntConstants.Get(63644)) StaffRoleSetter.Write(secondaryStaff, primaryRole);
       }
 
       // Three fields on the primary staff only are set from constants once both stages are done,

@@ -68,9 +68,9 @@ namespace App2 {
                 });
             }
             // Added only when the object from OpacityHolder differs from the shared
-            // BaseObjectHolder.Value under AreDifferentBaseObjects. Unlike most sections, this one is
+            // NoBaseObject.Value under AreDifferentBaseObjects. Unlike most sections, this one is
             // tagged with the BaseObject rather than the Id.
-            if (BaseObjectEqualityComparer.AreDifferentBaseObjects(OpacityHolder.Invoke(playerStaff), BaseObjectHolder.Value) == true) {
+            if (BaseObjectEqualityComparer.AreDifferentBaseObjects(OpacityHolder.Invoke(playerStaff), NoBaseObject.Value) == true) {
                 tabControl.Items.Add(new System.Windows.Controls.TabItem {
                     Header = TextFormatter.Normalize(StringTable.GetString(63517)),
                     Content = Type.GetTypeFromHandle(ReferencedListTypeHandle.GetReferencedListTypeHandle()),
@@ -163,10 +163,10 @@ namespace App2 {
             // outcome depends only on whether a third constant is non-zero. For example, if
             // StaffContractCheck is true and the job type equals the first constant, the block runs only
             // if 1 equals the second constant.
-            if ((StaffContractCheck.Invoke(staff) ? ((int)ItemCatalog.Invoke(ContractOfStaffOrPlayer.Invoke(staff)) == IntConstants.Get(74844) ? 1 : 0) == IntConstants.Get(74848) : IntConstants.Get(74852) != 0) == true) {
+            if ((StaffContractCheck.Invoke(staff) ? ((int)ContractJobReader.Invoke(ContractOfStaffOrPlayer.Invoke(staff)) == IntConstants.Get(74844) ? 1 : 0) == IntConstants.Get(74848) : IntConstants.Get(74852) != 0) == true) {
                 // The job type is read again through the same calls as the check above, because
                 // that condition does not keep the value.
-                var jobType = ItemCatalog.Invoke(ContractOfStaffOrPlayer.Invoke(staff));
+                var jobType = ContractJobReader.Invoke(ContractOfStaffOrPlayer.Invoke(staff));
                 // If the job type equals either of two constants, a further constant decides on
                 // its own by being non-zero. Otherwise, equality with a third constant yields 1 or
                 // 0, which must match a fourth constant.
@@ -220,7 +220,7 @@ namespace App2 {
 
             // This uses the same OpacityHolder match as the player-staff view, and likewise tags
             // the section with the BaseObject.
-            if (BaseObjectEqualityComparer.AreDifferentBaseObjects(OpacityHolder.Invoke(staff), BaseObjectHolder.Value) == true) {
+            if (BaseObjectEqualityComparer.AreDifferentBaseObjects(OpacityHolder.Invoke(staff), NoBaseObject.Value) == true) {
                 tabControl.Items.Add(new System.Windows.Controls.TabItem {
                     Header = TextFormatter.Normalize(StringTable.GetString(63517)),
                     Content = Type.GetTypeFromHandle(ReferencedListTypeHandle.GetReferencedListTypeHandle()),

@@ -18,7 +18,7 @@ namespace App2
     {
         internal static string GetValue(Person person) => person.FirstName;
     }
-    internal sealed partial class LabelTag
+    internal sealed partial class PersonSecondNameReader
     {
         internal static string GetValue(Person person) => person.SecondName;
     }
@@ -34,7 +34,7 @@ namespace App2
     {
         internal static void Invoke(Staff staff, PersonSex sex) => staff.Sex = sex;
     }
-    internal sealed class CanvasCatalog
+    internal sealed class StaffCoachingQualificationsReader
     {
         internal static CoachingQualificationsEnum GetValue(Staff staff) => staff.CoachingQualifications;
     }
@@ -89,7 +89,7 @@ namespace App2
         internal void Unfreeze(BaseObject record) => frozen.Remove(record.Address);
         internal IEnumerable<uint> Frozen => frozen;
     }
-    internal sealed class FreezerHolder
+    internal sealed class NoFreezer
     {
         // "No freezer"; never set.
         internal static Freezer Value;

@@ -60,16 +60,16 @@ namespace App2
         public override void load(uint ptr)
         {    
             uint staffOrPlayerStaffPointer = ptr;
-            // Value kept when the search result does not differ from BaseObjectHolder.Value; the
+            // Value kept when the search result does not differ from NoBaseObject.Value; the
             // branch below replaces it otherwise.
             this.thisIsPlayer = IntConstants.Get(97332) != 0;
             // The assignment inside the condition stores the search result in playerSpeakerStaff
             // before the comparison runs. The staff lookup follows only when IsSameObject
-            // reports that the search found nothing (BaseObjectHolder.Value).
-            if (BaseObjectComparer.IsSameObject(this.playerSpeakerStaff = GameDatabase.PlayerStaffLinks.Find(p => p.partnerId == staffOrPlayerStaffPointer), BaseObjectHolder.Value))
+            // reports that the search found nothing (NoBaseObject.Value).
+            if (BaseObjectComparer.IsSameObject(this.playerSpeakerStaff = GameDatabase.PlayerStaffLinks.Find(p => p.partnerId == staffOrPlayerStaffPointer), NoBaseObject.Value))
             {          
                 // Uses the same pointer that was matched against partnerId in the search.
-                this.speakerStaff = DuneCrestHolder.GetStaffByMemoryLocation(staffOrPlayerStaffPointer);
+                this.speakerStaff = StaffByAddress.GetStaffByMemoryLocation(staffOrPlayerStaffPointer);
                 // Set together with speakerStaff, so the flag and the record always change as a
                 // pair.
                 this.thisIsPlayer = IntConstants.Get(97336) != 0;                

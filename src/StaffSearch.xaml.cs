@@ -1,7 +1,7 @@
 /*
  * Shows and edits one staff record. load builds the role list, then finds the record by id in
  * GameDatabase.ReserveStaff; if BaseObjectComparer.IsSameObject reports the result is
- * BaseObjectHolder.Value (nothing found), it looks the record up through DuneCrestHolder instead. It then
+ * NoBaseObject.Value (nothing found), it looks the record up through StaffByAddress instead. It then
  * fills the header, both dates, the numeric binding and the role selection. save writes the parsed
  * dates and the chosen role back to the same record, so load must run first.
  */
@@ -55,7 +55,7 @@ namespace App2
             fillStaffTypes();
 
             currentRecord = GameDatabase.ReserveStaff.Find(filter.Matches);
-            if (BaseObjectComparer.IsSameObject(currentRecord, BaseObjectHolder.Value)) currentRecord = DuneCrestHolder.Execute(filter.StaffId);
+            if (BaseObjectComparer.IsSameObject(currentRecord, NoBaseObject.Value)) currentRecord = StaffByAddress.Execute(filter.StaffId);
 
             try
             {
@@ -103,7 +103,7 @@ namespace App2
                 DateTime dt;
                 // If the text fails to parse, the date is not written, so the record keeps its old
                 // value.
-                if (DateTime.TryParse(StartDateTextBox.Text, CultureInfo.CreateSpecificCulture("en-GB"), (DateTimeStyles)IntConstants.Get(102343), out dt)) LedgerHolder.Invoke(ContractOfStaffOrPlayer.Invoke(currentRecord), dt);
+                if (DateTime.TryParse(StartDateTextBox.Text, CultureInfo.CreateSpecificCulture("en-GB"), (DateTimeStyles)IntConstants.Get(102343), out dt)) ContractStartDateSetter.Invoke(ContractOfStaffOrPlayer.Invoke(currentRecord), dt);
                 if (DateTime.TryParse(EndDateTextBox.Text, CultureInfo.CreateSpecificCulture("en-GB"), (DateTimeStyles)IntConstants.Get(102347), out dt)) SingletonSeventyEight.Invoke(ContractOfStaffOrPlayer.Invoke(currentRecord), dt);
             }
 

@@ -69,7 +69,7 @@ namespace App2
 		}
 	}
 
-	internal sealed class AssemblyHolder
+	internal sealed class NoResolvedAssembly
 	{
 		internal static System.Reflection.Assembly Current;
 	}

@@ -125,7 +125,7 @@ namespace App2
 						{
 							foreach (EventSubscription current in _events)
 							{
-								ClubRecord value = ContextHolder.Value;
+								ClubRecord value = NoNotificationRecord.Value;
 								int num2;
 								// A target is added only when the load state matches, the
 								// subscription passes the check and GetTarget returns non-null;

@@ -81,7 +81,7 @@ namespace App2 {
         public override void load(uint ptr) {
             try {
                 Nation nation = GameDatabase.Nations.Find(candidate => candidate.MemoryAddress == ptr);
-                if (BaseObjectComparer.IsSameObject(nation, BaseObjectHolder.Value)) {
+                if (BaseObjectComparer.IsSameObject(nation, NoBaseObject.Value)) {
                     Club club = SharedHolderEighteen.Invoke(ptr);
                     this.currentTactics = ClubOrNationTacticsReader.Get(club);
                 } else {
@@ -90,7 +90,7 @@ namespace App2 {
                 
                 this.PopulateComboBoxes();
                 
-                this.attackComboBox.SelectedValue = EskerHolder.Get(this.currentTactics);
+                this.attackComboBox.SelectedValue = TacticsAttackReader.Get(this.currentTactics);
                 this.defenceComboBox.SelectedValue = ResolverCatalog.Get(this.currentTactics);
                 this.pressingComboBox.SelectedValue = TacticsPressingReader.Get(this.currentTactics);
                 this.tempoComboBox.SelectedValue = TallyCatalog.Get(this.currentTactics);

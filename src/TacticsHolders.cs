@@ -44,7 +44,7 @@ namespace App2
         internal static TacticalAttributes Get(Nation nation) => nation.Tactics;
     }
 
-    internal static class EskerHolder
+    internal static class TacticsAttackReader
     {
         internal static byte Get(TacticalAttributes tactics) => tactics.Attack;
     }
@@ -78,7 +78,7 @@ namespace App2
     /// The list the page compares Scout's list with: while Scout's list is still this one (none
     /// yet), the page has Scout build its list first.
     /// </summary>
-    internal static class GeneralPositionListHolder
+    internal static class NoGeneralPositionList
     {
         internal static List<GeneralPosition> Positions;
     }
@@ -124,7 +124,7 @@ namespace App2
         internal static MentalAttributes2 Get(GeneralPosition position) => position.MentalAttributes;
     }
 
-    internal static class HubCatalog
+    internal static class GeneralPositionPersonalityReader
     {
         internal static PersonalityAttributes2 Get(GeneralPosition position) => position.PersonalityAttributes;
     }

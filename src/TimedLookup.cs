@@ -3,7 +3,7 @@
  * the entity into an int key and asks the scanner for every address holding any of those values in
  * one pass. It then hands each key's candidate list to TryResolve. TryResolve reads a count a
  * fixed offset past each candidate and registers the first one whose count falls within the
- * caller's bounds with LayoutRegistry. Layouts are tried in a fixed order, and the first two can
+ * caller's bounds with LayoutAddressSetter. Layouts are tried in a fixed order, and the first two can
  * end the run early; timing and read totals are logged only when the configuration switch is on.
  */
 namespace App2 {
@@ -19,7 +19,7 @@ namespace App2 {
         /// </summary>
         private MemoryScanner scanner = NullMemoryScanner.Reference;
 
-        private EntityBase entity = HandleHolder.Value;
+        private EntityBase entity = NoEntityBase.Value;
 
         internal TimedLookup(MemoryScanner scanner, EntityBase entity) {
             this.scanner = scanner;
@@ -65,10 +65,10 @@ namespace App2 {
             // was found. TryResolve looks entries up with the same ToInt conversion, so keys match
             // only while both sides use it.
             IDictionary<int, List<uint>> addressMap = memoryScanner.MapValueAddresses<int>(null, arguments);
-            // When the scanner returns the shared IndexMapCache.IndexLists object, it is swapped
+            // When the scanner returns the shared NoIndexLists.IndexLists object, it is swapped
             // for an empty map so the later write for Input cannot alter that shared instance.
             // Every TryResolve on the empty map then finds no candidates.
-            if (ReferenceEquals(addressMap, IndexMapCache.IndexLists)) addressMap = new Dictionary<int, List<uint>>();
+            if (ReferenceEquals(addressMap, NoIndexLists.IndexLists)) addressMap = new Dictionary<int, List<uint>>();
             if (SingletonHolder183.IsEnabled(AppPaths.Configuration)) {
                 stopwatch.Stop();
                 GameDatabase.LogMessage(StringConcatenation.Concatenate(StringTable.GetString(41154), stopwatch.Elapsed.ToString()), (ActivityState)IntConstants.Get(60544));
@@ -129,7 +129,7 @@ namespace App2 {
                         if ((value <= minimum ? IntConstants.Get(60708) : (value < maximum ? 1 : 0)) != 0) {
                             // The first passing candidate wins, so the order of the scanner's list
                             // decides which address is registered when several qualify.
-                            LayoutRegistry.Register(layout, path);
+                            LayoutAddressSetter.Register(layout, path);
                             return IntConstants.Get(60712) != 0;
                         }
                     }

@@ -170,11 +170,11 @@ namespace App2
         #region Load/Save
         private void UpdateLanguages()
         {
-            // If the first entry is not BaseObjectHolder.Value, the first language of the first
+            // If the first entry is not NoBaseObject.Value, the first language of the first
             // player with LanguageCount above zero is used instead, and the list is cut to that
             // single entry.
             LanguageSpoken l = _playerLanguages.FirstOrDefault();
-            if (l != BaseObjectHolder.Value)
+            if (l != NoBaseObject.Value)
                 l = GameDatabase.Players.FirstOrDefault(y => y.LanguageCount > 0).Langs.FirstOrDefault();
             _playerLanguages.SetSingle(l);
             ASMTool.writeInt(this, voffset);

@@ -31,11 +31,11 @@ namespace App2 {
         public FMRTE_Framework.GameObjects.TrainingNewPosition Position = TrainingPositionHolder.Value;
         
         public TrainingPositionView() {
-            KeyFrameHolder.Invoke(this);
+            TrainingPositionViewInitializer.Invoke(this);
         }
         
         public void DisplayPosition() {
-            if (BaseObjectEqualityComparer.AreDifferentBaseObjects(this.Position, BaseObjectHolder.Value)) {
+            if (BaseObjectEqualityComparer.AreDifferentBaseObjects(this.Position, NoBaseObject.Value)) {
                 string positionText = TrainingPositionReader.Call(this.Position).ToString();
                 this.PositionLabel.Content = TextFormatter.Normalize(StringJoiner.JoinThreeStrings(StringTable.GetString(88711), positionText, StringTable.GetString(6299)), positionText);
                 this.PositionTextBox.DataContext = this.Position;

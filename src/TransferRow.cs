@@ -78,11 +78,11 @@ namespace App2 {
             // This line and the next run the same chain on the transfer, differing only in the
             // middle step, and turn the final result into a string with ToString before passing it
             // on.
-            CairnHolder.Write(this, ServiceHolder12.Fetch(TextTag.Fetch(TransferFromTeamReader.Fetch(TransferInfoReader.Fetch(this.transfer)))).ToString());
+            TransferRowSellerTeamSetter.Write(this, ServiceHolder12.Fetch(TextTag.Fetch(TransferFromTeamReader.Fetch(TransferInfoReader.Fetch(this.transfer)))).ToString());
 
             SharedHolderAb.Write(this, ServiceHolder12.Fetch(TextTag.Fetch(RulerHolder.Fetch(TransferInfoReader.Fetch(this.transfer)))).ToString());
 
-            DumperCatalog.Write(this, TransferDateReader.Fetch(TransferDateRecordReader.Fetch(this.transfer)));
+            TransferRowDateSetter.Write(this, TransferDateReader.Fetch(TransferDateRecordReader.Fetch(this.transfer)));
 
             TransferRowValueSetter.Write(this, YarrowCache.Fetch(TransferInfoReader.Fetch(this.transfer)));
 

@@ -80,7 +80,7 @@ namespace App2
 	{
 		internal static string Call(SaveGameBackup backup) => backup.FilePath;
 	}
-	internal sealed class DialCatalog
+	internal sealed class BackupFileSizeSetter
 	{
 		internal static void Call(SaveGameBackup backup, long size) => backup.FileSize = size;
 	}
@@ -92,11 +92,11 @@ namespace App2
 	{
 		internal static void Call(SaveGameBackup backup, string algorithm) => backup.HashAlgorithm = algorithm;
 	}
-	internal sealed class FoothillHolder
+	internal sealed class BackupFmrteVersionSetter
 	{
 		internal static void Call(SaveGameBackup backup, string version) => backup.FmrteVersion = version;
 	}
-	internal sealed class CellHolder
+	internal sealed class BackupSaveGameIdSetter
 	{
 		internal static void Call(SaveGameBackup backup, int saveGameId) => backup.SaveGameId = saveGameId;
 	}
@@ -127,11 +127,11 @@ namespace App2
 	{
 		internal static DateTime Get(Person person) => person.DateOfBirth;
 	}
-	internal sealed partial class LineHolder
+	internal sealed partial class ExportFirstNameReader
 	{
 		internal static string Get(Person person) => person.FirstName;
 	}
-	internal sealed partial class ArcHolder
+	internal sealed partial class ExportSecondNameReader
 	{
 		internal static string Get(Person person) => person.SecondName;
 	}
@@ -160,7 +160,7 @@ namespace App2
 	{
 		internal static short Get(Player player) => player.Form;
 	}
-	internal sealed partial class HavenHolder
+	internal sealed partial class PlayerRecLevelReader
 	{
 		internal static short Get(Player player) => player.RecLevel;
 	}
@@ -227,7 +227,7 @@ namespace App2
 		{
 			if (node.NodeType != XmlNodeType.Element)
 				return;
-			object[] groups = { GoalkeepingGroupOfPlayer.Get(player), PlayerSkillList.Get(player), PlayerMentalAttributesReader.Get(player), PhysicalGroupOfPlayer.Get(player), PlayerCityList.Get(player), GlowTag.Get(player) };
+			object[] groups = { GoalkeepingGroupOfPlayer.Get(player), PlayerSkillList.Get(player), PlayerMentalAttributesReader.Get(player), PhysicalGroupOfPlayer.Get(player), PlayerCityList.Get(player), PersonalityGroupOfPlayer.Get(player) };
 			foreach (XmlNode section in node.ChildNodes)
 			{
 				if (section.Name == "Rulers")

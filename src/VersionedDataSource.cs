@@ -143,7 +143,7 @@ namespace App2
         }
         private bool IsAcceptableKeyframe(DayFirstDate item)
         {
-            System.DateTime dt = MemoryAccess.ReadDateTime(FlagSetFactory.CreateFlagSetFromUInt(item.ChainAddress), KestrelHolder.Get(item));
+            System.DateTime dt = MemoryAccess.ReadDateTime(FlagSetFactory.CreateFlagSetFromUInt(item.ChainAddress), DaysFirstReader.Get(item));
             // Years up to and including the first limit get a fixed answer; later years pass only
             // when strictly below the second limit, so that year itself fails.
             bool accepted = dt.Year <= IntConstants.Get(26200)

@@ -33,8 +33,8 @@ namespace App2 {
         }
 
         private bool IsClubContribution(FMRTE_Framework.GameObjects.WageContribution contribution) {
-            if (BaseObjectEqualityComparer.AreDifferentBaseObjects(OxbowHolder.Invoke(contribution), BaseObjectHolder.Value)
-                && BaseObjectEqualityComparer.AreDifferentBaseObjects(ServiceHolder70.Invoke(contribution), BaseObjectHolder.Value)) {
+            if (BaseObjectEqualityComparer.AreDifferentBaseObjects(OxbowHolder.Invoke(contribution), NoBaseObject.Value)
+                && BaseObjectEqualityComparer.AreDifferentBaseObjects(ServiceHolder70.Invoke(contribution), NoBaseObject.Value)) {
                 if (RecordIdAndUriEscaper.Invoke(OxbowHolder.Invoke(contribution)) != RecordIdAndUriEscaper.Invoke(_club)) {
                     return RecordIdAndUriEscaper.Invoke(ServiceHolder70.Invoke(contribution)) == RecordIdAndUriEscaper.Invoke(_club);
                 }

@@ -32,7 +32,7 @@ namespace App2
         /// reset replaces this with the FMRTE_ContextualButton resource, which becomes null if that
         /// resource is missing or is not a SolidColorBrush.
         /// </summary>
-        SolidColorBrush _blueBrush = BrushHolder.BoundBrush;
+        SolidColorBrush _blueBrush = NoButtonBrush.BoundBrush;
 
 		public LineupWindow() 
 		{

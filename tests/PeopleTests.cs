@@ -167,12 +167,12 @@ namespace FMRTE.Tests
 			Assert.Equal(0x00410200u, row.Transfer.Info.Player.Address);
 		}
 
-		// The contract form stamps each unhappiness entry with an end date (ClockCatalog).
+		// The contract form stamps each unhappiness entry with an end date (UnhappinessEndDateSetter).
 		[Fact]
 		public void AnUnhappinessEndDateIsEditedInPlace()
 		{
 			GameImage.Load();
-			ClockCatalog.Invoke(new PlayerUnhappiness(0x00410A40), new DateTime(2016, 1, 31));
+			UnhappinessEndDateSetter.Invoke(new PlayerUnhappiness(0x00410A40), new DateTime(2016, 1, 31));
 			Assert.Equal(new DateTime(2016, 1, 31), new PlayerUnhappiness(0x00410A40).EndDate);
 		}
 

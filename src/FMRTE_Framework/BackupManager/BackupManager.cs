@@ -143,12 +143,12 @@ namespace FMRTE_Framework.BackupManager
 			List<SaveGameBackup> backups = StateHolderOne.Invoke(this);
 			SaveGameBackup backup = SaveGameBackupFactory.Invoke();
 			BackupFilePathSetter.Call(backup, path);
-			DialCatalog.Call(backup, new FileInfo(path).Length);
-			FoothillHolder.Call(backup, AppPaths.AssemblyVersion);
+			BackupFileSizeSetter.Call(backup, new FileInfo(path).Length);
+			BackupFmrteVersionSetter.Call(backup, AppPaths.AssemblyVersion);
 			ShapeCatalog.Call(backup, firstText);
 			SingletonSixtySeven.Call(backup, secondText);
 			SaveBackupDateSetter.Call(backup, now);
-			CellHolder.Call(backup, versionFilter.version);
+			BackupSaveGameIdSetter.Call(backup, versionFilter.version);
 			// The pending notes go with this backup; the field is then pointed at a new list so
 			// that later RegisterChange calls start a new batch.
 			BackupChangesListSetter.Call(backup, this.pendingChanges);

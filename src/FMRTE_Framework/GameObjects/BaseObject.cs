@@ -105,7 +105,7 @@ namespace FMRTE_Framework.GameObjects
 
         /// <summary>
         /// The inequality test: BaseObjectEqualityComparer's
-        /// AreDifferentBaseObjects(x, BaseObjectHolder.Value) passes when x is there.
+        /// AreDifferentBaseObjects(x, NoBaseObject.Value) passes when x is there.
         /// </summary>
         [System.Runtime.CompilerServices.SpecialName]
         public static bool IsDifferentValue(BaseObject left, BaseObject right) => left != right;

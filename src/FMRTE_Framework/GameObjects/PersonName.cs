@@ -46,7 +46,7 @@ namespace FMRTE_Framework.GameObjects
             }
             set
             {
-                if (BaseObjectEqualityComparer.AreDifferentBaseObjects(value, BaseObjectHolder.Value))
+                if (BaseObjectEqualityComparer.AreDifferentBaseObjects(value, NoBaseObject.Value))
                     MemoryAccess.WritePointer(FlagSetFactory.CreateFlagSetFromUInt(value.Pointer), FlagSetFactory.CreateFlagSetFromUInt(Pointer + ByteConstants.ByteValue02));
             }
         }
@@ -63,7 +63,7 @@ namespace FMRTE_Framework.GameObjects
             }
             set
             {
-                if (BaseObjectEqualityComparer.AreDifferentBaseObjects(value, BaseObjectHolder.Value))
+                if (BaseObjectEqualityComparer.AreDifferentBaseObjects(value, NoBaseObject.Value))
                     MemoryAccess.WritePointer(FlagSetFactory.CreateFlagSetFromUInt(value.Pointer), FlagSetFactory.CreateFlagSetFromUInt(Pointer + ByteConstants.ByteValue03));
             }
         }

@@ -52,14 +52,14 @@ namespace FMRTE_Framework.GameObjects
 			GoalkeepingCopyPositionSetter.Invoke(PositionsCopyGroup.Access(this), PositionsGoalkeeperReader.Invoke(PositionsAndPlayerStaticCopy.Invoke(PlayerIN)));
 			SingletonThirtyNine.Invoke(PositionsCopyGroup.Access(this), PositionsSwReader.Invoke(PositionsAndPlayerStaticCopy.Invoke(PlayerIN)));
 			PositionsCopyLeftDefenderSetter.Invoke(PositionsCopyGroup.Access(this), PositionsDefenderLeftReader.Invoke(PositionsAndPlayerStaticCopy.Invoke(PlayerIN)));
-			PositionsCopyDefenderCentreSetter.Invoke(PositionsCopyGroup.Access(this), BannerHolder.Invoke(PositionsAndPlayerStaticCopy.Invoke(PlayerIN)));
+			PositionsCopyDefenderCentreSetter.Invoke(PositionsCopyGroup.Access(this), PositionsDefenderCentreReader.Invoke(PositionsAndPlayerStaticCopy.Invoke(PlayerIN)));
 			PositionsCopyRightDefenderSetter.Invoke(PositionsCopyGroup.Access(this), MyrtleStore.Invoke(PositionsAndPlayerStaticCopy.Invoke(PlayerIN)));
 			PositionsCopyDefensiveMidSetter.Invoke(PositionsCopyGroup.Access(this), PositionsDefensiveMidReader.Invoke(PositionsAndPlayerStaticCopy.Invoke(PlayerIN)));
-			FontCatalog.Invoke(PositionsCopyGroup.Access(this), AlderCache.Invoke(PositionsAndPlayerStaticCopy.Invoke(PlayerIN)));
+			PositionsCopyWingBackLeftSetter.Invoke(PositionsCopyGroup.Access(this), PositionsWingBackLeftReader.Invoke(PositionsAndPlayerStaticCopy.Invoke(PlayerIN)));
 			PlayerPositionsWbrSetter.Invoke(PositionsCopyGroup.Access(this), StateHolderForty.Invoke(PositionsAndPlayerStaticCopy.Invoke(PlayerIN)));
 			PositionsCopyMidLeftSetter.Invoke(PositionsCopyGroup.Access(this), PositionsMlReader.Invoke(PositionsAndPlayerStaticCopy.Invoke(PlayerIN)));
 			PositionsCopyCentralMidSetter.Invoke(PositionsCopyGroup.Access(this), PositionsMcReader.Invoke(PositionsAndPlayerStaticCopy.Invoke(PlayerIN)));
-			JadeBox.Invoke(PositionsCopyGroup.Access(this), PositionsMidRightReader.Invoke(PositionsAndPlayerStaticCopy.Invoke(PlayerIN)));
+			PositionsCopyMidRightSetter.Invoke(PositionsCopyGroup.Access(this), PositionsMidRightReader.Invoke(PositionsAndPlayerStaticCopy.Invoke(PlayerIN)));
 			PlayerPositionsAmlSetter.Invoke(PositionsCopyGroup.Access(this), PositionsAttackingMidLeftReader.Invoke(PositionsAndPlayerStaticCopy.Invoke(PlayerIN)));
 			PositionsCopyAttackingMidCentreSetter.Invoke(PositionsCopyGroup.Access(this), PositionsAmcReader.Invoke(PositionsAndPlayerStaticCopy.Invoke(PlayerIN)));
 			PositionsCopyAttackingMidRightSetter.Invoke(PositionsCopyGroup.Access(this), PositionsAmrReader.Invoke(PositionsAndPlayerStaticCopy.Invoke(PlayerIN)));
@@ -67,7 +67,7 @@ namespace FMRTE_Framework.GameObjects
 			// This is the second run, with eleven steps in the same pattern. The source comes from
 			// GoalkeepingGroupOfPlayer.Invoke(PlayerIN) and the target from GoalkeepingCopyGroup.Access(this), again
 			// fetched anew on every step.
-			GoalkeepingCopyAerialAbilitySetter.Invoke(GoalkeepingCopyGroup.Access(this), GorgeHolder.Invoke(GoalkeepingGroupOfPlayer.Invoke(PlayerIN)));
+			GoalkeepingCopyAerialAbilitySetter.Invoke(GoalkeepingCopyGroup.Access(this), GoalkeepingAerialAbilityReader.Invoke(GoalkeepingGroupOfPlayer.Invoke(PlayerIN)));
 			GoalkeepingCopyCommandOfAreaSetter.Invoke(GoalkeepingCopyGroup.Access(this), GoalkeeperCommandOfAreaReader.Invoke(GoalkeepingGroupOfPlayer.Invoke(PlayerIN)));
 			ServiceHolder34.Invoke(GoalkeepingCopyGroup.Access(this), GoalkeepingCommunicationReader.Invoke(GoalkeepingGroupOfPlayer.Invoke(PlayerIN)));
 			GoalkeepingCopyEccentricitySetter.Invoke(GoalkeepingCopyGroup.Access(this), SocketCatalog.Invoke(GoalkeepingGroupOfPlayer.Invoke(PlayerIN)));
@@ -83,12 +83,12 @@ namespace FMRTE_Framework.GameObjects
 			ServiceHolder29.Invoke(TechnicalCopyGroup.Access(this), TechnicalCornersReader.Invoke(PlayerSkillList.Invoke(PlayerIN)));
 			TableHolder.Invoke(TechnicalCopyGroup.Access(this), StateHolderThirtyEight.Invoke(PlayerSkillList.Invoke(PlayerIN)));
 			TechnicalRatingsDribblingSetter.Invoke(TechnicalCopyGroup.Access(this), TechnicalDribblingReader.Invoke(PlayerSkillList.Invoke(PlayerIN)));
-			BufferCatalog.Invoke(TechnicalCopyGroup.Access(this), TechnicalFinishingReader.Invoke(PlayerSkillList.Invoke(PlayerIN)));
+			TechnicalCopyFinishingSetter.Invoke(TechnicalCopyGroup.Access(this), TechnicalFinishingReader.Invoke(PlayerSkillList.Invoke(PlayerIN)));
 			TechnicalCopyFirstTouchSetter.Invoke(TechnicalCopyGroup.Access(this), TechnicalFirstTouchReader.Invoke(PlayerSkillList.Invoke(PlayerIN)));
 			TechnicalRatingsFreekicksSetter.Invoke(TechnicalCopyGroup.Access(this), TreeHolder.Invoke(PlayerSkillList.Invoke(PlayerIN)));
 			TechnicalCopyHeadingSetter.Invoke(TechnicalCopyGroup.Access(this), TechnicalHeadingReader.Invoke(PlayerSkillList.Invoke(PlayerIN)));
 			TechnicalCopyLongShotsSetter.Invoke(TechnicalCopyGroup.Access(this), SingletonThirtySix.Invoke(PlayerSkillList.Invoke(PlayerIN)));
-			TechnicalCopyLongThrowsSetter.Invoke(TechnicalCopyGroup.Access(this), FilterHolder.Invoke(PlayerSkillList.Invoke(PlayerIN)));
+			TechnicalCopyLongThrowsSetter.Invoke(TechnicalCopyGroup.Access(this), TechnicalLongThrowsReader.Invoke(PlayerSkillList.Invoke(PlayerIN)));
 			OutlineTag.Invoke(TechnicalCopyGroup.Access(this), TechnicalMarkingReader.Invoke(PlayerSkillList.Invoke(PlayerIN)));
 			TechnicalRatingsPassingSetter.Invoke(TechnicalCopyGroup.Access(this), StateHolderFiftySeven.Invoke(PlayerSkillList.Invoke(PlayerIN)));
 			TechnicalCopyPenaltyTakingSetter.Invoke(TechnicalCopyGroup.Access(this), TechnicalPenaltyTakingReader.Invoke(PlayerSkillList.Invoke(PlayerIN)));
@@ -96,7 +96,7 @@ namespace FMRTE_Framework.GameObjects
 			TechnicalRatingsTechniqueSetter.Invoke(TechnicalCopyGroup.Access(this), TechnicalTechniqueReader.Invoke(PlayerSkillList.Invoke(PlayerIN)));
 			// This is the fourth and shortest run, with five steps. It reads from
 			// PlayerCityList.Invoke(PlayerIN) and writes through HiddenCopyGroup.Access(this).
-			HiddenCopyConsistencySetter.Invoke(HiddenCopyGroup.Access(this), AgateHolder.Invoke(PlayerCityList.Invoke(PlayerIN)));
+			HiddenCopyConsistencySetter.Invoke(HiddenCopyGroup.Access(this), HiddenConsistencyReader.Invoke(PlayerCityList.Invoke(PlayerIN)));
 			OrbitHolder.Invoke(HiddenCopyGroup.Access(this), HiddenDirtinessReader.Invoke(PlayerCityList.Invoke(PlayerIN)));
 			HiddenCopyImportantMatchesSetter.Invoke(HiddenCopyGroup.Access(this), HiddenImportantMatchesReader.Invoke(PlayerCityList.Invoke(PlayerIN)));
 			TundraSlot.Invoke(HiddenCopyGroup.Access(this), HiddenInjuryPronenessReader.Invoke(PlayerCityList.Invoke(PlayerIN)));
@@ -105,7 +105,7 @@ namespace FMRTE_Framework.GameObjects
 			// PlayerMentalAttributesReader.Invoke(PlayerIN) and writes through ToastHolder.Access(this).
 			MentalCopyAggressionSetter.Invoke(ToastHolder.Access(this), MentalAggressionReader.Invoke(PlayerMentalAttributesReader.Invoke(PlayerIN)));
 			MentalCopyAnticipationSetter.Invoke(ToastHolder.Access(this), MentalAnticipationReader.Invoke(PlayerMentalAttributesReader.Invoke(PlayerIN)));
-			MentalCopyBraverySetter.Invoke(ToastHolder.Access(this), CobbleHolder.Invoke(PlayerMentalAttributesReader.Invoke(PlayerIN)));
+			MentalCopyBraverySetter.Invoke(ToastHolder.Access(this), MentalBraveryReader.Invoke(PlayerMentalAttributesReader.Invoke(PlayerIN)));
 			MentalCopyComposureSetter.Invoke(ToastHolder.Access(this), MentalComposureReader.Invoke(PlayerMentalAttributesReader.Invoke(PlayerIN)));
 			MentalCopyConcentrationSetter.Invoke(ToastHolder.Access(this), MentalConcentrationReader.Invoke(PlayerMentalAttributesReader.Invoke(PlayerIN)));
 			StateHolderHundredEighteen.Invoke(ToastHolder.Access(this), VistaHolder.Invoke(PlayerMentalAttributesReader.Invoke(PlayerIN)));
@@ -116,31 +116,31 @@ namespace FMRTE_Framework.GameObjects
 			MentalCopyOffTheBallSetter.Invoke(ToastHolder.Access(this), TextFieldHolder.Invoke(PlayerMentalAttributesReader.Invoke(PlayerIN)));
 			TimberHolder.Invoke(ToastHolder.Access(this), WaypointHolder.Invoke(PlayerMentalAttributesReader.Invoke(PlayerIN)));
 			SingletonHolderE.Invoke(ToastHolder.Access(this), MentalTeamworkReader.Invoke(PlayerMentalAttributesReader.Invoke(PlayerIN)));
-			IvoryHolder.Invoke(ToastHolder.Access(this), SingletonTwentyTwo.Invoke(PlayerMentalAttributesReader.Invoke(PlayerIN)));
+			MentalCopyWorkrateSetter.Invoke(ToastHolder.Access(this), SingletonTwentyTwo.Invoke(PlayerMentalAttributesReader.Invoke(PlayerIN)));
 			// This is the sixth run, with ten steps. It reads from PhysicalGroupOfPlayer.Invoke(PlayerIN)
 			// and writes through TriggerHolder.Access(this).
 			PhysicalCopyAccelerationSetter.Invoke(TriggerHolder.Access(this), LocaleTag.Invoke(PhysicalGroupOfPlayer.Invoke(PlayerIN)));
-			EmberBox.Invoke(TriggerHolder.Access(this), PhysicalAgilityReader.Invoke(PhysicalGroupOfPlayer.Invoke(PlayerIN)));
+			PhysicalCopyAgilitySetter.Invoke(TriggerHolder.Access(this), PhysicalAgilityReader.Invoke(PhysicalGroupOfPlayer.Invoke(PlayerIN)));
 			PhysicalCopyBalanceSetter.Invoke(TriggerHolder.Access(this), PhysicalBalanceReader.Invoke(PhysicalGroupOfPlayer.Invoke(PlayerIN)));
-			SingletonHolderAf.Invoke(TriggerHolder.Access(this), JettyHolder.Invoke(PhysicalGroupOfPlayer.Invoke(PlayerIN)));
+			SingletonHolderAf.Invoke(TriggerHolder.Access(this), PhysicalJumpingReader.Invoke(PhysicalGroupOfPlayer.Invoke(PlayerIN)));
 			PhysicalCopyLeftFootSetter.Invoke(TriggerHolder.Access(this), PhysicalLeftFootReader.Invoke(PhysicalGroupOfPlayer.Invoke(PlayerIN)));
-			BoulderHolder.Invoke(TriggerHolder.Access(this), PhysicalNaturalFitnessReader.Invoke(PhysicalGroupOfPlayer.Invoke(PlayerIN)));
-			PhysicalCopyPaceSetter.Invoke(TriggerHolder.Access(this), DialogTag.Invoke(PhysicalGroupOfPlayer.Invoke(PlayerIN)));
-			KestrelAnchor.Invoke(TriggerHolder.Access(this), PhysicalRightFootReader.Invoke(PhysicalGroupOfPlayer.Invoke(PlayerIN)));
+			PhysicalCopyNaturalFitnessSetter.Invoke(TriggerHolder.Access(this), PhysicalNaturalFitnessReader.Invoke(PhysicalGroupOfPlayer.Invoke(PlayerIN)));
+			PhysicalCopyPaceSetter.Invoke(TriggerHolder.Access(this), PhysicalPaceReader.Invoke(PhysicalGroupOfPlayer.Invoke(PlayerIN)));
+			PhysicalCopyRightFootSetter.Invoke(TriggerHolder.Access(this), PhysicalRightFootReader.Invoke(PhysicalGroupOfPlayer.Invoke(PlayerIN)));
 			PhysicalCopyStaminaSetter.Invoke(TriggerHolder.Access(this), PhysicalStaminaReader.Invoke(PhysicalGroupOfPlayer.Invoke(PlayerIN)));
 			PhysicalCopyStrengthSetter.Invoke(TriggerHolder.Access(this), PhysicalStrengthReader.Invoke(PhysicalGroupOfPlayer.Invoke(PlayerIN)));
 			// This is the seventh and last run, with eight steps, reading from
-			// GlowTag.Invoke(PlayerIN) and writing through SharedHolderEight.Access(this). The
+			// PersonalityGroupOfPlayer.Invoke(PlayerIN) and writing through SharedHolderEight.Access(this). The
 			// seven runs copy 15+11+14+5+14+10+8 = 77 values, which together with the three
 			// scalars makes 80 values per snapshot.
-			PersonalityCopyAdaptabilitySetter.Invoke(SharedHolderEight.Access(this), PersonalityAdaptabilityReader.Invoke(GlowTag.Invoke(PlayerIN)));
-			PersonalityCopyAmbitionSetter.Invoke(SharedHolderEight.Access(this), PersonalityAmbitionReader.Invoke(GlowTag.Invoke(PlayerIN)));
-			StateHolderEightyFour.Invoke(SharedHolderEight.Access(this), PersonalityLoyaltyReader.Invoke(GlowTag.Invoke(PlayerIN)));
-			PersonalityCopyPressureSetter.Invoke(SharedHolderEight.Access(this), PersonalityPressureReader.Invoke(GlowTag.Invoke(PlayerIN)));
-			PersonalityCopyProfessionalismSetter.Invoke(SharedHolderEight.Access(this), PersonalityProfessionalReader.Invoke(GlowTag.Invoke(PlayerIN)));
-			PersonalityCopySportsmanshipSetter.Invoke(SharedHolderEight.Access(this), PersonalitySportsmanshipReader.Invoke(GlowTag.Invoke(PlayerIN)));
-			PersonalityCopyTemperamentSetter.Invoke(SharedHolderEight.Access(this), PersonalityTemperamentReader.Invoke(GlowTag.Invoke(PlayerIN)));
-			PersonalityCopyControversySetter.Invoke(SharedHolderEight.Access(this), PersonalityScorer.Invoke(GlowTag.Invoke(PlayerIN)));
+			PersonalityCopyAdaptabilitySetter.Invoke(SharedHolderEight.Access(this), PersonalityAdaptabilityReader.Invoke(PersonalityGroupOfPlayer.Invoke(PlayerIN)));
+			PersonalityCopyAmbitionSetter.Invoke(SharedHolderEight.Access(this), PersonalityAmbitionReader.Invoke(PersonalityGroupOfPlayer.Invoke(PlayerIN)));
+			StateHolderEightyFour.Invoke(SharedHolderEight.Access(this), PersonalityLoyaltyReader.Invoke(PersonalityGroupOfPlayer.Invoke(PlayerIN)));
+			PersonalityCopyPressureSetter.Invoke(SharedHolderEight.Access(this), PersonalityPressureReader.Invoke(PersonalityGroupOfPlayer.Invoke(PlayerIN)));
+			PersonalityCopyProfessionalismSetter.Invoke(SharedHolderEight.Access(this), PersonalityProfessionalReader.Invoke(PersonalityGroupOfPlayer.Invoke(PlayerIN)));
+			PersonalityCopySportsmanshipSetter.Invoke(SharedHolderEight.Access(this), PersonalitySportsmanshipReader.Invoke(PersonalityGroupOfPlayer.Invoke(PlayerIN)));
+			PersonalityCopyTemperamentSetter.Invoke(SharedHolderEight.Access(this), PersonalityTemperamentReader.Invoke(PersonalityGroupOfPlayer.Invoke(PlayerIN)));
+			PersonalityCopyControversySetter.Invoke(SharedHolderEight.Access(this), PersonalityScorer.Invoke(PersonalityGroupOfPlayer.Invoke(PlayerIN)));
 		}
 
 		/// <summary>
