@@ -216,7 +216,7 @@ namespace App2
         internal static void Write(MentalAttributes group, sbyte value) => group.Aggression = value;
     }
 
-    internal static class LintelHolder
+    internal static class CoachTacticalUseOfPlaymakerReader
     {
         internal static sbyte Fetch(CoachTacticalAttributes group) => group.UseOfPlaymaker;
     }
@@ -261,17 +261,17 @@ namespace App2
         internal static void Invoke(MentalAttributes group, sbyte value) => group.Vision = value;
     }
 
-    internal static class NonTacticalSlotConverterTwo
+    internal static class NonTacticalMindGamesReader
     {
         internal static sbyte Fetch(NonTacticalAttributes group) => group.MindGames;
     }
 
-    internal static class PrinterCatalog
+    internal static class MentalWorkrateSetter
     {
         internal static void Invoke(MentalAttributes group, sbyte value) => group.Workrate = value;
     }
 
-    internal static class ProfileHolder
+    internal static class RolesAttackingSetter
     {
         internal static void Write(RolesAttributes group, sbyte value) => group.Attacking = value;
     }
@@ -301,12 +301,12 @@ namespace App2
         internal static sbyte Fetch(NonTacticalAttributes group) => group.HardnessOfTraining;
     }
 
-    internal static class QuartzAnchor
+    internal static class CoachingTacticalReader
     {
         internal static sbyte Invoke(CoachingAttributes group) => group.Tactical;
     }
 
-    internal static class RavineHolder
+    internal static class RolesGoalkeepingSetter
     {
         internal static void Invoke(RolesAttributes group, sbyte value) => group.Goalkeeping = value;
     }
@@ -361,12 +361,12 @@ namespace App2
         internal static sbyte Fetch(RolesAttributes group) => group.Defending;
     }
 
-    internal static class RulerCatalog
+    internal static class MentalDecisionsSetter
     {
         internal static void Invoke(MentalAttributes group, sbyte value) => group.Decisions = value;
     }
 
-    internal static class SeasonTag
+    internal static class CoachTacticalUseOfSubstitutesReader
     {
         internal static sbyte Fetch(CoachTacticalAttributes group) => group.UseOfSubstitutes;
     }
@@ -661,7 +661,7 @@ namespace App2
         internal static void Invoke(MentalAttributes group, sbyte value) => group.Concentration = value;
     }
 
-    internal static class SingletonHolderA
+    internal static class MentalLeadershipSetter
     {
         internal static void Invoke(MentalAttributes group, sbyte value) => group.Leadership = value;
     }

@@ -339,7 +339,7 @@ namespace App2 {
             }
 
             /// <summary>
-            /// Reads through RolesGoalkeepingReader and writes through RavineHolder.
+            /// Reads through RolesGoalkeepingReader and writes through RolesGoalkeepingSetter.
             /// </summary>
             internal void ApplyRoleEffectThree(Staff staff) {
                 RolesAttributes attributes = SingletonSeventyFour.Invoke(staff);
@@ -349,7 +349,7 @@ namespace App2 {
                 PlayMode mode = Focus;
                 System.Nullable<int> limit = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref limit);
-                RavineHolder.Invoke(attributes, window.CalculateAttributeValue(current, amount, mode, limit));
+                RolesGoalkeepingSetter.Invoke(attributes, window.CalculateAttributeValue(current, amount, mode, limit));
             }
 
             /// <summary>

@@ -237,13 +237,13 @@ namespace App2
             }
 
             /// <summary>
-            /// Coaching attribute read through QuartzAnchor and written through CoachingTacticalSetter.
+            /// Coaching attribute read through CoachingTacticalReader and written through CoachingTacticalSetter.
             /// </summary>
             internal void ApplyCoachingEight(Staff staff)
             {
                 CoachingAttributes coach = CoachingGroupOfStaff.Invoke(staff);
                 ActionWindow owner = Owner;
-                sbyte currentValue = QuartzAnchor.Invoke(CoachingGroupOfStaff.Invoke(staff));
+                sbyte currentValue = CoachingTacticalReader.Invoke(CoachingGroupOfStaff.Invoke(staff));
                 sbyte step = (sbyte)Amount;
                 PlayMode mode = Focus;
                 int? limit = default(int?);

@@ -40,7 +40,7 @@ namespace App2 {
             }
             /// <summary>
             /// Same flow as the first roles handler, but it reads through RoleAttackingReader and
-            /// writes through ProfileHolder, on the same RolesAttributes group.
+            /// writes through RolesAttackingSetter, on the same RolesAttributes group.
             /// </summary>
             internal void ApplyRolesUpdateTwo(FMRTE_Framework.GameObjects.Staff staff) {
                 FMRTE_Framework.GameObjects.RolesAttributes coachRoles = SingletonSeventyFour.Fetch(staff);
@@ -54,7 +54,7 @@ namespace App2 {
                 NullableIntResetter.ResetToDefault(ref optional);
                 // The write goes into the group fetched at the start, not into a freshly fetched
                 // one.
-                ProfileHolder.Write(coachRoles, window.AdjustRating(rating, priority, t, optional));
+                RolesAttackingSetter.Write(coachRoles, window.AdjustRating(rating, priority, t, optional));
             }
             /// <summary>
             /// Non-tactical handlers get their group from NonTacticalGroupOfStaff. This one reads through
@@ -91,13 +91,13 @@ namespace App2 {
                 SingletonSeventyNine.Write(nonTacticalAttributes, window.AdjustRating(rating, priority, t, optional));
             }
             /// <summary>
-            /// Reads through NonTacticalSlotConverterTwo and writes through NonTacticalMindGamesSetter on the
+            /// Reads through NonTacticalMindGamesReader and writes through NonTacticalMindGamesSetter on the
             /// non-tactical group.
             /// </summary>
             internal void ApplyNonTacticalUpdateThree(FMRTE_Framework.GameObjects.Staff staff) {
                 FMRTE_Framework.GameObjects.NonTacticalAttributes nonTacticalAttributes = NonTacticalGroupOfStaff.Fetch(staff);
                 ActionWindow window = Owner;
-                sbyte rating = NonTacticalSlotConverterTwo.Fetch(NonTacticalGroupOfStaff.Fetch(staff));
+                sbyte rating = NonTacticalMindGamesReader.Fetch(NonTacticalGroupOfStaff.Fetch(staff));
                 sbyte priority = (sbyte)Amount;
                 PlayMode t = Focus;
                 System.Nullable<int> optional = default(System.Nullable<int>);
@@ -265,12 +265,12 @@ namespace App2 {
                 CoachTacticalTempoSetter.Write(tacticalAttributes, window.AdjustRating(rating, priority, t, optional));
             }
             /// <summary>
-            /// Reads through LintelHolder and writes through CoachWriterTwelve.
+            /// Reads through CoachTacticalUseOfPlaymakerReader and writes through CoachWriterTwelve.
             /// </summary>
             internal void ApplyCoachUpdateTwelve(FMRTE_Framework.GameObjects.Staff staff) {
                 FMRTE_Framework.GameObjects.CoachTacticalAttributes tacticalAttributes = CoachTacticalGroupOfStaff.Fetch(staff);
                 ActionWindow window = Owner;
-                sbyte rating = LintelHolder.Fetch(CoachTacticalGroupOfStaff.Fetch(staff));
+                sbyte rating = CoachTacticalUseOfPlaymakerReader.Fetch(CoachTacticalGroupOfStaff.Fetch(staff));
                 sbyte priority = (sbyte)Amount;
                 PlayMode t = Focus;
                 System.Nullable<int> optional = default(System.Nullable<int>);
@@ -278,12 +278,12 @@ namespace App2 {
                 CoachWriterTwelve.Write(tacticalAttributes, window.AdjustRating(rating, priority, t, optional));
             }
             /// <summary>
-            /// Reads through SeasonTag and writes through TacticalUseOfSubstitutesSetter.
+            /// Reads through CoachTacticalUseOfSubstitutesReader and writes through TacticalUseOfSubstitutesSetter.
             /// </summary>
             internal void ApplyCoachUpdateThirteen(FMRTE_Framework.GameObjects.Staff staff) {
                 FMRTE_Framework.GameObjects.CoachTacticalAttributes tacticalAttributes = CoachTacticalGroupOfStaff.Fetch(staff);
                 ActionWindow window = Owner;
-                sbyte rating = SeasonTag.Fetch(CoachTacticalGroupOfStaff.Fetch(staff));
+                sbyte rating = CoachTacticalUseOfSubstitutesReader.Fetch(CoachTacticalGroupOfStaff.Fetch(staff));
                 sbyte priority = (sbyte)Amount;
                 PlayMode t = Focus;
                 System.Nullable<int> optional = default(System.Nullable<int>);

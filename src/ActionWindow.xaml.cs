@@ -128,7 +128,7 @@ namespace App2
 
         private void ApplyClubYouth(Club club)
         {
-            SaverCatalog.Invoke(club, (byte)BoxNumberReader.Invoke(SixthClubSlot));
+            ClubYouthSetter.Invoke(club, (byte)BoxNumberReader.Invoke(SixthClubSlot));
         }
 
         private void ApplyClubScouting(Club club)
@@ -208,7 +208,7 @@ namespace App2
                 NullableIntResetter.ResetToDefault(ref adjustment);
                 // Level is narrowed to byte to match current, which selects the byte overload of
                 // AdjustValue; in an unchecked context Level 300 arrives as 44.
-                LumenCache.Invoke(staff, Owner.AdjustValue(current, (byte)Level, Strategy, adjustment));
+                StaffByteSetter.Invoke(staff, Owner.AdjustValue(current, (byte)Level, Strategy, adjustment));
             }
 
             internal void ApplyStaffByteAlt(Staff staff)
@@ -216,7 +216,7 @@ namespace App2
                 byte current = SingletonHolderBi.Invoke(staff);
                 int? adjustment = null;
                 NullableIntResetter.ResetToDefault(ref adjustment);
-                NectarBox.Invoke(staff, Owner.AdjustValue(current, (byte)Level, Strategy, adjustment));
+                StaffByteAltSetter.Invoke(staff, Owner.AdjustValue(current, (byte)Level, Strategy, adjustment));
             }
 
             internal void ApplyStaffShort(Staff staff)
@@ -247,9 +247,9 @@ namespace App2
 
             internal void ApplyStaffByteThird(Staff staff)
             {
-                // RibbonHolder's result is cast to byte before the adjustment, so only its low
+                // BirthYearAndThirdByteReader's result is cast to byte before the adjustment, so only its low
                 // eight bits take part.
-                byte current = (byte)RibbonHolder.Invoke(staff);
+                byte current = (byte)BirthYearAndThirdByteReader.Invoke(staff);
                 int? adjustment = null;
                 NullableIntResetter.ResetToDefault(ref adjustment);
                 StaffByteThirdSetter.Invoke(staff, Owner.AdjustValue(current, (byte)Level, Strategy, adjustment));
@@ -257,7 +257,7 @@ namespace App2
 
             internal void ApplyStaffPair(Staff staff)
             {
-                // As with RibbonHolder, SharedHolder81's result is narrowed to byte before it
+                // As with BirthYearAndThirdByteReader, SharedHolder81's result is narrowed to byte before it
                 // reaches AdjustValue.
                 byte current = (byte)SharedHolder81.Invoke(staff);
                 int? adjustment = null;

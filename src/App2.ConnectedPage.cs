@@ -86,7 +86,7 @@ namespace App2 {
             }
             
             #line 385 "..\..\Controls\DialogsManagement\StaffDetail.xaml"
-            if ((firstNameTextBox.Text.Equals(ReplyTag.Invoke(CurrentStaff), StringComparison.CurrentCulture) == false)) {
+            if ((firstNameTextBox.Text.Equals(PersonFirstNameReader.Invoke(CurrentStaff), StringComparison.CurrentCulture) == false)) {
                 
                 #line 387 "..\..\Controls\DialogsManagement\StaffDetail.xaml"
                 PersonFirstNameSetter.Invoke(CurrentStaff, firstNameTextBox.Text);
@@ -96,7 +96,7 @@ namespace App2 {
             #line hidden
             
             #line 390 "..\..\Controls\DialogsManagement\StaffDetail.xaml"
-            if ((lastNameTextBox.Text.Equals(ReplyTag.Invoke(CurrentStaff), StringComparison.CurrentCulture) == false)) {
+            if ((lastNameTextBox.Text.Equals(PersonFirstNameReader.Invoke(CurrentStaff), StringComparison.CurrentCulture) == false)) {
                 
                 #line 392 "..\..\Controls\DialogsManagement\StaffDetail.xaml"
                 PersonSecondNameSetter.Invoke(CurrentStaff, lastNameTextBox.Text);
@@ -106,7 +106,7 @@ namespace App2 {
             #line hidden
             
             #line 394 "..\..\Controls\DialogsManagement\StaffDetail.xaml"
-            if ((commonNameTextBox.Text.Equals(ReplyTag.Invoke(CurrentStaff), StringComparison.CurrentCulture) == false)) {
+            if ((commonNameTextBox.Text.Equals(PersonFirstNameReader.Invoke(CurrentStaff), StringComparison.CurrentCulture) == false)) {
                 
                 #line 396 "..\..\Controls\DialogsManagement\StaffDetail.xaml"
                 SingletonSixtyNine.Invoke(CurrentStaff, commonNameTextBox.Text);
@@ -116,7 +116,7 @@ namespace App2 {
             #line hidden
             
             #line 398 "..\..\Controls\DialogsManagement\StaffDetail.xaml"
-            PlateauHolder.Invoke(CurrentStaff, ((FMRTE_Framework.GameObjects.PersonSex)(sexComboBox.SelectedValue)));
+            StaffSexSetter.Invoke(CurrentStaff, ((FMRTE_Framework.GameObjects.PersonSex)(sexComboBox.SelectedValue)));
             
             #line default
             #line hidden

@@ -17,8 +17,8 @@ namespace App2 {
                 // Each recognised unit code adds its own suffix. Any other code leaves the suffix
                 // empty, so the label is just the currency tag followed by the separator string.
                 if ((int)ConfigWageUnitReader.Get(AppPaths.Configuration) == IntConstants.Get(61424)) d = TextFormatter.Normalize(StringTable.Get(42129), StringTable.Get(42226)); else if ((int)ConfigWageUnitReader.Get(AppPaths.Configuration) == IntConstants.Get(61428)) d = TextFormatter.Normalize(StringTable.Get(42241), StringTable.Get(42340)); else if ((int)ConfigWageUnitReader.Get(AppPaths.Configuration) == IntConstants.Get(61432)) d = TextFormatter.Normalize(StringTable.Get(42357), StringTable.Get(42456));
-                return StringJoiner.JoinThreeStrings(RegionTag.Get(ActiveCurrencyResolver.Get(AppPaths.Configuration)), StringTable.Get(16705), d);
-            } else return RegionTag.Get(ActiveCurrencyResolver.Get(AppPaths.Configuration));
+                return StringJoiner.JoinThreeStrings(CurrencySymbolReader.Get(ActiveCurrencyResolver.Get(AppPaths.Configuration)), StringTable.Get(16705), d);
+            } else return CurrencySymbolReader.Get(ActiveCurrencyResolver.Get(AppPaths.Configuration));
         }
         public static int ConvertToCurrency(int value, bool useUnit = false) {
             double a = value;

@@ -69,7 +69,7 @@ namespace App2 {
 			if (BaseObjectEqualityComparer.AreDifferentBaseObjects(_awardInfo, NoBaseObject.Value)) {
 				ListViewHelpers.Write(IntConstants.Get(86412), this);
 				StateHolderSixtyFive.Set(_awardInfo, NationCast.ToNation(nationComboBox.SelectedItem));
-				MarkerCatalog.Set(_awardInfo, ContinentCaster.CastToContinent(continentComboBox.SelectedItem));
+				AwardContinentSetter.Set(_awardInfo, ContinentCaster.CastToContinent(continentComboBox.SelectedItem));
 				// The competition is written only when _awardId exceeds this constant.
 				if (_awardId > (uint)IntConstants.Get(86416)) PointsSetter.Set(_awardInfo, LeagueAtAddress.Create(_awardId));
 			}

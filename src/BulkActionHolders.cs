@@ -102,7 +102,7 @@ namespace App2
     {
         internal static void Invoke(Club club, byte value) => club.Facilities = value;
     }
-    internal sealed class SaverCatalog
+    internal sealed class ClubYouthSetter
     {
         internal static void Invoke(Club club, byte value) => club.Youth = value;
     }
@@ -128,7 +128,7 @@ namespace App2
     {
         internal static byte Invoke(Staff staff) => staff.StaffByte;
     }
-    internal sealed class LumenCache
+    internal sealed class StaffByteSetter
     {
         internal static void Invoke(Staff staff, byte value) => staff.StaffByte = value;
     }
@@ -136,7 +136,7 @@ namespace App2
     {
         internal static byte Invoke(Staff staff) => staff.StaffByteAlt;
     }
-    internal sealed class NectarBox
+    internal sealed class StaffByteAltSetter
     {
         internal static void Invoke(Staff staff, byte value) => staff.StaffByteAlt = value;
     }
@@ -164,7 +164,7 @@ namespace App2
     {
         internal static void Invoke(Staff staff, short value) => staff.StaffShortThird = value;
     }
-    internal sealed partial class RibbonHolder
+    internal sealed partial class BirthYearAndThirdByteReader
     {
         internal static short Invoke(Staff staff) => staff.StaffByteThird;
     }

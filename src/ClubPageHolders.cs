@@ -68,7 +68,7 @@ namespace App2
     {
         internal static void Set(Award award, Nation nation) => award.Nation = nation;
     }
-    internal sealed class MarkerCatalog
+    internal sealed class AwardContinentSetter
     {
         internal static void Set(Award award, Continent continent) => award.Continent = continent;
     }
@@ -162,7 +162,7 @@ namespace App2
     {
         internal static StadiumUpgradeSchedule Create(uint ptr) => new StadiumUpgradeSchedule(ptr);
     }
-    internal sealed class RatingHolder
+    internal sealed class UpgradeScheduleStadiumReader
     {
         internal static Stadium Invoke(StadiumUpgradeSchedule schedule) => schedule.Stadium;
     }
@@ -170,7 +170,7 @@ namespace App2
     {
         internal static string Invoke(Stadium stadium) => stadium.getName();
     }
-    internal sealed class ScheduleObjectHolder
+    internal sealed class UpgradeScheduleOwnerReader
     {
         internal static Club Invoke(StadiumUpgradeSchedule schedule) => schedule.Owner;
     }
@@ -330,7 +330,7 @@ namespace App2
             panel.SecondGroup.Header = season?.Name;
         }
     }
-    internal sealed class RowCatalog
+    internal sealed class CityEditorWindowInitializer
     {
         internal static void Invoke(CityEditorWindow page) => page.InitializeComponent();
     }
@@ -386,7 +386,7 @@ namespace App2
     {
         internal static void Call(City city, Weather weather) => city.setWeather(weather);
     }
-    internal sealed class PrismSlot
+    internal sealed class WeatherAtAddress
     {
         internal static Weather Invoke(uint address) => new Weather(address);
     }
@@ -497,7 +497,7 @@ namespace App2
     {
         internal static FMRTE_Core.Managers.FavoritesManager GetFavoritesManager() => FMRTE_Core.Managers.FavoritesManager.getInstance();
     }
-    internal sealed partial class NoteTag
+    internal sealed partial class FavoriteAdder
     {
         internal static bool AddFavorite(FMRTE_Core.Managers.FavoritesManager favorites, int id, string type, string name) => favorites.AddItem(id, type, name);
     }
@@ -565,11 +565,11 @@ namespace App2
         /// </summary>
         internal static string getLabel(Player player) => player.Fullname;
     }
-    internal static partial class SharedHolderEighteen
+    internal static partial class ClubAtAddress
     {
         internal static Club Create(uint address) => new Club(address);
     }
-    internal sealed partial class OxbowHolder
+    internal sealed partial class WageContributionClubReader
     {
         internal static Club Invoke(WageContribution contribution) => contribution.getClub();
     }
@@ -629,7 +629,7 @@ namespace App2
     {
         internal static Team Resolve(TransferInfo info) => info.From;
     }
-    internal sealed partial class RulerHolder
+    internal sealed partial class TransferToTeamReader
     {
         internal static Team Resolve(TransferInfo info) => info.To;
     }

@@ -102,7 +102,7 @@ namespace App2
         {
             FavoritesManager favoritesManager = FavoritesManagerAccess.GetFavoritesManager();
             if (chkFav.IsChecked == true)
-                NoteTag.AddFavorite(favoritesManager, player.ID, FavoriteType.PLAYER, player.Fullname);
+                FavoriteAdder.AddFavorite(favoritesManager, player.ID, FavoriteType.PLAYER, player.Fullname);
             else
                 SingletonThirtyTwo.RemoveFavorite(favoritesManager, player.ID, FavoriteType.PLAYER);
         }

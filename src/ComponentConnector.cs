@@ -46,7 +46,7 @@ namespace App2
                 // The field is set before the text and binding steps, so it already holds the
                 // current city from NoStadiumCity even when one of those later steps throws.
                 selectedCity = NoStadiumCity.City;
-                textBox01.Text = ReplyTag.Read(player);
+                textBox01.Text = PersonFirstNameReader.Read(player);
                 // Setting MaxLength to the length of the text just loaded stops the user from
                 // making this value longer than it is now, while shorter text is still allowed. An
                 // empty value gives a length of 0, which WPF treats as no limit, so in that case
@@ -56,7 +56,7 @@ namespace App2
                 // Same length rule: a value of 12 characters allows at most 12, and an empty value
                 // removes the limit.
                 textBox02.MaxLength = textBox02.Text.Length;
-                textBox03.Text = SharedSingletonHolderL.Read(player);
+                textBox03.Text = PersonCommonNameReader.Read(player);
                 textBox03.MaxLength = textBox03.Text.Length;
                 // textBox04 is written only when the comparer matches the object read from player
                 // with NoBaseObject.Value. Otherwise the box is not cleared and can still show
@@ -68,11 +68,11 @@ namespace App2
                 // nothing selected.
                 if (BaseObjectEqualityComparer.AreDifferentBaseObjects(StateHolderSixtyThree.Read(player), NoBaseObject.Value)) comboBox01.SelectedValue = RecordIdAndUriEscaper.Read(StateHolderSixtyThree.Read(player));
                 // Both boxes use the same format string from StringTable with one argument each,
-                // taken from the same nested object; NestedValueHolder.Read is called separately
+                // taken from the same nested object; BestScoutingRatingReader.Read is called separately
                 // for each line. A format string that refers to an index above {0} would throw a
                 // FormatException here and stop the pass.
-                textBox05.Text = string.Format(StringTable.Get(84458), PotentialRatingReader.Read(NestedValueHolder.Read(player)));
-                textBox06.Text = string.Format(StringTable.Get(84458), PlayerRatingValueReader.Read(NestedValueHolder.Read(player)));
+                textBox05.Text = string.Format(StringTable.Get(84458), PotentialRatingReader.Read(BestScoutingRatingReader.Read(player)));
+                textBox06.Text = string.Format(StringTable.Get(84458), PlayerRatingValueReader.Read(BestScoutingRatingReader.Read(player)));
                 // The value is formatted with a format string and with a culture built from a name
                 // in StringTable, so the output does not follow the user's regional settings.
                 // CreateSpecificCulture throws when that name is not a known culture, which would
@@ -175,7 +175,7 @@ namespace App2
                 // an earlier pass does not survive when the test below fails.
                 textBox09.Text = "";
                 textBox09.IsEnabled = IntConstants.Get(90160) != 0;
-                short value = ShortValueHolder.Read(player);
+                short value = PlayerHealthReader.Read(player);
                 // The equality test is turned into 1 or 0 and then compared with a second
                 // constant, so that constant decides the direction. With 1 the box is filled only
                 // when value equals the first constant, with 0 only when it differs, and with any

@@ -25,9 +25,9 @@ namespace App2 {
             try {
                 // The three name boxes get copies of the stored strings, not bindings, so typing
                 // in them changes no staff data through anything set up in this method.
-                firstNameTextBox.Text = ReplyTag.GetValue(CurrentStaff);
+                firstNameTextBox.Text = PersonFirstNameReader.GetValue(CurrentStaff);
                 lastNameTextBox.Text = PersonSecondNameReader.GetValue(CurrentStaff);
-                commonNameTextBox.Text = SharedSingletonHolderL.GetValue(CurrentStaff);
+                commonNameTextBox.Text = PersonCommonNameReader.GetValue(CurrentStaff);
                 // SelectedValue selects the combo item whose value matches, as set by that combo
                 // box's SelectedValuePath. If no item matches, the box shows no selection rather
                 // than throwing.
@@ -86,7 +86,7 @@ namespace App2 {
                 // 6 give 34, while a difference of -1 gives 255 and a difference of 300 gives 44.
                 // The result is written as plain text, not bound, so editing ageTextBox stores
                 // nothing through this method.
-                byte ageValue = (byte)(SharedHolder81.GetValue(CurrentStaff) - RibbonHolder.GetValue(CurrentStaff));
+                byte ageValue = (byte)(SharedHolder81.GetValue(CurrentStaff) - BirthYearAndThirdByteReader.GetValue(CurrentStaff));
                 ageTextBox.Text = ageValue.ToString();
                 // These three boxes were bound above with the same paths. SetBinding on the same
                 // property replaces the earlier binding, so the update triggers read from

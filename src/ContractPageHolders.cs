@@ -53,7 +53,7 @@ namespace App2
         internal static Person FromPointer(uint ptr) => new Person(ptr);
     }
 
-    internal sealed partial class OpacityHolder
+    internal sealed partial class PersonRetirementFinder
     {
         /// <summary>
         /// The person's retirement among the loaded ones, or null when there is none.
@@ -312,7 +312,7 @@ namespace App2
         internal static void Invoke(PlayerUnhappiness entry, DateTime date) => entry.EndDate = date;
     }
 
-    internal sealed class PoplarStore
+    internal sealed class ContractClauseCountReader
     {
         internal static int Invoke(Contract contract) => contract.getNumClausulas();
     }
@@ -338,7 +338,7 @@ namespace App2
         internal static PlayerStaff Value;
     }
 
-    internal sealed partial class SharedHolderTwentyNine
+    internal sealed partial class PlayerStaffAtAddress
     {
         internal static PlayerStaff Call(uint address) => new PlayerStaff(address);
     }
@@ -348,7 +348,7 @@ namespace App2
         internal static int Invoke(FMRTE_Framework.Settings.Config config) => Get(config);
     }
 
-    internal sealed partial class ReplyTag
+    internal sealed partial class PersonFirstNameReader
     {
         internal static string Invoke(Person person) => person.FirstName;
     }
@@ -358,7 +358,7 @@ namespace App2
         internal static string Invoke(Person person) => person.SecondName;
     }
 
-    internal sealed partial class SharedSingletonHolderL
+    internal sealed partial class PersonCommonNameReader
     {
         internal static string Invoke(Person person) => person.CommonName;
     }
@@ -440,7 +440,7 @@ namespace App2
     /// <summary>
     /// The club list view's call: the loaded clubs a notification tells of, in the loaded order.
     /// </summary>
-    internal sealed class SharedSingletonHolderC
+    internal sealed class ClubRecordLoadedClubs
     {
         internal static List<FMRTE_Framework.GameObjects.Club> GetData(ClubRecord record) => GameDatabase.Clubs.FindAll(c => record.ClubIds.Contains(c.ID));
     }
@@ -461,7 +461,7 @@ namespace App2
         internal static void Invoke(FMRTE_Framework.Settings.Config config, List<string> columns) => config.PlayerListColumns = columns;
     }
 
-    internal sealed partial class NectarCache
+    internal sealed partial class ShortlistsAndParsedPagesReader
     {
         internal static List<string> Invoke(FMRTE_Framework.Settings.Config config) => config.LastParsedPages;
     }

@@ -628,7 +628,7 @@ namespace App2
         {
             // The pointer is resolved on every call, so reusing the page for another record
             // replaces Staff before any control reads it.
-            this.Staff = SharedHolderTwentyNine.Call(ptr);
+            this.Staff = PlayerStaffAtAddress.Call(ptr);
             this.ResetControls();
             SetValueForDetailAttributes();
             // NameGroup, PhysicalGroup, OriginGroup and AttackGroup are not touched here and keep
@@ -659,9 +659,9 @@ namespace App2
             {
                 //Person Details (Name, Nationality, Birth Date)
 
-                this.FirstNameBox.Text = ReplyTag.Invoke(this.Staff);
+                this.FirstNameBox.Text = PersonFirstNameReader.Invoke(this.Staff);
                 this.LastNameBox.Text = PersonSecondNameReader.Invoke(this.Staff);
-                this.CommonNameBox.Text = SharedSingletonHolderL.Invoke(this.Staff);
+                this.CommonNameBox.Text = PersonCommonNameReader.Invoke(this.Staff);
 
                 // Each name box's MaxLength is set to the current name's length, so an edit can
                 // shorten or replace a name but not lengthen it; an empty name gives MaxLength 0,
@@ -880,13 +880,13 @@ namespace App2
             // Each name is compared with the stored value using a StringComparison from
             // IntConstants, and the 1-or-0 result is tested against another constant to decide
             // whether the setter is called; last and common name repeat this pattern.
-            if ((this.FirstNameBox.Text.Equals(ReplyTag.Invoke(this.Staff), (StringComparison)IntConstants.Get(97232)) ? 1 : 0) == IntConstants.Get(97236))
+            if ((this.FirstNameBox.Text.Equals(PersonFirstNameReader.Invoke(this.Staff), (StringComparison)IntConstants.Get(97232)) ? 1 : 0) == IntConstants.Get(97236))
                 PersonFirstNameSetter.Invoke(this.Staff, this.FirstNameBox.Text);
 
             if ((this.LastNameBox.Text.Equals(PersonSecondNameReader.Invoke(this.Staff), (StringComparison)IntConstants.Get(97240)) ? 1 : 0) == IntConstants.Get(97244))
                 PersonSecondNameSetter.Invoke(this.Staff, this.LastNameBox.Text);
 
-            if ((this.CommonNameBox.Text.Equals(SharedSingletonHolderL.Invoke(this.Staff), (StringComparison)IntConstants.Get(97248)) ? 1 : 0) == IntConstants.Get(97252))
+            if ((this.CommonNameBox.Text.Equals(PersonCommonNameReader.Invoke(this.Staff), (StringComparison)IntConstants.Get(97248)) ? 1 : 0) == IntConstants.Get(97252))
                 SingletonSixtyNine.Invoke(this.Staff, this.CommonNameBox.Text);
 
             DateTime dt;

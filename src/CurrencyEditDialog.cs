@@ -69,7 +69,7 @@ namespace App2
 			try
 			{
 				CurrencyNameSetter.Invoke(currentCurrency, NameTextBox.Text);
-				ModeTag.Invoke(currentCurrency, SymbolTextBox.Text);
+				CurrencySymbolSetter.Invoke(currentCurrency, SymbolTextBox.Text);
 
 				double rate = IntConstants.GetDouble(112879);
 				// Text that fails to parse in the current culture, such as "abc" or an empty box,
@@ -95,7 +95,7 @@ namespace App2
 				else
 				{
 					CurrencyValueSetter.Invoke(existing, ServiceHolder139.Invoke(currentCurrency));
-					ModeTag.Invoke(existing, RegionTag.Invoke(currentCurrency));
+					CurrencySymbolSetter.Invoke(existing, CurrencySymbolReader.Invoke(currentCurrency));
 				}
 
 				StateHolderHundredSeven.Invoke(AppPaths.Configuration);
@@ -147,14 +147,14 @@ namespace App2
 
 		private void ShowCurrency()
 		{
-			NameTextBox.Text = SharedSingletonHolderH.Invoke(currentCurrency);
-			SymbolTextBox.Text = RegionTag.Invoke(currentCurrency);
+			NameTextBox.Text = CurrencyNameReader.Invoke(currentCurrency);
+			SymbolTextBox.Text = CurrencySymbolReader.Invoke(currentCurrency);
 			RateTextBox.Text = string.Concat(ServiceHolder139.Invoke(currentCurrency));
 		}
 
 		private bool HasSameName(Currency currency)
 		{
-			return StringEqualityComparer.AreStringsEqual(SharedSingletonHolderH.Invoke(currency), NameTextBox.Text);
+			return StringEqualityComparer.AreStringsEqual(CurrencyNameReader.Invoke(currency), NameTextBox.Text);
 		}
 	}
 }

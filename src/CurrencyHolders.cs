@@ -46,7 +46,7 @@ namespace App2
 		}
 	}
 
-	internal sealed class RegionTag
+	internal sealed class CurrencySymbolReader
 	{
 		internal static string Get(Currency currency) => currency.Symbol;
 
@@ -122,7 +122,7 @@ namespace App2
 		internal static System.Collections.Generic.List<Currency> Invoke(Config config) => config.Currencies;
 	}
 
-	internal sealed class SharedSingletonHolderH
+	internal sealed class CurrencyNameReader
 	{
 		internal static string Invoke(Currency currency) => currency.Name;
 	}
@@ -132,7 +132,7 @@ namespace App2
 		internal static void Invoke(Currency currency, string value) => currency.Name = value;
 	}
 
-	internal sealed class ModeTag
+	internal sealed class CurrencySymbolSetter
 	{
 		internal static void Invoke(Currency currency, string value) => currency.Symbol = value;
 	}

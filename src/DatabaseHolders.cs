@@ -94,7 +94,7 @@ namespace App2
 	/// <summary>
 	/// Turns the configuration's debug switch on or off.
 	/// </summary>
-	internal static class SageWoodStore
+	internal static class DebugModeSetter
 	{
 		internal static void Invoke(FMRTE_Framework.Settings.Config config, bool value) => config.DebugMode = value;
 	}
@@ -102,7 +102,7 @@ namespace App2
 	/// <summary>
 	/// The data source of a game environment.
 	/// </summary>
-	internal static class SharedHolderTwentyOne
+	internal static class EnvironmentDataSourceReader
 	{
 		internal static IDataSource Get(GameEnvironment environment) => environment.DataSource;
 	}
@@ -159,13 +159,13 @@ namespace App2
 	/// <summary>
 	/// Records made at an address, the way the loads and the memory tools build them.
 	/// </summary>
-	internal sealed partial class ResourceHolder
+	internal sealed partial class PlayerAtAddress
 	{
 		internal static Player Get(uint address) => new Player(address);
 		internal static Player Resolve(uint address) => new Player(address);
 	}
 
-	internal sealed partial class SharedHolderTwentyNine
+	internal sealed partial class PlayerStaffAtAddress
 	{
 		internal static PlayerStaff Get(uint address) => new PlayerStaff(address);
 		internal static PlayerStaff Resolve(uint address) => new PlayerStaff(address);
@@ -177,7 +177,7 @@ namespace App2
 		internal static Staff Resolve(uint address) => new Staff(address);
 	}
 
-	internal static partial class SharedHolderEighteen
+	internal static partial class ClubAtAddress
 	{
 		internal static Club Resolve(uint address) => new Club(address);
 
@@ -315,7 +315,7 @@ namespace App2
 	internal static class ThemeTag { internal static int Invoke(Team team) => team.ID; }
 	internal static class BaseObjectIdReader { internal static int Invoke(BaseObject record) => record.ID; }
 	internal static class StadiumKeyBuilder { internal static int Invoke(Stadium stadium) => stadium.ID; }
-	internal static class SharedSingletonHolderJ { internal static int Invoke(Continent continent) => continent.ID; }
+	internal static class ContinentIdReader { internal static int Invoke(Continent continent) => continent.ID; }
 	internal static class WeatherIdReader { internal static int Invoke(Weather weather) => weather.ID; }
 
 	internal static class MediaSourceIdReader
@@ -376,7 +376,7 @@ namespace App2
 	internal static class ContributionClubReader { internal static Club Get(WageContribution contribution) => contribution.getClub(); }
 
 	internal static class AgreementNameReader { internal static string Invoke(Agreement agreement) => agreement.Name; }
-	internal static partial class SelectorHolder { internal static Continent SelectContinent(Nation nation) => nation.Continent; }
+	internal static partial class NationContinentReader { internal static Continent SelectContinent(Nation nation) => nation.Continent; }
 
 	internal static class StateHolderNine { internal static int Invoke(League league) => league.Stage; }
 	internal static class LeagueStageReader { internal static int Invoke(League league) => league.Stage; }
@@ -392,12 +392,12 @@ namespace App2
 	internal static class PotentialAbilityReader { internal static uint Invoke(Player player) => (uint)player.PotentialAbility; }
 	internal static class PlayerValidCheck { internal static bool Invoke(Player player) => player.IsValid(); }
 	internal static partial class PlayerAgentAndCityReader { internal static BaseObject Invoke(Player player) => player.PlayerAgent; }
-	internal static class NodeTag { internal static Team Invoke(Team team) => team; }
+	internal static class TeamPassThrough { internal static Team Invoke(Team team) => team; }
 
 	/// <summary>
 	/// The player's scouting rating: his best over the general positions, as Scout rates them.
 	/// </summary>
-	internal static class NookHolder
+	internal static class BestScoutingRating
 	{
 		internal static FMRTE_Framework.Scouting.PlayerRating Invoke(Player player)
 		{
@@ -461,11 +461,11 @@ namespace App2
 	/// </summary>
 	internal static class NoEntityBase { internal static EntityBase Value; }
 	internal static class NullMemoryScanner { internal static MemoryScanner Reference; }
-	internal static class ServiceHolderOne { internal static FmMemoryScanner Value; }
-	internal static class RavenSlot { internal static List<uint> Value; }
+	internal static class NullFmMemoryScanner { internal static FmMemoryScanner Value; }
+	internal static class NullAddressList { internal static List<uint> Value; }
 	internal static class NoIndexLists { internal static IDictionary<int, List<uint>> IndexLists; }
 	internal static class NationListHolder { internal static List<Nation> Value; }
-	internal static class ScoutingStore { internal static PointerPath Scouting; }
+	internal static class NoPointerPath { internal static PointerPath Scouting; }
 
 	internal static class StopwatchHolder
 	{

@@ -29,10 +29,10 @@ namespace App2
         public FmMemoryScanner() { }
 
         /// <summary>
-        /// Starts out holding the shared ServiceHolderOne.Value object, which GetInstance treats as
+        /// Starts out holding the shared NullFmMemoryScanner.Value object, which GetInstance treats as
         /// meaning no scanner has been built yet.
         /// </summary>
-        private static FmMemoryScanner mInstance = ServiceHolderOne.Value;
+        private static FmMemoryScanner mInstance = NullFmMemoryScanner.Value;
 
         /// <summary>
         /// Always returns the same shared instance; the forFetchingPlayerIds argument is not read
@@ -42,7 +42,7 @@ namespace App2
         {
             // Reference comparison against the starting object: the scanner is built only on the
             // first call, and later calls reuse it.
-            if ((object)mInstance == (object)ServiceHolderOne.Value)
+            if ((object)mInstance == (object)NullFmMemoryScanner.Value)
                 mInstance = new FmMemoryScanner();
 
             // Runs on every call, not only on the first, and passes the shared instance along with
@@ -114,9 +114,9 @@ namespace App2
                         uint infoAddress = (uint)(address - ControlValues.ControlShort01);
                         TransferInfo transferInfo = TransferInfoFactory.Invoke(infoAddress);
                         // A candidate counts only if the player id of its TransferInfoPlayerReader object equals
-                        // the bid's player id and the id of its RulerHolder object equals the
+                        // the bid's player id and the id of its TransferToTeamReader object equals the
                         // bid's club id. Any other hit is skipped.
-                        if ((byte)(RecordIdAndUriEscaper.Get(TransferInfoPlayerReader.Get(transferInfo)) != playerId ? IntConstants.Get(54396) : RecordIdAndUriEscaper.Get(RulerHolder.Get(transferInfo)) == clubId ? 1 : 0) != 0)
+                        if ((byte)(RecordIdAndUriEscaper.Get(TransferInfoPlayerReader.Get(transferInfo)) != playerId ? IntConstants.Get(54396) : RecordIdAndUriEscaper.Get(TransferToTeamReader.Get(transferInfo)) == clubId ? 1 : 0) != 0)
                         {
                             LoggingConfigurator.TraceLogger.Debug(StringConcatenation.Concatenate(StringTable.Get(25893), transferInfo.MemoryAddress.ToString(StringTable.Get(19360))));
                             // Second level: finds places that hold a pointer to the matched
@@ -164,9 +164,9 @@ namespace App2
             catch (Exception exception)
             {
                 // Only the exception message goes to the trace log. The full exception is logged
-                // as an error only when SharedHolderTen returns true for this scanner.
+                // as an error only when ScannerLogErrorsReader returns true for this scanner.
                 LoggingConfigurator.TraceLogger.Debug(StringConcatenation.Concatenate(StringTable.Get(26103), exception.Message));
-                if (SharedHolderTen.Invoke(this))
+                if (ScannerLogErrorsReader.Invoke(this))
                     LoggingConfigurator.LogErrorWithException(exception, StringTable.Get(26166));
             }
         }
@@ -240,7 +240,7 @@ namespace App2
             catch (Exception exception)
             {
                 LoggingConfigurator.TraceLogger.Debug(StringConcatenation.Concatenate(StringTable.Get(26648), exception.Message));
-                if (SharedHolderTen.Invoke(this))
+                if (ScannerLogErrorsReader.Invoke(this))
                     LoggingConfigurator.LogErrorWithException(exception, StringTable.Get(26711));
             }
         }
@@ -328,7 +328,7 @@ namespace App2
             catch (Exception exception)
             {
                 LoggingConfigurator.TraceLogger.Debug(StringConcatenation.Concatenate(StringTable.Get(27294), exception.Message));
-                if (SharedHolderTen.Invoke(this))
+                if (ScannerLogErrorsReader.Invoke(this))
                     LoggingConfigurator.LogErrorWithException(exception, StringTable.Get(27349));
             }
         }
@@ -379,7 +379,7 @@ namespace App2
             catch (Exception exception)
             {
                 LoggingConfigurator.TraceLogger.Debug(StringConcatenation.Concatenate(StringTable.Get(27601), exception.Message));
-                if (SharedHolderTen.Invoke(this))
+                if (ScannerLogErrorsReader.Invoke(this))
                     LoggingConfigurator.LogErrorWithException(exception, StringTable.Get(27668));
             }
         }
@@ -436,7 +436,7 @@ namespace App2
             catch (Exception exception)
             {
                 LoggingConfigurator.TraceLogger.Debug(StringConcatenation.Concatenate(StringTable.Get(27961), exception.Message));
-                if (SharedHolderTen.Invoke(this))
+                if (ScannerLogErrorsReader.Invoke(this))
                     LoggingConfigurator.LogErrorWithException(exception, StringTable.Get(28038));
             }
         }
@@ -519,7 +519,7 @@ namespace App2
                 // The message prefix and label are added to the exception message, so a failure
                 // can be matched to the chain that raised it.
                 LoggingConfigurator.TraceLogger.Debug(FourStringJoiner.JoinFour(StringTable.Get(28330), label, StringTable.Get(28754), ex.Message));
-                if (SharedHolderTen.Invoke(this))
+                if (ScannerLogErrorsReader.Invoke(this))
                     LoggingConfigurator.LogErrorWithException(ex, StringJoiner.JoinThreeStrings(StringTable.Get(28330), label, StringTable.Get(28795)));
             }
         }

@@ -20,7 +20,7 @@ namespace App2
                 while (enumerator.MoveNext())
                 {
                     FMRTE_Framework.GameObjects.Nation nation = enumerator.Current;
-                    FMRTE_Framework.GameObjects.Continent continent = SelectorHolder.SelectContinent(nation);
+                    FMRTE_Framework.GameObjects.Continent continent = NationContinentReader.SelectContinent(nation);
                     // A nation's continent is kept only when the comparer finds it different from
                     // NoBaseObject.Value.
                     if (BaseObjectEqualityComparer.AreDifferentBaseObjects(continent, NoBaseObject.Value))

@@ -30,7 +30,7 @@ namespace App2
         internal void Attach(MemoryScanner scanner)
         {
             this.scanner = scanner;
-            Load(SharedHolderTwentyOne.Get(GameEnvironment.GetInstance()));
+            Load(EnvironmentDataSourceReader.Get(GameEnvironment.GetInstance()));
         }
 
         internal void LoadData(MemoryScanner scanner) => Attach(scanner);

@@ -68,10 +68,10 @@ namespace App2
 			internal bool IsPlayerFlaggedAlternate(Player player) => PlayerValidCheck.Invoke(player);
 			/// <summary>
 			/// If TransferFeeReader gives a value at or below entry 117599, the answer is whether
-			/// entry 117607 is nonzero. Only above it is RulerHolder's Level checked against entry
+			/// entry 117607 is nonzero. Only above it is TransferToTeamReader's Level checked against entry
 			/// 117603.
 			/// </summary>
-			internal bool IsTransferWithinWindow(TransferInfo transfer) => (TransferFeeReader.Invoke(transfer) <= ConstantTable.Lookup(117599) ? ConstantTable.Lookup(117607) : RulerHolder.Invoke(transfer).Level > (uint)ConstantTable.Lookup(117603) ? 1 : 0) != 0;
+			internal bool IsTransferWithinWindow(TransferInfo transfer) => (TransferFeeReader.Invoke(transfer) <= ConstantTable.Lookup(117599) ? ConstantTable.Lookup(117607) : TransferToTeamReader.Invoke(transfer).Level > (uint)ConstantTable.Lookup(117603) ? 1 : 0) != 0;
 			/// <summary>
 			/// A zero from StateHolderNine is decided by entry 117615 alone; any other value must
 			/// equal entry 117611.
@@ -93,7 +93,7 @@ namespace App2
 			internal bool IsTeamTypeMatch(Team team) => RecordIdAndUriEscaper.Invoke(TextTag.Invoke(team)) == ConstantTable.Lookup(117635);
 			internal bool IsClubTypeMatch(Club club) => RecordIdAndUriEscaper.Invoke(club) == ConstantTable.Lookup(117639);
 			internal bool IsNationTypeMatch(Nation nation) => RecordIdAndUriEscaper.Invoke(nation) == ConstantTable.Lookup(117643);
-			internal int GetContinentId(Continent continent) => SharedSingletonHolderJ.Invoke(continent);
+			internal int GetContinentId(Continent continent) => ContinentIdReader.Invoke(continent);
 			internal bool IsStadiumTypeMatch(Stadium stadium) => StadiumKeyBuilder.Invoke(stadium) == ConstantTable.Lookup(117647);
 			internal int GetWeatherId(Weather weather) => WeatherIdReader.Invoke(weather);
 			internal int GetMediaSourceId(MediaSource mediaSource) => MediaSourceIdReader.Invoke(mediaSource);
@@ -177,8 +177,8 @@ namespace App2
 			/// Paired with the next method to find continents on either side of the reference. The
 			/// next one matches key plus entry 117687, the previous one key minus entry 117691.
 			/// </summary>
-			internal bool IsContinentNextToReference(Continent continent) => SharedSingletonHolderJ.Invoke(continent) == SharedSingletonHolderJ.Invoke(ReferenceContinent) + ConstantTable.Lookup(117687);
-			internal bool IsContinentPreviousToReference(Continent continent) => SharedSingletonHolderJ.Invoke(continent) == SharedSingletonHolderJ.Invoke(ReferenceContinent) - ConstantTable.Lookup(117691);
+			internal bool IsContinentNextToReference(Continent continent) => ContinentIdReader.Invoke(continent) == ContinentIdReader.Invoke(ReferenceContinent) + ConstantTable.Lookup(117687);
+			internal bool IsContinentPreviousToReference(Continent continent) => ContinentIdReader.Invoke(continent) == ContinentIdReader.Invoke(ReferenceContinent) - ConstantTable.Lookup(117691);
 			/// <summary>
 			/// The stadium key from StadiumKeyBuilder is compared as an offset from the reference
 			/// stadium's key, not against a fixed constant as IsStadiumTypeMatch does.

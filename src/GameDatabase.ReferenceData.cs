@@ -25,7 +25,7 @@ namespace App2
             GameDatabase.EntityReferences references = new GameDatabase.EntityReferences();
             // Runs before the scanner is obtained, with a flag made by comparing a constant
             // against zero.
-            SageWoodStore.Invoke(AppPaths.Configuration, IntConstants.Get(59108) != 0);
+            DebugModeSetter.Invoke(AppPaths.Configuration, IntConstants.Get(59108) != 0);
             // This single scanner instance performs every TraceValueChain call in the method, and
             // its flag is derived the same way as the one above.
             FmMemoryScanner info = FmMemoryScanner.GetInstance(IntConstants.Get(59112) != 0);
@@ -98,7 +98,7 @@ namespace App2
                 if (BaseObjectComparer.IsSameObject(neighbourContinent, NoBaseObject.Value)) neighbourContinent = Continents.Find(references.IsContinentPreviousToReference);
                 // The trace runs only when the chosen neighbour passes the same check used for the
                 // reference; if neither search succeeds, continents are skipped.
-                if (BaseObjectEqualityComparer.AreDifferentBaseObjects(neighbourContinent, NoBaseObject.Value)) info.TraceValueChain(StringTable.Get(29957), SharedSingletonHolderJ.Invoke(references.ReferenceContinent), references.ReferenceContinent.Address, neighbourContinent.Address);
+                if (BaseObjectEqualityComparer.AreDifferentBaseObjects(neighbourContinent, NoBaseObject.Value)) info.TraceValueChain(StringTable.Get(29957), ContinentIdReader.Invoke(references.ReferenceContinent), references.ReferenceContinent.Address, neighbourContinent.Address);
             }
             #endregion
             #region Stadium

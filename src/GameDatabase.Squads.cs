@@ -115,7 +115,7 @@ namespace App2
                             // The lookup key is the group key minus ConstantTable.ShortValue23.
                             // For example, a key of 120 with an offset of 20 looks up 100. A key
                             // smaller than the offset wraps to a large uint.
-                            Players.Add(ResourceHolder.Get((uint)(groupKey - ConstantTable.ShortValue23)));
+                            Players.Add(PlayerAtAddress.Get((uint)(groupKey - ConstantTable.ShortValue23)));
 
                             // Advance both updates scanIndex and decides whether this group stops
                             // here.
@@ -128,7 +128,7 @@ namespace App2
                         {
                             // The id is computed before the validity check, but it is stored only
                             // when the PlayerStaff is valid.
-                            PlayerStaff playerStaff = SharedHolderTwentyNine.Get(player.Address);
+                            PlayerStaff playerStaff = PlayerStaffAtAddress.Get(player.Address);
                             int playerStaffId = MemoryAccess.ToUInt322(FlagSetFactory.CreateFlagSetFromUInt(playerStaff.UniqueId));
                             if (playerStaff.IsValid())
                             {

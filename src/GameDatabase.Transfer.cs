@@ -17,13 +17,13 @@ namespace App2
         /// </summary>
         private bool ApplyTransferRule(MemoryScanner scanner)
         {
-            EntityBase entity = SingletonHolderAu.Get(SharedHolderTwentyOne.Get(GameEnvironment.GetInstance()));
+            EntityBase entity = SingletonHolderAu.Get(EnvironmentDataSourceReader.Get(GameEnvironment.GetInstance()));
             // ReferenceEquals tests whether these are the same instance, not whether they hold
             // equal values. Config is checked before Output, so when both match, the Config result
             // is returned.
-            if (object.ReferenceEquals(LayoutPointerPathReader.Get(entity.Config), ScoutingStore.Scouting)) return ConstantTable.Lookup(57444) != 0; else if (object.ReferenceEquals(LayoutPointerPathReader.Get(entity.Output), ScoutingStore.Scouting)) return ConstantTable.Lookup(57448) != 0; else
+            if (object.ReferenceEquals(LayoutPointerPathReader.Get(entity.Config), NoPointerPath.Scouting)) return ConstantTable.Lookup(57444) != 0; else if (object.ReferenceEquals(LayoutPointerPathReader.Get(entity.Output), NoPointerPath.Scouting)) return ConstantTable.Lookup(57448) != 0; else
             {
-                int count = CountRecords(entity.Config, StringTable.Get(33853), SharedHolderTwentyOne.Get(GameEnvironment.GetInstance()), ConstantTable.Lookup(57452) != 0, scanner, ConstantTable.Lookup(57456) != 0);
+                int count = CountRecords(entity.Config, StringTable.Get(33853), EnvironmentDataSourceReader.Get(GameEnvironment.GetInstance()), ConstantTable.Lookup(57452) != 0, scanner, ConstantTable.Lookup(57456) != 0);
                 // A record count below the table's threshold ends the method before Clubs is
                 // touched.
                 if (count < ConstantTable.Lookup(57460)) return ConstantTable.Lookup(57464) != 0; else
@@ -68,7 +68,7 @@ namespace App2
                     if (BaseObjectEqualityComparer.AreDifferentBaseObjects(transfer, NoBaseObject.Value))
                     {
                         FMRTE_Framework.GameObjects.Player player = TransferInfoPlayerReader.Get(transfer);
-                        FMRTE_Framework.GameObjects.Team team = RulerHolder.Get(transfer);
+                        FMRTE_Framework.GameObjects.Team team = TransferToTeamReader.Get(transfer);
                         // The club is taken from the transfer's team, not from the transfer
                         // itself.
                         FMRTE_Framework.GameObjects.Club club = TextTag.Get(team);

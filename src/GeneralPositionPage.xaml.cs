@@ -331,38 +331,38 @@ namespace App2
                 PositionGroup6Field2.SetBinding(TextBox.TextProperty,
                     new Binding(StringTable.GetString(153071)) { UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged });
 
-                // All eight group 2 fields take their DataContext from MenuCatalog.Get.
+                // All eight group 2 fields take their DataContext from GeneralPositionPhysicalReader.Get.
                 // PositionGroup2Field8 is bound third, out of numeric order, so find a field by
                 // name rather than by where it falls in this list.
-                PositionGroup2Field1.DataContext = MenuCatalog.Get(SelectedPosition);
+                PositionGroup2Field1.DataContext = GeneralPositionPhysicalReader.Get(SelectedPosition);
                 PositionGroup2Field1.SetBinding(TextBox.TextProperty,
                     new Binding(StringTable.GetString(153086)) { UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged });
 
-                PositionGroup2Field2.DataContext = MenuCatalog.Get(SelectedPosition);
+                PositionGroup2Field2.DataContext = GeneralPositionPhysicalReader.Get(SelectedPosition);
                 PositionGroup2Field2.SetBinding(TextBox.TextProperty,
                     new Binding(StringTable.GetString(153123)) { UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged });
 
-                PositionGroup2Field8.DataContext = MenuCatalog.Get(SelectedPosition);
+                PositionGroup2Field8.DataContext = GeneralPositionPhysicalReader.Get(SelectedPosition);
                 PositionGroup2Field8.SetBinding(TextBox.TextProperty,
                     new Binding(StringTable.GetString(153152)) { UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged });
 
-                PositionGroup2Field3.DataContext = MenuCatalog.Get(SelectedPosition);
+                PositionGroup2Field3.DataContext = GeneralPositionPhysicalReader.Get(SelectedPosition);
                 PositionGroup2Field3.SetBinding(TextBox.TextProperty,
                     new Binding(StringTable.GetString(153187)) { UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged });
 
-                PositionGroup2Field4.DataContext = MenuCatalog.Get(SelectedPosition);
+                PositionGroup2Field4.DataContext = GeneralPositionPhysicalReader.Get(SelectedPosition);
                 PositionGroup2Field4.SetBinding(TextBox.TextProperty,
                     new Binding(StringTable.GetString(153214)) { UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged });
 
-                PositionGroup2Field5.DataContext = MenuCatalog.Get(SelectedPosition);
+                PositionGroup2Field5.DataContext = GeneralPositionPhysicalReader.Get(SelectedPosition);
                 PositionGroup2Field5.SetBinding(TextBox.TextProperty,
                     new Binding(StringTable.GetString(153243)) { UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged });
 
-                PositionGroup2Field6.DataContext = MenuCatalog.Get(SelectedPosition);
+                PositionGroup2Field6.DataContext = GeneralPositionPhysicalReader.Get(SelectedPosition);
                 PositionGroup2Field6.SetBinding(TextBox.TextProperty,
                     new Binding(StringTable.GetString(153280)) { UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged });
 
-                PositionGroup2Field7.DataContext = MenuCatalog.Get(SelectedPosition);
+                PositionGroup2Field7.DataContext = GeneralPositionPhysicalReader.Get(SelectedPosition);
                 PositionGroup2Field7.SetBinding(TextBox.TextProperty,
                     new Binding(StringTable.GetString(153319)) { UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged });
 

@@ -125,7 +125,7 @@
 					// The cast to byte keeps only the low eight bits, so each range has to stay
 					// within 0 to 255 to come out unchanged.
 					return (byte)random.Next(IntConstants.Get(21624), IntConstants.Get(21628));
-				} else if (randomNumber < SharedHolderThirteen.Invoke(generatorProbability)) {
+				} else if (randomNumber < ThresholdBand2.Invoke(generatorProbability)) {
 					return (byte)random.Next(IntConstants.Get(21632), IntConstants.Get(21636));
 				} else if (randomNumber < ThresholdBand3.Invoke(generatorProbability)) {
 					return (byte)random.Next(IntConstants.Get(21640), IntConstants.Get(21644));
@@ -207,7 +207,7 @@
 					PrimaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22140), PrimaryListReader6.Invoke(wonderKidXMLFormat));
 					PrimaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22144), PrimaryListReader7.Invoke(wonderKidXMLFormat));
 					PrimaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22148), PrimaryListReader8.Invoke(wonderKidXMLFormat));
-					PrimaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22152), SageHolder.Invoke(wonderKidXMLFormat));
+					PrimaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22152), PrimaryListReader9.Invoke(wonderKidXMLFormat));
 					PrimaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22156), PrimaryListReader10.Invoke(wonderKidXMLFormat));
 					PrimaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22160), PrimaryListReader11.Invoke(wonderKidXMLFormat));
 					PrimaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22164), PrimaryListReader12.Invoke(wonderKidXMLFormat));
@@ -218,13 +218,13 @@
                     SecondaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22172), SecondaryListReader2.Invoke(wonderKidXMLFormat));
                     SecondaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22176), SecondaryListReader3.Invoke(wonderKidXMLFormat));
                     SecondaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22180), SingletonHolderBh.Invoke(wonderKidXMLFormat));
-                    SecondaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22184), SetTag.Invoke(wonderKidXMLFormat));
+                    SecondaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22184), SecondaryListReader5.Invoke(wonderKidXMLFormat));
                     SecondaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22188), SecondaryListReader6.Invoke(wonderKidXMLFormat));
                     SecondaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22192), SecondaryListReader7.Invoke(wonderKidXMLFormat));
                     SecondaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22196), SecondaryListReader8.Invoke(wonderKidXMLFormat));
                     SecondaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22200), SecondaryListReader9.Invoke(wonderKidXMLFormat));
                     SecondaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22204), YarrowHolder.Invoke(wonderKidXMLFormat));
-                    SecondaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22208), MapperCatalog.Invoke(wonderKidXMLFormat));
+                    SecondaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22208), SecondaryListReader11.Invoke(wonderKidXMLFormat));
                     SecondaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22212), TarnHolder.Invoke(wonderKidXMLFormat));
 
 
@@ -247,7 +247,7 @@
 				// Six setters each write one byte constant into BackupProbabilities;
 				// ReserveProbabilities is not written here.
 				try {
-					PatternTag.Invoke(BackupProbabilities, (byte)IntConstants.Get(22216));
+					ThresholdBand1Setter.Invoke(BackupProbabilities, (byte)IntConstants.Get(22216));
 					ThresholdBand2Setter.Invoke(BackupProbabilities, (byte)IntConstants.Get(22220));
 					YardHolder.Invoke(BackupProbabilities, (byte)IntConstants.Get(22224));
 					ThresholdBand4Setter.Invoke(BackupProbabilities, (byte)IntConstants.Get(22228));
@@ -256,7 +256,7 @@
 
 					// The same six setters, in the same order, write a second block of constants
 					// into MainProbabilities.
-					PatternTag.Invoke(MainProbabilities, (byte)IntConstants.Get(22240));
+					ThresholdBand1Setter.Invoke(MainProbabilities, (byte)IntConstants.Get(22240));
 					ThresholdBand2Setter.Invoke(MainProbabilities, (byte)IntConstants.Get(22244));
 					YardHolder.Invoke(MainProbabilities, (byte)IntConstants.Get(22248));
 					ThresholdBand4Setter.Invoke(MainProbabilities, (byte)IntConstants.Get(22252));

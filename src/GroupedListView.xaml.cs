@@ -1,5 +1,5 @@
 /*
- * User control that lists the clubs returned by SharedSingletonHolderC for a ClubRecord, grouped
+ * User control that lists the clubs returned by ClubRecordLoadedClubs for a ClubRecord, grouped
  * and sorted by their Division property. A message from YewHolder sits above the list. ShowItem
  * fills both, and double-clicks on the list go to listItem_Click.
  */
@@ -31,7 +31,7 @@ namespace App2
             if (_ClubChanger != null)
             {
                 System.Windows.Data.CollectionViewSource clubsByDivisions = new System.Windows.Data.CollectionViewSource();
-                clubsByDivisions.Source = SharedSingletonHolderC.GetData(_ClubChanger);
+                clubsByDivisions.Source = ClubRecordLoadedClubs.GetData(_ClubChanger);
                 // Grouping and sorting both use Division, so the clubs of each division form one
                 // contiguous group.
                 clubsByDivisions.GroupDescriptions.Add(new PropertyGroupDescription("Division"));

@@ -72,7 +72,7 @@ namespace App2 {
         }
         
         public void BindInjuryData() {
-            this.InjuryNameButton.Content = PlayerCatalog.Call(PlayerInjuryTypeReader.Call(this.Player));
+            this.InjuryNameButton.Content = InjuryNameReader.Call(PlayerInjuryTypeReader.Call(this.Player));
             this.InjuryNameButton.Tag = PlayerInjuryTypeReader.Call(this.Player);
             this.InjuryNameBox.DataContext = this.Player;
             System.Windows.Data.Binding binding = new System.Windows.Data.Binding(StringTable.GetString(88330));
@@ -106,7 +106,7 @@ namespace App2 {
                 StateHolderThirtyFive.Call(this.Player, this.SurgeryCheckBox.IsChecked.Value);
             }
             if (this.RehabCheckBox.IsChecked.HasValue) {
-                RehabHolder.Call(this.Player, this.RehabCheckBox.IsChecked.Value);
+                InjuryInRehabSetter.Call(this.Player, this.RehabCheckBox.IsChecked.Value);
             }
         }
         

@@ -55,7 +55,7 @@ namespace App2
 
             // The icon is applied before the tab is added, so it is already set when MainTabs
             // first shows the header.
-            NectarAnchor.ApplyIcon(_MainTabItem, (FileTabItem.IconKind)IntConstants.Get(75024));
+            TabIconRelay.ApplyIcon(_MainTabItem, (FileTabItem.IconKind)IntConstants.Get(75024));
 
             int _PID = MainTabs.Items.Add(_MainTabItem);
 

@@ -252,7 +252,7 @@ namespace App2
 					// Two fallback sources are tried in order, each kept only when
 					// AreDifferentBaseObjects finds it set, unlike NoBaseObject.Value. The first makes
 					// its Tag through NationLoader.Resolve and the second through
-					// SharedHolderEighteen.Resolve.
+					// ClubAtAddress.Resolve.
 					bool matchesPrimary = BaseObjectEqualityComparer.AreDifferentBaseObjects(StaffOtherTeamReader.Invoke(staff), NoBaseObject.Value);
 					if (matchesPrimary)
 					{
@@ -264,8 +264,8 @@ namespace App2
 						bool matchesSecondary = BaseObjectEqualityComparer.AreDifferentBaseObjects(StaffTeamReader.Invoke(staff), NoBaseObject.Value);
 						if (matchesSecondary)
 						{
-							this.ManageButton.Content = StringJoiner.JoinThreeStrings(ServiceHolder12.Invoke(TextTag.Invoke(StaffTeamReader.Invoke(staff))), StringTable.GetString(16705), PrairieHolder.Invoke(staff));
-							this.ManageButton.Tag = SharedHolderEighteen.Resolve(StrokeTag.Invoke(StaffTeamReader.Invoke(staff)));
+							this.ManageButton.Content = StringJoiner.JoinThreeStrings(ServiceHolder12.Invoke(TextTag.Invoke(StaffTeamReader.Invoke(staff))), StringTable.GetString(16705), StaffJobTextReader.Invoke(staff));
+							this.ManageButton.Tag = ClubAtAddress.Resolve(StrokeTag.Invoke(StaffTeamReader.Invoke(staff)));
 						}
 						else
 						{

@@ -92,13 +92,13 @@ namespace App2 {
                     if (BaseObjectEqualityComparer.AreDifferentBaseObjects(StaffOtherTeamReader.Fetch(gamer), NoBaseObject.Value)) {
                         this.ManageButton.Content = ((object)(ThreeObjectConcatenator.ConcatThree(StaffOtherTeamReader.Fetch(gamer), StringTable.cb063e64f6b522abe1318a66a59ec7f3b(16705), ServiceHolder73.Fetch(gamer))));
                         // The Tag is loaded through NationLoader here but through
-                        // SharedHolderEighteen in the StaffTeamReader branch. The object a later click
+                        // ClubAtAddress in the StaffTeamReader branch. The object a later click
                         // finds in Tag depends on which branch ran.
                         this.ManageButton.Tag = ((object)(NationLoader.FromAddress(StrokeTag.Fetch(StaffOtherTeamReader.Fetch(gamer)))));
                     }
                     else if (BaseObjectEqualityComparer.AreDifferentBaseObjects(StaffTeamReader.Fetch(gamer), NoBaseObject.Value)) {
-                        this.ManageButton.Content = ((object)(StringJoiner.JoinThreeStrings(ServiceHolder12.Fetch(TextTag.Fetch(StaffTeamReader.Fetch(gamer))), StringTable.cb063e64f6b522abe1318a66a59ec7f3b(16705), PrairieHolder.Fetch(gamer))));
-                        this.ManageButton.Tag = ((object)(SharedHolderEighteen.FromAddress(StrokeTag.Fetch(StaffTeamReader.Fetch(gamer)))));
+                        this.ManageButton.Content = ((object)(StringJoiner.JoinThreeStrings(ServiceHolder12.Fetch(TextTag.Fetch(StaffTeamReader.Fetch(gamer))), StringTable.cb063e64f6b522abe1318a66a59ec7f3b(16705), StaffJobTextReader.Fetch(gamer))));
+                        this.ManageButton.Tag = ((object)(ClubAtAddress.FromAddress(StrokeTag.Fetch(StaffTeamReader.Fetch(gamer)))));
                     }
                     else {
                         this.ManageButton.Content = ((object)(TextFormatter.Normalize(StringTable.cb063e64f6b522abe1318a66a59ec7f3b(82011))));
@@ -159,10 +159,10 @@ namespace App2 {
                 // The catch logs it, and the panel keeps whatever was already shown.
                 FMRTE_Framework.GameObjects.Nation nation = NationTryCaster.TryCast(tab.Tag);
                 this.StatusLabel.Content = ((object)(NationAndClubNameReader.Fetch(nation)));
-                SharedHolderEighteen.FromAddress(nation.RecordAddress);
+                ClubAtAddress.FromAddress(nation.RecordAddress);
                 this.ShowNation(nation);
                 this.statusPanel.Visibility = ((System.Windows.Visibility)(IntConstants.Get(77884)));
-                this.SelectButton.Content = ((object)(ContinentNameReader.Fetch(SelectorHolder.Fetch(nation))));
+                this.SelectButton.Content = ((object)(ContinentNameReader.Fetch(NationContinentReader.Fetch(nation))));
                 this.SelectButton.Tag = ObjectHolder.Value;
                 this.PhotoImage.Source = ImageCache.Image;
                 this.LoadPhoto(RecordIdAndUriEscaper.Fetch(nation));
@@ -170,9 +170,9 @@ namespace App2 {
                 // The tested text, the shown text and the Tag each come from a separate lookup
                 // with its own IntConstants index. All three follow whichever entries those
                 // indices resolve to.
-                if (StringInequalityComparer.IsNotSameString(LeagueAndClubNameReader.Fetch(SharedSingletonHolderE.Fetch(TeamsOfClubOrNation.Fetch(nation)[IntConstants.Get(77892)])), "")) {
-                    this.ManageButton.Content = ((object)(LeagueAndClubNameReader.Fetch(SharedSingletonHolderE.Fetch(TeamsOfClubOrNation.Fetch(nation)[IntConstants.Get(77896)]))));
-                    this.ManageButton.Tag = ((object)(SharedSingletonHolderE.Fetch(TeamsOfClubOrNation.Fetch(nation)[IntConstants.Get(77900)])));
+                if (StringInequalityComparer.IsNotSameString(LeagueAndClubNameReader.Fetch(NationTeamClubReader.Fetch(TeamsOfClubOrNation.Fetch(nation)[IntConstants.Get(77892)])), "")) {
+                    this.ManageButton.Content = ((object)(LeagueAndClubNameReader.Fetch(NationTeamClubReader.Fetch(TeamsOfClubOrNation.Fetch(nation)[IntConstants.Get(77896)]))));
+                    this.ManageButton.Tag = ((object)(NationTeamClubReader.Fetch(TeamsOfClubOrNation.Fetch(nation)[IntConstants.Get(77900)])));
                 }
                 else {
                     // When the test fails, ManageButton gets a fixed caption and the shared
@@ -206,11 +206,11 @@ namespace App2 {
         }
         
         /// <summary>
-        /// Same pattern again, with the id loaded through SharedHolderEighteen.
+        /// Same pattern again, with the id loaded through ClubAtAddress.
         /// </summary>
         private void FavoriteMenuShowClub(object sender, System.Windows.RoutedEventArgs e) {
             uint id = ((uint)(MenuItemCaster.ToMenuItem(e.Source).Tag));
-            this.OpenInTab(SharedHolderEighteen.FromAddress(id), IntConstants.Get(78016) != 0, "");
+            this.OpenInTab(ClubAtAddress.FromAddress(id), IntConstants.Get(78016) != 0, "");
         }
         
         /// <summary>

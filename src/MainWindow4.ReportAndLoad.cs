@@ -52,7 +52,7 @@ namespace App2
             ProgressHolder.Invoke(dlg, IntConstants.Get(76708) != 0);
             dlg.ShowDialog();
 
-            dlg = SettingsHolder.Settings;
+            dlg = NoConfirmDialog.Settings;
 
             string basePath = AppDomain.CurrentDomain.BaseDirectory;
 
@@ -91,7 +91,7 @@ namespace App2
             LoaderMetadataBinder.Invoke(loader, metadata);
 
             ContractPeriod period = new ContractPeriod();
-            MatrixHolder.Invoke(period, IntConstants.Get(76728));
+            ContractPeriodIdSetter.Invoke(period, IntConstants.Get(76728));
             ContractPeriodStartSetter.Invoke(period, new DateTime(IntConstants.Get(76732), IntConstants.Get(76736), IntConstants.Get(76740)));
             ContractPeriodEndSetter.Invoke(period, new DateTime(IntConstants.Get(76744), IntConstants.Get(76748), IntConstants.Get(76752)));
             ContractPeriodBinder.Invoke(loader, period);
@@ -216,7 +216,7 @@ namespace App2
 
         private void RefreshDataOnLoad()
         {
-            MapleStore.Fallback(this);
+            ViewReloader.Fallback(this);
         }
 
         private void SetBackupTitle()

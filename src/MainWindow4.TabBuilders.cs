@@ -222,7 +222,7 @@ namespace App2
         }
 
         /// <summary>
-        /// Adds a single page without nested tabs; the header is the PlayerCatalog value for the
+        /// Adds a single page without nested tabs; the header is the InjuryNameReader value for the
         /// injury.
         /// </summary>
         private void BuildInjuryTab(object item)
@@ -232,7 +232,7 @@ namespace App2
             InjuryDetailsWindow detailsWindow = new InjuryDetailsWindow();
             IconTabItem injuryTab;
             IconTabItem newTab = new IconTabItem();
-            newTab.Header = (object)PlayerCatalog.Invoke(injury);
+            newTab.Header = (object)InjuryNameReader.Invoke(injury);
             newTab.Content = (object)detailsWindow;
             TabIconSink.Invoke(newTab, IconTabItem.IconInjury);
             injuryTab = newTab;
@@ -243,7 +243,7 @@ namespace App2
         }
 
         /// <summary>
-        /// Uses FileTabItem, whose icon is set through NectarAnchor with a kind taken from
+        /// Uses FileTabItem, whose icon is set through TabIconRelay with a kind taken from
         /// IntConstants instead of a named IconTabItem icon.
         /// </summary>
         private void BuildLocalRegionTab(object item)
@@ -257,7 +257,7 @@ namespace App2
             // LocalRegionNameReader.
             newTab.Header = (object)StringJoiner.JoinThreeStrings(TextFormatter.Normalize(StringTable.GetString(67441)), StringTable.GetString(20077), LocalRegionNameReader.Invoke(region));
             newTab.Content = (object)regionPage;
-            NectarAnchor.Invoke(newTab, (FileTabItem.IconKind)IntConstants.Get(74984));
+            TabIconRelay.Invoke(newTab, (FileTabItem.IconKind)IntConstants.Get(74984));
             regionTab = newTab;
             regionTab.Tag = (object)region;
             MainTabs.Items.Add((object)regionTab);
@@ -440,7 +440,7 @@ namespace App2
         }
 
         /// <summary>
-        /// Like the region tab, this uses FileTabItem with a NectarAnchor icon kind from
+        /// Like the region tab, this uses FileTabItem with a TabIconRelay icon kind from
         /// IntConstants and a single PersonDetailsPage.
         /// </summary>
         private void BuildOfficialTab(object item)
@@ -454,7 +454,7 @@ namespace App2
             newTab.Content = (object)detailsPage;
             // The icon kind is cast from an integer, so the constant must match a
             // FileTabItem.IconKind member for a known icon to appear.
-            NectarAnchor.Invoke(newTab, (FileTabItem.IconKind)IntConstants.Get(75016));
+            TabIconRelay.Invoke(newTab, (FileTabItem.IconKind)IntConstants.Get(75016));
             officialTab = newTab;
             officialTab.Tag = (object)official;
             int tabIndex = MainTabs.Items.Add((object)officialTab);

@@ -209,7 +209,7 @@ namespace App2
             // without its extension. For example, a path ending in "keepers.json" contributes
             // "keepers".
             var tab = new FileTabItem { Header = StringJoiner.JoinThreeStrings(TextFormatter.Normalize("Shortlist"), "", System.IO.Path.GetFileNameWithoutExtension(filePath)), Content = control };
-            NectarAnchor.SetKind(tab, FileTabItem.TabKind.Shortlist);
+            TabIconRelay.SetKind(tab, FileTabItem.TabKind.Shortlist);
 
             var xx = this.MainTabs.Items.Add(tab);
             // The control gets its file after the tab is added but before the tab is selected.

@@ -171,7 +171,7 @@ namespace App2
             {
                 // The view is reloaded after the shared helper call, and the dialog below appears
                 // only when GameDatabase.LoadState matches the constant.
-                SharedSingletonHolderI.Call(this, IntConstants.Get(76352) != 0);
+                GameAttachedSetter.Call(this, IntConstants.Get(76352) != 0);
                 ReloadView();
                 if ((int)GameDatabase.LoadState == IntConstants.Get(76356))
                 {
@@ -346,7 +346,7 @@ namespace App2
                     // shared state is switched, the labels are updated, and the worker ends.
                     if ((CheckProcess(id, IntConstants.Get(76536) != 0) ? 1 : 0) == IntConstants.Get(76540))
                     {
-                        SharedSingletonHolderI.Call(this, IntConstants.Get(76544) != 0);
+                        GameAttachedSetter.Call(this, IntConstants.Get(76544) != 0);
                         // Called directly from the worker thread; UpdateStatusLabels marshals
                         // itself to the UI thread through its access check.
                         UpdateStatusLabels();

@@ -203,7 +203,7 @@ namespace App2
             if (this.WindowState == WindowState.Maximized)
             {
                 WindowTopSetting.Invoke(AppPaths.Configuration, this.RestoreBounds.Top);
-                PrismHolder.Invoke(AppPaths.Configuration, this.RestoreBounds.Left);
+                WindowLeftSetter.Invoke(AppPaths.Configuration, this.RestoreBounds.Left);
                 WindowHeightSetter.Invoke(AppPaths.Configuration, this.RestoreBounds.Height);
                 WindowWidthSetter.Invoke(AppPaths.Configuration, this.RestoreBounds.Width);
                 WindowMaximizedSetter.Invoke(AppPaths.Configuration, true);
@@ -211,7 +211,7 @@ namespace App2
             else
             {
                 WindowTopSetting.Invoke(AppPaths.Configuration, this.Top);
-                PrismHolder.Invoke(AppPaths.Configuration, this.Left);
+                WindowLeftSetter.Invoke(AppPaths.Configuration, this.Left);
                 WindowHeightSetter.Invoke(AppPaths.Configuration, this.Height);
                 WindowWidthSetter.Invoke(AppPaths.Configuration, this.Width);
                 WindowMaximizedSetter.Invoke(AppPaths.Configuration, false);
@@ -247,7 +247,7 @@ namespace App2
             DateTime now = DateTime.Now;
             if ((now.Subtract(lastUpdateCheck).Days < IntConstants.Get(75788)) == (IntConstants.Get(75792) != 0))
             {
-                ShellLauncher.Run(IntConstants.Get(75796) != 0, PayloadHolder.Value);
+                ShellLauncher.Run(IntConstants.Get(75796) != 0, NoUpdateCheckPage.Value);
             }
         }
 

@@ -109,7 +109,7 @@ namespace App2 {
                 }
                 // Unlike its neighbours, this tab's Tag is the player's Contract object, not the
                 // id, so code reading this Tag receives a different type.
-                if (BaseObjectEqualityComparer.AreDifferentBaseObjects(OpacityHolder.Invoke(filter.Player), NoBaseObject.Value)) {
+                if (BaseObjectEqualityComparer.AreDifferentBaseObjects(PersonRetirementFinder.Invoke(filter.Player), NoBaseObject.Value)) {
                     tab = new System.Windows.Controls.TabItem();
                     tab.Header = TextFormatter.Normalize(StringTable.GetString(63517));
                     tab.Content = Type.GetTypeFromHandle(ReferencedListTypeHandle.GetReferencedListTypeHandle());

@@ -39,7 +39,7 @@ namespace App2
 
         /// <summary>
         /// Cell positions that PopulateGrid turns into attribute items; each entry gives a row and
-        /// a column, read through TintTag and PointerHolder, and a value that is handed to the new
+        /// a column, read through TintTag and ItemPositionColumnReader, and a value that is handed to the new
         /// item.
         /// </summary>
         private List<ItemPosition> playerPositions;
@@ -517,12 +517,12 @@ namespace App2
                     foreach (var itemPosition in playerPositions)
                     {
                         if (TintTag.Invoke(itemPosition) > maxRow) maxRow = TintTag.Invoke(itemPosition);
-                        if (PointerHolder.Invoke(itemPosition) > maxColumn) maxColumn = PointerHolder.Invoke(itemPosition);
+                        if (ItemPositionColumnReader.Invoke(itemPosition) > maxColumn) maxColumn = ItemPositionColumnReader.Invoke(itemPosition);
                         var userAttributeItem = UmberBox.Create((AttributeObjectType)IntConstants.Get(4716));
                         AttributeItemAttributeSetter.Invoke(userAttributeItem, StateHolderHundredTwelve.Invoke(itemPosition));
                         SingletonThirtyThree.Invoke(userAttributeItem, IntConstants.Get(4720) != 0);
                         userAttributeItem.SetValue(Grid.RowProperty, TintTag.Invoke(itemPosition));
-                        userAttributeItem.SetValue(Grid.ColumnProperty, PointerHolder.Invoke(itemPosition));
+                        userAttributeItem.SetValue(Grid.ColumnProperty, ItemPositionColumnReader.Invoke(itemPosition));
                         var childIndex = playerGrid.Children.Add(userAttributeItem);
                     }
 
@@ -539,12 +539,12 @@ namespace App2
                     foreach (var itemPosition2 in coachPositions)
                     {
                         if (TintTag.Invoke(itemPosition2) > maxRow2) maxRow2 = TintTag.Invoke(itemPosition2);
-                        if (PointerHolder.Invoke(itemPosition2) > maxColumn2) maxColumn2 = PointerHolder.Invoke(itemPosition2);
+                        if (ItemPositionColumnReader.Invoke(itemPosition2) > maxColumn2) maxColumn2 = ItemPositionColumnReader.Invoke(itemPosition2);
                         var userAttributeItem2 = UmberBox.Create((AttributeObjectType)IntConstants.Get(4740));
                         AttributeItemAttributeSetter.Invoke(userAttributeItem2, StateHolderHundredTwelve.Invoke(itemPosition2));
                         SingletonThirtyThree.Invoke(userAttributeItem2, IntConstants.Get(4744) != 0);
                         userAttributeItem2.SetValue(Grid.RowProperty, TintTag.Invoke(itemPosition2));
-                        userAttributeItem2.SetValue(Grid.ColumnProperty, PointerHolder.Invoke(itemPosition2));
+                        userAttributeItem2.SetValue(Grid.ColumnProperty, ItemPositionColumnReader.Invoke(itemPosition2));
                         var childIndex2 = coachGrid.Children.Add(userAttributeItem2);
                     }
 
@@ -736,7 +736,7 @@ namespace App2
 
         /// <summary>
         /// Hides every grid first so that only this one is visible, then passes each child through
-        /// the caster to MaskCatalog. The cast expects every child to be an attribute item, which
+        /// the caster to AttributeItemShower. The cast expects every child to be an attribute item, which
         /// holds as long as children come only from AddAttributeItems and PopulateGrid.
         /// </summary>
         private void ShowPlayerGrid()
@@ -746,7 +746,7 @@ namespace App2
             foreach (var child in playerGrid.Children)
             {
                 var userAttributeItem = UserAttributeItemCaster.Cast(child);
-                MaskCatalog.Invoke(userAttributeItem);
+                AttributeItemShower.Invoke(userAttributeItem);
             }
         }
 
@@ -760,7 +760,7 @@ namespace App2
             foreach (var child in coachGrid.Children)
             {
                 var userAttributeItem = UserAttributeItemCaster.Cast(child);
-                MaskCatalog.Invoke(userAttributeItem);
+                AttributeItemShower.Invoke(userAttributeItem);
             }
         }
 

@@ -216,7 +216,7 @@ namespace App2
 		internal static uint Fetch(FMRTE_Framework.GameObjects.Team team) => team.Club.Address;
 	}
 
-	internal static partial class SharedHolderEighteen
+	internal static partial class ClubAtAddress
 	{
 		internal static FMRTE_Framework.GameObjects.Club FromAddress(uint ptr) => Invoke(ptr);
 	}
@@ -227,7 +227,7 @@ namespace App2
 		internal static FMRTE_Framework.GameObjects.Nation FromAddress(uint ptr) => Resolve(ptr);
 	}
 
-	internal static partial class SelectorHolder
+	internal static partial class NationContinentReader
 	{
 		internal static FMRTE_Framework.GameObjects.Continent Fetch(FMRTE_Framework.GameObjects.Nation nation) => nation.Continent;
 	}
@@ -260,7 +260,7 @@ namespace App2
 		internal static void Invoke(FMRTE_Framework.Settings.Config config, double value) => config.WindowTop = value;
 	}
 
-	internal sealed class PrismHolder
+	internal sealed class WindowLeftSetter
 	{
 		internal static void Invoke(FMRTE_Framework.Settings.Config config, double value) => config.WindowLeft = value;
 	}
@@ -305,7 +305,7 @@ namespace App2
 		internal static bool Invoke(FMRTE_Framework.Settings.Config config) => config.SearchOption1;
 	}
 
-	internal sealed class PathCatalog
+	internal sealed class SearchOption2Setter
 	{
 		internal static void Invoke(FMRTE_Framework.Settings.Config config, bool value) => config.SearchOption2 = value;
 	}
@@ -360,7 +360,7 @@ namespace App2
 		internal static void Invoke(FMRTE_Framework.Settings.Config config, bool value) => config.SearchOption7 = value;
 	}
 
-	internal sealed class PinnacleHolder
+	internal sealed class SearchOption7Reader
 	{
 		internal static bool Invoke(FMRTE_Framework.Settings.Config config) => config.SearchOption7;
 	}
@@ -409,7 +409,7 @@ namespace App2
 		internal static bool Invoke(FMRTE_Framework.GameObjects.Player player) => player.Team.IsValid();
 	}
 
-	internal sealed class PrairieHolder
+	internal sealed class StaffJobTextReader
 	{
 		internal static string Invoke(FMRTE_Framework.GameObjects.Staff staff) => staff.Job.ToString();
 		internal static string Fetch(FMRTE_Framework.GameObjects.Staff staff) => staff.Job.ToString();
@@ -451,7 +451,7 @@ namespace App2
 		internal static System.Collections.Generic.List<FMRTE_Framework.GameObjects.Season> Invoke(FMRTE_Framework.GameObjects.Weather weather) => weather.Seasons;
 	}
 
-	internal sealed partial class PlayerCatalog
+	internal sealed partial class InjuryNameReader
 	{
 		internal static string Invoke(FMRTE_Framework.GameObjects.Injury injury) => injury.Name;
 	}
@@ -481,7 +481,7 @@ namespace App2
 	// Whether the window works with an attached game: ShowCurrentView and the background
 	// refresh switch it, the status labels, the refresh loop and the tool buttons read it; the
 	// attached game's process id, which the refresh loop watches.
-	internal sealed class SharedSingletonHolderI
+	internal sealed class GameAttachedSetter
 	{
 		internal static void Call(MainWindow4 window, bool attached) => window.gameAttached = attached;
 	}
@@ -542,13 +542,13 @@ namespace App2
 		internal static FMRTE_Framework.GameObjects.KitTypes Invoke(FMRTE_Framework.GameObjects.KitAndColours kit) => kit.KitType;
 	}
 
-	internal sealed class SharedSingletonHolderK
+	internal sealed class KitNumberReader
 	{
 		internal static byte Invoke(FMRTE_Framework.GameObjects.KitAndColours kit) => kit.Number;
 	}
 
 	// The slot a shown dialog's variable is cleared to; never set, so it stays empty.
-	internal sealed class SettingsHolder
+	internal sealed class NoConfirmDialog
 	{
 		internal static ConfirmDialog Settings;
 	}
@@ -596,7 +596,7 @@ namespace App2
 	}
 
 	// A wage contribution's two clubs, which the club filter tests against its club.
-	internal sealed partial class OxbowHolder
+	internal sealed partial class WageContributionClubReader
 	{
 		internal static FMRTE_Framework.GameObjects.Club Get(FMRTE_Framework.GameObjects.WageContribution contribution) => contribution.getClub();
 	}
@@ -617,7 +617,7 @@ namespace App2
 		// TypedException's own Message, which hides the base one.
 		internal static string Invoke(TypedException exception) => exception.Message;
 	}
-	internal sealed class MaskCatalog
+	internal sealed class AttributeItemShower
 	{
 		internal static void Invoke(Mini_FMRTE.userAttributeItem item) => item.Show(MainWindow5.currentObject);
 	}

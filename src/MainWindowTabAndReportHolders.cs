@@ -99,7 +99,7 @@ namespace App2
 	}
 
 	// A nation's team's club, which the detail panel's manage button shows and opens.
-	internal sealed class SharedSingletonHolderE
+	internal sealed class NationTeamClubReader
 	{
 		internal static Club Fetch(Team team) => team.Club;
 	}
@@ -177,7 +177,7 @@ namespace App2
 		internal static LicenseManager Get(MainWindow4 window) => window.licenseManager;
 	}
 
-	internal sealed class PayloadHolder
+	internal sealed class NoUpdateCheckPage
 	{
 		internal static IToggleable Value;
 	}
@@ -228,7 +228,7 @@ namespace App2
 		internal static void Invoke(SaveMetadata metadata, DateTime date) => metadata.CurrentDate = date;
 	}
 
-	internal sealed class MatrixHolder
+	internal sealed class ContractPeriodIdSetter
 	{
 		internal static void Invoke(ContractPeriod period, int id) => period.Id = id;
 	}
@@ -302,7 +302,7 @@ namespace App2
 		}
 
 		// Loading the records anew when the data is asked for on load.
-		private static class MapleStore
+		private static class ViewReloader
 		{
 			internal static void Fallback(MainWindow4 window) => window.ReloadView();
 		}

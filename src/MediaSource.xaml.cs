@@ -76,7 +76,7 @@ namespace App2 {
                 this.ScopeComboBox.SelectedValue = MediaScopeReader.Invoke(serverState);
                 // The result is cast to IEnumerable. A null result clears the list, and a
                 // non-enumerable object throws InvalidCastException into the catch below.
-                this.SourcesListBox.ItemsSource = (System.Collections.IEnumerable)SharedHolderThree.Invoke(serverState);
+                this.SourcesListBox.ItemsSource = (System.Collections.IEnumerable)LinkedMediaSourcesReader.Invoke(serverState);
                 this.ItemsListBox.ItemsSource = (System.Collections.IEnumerable)MediaSourceItems.Invoke(serverState);
             }
             catch (System.Exception ex) {

@@ -58,7 +58,7 @@ namespace App2
     {
         internal static int Invoke(ItemPosition position) => position.Row;
     }
-    internal sealed class PointerHolder
+    internal sealed class ItemPositionColumnReader
     {
         internal static int Invoke(ItemPosition position) => position.Column;
     }

@@ -102,10 +102,10 @@ namespace App2 {
             // NoBaseObject.Value; the result decides which holder wraps the pointer, and
             // either branch leaves player set to a fresh object for ptr.
             if(global::App2.BaseObjectComparer.IsSameObject(global::App2.GameDatabase.PlayerStaffLinks.Find(staff => staff.Pointer == ptr), global::App2.NoBaseObject.Value)) {
-                player = global::App2.ResourceHolder.Create(ptr);
+                player = global::App2.PlayerAtAddress.Create(ptr);
             }
             else {
-                player = global::App2.SharedHolderTwentyNine.Create(ptr);
+                player = global::App2.PlayerStaffAtAddress.Create(ptr);
             }
             // Loading resets the pending-change flag from a constant, so change state from a
             // previously loaded player does not carry over.

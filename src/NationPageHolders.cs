@@ -95,7 +95,7 @@ namespace App2
 		// The media page's markup loading, run from its constructor.
 		internal static void Call(MediaSettingsPage page) => page.InitializeComponent();
 	}
-	internal sealed class SharedHolderThree
+	internal sealed class LinkedMediaSourcesReader
 	{
 		internal static MediaSource[] Invoke(MediaSource source) => source.Sources;
 	}

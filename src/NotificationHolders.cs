@@ -68,7 +68,7 @@ namespace App2
 	{
 		internal static void Invoke(EventSubscription subscription, bool firedOnce) => subscription.FiredOnce = firedOnce;
 	}
-	internal sealed class SharedSingletonHolderF
+	internal sealed class SubscriptionStillDueCheck
 	{
 		/// <summary>
 		/// The poll's check before it asks a subscription for its target: subscribed, and either

@@ -294,7 +294,7 @@ namespace App2
 
             /// <summary>
             /// Kits whose KitTypeReader differs from the chosen value get a fixed flag without looking
-            /// at SharedSingletonHolderK. IsKitSecondary through IsKitQuinary follow the same shape
+            /// at KitNumberReader. IsKitSecondary through IsKitQuinary follow the same shape
             /// with their own constants.
             /// </summary>
             internal bool IsKitPrimary(KitAndColours kit)
@@ -303,7 +303,7 @@ namespace App2
                 {
                     return IntConstants.Get(118551) != 0;
                 }
-                return (int)SharedSingletonHolderK.Invoke(kit) == IntConstants.Get(118547);
+                return (int)KitNumberReader.Invoke(kit) == IntConstants.Get(118547);
             }
 
             internal bool IsKitSecondary(KitAndColours kit)
@@ -312,7 +312,7 @@ namespace App2
                 {
                     return IntConstants.Get(118563) != 0;
                 }
-                return (int)SharedSingletonHolderK.Invoke(kit) == IntConstants.Get(118559);
+                return (int)KitNumberReader.Invoke(kit) == IntConstants.Get(118559);
             }
 
             internal bool IsKitTertiary(KitAndColours kit)
@@ -321,7 +321,7 @@ namespace App2
                 {
                     return IntConstants.Get(118575) != 0;
                 }
-                return (int)SharedSingletonHolderK.Invoke(kit) == IntConstants.Get(118571);
+                return (int)KitNumberReader.Invoke(kit) == IntConstants.Get(118571);
             }
 
             internal bool IsKitQuaternary(KitAndColours kit)
@@ -330,7 +330,7 @@ namespace App2
                 {
                     return IntConstants.Get(118587) != 0;
                 }
-                return (int)SharedSingletonHolderK.Invoke(kit) == IntConstants.Get(118583);
+                return (int)KitNumberReader.Invoke(kit) == IntConstants.Get(118583);
             }
 
             internal bool IsKitQuinary(KitAndColours kit)
@@ -339,7 +339,7 @@ namespace App2
                 {
                     return IntConstants.Get(118599) != 0;
                 }
-                return (int)SharedSingletonHolderK.Invoke(kit) == IntConstants.Get(118595);
+                return (int)KitNumberReader.Invoke(kit) == IntConstants.Get(118595);
             }
 
             /// <summary>

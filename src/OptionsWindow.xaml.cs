@@ -111,7 +111,7 @@ namespace App2
             }
 
             /// <summary>
-            /// Pairs MentalDecisionsReader as reader with RulerCatalog as writer.
+            /// Pairs MentalDecisionsReader as reader with MentalDecisionsSetter as writer.
             /// </summary>
             internal void AdjustMentalAttribute05(Player player)
             {
@@ -122,7 +122,7 @@ namespace App2
                 PlayMode mode = Kind;
                 int? priority = null;
                 NullableIntResetter.ResetToDefault(ref priority);
-                RulerCatalog.Invoke(attributes, @this.ComputeAttributeValue(percentage, qualityDelta, mode, priority));
+                MentalDecisionsSetter.Invoke(attributes, @this.ComputeAttributeValue(percentage, qualityDelta, mode, priority));
             }
 
             /// <summary>
@@ -156,7 +156,7 @@ namespace App2
             }
 
             /// <summary>
-            /// Pairs MentalLeadershipReader as reader with SingletonHolderA as writer.
+            /// Pairs MentalLeadershipReader as reader with MentalLeadershipSetter as writer.
             /// </summary>
             internal void AdjustMentalAttribute08(Player player)
             {
@@ -167,7 +167,7 @@ namespace App2
                 PlayMode mode = Kind;
                 int? priority = null;
                 NullableIntResetter.ResetToDefault(ref priority);
-                SingletonHolderA.Invoke(attributes, @this.ComputeAttributeValue(percentage, qualityDelta, mode, priority));
+                MentalLeadershipSetter.Invoke(attributes, @this.ComputeAttributeValue(percentage, qualityDelta, mode, priority));
             }
 
             /// <summary>
@@ -216,7 +216,7 @@ namespace App2
             }
 
             /// <summary>
-            /// Last mental handler: SingletonTwentyTwo reads and PrinterCatalog writes. Like the
+            /// Last mental handler: SingletonTwentyTwo reads and MentalWorkrateSetter writes. Like the
             /// others, it takes its inputs from the same shared members.
             /// </summary>
             internal void AdjustMentalAttribute12(Player player)
@@ -228,7 +228,7 @@ namespace App2
                 PlayMode mode = Kind;
                 int? priority = null;
                 NullableIntResetter.ResetToDefault(ref priority);
-                PrinterCatalog.Invoke(attributes, @this.ComputeAttributeValue(percentage, qualityDelta, mode, priority));
+                MentalWorkrateSetter.Invoke(attributes, @this.ComputeAttributeValue(percentage, qualityDelta, mode, priority));
             }
 
             /// <summary>
@@ -358,7 +358,7 @@ namespace App2
 
             /// <summary>
             /// Physical handlers take their group from PhysicalGroupOfPlayer as PhysicalAttributes. This one
-            /// reads through LocaleTag and writes through ServiceHolder67.
+            /// reads through PhysicalAccelerationReader and writes through ServiceHolder67.
             /// </summary>
             internal void AdjustPhysicalAttribute01(Player player)
             {
@@ -366,7 +366,7 @@ namespace App2
                 // of the reader reusing this local.
                 PhysicalAttributes attributes = PhysicalGroupOfPlayer.Invoke(player);
                 var @this = Owner;
-                sbyte percentage = LocaleTag.Invoke(PhysicalGroupOfPlayer.Invoke(player));
+                sbyte percentage = PhysicalAccelerationReader.Invoke(PhysicalGroupOfPlayer.Invoke(player));
                 sbyte qualityDelta = (sbyte)AttributeIndex;
                 PlayMode mode = Kind;
                 int? priority = null;

@@ -93,7 +93,7 @@ namespace App2
     {
         internal static void Invoke(PlayerPositions copy, sbyte value) => copy.DC = value;
     }
-    internal sealed class MyrtleStore
+    internal sealed class PositionsRightDefenderReader
     {
         internal static sbyte Invoke(Positions group) => group.DR;
     }
@@ -177,7 +177,7 @@ namespace App2
     {
         internal static sbyte Invoke(Positions group) => group.ST;
     }
-    internal sealed class LoaderCatalog
+    internal sealed class PositionsCopyStrikerSetter
     {
         internal static void Invoke(PlayerPositions copy, sbyte value) => copy.ST = value;
     }
@@ -380,7 +380,7 @@ namespace App2
         internal static sbyte Fetch(TechnicalAttributes group) => Invoke(group);
         internal static sbyte Invoke(TechnicalAttributes group) => group.Marking;
     }
-    internal sealed class OutlineTag
+    internal sealed class TechnicalCopyMarkingSetter
     {
         internal static void Invoke(TechnicalRatings copy, sbyte value) => copy.Marking = value;
     }
@@ -440,7 +440,7 @@ namespace App2
     {
         internal static sbyte Invoke(HiddenAttributes group) => group.Dirtiness;
     }
-    internal sealed class OrbitHolder
+    internal sealed class HiddenCopyDirtinessSetter
     {
         internal static void Invoke(HiddenAttributes2 copy, sbyte value) => copy.Dirtiness = value;
     }
@@ -601,7 +601,7 @@ namespace App2
     {
         internal static PhysicalAttributes2 Access(PlayerStatic copy) => copy.PhysicalAttributes;
     }
-    internal sealed class LocaleTag
+    internal sealed class PhysicalAccelerationReader
     {
         internal static sbyte Invoke(PhysicalAttributes group) => group.Acceleration;
     }
@@ -686,7 +686,7 @@ namespace App2
         internal static PersonalityAttributes Invoke(Player player) => player.PersonalityAttributes;
         internal static PersonalityAttributes Get(Player player) => player.PersonalityAttributes;
     }
-    internal sealed class SharedHolderEight
+    internal sealed class PersonalityCopyGroup
     {
         internal static PersonalityAttributes2 Access(PlayerStatic copy) => copy.PersonalityAttributes;
     }
@@ -774,7 +774,7 @@ namespace App2
     {
         internal static Team Fetch(TransferInfo info) => info.From;
     }
-    internal sealed partial class RulerHolder
+    internal sealed partial class TransferToTeamReader
     {
         internal static Team Fetch(TransferInfo info) => info.To;
         internal static Team Get(TransferInfo info) => info.To;
@@ -806,7 +806,7 @@ namespace App2
     {
         internal static void Write(TransferRow row, string value) => row.DisplayedName = value;
     }
-    internal sealed class OnyxAnchor
+    internal sealed class TransferRowPlayerAddressSetter
     {
         internal static void Write(TransferRow row, uint value) => row.PlayerAdd = value;
     }
@@ -814,7 +814,7 @@ namespace App2
     {
         internal static void Write(TransferRow row, string value) => row.SellerTeam = value;
     }
-    internal sealed class SharedHolderAb
+    internal sealed class TransferRowBuyerTeamSetter
     {
         internal static void Write(TransferRow row, string value) => row.BuyerTeam = value;
     }

@@ -37,7 +37,7 @@ namespace App2
 
         public CityEditorWindow()
         {
-            RowCatalog.Invoke(this);
+            CityEditorWindowInitializer.Invoke(this);
         }
 
         internal override int TrackingId
@@ -115,7 +115,7 @@ namespace App2
                     CityLocalRegionSetter.Call(city, LocalRegionAtAddress.Invoke(pendingRegionId));
 
                 if (pendingWeatherId > (uint)IntConstants.Get(92504))
-                    CityLinkSetter.Call(city, PrismSlot.Invoke(pendingWeatherId));
+                    CityLinkSetter.Call(city, WeatherAtAddress.Invoke(pendingWeatherId));
             }
 
             // The same string is returned whether or not anything was written.
@@ -161,8 +161,8 @@ namespace App2
             uint? picked = SearchWindow.Pick(SearchWindow.ResultKind.Weather);
             if (picked == null) return;
             pendingWeatherId = picked.Value;
-            weatherButton.Tag = PrismSlot.Invoke(pendingWeatherId);
-            weatherButton.Content = StateHolderEightyNine.Call(PrismSlot.Invoke(pendingWeatherId));
+            weatherButton.Tag = WeatherAtAddress.Invoke(pendingWeatherId);
+            weatherButton.Content = StateHolderEightyNine.Call(WeatherAtAddress.Invoke(pendingWeatherId));
         }
     }
 }

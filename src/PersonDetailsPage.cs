@@ -210,7 +210,7 @@ namespace App2
 		/// </summary>
 		public override void load(UInt32 ptr)
 		{
-			CurrentRecord = SharedHolderE.FromPointer(ptr);
+			CurrentRecord = OfficialAtAddress.FromPointer(ptr);
 			PrepareForm();
 			LoadNations();
 			ShowDetails();

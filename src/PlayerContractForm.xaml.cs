@@ -165,9 +165,9 @@ namespace App2
                 // The next clausule is fetched before the limit check, so it is taken even when
                 // the button is about to be hidden.
                 Clausule clausule = ContractOfStaffOrPlayer.Invoke(player).GetNextClausule();
-                // The button stays visible only while PoplarStore is below ClauseLimit; Hidden
+                // The button stays visible only while ContractClauseCountReader is below ClauseLimit; Hidden
                 // keeps its layout space, unlike Collapsed.
-                if (PoplarStore.Invoke(ContractOfStaffOrPlayer.Invoke(player)) < ClauseLimit.Invoke(ContractOfStaffOrPlayer.Invoke(player)))
+                if (ContractClauseCountReader.Invoke(ContractOfStaffOrPlayer.Invoke(player)) < ClauseLimit.Invoke(ContractOfStaffOrPlayer.Invoke(player)))
                 {
                     this.ButtonNewClausule.Visibility = System.Windows.Visibility.Visible;
                 }

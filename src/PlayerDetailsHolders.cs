@@ -10,7 +10,7 @@ using FMRTE_Framework.Scouting;
 
 namespace App2
 {
-    internal sealed partial class ReplyTag
+    internal sealed partial class PersonFirstNameReader
     {
         internal static string Read(Person person) => person.FirstName;
     }
@@ -18,7 +18,7 @@ namespace App2
     {
         internal static string Read(Person person) => person.SecondName;
     }
-    internal sealed partial class SharedSingletonHolderL
+    internal sealed partial class PersonCommonNameReader
     {
         internal static string Read(Person person) => person.CommonName;
     }
@@ -43,9 +43,9 @@ namespace App2
     {
         internal static string Read(City city) => city.Name;
     }
-    internal sealed class NestedValueHolder
+    internal sealed class BestScoutingRatingReader
     {
-        internal static PlayerRating Read(Player player) => NookHolder.Invoke(player);
+        internal static PlayerRating Read(Player player) => BestScoutingRating.Invoke(player);
     }
     internal sealed partial class PotentialRatingReader
     {
@@ -118,7 +118,7 @@ namespace App2
         internal static bool Read(Player player) => player.PlayerAgent?.IsValid() == true;
     }
     // The number the page's last text box shows: the player's condition.
-    internal sealed class ShortValueHolder
+    internal sealed class PlayerHealthReader
     {
         internal static short Read(Player player) => player.Health;
     }

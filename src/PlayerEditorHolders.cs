@@ -54,7 +54,7 @@ namespace App2
 	using FMRTE_Framework.ActionsCenter.XML;
 	using FMRTE_Framework.FileIO;
 
-	internal sealed class SharedHolderE
+	internal sealed class OfficialAtAddress
 	{
 		internal static Official FromPointer(uint ptr) => new Official(ptr);
 	}
@@ -74,7 +74,7 @@ namespace App2
 		internal static ContextMenu Value;
 	}
 
-	internal sealed partial class NectarCache
+	internal sealed partial class ShortlistsAndParsedPagesReader
 	{
 		internal static List<string> Get(FMRTE_Framework.Settings.Config config) => config.Shortlists;
 	}
@@ -565,7 +565,7 @@ namespace App2
 		internal static void Invoke(System.Windows.Markup.IComponentConnector page) => page.InitializeComponent();
 	}
 
-	internal sealed partial class PlayerCatalog
+	internal sealed partial class InjuryNameReader
 	{
 		internal static string Call(Injury injury) => injury.Name;
 	}
@@ -610,7 +610,7 @@ namespace App2
 		internal static void Call(PlayerInjury injury, bool value) => injury.NeedsSurgery = value;
 	}
 
-	internal sealed class RehabHolder
+	internal sealed class InjuryInRehabSetter
 	{
 		internal static void Call(PlayerInjury injury, bool value) => injury.InRehab = value;
 	}

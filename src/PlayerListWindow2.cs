@@ -165,11 +165,11 @@ namespace App2 {
             mi.Header = TextFormatter.Normalize("AddToExistingShortlist");
             this.PlayerList.ContextMenu.Items.Add(mi);
             //Last section: Copy to team(s)
-            if (NectarCache.Get(AppPaths.Configuration) != null && NectarCache.Get(AppPaths.Configuration).Count > 0) {
+            if (ShortlistsAndParsedPagesReader.Get(AppPaths.Configuration) != null && ShortlistsAndParsedPagesReader.Get(AppPaths.Configuration).Count > 0) {
                 mi = new MenuItem();
                 mi.Header = TextFormatter.Normalize("CopyToTeams");
                 this.PlayerList.ContextMenu.Items.Add(new Separator());
-                foreach (string teamElement in NectarCache.Get(AppPaths.Configuration)) {
+                foreach (string teamElement in ShortlistsAndParsedPagesReader.Get(AppPaths.Configuration)) {
                     string _key = teamElement;
                     string _childName = PlayerShortlistControl.ReadShortlistName(_key);
                     // Entries whose shortlist name comes back empty get no submenu item.

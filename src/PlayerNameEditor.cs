@@ -12,7 +12,7 @@ namespace App2 {
         private FMRTE_Framework.GameObjects.Player otherPlayer;
         private bool isChanged;
         public PlayerNameEditor() {
-            RecordTag.Invoke(this);
+            PlayerNameEditorInitializer.Invoke(this);
         }
         internal override int TrackingId {
             get {
@@ -24,9 +24,9 @@ namespace App2 {
             // builds the player object.
             FMRTE_Framework.GameObjects.PlayerStaff staff = GameDatabase.PlayerStaffLinks.Find(link => link.PlayerPointer == ptr);
             if (BaseObjectComparer.IsSameObject(staff, NoBaseObject.Value)) {
-                player = ResourceHolder.Invoke(ptr);
+                player = PlayerAtAddress.Invoke(ptr);
             } else {
-                player = SharedHolderTwentyNine.Invoke(ptr);
+                player = PlayerStaffAtAddress.Invoke(ptr);
             }
             isChanged = IntConstants.Get(102271) != 0;
             try {

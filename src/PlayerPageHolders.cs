@@ -31,7 +31,7 @@ namespace App2
             return best;
         }
     }
-    internal sealed class RotationTag
+    internal sealed class PlayerAgeSortReader
     {
         internal static int Call(Player player) => player.Age;
     }
@@ -44,7 +44,7 @@ namespace App2
     {
         internal static void Assign(Player player, Team team) => player.Team = team;
     }
-    internal sealed class RecordTag
+    internal sealed class PlayerNameEditorInitializer
     {
         internal static void Invoke(System.Windows.Markup.IComponentConnector page) => page.InitializeComponent();
     }
@@ -62,13 +62,13 @@ namespace App2
     {
         internal static void Initialize(System.Windows.Markup.IComponentConnector page) => page.InitializeComponent();
     }
-    internal sealed partial class ResourceHolder
+    internal sealed partial class PlayerAtAddress
     {
         internal static Player Invoke(uint ptr) => new Player(ptr);
         internal static Player CreatePlayer(uint ptr) => new Player(ptr);
         internal static Player Create(uint ptr) => new Player(ptr);
     }
-    internal sealed partial class SharedHolderTwentyNine
+    internal sealed partial class PlayerStaffAtAddress
     {
         internal static Player Invoke(uint ptr) => new PlayerStaff(ptr);
         internal static Player CreatePlayer(uint ptr) => new PlayerStaff(ptr);

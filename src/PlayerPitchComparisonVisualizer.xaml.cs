@@ -133,14 +133,14 @@ namespace App2
             miAddToExistingShortlist.Header = TextFormatter.Normalize("Add to an existing shortlist");
             PlayerList.ContextMenu.Items.Add(miAddToExistingShortlist);
 
-            // The search-list submenu and the separator before it are added only when NectarCache
+            // The search-list submenu and the separator before it are added only when ShortlistsAndParsedPagesReader
             // returns a non-empty list.
-            if (NectarCache.Invoke(AppPaths.Configuration) != null && NectarCache.Invoke(AppPaths.Configuration).Count > 0)
+            if (ShortlistsAndParsedPagesReader.Invoke(AppPaths.Configuration) != null && ShortlistsAndParsedPagesReader.Invoke(AppPaths.Configuration).Count > 0)
             {
                 var miAddToSavedSearchlist = new MenuItem();
                 miAddToSavedSearchlist.Header = TextFormatter.Normalize("Add to a search shortlist");
                 PlayerList.ContextMenu.Items.Add(new Separator());
-                foreach (var savedListName in NectarCache.Invoke(AppPaths.Configuration))
+                foreach (var savedListName in ShortlistsAndParsedPagesReader.Invoke(AppPaths.Configuration))
                 {
                     var shortlistName = PlayerShortlistControl.ReadShortlistName(savedListName);
                     // Entries whose name reads as empty are skipped; if every entry is skipped,

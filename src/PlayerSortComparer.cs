@@ -48,8 +48,8 @@ namespace App2
 						{
 							FMRTE_Framework.GameObjects.Player firstPlayer = PlayerCaster.CastToPlayer(x);
 							FMRTE_Framework.GameObjects.Player secondPlayer = PlayerCaster.CastToPlayer(y);
-							int firstValue = RotationTag.Call(firstPlayer);
-							int secondValue = RotationTag.Call(secondPlayer);
+							int firstValue = PlayerAgeSortReader.Call(firstPlayer);
+							int secondValue = PlayerAgeSortReader.Call(secondPlayer);
 							if ((int)sortColumns[current] == IntConstants.Get(62368))
 							{
 								rc = firstValue.CompareTo(secondValue);

@@ -197,13 +197,13 @@ namespace App2
 
             // The separator and parent entry are added whenever the list holds at least one file,
             // even when every name below is skipped.
-            if (NectarCache.Invoke(AppPaths.Configuration) != null && NectarCache.Invoke(AppPaths.Configuration).Count > 0)
+            if (ShortlistsAndParsedPagesReader.Invoke(AppPaths.Configuration) != null && ShortlistsAndParsedPagesReader.Invoke(AppPaths.Configuration).Count > 0)
             {
                 menuItem = new MenuItem();
                 menuItem.Header = TextFormatter.Normalize(Mt.DS_ADD_TO_SHORTLIST);
                 this.playersList.ContextMenu.Items.Add(new Separator());
 
-                foreach (string fileName in NectarCache.Invoke(AppPaths.Configuration))
+                foreach (string fileName in ShortlistsAndParsedPagesReader.Invoke(AppPaths.Configuration))
                 {
                     string tmpFilename = PlayerShortlistControl.ReadShortlistName(fileName);
                     // Files whose shortlist name reads back as empty get no entry.

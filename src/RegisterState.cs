@@ -82,8 +82,8 @@ namespace App2
             {
                 // Same clear-then-add pattern as LowByte, here applied to a 16-bit value whose
                 // getter keeps the low sixteen bits.
-                OasisHolder.Write(ref this, RegisterEaxReader.Read(ref this) - (RegisterEaxReader.Read(ref this) & (uint)IntConstants.Get(53036)));
-                OasisHolder.Write(ref this, RegisterEaxReader.Read(ref this) + value);
+                RegisterEaxSetter.Write(ref this, RegisterEaxReader.Read(ref this) - (RegisterEaxReader.Read(ref this) & (uint)IntConstants.Get(53036)));
+                RegisterEaxSetter.Write(ref this, RegisterEaxReader.Read(ref this) + value);
             }
         }
 

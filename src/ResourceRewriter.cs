@@ -39,7 +39,7 @@ namespace App2 {
         /// Returns early only when three checks pass: the state equals the stored value, the match
         /// flag ends equal to the stored value, and the prefix or Validate test sets apply. Every
         /// other case falls through, hands a new string (the module's name with one substring
-        /// replaced) to SharedHolderNineteen.Call, and returns the final constant.
+        /// replaced) to DataSourceDescriptionSetter.Call, and returns the final constant.
         /// </summary>
         public override bool TryApply(ModuleInfo module, SwitchState state) {
             if ((int)state == IntConstants.Get(26092)) {
@@ -68,7 +68,7 @@ namespace App2 {
             }
             // This line is reached on every path that did not return above, including any state
             // other than the stored one.
-            SharedHolderNineteen.Call(this, ModuleVersionReader.Invoke(module).Replace(StringTable.GetString(16702), StringTable.GetString(16705)));
+            DataSourceDescriptionSetter.Call(this, ModuleVersionReader.Invoke(module).Replace(StringTable.GetString(16702), StringTable.GetString(16705)));
             return IntConstants.Get(26124) != 0;
         }
 

@@ -104,11 +104,11 @@ namespace App2 {
         public override void Load(uint ptr) {
             person = PersonAtAddress.FromPointer(ptr);
             try {
-                if (BaseObjectComparer.IsSameObject(OpacityHolder.GetRetire(person), NoBaseObject.Value)) {
+                if (BaseObjectComparer.IsSameObject(PersonRetirementFinder.GetRetire(person), NoBaseObject.Value)) {
                     this.RetireGroupBox.Visibility = (System.Windows.Visibility)IntConstants.Get(97792);
                     return;
                 }
-                r = OpacityHolder.GetRetire(person);
+                r = PersonRetirementFinder.GetRetire(person);
                 this.RetireGroupBox.Visibility = (System.Windows.Visibility)IntConstants.Get(97796);
                 this.RetireDateTextBox.Text = SingletonSixtyThree.GetRetireDate(r).Date.ToString(StringTable.Get(87636), System.Globalization.CultureInfo.CreateSpecificCulture(StringTable.Get(3432)));
                 this.PlayerNameLabel.Content = ServiceHolder94.GetName(person);

@@ -89,11 +89,11 @@ namespace App2
             {
                 // The subtraction uses uint, so in the default unchecked context an address below
                 // the offset wraps around instead of throwing.
-                return ((object) ResourceHolder.Resolve((uint) ((address - ConstantTable.ShortValue23))) as T);
+                return ((object) PlayerAtAddress.Resolve((uint) ((address - ConstantTable.ShortValue23))) as T);
             }
             if (TypeComparer.IsSameType(instance, Type.GetTypeFromHandle(PlayerStaffTypeHandleProvider.GetPlayerStaffTypeHandle())))
             {
-                return ((object) SharedHolderTwentyNine.Resolve((uint)((address - ShortTable.ShortValue02))) as T);
+                return ((object) PlayerStaffAtAddress.Resolve((uint)((address - ShortTable.ShortValue02))) as T);
             }
             if (TypeComparer.IsSameType(instance, Type.GetTypeFromHandle(StaffTypeProvider.GetHandle())))
             {
@@ -102,7 +102,7 @@ namespace App2
             if (TypeComparer.IsSameType(instance, Type.GetTypeFromHandle(ClubTypeHandleProvider.GetTypeHandle())))
             {
                 // Clubs are resolved at the raw address with no offset subtracted.
-                return ((object) SharedHolderEighteen.Resolve(address) as T);
+                return ((object) ClubAtAddress.Resolve(address) as T);
             }
             return default(T);
         }
@@ -133,7 +133,7 @@ namespace App2
             {
                 // The check is a strict greater-than, so a rating equal to the threshold returns
                 // false.
-                return (NookHolder.Invoke(player).Rating > IntConstants.Get(117743));
+                return (BestScoutingRating.Invoke(player).Rating > IntConstants.Get(117743));
             }
 
             internal bool IsPlayerAssigned(Player player)
@@ -148,7 +148,7 @@ namespace App2
             {
                 // When the team's tag is the shared object, a constant replaces State. This way
                 // State is never read from that object before the strict comparison.
-                return ((BaseObjectEqualityComparer.AreDifferentBaseObjects(NodeTag.Invoke(team), NoBaseObject.Value) ? (uint) IntConstants.Get(117751) : NodeTag.Invoke(team).State) > (uint) IntConstants.Get(117747));
+                return ((BaseObjectEqualityComparer.AreDifferentBaseObjects(TeamPassThrough.Invoke(team), NoBaseObject.Value) ? (uint) IntConstants.Get(117751) : TeamPassThrough.Invoke(team).State) > (uint) IntConstants.Get(117747));
             }
 
             internal int GetIndex(ValuePair pair)

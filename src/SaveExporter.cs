@@ -460,7 +460,7 @@ namespace App2
                 section = document.CreateElement("History");
                 // The full value is written first, then its lowest 32 bits one element each, named
                 // b0 to b31.
-                long history = MaskBuilder.Get(player);
+                long history = PlayerUniqueIdReader.Get(player);
                 element = document.CreateElement("History");
                 element.SetAttribute("value", string.Concat(history));
                 section.AppendChild(element);

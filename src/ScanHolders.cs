@@ -43,7 +43,7 @@ namespace App2
 	{
 	}
 
-	internal static class SableAnchor
+	internal static class RegionBaseAddressReader
 	{
 		internal static UIntPtr Resolve(MemoryRegion region) => region.BaseAddress;
 	}
@@ -323,7 +323,7 @@ namespace App2
 		internal static void Apply(MemoryScanner scanner, bool value) => scanner.LogErrors = value;
 	}
 
-	internal static class SharedHolderTen
+	internal static class ScannerLogErrorsReader
 	{
 		internal static bool Apply(MemoryScanner scanner) => scanner.LogErrors;
 		internal static bool Invoke(MemoryScanner scanner) => scanner.LogErrors;
@@ -342,7 +342,7 @@ namespace App2
 		internal static IStatusSource Value;
 	}
 
-	internal static class SharedHolderV
+	internal static class AssignabilityCacheFactory
 	{
 		internal static ScriptHost.AssignabilityCache Create() => new ScriptHost.AssignabilityCache();
 	}

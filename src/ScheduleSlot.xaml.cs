@@ -58,9 +58,9 @@ namespace App2
             try
             {
                 // The pointer is looked up in GameDatabase.PlayerStaffLinks. If some link has
-                // PlayerPtr equal to ptr, ResourceHolder.CreatePlayer builds the Player; otherwise
-                // SharedHolderTwentyNine.CreatePlayer does, with the same ptr.
-                Player player = (GameDatabase.PlayerStaffLinks.Find(delegate(PlayerStaff ps) { return ps.PlayerPtr == ptr; }) != null) ? ResourceHolder.CreatePlayer(ptr) : SharedHolderTwentyNine.CreatePlayer(ptr);
+                // PlayerPtr equal to ptr, PlayerAtAddress.CreatePlayer builds the Player; otherwise
+                // PlayerStaffAtAddress.CreatePlayer does, with the same ptr.
+                Player player = (GameDatabase.PlayerStaffLinks.Find(delegate(PlayerStaff ps) { return ps.PlayerPtr == ptr; }) != null) ? PlayerAtAddress.CreatePlayer(ptr) : PlayerStaffAtAddress.CreatePlayer(ptr);
                 PlayerRating playerrating = null;
                 // The initialisation runs only when Scout.GeneralPositions is null, and always
                 // before the first calculateRatings call below.

@@ -51,7 +51,7 @@ namespace App2 {
 		internal sealed class AssignabilityCache {
 			public static Func<Type, bool> AssignablePrimary;
 			public static Func<Type, bool> AssignableSecondary;
-			public static readonly AssignabilityCache Instance = SharedHolderV.Create();
+			public static readonly AssignabilityCache Instance = AssignabilityCacheFactory.Create();
 			public AssignabilityCache() {
 			}
 			internal bool IsBaseAssignable(Type type) => Type.GetTypeFromHandle(VersionedDataSourceTypeHandle.GetTypeHandle()).IsAssignableFrom(type);

@@ -389,7 +389,7 @@ namespace App2
 			ServiceHolder95.Invoke(AppPaths.Configuration, OptionCheckBox6.IsChecked.Value);
 			SearchOption1Setter.Invoke(AppPaths.Configuration, OptionCheckBox1.IsChecked.Value);
 			SearchOption7Setter.Invoke(AppPaths.Configuration, OptionCheckBox7.IsChecked.Value);
-			PathCatalog.Invoke(AppPaths.Configuration, OptionCheckBox2.IsChecked.Value);
+			SearchOption2Setter.Invoke(AppPaths.Configuration, OptionCheckBox2.IsChecked.Value);
 			ServiceHolder49.Invoke(AppPaths.Configuration, OptionCheckBox4.IsChecked.Value);
 			SearchOption9Setter.Invoke(AppPaths.Configuration, OptionCheckBox9.IsChecked.Value);
 		}
@@ -416,7 +416,7 @@ namespace App2
 			OptionCheckBox1.IsChecked =
 				SearchOption1Reader.Invoke(AppPaths.Configuration);
 			OptionCheckBox7.IsChecked =
-				PinnacleHolder.Invoke(AppPaths.Configuration);
+				SearchOption7Reader.Invoke(AppPaths.Configuration);
 			OptionCheckBox2.IsChecked =
 				SingletonHolderBl.Invoke(AppPaths.Configuration);
 			OptionCheckBox4.IsChecked =
@@ -440,7 +440,7 @@ namespace App2
 			ServiceHolder95.Invoke(AppPaths.Configuration, OptionCheckBox6.IsChecked.Value);
 			SearchOption1Setter.Invoke(AppPaths.Configuration, OptionCheckBox1.IsChecked.Value);
 			SearchOption7Setter.Invoke(AppPaths.Configuration, OptionCheckBox7.IsChecked.Value);
-			PathCatalog.Invoke(AppPaths.Configuration, OptionCheckBox2.IsChecked.Value);
+			SearchOption2Setter.Invoke(AppPaths.Configuration, OptionCheckBox2.IsChecked.Value);
 			ServiceHolder49.Invoke(AppPaths.Configuration, OptionCheckBox4.IsChecked.Value);
 			SearchOption9Setter.Invoke(AppPaths.Configuration, OptionCheckBox9.IsChecked.Value);
 		}

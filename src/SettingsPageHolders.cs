@@ -24,14 +24,14 @@ namespace App2
 
 	// The band thresholds, in the order PickPosition checks them.
 	internal sealed partial class ServiceHolder37 { internal static byte Invoke(GeneratorProbability p) => p.Band1; }
-	internal sealed class SharedHolderThirteen { internal static byte Invoke(GeneratorProbability p) => p.Band2; }
+	internal sealed class ThresholdBand2 { internal static byte Invoke(GeneratorProbability p) => p.Band2; }
 	internal sealed class ThresholdBand3 { internal static byte Invoke(GeneratorProbability p) => p.Band3; }
 	internal sealed class ThresholdBand4 { internal static byte Invoke(GeneratorProbability p) => p.Band4; }
 	internal sealed class ThresholdBand5 { internal static byte Invoke(GeneratorProbability p) => p.Band5; }
 	internal sealed class ThresholdBand6 { internal static byte Invoke(GeneratorProbability p) => p.Band6; }
 
 	// Their setters, in the same order.
-	internal sealed class PatternTag { internal static void Invoke(GeneratorProbability p, byte value) => p.Band1 = value; }
+	internal sealed class ThresholdBand1Setter { internal static void Invoke(GeneratorProbability p, byte value) => p.Band1 = value; }
 	internal sealed class ThresholdBand2Setter { internal static void Invoke(GeneratorProbability p, byte value) => p.Band2 = value; }
 	internal sealed class YardHolder { internal static void Invoke(GeneratorProbability p, byte value) => p.Band3 = value; }
 	internal sealed class ThresholdBand4Setter { internal static void Invoke(GeneratorProbability p, byte value) => p.Band4 = value; }
@@ -52,7 +52,7 @@ namespace App2
 	internal sealed class PrimaryListReader6 { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Primary6; }
 	internal sealed class PrimaryListReader7 { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Primary7; }
 	internal sealed class PrimaryListReader8 { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Primary8; }
-	internal sealed class SageHolder { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Primary9; }
+	internal sealed class PrimaryListReader9 { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Primary9; }
 	internal sealed class PrimaryListReader10 { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Primary10; }
 	internal sealed class PrimaryListReader11 { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Primary11; }
 	internal sealed class PrimaryListReader12 { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Primary12; }
@@ -62,13 +62,13 @@ namespace App2
 	internal sealed class SecondaryListReader2 { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Secondary2; }
 	internal sealed class SecondaryListReader3 { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Secondary3; }
 	internal sealed class SingletonHolderBh { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Secondary4; }
-	internal sealed class SetTag { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Secondary5; }
+	internal sealed class SecondaryListReader5 { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Secondary5; }
 	internal sealed class SecondaryListReader6 { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Secondary6; }
 	internal sealed class SecondaryListReader7 { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Secondary7; }
 	internal sealed class SecondaryListReader8 { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Secondary8; }
 	internal sealed class SecondaryListReader9 { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Secondary9; }
 	internal sealed class YarrowHolder { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Secondary10; }
-	internal sealed class MapperCatalog { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Secondary11; }
+	internal sealed class SecondaryListReader11 { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Secondary11; }
 	internal sealed class TarnHolder { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Secondary12; }
 
 	/// <summary>

@@ -50,7 +50,7 @@ namespace App2
 		internal static Expression Value;
 	}
 
-	internal sealed class LumenBox
+	internal sealed class NullString
 	{
 		internal static string Value;
 	}
@@ -74,7 +74,7 @@ namespace App2
 		internal static uint Read(ref RegisterState state) => state.EAX;
 	}
 
-	internal sealed class OasisHolder
+	internal sealed class RegisterEaxSetter
 	{
 		internal static void Write(ref RegisterState state, uint value) => state.EAX = value;
 	}

@@ -18,7 +18,7 @@ namespace App2
         internal static void ApplyIcon(FileTabItem tab, FileTabItem.IconKind kind) => Invoke(tab, kind);
     }
 
-    internal sealed class NectarAnchor
+    internal sealed class TabIconRelay
     {
         internal static void Invoke(FileTabItem tab, FileTabItem.IconKind kind) => TabIconSink.Invoke(tab, kind);
 

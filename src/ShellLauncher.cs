@@ -71,7 +71,7 @@ namespace App2
 				// ShowDialog blocks until the window closes, so this callback returns only after
 				// the user dismisses it.
 				dialog.ShowDialog();
-				dialog = SettingsHolder.Settings;
+				dialog = NoConfirmDialog.Settings;
 				return ObjectHolder.Value;
 			}
 
@@ -97,7 +97,7 @@ namespace App2
 				KitInfoOptionSetter.Set(dialog, IntConstants.Get(117931) != 0);
 				ProgressHolder.Set(dialog, IntConstants.Get(117935) != 0);
 				dialog.ShowDialog();
-				dialog = SettingsHolder.Settings;
+				dialog = NoConfirmDialog.Settings;
 				return ObjectHolder.Value;
 			}
 
@@ -115,7 +115,7 @@ namespace App2
 				KitInfoOptionSetter.Set(dialog, IntConstants.Get(117947) != 0);
 				ProgressHolder.Set(dialog, IntConstants.Get(117951) != 0);
 				dialog.ShowDialog();
-				dialog = SettingsHolder.Settings;
+				dialog = NoConfirmDialog.Settings;
 				return ObjectHolder.Value;
 			}
 

@@ -36,7 +36,7 @@ internal static class SortExtensions
 		}
 		// The object casts make this a reference comparison, so it rejects only that exact
 		// instance.
-		if ((object)sortExpression == (object)LumenBox.Value)
+		if ((object)sortExpression == (object)NullString.Value)
 		{
 			throw new ArgumentNullException(StringTable.Get(181564));
 		}
@@ -50,7 +50,7 @@ internal static class SortExtensions
 		{
 			throw new ArgumentNullException(StringTable.Get(182809));
 		}
-		if ((object)sortExpression == (object)LumenBox.Value)
+		if ((object)sortExpression == (object)NullString.Value)
 		{
 			throw new ArgumentNullException(StringTable.Get(181564));
 		}
@@ -65,7 +65,7 @@ internal static class SortExtensions
 		{
 			throw new ArgumentNullException(StringTable.Get(51912));
 		}
-		if ((object)sortExpression == (object)LumenBox.Value)
+		if ((object)sortExpression == (object)NullString.Value)
 		{
 			throw new ArgumentNullException(StringTable.Get(181564));
 		}
@@ -99,7 +99,7 @@ internal static class SortExtensions
 		{
 			throw new ArgumentNullException(StringTable.Get(51912));
 		}
-		if ((object)sortExpression == (object)LumenBox.Value)
+		if ((object)sortExpression == (object)NullString.Value)
 		{
 			throw new ArgumentNullException(StringTable.Get(181564));
 		}

@@ -14,10 +14,10 @@ namespace App2 {
         public override void Load(uint ptr) {
             try {
                 _EditingObject = StadiumUpgradeScheduleFactory.Create(ptr);
-                TitleBox.Text = StadiumNameReader.Invoke(RatingHolder.Invoke(_EditingObject));
-                DetailsBox.Text = string.Concat(RecordIdAndUriEscaper.Invoke(RatingHolder.Invoke(_EditingObject)));
-                if (BaseObjectEqualityComparer.AreDifferentBaseObjects(ScheduleObjectHolder.Invoke(_EditingObject), NoBaseObject.Value)) {
-                    CostBox.Text = NationAndClubNameReader.Invoke(ScheduleObjectHolder.Invoke(_EditingObject));
+                TitleBox.Text = StadiumNameReader.Invoke(UpgradeScheduleStadiumReader.Invoke(_EditingObject));
+                DetailsBox.Text = string.Concat(RecordIdAndUriEscaper.Invoke(UpgradeScheduleStadiumReader.Invoke(_EditingObject)));
+                if (BaseObjectEqualityComparer.AreDifferentBaseObjects(UpgradeScheduleOwnerReader.Invoke(_EditingObject), NoBaseObject.Value)) {
+                    CostBox.Text = NationAndClubNameReader.Invoke(UpgradeScheduleOwnerReader.Invoke(_EditingObject));
                 }
                 LevelBox.Text = ServiceHolder121.Invoke(_EditingObject).ToString();
                 CapacityBox.Text = UpgradeScheduleCapacityReader.Invoke(_EditingObject).ToString();

@@ -51,7 +51,7 @@ namespace App2
         
         public StaffDetailsPage()
         {
-            this.assigner = ObjectHolderTwo.Value;
+            this.assigner = NoStaffJobAssigner.Value;
             this.hasConflict = false;
             this.highlightBrush = new SolidColorBrush(
                 Color.FromArgb((byte)IntConstants.Get(86212), (byte)IntConstants.Get(86216), (byte)IntConstants.Get(86220), (byte)IntConstants.Get(86224))
@@ -108,7 +108,7 @@ namespace App2
             if (BaseObjectEqualityComparer.AreDifferentBaseObjects(this.assigner.PrimaryStaff, NoBaseObject.Value))
             {
                 this.PrimaryNameValue.Content = ServiceHolder94.Invoke(this.assigner.PrimaryStaff);
-                if (MaskTag.Invoke(this.assigner.PrimaryStaff))
+                if (StaffSecondJobCheck.Invoke(this.assigner.PrimaryStaff))
                 {
                     this.PrimaryDetailLabel.Content = NationAndClubNameReader.Invoke(TextTag.Invoke(StaffOtherTeamReader.Invoke(this.assigner.PrimaryStaff)));
                     this.PrimaryDepartmentValue.Content = ServiceHolder73.Invoke(this.assigner.PrimaryStaff);
@@ -130,7 +130,7 @@ namespace App2
             if (BaseObjectEqualityComparer.AreDifferentBaseObjects(this.assigner.SecondaryStaff, NoBaseObject.Value))
             {
                 this.StatusValue.Content = ServiceHolder94.Invoke(this.assigner.SecondaryStaff);
-                if (MaskTag.Invoke(this.assigner.SecondaryStaff))
+                if (StaffSecondJobCheck.Invoke(this.assigner.SecondaryStaff))
                 {
                     this.TertiaryNameValue.Content = NationAndClubNameReader.Invoke(TextTag.Invoke(StaffOtherTeamReader.Invoke(this.assigner.SecondaryStaff)));
                     this.TertiaryDetailLabel.Content = ServiceHolder73.Invoke(this.assigner.SecondaryStaff);

@@ -91,7 +91,7 @@ namespace App2
     }
     // The year the staff member was born, and the game's current year: the staff page shows his
     // age as the one less the other, and the filter's gap band holds the same difference.
-    internal sealed partial class RibbonHolder
+    internal sealed partial class BirthYearAndThirdByteReader
     {
         internal static int Get(Staff staff) => staff.DateOfBirth.Year;
         internal static int GetValue(Staff staff) => staff.DateOfBirth.Year;

@@ -41,16 +41,16 @@ namespace App2
 
         private bool IsWithinShiftBand(Staff obj) => (ProgressHolder66.Get(obj) < BoxNumberReader.Get(shiftMinInput) ? IntConstants.Get(112415) : ((ProgressHolder66.Get(obj) > BoxNumberReader.Get(shiftMaxInput) ? 1 : 0) == IntConstants.Get(112411) ? 1 : 0)) != 0;
 
-        private bool IsWithinExperienceBand(Staff obj) => (RibbonHolder.Get(obj) < BoxNumberReader.Get(experienceMinInput) ? IntConstants.Get(112423) : ((RibbonHolder.Get(obj) > BoxNumberReader.Get(experienceMaxInput) ? 1 : 0) == IntConstants.Get(112419) ? 1 : 0)) != 0;
+        private bool IsWithinExperienceBand(Staff obj) => (BirthYearAndThirdByteReader.Get(obj) < BoxNumberReader.Get(experienceMinInput) ? IntConstants.Get(112423) : ((BirthYearAndThirdByteReader.Get(obj) > BoxNumberReader.Get(experienceMaxInput) ? 1 : 0) == IntConstants.Get(112419) ? 1 : 0)) != 0;
 
         private bool IsWithinWorkloadBand(Staff obj) => (SharedHolder81.Get(obj) < BoxNumberReader.Get(workloadMinInput) ? IntConstants.Get(112431) : ((SharedHolder81.Get(obj) > BoxNumberReader.Get(workloadMaxInput) ? 1 : 0) == IntConstants.Get(112427) ? 1 : 0)) != 0;
 
         /// <summary>
         /// The tested value is derived rather than read directly: SharedHolder81 minus
-        /// RibbonHolder. Values of 50 and 20 give 30, which is then held against gapMinInput and
+        /// BirthYearAndThirdByteReader. Values of 50 and 20 give 30, which is then held against gapMinInput and
         /// gapMaxInput, and both accessors are read twice per call.
         /// </summary>
-        private bool IsWithinGapBand(Staff obj) => (SharedHolder81.Get(obj) - RibbonHolder.Get(obj) < BoxNumberReader.Get(gapMinInput) ? IntConstants.Get(112439) : ((SharedHolder81.Get(obj) - RibbonHolder.Get(obj) > BoxNumberReader.Get(gapMaxInput) ? 1 : 0) == IntConstants.Get(112435) ? 1 : 0)) != 0;
+        private bool IsWithinGapBand(Staff obj) => (SharedHolder81.Get(obj) - BirthYearAndThirdByteReader.Get(obj) < BoxNumberReader.Get(gapMinInput) ? IntConstants.Get(112439) : ((SharedHolder81.Get(obj) - BirthYearAndThirdByteReader.Get(obj) > BoxNumberReader.Get(gapMaxInput) ? 1 : 0) == IntConstants.Get(112435) ? 1 : 0)) != 0;
 
         /// <summary>
         /// Matches only the league whose Id equals headerTextId exactly.

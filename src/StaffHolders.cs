@@ -109,7 +109,7 @@ namespace App2
         internal static PersonalityAttributes GetValue(Staff staff) => staff.PersonalityAttributes;
         internal static PersonalityAttributes Invoke(Staff staff) => staff.PersonalityAttributes;
     }
-    internal sealed class ObjectHolderTwo
+    internal sealed class NoStaffJobAssigner
     {
         // The assigner a page starts from before its load makes one; never set.
         internal static StaffJobAssigner Value;
@@ -123,7 +123,7 @@ namespace App2
         // The background a group goes back to when it shows no conflict; never set, so none.
         internal static System.Windows.Media.Brush Brush;
     }
-    internal sealed class MaskTag
+    internal sealed class StaffSecondJobCheck
     {
         // Whether the staff member holds a second job (a team at OtherTeam).
         internal static bool Invoke(Staff staff) => staff.OtherTeam != null;
@@ -171,11 +171,11 @@ namespace App2
     {
         internal static void Execute(System.Windows.Markup.IComponentConnector page) => page.InitializeComponent();
     }
-    internal sealed class SharedSingletonHolderM
+    internal sealed class ContractStartDateReader
     {
         internal static System.DateTime Invoke(Contract contract) => contract.StartDate;
     }
-    internal sealed class SharedHolderTwentyThree
+    internal sealed class ContractEndDateReader
     {
         internal static System.DateTime Invoke(Contract contract) => contract.EndDate;
     }

@@ -67,10 +67,10 @@ namespace App2 {
                     Tag = personId
                 });
             }
-            // Added only when the object from OpacityHolder differs from the shared
+            // Added only when the object from PersonRetirementFinder differs from the shared
             // NoBaseObject.Value under AreDifferentBaseObjects. Unlike most sections, this one is
             // tagged with the BaseObject rather than the Id.
-            if (BaseObjectEqualityComparer.AreDifferentBaseObjects(OpacityHolder.Invoke(playerStaff), NoBaseObject.Value) == true) {
+            if (BaseObjectEqualityComparer.AreDifferentBaseObjects(PersonRetirementFinder.Invoke(playerStaff), NoBaseObject.Value) == true) {
                 tabControl.Items.Add(new System.Windows.Controls.TabItem {
                     Header = TextFormatter.Normalize(StringTable.GetString(63517)),
                     Content = Type.GetTypeFromHandle(ReferencedListTypeHandle.GetReferencedListTypeHandle()),
@@ -218,9 +218,9 @@ namespace App2 {
                 });
             }
 
-            // This uses the same OpacityHolder match as the player-staff view, and likewise tags
+            // This uses the same PersonRetirementFinder match as the player-staff view, and likewise tags
             // the section with the BaseObject.
-            if (BaseObjectEqualityComparer.AreDifferentBaseObjects(OpacityHolder.Invoke(staff), NoBaseObject.Value) == true) {
+            if (BaseObjectEqualityComparer.AreDifferentBaseObjects(PersonRetirementFinder.Invoke(staff), NoBaseObject.Value) == true) {
                 tabControl.Items.Add(new System.Windows.Controls.TabItem {
                     Header = TextFormatter.Normalize(StringTable.GetString(63517)),
                     Content = Type.GetTypeFromHandle(ReferencedListTypeHandle.GetReferencedListTypeHandle()),
@@ -244,7 +244,7 @@ namespace App2 {
         }
 
         /// <summary>
-        /// Builds a shorter staff view. It drops the job-type test, the OpacityHolder comparison
+        /// Builds a shorter staff view. It drops the job-type test, the PersonRetirementFinder comparison
         /// and the PrimaryTypeHandleProvider and CfD2TypeHandleProvider sections, and its first
         /// section uses a different content type.
         /// </summary>

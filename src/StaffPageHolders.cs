@@ -14,7 +14,7 @@ using FMRTE_Framework.GameObjects;
 
 namespace App2
 {
-    internal sealed partial class ReplyTag
+    internal sealed partial class PersonFirstNameReader
     {
         internal static string GetValue(Person person) => person.FirstName;
     }
@@ -22,7 +22,7 @@ namespace App2
     {
         internal static string GetValue(Person person) => person.SecondName;
     }
-    internal sealed partial class SharedSingletonHolderL
+    internal sealed partial class PersonCommonNameReader
     {
         internal static string GetValue(Person person) => person.CommonName;
     }
@@ -30,7 +30,7 @@ namespace App2
     {
         internal static PersonSex GetValue(Staff staff) => staff.Sex;
     }
-    internal sealed class PlateauHolder
+    internal sealed class StaffSexSetter
     {
         internal static void Invoke(Staff staff, PersonSex sex) => staff.Sex = sex;
     }
@@ -152,7 +152,7 @@ namespace App2
     {
         internal static int Invoke(Staff staff) => staff.Tenure;
     }
-    internal sealed partial class OpacityHolder
+    internal sealed partial class PersonRetirementFinder
     {
         internal static Retire Invoke(Person person) => GetRetire(person);
     }

@@ -67,8 +67,8 @@ namespace App2
 
                     // Uses the same en-GB culture that save parses with, so day and month keep
                     // their order on the way back.
-                    StartDateTextBox.Text = SharedSingletonHolderM.Invoke(ContractOfStaffOrPlayer.Invoke(currentRecord)).ToString("d", CultureInfo.CreateSpecificCulture("en-GB"));
-                    EndDateTextBox.Text = SharedHolderTwentyThree.Invoke(ContractOfStaffOrPlayer.Invoke(currentRecord)).ToString("d", CultureInfo.CreateSpecificCulture("en-GB"));
+                    StartDateTextBox.Text = ContractStartDateReader.Invoke(ContractOfStaffOrPlayer.Invoke(currentRecord)).ToString("d", CultureInfo.CreateSpecificCulture("en-GB"));
+                    EndDateTextBox.Text = ContractEndDateReader.Invoke(ContractOfStaffOrPlayer.Invoke(currentRecord)).ToString("d", CultureInfo.CreateSpecificCulture("en-GB"));
 
                     ActiveLabel.Content = CurrencyHelper.FormatValue(IntConstants.Get(102327) != 0);
                     AmountTextBox.DataContext = ContractOfStaffOrPlayer.Invoke(currentRecord);

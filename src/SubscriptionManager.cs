@@ -131,7 +131,7 @@ namespace App2
 								// subscription passes the check and GetTarget returns non-null;
 								// the assignment inside the test keeps that target for
 								// AddNotification.
-								if ((int)GameDatabase.LoadState == IntConstants.Get(108807) && SharedSingletonHolderF.Evaluate(current))
+								if ((int)GameDatabase.LoadState == IntConstants.Get(108807) && SubscriptionStillDueCheck.Evaluate(current))
 									num2 = ((value = current.GetTarget()) != null) ? 1 : 0;
 								else
 									num2 = IntConstants.Get(108811);

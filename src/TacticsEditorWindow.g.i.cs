@@ -82,7 +82,7 @@ namespace App2 {
             try {
                 Nation nation = GameDatabase.Nations.Find(candidate => candidate.MemoryAddress == ptr);
                 if (BaseObjectComparer.IsSameObject(nation, NoBaseObject.Value)) {
-                    Club club = SharedHolderEighteen.Invoke(ptr);
+                    Club club = ClubAtAddress.Invoke(ptr);
                     this.currentTactics = ClubOrNationTacticsReader.Get(club);
                 } else {
                     this.currentTactics = ClubOrNationTacticsReader.Get(nation);
@@ -91,7 +91,7 @@ namespace App2 {
                 this.PopulateComboBoxes();
                 
                 this.attackComboBox.SelectedValue = TacticsAttackReader.Get(this.currentTactics);
-                this.defenceComboBox.SelectedValue = ResolverCatalog.Get(this.currentTactics);
+                this.defenceComboBox.SelectedValue = TacticsDefenceReader.Get(this.currentTactics);
                 this.pressingComboBox.SelectedValue = TacticsPressingReader.Get(this.currentTactics);
                 this.tempoComboBox.SelectedValue = TallyCatalog.Get(this.currentTactics);
                 

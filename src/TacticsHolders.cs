@@ -49,7 +49,7 @@ namespace App2
         internal static byte Get(TacticalAttributes tactics) => tactics.Attack;
     }
 
-    internal static class ResolverCatalog
+    internal static class TacticsDefenceReader
     {
         internal static byte Get(TacticalAttributes tactics) => tactics.Defence;
     }
@@ -114,7 +114,7 @@ namespace App2
         internal static TechnicalRatings Get(GeneralPosition position) => position.TechnicalAttributes;
     }
 
-    internal static class MenuCatalog
+    internal static class GeneralPositionPhysicalReader
     {
         internal static PhysicalAttributes2 Get(GeneralPosition position) => position.PhysicalAttributes;
     }

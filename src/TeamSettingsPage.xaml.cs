@@ -179,7 +179,7 @@ namespace App2
             // removing needs only the id and the same table string.
             if (favoritesToggle.IsChecked.Value)
             {
-                NoteTag.AddFavorite(favorites, RecordIdAndUriEscaper.GetId(SelectedClub), StringTable.Get(3629), ServiceHolder12.GetShortName(SelectedClub));
+                FavoriteAdder.AddFavorite(favorites, RecordIdAndUriEscaper.GetId(SelectedClub), StringTable.Get(3629), ServiceHolder12.GetShortName(SelectedClub));
             }
             else
             {

@@ -29,7 +29,7 @@ namespace App2
 
         public override void Load(uint ptr)
         {
-            player = ResourceHolder.Invoke(ptr);
+            player = PlayerAtAddress.Invoke(ptr);
 
             PopulateLists();
         }

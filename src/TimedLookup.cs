@@ -112,7 +112,7 @@ namespace App2 {
         /// 1000000 applies when a caller omits them.
         /// </summary>
         private bool TryResolve(IDictionary<int, List<uint>> addressMap, ObjectLayout layout, int minimum = 0, int maximum = 1000000) {
-            List<uint> candidates = RavenSlot.Value;
+            List<uint> candidates = NullAddressList.Value;
             // A layout whose key equals the constant is answered straight away without reading
             // memory.
             if (ListVTableSignatureReader.ToInt(layout) == IntConstants.Get(60692)) return IntConstants.Get(60696) != 0; else {

@@ -230,7 +230,7 @@ namespace App2
                 String s = TextFormatter.Normalize("DIALOG_OPEN_FILE", "Languages");
                 String t = TextFormatter.Normalize("MSG_NO_MORE_LANGUAGES", "No language is selected.");
                 // With nothing selected, the user is only told so and nothing is written.
-                DialogOutcome outcome = DialogHelper.ShowMessage(s, t, LumenBox.Value);
+                DialogOutcome outcome = DialogHelper.ShowMessage(s, t, NullString.Value);
             }
         }
 

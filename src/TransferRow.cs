@@ -73,14 +73,14 @@ namespace App2 {
         internal void RefreshDerivedFields() {
             TransferRowDisplayedNameSetter.Write(this, ServiceHolder94.Fetch(this.player));
 
-            OnyxAnchor.Write(this, this.player.RecordAddress);
+            TransferRowPlayerAddressSetter.Write(this, this.player.RecordAddress);
 
             // This line and the next run the same chain on the transfer, differing only in the
             // middle step, and turn the final result into a string with ToString before passing it
             // on.
             TransferRowSellerTeamSetter.Write(this, ServiceHolder12.Fetch(TextTag.Fetch(TransferFromTeamReader.Fetch(TransferInfoReader.Fetch(this.transfer)))).ToString());
 
-            SharedHolderAb.Write(this, ServiceHolder12.Fetch(TextTag.Fetch(RulerHolder.Fetch(TransferInfoReader.Fetch(this.transfer)))).ToString());
+            TransferRowBuyerTeamSetter.Write(this, ServiceHolder12.Fetch(TextTag.Fetch(TransferToTeamReader.Fetch(TransferInfoReader.Fetch(this.transfer)))).ToString());
 
             TransferRowDateSetter.Write(this, TransferDateReader.Fetch(TransferDateRecordReader.Fetch(this.transfer)));
 

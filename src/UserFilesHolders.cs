@@ -50,7 +50,7 @@ namespace App2
 		internal static List<SaveGameBackup> Invoke(Manager manager) => manager.Files;
 		internal static List<SaveGameBackup> Call(Manager manager) => manager.Files;
 	}
-	internal sealed class SableCache
+	internal sealed class BackupActiveReader
 	{
 		internal static bool Invoke(Manager manager) => manager.Active;
 	}
@@ -84,7 +84,7 @@ namespace App2
 	{
 		internal static void Call(SaveGameBackup backup, long size) => backup.FileSize = size;
 	}
-	internal sealed class ShapeCatalog
+	internal sealed class BackupHashSetter
 	{
 		internal static void Call(SaveGameBackup backup, string hash) => backup.Hash = hash;
 	}
@@ -172,7 +172,7 @@ namespace App2
 	{
 		internal static short Get(Player player) => player.forType;
 	}
-	internal sealed partial class MaskBuilder
+	internal sealed partial class PlayerUniqueIdReader
 	{
 		internal static long Get(Player player) => player.UniqueId;
 	}

@@ -67,7 +67,7 @@ namespace App2
 	/// <summary>
 	/// A data source's description.
 	/// </summary>
-	internal static class SharedHolderNineteen
+	internal static class DataSourceDescriptionSetter
 	{
 		internal static void Call(VersionedDataSource source, string description) => source.Description = description;
 	}

@@ -16,7 +16,7 @@ namespace App2 {
 
         public override void Load(uint ptr) {
             try {
-                _club = SharedHolderEighteen.Create(ptr);
+                _club = ClubAtAddress.Create(ptr);
                 SelectedContribution = GameDatabase.WageContributions.FindAll(new System.Predicate<FMRTE_Framework.GameObjects.WageContribution>(IsClubContribution));
                 PopulateGrid();
             } catch (System.Exception ex) {
@@ -33,9 +33,9 @@ namespace App2 {
         }
 
         private bool IsClubContribution(FMRTE_Framework.GameObjects.WageContribution contribution) {
-            if (BaseObjectEqualityComparer.AreDifferentBaseObjects(OxbowHolder.Invoke(contribution), NoBaseObject.Value)
+            if (BaseObjectEqualityComparer.AreDifferentBaseObjects(WageContributionClubReader.Invoke(contribution), NoBaseObject.Value)
                 && BaseObjectEqualityComparer.AreDifferentBaseObjects(ServiceHolder70.Invoke(contribution), NoBaseObject.Value)) {
-                if (RecordIdAndUriEscaper.Invoke(OxbowHolder.Invoke(contribution)) != RecordIdAndUriEscaper.Invoke(_club)) {
+                if (RecordIdAndUriEscaper.Invoke(WageContributionClubReader.Invoke(contribution)) != RecordIdAndUriEscaper.Invoke(_club)) {
                     return RecordIdAndUriEscaper.Invoke(ServiceHolder70.Invoke(contribution)) == RecordIdAndUriEscaper.Invoke(_club);
                 }
                 return IntConstants.Get(83760) != 0;

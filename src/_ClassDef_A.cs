@@ -122,7 +122,7 @@ internal sealed class Taskbar
           throw new Exception("Taskbar AUTO_HIDE not returned");
       }
 
-      public void ConnectTray() => this.ConnectAppBar("Shell_TrayWnd", LumenBox.Value);
+      public void ConnectTray() => this.ConnectAppBar("Shell_TrayWnd", NullString.Value);
 
       private struct NativeRect
       {

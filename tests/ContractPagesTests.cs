@@ -25,7 +25,7 @@ namespace FMRTE.Tests
 			Assert.Equal(0x0041A080u, clause.Address);
 			clause.Type = ClausuleType.Percentage;
 			clause.Value = 15;
-			Assert.False(PoplarStore.Invoke(contract) < ClauseLimit.Invoke(contract));
+			Assert.False(ContractClauseCountReader.Invoke(contract) < ClauseLimit.Invoke(contract));
 
 			contract = new Player(TomasAt).Contract;
 			Assert.Equal(2, contract.Clauses.Length);
@@ -34,7 +34,7 @@ namespace FMRTE.Tests
 			// A slot the game keeps no record in gives none, takes nothing into use, and no editor
 			// is added for it.
 			Assert.Null(contract.createNewClausule());
-			Assert.Equal(2, PoplarStore.Invoke(contract));
+			Assert.Equal(2, ContractClauseCountReader.Invoke(contract));
 		}
 
 		// The player file's lists are the player's own: refilled as the file is read, they are

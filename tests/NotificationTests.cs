@@ -66,13 +66,13 @@ namespace FMRTE.Tests
 			NotificationTemplate template = Watch(player, NotificationManager.ValueChangeType.HasIncreased);
 			template.Subscribed = true;
 
-			Assert.True(SharedSingletonHolderF.Evaluate(template));
+			Assert.True(SubscriptionStillDueCheck.Evaluate(template));
 			Assert.Null(template.GetTarget());
 
 			player.CurrentAbility = 150;
 			Assert.NotNull(template.GetTarget());
 			// Fired once and not recurrent: the poll passes it by until it is subscribed again.
-			Assert.False(SharedSingletonHolderF.Evaluate(template));
+			Assert.False(SubscriptionStillDueCheck.Evaluate(template));
 			template.Subscribed = true;
 			Assert.Null(template.GetTarget());
 			player.CurrentAbility = 140;
@@ -86,7 +86,7 @@ namespace FMRTE.Tests
 		{
 			GameImage.Load();
 			NotificationTemplate template = NotificationTemplate.ForPlayers(new[] { new Player(0x00410200) }, "Contract.UnhappinessCount", NotificationManager.ValueChangeType.GreaterThan, player => 1);
-			Assert.True(SharedSingletonHolderF.Evaluate(template));
+			Assert.True(SubscriptionStillDueCheck.Evaluate(template));
 			Assert.Equal(102, Assert.Single(template.Properties).ObjectID);
 			Assert.Null(template.GetTarget());
 

@@ -106,9 +106,9 @@ namespace FMRTE_Framework.BackupManager
 		{
 			BackupManager.VersionFilter versionFilter = new BackupManager.VersionFilter();
 			versionFilter.version = saveGameId;
-			// Leaves without copying when SableCache's result matches the constant; a missing save
+			// Leaves without copying when BackupActiveReader's result matches the constant; a missing save
 			// file is logged rather than thrown.
-			if ((SableCache.Invoke(this) ? 1 : 0) == IntConstants.Get(62384))
+			if ((BackupActiveReader.Invoke(this) ? 1 : 0) == IntConstants.Get(62384))
 			{
 				return;
 			}
@@ -145,7 +145,7 @@ namespace FMRTE_Framework.BackupManager
 			BackupFilePathSetter.Call(backup, path);
 			BackupFileSizeSetter.Call(backup, new FileInfo(path).Length);
 			BackupFmrteVersionSetter.Call(backup, AppPaths.AssemblyVersion);
-			ShapeCatalog.Call(backup, firstText);
+			BackupHashSetter.Call(backup, firstText);
 			SingletonSixtySeven.Call(backup, secondText);
 			SaveBackupDateSetter.Call(backup, now);
 			BackupSaveGameIdSetter.Call(backup, versionFilter.version);
@@ -164,7 +164,7 @@ namespace FMRTE_Framework.BackupManager
 
 		internal void RegisterChange(string change)
 		{
-			if (SableCache.Invoke(this))
+			if (BackupActiveReader.Invoke(this))
 			{
 				this.pendingChanges.Add(change);
 			}

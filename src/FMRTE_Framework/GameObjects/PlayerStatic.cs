@@ -53,7 +53,7 @@ namespace FMRTE_Framework.GameObjects
 			SingletonThirtyNine.Invoke(PositionsCopyGroup.Access(this), PositionsSwReader.Invoke(PositionsAndPlayerStaticCopy.Invoke(PlayerIN)));
 			PositionsCopyLeftDefenderSetter.Invoke(PositionsCopyGroup.Access(this), PositionsDefenderLeftReader.Invoke(PositionsAndPlayerStaticCopy.Invoke(PlayerIN)));
 			PositionsCopyDefenderCentreSetter.Invoke(PositionsCopyGroup.Access(this), PositionsDefenderCentreReader.Invoke(PositionsAndPlayerStaticCopy.Invoke(PlayerIN)));
-			PositionsCopyRightDefenderSetter.Invoke(PositionsCopyGroup.Access(this), MyrtleStore.Invoke(PositionsAndPlayerStaticCopy.Invoke(PlayerIN)));
+			PositionsCopyRightDefenderSetter.Invoke(PositionsCopyGroup.Access(this), PositionsRightDefenderReader.Invoke(PositionsAndPlayerStaticCopy.Invoke(PlayerIN)));
 			PositionsCopyDefensiveMidSetter.Invoke(PositionsCopyGroup.Access(this), PositionsDefensiveMidReader.Invoke(PositionsAndPlayerStaticCopy.Invoke(PlayerIN)));
 			PositionsCopyWingBackLeftSetter.Invoke(PositionsCopyGroup.Access(this), PositionsWingBackLeftReader.Invoke(PositionsAndPlayerStaticCopy.Invoke(PlayerIN)));
 			PlayerPositionsWbrSetter.Invoke(PositionsCopyGroup.Access(this), StateHolderForty.Invoke(PositionsAndPlayerStaticCopy.Invoke(PlayerIN)));
@@ -63,7 +63,7 @@ namespace FMRTE_Framework.GameObjects
 			PlayerPositionsAmlSetter.Invoke(PositionsCopyGroup.Access(this), PositionsAttackingMidLeftReader.Invoke(PositionsAndPlayerStaticCopy.Invoke(PlayerIN)));
 			PositionsCopyAttackingMidCentreSetter.Invoke(PositionsCopyGroup.Access(this), PositionsAmcReader.Invoke(PositionsAndPlayerStaticCopy.Invoke(PlayerIN)));
 			PositionsCopyAttackingMidRightSetter.Invoke(PositionsCopyGroup.Access(this), PositionsAmrReader.Invoke(PositionsAndPlayerStaticCopy.Invoke(PlayerIN)));
-			LoaderCatalog.Invoke(PositionsCopyGroup.Access(this), PositionsStrikerReader.Invoke(PositionsAndPlayerStaticCopy.Invoke(PlayerIN)));
+			PositionsCopyStrikerSetter.Invoke(PositionsCopyGroup.Access(this), PositionsStrikerReader.Invoke(PositionsAndPlayerStaticCopy.Invoke(PlayerIN)));
 			// This is the second run, with eleven steps in the same pattern. The source comes from
 			// GoalkeepingGroupOfPlayer.Invoke(PlayerIN) and the target from GoalkeepingCopyGroup.Access(this), again
 			// fetched anew on every step.
@@ -89,7 +89,7 @@ namespace FMRTE_Framework.GameObjects
 			TechnicalCopyHeadingSetter.Invoke(TechnicalCopyGroup.Access(this), TechnicalHeadingReader.Invoke(PlayerSkillList.Invoke(PlayerIN)));
 			TechnicalCopyLongShotsSetter.Invoke(TechnicalCopyGroup.Access(this), SingletonThirtySix.Invoke(PlayerSkillList.Invoke(PlayerIN)));
 			TechnicalCopyLongThrowsSetter.Invoke(TechnicalCopyGroup.Access(this), TechnicalLongThrowsReader.Invoke(PlayerSkillList.Invoke(PlayerIN)));
-			OutlineTag.Invoke(TechnicalCopyGroup.Access(this), TechnicalMarkingReader.Invoke(PlayerSkillList.Invoke(PlayerIN)));
+			TechnicalCopyMarkingSetter.Invoke(TechnicalCopyGroup.Access(this), TechnicalMarkingReader.Invoke(PlayerSkillList.Invoke(PlayerIN)));
 			TechnicalRatingsPassingSetter.Invoke(TechnicalCopyGroup.Access(this), StateHolderFiftySeven.Invoke(PlayerSkillList.Invoke(PlayerIN)));
 			TechnicalCopyPenaltyTakingSetter.Invoke(TechnicalCopyGroup.Access(this), TechnicalPenaltyTakingReader.Invoke(PlayerSkillList.Invoke(PlayerIN)));
 			TechnicalCopyTacklingSetter.Invoke(TechnicalCopyGroup.Access(this), TechnicalTacklingReader.Invoke(PlayerSkillList.Invoke(PlayerIN)));
@@ -97,7 +97,7 @@ namespace FMRTE_Framework.GameObjects
 			// This is the fourth and shortest run, with five steps. It reads from
 			// PlayerCityList.Invoke(PlayerIN) and writes through HiddenCopyGroup.Access(this).
 			HiddenCopyConsistencySetter.Invoke(HiddenCopyGroup.Access(this), HiddenConsistencyReader.Invoke(PlayerCityList.Invoke(PlayerIN)));
-			OrbitHolder.Invoke(HiddenCopyGroup.Access(this), HiddenDirtinessReader.Invoke(PlayerCityList.Invoke(PlayerIN)));
+			HiddenCopyDirtinessSetter.Invoke(HiddenCopyGroup.Access(this), HiddenDirtinessReader.Invoke(PlayerCityList.Invoke(PlayerIN)));
 			HiddenCopyImportantMatchesSetter.Invoke(HiddenCopyGroup.Access(this), HiddenImportantMatchesReader.Invoke(PlayerCityList.Invoke(PlayerIN)));
 			TundraSlot.Invoke(HiddenCopyGroup.Access(this), HiddenInjuryPronenessReader.Invoke(PlayerCityList.Invoke(PlayerIN)));
 			HiddenCopyVersatilitySetter.Invoke(HiddenCopyGroup.Access(this), ServiceHolder99.Invoke(PlayerCityList.Invoke(PlayerIN)));
@@ -119,7 +119,7 @@ namespace FMRTE_Framework.GameObjects
 			MentalCopyWorkrateSetter.Invoke(ToastHolder.Access(this), SingletonTwentyTwo.Invoke(PlayerMentalAttributesReader.Invoke(PlayerIN)));
 			// This is the sixth run, with ten steps. It reads from PhysicalGroupOfPlayer.Invoke(PlayerIN)
 			// and writes through TriggerHolder.Access(this).
-			PhysicalCopyAccelerationSetter.Invoke(TriggerHolder.Access(this), LocaleTag.Invoke(PhysicalGroupOfPlayer.Invoke(PlayerIN)));
+			PhysicalCopyAccelerationSetter.Invoke(TriggerHolder.Access(this), PhysicalAccelerationReader.Invoke(PhysicalGroupOfPlayer.Invoke(PlayerIN)));
 			PhysicalCopyAgilitySetter.Invoke(TriggerHolder.Access(this), PhysicalAgilityReader.Invoke(PhysicalGroupOfPlayer.Invoke(PlayerIN)));
 			PhysicalCopyBalanceSetter.Invoke(TriggerHolder.Access(this), PhysicalBalanceReader.Invoke(PhysicalGroupOfPlayer.Invoke(PlayerIN)));
 			SingletonHolderAf.Invoke(TriggerHolder.Access(this), PhysicalJumpingReader.Invoke(PhysicalGroupOfPlayer.Invoke(PlayerIN)));
@@ -130,17 +130,17 @@ namespace FMRTE_Framework.GameObjects
 			PhysicalCopyStaminaSetter.Invoke(TriggerHolder.Access(this), PhysicalStaminaReader.Invoke(PhysicalGroupOfPlayer.Invoke(PlayerIN)));
 			PhysicalCopyStrengthSetter.Invoke(TriggerHolder.Access(this), PhysicalStrengthReader.Invoke(PhysicalGroupOfPlayer.Invoke(PlayerIN)));
 			// This is the seventh and last run, with eight steps, reading from
-			// PersonalityGroupOfPlayer.Invoke(PlayerIN) and writing through SharedHolderEight.Access(this). The
+			// PersonalityGroupOfPlayer.Invoke(PlayerIN) and writing through PersonalityCopyGroup.Access(this). The
 			// seven runs copy 15+11+14+5+14+10+8 = 77 values, which together with the three
 			// scalars makes 80 values per snapshot.
-			PersonalityCopyAdaptabilitySetter.Invoke(SharedHolderEight.Access(this), PersonalityAdaptabilityReader.Invoke(PersonalityGroupOfPlayer.Invoke(PlayerIN)));
-			PersonalityCopyAmbitionSetter.Invoke(SharedHolderEight.Access(this), PersonalityAmbitionReader.Invoke(PersonalityGroupOfPlayer.Invoke(PlayerIN)));
-			StateHolderEightyFour.Invoke(SharedHolderEight.Access(this), PersonalityLoyaltyReader.Invoke(PersonalityGroupOfPlayer.Invoke(PlayerIN)));
-			PersonalityCopyPressureSetter.Invoke(SharedHolderEight.Access(this), PersonalityPressureReader.Invoke(PersonalityGroupOfPlayer.Invoke(PlayerIN)));
-			PersonalityCopyProfessionalismSetter.Invoke(SharedHolderEight.Access(this), PersonalityProfessionalReader.Invoke(PersonalityGroupOfPlayer.Invoke(PlayerIN)));
-			PersonalityCopySportsmanshipSetter.Invoke(SharedHolderEight.Access(this), PersonalitySportsmanshipReader.Invoke(PersonalityGroupOfPlayer.Invoke(PlayerIN)));
-			PersonalityCopyTemperamentSetter.Invoke(SharedHolderEight.Access(this), PersonalityTemperamentReader.Invoke(PersonalityGroupOfPlayer.Invoke(PlayerIN)));
-			PersonalityCopyControversySetter.Invoke(SharedHolderEight.Access(this), PersonalityScorer.Invoke(PersonalityGroupOfPlayer.Invoke(PlayerIN)));
+			PersonalityCopyAdaptabilitySetter.Invoke(PersonalityCopyGroup.Access(this), PersonalityAdaptabilityReader.Invoke(PersonalityGroupOfPlayer.Invoke(PlayerIN)));
+			PersonalityCopyAmbitionSetter.Invoke(PersonalityCopyGroup.Access(this), PersonalityAmbitionReader.Invoke(PersonalityGroupOfPlayer.Invoke(PlayerIN)));
+			StateHolderEightyFour.Invoke(PersonalityCopyGroup.Access(this), PersonalityLoyaltyReader.Invoke(PersonalityGroupOfPlayer.Invoke(PlayerIN)));
+			PersonalityCopyPressureSetter.Invoke(PersonalityCopyGroup.Access(this), PersonalityPressureReader.Invoke(PersonalityGroupOfPlayer.Invoke(PlayerIN)));
+			PersonalityCopyProfessionalismSetter.Invoke(PersonalityCopyGroup.Access(this), PersonalityProfessionalReader.Invoke(PersonalityGroupOfPlayer.Invoke(PlayerIN)));
+			PersonalityCopySportsmanshipSetter.Invoke(PersonalityCopyGroup.Access(this), PersonalitySportsmanshipReader.Invoke(PersonalityGroupOfPlayer.Invoke(PlayerIN)));
+			PersonalityCopyTemperamentSetter.Invoke(PersonalityCopyGroup.Access(this), PersonalityTemperamentReader.Invoke(PersonalityGroupOfPlayer.Invoke(PlayerIN)));
+			PersonalityCopyControversySetter.Invoke(PersonalityCopyGroup.Access(this), PersonalityScorer.Invoke(PersonalityGroupOfPlayer.Invoke(PlayerIN)));
 		}
 
 		/// <summary>
