@@ -666,22 +666,22 @@ namespace App2
         internal static void Invoke(MentalAttributes group, sbyte value) => group.Leadership = value;
     }
 
-    internal static class SingletonHolderAc
+    internal static class MentalOffTheBallSetter
     {
         internal static void Invoke(MentalAttributes group, sbyte value) => group.OffTheBall = value;
     }
 
-    internal static class SingletonHolderAm
+    internal static class PhysicalJumpingSetter
     {
         internal static void Invoke(PhysicalAttributes group, sbyte value) => group.Jumping = value;
     }
 
-    internal static class SingletonHolderAs
+    internal static class PersonalitySportsmanshipSetter
     {
         internal static void Invoke(PersonalityAttributes group, sbyte value) => group.Sportsmanship = value;
     }
 
-    internal static class SingletonHolderO
+    internal static class TechnicalPassingSetter
     {
         internal static void Write(TechnicalAttributes group, sbyte value) => group.Passing = value;
     }
@@ -706,37 +706,37 @@ namespace App2
         internal static sbyte Invoke(CoachingAttributes group) => group.Defending;
     }
 
-    internal static class StateHolderEight
+    internal static class PhysicalNaturalFitnessSetter
     {
         internal static void Invoke(PhysicalAttributes group, sbyte value) => group.NaturalFitness = value;
     }
 
-    internal static class StateHolderEightyOne
+    internal static class StaffJudgingPlayerPotentialReader
     {
         internal static sbyte Invoke(StaffMentalAttributes group) => group.JudgingPlayerPotential;
     }
 
-    internal static class StateHolderHundredThirteen
+    internal static class GoalkeeperCommandOfAreaSetter
     {
         internal static void Write(GoalKeeperAttributes group, sbyte value) => group.CommandOfArea = value;
     }
 
-    internal static class StateHolderSeventyEight
+    internal static class TacticalDepthSetter
     {
         internal static void Write(CoachTacticalAttributes group, sbyte value) => group.Depth = value;
     }
 
-    internal static class StateHolderSix
+    internal static class TechnicalLongThrowsSetter
     {
         internal static void Write(TechnicalAttributes group, sbyte value) => group.LongThrows = value;
     }
 
-    internal static class StateHolderThirtyFour
+    internal static class StaffDeterminationSetter
     {
         internal static void Write(StaffMentalAttributes group, sbyte value) => group.Determination = value;
     }
 
-    internal static class StateHolderTwo
+    internal static class StaffJudgingPlayerPotentialSetter
     {
         internal static void Invoke(StaffMentalAttributes group, sbyte value) => group.JudgingPlayerPotential = value;
     }
@@ -761,22 +761,22 @@ namespace App2
         internal static void Write(GoalKeeperAttributes group, sbyte value) => group.Communication = value;
     }
 
-    internal static class TimerRegistry
+    internal static class StaffAdaptabilityReader
     {
         internal static sbyte Fetch(StaffMentalAttributes group) => group.Adaptability;
     }
 
-    internal static class TimeTag
+    internal static class TacticalPressingReader
     {
         internal static sbyte Fetch(CoachTacticalAttributes group) => group.Pressing;
     }
 
-    internal static class ValveCatalog
+    internal static class MentalDeterminationSetter
     {
         internal static void Invoke(MentalAttributes group, sbyte value) => group.Determination = value;
     }
 
-    internal static class VesperHolder
+    internal static class HiddenInjuryPronenessSetter
     {
         internal static void Invoke(HiddenAttributes group, sbyte value) => group.InjuryProness = value;
     }
@@ -786,7 +786,7 @@ namespace App2
         internal static void Invoke(CoachingAttributes group, sbyte value) => group.Attacking = value;
     }
 
-    internal static class XenonCache
+    internal static class CoachingTechnicalReader
     {
         internal static sbyte Invoke(CoachingAttributes group) => group.Technical;
     }

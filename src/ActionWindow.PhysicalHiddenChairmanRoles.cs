@@ -49,7 +49,7 @@ namespace App2 {
             }
             /// <summary>
             /// The steps match ApplyPhysicalEffectOne but pair PhysicalJumpingReader for reading with
-            /// SingletonHolderAm for writing.
+            /// PhysicalJumpingSetter for writing.
             /// </summary>
             internal void ApplyPhysicalEffectTwo(Player player) {
                 PhysicalAttributes attributes = PhysicalGroupOfPlayer.Invoke(player);
@@ -61,7 +61,7 @@ namespace App2 {
                 NullableIntResetter.ResetToDefault(ref limit);
                 // If Owner is null, this line throws before the writer runs, so no attribute is
                 // touched.
-                SingletonHolderAm.Invoke(attributes, window.CalculateAttributeValue(current, amount, mode, limit));
+                PhysicalJumpingSetter.Invoke(attributes, window.CalculateAttributeValue(current, amount, mode, limit));
             }
             /// <summary>
             /// Reads through PhysicalLeftFootReader and writes through PhysicalLeftFootSetter. The amount, mode and
@@ -92,7 +92,7 @@ namespace App2 {
                 PhysicalRightFootSetter.Invoke(attributes, window.CalculateAttributeValue(current, amount, mode, limit));
             }
             /// <summary>
-            /// Reads through PhysicalNaturalFitnessReader and writes through StateHolderEight. Adding a new
+            /// Reads through PhysicalNaturalFitnessReader and writes through PhysicalNaturalFitnessSetter. Adding a new
             /// attribute means copying this shape and changing only these two delegates.
             /// </summary>
             internal void ApplyPhysicalEffectFive(Player player) {
@@ -103,7 +103,7 @@ namespace App2 {
                 PlayMode mode = Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref limit);
-                StateHolderEight.Invoke(attributes, window.CalculateAttributeValue(current, amount, mode, limit));
+                PhysicalNaturalFitnessSetter.Invoke(attributes, window.CalculateAttributeValue(current, amount, mode, limit));
             }
             /// <summary>
             /// Reads through PhysicalPaceReader and writes through ServiceHolder58 on the physical group
@@ -191,7 +191,7 @@ namespace App2 {
                 HiddenImportantMatchesSetter.Invoke(attributes, window.CalculateAttributeValue(current, amount, mode, limit));
             }
             /// <summary>
-            /// Reads through HiddenInjuryPronenessValueReader and writes through VesperHolder.
+            /// Reads through HiddenInjuryPronenessValueReader and writes through HiddenInjuryPronenessSetter.
             /// </summary>
             internal void ApplyHiddenEffectFour(Player player) {
                 HiddenAttributes attributes = PlayerCityList.Invoke(player);
@@ -201,7 +201,7 @@ namespace App2 {
                 PlayMode mode = Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref limit);
-                VesperHolder.Invoke(attributes, window.CalculateAttributeValue(current, amount, mode, limit));
+                HiddenInjuryPronenessSetter.Invoke(attributes, window.CalculateAttributeValue(current, amount, mode, limit));
             }
             /// <summary>
             /// This is the last hidden variant: it reads through ServiceHolder99 and writes through

@@ -103,19 +103,19 @@ namespace App2
             }
 
             /// <summary>
-            /// Last mental method: StateHolderEightyOne reads the value and StateHolderTwo stores
+            /// Last mental method: StaffJudgingPlayerPotentialReader reads the value and StaffJudgingPlayerPotentialSetter stores
             /// the adjusted one on the same mental group.
             /// </summary>
             internal void ApplyMentalFive(Staff staff)
             {
                 StaffMentalAttributes mental = StaffMentalAttributesReader.Invoke(staff);
                 ActionWindow owner = Owner;
-                sbyte currentValue = StateHolderEightyOne.Invoke(StaffMentalAttributesReader.Invoke(staff));
+                sbyte currentValue = StaffJudgingPlayerPotentialReader.Invoke(StaffMentalAttributesReader.Invoke(staff));
                 sbyte step = (sbyte)Amount;
                 PlayMode mode = Focus;
                 int? limit = default(int?);
                 NullableIntResetter.ResetToDefault(ref limit);
-                StateHolderTwo.Invoke(mental, owner.AdjustAttribute(currentValue, step, mode, limit));
+                StaffJudgingPlayerPotentialSetter.Invoke(mental, owner.AdjustAttribute(currentValue, step, mode, limit));
             }
 
             #endregion
@@ -252,13 +252,13 @@ namespace App2
             }
 
             /// <summary>
-            /// Coaching attribute read through XenonCache and written through CoachingTechnicalSetter.
+            /// Coaching attribute read through CoachingTechnicalReader and written through CoachingTechnicalSetter.
             /// </summary>
             internal void ApplyCoachingNine(Staff staff)
             {
                 CoachingAttributes coach = CoachingGroupOfStaff.Invoke(staff);
                 ActionWindow owner = Owner;
-                sbyte currentValue = XenonCache.Invoke(CoachingGroupOfStaff.Invoke(staff));
+                sbyte currentValue = CoachingTechnicalReader.Invoke(CoachingGroupOfStaff.Invoke(staff));
                 sbyte step = (sbyte)Amount;
                 PlayMode mode = Focus;
                 int? limit = default(int?);
@@ -368,7 +368,7 @@ namespace App2
 
             /// <summary>
             /// Personality attribute read through PersonalitySportsmanshipReader and written through
-            /// SingletonHolderAs.
+            /// PersonalitySportsmanshipSetter.
             /// </summary>
             internal void ApplyPersonalitySix(Staff staff)
             {
@@ -379,7 +379,7 @@ namespace App2
                 PlayMode mode = Focus;
                 int? limit = default(int?);
                 NullableIntResetter.ResetToDefault(ref limit);
-                SingletonHolderAs.Invoke(personality, owner.AdjustAttribute(currentValue, step, mode, limit));
+                PersonalitySportsmanshipSetter.Invoke(personality, owner.AdjustAttribute(currentValue, step, mode, limit));
             }
 
             /// <summary>

@@ -135,7 +135,7 @@ namespace App2 {
                 ServiceHolder124.Write(tacticalAttributes, window.AdjustRating(rating, priority, t, optional));
             }
             /// <summary>
-            /// Reads through CoachIndexConverterTwo and writes through StateHolderSeventyEight.
+            /// Reads through CoachIndexConverterTwo and writes through TacticalDepthSetter.
             /// </summary>
             internal void ApplyCoachUpdateTwo(FMRTE_Framework.GameObjects.Staff staff) {
                 FMRTE_Framework.GameObjects.CoachTacticalAttributes tacticalAttributes = CoachTacticalGroupOfStaff.Fetch(staff);
@@ -145,7 +145,7 @@ namespace App2 {
                 PlayMode t = Focus;
                 System.Nullable<int> optional = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref optional);
-                StateHolderSeventyEight.Write(tacticalAttributes, window.AdjustRating(rating, priority, t, optional));
+                TacticalDepthSetter.Write(tacticalAttributes, window.AdjustRating(rating, priority, t, optional));
             }
             /// <summary>
             /// Reads through TacticalDirectnessReader and writes through TacticalDirectnessSetter.
@@ -226,12 +226,12 @@ namespace App2 {
                 CoachWriterEight.Write(tacticalAttributes, window.AdjustRating(rating, priority, t, optional));
             }
             /// <summary>
-            /// Reads through TimeTag and writes through TacticalPressingSetter.
+            /// Reads through TacticalPressingReader and writes through TacticalPressingSetter.
             /// </summary>
             internal void ApplyCoachUpdateNine(FMRTE_Framework.GameObjects.Staff staff) {
                 FMRTE_Framework.GameObjects.CoachTacticalAttributes tacticalAttributes = CoachTacticalGroupOfStaff.Fetch(staff);
                 ActionWindow window = Owner;
-                sbyte rating = TimeTag.Fetch(CoachTacticalGroupOfStaff.Fetch(staff));
+                sbyte rating = TacticalPressingReader.Fetch(CoachTacticalGroupOfStaff.Fetch(staff));
                 sbyte priority = (sbyte)Amount;
                 PlayMode t = Focus;
                 System.Nullable<int> optional = default(System.Nullable<int>);
@@ -306,12 +306,12 @@ namespace App2 {
             }
             /// <summary>
             /// Mental handlers get their group from StaffMentalAttributesReader. This one reads through
-            /// TimerRegistry and writes through StaffAdaptabilitySetter.
+            /// StaffAdaptabilityReader and writes through StaffAdaptabilitySetter.
             /// </summary>
             internal void ApplyMentalUpdateOne(FMRTE_Framework.GameObjects.Staff staff) {
                 FMRTE_Framework.GameObjects.StaffMentalAttributes staffmentalAttributes = StaffMentalAttributesReader.Fetch(staff);
                 ActionWindow window = Owner;
-                sbyte rating = TimerRegistry.Fetch(StaffMentalAttributesReader.Fetch(staff));
+                sbyte rating = StaffAdaptabilityReader.Fetch(StaffMentalAttributesReader.Fetch(staff));
                 // The same cast rule applies here: only -128 to 127 reaches the computation.
                 sbyte priority = (sbyte)Amount;
                 PlayMode t = Focus;
@@ -321,7 +321,7 @@ namespace App2 {
                 StaffAdaptabilitySetter.Write(staffmentalAttributes, window.AdjustRating(rating, priority, t, optional));
             }
             /// <summary>
-            /// Reads through StaffDeterminationReader and writes through StateHolderThirtyFour on the mental
+            /// Reads through StaffDeterminationReader and writes through StaffDeterminationSetter on the mental
             /// group.
             /// </summary>
             internal void ApplyMentalUpdateTwo(FMRTE_Framework.GameObjects.Staff staff) {
@@ -334,7 +334,7 @@ namespace App2 {
                 // The optional argument is rebuilt on every call, so nothing left by a previous
                 // handler's ResetToDefault carries over.
                 NullableIntResetter.ResetToDefault(ref optional);
-                StateHolderThirtyFour.Write(staffmentalAttributes, window.AdjustRating(rating, priority, t, optional));
+                StaffDeterminationSetter.Write(staffmentalAttributes, window.AdjustRating(rating, priority, t, optional));
             }
         }
     }

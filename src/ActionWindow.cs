@@ -53,14 +53,14 @@ namespace App2 {
             }
 
             /// <summary>
-            /// Reads through TreeHolder and writes through TechnicalFreekicksSetter. The getter and setter names
+            /// Reads through TechnicalFreekicksReader and writes through TechnicalFreekicksSetter. The getter and setter names
             /// share nothing, so this pairing is the only place that ties the two to the same
             /// rating slot.
             /// </summary>
             internal void ApplyTechnicalRatingSecond(FMRTE_Framework.GameObjects.Player player) {
                 FMRTE_Framework.GameObjects.TechnicalAttributes attributes = PlayerSkillList.Fetch(player);
                 ActionWindow window = this.Owner;
-                sbyte currentValue = TreeHolder.Fetch(PlayerSkillList.Fetch(player));
+                sbyte currentValue = TechnicalFreekicksReader.Fetch(PlayerSkillList.Fetch(player));
                 sbyte index = ((sbyte)(this.AttributeIndex));
                 PlayMode mode = this.Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);
@@ -100,7 +100,7 @@ namespace App2 {
             }
             
             /// <summary>
-            /// Reads through TechnicalLongThrowsReader and writes through StateHolderSix. Nothing here catches
+            /// Reads through TechnicalLongThrowsReader and writes through TechnicalLongThrowsSetter. Nothing here catches
             /// exceptions, so a failure in the accessor, getter, computation or setter propagates
             /// to whoever invoked the handler.
             /// </summary>
@@ -112,7 +112,7 @@ namespace App2 {
                 PlayMode mode = this.Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref limit);
-                StateHolderSix.Write(attributes, window.AdjustRating(currentValue, index, mode, limit));
+                TechnicalLongThrowsSetter.Write(attributes, window.AdjustRating(currentValue, index, mode, limit));
             }
             
             /// <summary>
@@ -131,19 +131,19 @@ namespace App2 {
             }
             
             /// <summary>
-            /// Reads through StateHolderFiftySeven and writes through SingletonHolderO. No range
+            /// Reads through TechnicalPassingReader and writes through TechnicalPassingSetter. No range
             /// check happens in this method, so any limit on legal ratings must come from the
             /// computation, the limit or the setter.
             /// </summary>
             internal void ApplyTechnicalRatingSeventh(FMRTE_Framework.GameObjects.Player player) {
                 FMRTE_Framework.GameObjects.TechnicalAttributes attributes = PlayerSkillList.Fetch(player);
                 ActionWindow window = this.Owner;
-                sbyte currentValue = StateHolderFiftySeven.Fetch(PlayerSkillList.Fetch(player));
+                sbyte currentValue = TechnicalPassingReader.Fetch(PlayerSkillList.Fetch(player));
                 sbyte index = ((sbyte)(this.AttributeIndex));
                 PlayMode mode = this.Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref limit);
-                SingletonHolderO.Write(attributes, window.AdjustRating(currentValue, index, mode, limit));
+                TechnicalPassingSetter.Write(attributes, window.AdjustRating(currentValue, index, mode, limit));
             }
             
             /// <summary>
@@ -211,7 +211,7 @@ namespace App2 {
             
             /// <summary>
             /// Reads through GoalkeeperCommandOfAreaReader and writes through
-            /// StateHolderHundredThirteen. The one computation method serves every group and sees
+            /// GoalkeeperCommandOfAreaSetter. The one computation method serves every group and sees
             /// only the value, index, mode and limit, never which rating the value came from.
             /// </summary>
             internal void ApplyGoalKeeperRatingSecond(FMRTE_Framework.GameObjects.Player player) {
@@ -222,7 +222,7 @@ namespace App2 {
                 PlayMode mode = this.Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref limit);
-                StateHolderHundredThirteen.Write(attributes, window.AdjustRating(currentValue, index, mode, limit));
+                GoalkeeperCommandOfAreaSetter.Write(attributes, window.AdjustRating(currentValue, index, mode, limit));
             }
             
             /// <summary>
@@ -242,14 +242,14 @@ namespace App2 {
             }
             
             /// <summary>
-            /// Reads through SocketCatalog and writes through GoalkeeperEccentricitySetter. Swapping this getter
+            /// Reads through GoalkeeperEccentricityReader and writes through GoalkeeperEccentricitySetter. Swapping this getter
             /// or setter for another would make the handler read one rating and overwrite a
             /// different one.
             /// </summary>
             internal void ApplyGoalKeeperRatingFourth(FMRTE_Framework.GameObjects.Player player) {
                 FMRTE_Framework.GameObjects.GoalKeeperAttributes attributes = GoalkeepingGroupOfPlayer.Fetch(player);
                 ActionWindow window = this.Owner;
-                sbyte currentValue = SocketCatalog.Fetch(GoalkeepingGroupOfPlayer.Fetch(player));
+                sbyte currentValue = GoalkeeperEccentricityReader.Fetch(GoalkeepingGroupOfPlayer.Fetch(player));
                 sbyte index = ((sbyte)(this.AttributeIndex));
                 PlayMode mode = this.Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);
@@ -258,14 +258,14 @@ namespace App2 {
             }
             
             /// <summary>
-            /// Reads through SingletonHolderAd and writes through GoalkeeperHandlingSetter. The handler needs an
+            /// Reads through GoalkeeperHandlingReader and writes through GoalkeeperHandlingSetter. The handler needs an
             /// AttributeClickHandlers instance whose Owner, AttributeIndex and Kind are already set
             /// when it is called.
             /// </summary>
             internal void ApplyGoalKeeperRatingFifth(FMRTE_Framework.GameObjects.Player player) {
                 FMRTE_Framework.GameObjects.GoalKeeperAttributes attributes = GoalkeepingGroupOfPlayer.Fetch(player);
                 ActionWindow window = this.Owner;
-                sbyte currentValue = SingletonHolderAd.Fetch(GoalkeepingGroupOfPlayer.Fetch(player));
+                sbyte currentValue = GoalkeeperHandlingReader.Fetch(GoalkeepingGroupOfPlayer.Fetch(player));
                 sbyte index = ((sbyte)(this.AttributeIndex));
                 PlayMode mode = this.Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);
@@ -322,13 +322,13 @@ namespace App2 {
             }
             
             /// <summary>
-            /// Reads through TrunkTag and writes through ServiceHolder76. The read and the write
+            /// Reads through GoalkeeperRushingOutReader and writes through ServiceHolder76. The read and the write
             /// both go through GoalkeepingGroupOfPlayer on the same player.
             /// </summary>
             internal void ApplyGoalKeeperRatingNinth(FMRTE_Framework.GameObjects.Player player) {
                 FMRTE_Framework.GameObjects.GoalKeeperAttributes attributes = GoalkeepingGroupOfPlayer.Fetch(player);
                 ActionWindow window = this.Owner;
-                sbyte currentValue = TrunkTag.Fetch(GoalkeepingGroupOfPlayer.Fetch(player));
+                sbyte currentValue = GoalkeeperRushingOutReader.Fetch(GoalkeepingGroupOfPlayer.Fetch(player));
                 sbyte index = ((sbyte)(this.AttributeIndex));
                 PlayMode mode = this.Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);

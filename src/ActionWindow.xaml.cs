@@ -26,7 +26,7 @@ namespace App2
 
         private void ApplyPlayerFatigue(Player player)
         {
-            SliderCatalog.Invoke(PositionsAndPlayerStaticCopy.Invoke(player), ActionCodes.AttackingMidIndex);
+            PositionsAttackingMidCentreSetter.Invoke(PositionsAndPlayerStaticCopy.Invoke(player), ActionCodes.AttackingMidIndex);
         }
 
         private void ApplyPlayerBonus(Player player)
@@ -76,7 +76,7 @@ namespace App2
 
         private void ApplyPlayerEndurance(Player player)
         {
-            XenonSlot.Invoke(PositionsAndPlayerStaticCopy.Invoke(player), ActionCodes.LeftDefenderIndex);
+            PositionsDefenderLeftSetter.Invoke(PositionsAndPlayerStaticCopy.Invoke(player), ActionCodes.LeftDefenderIndex);
         }
 
         private void ApplyPlayerTacticalSense(Player player)
@@ -98,10 +98,10 @@ namespace App2
 
         private void ApplyClubRating(Club club)
         {
-            // Unlike the other club writers, this one receives SumacStore's result for the club
+            // Unlike the other club writers, this one receives ClubFirstTeamReader's result for the club
             // rather than the club itself. The FirstClubSlot value is cast to byte, so in an
             // unchecked context 260 arrives as 4.
-            ClubRatingSetter.Invoke(SumacStore.Invoke(club), (byte)BoxNumberReader.Invoke(FirstClubSlot));
+            ClubRatingSetter.Invoke(ClubFirstTeamReader.Invoke(club), (byte)BoxNumberReader.Invoke(FirstClubSlot));
         }
 
         private void ApplyClubLevel(Club club)
@@ -145,7 +145,7 @@ namespace App2
 
         private void ApplyClubFanBase(Club club)
         {
-            SingletonHolderAa.Invoke(club, BoxNumberReader.Invoke(NinthClubSlot));
+            ClubFanBaseSetter.Invoke(club, BoxNumberReader.Invoke(NinthClubSlot));
         }
 
         /// <summary>
@@ -193,9 +193,9 @@ namespace App2
 
             internal void LogStaffName(Staff staff)
             {
-                // The name is taken through StateHolderSixtyThree and then NationAndClubNameReader before
+                // The name is taken through PersonNationReader and then NationAndClubNameReader before
                 // IsRegexMatch tests it against Label.
-                ListViewHelpers.IsRegexMatch(NationAndClubNameReader.Invoke(StateHolderSixtyThree.Invoke(staff)), Label);
+                ListViewHelpers.IsRegexMatch(NationAndClubNameReader.Invoke(PersonNationReader.Invoke(staff)), Label);
             }
 
             internal void ApplyStaffByte(Staff staff)
@@ -213,7 +213,7 @@ namespace App2
 
             internal void ApplyStaffByteAlt(Staff staff)
             {
-                byte current = SingletonHolderBi.Invoke(staff);
+                byte current = RatingFormAndStaffByteAltReader.Invoke(staff);
                 int? adjustment = null;
                 NullableIntResetter.ResetToDefault(ref adjustment);
                 StaffByteAltSetter.Invoke(staff, Owner.AdjustValue(current, (byte)Level, Strategy, adjustment));
@@ -231,7 +231,7 @@ namespace App2
 
             internal void ApplyStaffShortAlt(Staff staff)
             {
-                short current = StateHolderFiftyTwo.Invoke(staff);
+                short current = StaffLevelAndStaffShortAltReader.Invoke(staff);
                 int? adjustment = null;
                 NullableIntResetter.ResetToDefault(ref adjustment);
                 StaffShortAltSetter.Invoke(staff, Owner.AdjustValue(current, (short)Level, Strategy, adjustment));

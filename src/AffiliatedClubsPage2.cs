@@ -170,7 +170,7 @@ namespace App2
 
 		private bool IsClubInvolved(TransferInfo transfer)
 		{
-			return ((RecordIdAndUriEscaper.Resolve(TextTag.Resolve(TransferFromTeamReader.Resolve(transfer))) == RecordIdAndUriEscaper.Resolve(club)) ? IntConstants.Get(95916) : ((RecordIdAndUriEscaper.Resolve(TextTag.Resolve(TransferToTeamReader.Resolve(transfer))) == RecordIdAndUriEscaper.Resolve(club)) ? 1 : 0)) != 0;
+			return ((RecordIdAndUriEscaper.Resolve(TeamClubReader.Resolve(TransferFromTeamReader.Resolve(transfer))) == RecordIdAndUriEscaper.Resolve(club)) ? IntConstants.Get(95916) : ((RecordIdAndUriEscaper.Resolve(TeamClubReader.Resolve(TransferToTeamReader.Resolve(transfer))) == RecordIdAndUriEscaper.Resolve(club)) ? 1 : 0)) != 0;
 		}
 	}
 }

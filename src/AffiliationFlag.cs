@@ -32,7 +32,7 @@ namespace App2 {
                     a.BeginInit();
                     BitmapImage e = a;
                     // WPF requires UriSource to be set between BeginInit and EndInit.
-                    e.UriSource = new Uri("http://www.fminside.net/media/img/teams/" + VelvetCache.GetImagesFolder() + "/" + RecordIdAndUriEscaper.EncodePath(ClubImageName.GetImageName(team)) + ".png", UriKind.Absolute);
+                    e.UriSource = new Uri("http://www.fminside.net/media/img/teams/" + SkinNameAndGameFileVersionReader.GetImagesFolder() + "/" + RecordIdAndUriEscaper.EncodePath(ClubImageName.GetImageName(team)) + ".png", UriKind.Absolute);
                     a.EndInit();
                     flagImage.Source = a;
                 } catch (Exception) {

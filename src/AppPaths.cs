@@ -22,7 +22,7 @@ namespace App2
         /// Loaded once per application domain by the static initializer; if LoadConfig throws, any
         /// static member access fails with a type initialization error.
         /// </summary>
-        public static FMRTE_Framework.Settings.Config Configuration = StateHolderHundredThree.LoadConfig();
+        public static FMRTE_Framework.Settings.Config Configuration = ConfigFileLoader.LoadConfig();
         private static string _macmwz = "";
         internal static string SystemFolder
         {

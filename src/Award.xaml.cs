@@ -55,10 +55,10 @@ namespace App2 {
 				// property, so this value and that path must refer to the same field.
 				if (BaseObjectEqualityComparer.AreDifferentBaseObjects(NationAccessor.Get(_awardInfo), NoBaseObject.Value)) nationComboBox.SelectedValue = RecordIdAndUriEscaper.Get(NationAccessor.Get(_awardInfo));
 				if (BaseObjectEqualityComparer.AreDifferentBaseObjects(SingletonSix.Get(_awardInfo), NoBaseObject.Value)) continentComboBox.SelectedValue = RecordIdAndUriEscaper.Get(SingletonSix.Get(_awardInfo));
-				if (BaseObjectEqualityComparer.AreDifferentBaseObjects(TimerTag.Get(_awardInfo), NoBaseObject.Value)) competitionButton.Content = LeagueAndClubNameReader.Get(TimerTag.Get(_awardInfo));
+				if (BaseObjectEqualityComparer.AreDifferentBaseObjects(AwardCompetitionReader.Get(_awardInfo), NoBaseObject.Value)) competitionButton.Content = LeagueAndClubNameReader.Get(AwardCompetitionReader.Get(_awardInfo));
 
 				// Stored whether or not the check above passed.
-				competitionButton.Tag = TimerTag.Get(_awardInfo);
+				competitionButton.Tag = AwardCompetitionReader.Get(_awardInfo);
 				
 			} catch (Exception) {
 			}
@@ -68,7 +68,7 @@ namespace App2 {
 			// Nothing is written back unless this check passes, but the message is still returned.
 			if (BaseObjectEqualityComparer.AreDifferentBaseObjects(_awardInfo, NoBaseObject.Value)) {
 				ListViewHelpers.Write(IntConstants.Get(86412), this);
-				StateHolderSixtyFive.Set(_awardInfo, NationCast.ToNation(nationComboBox.SelectedItem));
+				AwardNationSetter.Set(_awardInfo, NationCast.ToNation(nationComboBox.SelectedItem));
 				AwardContinentSetter.Set(_awardInfo, ContinentCaster.CastToContinent(continentComboBox.SelectedItem));
 				// The competition is written only when _awardId exceeds this constant.
 				if (_awardId > (uint)IntConstants.Get(86416)) PointsSetter.Set(_awardInfo, LeagueAtAddress.Create(_awardId));

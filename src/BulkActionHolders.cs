@@ -16,7 +16,7 @@ namespace App2
     {
         internal static void Invoke(Positions positions, sbyte value) => positions.ST = value;
     }
-    internal sealed class SliderCatalog
+    internal sealed class PositionsAttackingMidCentreSetter
     {
         internal static void Invoke(Positions positions, sbyte value) => positions.AMC = value;
     }
@@ -56,7 +56,7 @@ namespace App2
     {
         internal static void Invoke(Positions positions, sbyte value) => positions.DC = value;
     }
-    internal sealed class XenonSlot
+    internal sealed class PositionsDefenderLeftSetter
     {
         internal static void Invoke(Positions positions, sbyte value) => positions.DL = value;
     }
@@ -78,7 +78,7 @@ namespace App2
     {
         internal static int Invoke(TextBlock slot) => int.TryParse(slot.Text, out int value) ? value : 0;
     }
-    internal sealed class SumacStore
+    internal sealed class ClubFirstTeamReader
     {
         internal static Team Invoke(Club club) => club.Teams[0];
     }
@@ -114,7 +114,7 @@ namespace App2
     {
         internal static void Invoke(Club club, int value) => club.Medical = value;
     }
-    internal sealed class SingletonHolderAa
+    internal sealed class ClubFanBaseSetter
     {
         internal static void Invoke(Club club, int value) => club.FanBase = value;
     }
@@ -132,7 +132,7 @@ namespace App2
     {
         internal static void Invoke(Staff staff, byte value) => staff.StaffByte = value;
     }
-    internal sealed partial class SingletonHolderBi
+    internal sealed partial class RatingFormAndStaffByteAltReader
     {
         internal static byte Invoke(Staff staff) => staff.StaffByteAlt;
     }
@@ -148,7 +148,7 @@ namespace App2
     {
         internal static void Invoke(Staff staff, short value) => staff.StaffShort = value;
     }
-    internal sealed partial class StateHolderFiftyTwo
+    internal sealed partial class StaffLevelAndStaffShortAltReader
     {
         internal static short Invoke(Staff staff) => staff.StaffShortAlt;
     }

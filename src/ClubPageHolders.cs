@@ -60,11 +60,11 @@ namespace App2
     {
         internal static Continent Get(Award award) => award.Continent;
     }
-    internal sealed class TimerTag
+    internal sealed class AwardCompetitionReader
     {
         internal static League Get(Award award) => award.Competition;
     }
-    internal sealed class StateHolderSixtyFive
+    internal sealed class AwardNationSetter
     {
         internal static void Set(Award award, Nation nation) => award.Nation = nation;
     }
@@ -122,7 +122,7 @@ namespace App2
     {
         internal static MediaSource Call(uint ptr) => new MediaSource(ptr);
     }
-    internal sealed class SyncTag
+    internal sealed class MediaSourceIdValueReader
     {
         internal static int Invoke(MediaSource source) => source.ID;
     }
@@ -154,7 +154,7 @@ namespace App2
     {
         internal static void Invoke(MediaSource source, MediaScope scope) => source.Scope = scope;
     }
-    internal sealed class StateHolderFortyNine
+    internal sealed class MediaSourcePeriodSetter
     {
         internal static void Invoke(MediaSource source, MediaPeriod period) => source.Period = period;
     }
@@ -342,7 +342,7 @@ namespace App2
     {
         internal static string Call(LocalRegion region) => region.Name;
     }
-    internal sealed partial class StateHolderEightyNine
+    internal sealed partial class WeatherNameReader
     {
         internal static string Call(Weather weather) => weather.Name;
     }
@@ -396,7 +396,7 @@ namespace App2
 {
     internal static class CurrentSettings
     {
-        internal static FMRTE_Framework.Settings.Config Load() => StateHolderHundredThree.LoadConfig();
+        internal static FMRTE_Framework.Settings.Config Load() => ConfigFileLoader.LoadConfig();
     }
     internal static class TranslationTracker
     {
@@ -621,7 +621,7 @@ namespace App2
     {
         internal static void Invoke(AffiliatedClubsPage2 page) => page.InitializeComponent();
     }
-    internal sealed partial class TextTag
+    internal sealed partial class TeamClubReader
     {
         internal static Club Resolve(Team team) => team.Club;
     }

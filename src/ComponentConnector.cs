@@ -66,7 +66,7 @@ namespace App2
                 // Same guard for comboBox01. SelectedValue is matched against the items through
                 // the combo box's SelectedValuePath, so a value that no item carries leaves
                 // nothing selected.
-                if (BaseObjectEqualityComparer.AreDifferentBaseObjects(StateHolderSixtyThree.Read(player), NoBaseObject.Value)) comboBox01.SelectedValue = RecordIdAndUriEscaper.Read(StateHolderSixtyThree.Read(player));
+                if (BaseObjectEqualityComparer.AreDifferentBaseObjects(PersonNationReader.Read(player), NoBaseObject.Value)) comboBox01.SelectedValue = RecordIdAndUriEscaper.Read(PersonNationReader.Read(player));
                 // Both boxes use the same format string from StringTable with one argument each,
                 // taken from the same nested object; BestScoutingRatingReader.Read is called separately
                 // for each line. A format string that refers to an index above {0} would throw a

@@ -45,9 +45,9 @@ namespace App2 {
                 // a missing nation shows as a blank box instead of throwing.
                 nationTextBox.Text = string.Concat(RecordIdAndUriEscaper.GetValue(CurrentStaff));
                 // The same accessor used for the nation text is applied here to the object
-                // StateHolderSixtyThree returns for the staff member, so the combo selection is
+                // PersonNationReader returns for the staff member, so the combo selection is
                 // read from that related object and not from the staff member directly.
-                NationComboBox.SelectedValue = RecordIdAndUriEscaper.GetValue(StateHolderSixtyThree.GetValue(CurrentStaff));
+                NationComboBox.SelectedValue = RecordIdAndUriEscaper.GetValue(PersonNationReader.GetValue(CurrentStaff));
                 // Both the format string and the culture name come from StringTable.
                 // CreateSpecificCulture fixes the culture, so the date text does not vary with the
                 // user's regional settings. An unknown culture name throws

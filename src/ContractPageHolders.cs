@@ -445,7 +445,7 @@ namespace App2
         internal static List<FMRTE_Framework.GameObjects.Club> GetData(ClubRecord record) => GameDatabase.Clubs.FindAll(c => record.ClubIds.Contains(c.ID));
     }
 
-    internal sealed partial class YewHolder
+    internal sealed partial class ClubRecordMessageReader
     {
         internal static string Invoke(ClubRecord record) => record.Message;
         internal static string GetClubChoiceMessage(ClubRecord record) => record.Message;

@@ -671,9 +671,9 @@ namespace App2
                 this.CommonNameBox.MaxLength = CommonNameBox.Text.Length;
 
                 // The nation is selected by value: RecordIdAndUriEscaper turns the result of
-                // StateHolderSixtyThree into the key matched through SelectedValuePath. If no item
+                // PersonNationReader into the key matched through SelectedValuePath. If no item
                 // matches, nothing is selected, and save later passes a null nation.
-                this.NationComboBox.SelectedValue = RecordIdAndUriEscaper.Invoke(StateHolderSixtyThree.Invoke(this.Staff));
+                this.NationComboBox.SelectedValue = RecordIdAndUriEscaper.Invoke(PersonNationReader.Invoke(this.Staff));
                 // The birth date is formatted with a fixed pattern and a fixed culture from
                 // StringTable; save parses with the same culture, so the two agree independent of
                 // the machine's regional settings.

@@ -199,7 +199,7 @@ namespace App2
 		internal static TransferDate Invoke(uint address) => new TransferDate(address);
 	}
 
-	internal static class StateHolderHundredTwenty
+	internal static class TrainingAtAddressFactory
 	{
 		internal static Training Invoke(uint address) => new Training(address);
 	}
@@ -312,7 +312,7 @@ namespace App2
 	/// </summary>
 
 	internal static partial class PersonIdReader { internal static int Invoke(Player player) => player.ID; }
-	internal static class ThemeTag { internal static int Invoke(Team team) => team.ID; }
+	internal static class TeamIdReader { internal static int Invoke(Team team) => team.ID; }
 	internal static class BaseObjectIdReader { internal static int Invoke(BaseObject record) => record.ID; }
 	internal static class StadiumKeyBuilder { internal static int Invoke(Stadium stadium) => stadium.ID; }
 	internal static class ContinentIdReader { internal static int Invoke(Continent continent) => continent.ID; }
@@ -360,7 +360,7 @@ namespace App2
 		internal static int GetId(City city) => city.ID;
 	}
 
-	internal static class SingletonHolderAb
+	internal static class AgreementIdReader
 	{
 		internal static int Invoke(Agreement agreement) => agreement.ID;
 		internal static int GetId(Agreement agreement) => agreement.ID;
@@ -372,13 +372,13 @@ namespace App2
 		internal static int GetId(League league) => league.ID;
 	}
 
-	internal static class TerrainHolder { internal static int Get(Affiliation affiliation) => affiliation.ID; }
+	internal static class AffiliationIdReader { internal static int Get(Affiliation affiliation) => affiliation.ID; }
 	internal static class ContributionClubReader { internal static Club Get(WageContribution contribution) => contribution.getClub(); }
 
 	internal static class AgreementNameReader { internal static string Invoke(Agreement agreement) => agreement.Name; }
 	internal static partial class NationContinentReader { internal static Continent SelectContinent(Nation nation) => nation.Continent; }
 
-	internal static class StateHolderNine { internal static int Invoke(League league) => league.Stage; }
+	internal static class LeagueStageValueReader { internal static int Invoke(League league) => league.Stage; }
 	internal static class LeagueStageReader { internal static int Invoke(League league) => league.Stage; }
 
 	internal static class ClubLevelReader { internal static int Invoke(Club club) => (int)club.Level; }
@@ -418,7 +418,7 @@ namespace App2
 	internal static class TransferFeeReader { internal static int Invoke(TransferInfo transfer) => transfer.Fee; }
 	internal static class DateRecordTransferReader { internal static Transfer Get(TransferDate date) => date.Transfer; }
 
-	internal static class SingletonHolderN { internal static Club Get(Training training) => training.Club; }
+	internal static class TrainingClubReader { internal static Club Get(Training training) => training.Club; }
 	internal static class TrainingScheduleReader { internal static int Get(Training training) => training.Schedule; }
 
 	internal static class TeamPairPlayerReader

@@ -1,7 +1,7 @@
 /*
  * Base for table layout records, holding sixteen object layouts, a set of pointer paths and a
  * keyframe list of day-first dates. Initialize builds the layouts and the list, then registers
- * each layout with StateHolderTwentyTwo under a looked-up value. Last, it fills the Config values.
+ * each layout with LayoutListVTableSignatureSetter under a looked-up value. Last, it fills the Config values.
  * The pointer paths are never created by this class and are left null.
  */
 using System.Collections.Generic;
@@ -118,29 +118,29 @@ namespace App2
 			Keyframes = new List<DayFirstDate>();
 			// Runs after every layout exists, so each Register call receives a live object rather
 			// than null.
-			StateHolderTwentyTwo.Register(Right, IntConstants.Get(56108));
-			StateHolderTwentyTwo.Register(Primary, IntConstants.Get(56112));
-			StateHolderTwentyTwo.Register(Bottom, IntConstants.Get(56116));
-			StateHolderTwentyTwo.Register(Top, IntConstants.Get(56120));
-			StateHolderTwentyTwo.Register(Front, IntConstants.Get(56124));
-			StateHolderTwentyTwo.Register(Back, IntConstants.Get(56128));
-			StateHolderTwentyTwo.Register(Secondary, IntConstants.Get(56132));
-			StateHolderTwentyTwo.Register(Ambient, IntConstants.Get(56136));
-			StateHolderTwentyTwo.Register(Emissive, IntConstants.Get(56140));
-			StateHolderTwentyTwo.Register(Specular, IntConstants.Get(56144));
-			StateHolderTwentyTwo.Register(Diffuse, IntConstants.Get(56148));
-			StateHolderTwentyTwo.Register(Left, IntConstants.Get(56152));
-			StateHolderTwentyTwo.Register(Input, IntConstants.Get(56156));
-			StateHolderTwentyTwo.Register(Output, IntConstants.Get(56160));
-			StateHolderTwentyTwo.Register(Tint, IntConstants.Get(56164));
+			LayoutListVTableSignatureSetter.Register(Right, IntConstants.Get(56108));
+			LayoutListVTableSignatureSetter.Register(Primary, IntConstants.Get(56112));
+			LayoutListVTableSignatureSetter.Register(Bottom, IntConstants.Get(56116));
+			LayoutListVTableSignatureSetter.Register(Top, IntConstants.Get(56120));
+			LayoutListVTableSignatureSetter.Register(Front, IntConstants.Get(56124));
+			LayoutListVTableSignatureSetter.Register(Back, IntConstants.Get(56128));
+			LayoutListVTableSignatureSetter.Register(Secondary, IntConstants.Get(56132));
+			LayoutListVTableSignatureSetter.Register(Ambient, IntConstants.Get(56136));
+			LayoutListVTableSignatureSetter.Register(Emissive, IntConstants.Get(56140));
+			LayoutListVTableSignatureSetter.Register(Specular, IntConstants.Get(56144));
+			LayoutListVTableSignatureSetter.Register(Diffuse, IntConstants.Get(56148));
+			LayoutListVTableSignatureSetter.Register(Left, IntConstants.Get(56152));
+			LayoutListVTableSignatureSetter.Register(Input, IntConstants.Get(56156));
+			LayoutListVTableSignatureSetter.Register(Output, IntConstants.Get(56160));
+			LayoutListVTableSignatureSetter.Register(Tint, IntConstants.Get(56164));
 			// Back, Ambient, Diffuse, Left, Input and Output are registered a second time here,
 			// each under a different looked-up value.
-			StateHolderTwentyTwo.Register(Back, IntConstants.Get(56168));
-			StateHolderTwentyTwo.Register(Ambient, IntConstants.Get(56172));
-			StateHolderTwentyTwo.Register(Diffuse, IntConstants.Get(56176));
-			StateHolderTwentyTwo.Register(Left, IntConstants.Get(56180));
-			StateHolderTwentyTwo.Register(Input, IntConstants.Get(56184));
-			StateHolderTwentyTwo.Register(Output, IntConstants.Get(56188));
+			LayoutListVTableSignatureSetter.Register(Back, IntConstants.Get(56168));
+			LayoutListVTableSignatureSetter.Register(Ambient, IntConstants.Get(56172));
+			LayoutListVTableSignatureSetter.Register(Diffuse, IntConstants.Get(56176));
+			LayoutListVTableSignatureSetter.Register(Left, IntConstants.Get(56180));
+			LayoutListVTableSignatureSetter.Register(Input, IntConstants.Get(56184));
+			LayoutListVTableSignatureSetter.Register(Output, IntConstants.Get(56188));
 			// Config is set last, after its ExtendedObjectLayout has been created above.
 			Config.secondValue = IntConstants.Get(56192);
 			Config.fourthValue = IntConstants.Get(56196);

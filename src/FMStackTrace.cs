@@ -22,7 +22,7 @@ namespace App2
         /// </summary>
         public VersionDetailException(string version, IStatusSource baseVersion)
         {
-            WillowCache.Write(this, version);
+            ExceptionGameVersionSetter.Write(this, version);
             BaseGenericVersionSetter.Write(this, baseVersion);
         }
 

@@ -122,9 +122,9 @@ namespace App2
                             // Second level: finds places that hold a pointer to the matched
                             // TransferInfo record.
                             IEnumerable<uint> references = this.FindAddresses<uint>(transferInfo.MemoryAddress);
-                            // Compared by reference with YardstickHolder.Value. When the result is
+                            // Compared by reference with NullUIntSequence.Value. When the result is
                             // that shared object, the next first-level hit is tried.
-                            if ((object)references == (object)YardstickHolder.Value)
+                            if ((object)references == (object)NullUIntSequence.Value)
                                 continue;
 
                             foreach (uint reference in references)
@@ -208,7 +208,7 @@ namespace App2
                         {
                             LoggingConfigurator.TraceLogger.Debug(StringConcatenation.Concatenate(StringTable.Get(26438), dateRecord.MemoryAddress.ToString(StringTable.Get(19360))));
                             IEnumerable<uint> references = this.FindAddresses<uint>(dateRecord.MemoryAddress);
-                            if ((object)references == (object)YardstickHolder.Value)
+                            if ((object)references == (object)NullUIntSequence.Value)
                                 continue;
 
                             foreach (int reference in references)
@@ -282,13 +282,13 @@ namespace App2
                         // The club pointer sits TailByte02 bytes into the Training record, so the
                         // hit is moved back by that much to read the record from its start.
                         uint trainingAddress = address - TailByteValues.TailByte02;
-                        Training training = StateHolderHundredTwenty.Invoke(trainingAddress);
+                        Training training = TrainingAtAddressFactory.Invoke(trainingAddress);
                         int matches;
                         // A match needs three things: AreDifferentBaseObjects holds for the record's
-                        // SingletonHolderN object, that object's id equals the club id, and
+                        // TrainingClubReader object, that object's id equals the club id, and
                         // TrainingScheduleReader equals the membership's second value. Otherwise the result
                         // is a table value.
-                        if (BaseObjectEqualityComparer.AreDifferentBaseObjects(SingletonHolderN.Get(training), NoBaseObject.Value) && RecordIdAndUriEscaper.Get(SingletonHolderN.Get(training)) == clubId)
+                        if (BaseObjectEqualityComparer.AreDifferentBaseObjects(TrainingClubReader.Get(training), NoBaseObject.Value) && RecordIdAndUriEscaper.Get(TrainingClubReader.Get(training)) == clubId)
                             matches = TrainingScheduleReader.Get(training) == memberValue ? 1 : 0;
                         else
                             matches = IntConstants.Get(54472);
@@ -297,7 +297,7 @@ namespace App2
                         {
                             LoggingConfigurator.TraceLogger.Debug(StringConcatenation.Concatenate(StringTable.Get(27116), training.MemoryAddress.ToString(StringTable.Get(19360))));
                             IEnumerable<uint> references = this.FindAddresses<uint>(training.MemoryAddress);
-                            if ((object)references == (object)YardstickHolder.Value)
+                            if ((object)references == (object)NullUIntSequence.Value)
                                 continue;
 
                             foreach (uint reference in references)

@@ -25,7 +25,7 @@ namespace App2 {
 			internal bool MatchesMoney(FMRTE_Framework.GameObjects.GameCurrency item) => CurrencyIdReader.GetId(item) == CurrencyIdReader.GetId(Money) + ConstantTable.Lookup(117723);
 			internal bool MatchesTongue(FMRTE_Framework.GameObjects.Language item) => LanguageIdReader.GetId(item) == LanguageIdReader.GetId(ReferenceLanguage) + ConstantTable.Lookup(117727);
 			internal bool MatchesTown(FMRTE_Framework.GameObjects.City item) => SingletonThirtyFive.GetId(item) == SingletonThirtyFive.GetId(ReferenceCity) + ConstantTable.Lookup(117731);
-			internal bool MatchesContract(FMRTE_Framework.GameObjects.Agreement item) => SingletonHolderAb.GetId(item) == SingletonHolderAb.GetId(Contract) + ConstantTable.Lookup(117735);
+			internal bool MatchesContract(FMRTE_Framework.GameObjects.Agreement item) => AgreementIdReader.GetId(item) == AgreementIdReader.GetId(Contract) + ConstantTable.Lookup(117735);
 			/// <summary>
 			/// If the reference property is null, the result depends on what the accessor does with
 			/// null.

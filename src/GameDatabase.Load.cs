@@ -48,7 +48,7 @@ namespace App2
             clock = Stopwatch.StartNew();
             InitializeLists();
             MemoryScanner scanner = this.scanner ?? MemoryScanner.GetInstance();
-            DataSourceLoadingMethodSetter.Call(context, new TimedLookup(scanner, SingletonHolderAu.Call(context)));
+            DataSourceLoadingMethodSetter.Call(context, new TimedLookup(scanner, DataSourceAddressesReader.Call(context)));
             SelectedLoadingMethodReader.Call(context).OnStarted();
             ParseDatabase(scanner);
             clock.Stop();

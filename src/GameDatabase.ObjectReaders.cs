@@ -174,10 +174,10 @@ namespace App2
         private void ValidateReferences()
         {
             int num = IntConstants.Get(59036);
-            LoggingConfigurator.TraceLogger.Error((object)StringConcatenation.Concatenate(StringTable.Get(37130), PointerPathBaseReader.Get(SingletonHolderAu.Get(context).BaseOffset).ToString(StringTable.Get(19360))));
+            LoggingConfigurator.TraceLogger.Error((object)StringConcatenation.Concatenate(StringTable.Get(37130), PointerPathBaseReader.Get(DataSourceAddressesReader.Get(context).BaseOffset).ToString(StringTable.Get(19360))));
             // The base offset goes through ulong and long before the subtraction, so a base of 16
             // with num 256 starts i at -240 instead of wrapping to a huge unsigned value.
-            for (int i = (int)((long)(ulong)PointerPathBaseReader.Get(SingletonHolderAu.Get(context).BaseOffset) - num); (i > (int)((long)(ulong)PointerPathBaseReader.Get(SingletonHolderAu.Get(context).BaseOffset) + num) ? 1 : 0) == IntConstants.Get(59072); i += IntConstants.Get(59068))
+            for (int i = (int)((long)(ulong)PointerPathBaseReader.Get(DataSourceAddressesReader.Get(context).BaseOffset) - num); (i > (int)((long)(ulong)PointerPathBaseReader.Get(DataSourceAddressesReader.Get(context).BaseOffset) + num) ? 1 : 0) == IntConstants.Get(59072); i += IntConstants.Get(59068))
             {
                 PointerPath path = ResultCodeFactory.FromCode(i);
                 // Only the affiliation pass adds this extra offset to each candidate path; the
@@ -188,13 +188,13 @@ namespace App2
                 // count test is what keeps empty results from reaching it.
                 if ((affiliations.Count <= IntConstants.Get(59056) ? IntConstants.Get(59064) : (affiliations.Count < IntConstants.Get(59060) ? 1 : 0)) != 0)
                 {
-                    LoggingConfigurator.TraceLogger.Error((object)string.Format(StringTable.Get(37181), (object)i, (object)TerrainHolder.Get(affiliations.First())));
+                    LoggingConfigurator.TraceLogger.Error((object)string.Format(StringTable.Get(37181), (object)i, (object)AffiliationIdReader.Get(affiliations.First())));
                 }
             }
             LoggingConfigurator.TraceLogger.Error((object)StringTable.Get(37288));
             // The second pass walks the same window with the same num, so both passes probe
             // identical candidate offsets.
-            for (int j = (int)((long)(ulong)PointerPathBaseReader.Get(SingletonHolderAu.Get(context).BaseOffset) - num); (j > (int)((long)(ulong)PointerPathBaseReader.Get(SingletonHolderAu.Get(context).BaseOffset) + num) ? 1 : 0) == IntConstants.Get(59104); j += IntConstants.Get(59100))
+            for (int j = (int)((long)(ulong)PointerPathBaseReader.Get(DataSourceAddressesReader.Get(context).BaseOffset) - num); (j > (int)((long)(ulong)PointerPathBaseReader.Get(DataSourceAddressesReader.Get(context).BaseOffset) + num) ? 1 : 0) == IntConstants.Get(59104); j += IntConstants.Get(59100))
             {
                 PointerPath path2 = ResultCodeFactory.FromCode(j);
                 CappedList<WageContribution> contributions = this.CreateObjectList<WageContribution>(path2, StringTable.Get(36847), IntConstants.Get(59076), IntConstants.Get(59080) != 0, IntConstants.Get(59084) != 0);

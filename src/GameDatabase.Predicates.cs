@@ -73,10 +73,10 @@ namespace App2
 			/// </summary>
 			internal bool IsTransferWithinWindow(TransferInfo transfer) => (TransferFeeReader.Invoke(transfer) <= ConstantTable.Lookup(117599) ? ConstantTable.Lookup(117607) : TransferToTeamReader.Invoke(transfer).Level > (uint)ConstantTable.Lookup(117603) ? 1 : 0) != 0;
 			/// <summary>
-			/// A zero from StateHolderNine is decided by entry 117615 alone; any other value must
+			/// A zero from LeagueStageValueReader is decided by entry 117615 alone; any other value must
 			/// equal entry 117611.
 			/// </summary>
-			internal bool IsLeagueTypeValid(League league) => ((int)StateHolderNine.Invoke(league) == 0 ? ConstantTable.Lookup(117615) : (int)StateHolderNine.Invoke(league) == ConstantTable.Lookup(117611) ? 1 : 0) != 0;
+			internal bool IsLeagueTypeValid(League league) => ((int)LeagueStageValueReader.Invoke(league) == 0 ? ConstantTable.Lookup(117615) : (int)LeagueStageValueReader.Invoke(league) == ConstantTable.Lookup(117611) ? 1 : 0) != 0;
 			internal bool IsLeagueNameMissing(League league) => string.IsNullOrEmpty(LeagueAndClubNameReader.Invoke(league));
 			internal int GetLeagueLevel(League league) => LeagueStageReader.Invoke(league);
 			internal bool IsAgreementNameMissing(Agreement agreement) => string.IsNullOrEmpty(AgreementNameReader.Invoke(agreement));
@@ -87,10 +87,10 @@ namespace App2
 			internal uint GetClubLevel(Club club) => club.Level;
 			internal bool IsPlayerTypeMatch(Player player) => RecordIdAndUriEscaper.Invoke(player) == ConstantTable.Lookup(117631);
 			/// <summary>
-			/// The team is first mapped through TextTag, and RecordIdAndUriEscaper is applied to that
+			/// The team is first mapped through TeamClubReader, and RecordIdAndUriEscaper is applied to that
 			/// result rather than to the team.
 			/// </summary>
-			internal bool IsTeamTypeMatch(Team team) => RecordIdAndUriEscaper.Invoke(TextTag.Invoke(team)) == ConstantTable.Lookup(117635);
+			internal bool IsTeamTypeMatch(Team team) => RecordIdAndUriEscaper.Invoke(TeamClubReader.Invoke(team)) == ConstantTable.Lookup(117635);
 			internal bool IsClubTypeMatch(Club club) => RecordIdAndUriEscaper.Invoke(club) == ConstantTable.Lookup(117639);
 			internal bool IsNationTypeMatch(Nation nation) => RecordIdAndUriEscaper.Invoke(nation) == ConstantTable.Lookup(117643);
 			internal int GetContinentId(Continent continent) => ContinentIdReader.Invoke(continent);
@@ -163,10 +163,10 @@ namespace App2
 			/// </summary>
 			internal bool IsSameAsReferencePlayer(Player player) => PersonIdReader.Invoke(player) == PersonIdReader.Invoke(ReferencePlayer) + ConstantTable.Lookup(117671);
 			/// <summary>
-			/// Uses ThemeTag on both sides, so a team matches when its value is the reference
+			/// Uses TeamIdReader on both sides, so a team matches when its value is the reference
 			/// team's value plus entry 117675.
 			/// </summary>
-			internal bool IsTeamNextToReference(Team team) => ThemeTag.Invoke(team) == ThemeTag.Invoke(ReferenceTeam) + ConstantTable.Lookup(117675);
+			internal bool IsTeamNextToReference(Team team) => TeamIdReader.Invoke(team) == TeamIdReader.Invoke(ReferenceTeam) + ConstantTable.Lookup(117675);
 			/// <summary>
 			/// Club and nation lookups share the BaseObjectIdReader accessor but add different table
 			/// offsets.

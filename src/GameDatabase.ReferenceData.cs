@@ -63,7 +63,7 @@ namespace App2
             if (BaseObjectEqualityComparer.AreDifferentBaseObjects(references.ReferenceTeam, NoBaseObject.Value))
             {
                 Team nextTeam = Teams.Find(references.IsTeamNextToReference);
-                info.TraceValueChain(StringTable.Get(33451), ThemeTag.Invoke(references.ReferenceTeam), references.ReferenceTeam.Address, nextTeam.Address);
+                info.TraceValueChain(StringTable.Get(33451), TeamIdReader.Invoke(references.ReferenceTeam), references.ReferenceTeam.Address, nextTeam.Address);
             }
             #endregion
             #region Club
@@ -187,7 +187,7 @@ namespace App2
             if (BaseObjectEqualityComparer.AreDifferentBaseObjects(references.Contract, NoBaseObject.Value))
             {
                 Agreement matchingAgreement = Agreements.Find(references.MatchesContract);
-                info.TraceValueChain(StringTable.Get(30178), SingletonHolderAb.Invoke(references.Contract), references.Contract.Address, matchingAgreement.Address);
+                info.TraceValueChain(StringTable.Get(30178), AgreementIdReader.Invoke(references.Contract), references.Contract.Address, matchingAgreement.Address);
             }
             #endregion
             #region League

@@ -22,7 +22,7 @@ namespace App2
             // Advance result limits how far the player walk goes.
             MemoryScanner scanner = MemoryScanner.GetInstance(IntConstants.Get(57156) != 0);
             LogMessage(StringTable.Get(33356), (ActivityState)IntConstants.Get(57160));
-            Clubs = LoadObjects<Club>(SingletonHolderAu.Invoke(context).Clubs, StringTable.Get(29931), IntConstants.Get(57164), IntConstants.Get(57168) != 0, IntConstants.Get(57172) != 0, scanner);
+            Clubs = LoadObjects<Club>(DataSourceAddressesReader.Invoke(context).Clubs, StringTable.Get(29931), IntConstants.Get(57164), IntConstants.Get(57168) != 0, IntConstants.Get(57172) != 0, scanner);
             LogMessage(ObjectConcatHelper.Concat(StringTable.Get(33389), Clubs.Count), (ActivityState)IntConstants.Get(57176));
 
             // A null Clubs list takes its outcome from a constant flag. Otherwise the club count
@@ -34,7 +34,7 @@ namespace App2
                 // The repair runs only when the game's team collection reports one specific count.
                 // It takes the first club accepted by IsClubSizeAboveLimit and reads one element,
                 // at a constant index, from what TeamsOfClubOrNation returns for that club.
-                if (TeamCountAccessor.Invoke(SingletonHolderAu.Invoke(context).Teams) == IntConstants.Get(57192))
+                if (TeamCountAccessor.Invoke(DataSourceAddressesReader.Invoke(context).Teams) == IntConstants.Get(57192))
                 {
                     Team firstTeam = TeamsOfClubOrNation.Invoke(Clubs.Find(DelegateCache.Shared.IsClubSizeAboveLimit))[IntConstants.Get(57196)];
                     // The team's address, converted through FlagSetFactory and
@@ -42,11 +42,11 @@ namespace App2
                     // the same base object as NoBaseObject.Value.
                     if (BaseObjectEqualityComparer.AreDifferentBaseObjects(firstTeam, NoBaseObject.Value))
                     {
-                        StateHolderTwentyTwo.Invoke(SingletonHolderAu.Invoke(context).Teams, MemoryAccess.ToUInt322(FlagSetFactory.CreateFlagSetFromUInt(firstTeam.Address)));
+                        LayoutListVTableSignatureSetter.Invoke(DataSourceAddressesReader.Invoke(context).Teams, MemoryAccess.ToUInt322(FlagSetFactory.CreateFlagSetFromUInt(firstTeam.Address)));
                     }
                 }
 
-                Teams = LoadObjects<Team>(SingletonHolderAu.Invoke(context).Teams, StringTable.Get(33451), IntConstants.Get(57200), IntConstants.Get(57204) != 0, IntConstants.Get(57208) != 0, scanner);
+                Teams = LoadObjects<Team>(DataSourceAddressesReader.Invoke(context).Teams, StringTable.Get(33451), IntConstants.Get(57200), IntConstants.Get(57204) != 0, IntConstants.Get(57208) != 0, scanner);
                 LogMessage(ObjectConcatHelper.Concat(StringTable.Get(33462), Clubs.Count), (ActivityState)IntConstants.Get(57212));
 
                 // This early return happens before ManagerState is touched, so the selected ids
@@ -58,8 +58,8 @@ namespace App2
 
                 // Both ids are reset so that the checks inside the group walk start from known
                 // constants.
-                SingletonHolderAu.Invoke(context).ManagerState.SelectedPlayerId = IntConstants.Get(57228);
-                SingletonHolderAu.Invoke(context).ManagerState.SelectedPlayerStaffId = IntConstants.Get(57232);
+                DataSourceAddressesReader.Invoke(context).ManagerState.SelectedPlayerId = IntConstants.Get(57228);
+                DataSourceAddressesReader.Invoke(context).ManagerState.SelectedPlayerStaffId = IntConstants.Get(57232);
 
                 // The query is deferred, so Count() on the log line and the foreach below each
                 // enumerate it again over Teams. Pairs with an invalid player id are dropped, the
@@ -87,8 +87,8 @@ namespace App2
                         // While no player is selected and this player is valid, a constant flag
                         // decides. In every other case the player is selected only when the group
                         // key equals the current selected id.
-                        bool isSelected = SingletonHolderAu.Invoke(context).ManagerState.SelectedPlayerId != 0 || !player.IsValid()
-                            ? SingletonHolderAu.Invoke(context).ManagerState.SelectedPlayerId == groupKey
+                        bool isSelected = DataSourceAddressesReader.Invoke(context).ManagerState.SelectedPlayerId != 0 || !player.IsValid()
+                            ? DataSourceAddressesReader.Invoke(context).ManagerState.SelectedPlayerId == groupKey
                             : IntConstants.Get(57248) != 0;
 
                         if (isSelected)
@@ -100,13 +100,13 @@ namespace App2
                                 break;
                             }
 
-                            SingletonHolderAu.Invoke(context).ManagerState.SelectedPlayerId = groupKey;
+                            DataSourceAddressesReader.Invoke(context).ManagerState.SelectedPlayerId = groupKey;
 
                             // When SingletonHolder183 is true for the configuration, the log line
                             // is written only for one particular selected id. Otherwise a constant
                             // flag decides.
                             if (SingletonHolder183.Invoke(AppPaths.Configuration)
-                                ? SingletonHolderAu.Invoke(context).ManagerState.SelectedPlayerId == IntConstants.Get(57256)
+                                ? DataSourceAddressesReader.Invoke(context).ManagerState.SelectedPlayerId == IntConstants.Get(57256)
                                 : IntConstants.Get(57260) != 0)
                             {
                                 LogMessage(ObjectConcatHelper.Concat(StringTable.Get(33544), GroupSummaryCount.Invoke(group)), (ActivityState)IntConstants.Get(57264));
@@ -124,7 +124,7 @@ namespace App2
                                 break;
                             }
                         }
-                        else if (SingletonHolderAu.Invoke(context).ManagerState.SelectedPlayerStaffId == IntConstants.Get(57276))
+                        else if (DataSourceAddressesReader.Invoke(context).ManagerState.SelectedPlayerStaffId == IntConstants.Get(57276))
                         {
                             // The id is computed before the validity check, but it is stored only
                             // when the PlayerStaff is valid.
@@ -132,7 +132,7 @@ namespace App2
                             int playerStaffId = MemoryAccess.ToUInt322(FlagSetFactory.CreateFlagSetFromUInt(playerStaff.UniqueId));
                             if (playerStaff.IsValid())
                             {
-                                SingletonHolderAu.Invoke(context).ManagerState.SelectedPlayerStaffId = playerStaffId;
+                                DataSourceAddressesReader.Invoke(context).ManagerState.SelectedPlayerStaffId = playerStaffId;
                             }
                         }
                         break;
@@ -147,9 +147,9 @@ namespace App2
                     // The walk stops once the selected staff id is past its threshold and the
                     // selected gamer id is past its own. Both checks read ManagerState, which this
                     // loop itself updates.
-                    if (SingletonHolderAu.Invoke(context).ManagerState.SelectedStaffId <= IntConstants.Get(57280)
+                    if (DataSourceAddressesReader.Invoke(context).ManagerState.SelectedStaffId <= IntConstants.Get(57280)
                         ? IntConstants.Get(57288) != 0
-                        : SingletonHolderAu.Invoke(context).ManagerState.SelectedGamerId > IntConstants.Get(57284))
+                        : DataSourceAddressesReader.Invoke(context).ManagerState.SelectedGamerId > IntConstants.Get(57284))
                     {
                         break;
                     }
@@ -163,10 +163,10 @@ namespace App2
                         // entry is invalid and no gamer has been selected yet.
                         if (staff.IsValid())
                         {
-                            SingletonHolderAu.Invoke(context).ManagerState.SelectedStaffId = MemoryAccess.ToUInt322(FlagSetFactory.CreateFlagSetFromUInt(staff.UniqueId));
+                            DataSourceAddressesReader.Invoke(context).ManagerState.SelectedStaffId = MemoryAccess.ToUInt322(FlagSetFactory.CreateFlagSetFromUInt(staff.UniqueId));
 
                             if (SingletonHolder183.Invoke(AppPaths.Configuration)
-                                ? SingletonHolderAu.Invoke(context).ManagerState.SelectedStaffId == IntConstants.Get(57296)
+                                ? DataSourceAddressesReader.Invoke(context).ManagerState.SelectedStaffId == IntConstants.Get(57296)
                                 : IntConstants.Get(57300) != 0)
                             {
                                 LogMessage(StringTable.Get(33609), (ActivityState)IntConstants.Get(57304));
@@ -174,7 +174,7 @@ namespace App2
 
                             Staff.Add(staff);
                         }
-                        else if (SingletonHolderAu.Invoke(context).ManagerState.SelectedGamerId == IntConstants.Get(57308))
+                        else if (DataSourceAddressesReader.Invoke(context).ManagerState.SelectedGamerId == IntConstants.Get(57308))
                         {
                             // The subtraction happens in long and is then cast. For example, a
                             // managerId of 5 with an offset of 7 gives -2, which wraps to
@@ -183,7 +183,7 @@ namespace App2
                             Gamer gamer = ServiceHolder134.Get(gamerId);
                             if (gamer.IsValid())
                             {
-                                SingletonHolderAu.Invoke(context).ManagerState.SelectedGamerId = MemoryAccess.ToUInt322(FlagSetFactory.CreateFlagSetFromUInt(gamer.UniqueId));
+                                DataSourceAddressesReader.Invoke(context).ManagerState.SelectedGamerId = MemoryAccess.ToUInt322(FlagSetFactory.CreateFlagSetFromUInt(gamer.UniqueId));
                                 LogMessage(StringTable.Get(33692), (ActivityState)IntConstants.Get(57312));
                                 // The gamer is added to both lists, so it counts in Staff.Count as
                                 // well as in ReserveStaff.
@@ -198,7 +198,7 @@ namespace App2
                 LogMessage(StringTable.Get(33816), (ActivityState)IntConstants.Get(57320));
                 // Reuses the same scanner, so this load continues from the scanner state left by
                 // the loads above.
-                CountRecords(SingletonHolderAu.Invoke(context).ManagerState, StringTable.Get(33853), null, IntConstants.Get(57324) != 0, scanner, IntConstants.Get(57328) != 0);
+                CountRecords(DataSourceAddressesReader.Invoke(context).ManagerState, StringTable.Get(33853), null, IntConstants.Get(57324) != 0, scanner, IntConstants.Get(57328) != 0);
 
                 // The detailed counts are logged only when SingletonHolder183 is true for
                 // AppPaths.Configuration.

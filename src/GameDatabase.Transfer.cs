@@ -17,7 +17,7 @@ namespace App2
         /// </summary>
         private bool ApplyTransferRule(MemoryScanner scanner)
         {
-            EntityBase entity = SingletonHolderAu.Get(EnvironmentDataSourceReader.Get(GameEnvironment.GetInstance()));
+            EntityBase entity = DataSourceAddressesReader.Get(EnvironmentDataSourceReader.Get(GameEnvironment.GetInstance()));
             // ReferenceEquals tests whether these are the same instance, not whether they hold
             // equal values. Config is checked before Output, so when both match, the Config result
             // is returned.
@@ -51,9 +51,9 @@ namespace App2
             try
             {
                 LogMessage(StringTable.Get(35326), (ActivityState)ConstantTable.Lookup(57680));
-                if (PointerPathBaseReader.Get(SingletonHolderAu.Get(context).Target) > FlagSetReader.ReadFlagSetValue(PackedCode.Lower))
+                if (PointerPathBaseReader.Get(DataSourceAddressesReader.Get(context).Target) > FlagSetReader.ReadFlagSetValue(PackedCode.Lower))
                 {
-                    Transfers = this.ReadList<FMRTE_Framework.GameObjects.TransferInfo>(SingletonHolderAu.Get(context).Target, StringTable.Get(35439), ConstantTable.Lookup(57684), ConstantTable.Lookup(57688) != 0, ConstantTable.Lookup(57692) != 0);
+                    Transfers = this.ReadList<FMRTE_Framework.GameObjects.TransferInfo>(DataSourceAddressesReader.Get(context).Target, StringTable.Get(35439), ConstantTable.Lookup(57684), ConstantTable.Lookup(57688) != 0, ConstantTable.Lookup(57692) != 0);
                 }
 
                 if (Transfers.Count > ConstantTable.Lookup(57696))
@@ -71,14 +71,14 @@ namespace App2
                         FMRTE_Framework.GameObjects.Team team = TransferToTeamReader.Get(transfer);
                         // The club is taken from the transfer's team, not from the transfer
                         // itself.
-                        FMRTE_Framework.GameObjects.Club club = TextTag.Get(team);
+                        FMRTE_Framework.GameObjects.Club club = TeamClubReader.Get(team);
                         // Each pointer is written only if its object is valid. An invalid player,
                         // team or club leaves the old value, so the three may end up pointing at
                         // different transfers. The player pointer uses PersonAddress, while the
                         // team and club use Address.
-                        if (player.IsValid()) SingletonHolderAu.Get(context).Config.PlayerPointer = MemoryAccess.ToUInt32(FlagSetFactory.CreateFlagSetFromUInt(player.PersonAddress));
-                        if (team.IsValid()) StateHolderTwentyTwo.Set(SingletonHolderAu.Get(context).Input, MemoryAccess.ToUInt32(FlagSetFactory.CreateFlagSetFromUInt(team.Address)));
-                        if (club.IsValid()) StateHolderTwentyTwo.Set(SingletonHolderAu.Get(context).Output, MemoryAccess.ToUInt32(FlagSetFactory.CreateFlagSetFromUInt(club.Address)));
+                        if (player.IsValid()) DataSourceAddressesReader.Get(context).Config.PlayerPointer = MemoryAccess.ToUInt32(FlagSetFactory.CreateFlagSetFromUInt(player.PersonAddress));
+                        if (team.IsValid()) LayoutListVTableSignatureSetter.Set(DataSourceAddressesReader.Get(context).Input, MemoryAccess.ToUInt32(FlagSetFactory.CreateFlagSetFromUInt(team.Address)));
+                        if (club.IsValid()) LayoutListVTableSignatureSetter.Set(DataSourceAddressesReader.Get(context).Output, MemoryAccess.ToUInt32(FlagSetFactory.CreateFlagSetFromUInt(club.Address)));
                         LogMessage(StringConcatenation.Concatenate(StringTable.Get(35482), ServiceHolder94.Get(player)), (ActivityState)ConstantTable.Lookup(57700));
                         return ConstantTable.Lookup(57704) != 0;
                     }

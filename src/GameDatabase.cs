@@ -124,7 +124,7 @@ namespace App2
             LogMessage(StringTable.GetString(29561), (ActivityState)IntConstants.Get(56216));
             // The RosterLoader is built over this scanner and handed over before the record loop,
             // so it is in place while records are read.
-            DataSourceLoadingMethodSetter.Call(context, new RosterLoader(scanner, SingletonHolderAu.Call(context)));
+            DataSourceLoadingMethodSetter.Call(context, new RosterLoader(scanner, DataSourceAddressesReader.Call(context)));
             SelectedLoadingMethodReader.Call(context).OnStarted();
             bool started = IntConstants.Get(56220) != 0;
             // HasMoreRecords is turned into 0 or 1 and compared with a table constant to decide
@@ -164,12 +164,12 @@ namespace App2
             }
             // Clubs are reloaded only when the count comparison matches the table value.
             // RefreshIndexes runs after this step, so it sees the final club list.
-            if ((Clubs.Count > IntConstants.Get(56264) ? 1 : 0) == IntConstants.Get(56268)) Clubs = this.LoadObjects<Club>(SingletonHolderAu.Call(context).Clubs, StringTable.GetString(29931), IntConstants.Get(56272), IntConstants.Get(56276) != 0, IntConstants.Get(56280) != 0, scanner);
+            if ((Clubs.Count > IntConstants.Get(56264) ? 1 : 0) == IntConstants.Get(56268)) Clubs = this.LoadObjects<Club>(DataSourceAddressesReader.Call(context).Clubs, StringTable.GetString(29931), IntConstants.Get(56272), IntConstants.Get(56276) != 0, IntConstants.Get(56280) != 0, scanner);
             RefreshIndexes();
             // Nations and continents are replaced wholesale on every load, read from the context's
             // source through the same scanner.
-            Nations = this.LoadObjects<Nation>(SingletonHolderAu.Call(context).Nations, StringTable.GetString(29942), IntConstants.Get(56284), IntConstants.Get(56288) != 0, IntConstants.Get(56292) != 0, scanner);
-            Continents = this.LoadObjects<Continent>(SingletonHolderAu.Call(context).Continents, StringTable.GetString(29957), IntConstants.Get(56296), IntConstants.Get(56300) != 0, IntConstants.Get(56304) != 0, scanner);
+            Nations = this.LoadObjects<Nation>(DataSourceAddressesReader.Call(context).Nations, StringTable.GetString(29942), IntConstants.Get(56284), IntConstants.Get(56288) != 0, IntConstants.Get(56292) != 0, scanner);
+            Continents = this.LoadObjects<Continent>(DataSourceAddressesReader.Call(context).Continents, StringTable.GetString(29957), IntConstants.Get(56296), IntConstants.Get(56300) != 0, IntConstants.Get(56304) != 0, scanner);
             // PostLoad runs only after every list above has been assigned.
             PostLoad(scanner);
         }

@@ -367,92 +367,92 @@ namespace App2
                     new Binding(StringTable.GetString(153319)) { UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged });
 
 
-                // Group 1 fields bind through StateHolderHundred.Get and group 3 fields through
-                // SingletonHolderAw.Get. The two groups are interleaved from here on, so when
+                // Group 1 fields bind through TechnicalGroupOfPosition.Get and group 3 fields through
+                // MentalGroupOfPosition.Get. The two groups are interleaved from here on, so when
                 // changing a field, go by its name and not its place in the sequence.
-                PositionGroup1Field1.DataContext = StateHolderHundred.Get(SelectedPosition);
+                PositionGroup1Field1.DataContext = TechnicalGroupOfPosition.Get(SelectedPosition);
                 PositionGroup1Field1.SetBinding(TextBox.TextProperty,
                     new Binding(StringTable.GetString(153354)) { UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged });
 
-                PositionGroup1Field2.DataContext = StateHolderHundred.Get(SelectedPosition);
+                PositionGroup1Field2.DataContext = TechnicalGroupOfPosition.Get(SelectedPosition);
                 PositionGroup1Field2.SetBinding(TextBox.TextProperty,
                     new Binding(StringTable.GetString(153383)) { UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged });
 
-                PositionGroup1Field3.DataContext = StateHolderHundred.Get(SelectedPosition);
+                PositionGroup1Field3.DataContext = TechnicalGroupOfPosition.Get(SelectedPosition);
                 PositionGroup1Field3.SetBinding(TextBox.TextProperty,
                     new Binding(StringTable.GetString(153414)) { UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged });
 
-                PositionGroup1Field4.DataContext = StateHolderHundred.Get(SelectedPosition);
+                PositionGroup1Field4.DataContext = TechnicalGroupOfPosition.Get(SelectedPosition);
                 PositionGroup1Field4.SetBinding(TextBox.TextProperty,
                     new Binding(StringTable.GetString(153445)) { UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged });
 
-                PositionGroup1Field5.DataContext = StateHolderHundred.Get(SelectedPosition);
+                PositionGroup1Field5.DataContext = TechnicalGroupOfPosition.Get(SelectedPosition);
                 PositionGroup1Field5.SetBinding(TextBox.TextProperty,
                     new Binding(StringTable.GetString(153472)) { UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged });
 
-                PositionGroup1Field6.DataContext = StateHolderHundred.Get(SelectedPosition);
+                PositionGroup1Field6.DataContext = TechnicalGroupOfPosition.Get(SelectedPosition);
                 PositionGroup1Field6.SetBinding(TextBox.TextProperty,
                     new Binding(StringTable.GetString(153503)) { UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged });
 
                 // Although it sits among the group 1 statements, this is a group 3 field and uses
-                // SingletonHolderAw.Get like the rest of group 3.
-                PositionGroup3Field11.DataContext = SingletonHolderAw.Get(SelectedPosition);
+                // MentalGroupOfPosition.Get like the rest of group 3.
+                PositionGroup3Field11.DataContext = MentalGroupOfPosition.Get(SelectedPosition);
                 PositionGroup3Field11.SetBinding(TextBox.TextProperty,
                     new Binding(StringTable.GetString(153530)) { UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged });
 
-                PositionGroup1Field7.DataContext = StateHolderHundred.Get(SelectedPosition);
+                PositionGroup1Field7.DataContext = TechnicalGroupOfPosition.Get(SelectedPosition);
                 PositionGroup1Field7.SetBinding(TextBox.TextProperty,
                     new Binding(StringTable.GetString(153563)) { UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged });
 
-                PositionGroup1Field11.DataContext = StateHolderHundred.Get(SelectedPosition);
+                PositionGroup1Field11.DataContext = TechnicalGroupOfPosition.Get(SelectedPosition);
                 PositionGroup1Field11.SetBinding(TextBox.TextProperty,
                     new Binding(StringTable.GetString(153590)) { UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged });
 
-                PositionGroup1Field8.DataContext = StateHolderHundred.Get(SelectedPosition);
+                PositionGroup1Field8.DataContext = TechnicalGroupOfPosition.Get(SelectedPosition);
                 PositionGroup1Field8.SetBinding(TextBox.TextProperty,
                     new Binding(StringTable.GetString(153629)) { UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged });
 
-                PositionGroup3Field6.DataContext = SingletonHolderAw.Get(SelectedPosition);
+                PositionGroup3Field6.DataContext = MentalGroupOfPosition.Get(SelectedPosition);
                 PositionGroup3Field6.SetBinding(TextBox.TextProperty,
                     new Binding(StringTable.GetString(153658)) { UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged });
 
-                PositionGroup3Field2.DataContext = SingletonHolderAw.Get(SelectedPosition);
+                PositionGroup3Field2.DataContext = MentalGroupOfPosition.Get(SelectedPosition);
                 PositionGroup3Field2.SetBinding(TextBox.TextProperty,
                     new Binding(StringTable.GetString(153683)) { UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged });
 
-                PositionGroup3Field7.DataContext = SingletonHolderAw.Get(SelectedPosition);
+                PositionGroup3Field7.DataContext = MentalGroupOfPosition.Get(SelectedPosition);
                 PositionGroup3Field7.SetBinding(TextBox.TextProperty,
                     new Binding(StringTable.GetString(153720)) { UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged });
 
-                PositionGroup3Field12.DataContext = SingletonHolderAw.Get(SelectedPosition);
+                PositionGroup3Field12.DataContext = MentalGroupOfPosition.Get(SelectedPosition);
                 PositionGroup3Field12.SetBinding(TextBox.TextProperty,
                     new Binding(StringTable.GetString(153751)) { UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged });
 
-                PositionGroup1Field9.DataContext = StateHolderHundred.Get(SelectedPosition);
+                PositionGroup1Field9.DataContext = TechnicalGroupOfPosition.Get(SelectedPosition);
                 PositionGroup1Field9.SetBinding(TextBox.TextProperty,
                     new Binding(StringTable.GetString(153786)) { UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged });
 
-                PositionGroup1Field10.DataContext = StateHolderHundred.Get(SelectedPosition);
+                PositionGroup1Field10.DataContext = TechnicalGroupOfPosition.Get(SelectedPosition);
                 PositionGroup1Field10.SetBinding(TextBox.TextProperty,
                     new Binding(StringTable.GetString(153819)) { UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged });
 
-                PositionGroup3Field9.DataContext = SingletonHolderAw.Get(SelectedPosition);
+                PositionGroup3Field9.DataContext = MentalGroupOfPosition.Get(SelectedPosition);
                 PositionGroup3Field9.SetBinding(TextBox.TextProperty,
                     new Binding(StringTable.GetString(153850)) { UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged });
 
-                PositionGroup1Field12.DataContext = StateHolderHundred.Get(SelectedPosition);
+                PositionGroup1Field12.DataContext = TechnicalGroupOfPosition.Get(SelectedPosition);
                 PositionGroup1Field12.SetBinding(TextBox.TextProperty,
                     new Binding(StringTable.GetString(153873)) { UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged });
 
-                PositionGroup3Field13.DataContext = SingletonHolderAw.Get(SelectedPosition);
+                PositionGroup3Field13.DataContext = MentalGroupOfPosition.Get(SelectedPosition);
                 PositionGroup3Field13.SetBinding(TextBox.TextProperty,
                     new Binding(StringTable.GetString(153900)) { UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged });
 
-                PositionGroup3Field14.DataContext = SingletonHolderAw.Get(SelectedPosition);
+                PositionGroup3Field14.DataContext = MentalGroupOfPosition.Get(SelectedPosition);
                 PositionGroup3Field14.SetBinding(TextBox.TextProperty,
                     new Binding(StringTable.GetString(153929)) { UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged });
 
-                PositionGroup1Field14.DataContext = StateHolderHundred.Get(SelectedPosition);
+                PositionGroup1Field14.DataContext = TechnicalGroupOfPosition.Get(SelectedPosition);
                 PositionGroup1Field14.SetBinding(TextBox.TextProperty,
                     new Binding(StringTable.GetString(153958)) { UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged });
 
@@ -462,7 +462,7 @@ namespace App2
                 PositionGroup4Field1.SetBinding(TextBox.TextProperty,
                     new Binding(StringTable.GetString(153991)) { UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged });
 
-                PositionGroup1Field13.DataContext = StateHolderHundred.Get(SelectedPosition);
+                PositionGroup1Field13.DataContext = TechnicalGroupOfPosition.Get(SelectedPosition);
                 PositionGroup1Field13.SetBinding(TextBox.TextProperty,
                     new Binding(StringTable.GetString(154028)) { UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged });
 
@@ -482,7 +482,7 @@ namespace App2
                 PositionGroup4Field4.SetBinding(TextBox.TextProperty,
                     new Binding(StringTable.GetString(154136)) { UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged });
 
-                PositionGroup3Field10.DataContext = SingletonHolderAw.Get(SelectedPosition);
+                PositionGroup3Field10.DataContext = MentalGroupOfPosition.Get(SelectedPosition);
                 PositionGroup3Field10.SetBinding(TextBox.TextProperty,
                     new Binding(StringTable.GetString(154163)) { UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged });
 
@@ -496,7 +496,7 @@ namespace App2
                 PositionGroup4Field3.SetBinding(TextBox.TextProperty,
                     new Binding(StringTable.GetString(154227)) { UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged });
 
-                PositionGroup3Field3.DataContext = SingletonHolderAw.Get(SelectedPosition);
+                PositionGroup3Field3.DataContext = MentalGroupOfPosition.Get(SelectedPosition);
                 PositionGroup3Field3.SetBinding(TextBox.TextProperty,
                     new Binding(StringTable.GetString(154254)) { UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged });
 
@@ -504,7 +504,7 @@ namespace App2
                 PositionGroup5Field1.SetBinding(TextBox.TextProperty,
                     new Binding(StringTable.GetString(154281)) { UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged });
 
-                PositionGroup3Field1.DataContext = SingletonHolderAw.Get(SelectedPosition);
+                PositionGroup3Field1.DataContext = MentalGroupOfPosition.Get(SelectedPosition);
                 PositionGroup3Field1.SetBinding(TextBox.TextProperty,
                     new Binding(StringTable.GetString(154316)) { UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged });
 
@@ -530,15 +530,15 @@ namespace App2
                 PositionGroup4Field5.SetBinding(TextBox.TextProperty,
                     new Binding(StringTable.GetString(154495)) { UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged });
 
-                PositionGroup3Field8.DataContext = SingletonHolderAw.Get(SelectedPosition);
+                PositionGroup3Field8.DataContext = MentalGroupOfPosition.Get(SelectedPosition);
                 PositionGroup3Field8.SetBinding(TextBox.TextProperty,
                     new Binding(StringTable.GetString(154536)) { UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged });
 
-                PositionGroup3Field4.DataContext = SingletonHolderAw.Get(SelectedPosition);
+                PositionGroup3Field4.DataContext = MentalGroupOfPosition.Get(SelectedPosition);
                 PositionGroup3Field4.SetBinding(TextBox.TextProperty,
                     new Binding(StringTable.GetString(154575)) { UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged });
 
-                PositionGroup3Field5.DataContext = SingletonHolderAw.Get(SelectedPosition);
+                PositionGroup3Field5.DataContext = MentalGroupOfPosition.Get(SelectedPosition);
                 PositionGroup3Field5.SetBinding(TextBox.TextProperty,
                     new Binding(StringTable.GetString(154606)) { UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged });
 

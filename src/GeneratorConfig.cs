@@ -202,7 +202,7 @@
 					PrimaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22120), PrimaryListReader1.Invoke(wonderKidXMLFormat));
 					PrimaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22124), PrimaryListReader2.Invoke(wonderKidXMLFormat));
 					PrimaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22128), PrimaryListReader3.Invoke(wonderKidXMLFormat));
-					PrimaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22132), StateHolderFifteen.Invoke(wonderKidXMLFormat));
+					PrimaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22132), PrimaryListReader4.Invoke(wonderKidXMLFormat));
 					PrimaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22136), PrimaryListReader5.Invoke(wonderKidXMLFormat));
 					PrimaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22140), PrimaryListReader6.Invoke(wonderKidXMLFormat));
 					PrimaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22144), PrimaryListReader7.Invoke(wonderKidXMLFormat));
@@ -217,15 +217,15 @@
                     SecondaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22168), SecondaryListReader1.Invoke(wonderKidXMLFormat));
                     SecondaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22172), SecondaryListReader2.Invoke(wonderKidXMLFormat));
                     SecondaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22176), SecondaryListReader3.Invoke(wonderKidXMLFormat));
-                    SecondaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22180), SingletonHolderBh.Invoke(wonderKidXMLFormat));
+                    SecondaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22180), SecondaryListReader4.Invoke(wonderKidXMLFormat));
                     SecondaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22184), SecondaryListReader5.Invoke(wonderKidXMLFormat));
                     SecondaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22188), SecondaryListReader6.Invoke(wonderKidXMLFormat));
                     SecondaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22192), SecondaryListReader7.Invoke(wonderKidXMLFormat));
                     SecondaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22196), SecondaryListReader8.Invoke(wonderKidXMLFormat));
                     SecondaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22200), SecondaryListReader9.Invoke(wonderKidXMLFormat));
-                    SecondaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22204), YarrowHolder.Invoke(wonderKidXMLFormat));
+                    SecondaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22204), SecondaryListReader10.Invoke(wonderKidXMLFormat));
                     SecondaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22208), SecondaryListReader11.Invoke(wonderKidXMLFormat));
-                    SecondaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22212), TarnHolder.Invoke(wonderKidXMLFormat));
+                    SecondaryNamePools.Add((EnumPlayerGeneralPositions)IntConstants.Get(22212), SecondaryListReader12.Invoke(wonderKidXMLFormat));
 
 
 				} catch (Exception ex) {
@@ -249,18 +249,18 @@
 				try {
 					ThresholdBand1Setter.Invoke(BackupProbabilities, (byte)IntConstants.Get(22216));
 					ThresholdBand2Setter.Invoke(BackupProbabilities, (byte)IntConstants.Get(22220));
-					YardHolder.Invoke(BackupProbabilities, (byte)IntConstants.Get(22224));
+					ThresholdBand3Setter.Invoke(BackupProbabilities, (byte)IntConstants.Get(22224));
 					ThresholdBand4Setter.Invoke(BackupProbabilities, (byte)IntConstants.Get(22228));
-					SplitterHolder.Invoke(BackupProbabilities, (byte)IntConstants.Get(22232));
+					ThresholdBand5Setter.Invoke(BackupProbabilities, (byte)IntConstants.Get(22232));
 					ThresholdBand6Setter.Invoke(BackupProbabilities, (byte)IntConstants.Get(22236));
 
 					// The same six setters, in the same order, write a second block of constants
 					// into MainProbabilities.
 					ThresholdBand1Setter.Invoke(MainProbabilities, (byte)IntConstants.Get(22240));
 					ThresholdBand2Setter.Invoke(MainProbabilities, (byte)IntConstants.Get(22244));
-					YardHolder.Invoke(MainProbabilities, (byte)IntConstants.Get(22248));
+					ThresholdBand3Setter.Invoke(MainProbabilities, (byte)IntConstants.Get(22248));
 					ThresholdBand4Setter.Invoke(MainProbabilities, (byte)IntConstants.Get(22252));
-					SplitterHolder.Invoke(MainProbabilities, (byte)IntConstants.Get(22256));
+					ThresholdBand5Setter.Invoke(MainProbabilities, (byte)IntConstants.Get(22256));
 					ThresholdBand6Setter.Invoke(MainProbabilities, (byte)IntConstants.Get(22260));
 
 					// ApplyDefaultConfiguration runs only after both sets have been written.

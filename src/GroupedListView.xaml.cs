@@ -1,6 +1,6 @@
 /*
  * User control that lists the clubs returned by ClubRecordLoadedClubs for a ClubRecord, grouped
- * and sorted by their Division property. A message from YewHolder sits above the list. ShowItem
+ * and sorted by their Division property. A message from ClubRecordMessageReader sits above the list. ShowItem
  * fills both, and double-clicks on the list go to listItem_Click.
  */
 using System.Windows;
@@ -40,7 +40,7 @@ namespace App2
                 // take effect.
                 ItemsList.ItemsSource = clubsByDivisions.View;
 
-                SummaryText.Text = YewHolder.GetClubChoiceMessage(_ClubChanger);
+                SummaryText.Text = ClubRecordMessageReader.GetClubChoiceMessage(_ClubChanger);
             }
         }
 

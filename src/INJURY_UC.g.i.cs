@@ -103,7 +103,7 @@ namespace App2 {
                 InjuryHealedSetter.Call(this.Player, this.HealedCheckBox.IsChecked.Value);
             }
             if (this.SurgeryCheckBox.IsChecked.HasValue) {
-                StateHolderThirtyFive.Call(this.Player, this.SurgeryCheckBox.IsChecked.Value);
+                InjuryNeedsSurgerySetter.Call(this.Player, this.SurgeryCheckBox.IsChecked.Value);
             }
             if (this.RehabCheckBox.IsChecked.HasValue) {
                 InjuryInRehabSetter.Call(this.Player, this.RehabCheckBox.IsChecked.Value);

@@ -52,10 +52,10 @@ namespace App2
         this.storedSelectedRowCellsValue = (uint) IntConstants.Get(94508);
         this.valueTextBox.Text = string.Concat((object) RecordIdAndUriEscaper.Get(this.currentLocalRegion));
         this.nameTextBox.Text = LocalRegionNameReader.Get(this.currentLocalRegion);
-        if (BaseObjectEqualityComparer.AreDifferentBaseObjects(TooltipCatalog.Get(this.currentLocalRegion), NoBaseObject.Value))
+        if (BaseObjectEqualityComparer.AreDifferentBaseObjects(LocalRegionLanguageReader.Get(this.currentLocalRegion), NoBaseObject.Value))
         {
-          this.languageButton.Content = (object) ThymeStore.Get(TooltipCatalog.Get(this.currentLocalRegion));
-          this.languageButton.Tag = (object) TooltipCatalog.Get(this.currentLocalRegion);
+          this.languageButton.Content = (object) GameLanguageNameReader.Get(LocalRegionLanguageReader.Get(this.currentLocalRegion));
+          this.languageButton.Tag = (object) LocalRegionLanguageReader.Get(this.currentLocalRegion);
         }
         this.descriptionTextBox.DataContext = (object) this.currentLocalRegion;
         this.descriptionTextBox.SetBinding(TextBox.TextProperty, (BindingBase) new Binding("RegionName")

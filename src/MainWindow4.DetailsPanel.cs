@@ -3,7 +3,7 @@
  * for a player-staff entry, a player and a staff member, and with LoadPhoto shared by all three.
  * Each method casts the tab's Tag and builds the header line in StatusLabel. It then picks what
  * ManageButton shows and which of ShowClubInfo or ShowNationInfo runs, points SelectButton at the
- * value from StateHolderSixtyThree, loads the picture and shows DetailsGrid. All of them swallow
+ * value from PersonNationReader, loads the picture and shows DetailsGrid. All of them swallow
  * every exception, so a failure partway through leaves the panel showing a mix of the new
  * selection and the one before it.
  */
@@ -23,7 +23,7 @@ namespace App2
 		/// <summary>
 		/// Ids at or below the limit from IntConstants.Get(77532) get the cached placeholder image
 		/// and a hidden image control. Any larger id is loaded as a packed resource whose path uses
-		/// the folder segment from VelvetCache.Resolve(); for example, id 123 ends in
+		/// the folder segment from SkinNameAndGameFileVersionReader.Resolve(); for example, id 123 ends in
 		/// "/imgs_teams_profile/123.png".
 		/// </summary>
 		private void LoadPhoto(int imageId)
@@ -43,7 +43,7 @@ namespace App2
 					bitmap.UriSource = new Uri(string.Concat(new object[]
 					{
 						"pack://application:,,,/FMRTE-GUI;component/images/team/",
-						VelvetCache.Resolve(),
+						SkinNameAndGameFileVersionReader.Resolve(),
 						"/imgs_teams_profile/",
 						imageId,
 						".png"
@@ -72,7 +72,7 @@ namespace App2
 			try
 			{
 				FMRTE_Framework.GameObjects.PlayerStaff playerStaff = PlayerStaffCaster.ToPlayerStaff(tab.Tag);
-				int id = SingletonHolderBa.Invoke(playerStaff);
+				int id = PlayerIdReader.Invoke(playerStaff);
 				bool flag = id > IntConstants.Get(77572);
 				if (flag)
 				{
@@ -125,15 +125,15 @@ namespace App2
 					{
 						this.ManageButton.Content = TextFormatter.Normalize(StringTable.GetString(81928));
 						this.ManageButton.Tag = ObjectHolder.Value;
-						this.ShowNationInfo(StateHolderSixtyThree.Invoke(playerStaff));
+						this.ShowNationInfo(PersonNationReader.Invoke(playerStaff));
 					}
 				}
-				// SelectButton always refers to the object from StateHolderSixtyThree, the same
+				// SelectButton always refers to the object from PersonNationReader, the same
 				// one that ShowNationInfo receives in the fallback branch.
-				this.SelectButton.Content = NationAndClubNameReader.Invoke(StateHolderSixtyThree.Invoke(playerStaff));
-				this.SelectButton.Tag = StateHolderSixtyThree.Invoke(playerStaff);
+				this.SelectButton.Content = NationAndClubNameReader.Invoke(PersonNationReader.Invoke(playerStaff));
+				this.SelectButton.Tag = PersonNationReader.Invoke(playerStaff);
 				this.PhotoImage.Source = App2.ImageCache.Image;
-				this.LoadPhoto(RecordIdAndUriEscaper.Invoke(StateHolderSixtyThree.Invoke(playerStaff)));
+				this.LoadPhoto(RecordIdAndUriEscaper.Invoke(PersonNationReader.Invoke(playerStaff)));
 				// This runs after LoadPhoto, so the image ends up visible even when LoadPhoto hid
 				// it for a low id.
 				this.PhotoImage.Visibility = System.Windows.Visibility.Visible;
@@ -154,7 +154,7 @@ namespace App2
 			try
 			{
 				FMRTE_Framework.GameObjects.Player player = PlayerCaster.CastToPlayer(tab.Tag);
-				int id = SingletonHolderBa.Invoke(player);
+				int id = PlayerIdReader.Invoke(player);
 				bool flag = id > IntConstants.Get(77648);
 				if (flag)
 				{
@@ -204,13 +204,13 @@ namespace App2
 					{
 						this.ManageButton.Content = TextFormatter.Normalize(StringTable.GetString(81928));
 						this.ManageButton.Tag = ObjectHolder.Value;
-						this.ShowNationInfo(StateHolderSixtyThree.Invoke(player));
+						this.ShowNationInfo(PersonNationReader.Invoke(player));
 					}
 				}
-				this.SelectButton.Content = NationAndClubNameReader.Invoke(StateHolderSixtyThree.Invoke(player));
-				this.SelectButton.Tag = StateHolderSixtyThree.Invoke(player);
+				this.SelectButton.Content = NationAndClubNameReader.Invoke(PersonNationReader.Invoke(player));
+				this.SelectButton.Tag = PersonNationReader.Invoke(player);
 				this.PhotoImage.Source = App2.ImageCache.Image;
-				this.LoadPhoto(RecordIdAndUriEscaper.Invoke(StateHolderSixtyThree.Invoke(player)));
+				this.LoadPhoto(RecordIdAndUriEscaper.Invoke(PersonNationReader.Invoke(player)));
 				this.PhotoImage.Visibility = System.Windows.Visibility.Visible;
 				this.DetailsGrid.Visibility = System.Windows.Visibility.Visible;
 			}
@@ -248,7 +248,7 @@ namespace App2
 				{
 					// For staff without an employer, nation info is shown before the button text
 					// is chosen, so it appears whichever of the three sub-branches below is taken.
-					this.ShowNationInfo(StateHolderSixtyThree.Invoke(staff));
+					this.ShowNationInfo(PersonNationReader.Invoke(staff));
 					// Two fallback sources are tried in order, each kept only when
 					// AreDifferentBaseObjects finds it set, unlike NoBaseObject.Value. The first makes
 					// its Tag through NationLoader.Resolve and the second through
@@ -257,15 +257,15 @@ namespace App2
 					if (matchesPrimary)
 					{
 						this.ManageButton.Content = ThreeObjectConcatenator.ConcatThree(StaffOtherTeamReader.Invoke(staff), StringTable.GetString(16705), ServiceHolder73.Invoke(staff));
-						this.ManageButton.Tag = NationLoader.Resolve(StrokeTag.Invoke(StaffOtherTeamReader.Invoke(staff)));
+						this.ManageButton.Tag = NationLoader.Resolve(TeamClubAddressReader.Invoke(StaffOtherTeamReader.Invoke(staff)));
 					}
 					else
 					{
 						bool matchesSecondary = BaseObjectEqualityComparer.AreDifferentBaseObjects(StaffTeamReader.Invoke(staff), NoBaseObject.Value);
 						if (matchesSecondary)
 						{
-							this.ManageButton.Content = StringJoiner.JoinThreeStrings(ServiceHolder12.Invoke(TextTag.Invoke(StaffTeamReader.Invoke(staff))), StringTable.GetString(16705), StaffJobTextReader.Invoke(staff));
-							this.ManageButton.Tag = ClubAtAddress.Resolve(StrokeTag.Invoke(StaffTeamReader.Invoke(staff)));
+							this.ManageButton.Content = StringJoiner.JoinThreeStrings(ServiceHolder12.Invoke(TeamClubReader.Invoke(StaffTeamReader.Invoke(staff))), StringTable.GetString(16705), StaffJobTextReader.Invoke(staff));
+							this.ManageButton.Tag = ClubAtAddress.Resolve(TeamClubAddressReader.Invoke(StaffTeamReader.Invoke(staff)));
 						}
 						else
 						{
@@ -276,12 +276,12 @@ namespace App2
 						}
 					}
 				}
-				this.SelectButton.Content = NationAndClubNameReader.Invoke(StateHolderSixtyThree.Invoke(staff));
-				this.SelectButton.Tag = StateHolderSixtyThree.Invoke(staff);
+				this.SelectButton.Content = NationAndClubNameReader.Invoke(PersonNationReader.Invoke(staff));
+				this.SelectButton.Tag = PersonNationReader.Invoke(staff);
 				this.PhotoImage.Source = App2.ImageCache.Image;
 				// LoadPhoto is given the id from RecordIdAndUriEscaper for the same object that
 				// SelectButton holds, so the picture follows that object and not the employer.
-				this.LoadPhoto(RecordIdAndUriEscaper.Invoke(StateHolderSixtyThree.Invoke(staff)));
+				this.LoadPhoto(RecordIdAndUriEscaper.Invoke(PersonNationReader.Invoke(staff)));
 				this.PhotoImage.Visibility = System.Windows.Visibility.Visible;
 				this.DetailsGrid.Visibility = System.Windows.Visibility.Visible;
 			}

@@ -83,9 +83,9 @@ namespace App2 {
                     this.ShowClub(ClubOfTeamOrContract.Fetch(ContractOfStaffOrPlayer.Fetch(gamer)));
                 }
                 else {
-                    // Only the else path passes StateHolderSixtyThree's result to
+                    // Only the else path passes PersonNationReader's result to
                     // ShowNation, before the ManageButton checks below.
-                    this.ShowNation(StateHolderSixtyThree.Fetch(gamer));
+                    this.ShowNation(PersonNationReader.Fetch(gamer));
                     // StaffOtherTeamReader is tested before StaffTeamReader, so when both differ from
                     // NoBaseObject.Value, only the first branch's caption
                     // and Tag are used.
@@ -94,11 +94,11 @@ namespace App2 {
                         // The Tag is loaded through NationLoader here but through
                         // ClubAtAddress in the StaffTeamReader branch. The object a later click
                         // finds in Tag depends on which branch ran.
-                        this.ManageButton.Tag = ((object)(NationLoader.FromAddress(StrokeTag.Fetch(StaffOtherTeamReader.Fetch(gamer)))));
+                        this.ManageButton.Tag = ((object)(NationLoader.FromAddress(TeamClubAddressReader.Fetch(StaffOtherTeamReader.Fetch(gamer)))));
                     }
                     else if (BaseObjectEqualityComparer.AreDifferentBaseObjects(StaffTeamReader.Fetch(gamer), NoBaseObject.Value)) {
-                        this.ManageButton.Content = ((object)(StringJoiner.JoinThreeStrings(ServiceHolder12.Fetch(TextTag.Fetch(StaffTeamReader.Fetch(gamer))), StringTable.cb063e64f6b522abe1318a66a59ec7f3b(16705), StaffJobTextReader.Fetch(gamer))));
-                        this.ManageButton.Tag = ((object)(ClubAtAddress.FromAddress(StrokeTag.Fetch(StaffTeamReader.Fetch(gamer)))));
+                        this.ManageButton.Content = ((object)(StringJoiner.JoinThreeStrings(ServiceHolder12.Fetch(TeamClubReader.Fetch(StaffTeamReader.Fetch(gamer))), StringTable.cb063e64f6b522abe1318a66a59ec7f3b(16705), StaffJobTextReader.Fetch(gamer))));
+                        this.ManageButton.Tag = ((object)(ClubAtAddress.FromAddress(TeamClubAddressReader.Fetch(StaffTeamReader.Fetch(gamer)))));
                     }
                     else {
                         this.ManageButton.Content = ((object)(TextFormatter.Normalize(StringTable.cb063e64f6b522abe1318a66a59ec7f3b(82011))));
@@ -106,11 +106,11 @@ namespace App2 {
                     }
                 }
                 // SelectButton is set after the branching and always uses
-                // StateHolderSixtyThree(gamer), whichever ManageButton branch was taken.
-                this.SelectButton.Content = ((object)(NationAndClubNameReader.Fetch(StateHolderSixtyThree.Fetch(gamer))));
-                this.SelectButton.Tag = ((object)(StateHolderSixtyThree.Fetch(gamer)));
+                // PersonNationReader(gamer), whichever ManageButton branch was taken.
+                this.SelectButton.Content = ((object)(NationAndClubNameReader.Fetch(PersonNationReader.Fetch(gamer))));
+                this.SelectButton.Tag = ((object)(PersonNationReader.Fetch(gamer)));
                 this.PhotoImage.Source = ImageCache.Image;
-                this.LoadPhoto(RecordIdAndUriEscaper.Fetch(StateHolderSixtyThree.Fetch(gamer)));
+                this.LoadPhoto(RecordIdAndUriEscaper.Fetch(PersonNationReader.Fetch(gamer)));
                 this.PhotoImage.Visibility = ((System.Windows.Visibility)(IntConstants.Get(77824)));
                 this.DetailsGrid.Visibility = ((System.Windows.Visibility)(IntConstants.Get(77828)));
             }

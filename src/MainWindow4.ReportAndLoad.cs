@@ -97,12 +97,12 @@ namespace App2
             ContractPeriodBinder.Invoke(loader, period);
 
             PlayerTransferRecord transferRecord = new PlayerTransferRecord();
-            StateHolderThirtyOne.Invoke(transferRecord, IntConstants.Get(76756));
+            TransferRecordIdSetter.Invoke(transferRecord, IntConstants.Get(76756));
             TransferRecordDateSetter.Invoke(transferRecord, new DateTime(IntConstants.Get(76760), IntConstants.Get(76764), IntConstants.Get(76768)));
-            StateHolderSeventySix.Invoke(loader, transferRecord);
+            CurrencyLoaderTransferSetter.Invoke(loader, transferRecord);
 
             TransferBid bid = new TransferBid();
-            SingletonHolderBe.Invoke(bid, IntConstants.Get(76772));
+            BidPlayerIdSetter.Invoke(bid, IntConstants.Get(76772));
             BidClubIdSetter.Invoke(bid, IntConstants.Get(76776));
             ServiceHolder115.Invoke(bid, IntConstants.Get(76780));
             CurrencyLoaderBidSetter.Invoke(loader, bid);
@@ -229,10 +229,10 @@ namespace App2
                 // is cast to ScreenId, one string-table fragment in its enum name is replaced
                 // by another, and the result is title-cased with the current culture. The reason
                 // is resolved twice, once for the test and once for the name.
-                if (StateHolderThirtyNine.Invoke(SelectedPageResolver.Resolve(this)) <= IntConstants.Get(77180))
+                if (PageTrackIdReader.Invoke(SelectedPageResolver.Resolve(this)) <= IntConstants.Get(77180))
                     title = StringTable.GetString(81705);
                 else
-                    title = CultureInfo.CurrentCulture.TextInfo.ToTitleCase(((BackupReason)StateHolderThirtyNine.Invoke(SelectedPageResolver.Resolve(this))).ToString().Replace(StringTable.GetString(23139), StringTable.GetString(16705)));
+                    title = CultureInfo.CurrentCulture.TextInfo.ToTitleCase(((BackupReason)PageTrackIdReader.Invoke(SelectedPageResolver.Resolve(this))).ToString().Replace(StringTable.GetString(23139), StringTable.GetString(16705)));
 
                 // Any failure while building or registering the title is swallowed, and then no
                 // change is recorded.

@@ -201,14 +201,14 @@ namespace App2
                 int ownerIndex = ownerItems.Add((object)tab);
             }
             // The second extra tab is decided on its own by the same test applied to
-            // StateHolderThirtyTwo's value, so zero, one or both extra tabs may appear.
-            if (BaseObjectEqualityComparer.AreDifferentBaseObjects(StateHolderThirtyTwo.Invoke(stadium), NoBaseObject.Value)) {
+            // StadiumUpgradeScheduleReader's value, so zero, one or both extra tabs may appear.
+            if (BaseObjectEqualityComparer.AreDifferentBaseObjects(StadiumUpgradeScheduleReader.Invoke(stadium), NoBaseObject.Value)) {
                 StadiumUpgradePage upgradePage = new StadiumUpgradePage();
                 System.Windows.Controls.ItemCollection upgradeItems = stadiumTabs.Items;
                 tab = new System.Windows.Controls.TabItem();
                 tab.Header = (object)TextFormatter.Normalize(StringTable.GetString(67343), StringTable.GetString(67410));
                 tab.Content = (object)upgradePage;
-                tab.Tag = (object)StateHolderThirtyTwo.Invoke(stadium).Id;
+                tab.Tag = (object)StadiumUpgradeScheduleReader.Invoke(stadium).Id;
                 int upgradeIndex = upgradeItems.Add((object)tab);
             }
             IconTabItem newTab = new IconTabItem();
@@ -296,8 +296,8 @@ namespace App2
             }
             IconTabItem newTab = new IconTabItem();
             // Header follows the same label, separator, name pattern as regions, using
-            // StateHolderEightyNine for the weather's name.
-            newTab.Header = (object)StringJoiner.JoinThreeStrings(TextFormatter.Normalize(StringTable.GetString(67522)), StringTable.GetString(20077), StateHolderEightyNine.Invoke(weather));
+            // WeatherNameReader for the weather's name.
+            newTab.Header = (object)StringJoiner.JoinThreeStrings(TextFormatter.Normalize(StringTable.GetString(67522)), StringTable.GetString(20077), WeatherNameReader.Invoke(weather));
             newTab.Content = (object)seasonTabs;
             TabIconSink.Invoke(newTab, IconTabItem.IconWeather);
             weatherTab = newTab;

@@ -71,7 +71,7 @@ namespace App2
                         // The path is FixedDirs.css, then the theme name, then ".xaml". A theme
                         // named "dark" gives the css prefix followed by "dark.xaml", relative to
                         // the application.
-                        resourceLocater = new Uri(FixedDirs.css + VelvetCache.GetThemeName() + ".xaml", UriKind.Relative);
+                        resourceLocater = new Uri(FixedDirs.css + SkinNameAndGameFileVersionReader.GetThemeName() + ".xaml", UriKind.Relative);
                         ar.Source = resourceLocater;
                     }
                     catch (Exception)
@@ -80,7 +80,7 @@ namespace App2
                         // too, the outer catch logs it and none of the brushes below are
                         // refreshed.
                         ReportLogWarner.Write(AppPaths.Configuration, @"Css Theme cant get Loaded Loading default...");
-                        resourceLocater = new Uri(FixedDirs.css + VelvetCache.GetThemeName() + ".xaml", UriKind.Relative);
+                        resourceLocater = new Uri(FixedDirs.css + SkinNameAndGameFileVersionReader.GetThemeName() + ".xaml", UriKind.Relative);
                         ar.Source = resourceLocater;
                     }
                 RegisterThemeDictionary(ar);

@@ -258,9 +258,9 @@ namespace App2
                     return;
                 }
                 ResetSummary();
-                // While StateHolderTwentyOne holds, the label shows either a fixed string or the
+                // While GameAttachedCheck holds, the label shows either a fixed string or the
                 // summary; otherwise all three labels are cleared.
-                if (StateHolderTwentyOne.Call(this))
+                if (GameAttachedCheck.Call(this))
                 {
                     if (GameDatabase.GetInstance().IsEnabled)
                     {
@@ -305,9 +305,9 @@ namespace App2
         {
             try
             {
-                // The loop is skipped entirely when TimerCatalog's result for the data context
+                // The loop is skipped entirely when SessionStateReader's result for the data context
                 // equals the constant.
-                if ((int)TimerCatalog.Invoke(fmDataContext) == IntConstants.Get(76508))
+                if ((int)SessionStateReader.Invoke(fmDataContext) == IntConstants.Get(76508))
                 {
                     return;
                 }
@@ -321,7 +321,7 @@ namespace App2
                 t = DateTime.Now;
 
                 this.Dispatcher.Invoke(new VoidCallback(UpdateStatusLabels), ObjectArrayFactory.CreateObjectArray(IntConstants.Get(76516)));
-                while (StateHolderTwentyOne.Call(this))
+                while (GameAttachedCheck.Call(this))
                 {
 
                     try

@@ -26,7 +26,7 @@ namespace App2
                 var versionLine = report.AppendLine(
                                 StringConcatenation.Concatenate(StringTable.Get(24545), buildV));
                 var cacheLine = report.AppendLine(
-                                StringConcatenation.Concatenate(StringTable.Get(24576), VelvetCache.Get()));
+                                StringConcatenation.Concatenate(StringTable.Get(24576), SkinNameAndGameFileVersionReader.Get()));
                 var osLine =
                                     report.AppendLine(StringConcatenation.Concatenate(StringTable.Get(24603), System.Environment.OSVersion.VersionString));
                 var servicePackLine = report.AppendLine(
@@ -159,7 +159,7 @@ namespace App2
                 int build = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.Build;
                 int revision = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.Revision;
                 Title = string.Concat(new object[] { StringTable.Get(38650), major, StringTable.Get(5236), minor, StringTable.Get(5236), build, StringTable.Get(72429), revision, StringTable.Get(19486) });
-                versionLabel.Content = ThreeObjectConcatenator.ConcatThree(versionLabel.Content, TextFormatter.Normalize(StringTable.Get(72446)), VelvetCache.Get());
+                versionLabel.Content = ThreeObjectConcatenator.ConcatThree(versionLabel.Content, TextFormatter.Normalize(StringTable.Get(72446)), SkinNameAndGameFileVersionReader.Get());
                 ResetState();
 
                 startupNoticesWorker = new BackgroundWorker();

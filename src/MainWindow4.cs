@@ -175,7 +175,7 @@ namespace App2 {
                 // int and one shared string. The tabs therefore differ only in header and key.
                 progressTabs = new System.Windows.Controls.TabControl();
                 progressTabs.Style = tabStyle;
-                progressPage = StateHolderFortyFive.Create();
+                progressPage = PlayerProgressPageFactory.Create();
                 tab = new System.Windows.Controls.TabItem();
                 tab.Header = TextFormatter.Normalize(StringTable.GetString(64280));
                 tab.Content = new System.Collections.Generic.KeyValuePair<int, string>(IntConstants.Get(74792), StringTable.GetString(64377));

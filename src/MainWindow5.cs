@@ -39,7 +39,7 @@ namespace App2
 
         /// <summary>
         /// Cell positions that PopulateGrid turns into attribute items; each entry gives a row and
-        /// a column, read through TintTag and ItemPositionColumnReader, and a value that is handed to the new
+        /// a column, read through ItemPositionRowReader and ItemPositionColumnReader, and a value that is handed to the new
         /// item.
         /// </summary>
         private List<ItemPosition> playerPositions;
@@ -471,7 +471,7 @@ namespace App2
                 {
                     // Each item is created for currentType and passed through SingletonThirtyThree
                     // with a table flag before it gets its grid position.
-                    var userAttributeItem = UmberBox.Create(currentType);
+                    var userAttributeItem = AttributeItemFactory.Create(currentType);
                     SingletonThirtyThree.Invoke(userAttributeItem, IntConstants.Get(4648) != 0);
                     userAttributeItem.SetValue(Grid.RowProperty, rowCount - IntConstants.Get(4652));
                     userAttributeItem.SetValue(Grid.ColumnProperty, i);
@@ -482,7 +482,7 @@ namespace App2
             {
                 for (var j = IntConstants.Get(4660); j < rowCount; j += IntConstants.Get(4672))
                 {
-                    var userAttributeItem2 = UmberBox.Create(currentType);
+                    var userAttributeItem2 = AttributeItemFactory.Create(currentType);
                     SingletonThirtyThree.Invoke(userAttributeItem2, IntConstants.Get(4664) != 0);
                     userAttributeItem2.SetValue(Grid.RowProperty, j);
                     userAttributeItem2.SetValue(Grid.ColumnProperty, columnCount - IntConstants.Get(4668));
@@ -516,12 +516,12 @@ namespace App2
                     // appended until the count minus that value reaches 5.
                     foreach (var itemPosition in playerPositions)
                     {
-                        if (TintTag.Invoke(itemPosition) > maxRow) maxRow = TintTag.Invoke(itemPosition);
+                        if (ItemPositionRowReader.Invoke(itemPosition) > maxRow) maxRow = ItemPositionRowReader.Invoke(itemPosition);
                         if (ItemPositionColumnReader.Invoke(itemPosition) > maxColumn) maxColumn = ItemPositionColumnReader.Invoke(itemPosition);
-                        var userAttributeItem = UmberBox.Create((AttributeObjectType)IntConstants.Get(4716));
-                        AttributeItemAttributeSetter.Invoke(userAttributeItem, StateHolderHundredTwelve.Invoke(itemPosition));
+                        var userAttributeItem = AttributeItemFactory.Create((AttributeObjectType)IntConstants.Get(4716));
+                        AttributeItemAttributeSetter.Invoke(userAttributeItem, ItemPositionAttributeReader.Invoke(itemPosition));
                         SingletonThirtyThree.Invoke(userAttributeItem, IntConstants.Get(4720) != 0);
-                        userAttributeItem.SetValue(Grid.RowProperty, TintTag.Invoke(itemPosition));
+                        userAttributeItem.SetValue(Grid.RowProperty, ItemPositionRowReader.Invoke(itemPosition));
                         userAttributeItem.SetValue(Grid.ColumnProperty, ItemPositionColumnReader.Invoke(itemPosition));
                         var childIndex = playerGrid.Children.Add(userAttributeItem);
                     }
@@ -538,12 +538,12 @@ namespace App2
                     // Repeats the player steps for coachGrid and coachPositions.
                     foreach (var itemPosition2 in coachPositions)
                     {
-                        if (TintTag.Invoke(itemPosition2) > maxRow2) maxRow2 = TintTag.Invoke(itemPosition2);
+                        if (ItemPositionRowReader.Invoke(itemPosition2) > maxRow2) maxRow2 = ItemPositionRowReader.Invoke(itemPosition2);
                         if (ItemPositionColumnReader.Invoke(itemPosition2) > maxColumn2) maxColumn2 = ItemPositionColumnReader.Invoke(itemPosition2);
-                        var userAttributeItem2 = UmberBox.Create((AttributeObjectType)IntConstants.Get(4740));
-                        AttributeItemAttributeSetter.Invoke(userAttributeItem2, StateHolderHundredTwelve.Invoke(itemPosition2));
+                        var userAttributeItem2 = AttributeItemFactory.Create((AttributeObjectType)IntConstants.Get(4740));
+                        AttributeItemAttributeSetter.Invoke(userAttributeItem2, ItemPositionAttributeReader.Invoke(itemPosition2));
                         SingletonThirtyThree.Invoke(userAttributeItem2, IntConstants.Get(4744) != 0);
-                        userAttributeItem2.SetValue(Grid.RowProperty, TintTag.Invoke(itemPosition2));
+                        userAttributeItem2.SetValue(Grid.RowProperty, ItemPositionRowReader.Invoke(itemPosition2));
                         userAttributeItem2.SetValue(Grid.ColumnProperty, ItemPositionColumnReader.Invoke(itemPosition2));
                         var childIndex2 = coachGrid.Children.Add(userAttributeItem2);
                     }
@@ -597,7 +597,7 @@ namespace App2
         /// </summary>
         private void LoadSettings()
         {
-            AppPaths.Configuration = StateHolderHundredThree.LoadConfig();
+            AppPaths.Configuration = ConfigFileLoader.LoadConfig();
         }
 
         /// <summary>

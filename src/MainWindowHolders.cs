@@ -55,7 +55,7 @@ namespace App2
 	// The detail panel and the tab builders read these under Invoke and the obfuscated name as
 	// well as Get: a person's nation, a nation's name, a record's Id, a person's full name and a
 	// club's short name.
-	internal sealed partial class StateHolderSixtyThree
+	internal sealed partial class PersonNationReader
 	{
 		internal static FMRTE_Framework.GameObjects.Nation Invoke(FMRTE_Framework.GameObjects.Person person) => Get(person);
 		internal static FMRTE_Framework.GameObjects.Nation Fetch(FMRTE_Framework.GameObjects.Person person) => Get(person);
@@ -210,7 +210,7 @@ namespace App2
 		internal static FMRTE_Framework.GameObjects.Club Fetch(FMRTE_Framework.GameObjects.Contract contract) => Invoke(contract);
 	}
 
-	internal sealed class StrokeTag
+	internal sealed class TeamClubAddressReader
 	{
 		internal static uint Invoke(FMRTE_Framework.GameObjects.Team team) => team.Club.Address;
 		internal static uint Fetch(FMRTE_Framework.GameObjects.Team team) => team.Club.Address;
@@ -310,7 +310,7 @@ namespace App2
 		internal static void Invoke(FMRTE_Framework.Settings.Config config, bool value) => config.SearchOption2 = value;
 	}
 
-	internal sealed class SingletonHolderBl
+	internal sealed class SearchOption2Reader
 	{
 		internal static bool Invoke(FMRTE_Framework.Settings.Config config) => config.SearchOption2;
 	}
@@ -330,7 +330,7 @@ namespace App2
 		internal static void Invoke(FMRTE_Framework.Settings.Config config, bool value) => config.SearchOption4 = value;
 	}
 
-	internal sealed class WrapTag
+	internal sealed class SearchOption4Reader
 	{
 		internal static bool Invoke(FMRTE_Framework.Settings.Config config) => config.SearchOption4;
 	}
@@ -380,7 +380,7 @@ namespace App2
 		internal static void Invoke(FMRTE_Framework.Settings.Config config, bool value) => config.SearchOption9 = value;
 	}
 
-	internal sealed class ZinniaHolder
+	internal sealed class SearchOption9Reader
 	{
 		internal static bool Invoke(FMRTE_Framework.Settings.Config config) => config.SearchOption9;
 	}
@@ -415,7 +415,7 @@ namespace App2
 		internal static string Fetch(FMRTE_Framework.GameObjects.Staff staff) => staff.Job.ToString();
 	}
 
-	internal sealed class SingletonHolderBa
+	internal sealed class PlayerIdReader
 	{
 		internal static int Invoke(FMRTE_Framework.GameObjects.Player player) => player.ID;
 	}
@@ -441,7 +441,7 @@ namespace App2
 		internal static string Invoke(FMRTE_Framework.GameObjects.LocalRegion region) => region.Name;
 	}
 
-	internal sealed partial class StateHolderEightyNine
+	internal sealed partial class WeatherNameReader
 	{
 		internal static string Invoke(FMRTE_Framework.GameObjects.Weather weather) => weather.Name;
 	}
@@ -486,7 +486,7 @@ namespace App2
 		internal static void Call(MainWindow4 window, bool attached) => window.gameAttached = attached;
 	}
 
-	internal sealed class StateHolderTwentyOne
+	internal sealed class GameAttachedCheck
 	{
 		internal static bool Call(MainWindow4 window) => window.gameAttached;
 		internal static bool IsReady(MainWindow4 window) => window.gameAttached;
@@ -511,7 +511,7 @@ namespace App2
 
 	// The start-up notice (the confirm dialog with a "don't show" box): the box's text and
 	// state, and the setting it turns off, which decides whether the notice is queued.
-	internal sealed class SingletonHolderR
+	internal sealed class ConfirmDialogBoolTextSetter
 	{
 		internal static void Invoke(ConfirmDialog dialog, string text) => dialog.SetBoolText = text;
 	}
@@ -590,7 +590,7 @@ namespace App2
 	}
 
 	// The state of the window's game session, which the background refresh checks first.
-	internal sealed class TimerCatalog
+	internal sealed class SessionStateReader
 	{
 		internal static SwitchState Invoke(GameEnvironment environment) => environment.session.GetState();
 	}

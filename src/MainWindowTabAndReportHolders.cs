@@ -70,7 +70,7 @@ namespace App2
 	}
 
 	// The player's progress page, made with the player's tabs.
-	internal sealed class StateHolderFortyFive
+	internal sealed class PlayerProgressPageFactory
 	{
 		internal static FMRTE_GUI.Pages.player_progress Create() => new FMRTE_GUI.Pages.player_progress();
 	}
@@ -116,7 +116,7 @@ namespace App2
 	}
 
 	// A stadium's scheduled rebuild, with a tab of its own.
-	internal sealed class StateHolderThirtyTwo
+	internal sealed class StadiumUpgradeScheduleReader
 	{
 		internal static StadiumUpgradeSchedule Invoke(Stadium stadium) => stadium.UpgradeSchedule;
 	}
@@ -140,14 +140,14 @@ namespace App2
 		}
 	}
 
-	internal sealed class StateHolderThirtyNine
+	internal sealed class PageTrackIdReader
 	{
 		internal static int Invoke(PageBase page) => page.trkId;
 	}
 
 	// The game's version text: shown with the program's version, written in the error report,
 	// and the folder the team pictures are found under.
-	internal sealed partial class VelvetCache
+	internal sealed partial class SkinNameAndGameFileVersionReader
 	{
 		internal static string Get() => MemoryAccess.CurrentModule?.VersionDescription ?? "";
 		internal static string Resolve() => Get();
@@ -243,7 +243,7 @@ namespace App2
 		internal static void Invoke(ContractPeriod period, DateTime end) => period.End = end;
 	}
 
-	internal sealed class StateHolderThirtyOne
+	internal sealed class TransferRecordIdSetter
 	{
 		internal static void Invoke(PlayerTransferRecord record, int id) => record.Id = id;
 	}
@@ -253,7 +253,7 @@ namespace App2
 		internal static void Invoke(PlayerTransferRecord record, DateTime date) => record.Date = date;
 	}
 
-	internal sealed class SingletonHolderBe
+	internal sealed class BidPlayerIdSetter
 	{
 		internal static void Invoke(TransferBid bid, int playerId) => bid.PlayerId = playerId;
 	}
@@ -278,7 +278,7 @@ namespace App2
 		internal static void Invoke(CurrencyLoader loader, ContractPeriod period) => loader.Period = period;
 	}
 
-	internal sealed class StateHolderSeventySix
+	internal sealed class CurrencyLoaderTransferSetter
 	{
 		internal static void Invoke(CurrencyLoader loader, PlayerTransferRecord record) => loader.Transfer = record;
 	}

@@ -65,7 +65,7 @@ namespace App2 {
                 // rethrown. Controls set before the failing step keep their new values; the rest
                 // keep whatever they showed before.
                 this.serverState = MediaSourceAtAddress.Call(ptr);
-                this.IdTextBox.Text = SyncTag.Invoke(serverState).ToString();
+                this.IdTextBox.Text = MediaSourceIdValueReader.Invoke(serverState).ToString();
                 this.NameTextBox.Text = MediaSourceNameReader.Invoke(serverState).ToString();
                 this.PathTextBox.Text = MediaSourcePathReader.Invoke(serverState).ToString();
                 // The SelectedValue assignments can only find a matching item if
@@ -100,7 +100,7 @@ namespace App2 {
                     MediaSourceScopeSetter.Invoke(this.serverState, ((FMRTE_Framework.GameObjects.MediaScope)(this.ScopeComboBox.SelectedValue)));
                 }
                 if ((((this.PeriodComboBox.SelectedIndex < IntConstants.Get(86700)) ? 1 : 0) == IntConstants.Get(86704))) {
-                    StateHolderFortyNine.Invoke(this.serverState, ((FMRTE_Framework.GameObjects.MediaPeriod)(this.PeriodComboBox.SelectedValue)));
+                    MediaSourcePeriodSetter.Invoke(this.serverState, ((FMRTE_Framework.GameObjects.MediaPeriod)(this.PeriodComboBox.SelectedValue)));
                 }
             }
             // This is the same return value whether or not anything was written.

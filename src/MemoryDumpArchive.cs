@@ -67,7 +67,7 @@ namespace App2
             var expected = round * IntConstants.Get(60188);
             // The bulk read starts round bytes below module base plus base offset and asks for
             // round times a second constant, reporting the actual count in bytesRead.
-            var buffer = MemoryAccess.ReadBytes(LongToNumericConverter.FromLong(MemoryAccess.Module.BaseAddress + UIntConverter.ToUInt(SingletonHolderAu.GetMemoryInfo(this.dataSource).BaseOffset) - round), (uint)(round * IntConstants.Get(60192)), out bytesRead);
+            var buffer = MemoryAccess.ReadBytes(LongToNumericConverter.FromLong(MemoryAccess.Module.BaseAddress + UIntConverter.ToUInt(DataSourceAddressesReader.GetMemoryInfo(this.dataSource).BaseOffset) - round), (uint)(round * IntConstants.Get(60192)), out bytesRead);
             // When the bulk-read outcome matches the constant, the buffer is replaced and filled
             // one byte at a time instead.
             if ((bytesRead == expected ? 1 : 0) == IntConstants.Get(60196))
@@ -75,7 +75,7 @@ namespace App2
                 buffer = ByteArrayFactory.CreateByteArray(round * IntConstants.Get(60200));
                 // This fallback start subtracts expected divided by a constant, not round, so its
                 // window can differ from the bulk read's.
-                var start = MemoryAccess.Module.BaseAddress + UIntConverter.ToUInt(SingletonHolderAu.GetMemoryInfo(this.dataSource).BaseOffset) - expected / IntConstants.Get(60204);
+                var start = MemoryAccess.Module.BaseAddress + UIntConverter.ToUInt(DataSourceAddressesReader.GetMemoryInfo(this.dataSource).BaseOffset) - expected / IntConstants.Get(60204);
                 for (var position = IntConstants.Get(60208); position < expected; position += IntConstants.Get(60220))
                 {
                     buffer[position] = MemoryAccess.ReadByte(LongToNumericConverter.FromLong(start + position));
@@ -269,7 +269,7 @@ namespace App2
                     var offset = (int)type.GetProperty("Address").GetValue(match, null);
                     // The absolute value adds the base offset to the relative offset without the
                     // module base, for example base offset 4096 with offset -3 gives 4093.
-                    long absolute = UIntConverter.ToUInt(SingletonHolderAu.GetMemoryInfo(this.dataSource).BaseOffset) + offset;
+                    long absolute = UIntConverter.ToUInt(DataSourceAddressesReader.GetMemoryInfo(this.dataSource).BaseOffset) + offset;
                     var value1 = (byte)type.GetProperty("Value1").GetValue(match, null);
                     var value2 = (byte)type.GetProperty("Value2").GetValue(match, null);
 
@@ -291,7 +291,7 @@ namespace App2
                     var offset = (int)type.GetProperty("Address").GetValue(match, null);
                     // Uses the same base-offset arithmetic as the first list, so both report
                     // sections share one address scale.
-                    long absolute = UIntConverter.ToUInt(SingletonHolderAu.GetMemoryInfo(this.dataSource).BaseOffset) + offset;
+                    long absolute = UIntConverter.ToUInt(DataSourceAddressesReader.GetMemoryInfo(this.dataSource).BaseOffset) + offset;
                     var value1 = (byte)type.GetProperty("Value1").GetValue(match, null);
                     var value2 = (byte)type.GetProperty("Value2").GetValue(match, null);
                     var valueP = (byte)type.GetProperty("ValueP").GetValue(match, null);

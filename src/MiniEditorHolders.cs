@@ -23,7 +23,7 @@ namespace App2
         internal static void Invoke(FMRTE_Framework.Settings.Config config) => config.Save();
 
         // Loads the settings when there are none yet (the currency label asks with none).
-        internal static void Get(FMRTE_Framework.Settings.Config config) => AppPaths.Configuration = StateHolderHundredThree.LoadConfig();
+        internal static void Get(FMRTE_Framework.Settings.Config config) => AppPaths.Configuration = ConfigFileLoader.LoadConfig();
     }
     internal sealed class ObjectArrayLength
     {
@@ -42,7 +42,7 @@ namespace App2
     {
         internal static userAttributeItem Cast(object value) => (userAttributeItem)value;
     }
-    internal sealed class UmberBox
+    internal sealed class AttributeItemFactory
     {
         internal static userAttributeItem Create(AttributeObjectType type) => new userAttributeItem(type);
     }
@@ -54,7 +54,7 @@ namespace App2
     {
         internal static void Invoke(userAttributeItem item, string attribute) => item.Attribute = attribute;
     }
-    internal sealed class TintTag
+    internal sealed class ItemPositionRowReader
     {
         internal static int Invoke(ItemPosition position) => position.Row;
     }
@@ -62,7 +62,7 @@ namespace App2
     {
         internal static int Invoke(ItemPosition position) => position.Column;
     }
-    internal sealed class StateHolderHundredTwelve
+    internal sealed class ItemPositionAttributeReader
     {
         internal static string Invoke(ItemPosition position) => position.Attribute;
     }

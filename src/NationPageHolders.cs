@@ -117,11 +117,11 @@ namespace App2
 	{
 		internal static string Get(LocalRegion region) => Invoke(region);
 	}
-	internal sealed class TooltipCatalog
+	internal sealed class LocalRegionLanguageReader
 	{
 		internal static Language Get(LocalRegion region) => region.Language;
 	}
-	internal sealed class ThymeStore
+	internal sealed class GameLanguageNameReader
 	{
 		internal static string Get(Language language) => language.Name;
 	}

@@ -165,7 +165,7 @@ namespace App2
             Dispatcher dispatcher = Application.Current.Dispatcher;
             dispatcher.BeginInvoke((DispatcherPriority)IntConstants.Get(108215), (DispatcherOperationCallback)delegate(object arg)
             {
-                l_TaskbarIcon.ShowBalloonTip(TextFormatter.Normalize(StringTable.GetString(188627)), TundraBox.GetMessage(notification), (BalloonIcon)IntConstants.Get(119023));
+                l_TaskbarIcon.ShowBalloonTip(TextFormatter.Normalize(StringTable.GetString(188627)), NotificationMessageReader.GetMessage(notification), (BalloonIcon)IntConstants.Get(119023));
                 // UpdateCount runs right after the balloon is shown; a constant-derived flag picks
                 // between its fixed-value branch and its counting branch.
                 UpdateCount(IntConstants.Get(119027) != 0);

@@ -100,7 +100,7 @@ namespace App2
 	{
 		internal static bool GetFlag(ClubRecord notification) => notification.Seen;
 	}
-	internal sealed class TundraBox
+	internal sealed class NotificationMessageReader
 	{
 		internal static string GetMessage(ClubRecord notification) => notification.Message;
 	}

@@ -253,7 +253,7 @@ namespace App2
             {
                 ConfirmDialog dialog = new ConfirmDialog();
                 KitInfoTextSetter.Invoke(dialog, FourStringJoiner.JoinFour(StringTable.Get(187619), Environment.NewLine, Environment.NewLine, StringTable.Get(187757)));
-                SingletonHolderR.Invoke(dialog, StringTable.Get(185935));
+                ConfirmDialogBoolTextSetter.Invoke(dialog, StringTable.Get(185935));
                 dialog.Height = IntConstants.GetDouble(118503);
                 KitInfoOptionSetter.Invoke(dialog, IntConstants.Get(118511) != 0);
                 SharedInstanceHolder97.Invoke(dialog, StringTable.Get(74031));

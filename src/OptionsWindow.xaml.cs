@@ -96,13 +96,13 @@ namespace App2
             }
 
             /// <summary>
-            /// Pairs VistaHolder as reader with MentalVisionValueWriter as writer.
+            /// Pairs MentalVisionReader as reader with MentalVisionValueWriter as writer.
             /// </summary>
             internal void AdjustMentalAttribute04(Player player)
             {
                 MentalAttributes attributes = PlayerMentalAttributesReader.Invoke(player);
                 var @this = Owner;
-                sbyte percentage = VistaHolder.Invoke(PlayerMentalAttributesReader.Invoke(player));
+                sbyte percentage = MentalVisionReader.Invoke(PlayerMentalAttributesReader.Invoke(player));
                 sbyte qualityDelta = (sbyte)AttributeIndex;
                 PlayMode mode = Kind;
                 int? priority = null;
@@ -126,7 +126,7 @@ namespace App2
             }
 
             /// <summary>
-            /// Pairs MentalDeterminationReader as reader with ValveCatalog as writer.
+            /// Pairs MentalDeterminationReader as reader with MentalDeterminationSetter as writer.
             /// </summary>
             internal void AdjustMentalAttribute06(Player player)
             {
@@ -137,7 +137,7 @@ namespace App2
                 PlayMode mode = Kind;
                 int? priority = null;
                 NullableIntResetter.ResetToDefault(ref priority);
-                ValveCatalog.Invoke(attributes, @this.ComputeAttributeValue(percentage, qualityDelta, mode, priority));
+                MentalDeterminationSetter.Invoke(attributes, @this.ComputeAttributeValue(percentage, qualityDelta, mode, priority));
             }
 
             /// <summary>
@@ -171,28 +171,28 @@ namespace App2
             }
 
             /// <summary>
-            /// Pairs TextFieldHolder as reader with SingletonHolderAc as writer.
+            /// Pairs MentalOffTheBallReader as reader with MentalOffTheBallSetter as writer.
             /// </summary>
             internal void AdjustMentalAttribute09(Player player)
             {
                 MentalAttributes attributes = PlayerMentalAttributesReader.Invoke(player);
                 var @this = Owner;
-                sbyte percentage = TextFieldHolder.Invoke(PlayerMentalAttributesReader.Invoke(player));
+                sbyte percentage = MentalOffTheBallReader.Invoke(PlayerMentalAttributesReader.Invoke(player));
                 sbyte qualityDelta = (sbyte)AttributeIndex;
                 PlayMode mode = Kind;
                 int? priority = null;
                 NullableIntResetter.ResetToDefault(ref priority);
-                SingletonHolderAc.Invoke(attributes, @this.ComputeAttributeValue(percentage, qualityDelta, mode, priority));
+                MentalOffTheBallSetter.Invoke(attributes, @this.ComputeAttributeValue(percentage, qualityDelta, mode, priority));
             }
 
             /// <summary>
-            /// Pairs WaypointHolder as reader with MentalPositioningSetter as writer.
+            /// Pairs MentalPositioningReader as reader with MentalPositioningSetter as writer.
             /// </summary>
             internal void AdjustMentalAttribute10(Player player)
             {
                 MentalAttributes attributes = PlayerMentalAttributesReader.Invoke(player);
                 var @this = Owner;
-                sbyte percentage = WaypointHolder.Invoke(PlayerMentalAttributesReader.Invoke(player));
+                sbyte percentage = MentalPositioningReader.Invoke(PlayerMentalAttributesReader.Invoke(player));
                 sbyte qualityDelta = (sbyte)AttributeIndex;
                 PlayMode mode = Kind;
                 int? priority = null;
@@ -312,7 +312,7 @@ namespace App2
             }
 
             /// <summary>
-            /// Pairs PersonalitySportsmanshipReader as reader with SingletonHolderAs as writer.
+            /// Pairs PersonalitySportsmanshipReader as reader with PersonalitySportsmanshipSetter as writer.
             /// </summary>
             internal void AdjustPersonalityAttribute06(Player player)
             {
@@ -323,7 +323,7 @@ namespace App2
                 PlayMode mode = Kind;
                 int? priority = null;
                 NullableIntResetter.ResetToDefault(ref priority);
-                SingletonHolderAs.Invoke(attributes, @this.ComputeAttributeValue(percentage, qualityDelta, mode, priority));
+                PersonalitySportsmanshipSetter.Invoke(attributes, @this.ComputeAttributeValue(percentage, qualityDelta, mode, priority));
             }
 
             /// <summary>

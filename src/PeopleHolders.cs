@@ -117,7 +117,7 @@ namespace App2
     {
         internal static void Invoke(PlayerPositions copy, sbyte value) => copy.WBL = value;
     }
-    internal sealed class StateHolderForty
+    internal sealed class PositionsWingBackRightReader
     {
         internal static sbyte Invoke(Positions group) => group.WBR;
     }
@@ -218,7 +218,7 @@ namespace App2
     {
         internal static void Invoke(GoalkeeperAttributes copy, sbyte value) => copy.Communication = value;
     }
-    internal sealed class SocketCatalog
+    internal sealed class GoalkeeperEccentricityReader
     {
         internal static sbyte Fetch(GoalKeeperAttributes group) => Invoke(group);
         internal static sbyte Invoke(GoalKeeperAttributes group) => group.Eccentricity;
@@ -227,7 +227,7 @@ namespace App2
     {
         internal static void Invoke(GoalkeeperAttributes copy, sbyte value) => copy.Eccentricity = value;
     }
-    internal sealed class SingletonHolderAd
+    internal sealed class GoalkeeperHandlingReader
     {
         internal static sbyte Fetch(GoalKeeperAttributes group) => Invoke(group);
         internal static sbyte Invoke(GoalKeeperAttributes group) => group.Handling;
@@ -250,7 +250,7 @@ namespace App2
         internal static sbyte Fetch(GoalKeeperAttributes group) => Invoke(group);
         internal static sbyte Invoke(GoalKeeperAttributes group) => group.OneOnOnes;
     }
-    internal sealed class StateHolderThirtySix
+    internal sealed class GoalkeepingCopyOneOnOnesSetter
     {
         internal static void Invoke(GoalkeeperAttributes copy, sbyte value) => copy.OneOnOnes = value;
     }
@@ -259,11 +259,11 @@ namespace App2
         internal static sbyte Fetch(GoalKeeperAttributes group) => Invoke(group);
         internal static sbyte Invoke(GoalKeeperAttributes group) => group.Reflexes;
     }
-    internal sealed class WidgetCatalog
+    internal sealed class GoalkeepingCopyReflexesSetter
     {
         internal static void Invoke(GoalkeeperAttributes copy, sbyte value) => copy.Reflexes = value;
     }
-    internal sealed class TrunkTag
+    internal sealed class GoalkeeperRushingOutReader
     {
         internal static sbyte Fetch(GoalKeeperAttributes group) => Invoke(group);
         internal static sbyte Invoke(GoalKeeperAttributes group) => group.RushingOut;
@@ -306,11 +306,11 @@ namespace App2
     {
         internal static void Invoke(TechnicalRatings copy, sbyte value) => copy.Corners = value;
     }
-    internal sealed class StateHolderThirtyEight
+    internal sealed class TechnicalCrossingReader
     {
         internal static sbyte Invoke(TechnicalAttributes group) => group.Crossing;
     }
-    internal sealed class TableHolder
+    internal sealed class TechnicalCopyCrossingSetter
     {
         internal static void Invoke(TechnicalRatings copy, sbyte value) => copy.Crossing = value;
     }
@@ -339,7 +339,7 @@ namespace App2
     {
         internal static void Invoke(TechnicalRatings copy, sbyte value) => copy.FirstTouch = value;
     }
-    internal sealed class TreeHolder
+    internal sealed class TechnicalFreekicksReader
     {
         internal static sbyte Fetch(TechnicalAttributes group) => Invoke(group);
         internal static sbyte Invoke(TechnicalAttributes group) => group.Freekicks;
@@ -384,7 +384,7 @@ namespace App2
     {
         internal static void Invoke(TechnicalRatings copy, sbyte value) => copy.Marking = value;
     }
-    internal sealed class StateHolderFiftySeven
+    internal sealed class TechnicalPassingReader
     {
         internal static sbyte Fetch(TechnicalAttributes group) => Invoke(group);
         internal static sbyte Invoke(TechnicalAttributes group) => group.Passing;
@@ -456,7 +456,7 @@ namespace App2
     {
         internal static sbyte Invoke(HiddenAttributes group) => group.InjuryProness;
     }
-    internal sealed class TundraSlot
+    internal sealed class HiddenCopyInjuryPronenessSetter
     {
         internal static void Invoke(HiddenAttributes2 copy, sbyte value) => copy.InjuryProness = value;
     }
@@ -474,7 +474,7 @@ namespace App2
         internal static MentalAttributes Invoke(Player player) => player.MentalAttributes;
         internal static MentalAttributes Get(Player player) => player.MentalAttributes;
     }
-    internal sealed class ToastHolder
+    internal sealed class MentalCopyGroup
     {
         internal static MentalAttributes2 Access(PlayerStatic copy) => copy.MentalAttributes;
     }
@@ -520,11 +520,11 @@ namespace App2
     {
         internal static void Invoke(MentalAttributes2 copy, sbyte value) => copy.Concentration = value;
     }
-    internal sealed class VistaHolder
+    internal sealed class MentalVisionReader
     {
         internal static sbyte Invoke(MentalAttributes group) => group.Vision;
     }
-    internal sealed class StateHolderHundredEighteen
+    internal sealed class MentalCopyVisionSetter
     {
         internal static void Invoke(MentalAttributes2 copy, sbyte value) => copy.Vision = value;
     }
@@ -540,7 +540,7 @@ namespace App2
     {
         internal static sbyte Invoke(MentalAttributes group) => group.Determination;
     }
-    internal sealed class WealdHolder
+    internal sealed class MentalCopyDeterminationSetter
     {
         internal static void Invoke(MentalAttributes2 copy, sbyte value) => copy.Determination = value;
     }
@@ -560,7 +560,7 @@ namespace App2
     {
         internal static void Invoke(MentalAttributes2 copy, sbyte value) => copy.Leadership = value;
     }
-    internal sealed class TextFieldHolder
+    internal sealed class MentalOffTheBallReader
     {
         internal static sbyte Invoke(MentalAttributes group) => group.OffTheBall;
     }
@@ -568,11 +568,11 @@ namespace App2
     {
         internal static void Invoke(MentalAttributes2 copy, sbyte value) => copy.OffTheBall = value;
     }
-    internal sealed class WaypointHolder
+    internal sealed class MentalPositioningReader
     {
         internal static sbyte Invoke(MentalAttributes group) => group.Positioning;
     }
-    internal sealed class TimberHolder
+    internal sealed class MentalCopyPositioningSetter
     {
         internal static void Invoke(MentalAttributes2 copy, sbyte value) => copy.Positioning = value;
     }
@@ -580,7 +580,7 @@ namespace App2
     {
         internal static sbyte Invoke(MentalAttributes group) => group.Teamwork;
     }
-    internal sealed class SingletonHolderE
+    internal sealed class MentalCopyTeamworkSetter
     {
         internal static void Invoke(MentalAttributes2 copy, sbyte value) => copy.Teamwork = value;
     }
@@ -597,7 +597,7 @@ namespace App2
         internal static PhysicalAttributes Invoke(Player player) => player.PhysicalAttributes;
         internal static PhysicalAttributes Get(Player player) => player.PhysicalAttributes;
     }
-    internal sealed class TriggerHolder
+    internal sealed class PhysicalCopyGroup
     {
         internal static PhysicalAttributes2 Access(PlayerStatic copy) => copy.PhysicalAttributes;
     }
@@ -629,7 +629,7 @@ namespace App2
     {
         internal static sbyte Invoke(PhysicalAttributes group) => group.Jumping;
     }
-    internal sealed class SingletonHolderAf
+    internal sealed class PhysicalCopyJumpingSetter
     {
         internal static void Invoke(PhysicalAttributes2 copy, sbyte value) => copy.Jumping = value;
     }
@@ -710,7 +710,7 @@ namespace App2
     {
         internal static sbyte Invoke(PersonalityAttributes group) => group.Loyalty;
     }
-    internal sealed class StateHolderEightyFour
+    internal sealed class PersonalityCopyLoyaltySetter
     {
         internal static void Invoke(PersonalityAttributes2 copy, sbyte value) => copy.Loyalty = value;
     }
@@ -780,7 +780,7 @@ namespace App2
         internal static Team Get(TransferInfo info) => info.To;
         internal static Team Invoke(TransferInfo info) => info.To;
     }
-    internal sealed class YarrowCache
+    internal sealed class TransferFeeValueReader
     {
         internal static int Fetch(TransferInfo info) => info.Fee;
     }
@@ -792,7 +792,7 @@ namespace App2
     {
         internal static System.DateTime Fetch(TransferDate date) => date.Date;
     }
-    internal sealed partial class TextTag
+    internal sealed partial class TeamClubReader
     {
         internal static Club Fetch(Team team) => team.Club;
         internal static Club Get(Team team) => team.Club;

@@ -70,7 +70,7 @@ namespace App2
 
                 cityNameTextBox.Text = string.Concat(RecordIdAndUriEscaper.Call(city));
                 localRegionButton.Content = LocalRegionNameReader.Call(CityLocalRegionReader.Call(city));
-                weatherButton.Content = StateHolderEightyNine.Call(CityWeatherReader.Call(city));
+                weatherButton.Content = WeatherNameReader.Call(CityWeatherReader.Call(city));
                 // Each button keeps the linked object itself in Tag and the text derived from it
                 // in Content.
                 weatherButton.Tag = CityWeatherReader.Call(city);
@@ -162,7 +162,7 @@ namespace App2
             if (picked == null) return;
             pendingWeatherId = picked.Value;
             weatherButton.Tag = WeatherAtAddress.Invoke(pendingWeatherId);
-            weatherButton.Content = StateHolderEightyNine.Call(WeatherAtAddress.Invoke(pendingWeatherId));
+            weatherButton.Content = WeatherNameReader.Call(WeatherAtAddress.Invoke(pendingWeatherId));
         }
     }
 }

@@ -22,7 +22,7 @@ namespace App2
     {
         internal static string Read(Person person) => person.CommonName;
     }
-    internal sealed partial class StateHolderSixtyThree
+    internal sealed partial class PersonNationReader
     {
         internal static Nation Read(Person person) => person.Nation;
     }

@@ -64,7 +64,7 @@ namespace App2
 		internal static List<Person> Current;
 	}
 
-	internal sealed class StackHolder
+	internal sealed class RetiredPersonReader
 	{
 		internal static Person Get(Retire retire) => retire.Person;
 	}
@@ -605,7 +605,7 @@ namespace App2
 		internal static void Call(PlayerInjury injury, bool value) => injury.IsHealed = value;
 	}
 
-	internal sealed class StateHolderThirtyFive
+	internal sealed class InjuryNeedsSurgerySetter
 	{
 		internal static void Call(PlayerInjury injury, bool value) => injury.NeedsSurgery = value;
 	}

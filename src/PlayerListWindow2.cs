@@ -110,11 +110,11 @@ namespace App2 {
             int maxIterations = 400;
             foreach (FMRTE_Framework.GameObjects.Retire tempR in GameDatabase.Retirements) {
                 maxIterations++;
-                // A retirement record is kept only when the object StackHolder returns for it is
+                // A retirement record is kept only when the object RetiredPersonReader returns for it is
                 // a different base object from the current NoBaseObject value; that object is what
                 // gets listed.
-                if (BaseObjectEqualityComparer.AreDifferentBaseObjects(StackHolder.Get(tempR), NoBaseObject.Value)) {
-                    bsObjectList.Add(StackHolder.Get(tempR));
+                if (BaseObjectEqualityComparer.AreDifferentBaseObjects(RetiredPersonReader.Get(tempR), NoBaseObject.Value)) {
+                    bsObjectList.Add(RetiredPersonReader.Get(tempR));
                 }
                 // The counter starts at 400 and goes up once per record, so at most 401 records
                 // are checked: the 401st raises it to 801 and ends the loop after it has been

@@ -14,7 +14,7 @@ using FMRTE_Framework.GameObjects;
 
 namespace App2
 {
-    internal sealed class StateHolderSixty
+    internal sealed class ComparerSortOrderReader
     {
         internal static List<string> Invoke(FMRTE_GUI.Core.WPFListView.ListViewCustomComparer comparer) => comparer.SortOrder;
     }

@@ -54,7 +54,7 @@ namespace App2
             List<Player> players = GameDatabase.Players.FindAll(p => playerIds.Contains(RecordIdAndUriEscaper.Invoke(p)));
             this.PlayerList.ItemsSource = players;
             StatusText.Visibility = System.Windows.Visibility.Visible;
-            StatusText.Text = YewHolder.Invoke(currentClub);
+            StatusText.Text = ClubRecordMessageReader.Invoke(currentClub);
         }
 
         private void InitializePlayerColumns()

@@ -1,5 +1,5 @@
 /*
- * Orders two list-view rows as players. It walks the column names from StateHolderSixty in order
+ * Orders two list-view rows as players. It walks the column names from ComparerSortOrderReader in order
  * and, for the two recognised columns, compares an integer taken from each player. The column's
  * stored direction decides whether that comparison is used as is or scaled.
  */
@@ -20,7 +20,7 @@ namespace App2
 				// rc starts at a fixed value, and that value is returned unchanged when no column
 				// name matches either branch.
 				int rc = IntConstants.Get(62356);
-				using (global::System.Collections.Generic.List<string>.Enumerator enumerator = StateHolderSixty.Invoke(this).GetEnumerator())
+				using (global::System.Collections.Generic.List<string>.Enumerator enumerator = ComparerSortOrderReader.Invoke(this).GetEnumerator())
 				{
 					while (enumerator.MoveNext())
 					{

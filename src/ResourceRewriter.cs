@@ -19,7 +19,7 @@ namespace App2 {
         /// passed in.
         /// </summary>
         public ResourceRewriter() {
-            SycamoreStore.Call(this, new ResourceRewriter.DefaultsBuilder(this));
+            DataSourceAddressesSetter.Call(this, new ResourceRewriter.DefaultsBuilder(this));
             System.Collections.Generic.List<string> names = new System.Collections.Generic.List<string>();
             names.Add(StringTable.GetString(16748));
             SupportedVersionsSetter.Call(this, names);

@@ -64,9 +64,9 @@ namespace App2
             NullableIntResetter.ResetToDefault(ref staffFilter);
             this.entityBase.Config.fourthValue = this.LoadObjects<PlayerStaff>(ShortTable.ShortValue31, staffFilter);
             this.entityBase.Config.thirdValue = this.LoadObjects<Staff>(ConfigValues.ShortValue05, new int?(IntConstants.Get(60740)));
-            // The club result goes into Output through StateHolderTwentyTwo. The other results are
+            // The club result goes into Output through LayoutListVTableSignatureSetter. The other results are
             // stored in Config fields.
-            StateHolderTwentyTwo.Invoke(this.entityBase.Output, this.LoadObjects<Club>(ValueTable2.ValueShort28, new int?(IntConstants.Get(60744))));
+            LayoutListVTableSignatureSetter.Invoke(this.entityBase.Output, this.LoadObjects<Club>(ValueTable2.ValueShort28, new int?(IntConstants.Get(60744))));
             // If both the player count and the staff count are above their thresholds, the club
             // count in Output must also be above its threshold. If either is not, the byte
             // constant decides the result on its own. HandleLoadFailure runs whenever this whole

@@ -67,7 +67,7 @@ namespace App2
                 summary[1] = " | ";
                 summary[2] = RecordIdAndUriEscaper.Get(player);
                 summary[3] = " | ";
-                summary[4] = NationAndClubNameReader.Get(StateHolderSixtyThree.Get(player));
+                summary[4] = NationAndClubNameReader.Get(PersonNationReader.Get(player));
                 summary[5] = " | ";
                 summary[6] = PersonBirthDateReader.Get(player).ToShortDateString();
                 summary[7] = " | ";
@@ -86,7 +86,7 @@ namespace App2
                 summary[17] = " | ";
                 summary[18] = SalaryRatAndStaffByteReader.Get(player);
                 summary[19] = " | ";
-                summary[20] = SingletonHolderBi.Get(player);
+                summary[20] = RatingFormAndStaffByteAltReader.Get(player);
                 summary[21] = " | ";
                 summary[22] = ServiceHolder81.Get(player);
                 summary[23] = " | ";
@@ -291,7 +291,7 @@ namespace App2
                 element.SetAttribute("value", string.Concat(RecordIdAndUriEscaper.Get(player)));
                 section.AppendChild(element);
                 element = document.CreateElement("ReignedTo");
-                element.SetAttribute("value", string.Concat(RecordIdAndUriEscaper.Get(StateHolderSixtyThree.Get(player))));
+                element.SetAttribute("value", string.Concat(RecordIdAndUriEscaper.Get(PersonNationReader.Get(player))));
                 section.AppendChild(element);
                 element = document.CreateElement("Began");
                 // ToShortDateString follows the current culture, so the Began text differs between
@@ -305,7 +305,7 @@ namespace App2
                 element.SetAttribute("value", string.Concat(SalaryRatAndStaffByteReader.Get(player)));
                 section.AppendChild(element);
                 element = document.CreateElement("Nation");
-                element.SetAttribute("value", string.Concat(SingletonHolderBi.Get(player)));
+                element.SetAttribute("value", string.Concat(RatingFormAndStaffByteAltReader.Get(player)));
                 section.AppendChild(element);
                 element = document.CreateElement("Founder");
                 element.SetAttribute("value", string.Concat(ServiceHolder81.Get(player)));

@@ -149,7 +149,7 @@ namespace App2
 	/// <summary>
 	/// Registers a layout under the signature the scanner searches memory for.
 	/// </summary>
-	internal static class StateHolderTwentyTwo
+	internal static class LayoutListVTableSignatureSetter
 	{
 		internal static void Register(ObjectLayout layout, int signature) => layout.ListVTableSignrature = signature;
 		internal static void Invoke(ObjectLayout layout, int key) => layout.ListVTableSignrature = key;
@@ -275,7 +275,7 @@ namespace App2
 		internal static List<MemoryRegion> Value;
 	}
 
-	internal static class YardstickHolder
+	internal static class NullUIntSequence
 	{
 		internal static IEnumerable<uint> Value;
 	}
@@ -318,7 +318,7 @@ namespace App2
 		internal static bool Get(MemoryScanner scanner) => scanner.DebugMode;
 	}
 
-	internal static class StateHolderNinetyFour
+	internal static class ScannerLogErrorsSetter
 	{
 		internal static void Apply(MemoryScanner scanner, bool value) => scanner.LogErrors = value;
 	}
@@ -358,7 +358,7 @@ namespace App2
 	/// <summary>
 	/// The table layout record of a data source, which the dump tools read the base offset from.
 	/// </summary>
-	internal static class SingletonHolderAu
+	internal static class DataSourceAddressesReader
 	{
 		internal static EntityBase GetMemoryInfo(IDataSource source) => source.MemoryAddresses;
 		internal static EntityBase Call(IDataSource source) => source.MemoryAddresses;

@@ -418,11 +418,11 @@ namespace App2
 			OptionCheckBox7.IsChecked =
 				SearchOption7Reader.Invoke(AppPaths.Configuration);
 			OptionCheckBox2.IsChecked =
-				SingletonHolderBl.Invoke(AppPaths.Configuration);
+				SearchOption2Reader.Invoke(AppPaths.Configuration);
 			OptionCheckBox4.IsChecked =
-				WrapTag.Invoke(AppPaths.Configuration);
+				SearchOption4Reader.Invoke(AppPaths.Configuration);
 			OptionCheckBox9.IsChecked =
-				ZinniaHolder.Invoke(AppPaths.Configuration);
+				SearchOption9Reader.Invoke(AppPaths.Configuration);
 		}
 
 		/// <summary>

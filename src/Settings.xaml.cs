@@ -227,8 +227,8 @@ namespace App2
             }
             else
             {
-                // The same placeholder key is filled with the value from StateHolderTen instead.
-                UpdateInfoText.Text = TextFormatter.Normalize(StringTable.Get(168307), StringTable.Get(168426)).Replace(StringTable.Get(168296), StateHolderTen.Invoke(AppPaths.Configuration));
+                // The same placeholder key is filled with the value from ConfigLatestVersionReader instead.
+                UpdateInfoText.Text = TextFormatter.Normalize(StringTable.Get(168307), StringTable.Get(168426)).Replace(StringTable.Get(168296), ConfigLatestVersionReader.Invoke(AppPaths.Configuration));
                 UpdateNorvatecButton.Visibility = (System.Windows.Visibility)IntConstants.Get(107919);
             }
         }
@@ -417,7 +417,7 @@ namespace App2
             SingletonHolder66.Invoke(this, (uint)IntConstants.Get(108043));
             // Height and width are taken from the configuration after the reset, which makes the
             // main window resize immediately.
-            Application.Current.MainWindow.Height = YarrowAnchor.Invoke(AppPaths.Configuration);
+            Application.Current.MainWindow.Height = WindowHeightReader.Invoke(AppPaths.Configuration);
             Application.Current.MainWindow.Width = ServiceHolder21.Invoke(AppPaths.Configuration);
         }
 
@@ -435,7 +435,7 @@ namespace App2
             // showed before.
             SkinNameBox.Text = SkinNameReader.Invoke(si);
             SkinDescriptionBox.Text = SkinDescriptionReader.Invoke(si);
-            SkinVersionBox.Text = VerdantHolder.Invoke(si);
+            SkinVersionBox.Text = SkinVersionReader.Invoke(si);
         }
 
         /// <summary>

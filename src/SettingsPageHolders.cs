@@ -33,9 +33,9 @@ namespace App2
 	// Their setters, in the same order.
 	internal sealed class ThresholdBand1Setter { internal static void Invoke(GeneratorProbability p, byte value) => p.Band1 = value; }
 	internal sealed class ThresholdBand2Setter { internal static void Invoke(GeneratorProbability p, byte value) => p.Band2 = value; }
-	internal sealed class YardHolder { internal static void Invoke(GeneratorProbability p, byte value) => p.Band3 = value; }
+	internal sealed class ThresholdBand3Setter { internal static void Invoke(GeneratorProbability p, byte value) => p.Band3 = value; }
 	internal sealed class ThresholdBand4Setter { internal static void Invoke(GeneratorProbability p, byte value) => p.Band4 = value; }
-	internal sealed class SplitterHolder { internal static void Invoke(GeneratorProbability p, byte value) => p.Band5 = value; }
+	internal sealed class ThresholdBand5Setter { internal static void Invoke(GeneratorProbability p, byte value) => p.Band5 = value; }
 	internal sealed class ThresholdBand6Setter { internal static void Invoke(GeneratorProbability p, byte value) => p.Band6 = value; }
 
 	// The generator file's probability sets.
@@ -47,7 +47,7 @@ namespace App2
 	internal sealed class PrimaryListReader1 { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Primary1; }
 	internal sealed class PrimaryListReader2 { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Primary2; }
 	internal sealed class PrimaryListReader3 { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Primary3; }
-	internal sealed class StateHolderFifteen { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Primary4; }
+	internal sealed class PrimaryListReader4 { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Primary4; }
 	internal sealed class PrimaryListReader5 { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Primary5; }
 	internal sealed class PrimaryListReader6 { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Primary6; }
 	internal sealed class PrimaryListReader7 { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Primary7; }
@@ -61,15 +61,15 @@ namespace App2
 	internal sealed class SecondaryListReader1 { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Secondary1; }
 	internal sealed class SecondaryListReader2 { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Secondary2; }
 	internal sealed class SecondaryListReader3 { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Secondary3; }
-	internal sealed class SingletonHolderBh { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Secondary4; }
+	internal sealed class SecondaryListReader4 { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Secondary4; }
 	internal sealed class SecondaryListReader5 { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Secondary5; }
 	internal sealed class SecondaryListReader6 { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Secondary6; }
 	internal sealed class SecondaryListReader7 { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Secondary7; }
 	internal sealed class SecondaryListReader8 { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Secondary8; }
 	internal sealed class SecondaryListReader9 { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Secondary9; }
-	internal sealed class YarrowHolder { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Secondary10; }
+	internal sealed class SecondaryListReader10 { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Secondary10; }
 	internal sealed class SecondaryListReader11 { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Secondary11; }
-	internal sealed class TarnHolder { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Secondary12; }
+	internal sealed class SecondaryListReader12 { internal static List<string> Invoke(WonderKidXMLFormat f) => f.Secondary12; }
 
 	/// <summary>
 	/// The folder of the theme files, beside Themes/colorful.xaml that the main window loads.
@@ -79,7 +79,7 @@ namespace App2
 		internal static string css = "Themes/";
 	}
 
-	internal sealed partial class VelvetCache
+	internal sealed partial class SkinNameAndGameFileVersionReader
 	{
 		/// <summary>
 		/// The theme is the skin chosen on the settings page.
@@ -120,7 +120,7 @@ namespace App2
 
 	internal sealed class SkinNameReader { internal static string Invoke(FMRTE_GUI.Pages.SkinInfo skin) => skin.Name; }
 	internal sealed class SkinDescriptionReader { internal static string Invoke(FMRTE_GUI.Pages.SkinInfo skin) => skin.Description; }
-	internal sealed class VerdantHolder { internal static string Invoke(FMRTE_GUI.Pages.SkinInfo skin) => skin.Version; }
+	internal sealed class SkinVersionReader { internal static string Invoke(FMRTE_GUI.Pages.SkinInfo skin) => skin.Version; }
 
 	internal sealed class ConfigLastUpdateCheckReader
 	{
@@ -135,12 +135,12 @@ namespace App2
 		internal static bool Invoke(FMRTE_Framework.Settings.Config config) => string.IsNullOrEmpty(config.LatestVersion) || config.LatestVersion == AppPaths.AssemblyVersion;
 	}
 
-	internal sealed class StateHolderTen
+	internal sealed class ConfigLatestVersionReader
 	{
 		internal static string Invoke(FMRTE_Framework.Settings.Config config) => config.LatestVersion;
 	}
 
-	internal sealed class YarrowAnchor
+	internal sealed class WindowHeightReader
 	{
 		internal static double Invoke(FMRTE_Framework.Settings.Config config) => config.WindowHeight;
 	}

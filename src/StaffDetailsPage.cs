@@ -110,7 +110,7 @@ namespace App2
                 this.PrimaryNameValue.Content = ServiceHolder94.Invoke(this.assigner.PrimaryStaff);
                 if (StaffSecondJobCheck.Invoke(this.assigner.PrimaryStaff))
                 {
-                    this.PrimaryDetailLabel.Content = NationAndClubNameReader.Invoke(TextTag.Invoke(StaffOtherTeamReader.Invoke(this.assigner.PrimaryStaff)));
+                    this.PrimaryDetailLabel.Content = NationAndClubNameReader.Invoke(TeamClubReader.Invoke(StaffOtherTeamReader.Invoke(this.assigner.PrimaryStaff)));
                     this.PrimaryDepartmentValue.Content = ServiceHolder73.Invoke(this.assigner.PrimaryStaff);
                     this.PrimaryGroup.Visibility = System.Windows.Visibility.Visible;
                 }
@@ -132,7 +132,7 @@ namespace App2
                 this.StatusValue.Content = ServiceHolder94.Invoke(this.assigner.SecondaryStaff);
                 if (StaffSecondJobCheck.Invoke(this.assigner.SecondaryStaff))
                 {
-                    this.TertiaryNameValue.Content = NationAndClubNameReader.Invoke(TextTag.Invoke(StaffOtherTeamReader.Invoke(this.assigner.SecondaryStaff)));
+                    this.TertiaryNameValue.Content = NationAndClubNameReader.Invoke(TeamClubReader.Invoke(StaffOtherTeamReader.Invoke(this.assigner.SecondaryStaff)));
                     this.TertiaryDetailLabel.Content = ServiceHolder73.Invoke(this.assigner.SecondaryStaff);
                     this.TertiaryGroup.Visibility = System.Windows.Visibility.Visible;
                 }

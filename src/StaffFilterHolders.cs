@@ -73,7 +73,7 @@ namespace App2
     {
         internal static int Get(Staff staff) => staff.Salary;
     }
-    internal sealed partial class SingletonHolderBi
+    internal sealed partial class RatingFormAndStaffByteAltReader
     {
         internal static int Get(Staff staff) => staff.Rating;
     }
@@ -81,7 +81,7 @@ namespace App2
     {
         internal static int Get(Staff staff) => staff.Tenure;
     }
-    internal sealed partial class StateHolderFiftyTwo
+    internal sealed partial class StaffLevelAndStaffShortAltReader
     {
         internal static int Get(Staff staff) => staff.Level;
     }
@@ -135,7 +135,7 @@ namespace App2
     {
         internal static int Get(Staff staff) => staff.Distance;
     }
-    internal sealed class XerophyteHolder
+    internal sealed class StaffCostReader
     {
         internal static int Get(Staff staff) => staff.Cost;
         internal static string GetImageName(Staff staff) => staff.Cost.ToString();
@@ -195,7 +195,7 @@ namespace App2
     {
         internal static string GetImageName(Staff staff) => staff.ImageNumber.ToString();
     }
-    internal sealed class StateHolderEightyFive
+    internal sealed class PlayerStaffPortraitImageName
     {
         internal static string GetImageName(PlayerStaff link) => link.Portrait1.ToString();
     }

@@ -33,11 +33,11 @@ namespace App2
 
         private bool IsWithinSalaryBand(Staff obj) => (SalaryRatAndStaffByteReader.Get(obj) < BoxNumberReader.Get(salaryMinInput) ? IntConstants.Get(112383) : ((SalaryRatAndStaffByteReader.Get(obj) > BoxNumberReader.Get(salaryMaxInput) ? 1 : 0) == IntConstants.Get(112379) ? 1 : 0)) != 0;
 
-        private bool IsWithinRatingBand(Staff obj) => (SingletonHolderBi.Get(obj) < BoxNumberReader.Get(ratingMinInput) ? IntConstants.Get(112391) : ((SingletonHolderBi.Get(obj) > BoxNumberReader.Get(ratingMaxInput) ? 1 : 0) == IntConstants.Get(112387) ? 1 : 0)) != 0;
+        private bool IsWithinRatingBand(Staff obj) => (RatingFormAndStaffByteAltReader.Get(obj) < BoxNumberReader.Get(ratingMinInput) ? IntConstants.Get(112391) : ((RatingFormAndStaffByteAltReader.Get(obj) > BoxNumberReader.Get(ratingMaxInput) ? 1 : 0) == IntConstants.Get(112387) ? 1 : 0)) != 0;
 
         private bool IsWithinTenureBand(Staff obj) => (StaffTenureAndStaffShortReader.Get(obj) < BoxNumberReader.Get(tenureMinInput) ? IntConstants.Get(112399) : ((StaffTenureAndStaffShortReader.Get(obj) > BoxNumberReader.Get(tenureMaxInput) ? 1 : 0) == IntConstants.Get(112395) ? 1 : 0)) != 0;
 
-        private bool IsWithinLevelBand(Staff obj) => (StateHolderFiftyTwo.Get(obj) < BoxNumberReader.Get(levelMinInput) ? IntConstants.Get(112407) : ((StateHolderFiftyTwo.Get(obj) > BoxNumberReader.Get(levelMaxInput) ? 1 : 0) == IntConstants.Get(112403) ? 1 : 0)) != 0;
+        private bool IsWithinLevelBand(Staff obj) => (StaffLevelAndStaffShortAltReader.Get(obj) < BoxNumberReader.Get(levelMinInput) ? IntConstants.Get(112407) : ((StaffLevelAndStaffShortAltReader.Get(obj) > BoxNumberReader.Get(levelMaxInput) ? 1 : 0) == IntConstants.Get(112403) ? 1 : 0)) != 0;
 
         private bool IsWithinShiftBand(Staff obj) => (ProgressHolder66.Get(obj) < BoxNumberReader.Get(shiftMinInput) ? IntConstants.Get(112415) : ((ProgressHolder66.Get(obj) > BoxNumberReader.Get(shiftMaxInput) ? 1 : 0) == IntConstants.Get(112411) ? 1 : 0)) != 0;
 
@@ -89,7 +89,7 @@ namespace App2
 
         private bool IsWithinDistanceBand(Staff obj) => (DistanceReader.Get(obj) < BoxNumberReader.Get(distanceMinInput) ? IntConstants.Get(112511) : ((DistanceReader.Get(obj) > BoxNumberReader.Get(distanceMaxInput) ? 1 : 0) == IntConstants.Get(112507) ? 1 : 0)) != 0;
 
-        private bool IsWithinCostBand(Staff obj) => (XerophyteHolder.Get(obj) < BoxNumberReader.Get(costMinInput) ? IntConstants.Get(112519) : ((XerophyteHolder.Get(obj) > BoxNumberReader.Get(costMaxInput) ? 1 : 0) == IntConstants.Get(112515) ? 1 : 0)) != 0;
+        private bool IsWithinCostBand(Staff obj) => (StaffCostReader.Get(obj) < BoxNumberReader.Get(costMinInput) ? IntConstants.Get(112519) : ((StaffCostReader.Get(obj) > BoxNumberReader.Get(costMaxInput) ? 1 : 0) == IntConstants.Get(112515) ? 1 : 0)) != 0;
 
         /// <summary>
         /// Player activity is decided entirely by IsEligiblePlayer, and this wrapper adds no checks
@@ -111,7 +111,7 @@ namespace App2
 
         private bool IsPlayerWithinRatingBand(Player obj) => (SalaryRatAndStaffByteReader.Get(obj) < BoxNumberReader.Get(playerRatingMinInput) ? IntConstants.Get(112535) : ((SalaryRatAndStaffByteReader.Get(obj) > BoxNumberReader.Get(playerRatingMaxInput) ? 1 : 0) == IntConstants.Get(112531) ? 1 : 0)) != 0;
 
-        private bool IsPlayerWithinScoreBand(Player obj) => (SingletonHolderBi.Get(obj) < BoxNumberReader.Get(playerScoreMinInput) ? IntConstants.Get(112543) : ((SingletonHolderBi.Get(obj) > BoxNumberReader.Get(playerScoreMaxInput) ? 1 : 0) == IntConstants.Get(112539) ? 1 : 0)) != 0;
+        private bool IsPlayerWithinScoreBand(Player obj) => (RatingFormAndStaffByteAltReader.Get(obj) < BoxNumberReader.Get(playerScoreMinInput) ? IntConstants.Get(112543) : ((RatingFormAndStaffByteAltReader.Get(obj) > BoxNumberReader.Get(playerScoreMaxInput) ? 1 : 0) == IntConstants.Get(112539) ? 1 : 0)) != 0;
 
         private bool IsPlayerWithinLevelBand(Player obj) => (PlayerRecLevelReader.Get(obj) < BoxNumberReader.Get(playerLevelMinInput) ? IntConstants.Get(112551) : ((PlayerRecLevelReader.Get(obj) > BoxNumberReader.Get(playerLevelMaxInput) ? 1 : 0) == IntConstants.Get(112547) ? 1 : 0)) != 0;
 

@@ -191,7 +191,7 @@ namespace App2
     {
         internal static byte Invoke(Contract contract) => contract.StaffType;
     }
-    internal sealed class TokenCatalog
+    internal sealed class ContractStaffTypeSetter
     {
         internal static void Invoke(Contract contract, byte staffType) => contract.StaffType = staffType;
     }

@@ -102,10 +102,10 @@ namespace App2 {
       secondaryTeam = StaffTeamReader.Fetch(secondaryStaff);
       primaryClub = ClubHolder3.Item;
       secondaryClub = ClubHolder3.Item;
-      // A club is looked up through TextTag only when the staff member's team is a different base
+      // A club is looked up through TeamClubReader only when the staff member's team is a different base
       // object from NoBaseObject.Value; otherwise the default club stays.
-      if (BaseObjectEqualityComparer.AreDifferentBaseObjects(StaffTeamReader.Fetch(primaryStaff), NoBaseObject.Value)) primaryClub = TextTag.Fetch(StaffTeamReader.Fetch(primaryStaff));
-      if (BaseObjectEqualityComparer.AreDifferentBaseObjects(StaffTeamReader.Fetch(secondaryStaff), NoBaseObject.Value)) secondaryClub = TextTag.Fetch(StaffTeamReader.Fetch(secondaryStaff));
+      if (BaseObjectEqualityComparer.AreDifferentBaseObjects(StaffTeamReader.Fetch(primaryStaff), NoBaseObject.Value)) primaryClub = TeamClubReader.Fetch(StaffTeamReader.Fetch(primaryStaff));
+      if (BaseObjectEqualityComparer.AreDifferentBaseObjects(StaffTeamReader.Fetch(secondaryStaff), NoBaseObject.Value)) secondaryClub = TeamClubReader.Fetch(StaffTeamReader.Fetch(secondaryStaff));
       primaryJob = StaffJobReader.Fetch(primaryStaff);
       secondaryJob = StaffJobReader.Fetch(secondaryStaff);
       primaryOtherTeam = StaffOtherTeamReader.Fetch(primaryStaff);

@@ -42,7 +42,7 @@ namespace App2
     {
         internal static void Invoke(Staff staff, CoachingQualificationsEnum value) => staff.CoachingQualifications = value;
     }
-    internal sealed partial class StateHolderSixtyThree
+    internal sealed partial class PersonNationReader
     {
         internal static Nation GetValue(Person person) => person.Nation;
     }

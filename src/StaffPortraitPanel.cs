@@ -94,7 +94,7 @@ namespace App2
                 this.PhotoSlot5.Source = new BitmapImage(new Uri(characterFolder + StringTable.GetString(149428) + ScoreAndStaffByteEighthReader.GetImageName(speakerStaff) + StringTable.GetString(149455), UriKind.Absolute));
                 this.PhotoSlot6.Source = new BitmapImage(new Uri(characterFolder + StringTable.GetString(149428) + StaffWeightReader.GetImageName(speakerStaff) + StringTable.GetString(149455), UriKind.Absolute));
                 this.PhotoSlot3.Source = new BitmapImage(new Uri(characterFolder + StringTable.GetString(149428) + StaffHoursAndByteSixthReader.GetImageName(speakerStaff) + StringTable.GetString(149455), UriKind.Absolute));
-                this.PhotoSlot9.Source = new BitmapImage(new Uri(characterFolder + StringTable.GetString(149428) + XerophyteHolder.GetImageName(speakerStaff) + StringTable.GetString(149455), UriKind.Absolute));
+                this.PhotoSlot9.Source = new BitmapImage(new Uri(characterFolder + StringTable.GetString(149428) + StaffCostReader.GetImageName(speakerStaff) + StringTable.GetString(149455), UriKind.Absolute));
                 this.PhotoSlot8.Source = new BitmapImage(new Uri(characterFolder + StringTable.GetString(149428) + StaffImageHolder.GetImageName(speakerStaff) + StringTable.GetString(149455), UriKind.Absolute));
                 this.PhotoSlot1.Source = new BitmapImage(new Uri(characterFolder + StringTable.GetString(149428) + StaffWageAndByteFourthReader.GetImageName(speakerStaff) + StringTable.GetString(149455), UriKind.Absolute));
                 this.PhotoSlot2.Source = new BitmapImage(new Uri(characterFolder + StringTable.GetString(149428) + StaffWageAndByteFourthReader.GetImageName(speakerStaff) + StringTable.GetString(149455), UriKind.Absolute));
@@ -110,8 +110,8 @@ namespace App2
                 this.PhotoSlot3.Source = new BitmapImage(new Uri(characterFolder + StringTable.GetString(149428) + PlayerStaffPortraitThreeName.GetImageName(playerSpeakerStaff) + StringTable.GetString(149455), UriKind.Absolute));
                 this.PhotoSlot9.Source = new BitmapImage(new Uri(characterFolder + StringTable.GetString(149428) + Portrait9Name.GetImageName(playerSpeakerStaff) + StringTable.GetString(149455), UriKind.Absolute));
                 this.PhotoSlot8.Source = new BitmapImage(new Uri(characterFolder + StringTable.GetString(149428) + PlayerStaffEighthPortraitName.GetImageName(playerSpeakerStaff) + StringTable.GetString(149455), UriKind.Absolute));
-                this.PhotoSlot1.Source = new BitmapImage(new Uri(characterFolder + StringTable.GetString(149428) + StateHolderEightyFive.GetImageName(playerSpeakerStaff) + StringTable.GetString(149455), UriKind.Absolute));
-                this.PhotoSlot2.Source = new BitmapImage(new Uri(characterFolder + StringTable.GetString(149428) + StateHolderEightyFive.GetImageName(playerSpeakerStaff) + StringTable.GetString(149455), UriKind.Absolute));
+                this.PhotoSlot1.Source = new BitmapImage(new Uri(characterFolder + StringTable.GetString(149428) + PlayerStaffPortraitImageName.GetImageName(playerSpeakerStaff) + StringTable.GetString(149455), UriKind.Absolute));
+                this.PhotoSlot2.Source = new BitmapImage(new Uri(characterFolder + StringTable.GetString(149428) + PlayerStaffPortraitImageName.GetImageName(playerSpeakerStaff) + StringTable.GetString(149455), UriKind.Absolute));
                 this.PhotoSlot4.Source = new BitmapImage(new Uri(characterFolder + StringTable.GetString(149428) + ServiceHolder140.GetImageName(playerSpeakerStaff) + StringTable.GetString(149455), UriKind.Absolute));
             }
         }  

@@ -108,7 +108,7 @@ namespace App2
             }
 
             // SelectedValue is the byte Key of the chosen pair.
-            if (StaffContractCheck.Invoke(currentRecord) && AccessLevelComboBox.SelectedValue != null) TokenCatalog.Invoke(ContractOfStaffOrPlayer.Invoke(currentRecord), (byte)AccessLevelComboBox.SelectedValue);
+            if (StaffContractCheck.Invoke(currentRecord) && AccessLevelComboBox.SelectedValue != null) ContractStaffTypeSetter.Invoke(ContractOfStaffOrPlayer.Invoke(currentRecord), (byte)AccessLevelComboBox.SelectedValue);
             
             return TextFormatter.Normalize("Staff");
         }

@@ -93,7 +93,7 @@ namespace App2 {
                 this.attackComboBox.SelectedValue = TacticsAttackReader.Get(this.currentTactics);
                 this.defenceComboBox.SelectedValue = TacticsDefenceReader.Get(this.currentTactics);
                 this.pressingComboBox.SelectedValue = TacticsPressingReader.Get(this.currentTactics);
-                this.tempoComboBox.SelectedValue = TallyCatalog.Get(this.currentTactics);
+                this.tempoComboBox.SelectedValue = TacticsTempoReader.Get(this.currentTactics);
                 
                 this.BindAttribute(this.attributeTextBox02, StringTable.Get(112364), IntConstants.Get(87868));
                 this.BindAttribute(this.attributeTextBox03, StringTable.Get(121787), IntConstants.Get(87872));

@@ -59,7 +59,7 @@ namespace App2
         internal static byte Get(TacticalAttributes tactics) => tactics.Pressing;
     }
 
-    internal static class TallyCatalog
+    internal static class TacticsTempoReader
     {
         internal static byte Get(TacticalAttributes tactics) => tactics.Tempo;
     }
@@ -109,7 +109,7 @@ namespace App2
         }
     }
 
-    internal static class StateHolderHundred
+    internal static class TechnicalGroupOfPosition
     {
         internal static TechnicalRatings Get(GeneralPosition position) => position.TechnicalAttributes;
     }
@@ -119,7 +119,7 @@ namespace App2
         internal static PhysicalAttributes2 Get(GeneralPosition position) => position.PhysicalAttributes;
     }
 
-    internal static class SingletonHolderAw
+    internal static class MentalGroupOfPosition
     {
         internal static MentalAttributes2 Get(GeneralPosition position) => position.MentalAttributes;
     }

@@ -78,13 +78,13 @@ namespace App2 {
             // This line and the next run the same chain on the transfer, differing only in the
             // middle step, and turn the final result into a string with ToString before passing it
             // on.
-            TransferRowSellerTeamSetter.Write(this, ServiceHolder12.Fetch(TextTag.Fetch(TransferFromTeamReader.Fetch(TransferInfoReader.Fetch(this.transfer)))).ToString());
+            TransferRowSellerTeamSetter.Write(this, ServiceHolder12.Fetch(TeamClubReader.Fetch(TransferFromTeamReader.Fetch(TransferInfoReader.Fetch(this.transfer)))).ToString());
 
-            TransferRowBuyerTeamSetter.Write(this, ServiceHolder12.Fetch(TextTag.Fetch(TransferToTeamReader.Fetch(TransferInfoReader.Fetch(this.transfer)))).ToString());
+            TransferRowBuyerTeamSetter.Write(this, ServiceHolder12.Fetch(TeamClubReader.Fetch(TransferToTeamReader.Fetch(TransferInfoReader.Fetch(this.transfer)))).ToString());
 
             TransferRowDateSetter.Write(this, TransferDateReader.Fetch(TransferDateRecordReader.Fetch(this.transfer)));
 
-            TransferRowValueSetter.Write(this, YarrowCache.Fetch(TransferInfoReader.Fetch(this.transfer)));
+            TransferRowValueSetter.Write(this, TransferFeeValueReader.Fetch(TransferInfoReader.Fetch(this.transfer)));
 
             TransferRowTypeSetter.Write(this, TransferInfoTypeReader.Fetch(TransferInfoReader.Fetch(this.transfer)).ToString());
         }

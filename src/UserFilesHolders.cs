@@ -25,7 +25,7 @@ namespace App2
 	{
 		internal static INameResolver Value;
 	}
-	internal sealed class TemplateHolder
+	internal sealed class BackupManagerWithResolverFactory
 	{
 		internal static Manager Invoke(INameResolver resolver) => new Manager(resolver);
 	}
@@ -45,7 +45,7 @@ namespace App2
 	{
 		internal static void Invoke(Manager manager, List<SaveGameBackup> files) => manager.Files = files;
 	}
-	internal sealed class StateHolderOne
+	internal sealed class BackupFilesReader
 	{
 		internal static List<SaveGameBackup> Invoke(Manager manager) => manager.Files;
 		internal static List<SaveGameBackup> Call(Manager manager) => manager.Files;
@@ -115,7 +115,7 @@ namespace App2
 	}
 
 	// The player report (SaveExporter): the values it prints and reads back.
-	internal sealed partial class StateHolderSixtyThree
+	internal sealed partial class PersonNationReader
 	{
 		internal static Nation Get(Person person) => person.Nation;
 	}
@@ -156,7 +156,7 @@ namespace App2
 	{
 		internal static short Get(Player player) => player.Rat;
 	}
-	internal sealed partial class SingletonHolderBi
+	internal sealed partial class RatingFormAndStaffByteAltReader
 	{
 		internal static short Get(Player player) => player.Form;
 	}

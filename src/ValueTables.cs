@@ -46,7 +46,7 @@ namespace App2
 	/// <summary>
 	/// The data source's entity of memory addresses.
 	/// </summary>
-	internal static class SycamoreStore
+	internal static class DataSourceAddressesSetter
 	{
 		internal static void Call(VersionedDataSource source, EntityBase entity) => source.MemoryAddresses = entity;
 	}
@@ -85,7 +85,7 @@ namespace App2
 		internal static void Invoke(ObjectLayout layout, int signature) => layout.ObjectVTableSignrature = signature;
 	}
 
-	internal static class WillowCache
+	internal static class ExceptionGameVersionSetter
 	{
 		internal static void Write(VersionDetailException exception, string version) => exception.FMVersion = version;
 	}

@@ -61,10 +61,10 @@ namespace FMRTE.Tests
 			{
 				config.Currency = new Currency { Symbol = "Q", Value = 2.5 };
 				config.Save();
-				Assert.Equal(2.5, StateHolderHundredThree.LoadConfig().Currency.Value);
+				Assert.Equal(2.5, ConfigFileLoader.LoadConfig().Currency.Value);
 				// With no settings file the load gives a new Config; the label with no settings loads.
 				File.Delete(path);
-				Assert.Null(StateHolderHundredThree.LoadConfig().Currency);
+				Assert.Null(ConfigFileLoader.LoadConfig().Currency);
 				AppPaths.Configuration = null;
 				CurrencyHelper.FormatValue(true);
 				Assert.NotNull(AppPaths.Configuration);

@@ -92,7 +92,7 @@ namespace FMRTE_Framework.BackupManager
 			// later calls return that same object until SetInstance replaces it.
 			if (BackupManager.instance == BackupHolder.Current)
 			{
-				BackupManager.instance = TemplateHolder.Invoke(NullNameResolver.Value);
+				BackupManager.instance = BackupManagerWithResolverFactory.Invoke(NullNameResolver.Value);
 			}
 			return BackupManager.instance;
 		}
@@ -140,7 +140,7 @@ namespace FMRTE_Framework.BackupManager
 			global::System.IO.File.Copy(saveGamePath, path);
 			string firstText = "";
 			string secondText = "";
-			List<SaveGameBackup> backups = StateHolderOne.Invoke(this);
+			List<SaveGameBackup> backups = BackupFilesReader.Invoke(this);
 			SaveGameBackup backup = SaveGameBackupFactory.Invoke();
 			BackupFilePathSetter.Call(backup, path);
 			BackupFileSizeSetter.Call(backup, new FileInfo(path).Length);
@@ -156,7 +156,7 @@ namespace FMRTE_Framework.BackupManager
 			// Only backups with the same save id count toward the limit. For example, with a limit
 			// of 3, a fourth copy of save 7 removes the oldest copy of save 7 and leaves other
 			// saves alone.
-			List<SaveGameBackup> sameVersion = StateHolderOne.Invoke(this).FindAll(new Predicate<SaveGameBackup>(versionFilter.MatchesVersion));
+			List<SaveGameBackup> sameVersion = BackupFilesReader.Invoke(this).FindAll(new Predicate<SaveGameBackup>(versionFilter.MatchesVersion));
 			this.RemoveOldVersions(sameVersion);
 			this.pendingChanges = new global::System.Collections.Generic.List<string>();
 			BackupSerializer.SaveBackups();
@@ -190,7 +190,7 @@ namespace FMRTE_Framework.BackupManager
 			foreach (SaveGameBackup backup in enumerable)
 			{
 				File.Delete(SaveBackupFilePathReader.Call(backup));
-				bool removed = StateHolderOne.Invoke(this).Remove(backup);
+				bool removed = BackupFilesReader.Invoke(this).Remove(backup);
 			}
 		}
 

@@ -42,9 +42,9 @@ namespace FMRTE_Framework.BackupManager
 					context.backupManager = BackupManagerFactory.Invoke();
 				}
 				BackupManager.SetInstance(context.backupManager);
-				if ((StateHolderOne.Call(context.backupManager) == null ? IntConstants.Get(62448) : (StateHolderOne.Call(context.backupManager).Count > IntConstants.Get(62444) ? 1 : 0)) != 0)
+				if ((BackupFilesReader.Call(context.backupManager) == null ? IntConstants.Get(62448) : (BackupFilesReader.Call(context.backupManager).Count > IntConstants.Get(62444) ? 1 : 0)) != 0)
 				{
-					List<SaveGameBackup> list = Enumerable.ToList<SaveGameBackup>(from backup in StateHolderOne.Call(context.backupManager)
+					List<SaveGameBackup> list = Enumerable.ToList<SaveGameBackup>(from backup in BackupFilesReader.Call(context.backupManager)
 					where (File.Exists(SaveBackupFilePathReader.Call(backup)) ? 1 : 0) == IntConstants.Get(117767)
 					select backup);
 					if ((list == null ? IntConstants.Get(62456) : (list.Count > IntConstants.Get(62452) ? 1 : 0)) != 0)
@@ -82,7 +82,7 @@ namespace FMRTE_Framework.BackupManager
 		{
 			internal void RemoveBackup(SaveGameBackup backup)
 			{
-				bool removed = StateHolderOne.Call(this.backupManager).Remove(backup);
+				bool removed = BackupFilesReader.Call(this.backupManager).Remove(backup);
 			}
 
 			public BackupManager backupManager;

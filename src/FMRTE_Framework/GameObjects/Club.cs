@@ -212,7 +212,7 @@ namespace FMRTE_Framework.GameObjects
         /// Whether the club's custom kits are switched on in the program's settings, kept in the
         /// settings file (path), and switching them on or off there.
         /// </summary>
-        public bool AreCustomKitsAdded(string path) => StateHolderHundredThree.LoadConfig(path).CustomKitClubs.Contains(ID);
+        public bool AreCustomKitsAdded(string path) => ConfigFileLoader.LoadConfig(path).CustomKitClubs.Contains(ID);
 
         public void SetCustomKitsAdded(string path, bool added)
         {

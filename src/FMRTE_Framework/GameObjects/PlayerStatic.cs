@@ -56,7 +56,7 @@ namespace FMRTE_Framework.GameObjects
 			PositionsCopyRightDefenderSetter.Invoke(PositionsCopyGroup.Access(this), PositionsRightDefenderReader.Invoke(PositionsAndPlayerStaticCopy.Invoke(PlayerIN)));
 			PositionsCopyDefensiveMidSetter.Invoke(PositionsCopyGroup.Access(this), PositionsDefensiveMidReader.Invoke(PositionsAndPlayerStaticCopy.Invoke(PlayerIN)));
 			PositionsCopyWingBackLeftSetter.Invoke(PositionsCopyGroup.Access(this), PositionsWingBackLeftReader.Invoke(PositionsAndPlayerStaticCopy.Invoke(PlayerIN)));
-			PlayerPositionsWbrSetter.Invoke(PositionsCopyGroup.Access(this), StateHolderForty.Invoke(PositionsAndPlayerStaticCopy.Invoke(PlayerIN)));
+			PlayerPositionsWbrSetter.Invoke(PositionsCopyGroup.Access(this), PositionsWingBackRightReader.Invoke(PositionsAndPlayerStaticCopy.Invoke(PlayerIN)));
 			PositionsCopyMidLeftSetter.Invoke(PositionsCopyGroup.Access(this), PositionsMlReader.Invoke(PositionsAndPlayerStaticCopy.Invoke(PlayerIN)));
 			PositionsCopyCentralMidSetter.Invoke(PositionsCopyGroup.Access(this), PositionsMcReader.Invoke(PositionsAndPlayerStaticCopy.Invoke(PlayerIN)));
 			PositionsCopyMidRightSetter.Invoke(PositionsCopyGroup.Access(this), PositionsMidRightReader.Invoke(PositionsAndPlayerStaticCopy.Invoke(PlayerIN)));
@@ -70,27 +70,27 @@ namespace FMRTE_Framework.GameObjects
 			GoalkeepingCopyAerialAbilitySetter.Invoke(GoalkeepingCopyGroup.Access(this), GoalkeepingAerialAbilityReader.Invoke(GoalkeepingGroupOfPlayer.Invoke(PlayerIN)));
 			GoalkeepingCopyCommandOfAreaSetter.Invoke(GoalkeepingCopyGroup.Access(this), GoalkeeperCommandOfAreaReader.Invoke(GoalkeepingGroupOfPlayer.Invoke(PlayerIN)));
 			ServiceHolder34.Invoke(GoalkeepingCopyGroup.Access(this), GoalkeepingCommunicationReader.Invoke(GoalkeepingGroupOfPlayer.Invoke(PlayerIN)));
-			GoalkeepingCopyEccentricitySetter.Invoke(GoalkeepingCopyGroup.Access(this), SocketCatalog.Invoke(GoalkeepingGroupOfPlayer.Invoke(PlayerIN)));
-			GoalkeepingCopyHandlingSetter.Invoke(GoalkeepingCopyGroup.Access(this), SingletonHolderAd.Invoke(GoalkeepingGroupOfPlayer.Invoke(PlayerIN)));
+			GoalkeepingCopyEccentricitySetter.Invoke(GoalkeepingCopyGroup.Access(this), GoalkeeperEccentricityReader.Invoke(GoalkeepingGroupOfPlayer.Invoke(PlayerIN)));
+			GoalkeepingCopyHandlingSetter.Invoke(GoalkeepingCopyGroup.Access(this), GoalkeeperHandlingReader.Invoke(GoalkeepingGroupOfPlayer.Invoke(PlayerIN)));
 			SingletonSixtyFive.Invoke(GoalkeepingCopyGroup.Access(this), GoalkeepingKickingReader.Invoke(GoalkeepingGroupOfPlayer.Invoke(PlayerIN)));
-			StateHolderThirtySix.Invoke(GoalkeepingCopyGroup.Access(this), SingletonSixtySix.Invoke(GoalkeepingGroupOfPlayer.Invoke(PlayerIN)));
-			WidgetCatalog.Invoke(GoalkeepingCopyGroup.Access(this), GoalkeeperReflexesReader.Invoke(GoalkeepingGroupOfPlayer.Invoke(PlayerIN)));
-			GoalkeepingCopyRushingOutSetter.Invoke(GoalkeepingCopyGroup.Access(this), TrunkTag.Invoke(GoalkeepingGroupOfPlayer.Invoke(PlayerIN)));
+			GoalkeepingCopyOneOnOnesSetter.Invoke(GoalkeepingCopyGroup.Access(this), SingletonSixtySix.Invoke(GoalkeepingGroupOfPlayer.Invoke(PlayerIN)));
+			GoalkeepingCopyReflexesSetter.Invoke(GoalkeepingCopyGroup.Access(this), GoalkeeperReflexesReader.Invoke(GoalkeepingGroupOfPlayer.Invoke(PlayerIN)));
+			GoalkeepingCopyRushingOutSetter.Invoke(GoalkeepingCopyGroup.Access(this), GoalkeeperRushingOutReader.Invoke(GoalkeepingGroupOfPlayer.Invoke(PlayerIN)));
 			GoalkeepingCopyTendencyToPunchSetter.Invoke(GoalkeepingCopyGroup.Access(this), GoalkeepingTendencyToPunchReader.Invoke(GoalkeepingGroupOfPlayer.Invoke(PlayerIN)));
 			GoalkeepingCopyThrowingSetter.Invoke(GoalkeepingCopyGroup.Access(this), ServiceHolder53.Invoke(GoalkeepingGroupOfPlayer.Invoke(PlayerIN)));
 			// This is the third run, with fourteen steps. It reads from
 			// PlayerSkillList.Invoke(PlayerIN) and writes through TechnicalCopyGroup.Access(this).
 			ServiceHolder29.Invoke(TechnicalCopyGroup.Access(this), TechnicalCornersReader.Invoke(PlayerSkillList.Invoke(PlayerIN)));
-			TableHolder.Invoke(TechnicalCopyGroup.Access(this), StateHolderThirtyEight.Invoke(PlayerSkillList.Invoke(PlayerIN)));
+			TechnicalCopyCrossingSetter.Invoke(TechnicalCopyGroup.Access(this), TechnicalCrossingReader.Invoke(PlayerSkillList.Invoke(PlayerIN)));
 			TechnicalRatingsDribblingSetter.Invoke(TechnicalCopyGroup.Access(this), TechnicalDribblingReader.Invoke(PlayerSkillList.Invoke(PlayerIN)));
 			TechnicalCopyFinishingSetter.Invoke(TechnicalCopyGroup.Access(this), TechnicalFinishingReader.Invoke(PlayerSkillList.Invoke(PlayerIN)));
 			TechnicalCopyFirstTouchSetter.Invoke(TechnicalCopyGroup.Access(this), TechnicalFirstTouchReader.Invoke(PlayerSkillList.Invoke(PlayerIN)));
-			TechnicalRatingsFreekicksSetter.Invoke(TechnicalCopyGroup.Access(this), TreeHolder.Invoke(PlayerSkillList.Invoke(PlayerIN)));
+			TechnicalRatingsFreekicksSetter.Invoke(TechnicalCopyGroup.Access(this), TechnicalFreekicksReader.Invoke(PlayerSkillList.Invoke(PlayerIN)));
 			TechnicalCopyHeadingSetter.Invoke(TechnicalCopyGroup.Access(this), TechnicalHeadingReader.Invoke(PlayerSkillList.Invoke(PlayerIN)));
 			TechnicalCopyLongShotsSetter.Invoke(TechnicalCopyGroup.Access(this), SingletonThirtySix.Invoke(PlayerSkillList.Invoke(PlayerIN)));
 			TechnicalCopyLongThrowsSetter.Invoke(TechnicalCopyGroup.Access(this), TechnicalLongThrowsReader.Invoke(PlayerSkillList.Invoke(PlayerIN)));
 			TechnicalCopyMarkingSetter.Invoke(TechnicalCopyGroup.Access(this), TechnicalMarkingReader.Invoke(PlayerSkillList.Invoke(PlayerIN)));
-			TechnicalRatingsPassingSetter.Invoke(TechnicalCopyGroup.Access(this), StateHolderFiftySeven.Invoke(PlayerSkillList.Invoke(PlayerIN)));
+			TechnicalRatingsPassingSetter.Invoke(TechnicalCopyGroup.Access(this), TechnicalPassingReader.Invoke(PlayerSkillList.Invoke(PlayerIN)));
 			TechnicalCopyPenaltyTakingSetter.Invoke(TechnicalCopyGroup.Access(this), TechnicalPenaltyTakingReader.Invoke(PlayerSkillList.Invoke(PlayerIN)));
 			TechnicalCopyTacklingSetter.Invoke(TechnicalCopyGroup.Access(this), TechnicalTacklingReader.Invoke(PlayerSkillList.Invoke(PlayerIN)));
 			TechnicalRatingsTechniqueSetter.Invoke(TechnicalCopyGroup.Access(this), TechnicalTechniqueReader.Invoke(PlayerSkillList.Invoke(PlayerIN)));
@@ -99,43 +99,43 @@ namespace FMRTE_Framework.GameObjects
 			HiddenCopyConsistencySetter.Invoke(HiddenCopyGroup.Access(this), HiddenConsistencyReader.Invoke(PlayerCityList.Invoke(PlayerIN)));
 			HiddenCopyDirtinessSetter.Invoke(HiddenCopyGroup.Access(this), HiddenDirtinessReader.Invoke(PlayerCityList.Invoke(PlayerIN)));
 			HiddenCopyImportantMatchesSetter.Invoke(HiddenCopyGroup.Access(this), HiddenImportantMatchesReader.Invoke(PlayerCityList.Invoke(PlayerIN)));
-			TundraSlot.Invoke(HiddenCopyGroup.Access(this), HiddenInjuryPronenessReader.Invoke(PlayerCityList.Invoke(PlayerIN)));
+			HiddenCopyInjuryPronenessSetter.Invoke(HiddenCopyGroup.Access(this), HiddenInjuryPronenessReader.Invoke(PlayerCityList.Invoke(PlayerIN)));
 			HiddenCopyVersatilitySetter.Invoke(HiddenCopyGroup.Access(this), ServiceHolder99.Invoke(PlayerCityList.Invoke(PlayerIN)));
 			// This is the fifth run, with fourteen steps. It reads from
-			// PlayerMentalAttributesReader.Invoke(PlayerIN) and writes through ToastHolder.Access(this).
-			MentalCopyAggressionSetter.Invoke(ToastHolder.Access(this), MentalAggressionReader.Invoke(PlayerMentalAttributesReader.Invoke(PlayerIN)));
-			MentalCopyAnticipationSetter.Invoke(ToastHolder.Access(this), MentalAnticipationReader.Invoke(PlayerMentalAttributesReader.Invoke(PlayerIN)));
-			MentalCopyBraverySetter.Invoke(ToastHolder.Access(this), MentalBraveryReader.Invoke(PlayerMentalAttributesReader.Invoke(PlayerIN)));
-			MentalCopyComposureSetter.Invoke(ToastHolder.Access(this), MentalComposureReader.Invoke(PlayerMentalAttributesReader.Invoke(PlayerIN)));
-			MentalCopyConcentrationSetter.Invoke(ToastHolder.Access(this), MentalConcentrationReader.Invoke(PlayerMentalAttributesReader.Invoke(PlayerIN)));
-			StateHolderHundredEighteen.Invoke(ToastHolder.Access(this), VistaHolder.Invoke(PlayerMentalAttributesReader.Invoke(PlayerIN)));
-			MentalCopyDecisionsSetter.Invoke(ToastHolder.Access(this), MentalDecisionsReader.Invoke(PlayerMentalAttributesReader.Invoke(PlayerIN)));
-			WealdHolder.Invoke(ToastHolder.Access(this), MentalDeterminationReader.Invoke(PlayerMentalAttributesReader.Invoke(PlayerIN)));
-			MentalCopyFlairSetter.Invoke(ToastHolder.Access(this), MentalFlairReader.Invoke(PlayerMentalAttributesReader.Invoke(PlayerIN)));
-			MentalCopyLeadershipSetter.Invoke(ToastHolder.Access(this), MentalLeadershipReader.Invoke(PlayerMentalAttributesReader.Invoke(PlayerIN)));
-			MentalCopyOffTheBallSetter.Invoke(ToastHolder.Access(this), TextFieldHolder.Invoke(PlayerMentalAttributesReader.Invoke(PlayerIN)));
-			TimberHolder.Invoke(ToastHolder.Access(this), WaypointHolder.Invoke(PlayerMentalAttributesReader.Invoke(PlayerIN)));
-			SingletonHolderE.Invoke(ToastHolder.Access(this), MentalTeamworkReader.Invoke(PlayerMentalAttributesReader.Invoke(PlayerIN)));
-			MentalCopyWorkrateSetter.Invoke(ToastHolder.Access(this), SingletonTwentyTwo.Invoke(PlayerMentalAttributesReader.Invoke(PlayerIN)));
+			// PlayerMentalAttributesReader.Invoke(PlayerIN) and writes through MentalCopyGroup.Access(this).
+			MentalCopyAggressionSetter.Invoke(MentalCopyGroup.Access(this), MentalAggressionReader.Invoke(PlayerMentalAttributesReader.Invoke(PlayerIN)));
+			MentalCopyAnticipationSetter.Invoke(MentalCopyGroup.Access(this), MentalAnticipationReader.Invoke(PlayerMentalAttributesReader.Invoke(PlayerIN)));
+			MentalCopyBraverySetter.Invoke(MentalCopyGroup.Access(this), MentalBraveryReader.Invoke(PlayerMentalAttributesReader.Invoke(PlayerIN)));
+			MentalCopyComposureSetter.Invoke(MentalCopyGroup.Access(this), MentalComposureReader.Invoke(PlayerMentalAttributesReader.Invoke(PlayerIN)));
+			MentalCopyConcentrationSetter.Invoke(MentalCopyGroup.Access(this), MentalConcentrationReader.Invoke(PlayerMentalAttributesReader.Invoke(PlayerIN)));
+			MentalCopyVisionSetter.Invoke(MentalCopyGroup.Access(this), MentalVisionReader.Invoke(PlayerMentalAttributesReader.Invoke(PlayerIN)));
+			MentalCopyDecisionsSetter.Invoke(MentalCopyGroup.Access(this), MentalDecisionsReader.Invoke(PlayerMentalAttributesReader.Invoke(PlayerIN)));
+			MentalCopyDeterminationSetter.Invoke(MentalCopyGroup.Access(this), MentalDeterminationReader.Invoke(PlayerMentalAttributesReader.Invoke(PlayerIN)));
+			MentalCopyFlairSetter.Invoke(MentalCopyGroup.Access(this), MentalFlairReader.Invoke(PlayerMentalAttributesReader.Invoke(PlayerIN)));
+			MentalCopyLeadershipSetter.Invoke(MentalCopyGroup.Access(this), MentalLeadershipReader.Invoke(PlayerMentalAttributesReader.Invoke(PlayerIN)));
+			MentalCopyOffTheBallSetter.Invoke(MentalCopyGroup.Access(this), MentalOffTheBallReader.Invoke(PlayerMentalAttributesReader.Invoke(PlayerIN)));
+			MentalCopyPositioningSetter.Invoke(MentalCopyGroup.Access(this), MentalPositioningReader.Invoke(PlayerMentalAttributesReader.Invoke(PlayerIN)));
+			MentalCopyTeamworkSetter.Invoke(MentalCopyGroup.Access(this), MentalTeamworkReader.Invoke(PlayerMentalAttributesReader.Invoke(PlayerIN)));
+			MentalCopyWorkrateSetter.Invoke(MentalCopyGroup.Access(this), SingletonTwentyTwo.Invoke(PlayerMentalAttributesReader.Invoke(PlayerIN)));
 			// This is the sixth run, with ten steps. It reads from PhysicalGroupOfPlayer.Invoke(PlayerIN)
-			// and writes through TriggerHolder.Access(this).
-			PhysicalCopyAccelerationSetter.Invoke(TriggerHolder.Access(this), PhysicalAccelerationReader.Invoke(PhysicalGroupOfPlayer.Invoke(PlayerIN)));
-			PhysicalCopyAgilitySetter.Invoke(TriggerHolder.Access(this), PhysicalAgilityReader.Invoke(PhysicalGroupOfPlayer.Invoke(PlayerIN)));
-			PhysicalCopyBalanceSetter.Invoke(TriggerHolder.Access(this), PhysicalBalanceReader.Invoke(PhysicalGroupOfPlayer.Invoke(PlayerIN)));
-			SingletonHolderAf.Invoke(TriggerHolder.Access(this), PhysicalJumpingReader.Invoke(PhysicalGroupOfPlayer.Invoke(PlayerIN)));
-			PhysicalCopyLeftFootSetter.Invoke(TriggerHolder.Access(this), PhysicalLeftFootReader.Invoke(PhysicalGroupOfPlayer.Invoke(PlayerIN)));
-			PhysicalCopyNaturalFitnessSetter.Invoke(TriggerHolder.Access(this), PhysicalNaturalFitnessReader.Invoke(PhysicalGroupOfPlayer.Invoke(PlayerIN)));
-			PhysicalCopyPaceSetter.Invoke(TriggerHolder.Access(this), PhysicalPaceReader.Invoke(PhysicalGroupOfPlayer.Invoke(PlayerIN)));
-			PhysicalCopyRightFootSetter.Invoke(TriggerHolder.Access(this), PhysicalRightFootReader.Invoke(PhysicalGroupOfPlayer.Invoke(PlayerIN)));
-			PhysicalCopyStaminaSetter.Invoke(TriggerHolder.Access(this), PhysicalStaminaReader.Invoke(PhysicalGroupOfPlayer.Invoke(PlayerIN)));
-			PhysicalCopyStrengthSetter.Invoke(TriggerHolder.Access(this), PhysicalStrengthReader.Invoke(PhysicalGroupOfPlayer.Invoke(PlayerIN)));
+			// and writes through PhysicalCopyGroup.Access(this).
+			PhysicalCopyAccelerationSetter.Invoke(PhysicalCopyGroup.Access(this), PhysicalAccelerationReader.Invoke(PhysicalGroupOfPlayer.Invoke(PlayerIN)));
+			PhysicalCopyAgilitySetter.Invoke(PhysicalCopyGroup.Access(this), PhysicalAgilityReader.Invoke(PhysicalGroupOfPlayer.Invoke(PlayerIN)));
+			PhysicalCopyBalanceSetter.Invoke(PhysicalCopyGroup.Access(this), PhysicalBalanceReader.Invoke(PhysicalGroupOfPlayer.Invoke(PlayerIN)));
+			PhysicalCopyJumpingSetter.Invoke(PhysicalCopyGroup.Access(this), PhysicalJumpingReader.Invoke(PhysicalGroupOfPlayer.Invoke(PlayerIN)));
+			PhysicalCopyLeftFootSetter.Invoke(PhysicalCopyGroup.Access(this), PhysicalLeftFootReader.Invoke(PhysicalGroupOfPlayer.Invoke(PlayerIN)));
+			PhysicalCopyNaturalFitnessSetter.Invoke(PhysicalCopyGroup.Access(this), PhysicalNaturalFitnessReader.Invoke(PhysicalGroupOfPlayer.Invoke(PlayerIN)));
+			PhysicalCopyPaceSetter.Invoke(PhysicalCopyGroup.Access(this), PhysicalPaceReader.Invoke(PhysicalGroupOfPlayer.Invoke(PlayerIN)));
+			PhysicalCopyRightFootSetter.Invoke(PhysicalCopyGroup.Access(this), PhysicalRightFootReader.Invoke(PhysicalGroupOfPlayer.Invoke(PlayerIN)));
+			PhysicalCopyStaminaSetter.Invoke(PhysicalCopyGroup.Access(this), PhysicalStaminaReader.Invoke(PhysicalGroupOfPlayer.Invoke(PlayerIN)));
+			PhysicalCopyStrengthSetter.Invoke(PhysicalCopyGroup.Access(this), PhysicalStrengthReader.Invoke(PhysicalGroupOfPlayer.Invoke(PlayerIN)));
 			// This is the seventh and last run, with eight steps, reading from
 			// PersonalityGroupOfPlayer.Invoke(PlayerIN) and writing through PersonalityCopyGroup.Access(this). The
 			// seven runs copy 15+11+14+5+14+10+8 = 77 values, which together with the three
 			// scalars makes 80 values per snapshot.
 			PersonalityCopyAdaptabilitySetter.Invoke(PersonalityCopyGroup.Access(this), PersonalityAdaptabilityReader.Invoke(PersonalityGroupOfPlayer.Invoke(PlayerIN)));
 			PersonalityCopyAmbitionSetter.Invoke(PersonalityCopyGroup.Access(this), PersonalityAmbitionReader.Invoke(PersonalityGroupOfPlayer.Invoke(PlayerIN)));
-			StateHolderEightyFour.Invoke(PersonalityCopyGroup.Access(this), PersonalityLoyaltyReader.Invoke(PersonalityGroupOfPlayer.Invoke(PlayerIN)));
+			PersonalityCopyLoyaltySetter.Invoke(PersonalityCopyGroup.Access(this), PersonalityLoyaltyReader.Invoke(PersonalityGroupOfPlayer.Invoke(PlayerIN)));
 			PersonalityCopyPressureSetter.Invoke(PersonalityCopyGroup.Access(this), PersonalityPressureReader.Invoke(PersonalityGroupOfPlayer.Invoke(PlayerIN)));
 			PersonalityCopyProfessionalismSetter.Invoke(PersonalityCopyGroup.Access(this), PersonalityProfessionalReader.Invoke(PersonalityGroupOfPlayer.Invoke(PlayerIN)));
 			PersonalityCopySportsmanshipSetter.Invoke(PersonalityCopyGroup.Access(this), PersonalitySportsmanshipReader.Invoke(PersonalityGroupOfPlayer.Invoke(PlayerIN)));

@@ -191,7 +191,7 @@ namespace FMRTE_Framework.Settings
 
 namespace App2
 {
-	internal sealed class StateHolderHundredThree
+	internal sealed class ConfigFileLoader
 	{
 		internal static FMRTE_Framework.Settings.Config LoadConfig(string path = null)
 		{
