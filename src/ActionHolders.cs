@@ -401,52 +401,52 @@ namespace App2
         internal static sbyte Invoke(CoachingAttributes group) => group.Fitness;
     }
 
-    internal sealed partial class ServiceHolder124
+    internal sealed partial class CoachTacticalAttackingSetter
     {
         internal static void Write(CoachTacticalAttributes group, sbyte value) => group.Attacking = value;
     }
 
-    internal sealed partial class ServiceHolder136
+    internal sealed partial class ChairmanBusinessReader
     {
         internal static sbyte Invoke(ChairmanAttributes group) => group.Business;
     }
 
-    internal sealed partial class ServiceHolder27
+    internal sealed partial class CoachingGoalkeepingHandlingReader
     {
         internal static sbyte Invoke(CoachingAttributes group) => group.GoalkeepingHandling;
     }
 
-    internal sealed partial class ServiceHolder41
+    internal sealed partial class CoachTacticalSittingBackReader
     {
         internal static sbyte Fetch(CoachTacticalAttributes group) => group.SittingBack;
     }
 
-    internal sealed partial class ServiceHolder53
+    internal sealed partial class GoalkeeperThrowingReader
     {
         internal static sbyte Fetch(GoalKeeperAttributes group) => group.Throwing;
     }
 
-    internal sealed partial class ServiceHolder58
+    internal sealed partial class PhysicalPaceSetter
     {
         internal static void Invoke(PhysicalAttributes group, sbyte value) => group.Pace = value;
     }
 
-    internal sealed partial class ServiceHolder61
+    internal sealed partial class CoachTacticalFlamboyanceSetter
     {
         internal static void Write(CoachTacticalAttributes group, sbyte value) => group.Flamboyance = value;
     }
 
-    internal sealed partial class ServiceHolder67
+    internal sealed partial class PhysicalAccelerationSetter
     {
         internal static void Invoke(PhysicalAttributes group, sbyte value) => group.Acceleration = value;
     }
 
-    internal sealed partial class ServiceHolder76
+    internal sealed partial class GoalkeeperRushingOutSetter
     {
         internal static void Write(GoalKeeperAttributes group, sbyte value) => group.RushingOut = value;
     }
 
-    internal sealed partial class ServiceHolder83
+    internal sealed partial class CoachTacticalWidthReader
     {
         internal static sbyte Fetch(CoachTacticalAttributes group) => group.Width;
     }

@@ -106,7 +106,7 @@ namespace App2 {
                 PhysicalNaturalFitnessSetter.Invoke(attributes, window.CalculateAttributeValue(current, amount, mode, limit));
             }
             /// <summary>
-            /// Reads through PhysicalPaceReader and writes through ServiceHolder58 on the physical group
+            /// Reads through PhysicalPaceReader and writes through PhysicalPaceSetter on the physical group
             /// from PhysicalGroupOfPlayer.
             /// </summary>
             internal void ApplyPhysicalEffectSix(Player player) {
@@ -117,7 +117,7 @@ namespace App2 {
                 PlayMode mode = Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref limit);
-                ServiceHolder58.Invoke(attributes, window.CalculateAttributeValue(current, amount, mode, limit));
+                PhysicalPaceSetter.Invoke(attributes, window.CalculateAttributeValue(current, amount, mode, limit));
             }
             /// <summary>
             /// Reads through PhysicalStaminaReader and writes through PhysicalStaminaSetter.
@@ -204,13 +204,13 @@ namespace App2 {
                 HiddenInjuryPronenessSetter.Invoke(attributes, window.CalculateAttributeValue(current, amount, mode, limit));
             }
             /// <summary>
-            /// This is the last hidden variant: it reads through ServiceHolder99 and writes through
+            /// This is the last hidden variant: it reads through HiddenVersatilityReader and writes through
             /// HiddenVersatilitySetter.
             /// </summary>
             internal void ApplyHiddenEffectFive(Player player) {
                 HiddenAttributes attributes = PlayerCityList.Invoke(player);
                 ActionWindow window = Owner;
-                sbyte current = ServiceHolder99.Invoke(PlayerCityList.Invoke(player));
+                sbyte current = HiddenVersatilityReader.Invoke(PlayerCityList.Invoke(player));
                 sbyte amount = (sbyte)AttributeIndex;
                 PlayMode mode = Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);
@@ -245,13 +245,13 @@ namespace App2 {
 
             /// <summary>
             /// Updates one chairman attribute of the staff member. The group comes from
-            /// ChairmanGroupOfStaff; the value is read through ServiceHolder136 and written through
+            /// ChairmanGroupOfStaff; the value is read through ChairmanBusinessReader and written through
             /// ChairmanBusinessSetter.
             /// </summary>
             internal void ApplyChairmanEffectOne(Staff staff) {
                 ChairmanAttributes attributes = ChairmanGroupOfStaff.Invoke(staff);
                 ActionWindow window = Owner;
-                sbyte current = ServiceHolder136.Invoke(ChairmanGroupOfStaff.Invoke(staff));
+                sbyte current = ChairmanBusinessReader.Invoke(ChairmanGroupOfStaff.Invoke(staff));
                 // The cast is unchecked, the same as in the player methods: an Amount of 300 wraps
                 // to 44.
                 sbyte amount = (sbyte)Amount;

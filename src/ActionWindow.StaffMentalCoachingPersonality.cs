@@ -190,13 +190,13 @@ namespace App2
             }
 
             /// <summary>
-            /// Coaching attribute read through ServiceHolder27 and written through CoachingGoalkeepingHandlingSetter.
+            /// Coaching attribute read through CoachingGoalkeepingHandlingReader and written through CoachingGoalkeepingHandlingSetter.
             /// </summary>
             internal void ApplyCoachingFive(Staff staff)
             {
                 CoachingAttributes coach = CoachingGroupOfStaff.Invoke(staff);
                 ActionWindow owner = Owner;
-                sbyte currentValue = ServiceHolder27.Invoke(CoachingGroupOfStaff.Invoke(staff));
+                sbyte currentValue = CoachingGoalkeepingHandlingReader.Invoke(CoachingGroupOfStaff.Invoke(staff));
                 sbyte step = (sbyte)Amount;
                 PlayMode mode = Focus;
                 int? limit = default(int?);

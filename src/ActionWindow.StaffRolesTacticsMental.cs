@@ -120,7 +120,7 @@ namespace App2 {
             }
             /// <summary>
             /// Coach tactical handlers get their group from CoachTacticalGroupOfStaff. This one reads through
-            /// CoachTacticalAttackingReader and writes through ServiceHolder124.
+            /// CoachTacticalAttackingReader and writes through CoachTacticalAttackingSetter.
             /// </summary>
             internal void ApplyCoachUpdateOne(FMRTE_Framework.GameObjects.Staff staff) {
                 // The same getter is called again for the read, and the write targets this
@@ -132,7 +132,7 @@ namespace App2 {
                 PlayMode t = Focus;
                 System.Nullable<int> optional = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref optional);
-                ServiceHolder124.Write(tacticalAttributes, window.AdjustRating(rating, priority, t, optional));
+                CoachTacticalAttackingSetter.Write(tacticalAttributes, window.AdjustRating(rating, priority, t, optional));
             }
             /// <summary>
             /// Reads through CoachIndexConverterTwo and writes through TacticalDepthSetter.
@@ -161,7 +161,7 @@ namespace App2 {
                 TacticalDirectnessSetter.Write(tacticalAttributes, window.AdjustRating(rating, priority, t, optional));
             }
             /// <summary>
-            /// Reads through SingletonFiftyThree and writes through ServiceHolder61.
+            /// Reads through SingletonFiftyThree and writes through CoachTacticalFlamboyanceSetter.
             /// </summary>
             internal void ApplyCoachUpdateFour(FMRTE_Framework.GameObjects.Staff staff) {
                 FMRTE_Framework.GameObjects.CoachTacticalAttributes tacticalAttributes = CoachTacticalGroupOfStaff.Fetch(staff);
@@ -171,7 +171,7 @@ namespace App2 {
                 PlayMode t = Focus;
                 System.Nullable<int> optional = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref optional);
-                ServiceHolder61.Write(tacticalAttributes, window.AdjustRating(rating, priority, t, optional));
+                CoachTacticalFlamboyanceSetter.Write(tacticalAttributes, window.AdjustRating(rating, priority, t, optional));
             }
             /// <summary>
             /// Reads through CoachIndexConverterThree and writes through CoachWriterFive.
@@ -239,12 +239,12 @@ namespace App2 {
                 TacticalPressingSetter.Write(tacticalAttributes, window.AdjustRating(rating, priority, t, optional));
             }
             /// <summary>
-            /// Reads through ServiceHolder41 and writes through CoachTacticalSittingBackSetter.
+            /// Reads through CoachTacticalSittingBackReader and writes through CoachTacticalSittingBackSetter.
             /// </summary>
             internal void ApplyCoachUpdateTen(FMRTE_Framework.GameObjects.Staff staff) {
                 FMRTE_Framework.GameObjects.CoachTacticalAttributes tacticalAttributes = CoachTacticalGroupOfStaff.Fetch(staff);
                 ActionWindow window = Owner;
-                sbyte rating = ServiceHolder41.Fetch(CoachTacticalGroupOfStaff.Fetch(staff));
+                sbyte rating = CoachTacticalSittingBackReader.Fetch(CoachTacticalGroupOfStaff.Fetch(staff));
                 sbyte priority = (sbyte)Amount;
                 PlayMode t = Focus;
                 System.Nullable<int> optional = default(System.Nullable<int>);
@@ -291,13 +291,13 @@ namespace App2 {
                 TacticalUseOfSubstitutesSetter.Write(tacticalAttributes, window.AdjustRating(rating, priority, t, optional));
             }
             /// <summary>
-            /// Reads through ServiceHolder83 and writes through CoachTacticalWidthSetter, the last of the
+            /// Reads through CoachTacticalWidthReader and writes through CoachTacticalWidthSetter, the last of the
             /// coach tactical pairs.
             /// </summary>
             internal void ApplyCoachUpdateFourteen(FMRTE_Framework.GameObjects.Staff staff) {
                 FMRTE_Framework.GameObjects.CoachTacticalAttributes tacticalAttributes = CoachTacticalGroupOfStaff.Fetch(staff);
                 ActionWindow window = Owner;
-                sbyte rating = ServiceHolder83.Fetch(CoachTacticalGroupOfStaff.Fetch(staff));
+                sbyte rating = CoachTacticalWidthReader.Fetch(CoachTacticalGroupOfStaff.Fetch(staff));
                 sbyte priority = (sbyte)Amount;
                 PlayMode t = Focus;
                 System.Nullable<int> optional = default(System.Nullable<int>);

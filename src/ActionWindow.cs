@@ -322,7 +322,7 @@ namespace App2 {
             }
             
             /// <summary>
-            /// Reads through GoalkeeperRushingOutReader and writes through ServiceHolder76. The read and the write
+            /// Reads through GoalkeeperRushingOutReader and writes through GoalkeeperRushingOutSetter. The read and the write
             /// both go through GoalkeepingGroupOfPlayer on the same player.
             /// </summary>
             internal void ApplyGoalKeeperRatingNinth(FMRTE_Framework.GameObjects.Player player) {
@@ -333,7 +333,7 @@ namespace App2 {
                 PlayMode mode = this.Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);
                 NullableIntResetter.ResetToDefault(ref limit);
-                ServiceHolder76.Write(attributes, window.AdjustRating(currentValue, index, mode, limit));
+                GoalkeeperRushingOutSetter.Write(attributes, window.AdjustRating(currentValue, index, mode, limit));
             }
             
             /// <summary>
@@ -352,13 +352,13 @@ namespace App2 {
             }
             
             /// <summary>
-            /// Reads through ServiceHolder53 and writes through GoalkeeperThrowingSetter. This is the
+            /// Reads through GoalkeeperThrowingReader and writes through GoalkeeperThrowingSetter. This is the
             /// eleventh goalkeeping handler, one more than the technical set.
             /// </summary>
             internal void ApplyGoalKeeperRatingEleventh(FMRTE_Framework.GameObjects.Player player) {
                 FMRTE_Framework.GameObjects.GoalKeeperAttributes attributes = GoalkeepingGroupOfPlayer.Fetch(player);
                 ActionWindow window = this.Owner;
-                sbyte currentValue = ServiceHolder53.Fetch(GoalkeepingGroupOfPlayer.Fetch(player));
+                sbyte currentValue = GoalkeeperThrowingReader.Fetch(GoalkeepingGroupOfPlayer.Fetch(player));
                 sbyte index = ((sbyte)(this.AttributeIndex));
                 PlayMode mode = this.Kind;
                 System.Nullable<int> limit = default(System.Nullable<int>);

@@ -295,7 +295,7 @@ namespace App2
 
             internal void ApplyStaffByteSeventh(Staff staff)
             {
-                byte current = ServiceHolder111.Invoke(staff);
+                byte current = StaffRiskAndByteSeventhReader.Invoke(staff);
                 int? adjustment = null;
                 NullableIntResetter.ResetToDefault(ref adjustment);
                 StaffByteSeventhSetter.Invoke(staff, Owner.AdjustValue(current, (byte)Level, Strategy, adjustment));
@@ -303,14 +303,14 @@ namespace App2
 
             /// <summary>
             /// The value from ScoreAndStaffByteEighthReader is adjusted with Level and Strategy, and the result goes to
-            /// ServiceHolder110.
+            /// StaffByteEighthSetter.
             /// </summary>
             internal void ApplyStaffByteEighth(Staff staff)
             {
                 byte current = ScoreAndStaffByteEighthReader.Invoke(staff);
                 int? adjustment = null;
                 NullableIntResetter.ResetToDefault(ref adjustment);
-                ServiceHolder110.Invoke(staff, Owner.AdjustValue(current, (byte)Level, Strategy, adjustment));
+                StaffByteEighthSetter.Invoke(staff, Owner.AdjustValue(current, (byte)Level, Strategy, adjustment));
             }
         }
     }

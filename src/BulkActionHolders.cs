@@ -196,7 +196,7 @@ namespace App2
     {
         internal static void Invoke(Staff staff, byte value) => staff.StaffByteSixth = value;
     }
-    internal sealed partial class ServiceHolder111
+    internal sealed partial class StaffRiskAndByteSeventhReader
     {
         internal static byte Invoke(Staff staff) => staff.StaffByteSeventh;
     }
@@ -208,7 +208,7 @@ namespace App2
     {
         internal static byte Invoke(Staff staff) => staff.StaffByteEighth;
     }
-    internal sealed partial class ServiceHolder110
+    internal sealed partial class StaffByteEighthSetter
     {
         internal static void Invoke(Staff staff, byte value) => staff.StaffByteEighth = value;
     }

@@ -212,12 +212,12 @@ namespace App2
         internal static System.Windows.Controls.ComboBox Cast(object value) => (System.Windows.Controls.ComboBox)value;
     }
 
-    internal sealed partial class ServiceHolder47
+    internal sealed partial class StadiumUpgradeStartDateReader
     {
         internal static System.DateTime Invoke(StadiumUpgradeSchedule schedule) => schedule.StartDate;
     }
 
-    internal sealed partial class ServiceHolder121
+    internal sealed partial class StadiumUpgradeReducedSeatsReader
     {
         // The one schedule value the upgrade page shows that no other holder reads.
         internal static uint Invoke(StadiumUpgradeSchedule schedule) => schedule.NumberOfReducedSeats;
@@ -446,7 +446,7 @@ namespace App2
         // The sponsor a sponsor editor shows until its owner sets the one to edit.
         internal static Sponsor SelectedSponsor;
     }
-    internal sealed partial class ServiceHolder19
+    internal sealed partial class SponsorEditorInitializer
     {
         internal static void Initialize(SponsorEditor editor) => editor.InitializeComponent();
     }
@@ -484,7 +484,7 @@ namespace App2
     {
         internal static Team[] GetTeams(Club club) => club.Teams;
     }
-    internal sealed partial class ServiceHolder12
+    internal sealed partial class ClubShortNameReader
     {
         internal static string GetShortName(Club club) => club.ShortName;
     }
@@ -573,7 +573,7 @@ namespace App2
     {
         internal static Club Invoke(WageContribution contribution) => contribution.getClub();
     }
-    internal sealed partial class ServiceHolder70
+    internal sealed partial class WageContributionFooClubReader
     {
         internal static Club Invoke(WageContribution contribution) => contribution.getFooClub();
     }

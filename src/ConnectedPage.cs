@@ -43,7 +43,7 @@ namespace App2
             {
                 // Adding also passes the staff member's category, while removal needs only the
                 // item and title.
-                FavoriteAdder.AddFavorite(favoritesManager, RecordIdAndUriEscaper.ToFavoriteItem(this.CurrentStaff), mgrTitles.favBookmarksTeam, ServiceHolder94.GetCategory(this.CurrentStaff));
+                FavoriteAdder.AddFavorite(favoritesManager, RecordIdAndUriEscaper.ToFavoriteItem(this.CurrentStaff), mgrTitles.favBookmarksTeam, FullNameReader.GetCategory(this.CurrentStaff));
             }
             else
             {

@@ -86,7 +86,7 @@ namespace App2
         internal static int GetJoin(Person person) => person.ID;
     }
 
-    internal sealed partial class ServiceHolder94
+    internal sealed partial class FullNameReader
     {
         internal static string GetName(Person person) => person.Fullname;
     }
@@ -398,7 +398,7 @@ namespace App2
         internal static HiddenAttributes Invoke(Player player) => player.HiddenAttributes;
     }
 
-    internal sealed partial class ServiceHolder126
+    internal sealed partial class MentalGroupOfPlayer
     {
         internal static MentalAttributes Invoke(Player player) => player.MentalAttributes;
     }
@@ -408,7 +408,7 @@ namespace App2
         internal static GoalKeeperAttributes Invoke(Player player) => player.GoalKeeperAttributes;
     }
 
-    internal sealed partial class ServiceHolder23
+    internal sealed partial class PersonalityGroupOfPerson
     {
         internal static PersonalityAttributes Invoke(Person person) => person.PersonalityAttributes;
     }
@@ -456,7 +456,7 @@ namespace App2
         internal static List<string> Invoke(FMRTE_Framework.Settings.Config config) => config.PlayerListColumns;
     }
 
-    internal sealed partial class ServiceHolder48
+    internal sealed partial class PlayerListColumnsSetter
     {
         internal static void Invoke(FMRTE_Framework.Settings.Config config, List<string> columns) => config.PlayerListColumns = columns;
     }

@@ -25,7 +25,7 @@ namespace App2
         /// <summary>
         /// Read at construction and read again on each RefreshView.
         /// </summary>
-        private Club thisClub = ClubHolder3.Item;
+        private Club thisClub = NoClub.Item;
         /// <summary>
         /// Read only at construction; SaveChanges writes it to the contribution when its comparison
         /// holds.
@@ -46,8 +46,8 @@ namespace App2
             ContributionTypeComboBox.Items.Add(new KeyValuePair<Flag, string>(Flag.YourClub, "Your club"));
             ContributionTypeComboBox.DisplayMemberPath = "Value";
             ContributionTypeComboBox.SelectedValuePath = "Key";
-            thisClub = ClubHolder3.Item;
-            thisClub = ClubHolder3.Item;
+            thisClub = NoClub.Item;
+            thisClub = NoClub.Item;
 
 
             if (BaseObjectEqualityComparer.AreDifferentBaseObjects(Contribution, NoBaseObject.Value))

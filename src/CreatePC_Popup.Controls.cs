@@ -724,8 +724,8 @@ namespace App2
                 // Profile
                 this.HeadingPhysBox.DataContext = PlayerHiddenAttributesReader.Invoke(this.Staff);
                 // From here on each group binds to the object one accessor returns:
-                // PlayerHiddenAttributesReader here, then ServiceHolder126, GoalkeeperAttributesOfPlayer,
-                // ServiceHolder23, PlayerContractReader, PlayerTechnicalAttributesReader and PlayerPhysicalAttributesReader.
+                // PlayerHiddenAttributesReader here, then MentalGroupOfPlayer, GoalkeeperAttributesOfPlayer,
+                // PersonalityGroupOfPerson, PlayerContractReader, PlayerTechnicalAttributesReader and PlayerPhysicalAttributesReader.
                 // The accessor is called again for every box, so boxes in a group share one source
                 // only if it returns the same object each time.
                 this.HeadingPhysBox.SetBinding(TextBox.TextProperty, new Binding(StringTable.Get(126299)) { UpdateSourceTrigger = (UpdateSourceTrigger)IntConstants.Get(96976) });
@@ -745,13 +745,13 @@ namespace App2
                 this.VersatilityBox.SetBinding(TextBox.TextProperty, new Binding(StringTable.Get(122305)) { UpdateSourceTrigger = (UpdateSourceTrigger)IntConstants.Get(97004) });
 
                 // Mental
-                this.VisionBox.DataContext = ServiceHolder126.Invoke(this.Staff);
+                this.VisionBox.DataContext = MentalGroupOfPlayer.Invoke(this.Staff);
                 this.VisionBox.SetBinding(TextBox.TextProperty, new Binding(StringTable.Get(148982)) { UpdateSourceTrigger = (UpdateSourceTrigger)IntConstants.Get(97008) });
-                this.ComposureBox.DataContext = ServiceHolder126.Invoke(this.Staff);
+                this.ComposureBox.DataContext = MentalGroupOfPlayer.Invoke(this.Staff);
                 this.ComposureBox.SetBinding(TextBox.TextProperty, new Binding(StringTable.Get(148999)) { UpdateSourceTrigger = (UpdateSourceTrigger)IntConstants.Get(97012) });
-                this.DecisionBox.DataContext = ServiceHolder126.Invoke(this.Staff);
+                this.DecisionBox.DataContext = MentalGroupOfPlayer.Invoke(this.Staff);
                 this.DecisionBox.SetBinding(TextBox.TextProperty, new Binding(StringTable.Get(119763)) { UpdateSourceTrigger = (UpdateSourceTrigger)IntConstants.Get(97016) });
-                this.AnticipationBox.DataContext = ServiceHolder126.Invoke(this.Staff);
+                this.AnticipationBox.DataContext = MentalGroupOfPlayer.Invoke(this.Staff);
                 this.AnticipationBox.SetBinding(TextBox.TextProperty, new Binding(StringTable.Get(149024)) { UpdateSourceTrigger = (UpdateSourceTrigger)IntConstants.Get(97020) });
 
                 // Defence
@@ -780,13 +780,13 @@ namespace App2
                 this.HandlingBox.SetBinding(TextBox.TextProperty, new Binding(StringTable.Get(112516)) { UpdateSourceTrigger = (UpdateSourceTrigger)IntConstants.Get(97060) });
 
                 // Reputation
-                this.LoyaltyBox.DataContext = ServiceHolder23.Invoke(this.Staff);
+                this.LoyaltyBox.DataContext = PersonalityGroupOfPerson.Invoke(this.Staff);
                 this.LoyaltyBox.SetBinding(TextBox.TextProperty, new Binding(StringTable.Get(149043)) { UpdateSourceTrigger = (UpdateSourceTrigger)IntConstants.Get(97064) });
-                this.PressureBox.DataContext = ServiceHolder23.Invoke(this.Staff);
+                this.PressureBox.DataContext = PersonalityGroupOfPerson.Invoke(this.Staff);
                 this.PressureBox.SetBinding(TextBox.TextProperty, new Binding(StringTable.Get(149070)) { UpdateSourceTrigger = (UpdateSourceTrigger)IntConstants.Get(97068) });
-                this.ProfessionalismBox.DataContext = ServiceHolder23.Invoke(this.Staff);
+                this.ProfessionalismBox.DataContext = PersonalityGroupOfPerson.Invoke(this.Staff);
                 this.ProfessionalismBox.SetBinding(TextBox.TextProperty, new Binding(StringTable.Get(149107)) { UpdateSourceTrigger = (UpdateSourceTrigger)IntConstants.Get(97072) });
-                this.TemperamentBox.DataContext = ServiceHolder23.Invoke(this.Staff);
+                this.TemperamentBox.DataContext = PersonalityGroupOfPerson.Invoke(this.Staff);
                 this.TemperamentBox.SetBinding(TextBox.TextProperty, new Binding(StringTable.Get(149126)) { UpdateSourceTrigger = (UpdateSourceTrigger)IntConstants.Get(97076) });
 
                 // Value

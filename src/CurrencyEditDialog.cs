@@ -94,7 +94,7 @@ namespace App2
 				}
 				else
 				{
-					CurrencyValueSetter.Invoke(existing, ServiceHolder139.Invoke(currentCurrency));
+					CurrencyValueSetter.Invoke(existing, CurrencyValueReader.Invoke(currentCurrency));
 					CurrencySymbolSetter.Invoke(existing, CurrencySymbolReader.Invoke(currentCurrency));
 				}
 
@@ -149,7 +149,7 @@ namespace App2
 		{
 			NameTextBox.Text = CurrencyNameReader.Invoke(currentCurrency);
 			SymbolTextBox.Text = CurrencySymbolReader.Invoke(currentCurrency);
-			RateTextBox.Text = string.Concat(ServiceHolder139.Invoke(currentCurrency));
+			RateTextBox.Text = string.Concat(CurrencyValueReader.Invoke(currentCurrency));
 		}
 
 		private bool HasSameName(Currency currency)

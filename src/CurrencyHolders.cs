@@ -137,7 +137,7 @@ namespace App2
 		internal static void Invoke(Currency currency, string value) => currency.Symbol = value;
 	}
 
-	internal sealed partial class ServiceHolder139
+	internal sealed partial class CurrencyValueReader
 	{
 		internal static double Invoke(Currency currency) => currency.Value;
 	}

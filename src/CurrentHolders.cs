@@ -16,11 +16,11 @@ namespace App2
 	{
 		internal static CurrencyEditDialog Current;
 	}
-	internal sealed class ImageHolder2
+	internal sealed class NullBitmapSource
 	{
 		internal static System.Windows.Media.Imaging.BitmapSource Current;
 	}
-	internal sealed class PanelHolder2
+	internal sealed class NullStackPanel
 	{
 		internal static System.Windows.Controls.StackPanel Current;
 	}
@@ -36,7 +36,7 @@ namespace App2
 	{
 		internal static FMRTE_Framework.BackupManager.BackupManager Current;
 	}
-	internal sealed class TransferPreferenceHolder3
+	internal sealed class NullNationTransferPreferenceList
 	{
 		internal static System.Collections.Generic.List<FMRTE_Framework.GameObjects.NationTransferPreference> Current;
 	}
@@ -48,7 +48,7 @@ namespace App2
 	{
 		internal static System.Collections.Generic.List<FMRTE_Framework.GameObjects.Bonus> Current;
 	}
-	internal sealed class ProfileHolder3
+	internal sealed class NullMainWindow
 	{
 		internal static MainWindow4 Current;
 	}
@@ -56,7 +56,7 @@ namespace App2
 	{
 		internal static LicenseProvider Current;
 	}
-	internal sealed class ProviderHolder2
+	internal sealed class NullModuleInfo
 	{
 		internal static ModuleInfo Current;
 	}

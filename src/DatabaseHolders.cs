@@ -184,7 +184,7 @@ namespace App2
 		internal static Club Invoke(uint address) => new Club(address);
 	}
 
-	internal sealed partial class ServiceHolder134
+	internal sealed partial class GamerAtAddress
 	{
 		internal static Gamer Get(uint address) => new Gamer(address);
 	}
@@ -324,7 +324,7 @@ namespace App2
 		internal static int GetId(MediaSource media) => media.ID;
 	}
 
-	internal sealed partial class ServiceHolder90
+	internal sealed partial class InjuryIdReader
 	{
 		internal static int Invoke(Injury injury) => injury.ID;
 		internal static int GetId(Injury injury) => injury.ID;

@@ -14,9 +14,9 @@ namespace App2 {
 			/// </summary>
 			internal bool MatchesMedia(FMRTE_Framework.GameObjects.MediaSource item) => MediaSourceIdReader.GetId(item) == MediaSourceIdReader.GetId(Media) + ConstantTable.Lookup(117707);
 			/// <summary>
-			/// Same comparison for injuries, with both ids read through ServiceHolder90.
+			/// Same comparison for injuries, with both ids read through InjuryIdReader.
 			/// </summary>
-			internal bool MatchesWound(FMRTE_Framework.GameObjects.Injury item) => ServiceHolder90.GetId(item) == ServiceHolder90.GetId(ReferenceInjury) + ConstantTable.Lookup(117711);
+			internal bool MatchesWound(FMRTE_Framework.GameObjects.Injury item) => InjuryIdReader.GetId(item) == InjuryIdReader.GetId(ReferenceInjury) + ConstantTable.Lookup(117711);
 			internal bool MatchesPrize(FMRTE_Framework.GameObjects.Award item) => AwardIdReader.GetId(item) == AwardIdReader.GetId(Prize) + ConstantTable.Lookup(117715);
 			internal bool MatchesArea(FMRTE_Framework.GameObjects.LocalRegion item) => LocalRegionIdReader.GetId(item) == LocalRegionIdReader.GetId(Area) + ConstantTable.Lookup(117719);
 			/// <summary>

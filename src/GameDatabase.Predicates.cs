@@ -97,7 +97,7 @@ namespace App2
 			internal bool IsStadiumTypeMatch(Stadium stadium) => StadiumKeyBuilder.Invoke(stadium) == ConstantTable.Lookup(117647);
 			internal int GetWeatherId(Weather weather) => WeatherIdReader.Invoke(weather);
 			internal int GetMediaSourceId(MediaSource mediaSource) => MediaSourceIdReader.Invoke(mediaSource);
-			internal bool IsInjuryTypeMatch(Injury injury) => ServiceHolder90.Invoke(injury) == ConstantTable.Lookup(117651);
+			internal bool IsInjuryTypeMatch(Injury injury) => InjuryIdReader.Invoke(injury) == ConstantTable.Lookup(117651);
 			internal int GetAwardId(Award award) => AwardIdReader.Invoke(award);
 			internal int GetLocalRegionId(LocalRegion region) => LocalRegionIdReader.Invoke(region);
 			internal bool IsCurrencyTypeMatch(GameCurrency currency) => CurrencyIdReader.Invoke(currency) == ConstantTable.Lookup(117655);

@@ -137,7 +137,7 @@ namespace App2
             if (BaseObjectEqualityComparer.AreDifferentBaseObjects(references.ReferenceInjury, NoBaseObject.Value))
             {
                 Injury matchingInjury = Injuries.Find(references.MatchesWound);
-                info.TraceValueChain(StringTable.Get(30245), ServiceHolder90.Invoke(references.ReferenceInjury), references.ReferenceInjury.Address, matchingInjury.Address);
+                info.TraceValueChain(StringTable.Get(30245), InjuryIdReader.Invoke(references.ReferenceInjury), references.ReferenceInjury.Address, matchingInjury.Address);
             }
             #endregion
             #region Award

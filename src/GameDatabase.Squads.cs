@@ -180,7 +180,7 @@ namespace App2
                             // managerId of 5 with an offset of 7 gives -2, which wraps to
                             // 4294967294.
                             uint gamerId = (uint)((long)managerId - ShortTableOne.ShortValue01);
-                            Gamer gamer = ServiceHolder134.Get(gamerId);
+                            Gamer gamer = GamerAtAddress.Get(gamerId);
                             if (gamer.IsValid())
                             {
                                 DataSourceAddressesReader.Invoke(context).ManagerState.SelectedGamerId = MemoryAccess.ToUInt322(FlagSetFactory.CreateFlagSetFromUInt(gamer.UniqueId));

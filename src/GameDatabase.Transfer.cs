@@ -79,7 +79,7 @@ namespace App2
                         if (player.IsValid()) DataSourceAddressesReader.Get(context).Config.PlayerPointer = MemoryAccess.ToUInt32(FlagSetFactory.CreateFlagSetFromUInt(player.PersonAddress));
                         if (team.IsValid()) LayoutListVTableSignatureSetter.Set(DataSourceAddressesReader.Get(context).Input, MemoryAccess.ToUInt32(FlagSetFactory.CreateFlagSetFromUInt(team.Address)));
                         if (club.IsValid()) LayoutListVTableSignatureSetter.Set(DataSourceAddressesReader.Get(context).Output, MemoryAccess.ToUInt32(FlagSetFactory.CreateFlagSetFromUInt(club.Address)));
-                        LogMessage(StringConcatenation.Concatenate(StringTable.Get(35482), ServiceHolder94.Get(player)), (ActivityState)ConstantTable.Lookup(57700));
+                        LogMessage(StringConcatenation.Concatenate(StringTable.Get(35482), FullNameReader.Get(player)), (ActivityState)ConstantTable.Lookup(57700));
                         return ConstantTable.Lookup(57704) != 0;
                     }
                     LogMessage(StringTable.Get(35603), (ActivityState)ConstantTable.Lookup(57708));

@@ -1,6 +1,6 @@
 /*
  * Edits one general position held in the shared Scout.GeneralPositions list. The caller sets
- * PositionType, and then load finds the first list entry whose ServiceHolder137 key equals it. It
+ * PositionType, and then load finds the first list entry whose GeneralPositionTypeReader key equals it. It
  * remembers that entry's index and binds every TextBox to the entry or to objects obtained from
  * it. Later, save writes SelectedPosition back into the list at that same index while holding a
  * lock on the list. The two goalkeeper group boxes are shown or hidden together by a pair of check
@@ -50,7 +50,7 @@ namespace App2
         /// </summary>
         public FMRTE_Framework.Scouting.GeneralPosition SelectedPosition;
         /// <summary>
-        /// Must be set before load runs; load compares it with ServiceHolder137.Get of each list
+        /// Must be set before load runs; load compares it with GeneralPositionTypeReader.Get of each list
         /// entry to choose which one to edit.
         /// </summary>
         public EnumPlayerGeneralPositions PositionType; //general position to load
@@ -288,7 +288,7 @@ namespace App2
                 // the same key are never selected by this page.
                 for (int i = 0; i < Scout.GeneralPositions.Count; i++)
                 {
-                    if (ServiceHolder137.Get(Scout.GeneralPositions[i]) == s)
+                    if (GeneralPositionTypeReader.Get(Scout.GeneralPositions[i]) == s)
                     {
                         positionIndex = i;
                         break;

@@ -121,7 +121,7 @@
 
 				// Each threshold must be at least the one before it; a band whose threshold is not
 				// above the previous one can never be chosen.
-				if (randomNumber < ServiceHolder37.Invoke(generatorProbability)) {
+				if (randomNumber < ThresholdBand1.Invoke(generatorProbability)) {
 					// The cast to byte keeps only the low eight bits, so each range has to stay
 					// within 0 to 255 to come out unchanged.
 					return (byte)random.Next(IntConstants.Get(21624), IntConstants.Get(21628));

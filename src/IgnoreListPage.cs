@@ -195,7 +195,7 @@ namespace App2
         public override string SaveSettings()
         {
             ConfigIgnoredLanguagesSetter.Invoke(AppPaths.Configuration, BuildIgnoreList(SelectedList));
-            ServiceHolder52.Invoke(AppPaths.Configuration, BuildIgnoreList(StaffSelectedList));
+            IgnoredStaffSetter.Invoke(AppPaths.Configuration, BuildIgnoreList(StaffSelectedList));
             if (EnableCheckBox.IsChecked.HasValue) IgnoreListEnabledSetter.Invoke(AppPaths.Configuration, EnableCheckBox.IsChecked.Value);
             StateHolderHundredSeven.Invoke(AppPaths.Configuration);
             return TextFormatter.Normalize("ELMConfigurator.EFMPlugins.ELM.Dialogs.WpfHideStaffAndLanguages.dll");

@@ -308,8 +308,8 @@ namespace App2 {
 					internal bool IsClubWageContribution(FMRTE_Framework.GameObjects.WageContribution contribution) {
 						int r;
         				
-						if ( BaseObjectEqualityComparer.AreDifferentBaseObjects(WageContributionClubReader.Get(contribution), NoBaseObject.Value) && BaseObjectEqualityComparer.AreDifferentBaseObjects(ServiceHolder70.Get(contribution), NoBaseObject.Value)) {
-        					if (RecordIdAndUriEscaper.Get(WageContributionClubReader.Get(contribution)) != RecordIdAndUriEscaper.Get(Club)) r = RecordIdAndUriEscaper.Get(ServiceHolder70.Get(contribution)) == RecordIdAndUriEscaper.Get(Club) ? 1 : 0; else r = IntConstants.Get(118051);
+						if ( BaseObjectEqualityComparer.AreDifferentBaseObjects(WageContributionClubReader.Get(contribution), NoBaseObject.Value) && BaseObjectEqualityComparer.AreDifferentBaseObjects(WageContributionFooClubReader.Get(contribution), NoBaseObject.Value)) {
+        					if (RecordIdAndUriEscaper.Get(WageContributionClubReader.Get(contribution)) != RecordIdAndUriEscaper.Get(Club)) r = RecordIdAndUriEscaper.Get(WageContributionFooClubReader.Get(contribution)) == RecordIdAndUriEscaper.Get(Club) ? 1 : 0; else r = IntConstants.Get(118051);
 						}
 						else {
         					r = IntConstants.Get(118055);

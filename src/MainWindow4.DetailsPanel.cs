@@ -65,7 +65,7 @@ namespace App2
 		/// <summary>
 		/// The header starts with the numeric id only when it is above the limit from
 		/// IntConstants.Get(77572); at or below it, the line starts with the value from
-		/// ServiceHolder94.
+		/// FullNameReader.
 		/// </summary>
 		private void ShowPlayerStaffDetails(TabItem tab)
 		{
@@ -80,7 +80,7 @@ namespace App2
 					{
 						id,
 						StringTable.GetString(81862),
-						ServiceHolder94.Invoke(playerStaff),
+						FullNameReader.Invoke(playerStaff),
 						StringTable.GetString(20084),
 						AgeAndCurrentAbilityReader.Invoke(playerStaff),
 						StringTable.GetString(16705),
@@ -92,7 +92,7 @@ namespace App2
 				{
 					this.StatusLabel.Content = string.Concat(new object[]
 					{
-						ServiceHolder94.Invoke(playerStaff),
+						FullNameReader.Invoke(playerStaff),
 						StringTable.GetString(20084),
 						AgeAndCurrentAbilityReader.Invoke(playerStaff),
 						StringTable.GetString(16705),
@@ -106,7 +106,7 @@ namespace App2
 				bool hasOwner = ManagerCheck.Invoke(playerStaff);
 				if (hasOwner)
 				{
-					this.ManageButton.Content = ServiceHolder12.Invoke(ClubOfTeamOrContract.Invoke(OwnerResolver.Invoke(playerStaff)));
+					this.ManageButton.Content = ClubShortNameReader.Invoke(ClubOfTeamOrContract.Invoke(OwnerResolver.Invoke(playerStaff)));
 					// The Tag holds the same object that ShowClubInfo receives; the chain of calls
 					// is evaluated again each time rather than stored once.
 					this.ManageButton.Tag = ClubOfTeamOrContract.Invoke(OwnerResolver.Invoke(playerStaff));
@@ -117,7 +117,7 @@ namespace App2
 					bool isRegistered = PlayerValidCheck.Invoke(playerStaff);
 					if (isRegistered)
 					{
-						this.ManageButton.Content = ServiceHolder12.Invoke(ClubOfTeamOrContract.Invoke(ContractOfStaffOrPlayer.Invoke(playerStaff)));
+						this.ManageButton.Content = ClubShortNameReader.Invoke(ClubOfTeamOrContract.Invoke(ContractOfStaffOrPlayer.Invoke(playerStaff)));
 						this.ManageButton.Tag = ClubOfTeamOrContract.Invoke(ContractOfStaffOrPlayer.Invoke(playerStaff));
 						this.ShowClubInfo(ClubOfTeamOrContract.Invoke(ContractOfStaffOrPlayer.Invoke(playerStaff)));
 					}
@@ -162,7 +162,7 @@ namespace App2
 					{
 						id,
 						StringTable.GetString(81862),
-						ServiceHolder94.Invoke(player),
+						FullNameReader.Invoke(player),
 						StringTable.GetString(19561),
 						AgeAndCurrentAbilityReader.Invoke(player),
 						StringTable.GetString(16705),
@@ -174,7 +174,7 @@ namespace App2
 				{
 					this.StatusLabel.Content = string.Concat(new object[]
 					{
-						ServiceHolder94.Invoke(player),
+						FullNameReader.Invoke(player),
 						StringTable.GetString(19561),
 						AgeAndCurrentAbilityReader.Invoke(player),
 						StringTable.GetString(16705),
@@ -187,7 +187,7 @@ namespace App2
 				bool hasOwner = ManagerCheck.Invoke(player);
 				if (hasOwner)
 				{
-					this.ManageButton.Content = ServiceHolder12.Invoke(ClubOfTeamOrContract.Invoke(OwnerResolver.Invoke(player)));
+					this.ManageButton.Content = ClubShortNameReader.Invoke(ClubOfTeamOrContract.Invoke(OwnerResolver.Invoke(player)));
 					this.ManageButton.Tag = ClubOfTeamOrContract.Invoke(OwnerResolver.Invoke(player));
 					this.ShowClubInfo(ClubOfTeamOrContract.Invoke(OwnerResolver.Invoke(player)));
 				}
@@ -196,7 +196,7 @@ namespace App2
 					bool isRegistered = PlayerValidCheck.Invoke(player);
 					if (isRegistered)
 					{
-						this.ManageButton.Content = ServiceHolder12.Invoke(ClubOfTeamOrContract.Invoke(ContractOfStaffOrPlayer.Invoke(player)));
+						this.ManageButton.Content = ClubShortNameReader.Invoke(ClubOfTeamOrContract.Invoke(ContractOfStaffOrPlayer.Invoke(player)));
 						this.ManageButton.Tag = ClubOfTeamOrContract.Invoke(ContractOfStaffOrPlayer.Invoke(player));
 						this.ShowClubInfo(ClubOfTeamOrContract.Invoke(ContractOfStaffOrPlayer.Invoke(player)));
 					}
@@ -230,7 +230,7 @@ namespace App2
 				FMRTE_Framework.GameObjects.Staff staff = StaffCaster.ToStaff(tab.Tag);
 				this.StatusLabel.Content = string.Concat(new object[]
 				{
-					ServiceHolder94.Invoke(staff),
+					FullNameReader.Invoke(staff),
 					StringTable.GetString(20084),
 					AgeAndCurrentAbilityReader.Invoke(staff),
 					StringTable.GetString(16705),
@@ -240,7 +240,7 @@ namespace App2
 				bool hasEmployer = StaffContractCheck.Invoke(staff);
 				if (hasEmployer)
 				{
-					this.ManageButton.Content = ServiceHolder12.Invoke(ClubOfTeamOrContract.Invoke(ContractOfStaffOrPlayer.Invoke(staff)));
+					this.ManageButton.Content = ClubShortNameReader.Invoke(ClubOfTeamOrContract.Invoke(ContractOfStaffOrPlayer.Invoke(staff)));
 					this.ManageButton.Tag = ClubOfTeamOrContract.Invoke(ContractOfStaffOrPlayer.Invoke(staff));
 					this.ShowClubInfo(ClubOfTeamOrContract.Invoke(ContractOfStaffOrPlayer.Invoke(staff)));
 				}
@@ -256,7 +256,7 @@ namespace App2
 					bool matchesPrimary = BaseObjectEqualityComparer.AreDifferentBaseObjects(StaffOtherTeamReader.Invoke(staff), NoBaseObject.Value);
 					if (matchesPrimary)
 					{
-						this.ManageButton.Content = ThreeObjectConcatenator.ConcatThree(StaffOtherTeamReader.Invoke(staff), StringTable.GetString(16705), ServiceHolder73.Invoke(staff));
+						this.ManageButton.Content = ThreeObjectConcatenator.ConcatThree(StaffOtherTeamReader.Invoke(staff), StringTable.GetString(16705), StaffRoleTextReader.Invoke(staff));
 						this.ManageButton.Tag = NationLoader.Resolve(TeamClubAddressReader.Invoke(StaffOtherTeamReader.Invoke(staff)));
 					}
 					else
@@ -264,7 +264,7 @@ namespace App2
 						bool matchesSecondary = BaseObjectEqualityComparer.AreDifferentBaseObjects(StaffTeamReader.Invoke(staff), NoBaseObject.Value);
 						if (matchesSecondary)
 						{
-							this.ManageButton.Content = StringJoiner.JoinThreeStrings(ServiceHolder12.Invoke(TeamClubReader.Invoke(StaffTeamReader.Invoke(staff))), StringTable.GetString(16705), StaffJobTextReader.Invoke(staff));
+							this.ManageButton.Content = StringJoiner.JoinThreeStrings(ClubShortNameReader.Invoke(TeamClubReader.Invoke(StaffTeamReader.Invoke(staff))), StringTable.GetString(16705), StaffJobTextReader.Invoke(staff));
 							this.ManageButton.Tag = ClubAtAddress.Resolve(TeamClubAddressReader.Invoke(StaffTeamReader.Invoke(staff)));
 						}
 						else

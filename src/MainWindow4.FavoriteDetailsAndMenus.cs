@@ -67,7 +67,7 @@ namespace App2 {
                 FMRTE_Framework.GameObjects.Gamer gamer = GamerCast.Cast(tab.Tag);
                 System.Windows.Controls.Label label = this.StatusLabel;
                 object[] parts = ObjectArrayFactory.CreateObjectArray(IntConstants.Get(77796));
-                parts[IntConstants.Get(77800)] = ServiceHolder94.Fetch(gamer);
+                parts[IntConstants.Get(77800)] = FullNameReader.Fetch(gamer);
                 parts[IntConstants.Get(77804)] = StringTable.cb063e64f6b522abe1318a66a59ec7f3b(20084);
                 parts[IntConstants.Get(77808)] = (object)AgeAndCurrentAbilityReader.Fetch(gamer);
                 parts[IntConstants.Get(77812)] = StringTable.cb063e64f6b522abe1318a66a59ec7f3b(16705);
@@ -78,7 +78,7 @@ namespace App2 {
                 // call all use the same ClubOfTeamOrContract result, and
                 // ShowNation is not called.
                 if (StaffContractCheck.Fetch(gamer)) {
-                    this.ManageButton.Content = ((object)(ServiceHolder12.Fetch(ClubOfTeamOrContract.Fetch(ContractOfStaffOrPlayer.Fetch(gamer)))));
+                    this.ManageButton.Content = ((object)(ClubShortNameReader.Fetch(ClubOfTeamOrContract.Fetch(ContractOfStaffOrPlayer.Fetch(gamer)))));
                     this.ManageButton.Tag = ((object)(ClubOfTeamOrContract.Fetch(ContractOfStaffOrPlayer.Fetch(gamer))));
                     this.ShowClub(ClubOfTeamOrContract.Fetch(ContractOfStaffOrPlayer.Fetch(gamer)));
                 }
@@ -90,14 +90,14 @@ namespace App2 {
                     // NoBaseObject.Value, only the first branch's caption
                     // and Tag are used.
                     if (BaseObjectEqualityComparer.AreDifferentBaseObjects(StaffOtherTeamReader.Fetch(gamer), NoBaseObject.Value)) {
-                        this.ManageButton.Content = ((object)(ThreeObjectConcatenator.ConcatThree(StaffOtherTeamReader.Fetch(gamer), StringTable.cb063e64f6b522abe1318a66a59ec7f3b(16705), ServiceHolder73.Fetch(gamer))));
+                        this.ManageButton.Content = ((object)(ThreeObjectConcatenator.ConcatThree(StaffOtherTeamReader.Fetch(gamer), StringTable.cb063e64f6b522abe1318a66a59ec7f3b(16705), StaffRoleTextReader.Fetch(gamer))));
                         // The Tag is loaded through NationLoader here but through
                         // ClubAtAddress in the StaffTeamReader branch. The object a later click
                         // finds in Tag depends on which branch ran.
                         this.ManageButton.Tag = ((object)(NationLoader.FromAddress(TeamClubAddressReader.Fetch(StaffOtherTeamReader.Fetch(gamer)))));
                     }
                     else if (BaseObjectEqualityComparer.AreDifferentBaseObjects(StaffTeamReader.Fetch(gamer), NoBaseObject.Value)) {
-                        this.ManageButton.Content = ((object)(StringJoiner.JoinThreeStrings(ServiceHolder12.Fetch(TeamClubReader.Fetch(StaffTeamReader.Fetch(gamer))), StringTable.cb063e64f6b522abe1318a66a59ec7f3b(16705), StaffJobTextReader.Fetch(gamer))));
+                        this.ManageButton.Content = ((object)(StringJoiner.JoinThreeStrings(ClubShortNameReader.Fetch(TeamClubReader.Fetch(StaffTeamReader.Fetch(gamer))), StringTable.cb063e64f6b522abe1318a66a59ec7f3b(16705), StaffJobTextReader.Fetch(gamer))));
                         this.ManageButton.Tag = ((object)(ClubAtAddress.FromAddress(TeamClubAddressReader.Fetch(StaffTeamReader.Fetch(gamer)))));
                     }
                     else {
@@ -189,11 +189,11 @@ namespace App2 {
         /// <summary>
         /// The MenuItem's Tag must hold a boxed uint. Unboxing any other type, even an int, throws
         /// InvalidCastException, and there is no catch here. The gamer is loaded by id through
-        /// ServiceHolder134 and then opened via OpenInTab.
+        /// GamerAtAddress and then opened via OpenInTab.
         /// </summary>
         private void FavoriteMenuShowGamerProfile(object sender, System.Windows.RoutedEventArgs e) {
             uint id = ((uint)(MenuItemCaster.ToMenuItem(e.Source).Tag));
-            this.OpenInTab(ServiceHolder134.FromAddress(id), IntConstants.Get(78008) != 0, "");
+            this.OpenInTab(GamerAtAddress.FromAddress(id), IntConstants.Get(78008) != 0, "");
         }
         
         /// <summary>

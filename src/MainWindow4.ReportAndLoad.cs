@@ -104,7 +104,7 @@ namespace App2
             TransferBid bid = new TransferBid();
             BidPlayerIdSetter.Invoke(bid, IntConstants.Get(76772));
             BidClubIdSetter.Invoke(bid, IntConstants.Get(76776));
-            ServiceHolder115.Invoke(bid, IntConstants.Get(76780));
+            TransferBidAmountSetter.Invoke(bid, IntConstants.Get(76780));
             CurrencyLoaderBidSetter.Invoke(loader, bid);
 
             ClubMembership membership = new ClubMembership();

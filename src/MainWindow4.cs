@@ -235,7 +235,7 @@ namespace App2 {
                 // only the id or the contract.
                 IconTabItem playerTab;
                 playerTab = new IconTabItem();
-                playerTab.Header = ServiceHolder94.Invoke(filter.Player);
+                playerTab.Header = FullNameReader.Invoke(filter.Player);
                 playerTab.Content = playerTabs;
                 TabIconSink.Invoke(playerTab, IconTabItem.IconPlayer);
                 playerTab.Tag = filter.Player;

@@ -71,13 +71,13 @@ namespace App2
 		internal static int Fetch(FMRTE_Framework.GameObjects.BaseObject record) => Get(record);
 	}
 
-	internal sealed partial class ServiceHolder94
+	internal sealed partial class FullNameReader
 	{
 		internal static string Invoke(FMRTE_Framework.GameObjects.Person person) => person.Fullname;
 		internal static string Fetch(FMRTE_Framework.GameObjects.Person person) => person.Fullname;
 	}
 
-	internal sealed partial class ServiceHolder12
+	internal sealed partial class ClubShortNameReader
 	{
 		internal static string Invoke(FMRTE_Framework.GameObjects.Club club) => Fetch(club);
 	}
@@ -320,12 +320,12 @@ namespace App2
 		internal static void Invoke(FMRTE_Framework.Settings.Config config, bool value) => config.SearchOption3 = value;
 	}
 
-	internal sealed partial class ServiceHolder28
+	internal sealed partial class SearchOption3Reader
 	{
 		internal static bool Invoke(FMRTE_Framework.Settings.Config config) => config.SearchOption3;
 	}
 
-	internal sealed partial class ServiceHolder49
+	internal sealed partial class SearchOption4Setter
 	{
 		internal static void Invoke(FMRTE_Framework.Settings.Config config, bool value) => config.SearchOption4 = value;
 	}
@@ -345,7 +345,7 @@ namespace App2
 		internal static bool Invoke(FMRTE_Framework.Settings.Config config) => config.SearchOption5;
 	}
 
-	internal sealed partial class ServiceHolder95
+	internal sealed partial class SearchOption6Setter
 	{
 		internal static void Invoke(FMRTE_Framework.Settings.Config config, bool value) => config.SearchOption6 = value;
 	}
@@ -566,12 +566,12 @@ namespace App2
 		internal static FMRTE_Framework.GameObjects.Contract Fetch(FMRTE_Framework.GameObjects.Staff staff) => Get(staff);
 	}
 
-	internal sealed partial class ServiceHolder73
+	internal sealed partial class StaffRoleTextReader
 	{
 		internal static string Fetch(FMRTE_Framework.GameObjects.Staff staff) => Invoke(staff);
 	}
 
-	internal sealed partial class ServiceHolder134
+	internal sealed partial class GamerAtAddress
 	{
 		internal static FMRTE_Framework.GameObjects.Gamer FromAddress(uint address) => Get(address);
 	}
@@ -601,7 +601,7 @@ namespace App2
 		internal static FMRTE_Framework.GameObjects.Club Get(FMRTE_Framework.GameObjects.WageContribution contribution) => contribution.getClub();
 	}
 
-	internal sealed partial class ServiceHolder70
+	internal sealed partial class WageContributionFooClubReader
 	{
 		internal static FMRTE_Framework.GameObjects.Club Get(FMRTE_Framework.GameObjects.WageContribution contribution) => contribution.getFooClub();
 	}

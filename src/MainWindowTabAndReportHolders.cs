@@ -263,7 +263,7 @@ namespace App2
 		internal static void Invoke(TransferBid bid, int clubId) => bid.ClubId = clubId;
 	}
 
-	internal sealed partial class ServiceHolder115
+	internal sealed partial class TransferBidAmountSetter
 	{
 		internal static void Invoke(TransferBid bid, int amount) => bid.Amount = amount;
 	}

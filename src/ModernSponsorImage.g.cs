@@ -42,7 +42,7 @@ namespace App2 {
         public SponsorEditor() {
             this.IsEnabled = global::App2.IntConstants.Get(81148) != 0;
             this.Sponsor = global::App2.SponsorRegistry.SelectedSponsor;
-            global::App2.ServiceHolder19.Initialize(this);
+            global::App2.SponsorEditorInitializer.Initialize(this);
         }
         
         /// <summary>

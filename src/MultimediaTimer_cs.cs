@@ -28,7 +28,7 @@ namespace App2
         /// </summary>
         internal static System.RuntimeTypeHandle GetTypeHandle() => typeof(StaffPortraitPanel).TypeHandle;
     }
-    internal sealed class HyperlinkCaster2
+    internal sealed class HyperlinkCast
     {
         internal static System.Windows.Documents.Hyperlink CastToHyperlink(object value) => (System.Windows.Documents.Hyperlink)value;
     }
@@ -256,7 +256,7 @@ namespace App2
         /// </summary>
         internal static TransferRow CastToTeamRecord(object value) => (TransferRow)value;
     }
-    internal sealed class SquadRecordCaster2
+    internal sealed class PlayerListWindowCast
     {
         internal static PlayerListWindow CastToSquadRecord(object value) => (PlayerListWindow)value;
     }
@@ -505,7 +505,7 @@ namespace App2
         /// </summary>
         internal static ManagerException AsLayoutElement(object value) => value as ManagerException;
     }
-    internal sealed class UIElementCaster2
+    internal sealed class UIElementCast
     {
         internal static System.Windows.UIElement CastToUIElement(object value) => (System.Windows.UIElement)value;
     }

@@ -184,7 +184,7 @@ namespace App2 {
             }
             swapPlayer = found;
             hasChanges = true;
-            summaryBox.Text = global::App2.ServiceHolder94.Invoke(swapPlayer);
+            summaryBox.Text = global::App2.FullNameReader.Invoke(swapPlayer);
             summaryGroup.Background = accentBrush;
         }
         

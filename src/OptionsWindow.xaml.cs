@@ -358,7 +358,7 @@ namespace App2
 
             /// <summary>
             /// Physical handlers take their group from PhysicalGroupOfPlayer as PhysicalAttributes. This one
-            /// reads through PhysicalAccelerationReader and writes through ServiceHolder67.
+            /// reads through PhysicalAccelerationReader and writes through PhysicalAccelerationSetter.
             /// </summary>
             internal void AdjustPhysicalAttribute01(Player player)
             {
@@ -371,7 +371,7 @@ namespace App2
                 PlayMode mode = Kind;
                 int? priority = null;
                 NullableIntResetter.ResetToDefault(ref priority);
-                ServiceHolder67.Invoke(attributes, @this.ComputeAttributeValue(percentage, qualityDelta, mode, priority));
+                PhysicalAccelerationSetter.Invoke(attributes, @this.ComputeAttributeValue(percentage, qualityDelta, mode, priority));
             }
 
             /// <summary>

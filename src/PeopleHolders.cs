@@ -214,7 +214,7 @@ namespace App2
         internal static sbyte Fetch(GoalKeeperAttributes group) => Invoke(group);
         internal static sbyte Invoke(GoalKeeperAttributes group) => group.Communication;
     }
-    internal sealed partial class ServiceHolder34
+    internal sealed partial class GoalkeepingCopyCommunicationSetter
     {
         internal static void Invoke(GoalkeeperAttributes copy, sbyte value) => copy.Communication = value;
     }
@@ -280,7 +280,7 @@ namespace App2
     {
         internal static void Invoke(GoalkeeperAttributes copy, sbyte value) => copy.TendencyToPunch = value;
     }
-    internal sealed partial class ServiceHolder53
+    internal sealed partial class GoalkeeperThrowingReader
     {
         internal static sbyte Invoke(GoalKeeperAttributes group) => group.Throwing;
     }
@@ -302,7 +302,7 @@ namespace App2
     {
         internal static sbyte Invoke(TechnicalAttributes group) => group.Corners;
     }
-    internal sealed partial class ServiceHolder29
+    internal sealed partial class TechnicalCopyCornersSetter
     {
         internal static void Invoke(TechnicalRatings copy, sbyte value) => copy.Corners = value;
     }
@@ -460,7 +460,7 @@ namespace App2
     {
         internal static void Invoke(HiddenAttributes2 copy, sbyte value) => copy.InjuryProness = value;
     }
-    internal sealed partial class ServiceHolder99
+    internal sealed partial class HiddenVersatilityReader
     {
         internal static sbyte Invoke(HiddenAttributes group) => group.Versatility;
     }
@@ -758,7 +758,7 @@ namespace App2
     {
         internal static Transfer Fetch(Player player) => player.Transfer;
     }
-    internal sealed partial class ServiceHolder94
+    internal sealed partial class FullNameReader
     {
         internal static string Get(Player player) => player.Fullname;
     }
@@ -798,7 +798,7 @@ namespace App2
         internal static Club Get(Team team) => team.Club;
         internal static Club Invoke(Team team) => team.Club;
     }
-    internal sealed partial class ServiceHolder12
+    internal sealed partial class ClubShortNameReader
     {
         internal static string Fetch(Club club) => club.ShortName;
     }

@@ -38,7 +38,7 @@ namespace App2 {
                 }
                 NameGroup.Header = TextFormatter.Normalize(StringTable.Get(63101));
                 NameGroup.IsEnabled = IntConstants.Get(102275) != 0;
-                NameValueLabel.Content = ServiceHolder94.Invoke(player);
+                NameValueLabel.Content = FullNameReader.Invoke(player);
                 ValueLabel.Content = NationAndClubNameReader.Invoke(ClubOfTeamOrContract.Invoke(ContractOfStaffOrPlayer.Invoke(player)));
                 HintLabel.Content = TextFormatter.Normalize(StringTable.Get(109029));
                 // Clears any message left over from an earlier load of this page.
@@ -56,7 +56,7 @@ namespace App2 {
                     FMRTE_Framework.BackupManager.BackupManager backup = FMRTE_Framework.BackupManager.BackupManager.GetInstance();
                     // The change is registered before CreateBackup runs, so the backup is made
                     // after the message naming both players is recorded.
-                    backup.RegisterChange(string.Format(StringTable.Get(115560), (object)ServiceHolder94.Invoke(player), (object)ServiceHolder94.Invoke(otherPlayer)));
+                    backup.RegisterChange(string.Format(StringTable.Get(115560), (object)FullNameReader.Invoke(player), (object)FullNameReader.Invoke(otherPlayer)));
                     backup.CreateBackup(GameEnvironment.ConfigPath, GameEnvironment.Level);
                 }
                 return TextFormatter.Normalize(StringTable.Get(159610));
@@ -81,7 +81,7 @@ namespace App2 {
             }
             otherPlayer = found;
             isChanged = true;
-            MessageLabel.Content = ServiceHolder94.Invoke(otherPlayer);
+            MessageLabel.Content = FullNameReader.Invoke(otherPlayer);
         }
         private void FirstName_MouseEnter(object sender, System.Windows.Input.MouseEventArgs e) {
         }

@@ -74,7 +74,7 @@ namespace App2
         internal static Player CreatePlayer(uint ptr) => new PlayerStaff(ptr);
         internal static Player Create(uint ptr) => new PlayerStaff(ptr);
     }
-    internal sealed partial class ServiceHolder94
+    internal sealed partial class FullNameReader
     {
         internal static string Invoke(Player player) => player.Fullname;
     }

@@ -69,8 +69,8 @@ namespace App2
             else
             {
                 //Default columns
-                ServiceHolder48.Invoke(AppPaths.Configuration, new List<string>());
-                // ServiceHolder48 has just been given a new empty list; each Add below writes to
+                PlayerListColumnsSetter.Invoke(AppPaths.Configuration, new List<string>());
+                // PlayerListColumnsSetter has just been given a new empty list; each Add below writes to
                 // whatever PlayerListColumnsReader returns at that moment, looked up again on every call.
                 PlayerListColumnsReader.Invoke(AppPaths.Configuration).Add(StringTable.Get(6604));
                 PlayerListColumnsReader.Invoke(AppPaths.Configuration).Add(StringTable.Get(42846));

@@ -111,7 +111,7 @@ namespace App2 {
                 r = PersonRetirementFinder.GetRetire(person);
                 this.RetireGroupBox.Visibility = (System.Windows.Visibility)IntConstants.Get(97796);
                 this.RetireDateTextBox.Text = SingletonSixtyThree.GetRetireDate(r).Date.ToString(StringTable.Get(87636), System.Globalization.CultureInfo.CreateSpecificCulture(StringTable.Get(3432)));
-                this.PlayerNameLabel.Content = ServiceHolder94.GetName(person);
+                this.PlayerNameLabel.Content = FullNameReader.GetName(person);
             }
             catch (Exception) {
             }

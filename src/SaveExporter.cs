@@ -63,7 +63,7 @@ namespace App2
                 // turns a null slot into an empty string, so a missing value leaves two separators
                 // side by side.
                 var summary = ObjectArrayFactory.CreateObjectArray(25);
-                summary[0] = ServiceHolder94.Get(player);
+                summary[0] = FullNameReader.Get(player);
                 summary[1] = " | ";
                 summary[2] = RecordIdAndUriEscaper.Get(player);
                 summary[3] = " | ";
@@ -88,7 +88,7 @@ namespace App2
                 summary[19] = " | ";
                 summary[20] = RatingFormAndStaffByteAltReader.Get(player);
                 summary[21] = " | ";
-                summary[22] = ServiceHolder81.Get(player);
+                summary[22] = ExportCommonNameReader.Get(player);
                 summary[23] = " | ";
                 summary[24] = PersonLanguageCountReader.Get(player);
                 writer.WriteLine(string.Concat(summary));
@@ -282,7 +282,7 @@ namespace App2
                 element.SetAttribute("value", AppPaths.AssemblyVersion);
                 section.AppendChild(element);
                 element = document.CreateElement("Name");
-                element.SetAttribute("value", ServiceHolder94.Get(player));
+                element.SetAttribute("value", FullNameReader.Get(player));
                 section.AppendChild(element);
                 element = document.CreateElement("ReignedFrom");
                 // string.Concat on a single object gives its ToString text, or an empty string for
@@ -308,7 +308,7 @@ namespace App2
                 element.SetAttribute("value", string.Concat(RatingFormAndStaffByteAltReader.Get(player)));
                 section.AppendChild(element);
                 element = document.CreateElement("Founder");
-                element.SetAttribute("value", string.Concat(ServiceHolder81.Get(player)));
+                element.SetAttribute("value", string.Concat(ExportCommonNameReader.Get(player)));
                 section.AppendChild(element);
                 element = document.CreateElement("Speaker");
                 element.SetAttribute("value", string.Concat(PersonLanguageCountReader.Get(player)));

@@ -386,11 +386,11 @@ namespace App2
 			SearchOption5Setter.Invoke(AppPaths.Configuration, OptionCheckBox5.IsChecked.Value);
 			SearchOption8Setter.Invoke(AppPaths.Configuration, OptionCheckBox8.IsChecked.Value);
 			SearchOption3Setter.Invoke(AppPaths.Configuration, OptionCheckBox3.IsChecked.Value);
-			ServiceHolder95.Invoke(AppPaths.Configuration, OptionCheckBox6.IsChecked.Value);
+			SearchOption6Setter.Invoke(AppPaths.Configuration, OptionCheckBox6.IsChecked.Value);
 			SearchOption1Setter.Invoke(AppPaths.Configuration, OptionCheckBox1.IsChecked.Value);
 			SearchOption7Setter.Invoke(AppPaths.Configuration, OptionCheckBox7.IsChecked.Value);
 			SearchOption2Setter.Invoke(AppPaths.Configuration, OptionCheckBox2.IsChecked.Value);
-			ServiceHolder49.Invoke(AppPaths.Configuration, OptionCheckBox4.IsChecked.Value);
+			SearchOption4Setter.Invoke(AppPaths.Configuration, OptionCheckBox4.IsChecked.Value);
 			SearchOption9Setter.Invoke(AppPaths.Configuration, OptionCheckBox9.IsChecked.Value);
 		}
 
@@ -410,7 +410,7 @@ namespace App2
 			OptionCheckBox8.IsChecked =
 				SearchOption8Reader.Invoke(AppPaths.Configuration);
 			OptionCheckBox3.IsChecked =
-				ServiceHolder28.Invoke(AppPaths.Configuration);
+				SearchOption3Reader.Invoke(AppPaths.Configuration);
 			OptionCheckBox6.IsChecked =
 				SearchOption6Reader.Invoke(AppPaths.Configuration);
 			OptionCheckBox1.IsChecked =
@@ -437,11 +437,11 @@ namespace App2
 			SearchOption5Setter.Invoke(AppPaths.Configuration, OptionCheckBox5.IsChecked.Value);
 			SearchOption8Setter.Invoke(AppPaths.Configuration, OptionCheckBox8.IsChecked.Value);
 			SearchOption3Setter.Invoke(AppPaths.Configuration, OptionCheckBox3.IsChecked.Value);
-			ServiceHolder95.Invoke(AppPaths.Configuration, OptionCheckBox6.IsChecked.Value);
+			SearchOption6Setter.Invoke(AppPaths.Configuration, OptionCheckBox6.IsChecked.Value);
 			SearchOption1Setter.Invoke(AppPaths.Configuration, OptionCheckBox1.IsChecked.Value);
 			SearchOption7Setter.Invoke(AppPaths.Configuration, OptionCheckBox7.IsChecked.Value);
 			SearchOption2Setter.Invoke(AppPaths.Configuration, OptionCheckBox2.IsChecked.Value);
-			ServiceHolder49.Invoke(AppPaths.Configuration, OptionCheckBox4.IsChecked.Value);
+			SearchOption4Setter.Invoke(AppPaths.Configuration, OptionCheckBox4.IsChecked.Value);
 			SearchOption9Setter.Invoke(AppPaths.Configuration, OptionCheckBox9.IsChecked.Value);
 		}
 

@@ -49,13 +49,13 @@ namespace App2 {
     internal sealed class ServiceHolder11 {
         protected internal static readonly ServiceHolder11 Instance;
     }
-    internal sealed partial class ServiceHolder12 {
+    internal sealed partial class ClubShortNameReader {
         /// <summary>
         /// Instance and Shared are two independent fields of the same type. Setting one never sets
         /// the other, so code that reads through different names can see different values.
         /// </summary>
-        protected internal static readonly ServiceHolder12 Instance;
-        internal static readonly ServiceHolder12 Shared;
+        protected internal static readonly ClubShortNameReader Instance;
+        internal static readonly ClubShortNameReader Shared;
     }
     internal sealed class ServiceHolder13 {
         protected internal static readonly ServiceHolder13 Instance;
@@ -96,8 +96,8 @@ namespace App2 {
     internal sealed class ServiceHolder18 {
         protected internal static readonly ServiceHolder18 Instance;
     }
-    internal sealed partial class ServiceHolder19 {
-        internal static readonly ServiceHolder19 Shared;
+    internal sealed partial class SponsorEditorInitializer {
+        internal static readonly SponsorEditorInitializer Shared;
     }
     /// <summary>
     /// The eight members are numbered 0 through 7 without gaps, so (SlotKind)i gives a named member
@@ -116,14 +116,14 @@ namespace App2 {
         Eta = 6,
         Theta = 7,
     }
-    internal sealed partial class ServiceHolder21 {
-        protected internal static readonly ServiceHolder21 Instance;
+    internal sealed partial class WindowWidthReader {
+        protected internal static readonly WindowWidthReader Instance;
     }
     internal sealed class ServiceHolder22 {
         protected internal static readonly ServiceHolder22 Instance;
     }
-    internal sealed partial class ServiceHolder23 {
-        protected internal static readonly ServiceHolder23 Instance;
+    internal sealed partial class PersonalityGroupOfPerson {
+        protected internal static readonly PersonalityGroupOfPerson Instance;
     }
     internal sealed class ServiceHolder24 {
         internal static readonly ServiceHolder24 Shared;
@@ -134,14 +134,14 @@ namespace App2 {
     internal sealed class ServiceHolder26 {
         protected internal static readonly ServiceHolder26 Instance;
     }
-    internal sealed partial class ServiceHolder27 {
-        protected internal static readonly ServiceHolder27 Instance;
+    internal sealed partial class CoachingGoalkeepingHandlingReader {
+        protected internal static readonly CoachingGoalkeepingHandlingReader Instance;
     }
-    internal sealed partial class ServiceHolder28 {
-        protected internal static readonly ServiceHolder28 Instance;
+    internal sealed partial class SearchOption3Reader {
+        protected internal static readonly SearchOption3Reader Instance;
     }
-    internal sealed partial class ServiceHolder29 {
-        protected internal static readonly ServiceHolder29 Instance;
+    internal sealed partial class TechnicalCopyCornersSetter {
+        protected internal static readonly TechnicalCopyCornersSetter Instance;
     }
     internal sealed class ServiceHolder30 {
         protected internal static readonly ServiceHolder30 Instance;
@@ -155,8 +155,8 @@ namespace App2 {
     internal sealed class ServiceHolder33 {
         protected internal static readonly ServiceHolder33 Instance;
     }
-    internal sealed partial class ServiceHolder34 {
-        protected internal static readonly ServiceHolder34 Instance;
+    internal sealed partial class GoalkeepingCopyCommunicationSetter {
+        protected internal static readonly GoalkeepingCopyCommunicationSetter Instance;
     }
     internal sealed class ServiceHolder35 {
         protected internal static readonly ServiceHolder35 Instance;
@@ -164,12 +164,12 @@ namespace App2 {
     internal sealed class ServiceHolder36 {
         protected internal static readonly ServiceHolder36 Instance;
     }
-    internal sealed partial class ServiceHolder37 {
-        protected internal static readonly ServiceHolder37 Instance;
-        internal static readonly ServiceHolder37 Shared;
+    internal sealed partial class ThresholdBand1 {
+        protected internal static readonly ThresholdBand1 Instance;
+        internal static readonly ThresholdBand1 Shared;
     }
-    internal sealed partial class ServiceHolder38 {
-        protected internal static readonly ServiceHolder38 Instance;
+    internal sealed partial class Portrait6Name {
+        protected internal static readonly Portrait6Name Instance;
     }
     internal sealed class ServiceHolder39 {
         protected internal static readonly ServiceHolder39 Instance;
@@ -177,8 +177,8 @@ namespace App2 {
     internal sealed class ServiceHolder40 {
         protected internal static readonly ServiceHolder40 Instance;
     }
-    internal sealed partial class ServiceHolder41 {
-        protected internal static readonly ServiceHolder41 Instance;
+    internal sealed partial class CoachTacticalSittingBackReader {
+        protected internal static readonly CoachTacticalSittingBackReader Instance;
     }
     internal sealed class ServiceHolder42 {
         protected internal static readonly ServiceHolder42 Instance;
@@ -195,20 +195,20 @@ namespace App2 {
     internal sealed class CallbackHolder {
         internal static global::System.Action<object> Value;
     }
-    internal sealed partial class ServiceHolder45 {
-        protected internal static readonly ServiceHolder45 Instance;
+    internal sealed partial class StaffJobSetter {
+        protected internal static readonly StaffJobSetter Instance;
     }
     internal sealed class ServiceHolder46 {
         protected internal static readonly ServiceHolder46 Instance;
     }
-    internal sealed partial class ServiceHolder47 {
-        protected internal static readonly ServiceHolder47 Instance;
+    internal sealed partial class StadiumUpgradeStartDateReader {
+        protected internal static readonly StadiumUpgradeStartDateReader Instance;
     }
-    internal sealed partial class ServiceHolder48 {
-        protected internal static readonly ServiceHolder48 Instance;
+    internal sealed partial class PlayerListColumnsSetter {
+        protected internal static readonly PlayerListColumnsSetter Instance;
     }
-    internal sealed partial class ServiceHolder49 {
-        protected internal static readonly ServiceHolder49 Instance;
+    internal sealed partial class SearchOption4Setter {
+        protected internal static readonly SearchOption4Setter Instance;
     }
     internal sealed class ServiceHolder50 {
         protected internal static readonly ServiceHolder50 Instance;
@@ -216,11 +216,11 @@ namespace App2 {
     internal sealed class ServiceHolder51 {
         protected internal static readonly ServiceHolder51 Instance;
     }
-    internal sealed partial class ServiceHolder52 {
-        protected internal static readonly ServiceHolder52 Instance;
+    internal sealed partial class IgnoredStaffSetter {
+        protected internal static readonly IgnoredStaffSetter Instance;
     }
-    internal sealed partial class ServiceHolder53 {
-        protected internal static readonly ServiceHolder53 Instance;
+    internal sealed partial class GoalkeeperThrowingReader {
+        protected internal static readonly GoalkeeperThrowingReader Instance;
     }
     internal sealed class ServiceHolder54 {
         protected internal static readonly ServiceHolder54 Instance;
@@ -235,8 +235,8 @@ namespace App2 {
     internal sealed class ServiceHolder57 {
         protected internal static readonly ServiceHolder57 Instance;
     }
-    internal sealed partial class ServiceHolder58 {
-        protected internal static readonly ServiceHolder58 Instance;
+    internal sealed partial class PhysicalPaceSetter {
+        protected internal static readonly PhysicalPaceSetter Instance;
     }
     internal sealed class ServiceHolder59 {
         internal static readonly ServiceHolder59 Shared;
@@ -244,8 +244,8 @@ namespace App2 {
     internal sealed class ServiceHolder60 {
         internal static readonly ServiceHolder60 Shared;
     }
-    internal sealed partial class ServiceHolder61 {
-        protected internal static readonly ServiceHolder61 Instance;
+    internal sealed partial class CoachTacticalFlamboyanceSetter {
+        protected internal static readonly CoachTacticalFlamboyanceSetter Instance;
     }
     /// <summary>
     /// Holds one shared BonusEditor. Any code in the assembly may replace it. Code that should act
@@ -266,8 +266,8 @@ namespace App2 {
     internal sealed class ServiceHolder66 {
         protected internal static readonly ServiceHolder66 Instance;
     }
-    internal sealed partial class ServiceHolder67 {
-        protected internal static readonly ServiceHolder67 Instance;
+    internal sealed partial class PhysicalAccelerationSetter {
+        protected internal static readonly PhysicalAccelerationSetter Instance;
     }
     internal sealed class ServiceHolder68 {
         protected internal static readonly ServiceHolder68 Instance;
@@ -275,9 +275,9 @@ namespace App2 {
     internal sealed class ServiceHolder69 {
         internal static readonly ServiceHolder69 Shared;
     }
-    internal sealed partial class ServiceHolder70 {
-        internal static readonly ServiceHolder70 Shared;
-        protected internal static readonly ServiceHolder70 Instance;
+    internal sealed partial class WageContributionFooClubReader {
+        internal static readonly WageContributionFooClubReader Shared;
+        protected internal static readonly WageContributionFooClubReader Instance;
     }
     internal sealed class ServiceHolder71 {
         protected internal static readonly ServiceHolder71 Instance;
@@ -285,8 +285,8 @@ namespace App2 {
     internal sealed class ServiceHolder72 {
         protected internal static readonly ServiceHolder72 Instance;
     }
-    internal sealed partial class ServiceHolder73 {
-        protected internal static readonly ServiceHolder73 Instance;
+    internal sealed partial class StaffRoleTextReader {
+        protected internal static readonly StaffRoleTextReader Instance;
     }
     /// <summary>
     /// Unlike the writable Value fields in this namespace, this Value is static readonly. Only
@@ -299,8 +299,8 @@ namespace App2 {
     internal sealed class ServiceHolder75 {
         protected internal static readonly ServiceHolder75 Instance;
     }
-    internal sealed partial class ServiceHolder76 {
-        protected internal static readonly ServiceHolder76 Instance;
+    internal sealed partial class GoalkeeperRushingOutSetter {
+        protected internal static readonly GoalkeeperRushingOutSetter Instance;
     }
     /// <summary>
     /// Holds the transfer date last assigned by any part of the assembly. Because the field is
@@ -324,14 +324,14 @@ namespace App2 {
     internal sealed class ServiceHolder80 {
         internal static readonly ServiceHolder80 Shared;
     }
-    internal sealed partial class ServiceHolder81 {
-        protected internal static readonly ServiceHolder81 Instance;
+    internal sealed partial class ExportCommonNameReader {
+        protected internal static readonly ExportCommonNameReader Instance;
     }
     internal sealed class ServiceHolder82 {
         protected internal static readonly ServiceHolder82 Instance;
     }
-    internal sealed partial class ServiceHolder83 {
-        protected internal static readonly ServiceHolder83 Instance;
+    internal sealed partial class CoachTacticalWidthReader {
+        protected internal static readonly CoachTacticalWidthReader Instance;
     }
     internal sealed class ServiceHolder84 {
         protected internal static readonly ServiceHolder84 Instance;
@@ -351,8 +351,8 @@ namespace App2 {
     internal sealed class ServiceHolder89 {
         protected internal static readonly ServiceHolder89 Instance;
     }
-    internal sealed partial class ServiceHolder90 {
-        protected internal static readonly ServiceHolder90 Instance;
+    internal sealed partial class InjuryIdReader {
+        protected internal static readonly InjuryIdReader Instance;
     }
     internal sealed class ServiceHolder91 {
         protected internal static readonly ServiceHolder91 Instance;
@@ -363,12 +363,12 @@ namespace App2 {
     internal sealed class ServiceHolder93 {
         protected internal static readonly ServiceHolder93 Instance;
     }
-    internal sealed partial class ServiceHolder94 {
-        protected internal static readonly ServiceHolder94 Instance;
-        internal static readonly ServiceHolder94 Shared;
+    internal sealed partial class FullNameReader {
+        protected internal static readonly FullNameReader Instance;
+        internal static readonly FullNameReader Shared;
     }
-    internal sealed partial class ServiceHolder95 {
-        protected internal static readonly ServiceHolder95 Instance;
+    internal sealed partial class SearchOption6Setter {
+        protected internal static readonly SearchOption6Setter Instance;
     }
     internal sealed class ServiceHolder96 {
         protected internal static readonly ServiceHolder96 Instance;
@@ -379,8 +379,8 @@ namespace App2 {
     internal sealed class ServiceHolder98 {
         protected internal static readonly ServiceHolder98 Instance;
     }
-    internal sealed partial class ServiceHolder99 {
-        protected internal static readonly ServiceHolder99 Instance;
+    internal sealed partial class HiddenVersatilityReader {
+        protected internal static readonly HiddenVersatilityReader Instance;
     }
     internal sealed class ServiceHolder100 {
         protected internal static readonly ServiceHolder100 Instance;
@@ -417,11 +417,11 @@ namespace App2 {
     internal sealed class ServiceHolder109 {
         internal static readonly ServiceHolder109 Shared;
     }
-    internal sealed partial class ServiceHolder110 {
-        protected internal static readonly ServiceHolder110 Instance;
+    internal sealed partial class StaffByteEighthSetter {
+        protected internal static readonly StaffByteEighthSetter Instance;
     }
-    internal sealed partial class ServiceHolder111 {
-        protected internal static readonly ServiceHolder111 Instance;
+    internal sealed partial class StaffRiskAndByteSeventhReader {
+        protected internal static readonly StaffRiskAndByteSeventhReader Instance;
     }
     /// <summary>
     /// ArrayList stores every item as object, so value types are boxed on insert and readers must
@@ -437,8 +437,8 @@ namespace App2 {
     internal sealed class ServiceHolder114 {
         internal static readonly ServiceHolder114 Shared;
     }
-    internal sealed partial class ServiceHolder115 {
-        protected internal static readonly ServiceHolder115 Instance;
+    internal sealed partial class TransferBidAmountSetter {
+        protected internal static readonly TransferBidAmountSetter Instance;
     }
     internal sealed class ServiceHolder116 {
         protected internal static readonly ServiceHolder116 Instance;
@@ -460,8 +460,8 @@ namespace App2 {
     internal sealed class ServiceHolder120 {
         internal static readonly ServiceHolder120 Shared;
     }
-    internal sealed partial class ServiceHolder121 {
-        protected internal static readonly ServiceHolder121 Instance;
+    internal sealed partial class StadiumUpgradeReducedSeatsReader {
+        protected internal static readonly StadiumUpgradeReducedSeatsReader Instance;
     }
     internal sealed class ServiceHolder122 {
         protected internal static readonly ServiceHolder122 Instance;
@@ -469,14 +469,14 @@ namespace App2 {
     internal sealed class ServiceHolder123 {
         protected internal static readonly ServiceHolder123 Instance;
     }
-    internal sealed partial class ServiceHolder124 {
-        protected internal static readonly ServiceHolder124 Instance;
+    internal sealed partial class CoachTacticalAttackingSetter {
+        protected internal static readonly CoachTacticalAttackingSetter Instance;
     }
     internal sealed class ServiceHolder125 {
         protected internal static readonly ServiceHolder125 Instance;
     }
-    internal sealed partial class ServiceHolder126 {
-        protected internal static readonly ServiceHolder126 Instance;
+    internal sealed partial class MentalGroupOfPlayer {
+        protected internal static readonly MentalGroupOfPlayer Instance;
     }
     internal sealed class ServiceHolder127 {
         protected internal static readonly ServiceHolder127 Instance;
@@ -496,29 +496,29 @@ namespace App2 {
     internal sealed class ServiceHolder132 {
         internal static readonly ServiceHolder132 Shared;
     }
-    internal sealed partial class ServiceHolder133 {
-        internal static readonly ServiceHolder133 Shared;
+    internal sealed partial class StaffDetailsViewInitializer {
+        internal static readonly StaffDetailsViewInitializer Shared;
     }
-    internal sealed partial class ServiceHolder134 {
-        internal static readonly ServiceHolder134 Shared;
+    internal sealed partial class GamerAtAddress {
+        internal static readonly GamerAtAddress Shared;
     }
     internal sealed class ServiceHolder135 {
         protected internal static readonly ServiceHolder135 Instance;
     }
-    internal sealed partial class ServiceHolder136 {
-        protected internal static readonly ServiceHolder136 Instance;
+    internal sealed partial class ChairmanBusinessReader {
+        protected internal static readonly ChairmanBusinessReader Instance;
     }
-    internal sealed partial class ServiceHolder137 {
-        protected internal static readonly ServiceHolder137 Instance;
+    internal sealed partial class GeneralPositionTypeReader {
+        protected internal static readonly GeneralPositionTypeReader Instance;
     }
     internal sealed class ServiceHolder138 {
         protected internal static readonly ServiceHolder138 Instance;
     }
-    internal sealed partial class ServiceHolder139 {
-        protected internal static readonly ServiceHolder139 Instance;
+    internal sealed partial class CurrencyValueReader {
+        protected internal static readonly CurrencyValueReader Instance;
     }
-    internal sealed partial class ServiceHolder140 {
-        protected internal static readonly ServiceHolder140 Instance;
+    internal sealed partial class Portrait4Name {
+        protected internal static readonly Portrait4Name Instance;
     }
     /// <summary>
     /// None of these holder classes declares a constructor, so each gets an implicit public

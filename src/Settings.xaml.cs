@@ -418,7 +418,7 @@ namespace App2
             // Height and width are taken from the configuration after the reset, which makes the
             // main window resize immediately.
             Application.Current.MainWindow.Height = WindowHeightReader.Invoke(AppPaths.Configuration);
-            Application.Current.MainWindow.Width = ServiceHolder21.Invoke(AppPaths.Configuration);
+            Application.Current.MainWindow.Width = WindowWidthReader.Invoke(AppPaths.Configuration);
         }
 
         /// <summary>

@@ -23,7 +23,7 @@ namespace App2
 	}
 
 	// The band thresholds, in the order PickPosition checks them.
-	internal sealed partial class ServiceHolder37 { internal static byte Invoke(GeneratorProbability p) => p.Band1; }
+	internal sealed partial class ThresholdBand1 { internal static byte Invoke(GeneratorProbability p) => p.Band1; }
 	internal sealed class ThresholdBand2 { internal static byte Invoke(GeneratorProbability p) => p.Band2; }
 	internal sealed class ThresholdBand3 { internal static byte Invoke(GeneratorProbability p) => p.Band3; }
 	internal sealed class ThresholdBand4 { internal static byte Invoke(GeneratorProbability p) => p.Band4; }
@@ -145,7 +145,7 @@ namespace App2
 		internal static double Invoke(FMRTE_Framework.Settings.Config config) => config.WindowHeight;
 	}
 
-	internal sealed partial class ServiceHolder21
+	internal sealed partial class WindowWidthReader
 	{
 		internal static double Invoke(FMRTE_Framework.Settings.Config config) => config.WindowWidth;
 	}
@@ -203,7 +203,7 @@ namespace App2
 		internal static void Invoke(FMRTE_Framework.Settings.Config config, List<string> names) => config.IgnoredLanguages = names;
 	}
 
-	internal sealed partial class ServiceHolder52
+	internal sealed partial class IgnoredStaffSetter
 	{
 		internal static void Invoke(FMRTE_Framework.Settings.Config config, List<string> names) => config.IgnoredStaff = names;
 	}

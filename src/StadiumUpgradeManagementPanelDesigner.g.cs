@@ -19,9 +19,9 @@ namespace App2 {
                 if (BaseObjectEqualityComparer.AreDifferentBaseObjects(UpgradeScheduleOwnerReader.Invoke(_EditingObject), NoBaseObject.Value)) {
                     CostBox.Text = NationAndClubNameReader.Invoke(UpgradeScheduleOwnerReader.Invoke(_EditingObject));
                 }
-                LevelBox.Text = ServiceHolder121.Invoke(_EditingObject).ToString();
+                LevelBox.Text = StadiumUpgradeReducedSeatsReader.Invoke(_EditingObject).ToString();
                 CapacityBox.Text = UpgradeScheduleCapacityReader.Invoke(_EditingObject).ToString();
-                System.DateTime startDate = ServiceHolder47.Invoke(_EditingObject);
+                System.DateTime startDate = StadiumUpgradeStartDateReader.Invoke(_EditingObject);
                 StartDateBox.Text = startDate.ToString(StringTable.Get(87636), System.Globalization.CultureInfo.CreateSpecificCulture(StringTable.Get(3432)));
                 System.DateTime endDate = UpgradeEndDateReader.Invoke(_EditingObject);
                 EndDateBox.Text = endDate.ToString(StringTable.Get(87636), System.Globalization.CultureInfo.CreateSpecificCulture(StringTable.Get(3432)));

@@ -107,11 +107,11 @@ namespace App2
             this.PrimaryGroup.Visibility = System.Windows.Visibility.Collapsed;
             if (BaseObjectEqualityComparer.AreDifferentBaseObjects(this.assigner.PrimaryStaff, NoBaseObject.Value))
             {
-                this.PrimaryNameValue.Content = ServiceHolder94.Invoke(this.assigner.PrimaryStaff);
+                this.PrimaryNameValue.Content = FullNameReader.Invoke(this.assigner.PrimaryStaff);
                 if (StaffSecondJobCheck.Invoke(this.assigner.PrimaryStaff))
                 {
                     this.PrimaryDetailLabel.Content = NationAndClubNameReader.Invoke(TeamClubReader.Invoke(StaffOtherTeamReader.Invoke(this.assigner.PrimaryStaff)));
-                    this.PrimaryDepartmentValue.Content = ServiceHolder73.Invoke(this.assigner.PrimaryStaff);
+                    this.PrimaryDepartmentValue.Content = StaffRoleTextReader.Invoke(this.assigner.PrimaryStaff);
                     this.PrimaryGroup.Visibility = System.Windows.Visibility.Visible;
                 }
                 if (StaffContractCheck.Invoke(this.assigner.PrimaryStaff))
@@ -129,11 +129,11 @@ namespace App2
             this.StatusValue.Content = string.Empty;
             if (BaseObjectEqualityComparer.AreDifferentBaseObjects(this.assigner.SecondaryStaff, NoBaseObject.Value))
             {
-                this.StatusValue.Content = ServiceHolder94.Invoke(this.assigner.SecondaryStaff);
+                this.StatusValue.Content = FullNameReader.Invoke(this.assigner.SecondaryStaff);
                 if (StaffSecondJobCheck.Invoke(this.assigner.SecondaryStaff))
                 {
                     this.TertiaryNameValue.Content = NationAndClubNameReader.Invoke(TeamClubReader.Invoke(StaffOtherTeamReader.Invoke(this.assigner.SecondaryStaff)));
-                    this.TertiaryDetailLabel.Content = ServiceHolder73.Invoke(this.assigner.SecondaryStaff);
+                    this.TertiaryDetailLabel.Content = StaffRoleTextReader.Invoke(this.assigner.SecondaryStaff);
                     this.TertiaryGroup.Visibility = System.Windows.Visibility.Visible;
                 }
                 if (StaffContractCheck.Invoke(this.assigner.SecondaryStaff))
@@ -191,8 +191,8 @@ namespace App2
                 this.QuaternaryGroup.Background = NoGroupBackground.Brush;
                 if (
                     StringInequalityComparer.IsNotSameString(
-                        ServiceHolder73.Invoke(this.assigner.PrimaryStaff), 
-                        ServiceHolder73.Invoke(this.assigner.SecondaryStaff)
+                        StaffRoleTextReader.Invoke(this.assigner.PrimaryStaff), 
+                        StaffRoleTextReader.Invoke(this.assigner.SecondaryStaff)
                     )
                 )
                 {
@@ -213,7 +213,7 @@ namespace App2
                 if (
                     StringInequalityComparer.IsNotSameString(
                         StaffJobName.Invoke(this.assigner.PrimaryStaff), 
-                        ServiceHolder73.Invoke(this.assigner.SecondaryStaff)
+                        StaffRoleTextReader.Invoke(this.assigner.SecondaryStaff)
                     )
                 )
                 {
@@ -234,7 +234,7 @@ namespace App2
                 if (
                     StringInequalityComparer.IsNotSameString(
                         StaffJobName.Invoke(this.assigner.SecondaryStaff), 
-                        ServiceHolder73.Invoke(this.assigner.PrimaryStaff)
+                        StaffRoleTextReader.Invoke(this.assigner.PrimaryStaff)
                     )
                 )
                 {

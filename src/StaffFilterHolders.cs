@@ -111,7 +111,7 @@ namespace App2
         internal static int Get(Staff staff) => staff.Hours;
         internal static string GetImageName(Staff staff) => staff.Hours.ToString();
     }
-    internal sealed partial class ServiceHolder111
+    internal sealed partial class StaffRiskAndByteSeventhReader
     {
         internal static int Get(Staff staff) => staff.Risk;
         internal static string GetImageName(Staff staff) => staff.Risk.ToString();
@@ -203,7 +203,7 @@ namespace App2
     {
         internal static string GetImageName(PlayerStaff link) => link.Portrait3.ToString();
     }
-    internal sealed partial class ServiceHolder140
+    internal sealed partial class Portrait4Name
     {
         internal static string GetImageName(PlayerStaff link) => link.Portrait4.ToString();
     }
@@ -211,7 +211,7 @@ namespace App2
     {
         internal static string GetImageName(PlayerStaff link) => link.Portrait5.ToString();
     }
-    internal sealed partial class ServiceHolder38
+    internal sealed partial class Portrait6Name
     {
         internal static string GetImageName(PlayerStaff link) => link.Portrait6.ToString();
     }

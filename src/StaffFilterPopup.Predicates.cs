@@ -79,7 +79,7 @@ namespace App2
 
         private bool IsWithinHoursBand(Staff obj) => (StaffHoursAndByteSixthReader.Get(obj) < BoxNumberReader.Get(hoursMinInput) ? IntConstants.Get(112471) : ((StaffHoursAndByteSixthReader.Get(obj) > BoxNumberReader.Get(hoursMaxInput) ? 1 : 0) == IntConstants.Get(112467) ? 1 : 0)) != 0;
 
-        private bool IsWithinRiskBand(Staff obj) => (ServiceHolder111.Get(obj) < BoxNumberReader.Get(riskMinInput) ? IntConstants.Get(112479) : ((ServiceHolder111.Get(obj) > BoxNumberReader.Get(riskMaxInput) ? 1 : 0) == IntConstants.Get(112475) ? 1 : 0)) != 0;
+        private bool IsWithinRiskBand(Staff obj) => (StaffRiskAndByteSeventhReader.Get(obj) < BoxNumberReader.Get(riskMinInput) ? IntConstants.Get(112479) : ((StaffRiskAndByteSeventhReader.Get(obj) > BoxNumberReader.Get(riskMaxInput) ? 1 : 0) == IntConstants.Get(112475) ? 1 : 0)) != 0;
 
         private bool IsWithinScoreBand(Staff obj) => (ScoreAndStaffByteEighthReader.Get(obj) < BoxNumberReader.Get(scoreMinInput) ? IntConstants.Get(112487) : ((ScoreAndStaffByteEighthReader.Get(obj) > BoxNumberReader.Get(scoreMaxInput) ? 1 : 0) == IntConstants.Get(112483) ? 1 : 0)) != 0;
 

@@ -1,5 +1,5 @@
 /*
- * Builds a filter popup whose two constructors copy shared values from ObjectHolder, ClubHolder3
+ * Builds a filter popup whose two constructors copy shared values from ObjectHolder, NoClub
  * and an integer constant table into fields, then call InitializeControls to theme the window,
  * fill every combo and list, pick a starting tab and reset the renew checkbox. SetActiveTab later
  * picks which of three tab items is visible and selected, and GetDataContext hands back the object
@@ -16,7 +16,7 @@ namespace App2 {
             isInitialized = IntConstants.Get(112823) != 0;
             isReadOnly = IntConstants.Get(112827) != 0;
             dataContext = ObjectHolder.Value;
-            club = ClubHolder3.Item;
+            club = NoClub.Item;
             // Each of the five text ids gets its own ReadFlagSetValue call with the same argument,
             // made in this fixed order.
             defaultTextId = FlagSetReader.ReadFlagSetValue(PackedCode.Lower);
@@ -36,7 +36,7 @@ namespace App2 {
             isInitialized = IntConstants.Get(112831) != 0;
             isReadOnly = IntConstants.Get(112835) != 0;
             dataContext = ObjectHolder.Value;
-            club = ClubHolder3.Item;
+            club = NoClub.Item;
             defaultTextId = FlagSetReader.ReadFlagSetValue(PackedCode.Lower);
             headerTextId = FlagSetReader.ReadFlagSetValue(PackedCode.Lower);
             hintTextId = FlagSetReader.ReadFlagSetValue(PackedCode.Lower);

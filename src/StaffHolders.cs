@@ -60,7 +60,7 @@ namespace App2
     {
         internal static Gamer TryCast(Staff staff) => staff as Gamer;
     }
-    internal sealed partial class ServiceHolder45
+    internal sealed partial class StaffJobSetter
     {
         internal static void Write(Staff staff, JobType job) => staff.Job = job;
     }
@@ -154,7 +154,7 @@ namespace App2
         // The first job's name.
         internal static string Invoke(Staff staff) => staff.Job.ToString();
     }
-    internal sealed partial class ServiceHolder73
+    internal sealed partial class StaffRoleTextReader
     {
         // The second job's name.
         internal static string Invoke(Staff staff) => staff.Role.ToString();
@@ -167,7 +167,7 @@ namespace App2
     {
         internal static JobType Invoke(Contract contract) => contract.Job;
     }
-    internal sealed partial class ServiceHolder133
+    internal sealed partial class StaffDetailsViewInitializer
     {
         internal static void Execute(System.Windows.Markup.IComponentConnector page) => page.InitializeComponent();
     }

@@ -28,12 +28,12 @@ namespace App2 {
     private FMRTE_Framework.GameObjects.Team secondaryTeam = TeamSlot.CurrentTeam;
 
     /// <summary>
-    /// Both clubs are reset to ClubHolder3.Item on every call, so a club found in an earlier call
+    /// Both clubs are reset to NoClub.Item on every call, so a club found in an earlier call
     /// never carries over to a staff member whose team fails the check.
     /// </summary>
-    private FMRTE_Framework.GameObjects.Club primaryClub = ClubHolder3.Item;
+    private FMRTE_Framework.GameObjects.Club primaryClub = NoClub.Item;
 
-    private FMRTE_Framework.GameObjects.Club secondaryClub = ClubHolder3.Item;
+    private FMRTE_Framework.GameObjects.Club secondaryClub = NoClub.Item;
 
     private FMRTE_Framework.GameObjects.JobType primaryJob = (FMRTE_Framework.GameObjects.JobType) IntConstants.Get(63780);
 
@@ -100,8 +100,8 @@ namespace App2 {
       // expected values after it.
       primaryTeam = StaffTeamReader.Fetch(primaryStaff);
       secondaryTeam = StaffTeamReader.Fetch(secondaryStaff);
-      primaryClub = ClubHolder3.Item;
-      secondaryClub = ClubHolder3.Item;
+      primaryClub = NoClub.Item;
+      secondaryClub = NoClub.Item;
       // A club is looked up through TeamClubReader only when the staff member's team is a different base
       // object from NoBaseObject.Value; otherwise the default club stays.
       if (BaseObjectEqualityComparer.AreDifferentBaseObjects(StaffTeamReader.Fetch(primaryStaff), NoBaseObject.Value)) primaryClub = TeamClubReader.Fetch(StaffTeamReader.Fetch(primaryStaff));
@@ -130,10 +130,10 @@ namespace App2 {
         primaryStaff.Refresh();
         secondaryStaff.Refresh();
         // The job each staff member holds now is compared with the other's job captured earlier;
-        // when the 1 or 0 result equals the constant, the saved job is passed to ServiceHolder45
+        // when the 1 or 0 result equals the constant, the saved job is passed to StaffJobSetter
         // for that staff member.
-        if ((StaffJobReader.Fetch(primaryStaff) == secondaryJob ? 1 : 0) == IntConstants.Get(63612)) ServiceHolder45.Write(primaryStaff, secondaryJob);
-        if ((StaffJobReader.Fetch(secondaryStaff) == primaryJob ? 1 : 0) == IntConstants.Get(63616)) ServiceHolder45.Write(secondaryStaff, primaryJob);
+        if ((StaffJobReader.Fetch(primaryStaff) == secondaryJob ? 1 : 0) == IntConstants.Get(63612)) StaffJobSetter.Write(primaryStaff, secondaryJob);
+        if ((StaffJobReader.Fetch(secondaryStaff) == primaryJob ? 1 : 0) == IntConstants.Get(63616)) StaffJobSetter.Write(secondaryStaff, primaryJob);
       }
 
       // The second stage repeats the same exchange call with the same flags, but its test uses

@@ -126,10 +126,10 @@ namespace App2 {
                 Header = TextFormatter.Normalize(StringTable.GetString(64193)),
                 Content = subTabControl
             });
-            // The header text comes from ServiceHolder94 for this person, and TabIconSink
+            // The header text comes from FullNameReader for this person, and TabIconSink
             // then assigns the player icon before the tab is added.
             var newTab = new IconTabItem {
-                Header = ServiceHolder94.Invoke(playerStaff),
+                Header = FullNameReader.Invoke(playerStaff),
                 Content = tabControl
             };
             TabIconSink.Invoke(newTab, IconTabItem.IconPlayer);
@@ -234,7 +234,7 @@ namespace App2 {
             });
             // The outer tab is built as in the player-staff view, but with the staff icon.
             var newTab = new IconTabItem {
-                Header = ServiceHolder94.Invoke(staff),
+                Header = FullNameReader.Invoke(staff),
                 Content = tabControl
             };
             TabIconSink.Invoke(newTab, IconTabItem.IconStaff);
@@ -302,7 +302,7 @@ namespace App2 {
                 Tag = staff.BaseObject
             });
             var newTab = new IconTabItem {
-                Header = ServiceHolder94.Invoke(staff),
+                Header = FullNameReader.Invoke(staff),
                 Content = tabControl
             };
             TabIconSink.Invoke(newTab, IconTabItem.IconStaff);

@@ -60,7 +60,7 @@ namespace App2
         // The human manager's own ratings, which the page's alternate boxes show.
         internal static StaffMentalAttributes GetValue(Gamer gamer) => gamer.MentalAttributes;
     }
-    internal sealed partial class ServiceHolder94
+    internal sealed partial class FullNameReader
     {
         // The name a staff member's favourite is listed under.
         internal static string GetCategory(Staff staff) => staff.Fullname;

@@ -98,7 +98,7 @@ namespace App2
                 this.PhotoSlot8.Source = new BitmapImage(new Uri(characterFolder + StringTable.GetString(149428) + StaffImageHolder.GetImageName(speakerStaff) + StringTable.GetString(149455), UriKind.Absolute));
                 this.PhotoSlot1.Source = new BitmapImage(new Uri(characterFolder + StringTable.GetString(149428) + StaffWageAndByteFourthReader.GetImageName(speakerStaff) + StringTable.GetString(149455), UriKind.Absolute));
                 this.PhotoSlot2.Source = new BitmapImage(new Uri(characterFolder + StringTable.GetString(149428) + StaffWageAndByteFourthReader.GetImageName(speakerStaff) + StringTable.GetString(149455), UriKind.Absolute));
-                this.PhotoSlot4.Source = new BitmapImage(new Uri(characterFolder + StringTable.GetString(149428) + ServiceHolder111.GetImageName(speakerStaff) + StringTable.GetString(149455), UriKind.Absolute));
+                this.PhotoSlot4.Source = new BitmapImage(new Uri(characterFolder + StringTable.GetString(149428) + StaffRiskAndByteSeventhReader.GetImageName(speakerStaff) + StringTable.GetString(149455), UriKind.Absolute));
             }
             else
             {
@@ -106,13 +106,13 @@ namespace App2
                 // the player link record.
                 this.PhotoSlot7.Source = new BitmapImage(new Uri(characterFolder + StringTable.GetString(149428) + Portrait7Name.GetImageName(playerSpeakerStaff) + StringTable.GetString(149455), UriKind.Absolute));
                 this.PhotoSlot5.Source = new BitmapImage(new Uri(characterFolder + StringTable.GetString(149428) + PlayerStaffFifthPortraitName.GetImageName(playerSpeakerStaff) + StringTable.GetString(149455), UriKind.Absolute));
-                this.PhotoSlot6.Source = new BitmapImage(new Uri(characterFolder + StringTable.GetString(149428) + ServiceHolder38.GetImageName(playerSpeakerStaff) + StringTable.GetString(149455), UriKind.Absolute));
+                this.PhotoSlot6.Source = new BitmapImage(new Uri(characterFolder + StringTable.GetString(149428) + Portrait6Name.GetImageName(playerSpeakerStaff) + StringTable.GetString(149455), UriKind.Absolute));
                 this.PhotoSlot3.Source = new BitmapImage(new Uri(characterFolder + StringTable.GetString(149428) + PlayerStaffPortraitThreeName.GetImageName(playerSpeakerStaff) + StringTable.GetString(149455), UriKind.Absolute));
                 this.PhotoSlot9.Source = new BitmapImage(new Uri(characterFolder + StringTable.GetString(149428) + Portrait9Name.GetImageName(playerSpeakerStaff) + StringTable.GetString(149455), UriKind.Absolute));
                 this.PhotoSlot8.Source = new BitmapImage(new Uri(characterFolder + StringTable.GetString(149428) + PlayerStaffEighthPortraitName.GetImageName(playerSpeakerStaff) + StringTable.GetString(149455), UriKind.Absolute));
                 this.PhotoSlot1.Source = new BitmapImage(new Uri(characterFolder + StringTable.GetString(149428) + PlayerStaffPortraitImageName.GetImageName(playerSpeakerStaff) + StringTable.GetString(149455), UriKind.Absolute));
                 this.PhotoSlot2.Source = new BitmapImage(new Uri(characterFolder + StringTable.GetString(149428) + PlayerStaffPortraitImageName.GetImageName(playerSpeakerStaff) + StringTable.GetString(149455), UriKind.Absolute));
-                this.PhotoSlot4.Source = new BitmapImage(new Uri(characterFolder + StringTable.GetString(149428) + ServiceHolder140.GetImageName(playerSpeakerStaff) + StringTable.GetString(149455), UriKind.Absolute));
+                this.PhotoSlot4.Source = new BitmapImage(new Uri(characterFolder + StringTable.GetString(149428) + Portrait4Name.GetImageName(playerSpeakerStaff) + StringTable.GetString(149455), UriKind.Absolute));
             }
         }  
     }

@@ -38,7 +38,7 @@ namespace App2
 
         public StaffDetailsView()
         {
-            ServiceHolder133.Execute(this);
+            StaffDetailsViewInitializer.Execute(this);
         }
 
         internal override int TrackingId { get { return IntConstants.Get(102319); } }

@@ -69,7 +69,7 @@ namespace App2
         internal static void Invoke(System.Windows.Markup.IComponentConnector page) => page.InitializeComponent();
     }
 
-    internal sealed partial class ServiceHolder137
+    internal sealed partial class GeneralPositionTypeReader
     {
         internal static EnumPlayerGeneralPositions Get(GeneralPosition position) => position.PositionType;
     }

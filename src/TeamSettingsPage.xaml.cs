@@ -1,6 +1,6 @@
 /*
  * Fills two combo boxes and handles the page's events for the club in SelectedClub, which
- * OnLoaded resets to ClubHolder3.Item and load takes from the pointer. FillTeamCmb lists that
+ * OnLoaded resets to NoClub.Item and load takes from the pointer. FillTeamCmb lists that
  * club's teams as Team/label pairs and selects the first one, and that selection runs FillPage through
  * cmbSelectedTeam_SelectionChanged. FillClubTypes offers three ClubStatus values in the same way,
  * and the favourites toggle adds or removes the club by its id.
@@ -84,10 +84,10 @@ namespace App2
                     // so the team is still listed.
                     if (str.Length > 0)
                     {
-                        label = ServiceHolder12.GetShortName(SelectedClub) + StringTable.Get(20077) + str;
+                        label = ClubShortNameReader.GetShortName(SelectedClub) + StringTable.Get(20077) + str;
                     }
                     else
-                        label = ServiceHolder12.GetShortName(SelectedClub);
+                        label = ClubShortNameReader.GetShortName(SelectedClub);
                     teamComboBox.Items.Add(new KeyValuePair<Team, string>(_team, label));
                 }
 
@@ -118,7 +118,7 @@ namespace App2
 
         public override void InitializeData()
         {
-            SelectedClub = ClubHolder3.Item;
+            SelectedClub = NoClub.Item;
             base.InitializeData();
         }
 
@@ -179,7 +179,7 @@ namespace App2
             // removing needs only the id and the same table string.
             if (favoritesToggle.IsChecked.Value)
             {
-                FavoriteAdder.AddFavorite(favorites, RecordIdAndUriEscaper.GetId(SelectedClub), StringTable.Get(3629), ServiceHolder12.GetShortName(SelectedClub));
+                FavoriteAdder.AddFavorite(favorites, RecordIdAndUriEscaper.GetId(SelectedClub), StringTable.Get(3629), ClubShortNameReader.GetShortName(SelectedClub));
             }
             else
             {

@@ -71,16 +71,16 @@ namespace App2 {
         /// setters don't.
         /// </summary>
         internal void RefreshDerivedFields() {
-            TransferRowDisplayedNameSetter.Write(this, ServiceHolder94.Fetch(this.player));
+            TransferRowDisplayedNameSetter.Write(this, FullNameReader.Fetch(this.player));
 
             TransferRowPlayerAddressSetter.Write(this, this.player.RecordAddress);
 
             // This line and the next run the same chain on the transfer, differing only in the
             // middle step, and turn the final result into a string with ToString before passing it
             // on.
-            TransferRowSellerTeamSetter.Write(this, ServiceHolder12.Fetch(TeamClubReader.Fetch(TransferFromTeamReader.Fetch(TransferInfoReader.Fetch(this.transfer)))).ToString());
+            TransferRowSellerTeamSetter.Write(this, ClubShortNameReader.Fetch(TeamClubReader.Fetch(TransferFromTeamReader.Fetch(TransferInfoReader.Fetch(this.transfer)))).ToString());
 
-            TransferRowBuyerTeamSetter.Write(this, ServiceHolder12.Fetch(TeamClubReader.Fetch(TransferToTeamReader.Fetch(TransferInfoReader.Fetch(this.transfer)))).ToString());
+            TransferRowBuyerTeamSetter.Write(this, ClubShortNameReader.Fetch(TeamClubReader.Fetch(TransferToTeamReader.Fetch(TransferInfoReader.Fetch(this.transfer)))).ToString());
 
             TransferRowDateSetter.Write(this, TransferDateReader.Fetch(TransferDateRecordReader.Fetch(this.transfer)));
 

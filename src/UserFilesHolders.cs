@@ -135,7 +135,7 @@ namespace App2
 	{
 		internal static string Get(Person person) => person.SecondName;
 	}
-	internal sealed partial class ServiceHolder81
+	internal sealed partial class ExportCommonNameReader
 	{
 		internal static string Get(Person person) => person.CommonName;
 	}

@@ -7,7 +7,7 @@ namespace App2 {
         
         private System.Collections.Generic.List<FMRTE_Framework.GameObjects.WageContribution> SelectedContribution;
 
-        private FMRTE_Framework.GameObjects.Club _club = ClubHolder3.Item;
+        private FMRTE_Framework.GameObjects.Club _club = NoClub.Item;
 
         public ClubWageContributionsPage() {
             InitializeComponent();
@@ -34,9 +34,9 @@ namespace App2 {
 
         private bool IsClubContribution(FMRTE_Framework.GameObjects.WageContribution contribution) {
             if (BaseObjectEqualityComparer.AreDifferentBaseObjects(WageContributionClubReader.Invoke(contribution), NoBaseObject.Value)
-                && BaseObjectEqualityComparer.AreDifferentBaseObjects(ServiceHolder70.Invoke(contribution), NoBaseObject.Value)) {
+                && BaseObjectEqualityComparer.AreDifferentBaseObjects(WageContributionFooClubReader.Invoke(contribution), NoBaseObject.Value)) {
                 if (RecordIdAndUriEscaper.Invoke(WageContributionClubReader.Invoke(contribution)) != RecordIdAndUriEscaper.Invoke(_club)) {
-                    return RecordIdAndUriEscaper.Invoke(ServiceHolder70.Invoke(contribution)) == RecordIdAndUriEscaper.Invoke(_club);
+                    return RecordIdAndUriEscaper.Invoke(WageContributionFooClubReader.Invoke(contribution)) == RecordIdAndUriEscaper.Invoke(_club);
                 }
                 return IntConstants.Get(83760) != 0;
             }

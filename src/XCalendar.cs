@@ -50,7 +50,7 @@ namespace App2
     {
         internal static DayFirstDate Item;
     }
-    internal sealed class ClubHolder3
+    internal sealed class NoClub
     {
         internal static Club Item;
     }
@@ -110,7 +110,7 @@ namespace App2
     {
         internal static List<Standing> Item;
     }
-    internal sealed class ButtonHolder2
+    internal sealed class NullButton
     {
         internal static Button Item;
     }

@@ -69,7 +69,7 @@ namespace FMRTE_Framework.GameObjects
 			// fetched anew on every step.
 			GoalkeepingCopyAerialAbilitySetter.Invoke(GoalkeepingCopyGroup.Access(this), GoalkeepingAerialAbilityReader.Invoke(GoalkeepingGroupOfPlayer.Invoke(PlayerIN)));
 			GoalkeepingCopyCommandOfAreaSetter.Invoke(GoalkeepingCopyGroup.Access(this), GoalkeeperCommandOfAreaReader.Invoke(GoalkeepingGroupOfPlayer.Invoke(PlayerIN)));
-			ServiceHolder34.Invoke(GoalkeepingCopyGroup.Access(this), GoalkeepingCommunicationReader.Invoke(GoalkeepingGroupOfPlayer.Invoke(PlayerIN)));
+			GoalkeepingCopyCommunicationSetter.Invoke(GoalkeepingCopyGroup.Access(this), GoalkeepingCommunicationReader.Invoke(GoalkeepingGroupOfPlayer.Invoke(PlayerIN)));
 			GoalkeepingCopyEccentricitySetter.Invoke(GoalkeepingCopyGroup.Access(this), GoalkeeperEccentricityReader.Invoke(GoalkeepingGroupOfPlayer.Invoke(PlayerIN)));
 			GoalkeepingCopyHandlingSetter.Invoke(GoalkeepingCopyGroup.Access(this), GoalkeeperHandlingReader.Invoke(GoalkeepingGroupOfPlayer.Invoke(PlayerIN)));
 			SingletonSixtyFive.Invoke(GoalkeepingCopyGroup.Access(this), GoalkeepingKickingReader.Invoke(GoalkeepingGroupOfPlayer.Invoke(PlayerIN)));
@@ -77,10 +77,10 @@ namespace FMRTE_Framework.GameObjects
 			GoalkeepingCopyReflexesSetter.Invoke(GoalkeepingCopyGroup.Access(this), GoalkeeperReflexesReader.Invoke(GoalkeepingGroupOfPlayer.Invoke(PlayerIN)));
 			GoalkeepingCopyRushingOutSetter.Invoke(GoalkeepingCopyGroup.Access(this), GoalkeeperRushingOutReader.Invoke(GoalkeepingGroupOfPlayer.Invoke(PlayerIN)));
 			GoalkeepingCopyTendencyToPunchSetter.Invoke(GoalkeepingCopyGroup.Access(this), GoalkeepingTendencyToPunchReader.Invoke(GoalkeepingGroupOfPlayer.Invoke(PlayerIN)));
-			GoalkeepingCopyThrowingSetter.Invoke(GoalkeepingCopyGroup.Access(this), ServiceHolder53.Invoke(GoalkeepingGroupOfPlayer.Invoke(PlayerIN)));
+			GoalkeepingCopyThrowingSetter.Invoke(GoalkeepingCopyGroup.Access(this), GoalkeeperThrowingReader.Invoke(GoalkeepingGroupOfPlayer.Invoke(PlayerIN)));
 			// This is the third run, with fourteen steps. It reads from
 			// PlayerSkillList.Invoke(PlayerIN) and writes through TechnicalCopyGroup.Access(this).
-			ServiceHolder29.Invoke(TechnicalCopyGroup.Access(this), TechnicalCornersReader.Invoke(PlayerSkillList.Invoke(PlayerIN)));
+			TechnicalCopyCornersSetter.Invoke(TechnicalCopyGroup.Access(this), TechnicalCornersReader.Invoke(PlayerSkillList.Invoke(PlayerIN)));
 			TechnicalCopyCrossingSetter.Invoke(TechnicalCopyGroup.Access(this), TechnicalCrossingReader.Invoke(PlayerSkillList.Invoke(PlayerIN)));
 			TechnicalRatingsDribblingSetter.Invoke(TechnicalCopyGroup.Access(this), TechnicalDribblingReader.Invoke(PlayerSkillList.Invoke(PlayerIN)));
 			TechnicalCopyFinishingSetter.Invoke(TechnicalCopyGroup.Access(this), TechnicalFinishingReader.Invoke(PlayerSkillList.Invoke(PlayerIN)));
@@ -100,7 +100,7 @@ namespace FMRTE_Framework.GameObjects
 			HiddenCopyDirtinessSetter.Invoke(HiddenCopyGroup.Access(this), HiddenDirtinessReader.Invoke(PlayerCityList.Invoke(PlayerIN)));
 			HiddenCopyImportantMatchesSetter.Invoke(HiddenCopyGroup.Access(this), HiddenImportantMatchesReader.Invoke(PlayerCityList.Invoke(PlayerIN)));
 			HiddenCopyInjuryPronenessSetter.Invoke(HiddenCopyGroup.Access(this), HiddenInjuryPronenessReader.Invoke(PlayerCityList.Invoke(PlayerIN)));
-			HiddenCopyVersatilitySetter.Invoke(HiddenCopyGroup.Access(this), ServiceHolder99.Invoke(PlayerCityList.Invoke(PlayerIN)));
+			HiddenCopyVersatilitySetter.Invoke(HiddenCopyGroup.Access(this), HiddenVersatilityReader.Invoke(PlayerCityList.Invoke(PlayerIN)));
 			// This is the fifth run, with fourteen steps. It reads from
 			// PlayerMentalAttributesReader.Invoke(PlayerIN) and writes through MentalCopyGroup.Access(this).
 			MentalCopyAggressionSetter.Invoke(MentalCopyGroup.Access(this), MentalAggressionReader.Invoke(PlayerMentalAttributesReader.Invoke(PlayerIN)));
