@@ -275,10 +275,10 @@ namespace App2
 
             internal void ApplyStaffByteFifth(Staff staff)
             {
-                byte current = StaffWageAndByteFourthReader.Invoke(staff);
+                byte current = StaffByteFifthReader.Invoke(staff);
                 int? adjustment = null;
                 NullableIntResetter.ResetToDefault(ref adjustment);
-                StaffByteFourthSetter.Invoke(staff, Owner.AdjustValue(current, (byte)Level, Strategy, adjustment));
+                StaffByteFifthSetter.Invoke(staff, Owner.AdjustValue(current, (byte)Level, Strategy, adjustment));
             }
 
             /// <summary>

@@ -304,7 +304,7 @@ namespace App2 {
                     #line hidden
                     
                     #line 593 "..\..\Controls\DialogsManagement\StaffDetail.xaml"
-                    MainWindow4.freezer.Freeze(CurrentStaff);
+                    MainWindow4.freezer.Unfreeze(CurrentStaff);
                     
                     #line 595 "..\..\Controls\DialogsManagement\StaffDetail.xaml"
                     freezeButton.Content = TextFormatter.Normalize("Freeze");
@@ -312,7 +312,7 @@ namespace App2 {
                 else {
                     
                     #line 599 "..\..\Controls\DialogsManagement\StaffDetail.xaml"
-                    MainWindow4.freezer.Unfreeze(CurrentStaff);
+                    MainWindow4.freezer.Freeze(CurrentStaff);
                     
                     #line 601 "..\..\Controls\DialogsManagement\StaffDetail.xaml"
                     freezeButton.Content = TextFormatter.Normalize("Unfreeze");

@@ -188,6 +188,14 @@ namespace App2
     {
         internal static void Invoke(Staff staff, byte value) => staff.StaffByteFourth = value;
     }
+    internal sealed class StaffByteFifthReader
+    {
+        internal static byte Invoke(Staff staff) => staff.StaffByteFifth;
+    }
+    internal sealed class StaffByteFifthSetter
+    {
+        internal static void Invoke(Staff staff, byte value) => staff.StaffByteFifth = value;
+    }
     internal sealed partial class StaffHoursAndByteSixthReader
     {
         internal static byte Invoke(Staff staff) => staff.StaffByteSixth;

@@ -1,6 +1,7 @@
 /*
  * Edits the currency list in AppPaths.Configuration through the shared currentCurrency. New
- * replaces it with a blank currency, and Save copies the three text boxes into it. Save then
+ * replaces it with a blank currency, and Save copies the three text boxes into it, or into a new
+ * currency when it is one already stored, so a stored name is never overwritten. Save then
  * either appends it or updates the stored currency of the same name, passes the configuration to
  * StateHolderHundredSeven and reloads the list. Reload and Save log errors instead of throwing
  * them.
@@ -68,6 +69,8 @@ namespace App2
 		{
 			try
 			{
+				if (CurrencyListAccessor.Invoke(AppPaths.Configuration).Contains(currentCurrency))
+					currentCurrency = CurrencyFactory.Create();
 				CurrencyNameSetter.Invoke(currentCurrency, NameTextBox.Text);
 				CurrencySymbolSetter.Invoke(currentCurrency, SymbolTextBox.Text);
 

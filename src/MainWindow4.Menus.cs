@@ -190,9 +190,9 @@ namespace App2
         /// </summary>
         public void CustomFavoritesUpdated()
         {
-            RebuildFavoritesMenus();
             //loads the updated custom favorites into memory
             favoritesManager.LoadFavoritesFromFileOnMemory();
+            RebuildFavoritesMenus();
         }
 
         /// <summary>

@@ -313,7 +313,7 @@ namespace App2
                 {
                     // The sorted sequence replaces ItemsSource, so the ListView rebinds to it.
                     if (direction == ListSortDirection.Descending)
-                        listSource_p.ItemsSource = listSource_p.ItemsSource.AsQueryable().SortByFieldName(headerClicked, null);
+                        listSource_p.ItemsSource = listSource_p.ItemsSource.AsQueryable().SortByFieldName(headerClicked + " descending", null);
                     else
                         listSource_p.ItemsSource = listSource_p.ItemsSource.AsQueryable().SortByFieldName(headerClicked + "", null);
                 }
@@ -334,7 +334,7 @@ namespace App2
                 // logged through MainWindow4.LogError instead of shown.
                 ListView listSource = source as ListView;
                 if (direction == ListSortDirection.Descending)
-                    listSource.ItemsSource = listSource.ItemsSource.AsQueryable().SortByFieldName(fieldName, null);
+                    listSource.ItemsSource = listSource.ItemsSource.AsQueryable().SortByFieldName(fieldName + " descending", null);
                 else
                     listSource.ItemsSource = listSource.ItemsSource.AsQueryable().SortByFieldName(fieldName + "", null);
             }

@@ -218,13 +218,13 @@ namespace App2
 
         /// <summary>
         /// The record picker of the pages' change buttons: the dialog searches the kind given and
-        /// gives the Id (the record's address) of the row picked, or null when none was picked.
+        /// gives the Id (the record's address) of the row picked, or null when none was picked or
+        /// the dialog was cancelled.
         /// </summary>
         internal static uint? Pick(ResultKind kind)
         {
             SearchWindow picker = new SearchWindow { resultKind = kind };
-            picker.ShowDialog();
-            return picker.selectedItem as uint?;
+            return picker.ShowDialog() == true ? picker.selectedItem as uint? : null;
         }
 
         /// <summary>
@@ -240,7 +240,7 @@ namespace App2
         /// </summary>
         private void btnCancel_Click(object sender, RoutedEventArgs e)
         {
-            this.DialogResult = true;
+            this.DialogResult = false;
         }
         private void listSearchResult_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {

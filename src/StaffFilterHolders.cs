@@ -106,6 +106,10 @@ namespace App2
         internal static int Get(Staff staff) => staff.Wage;
         internal static string GetImageName(Staff staff) => staff.Wage.ToString();
     }
+    internal sealed class StaffPerformanceReader
+    {
+        internal static int Get(Staff staff) => staff.Performance;
+    }
     internal sealed partial class StaffHoursAndByteSixthReader
     {
         internal static int Get(Staff staff) => staff.Hours;

@@ -73,7 +73,7 @@ namespace App2
             return i != 0;
         }
 
-        private bool IsWithinPerformanceBand(Staff obj) => (StaffWageAndByteFourthReader.Get(obj) < BoxNumberReader.Get(performanceMinInput) ? IntConstants.Get(112455) : ((StaffWageAndByteFourthReader.Get(obj) > BoxNumberReader.Get(performanceMaxInput) ? 1 : 0) == IntConstants.Get(112451) ? 1 : 0)) != 0;
+        private bool IsWithinPerformanceBand(Staff obj) => (StaffPerformanceReader.Get(obj) < BoxNumberReader.Get(performanceMinInput) ? IntConstants.Get(112455) : ((StaffPerformanceReader.Get(obj) > BoxNumberReader.Get(performanceMaxInput) ? 1 : 0) == IntConstants.Get(112451) ? 1 : 0)) != 0;
 
         private bool IsWithinWageBand(Staff obj) => (StaffWageAndByteFourthReader.Get(obj) < BoxNumberReader.Get(wageMinInput) ? IntConstants.Get(112463) : ((StaffWageAndByteFourthReader.Get(obj) > BoxNumberReader.Get(wageMaxInput) ? 1 : 0) == IntConstants.Get(112459) ? 1 : 0)) != 0;
 

@@ -40,6 +40,7 @@ namespace FMRTE_Framework.GameObjects
         internal const uint StaffByteSixth = 0x17F;
         internal const uint StaffByteSeventh = 0x180;
         internal const uint StaffByteEighth = 0x181;
+        internal const uint StaffByteFifth = 0x182;
     }
 
     internal sealed partial class Club
@@ -105,6 +106,8 @@ namespace FMRTE_Framework.GameObjects
         public byte StaffByteAlt { get { return MemoryAccess.ReadMemoryByte(At(Staff_SF.StaffByteAlt)); } set { MemoryAccess.WriteMemoryValue(value, At(Staff_SF.StaffByteAlt)); } }
 
         public byte StaffByteFourth { get { return MemoryAccess.ReadMemoryByte(At(Staff_SF.StaffByteFourth)); } set { MemoryAccess.WriteMemoryValue(value, At(Staff_SF.StaffByteFourth)); } }
+
+        public byte StaffByteFifth { get { return MemoryAccess.ReadMemoryByte(At(Staff_SF.StaffByteFifth)); } set { MemoryAccess.WriteMemoryValue(value, At(Staff_SF.StaffByteFifth)); } }
 
         public byte StaffByteSixth { get { return MemoryAccess.ReadMemoryByte(At(Staff_SF.StaffByteSixth)); } set { MemoryAccess.WriteMemoryValue(value, At(Staff_SF.StaffByteSixth)); } }
 

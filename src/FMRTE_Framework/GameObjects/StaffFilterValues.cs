@@ -1,6 +1,6 @@
 /*
  * The numbers of a staff member that the staff filter holds against its min/max bands: his
- * salary, rating, tenure, level, shift, wage, hours, risk, score, weight, depth, distance and
+ * salary, rating, tenure, level, shift, performance, wage, hours, risk, score, weight, depth, distance and
  * cost. Each is a 32-bit value in the staff record at an offset from Staff_SF.
  * Seven of them, with the image number beside them, also name the layers of the staff member's
  * portrait; a player who is also staff has his own eight portrait numbers in his player record.
@@ -16,6 +16,7 @@ namespace FMRTE_Framework.GameObjects
         internal const uint Tenure = 0x158;
         internal const uint Level = 0x10C;
         internal const uint Shift = 0x110;
+        internal const uint Performance = 0x168;
         internal const uint Wage = 0x164;
         internal const uint Hours = 0x15C;
         internal const uint Risk = 0x160;
@@ -46,6 +47,7 @@ namespace FMRTE_Framework.GameObjects
         public int Tenure => FMRTE.GetGame().ReadInt(address + Staff_SF.Tenure);
         public int Level => FMRTE.GetGame().ReadInt(address + Staff_SF.Level);
         public int Shift => FMRTE.GetGame().ReadInt(address + Staff_SF.Shift);
+        public int Performance => FMRTE.GetGame().ReadInt(address + Staff_SF.Performance);
         public int Wage => FMRTE.GetGame().ReadInt(address + Staff_SF.Wage);
         public int Hours => FMRTE.GetGame().ReadInt(address + Staff_SF.Hours);
         public int Risk => FMRTE.GetGame().ReadInt(address + Staff_SF.Risk);
