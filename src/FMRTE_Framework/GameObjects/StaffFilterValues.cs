@@ -1,7 +1,7 @@
 /*
  * The numbers of a staff member that the staff filter holds against its min/max bands: his
- * salary, rating, tenure, level, shift, performance, wage, hours, risk, score, weight, depth, distance and
- * cost. Each is a 32-bit value in the staff record at an offset from Staff_SF.
+ * salary, rating, tenure, level, shift, performance, wage, hours, risk, score, weight, depth,
+ * distance and cost. Each is a 32-bit value in the staff record at an offset from Staff_SF.
  * Seven of them, with the image number beside them, also name the layers of the staff member's
  * portrait; a player who is also staff has his own eight portrait numbers in his player record.
  */
